@@ -1,0 +1,18 @@
+/*
+ * Local variant of the authorship rule mapping: the database generates Id on insert, and Versao is
+ * an ordinary column, not an NHibernate-managed version.
+ */
+namespace Cydebex.Siscam.Dados.Mappings
+{
+    using NHibernate.Mapping.ByCode;
+    using Cydebex.Siscam.Dados.Models;
+
+    internal class DefinicaoAutoriaDocumentoLocalMapping : DefinicaoAutoriaDocumentoMapping
+    {
+        public DefinicaoAutoriaDocumentoLocalMapping()
+        {
+            base.Id<long>(m => m.Id, p => p.Generator(Generators.Identity, g => g.Params(new { sequence = "DefinicaoAutoriaDocumentoSeq" })));
+            base.Property<int>(m => m.Versao);
+        }
+    }
+}

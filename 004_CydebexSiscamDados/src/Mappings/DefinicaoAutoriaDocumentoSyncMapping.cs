@@ -1,0 +1,18 @@
+/*
+ * Sync variant of the authorship rule mapping: NHibernate generates no key, so Id must be set
+ * before saving, and Versao is a plain column.
+ */
+namespace Cydebex.Siscam.Dados.Mappings
+{
+    using NHibernate.Mapping.ByCode;
+    using Cydebex.Siscam.Dados.Models;
+
+    internal class DefinicaoAutoriaDocumentoSyncMapping : DefinicaoAutoriaDocumentoMapping
+    {
+        public DefinicaoAutoriaDocumentoSyncMapping()
+        {
+            base.Id<long>(m => m.Id, p => p.Generator(Generators.Assigned));
+            base.Property<int>(m => m.Versao);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Cydebex.Siscam.Dados.Models {
+	public enum TipoAutorEmail {
+		Todos,
+		Padrao,
+		Vinculo
+	}
+}

@@ -1,0 +1,58 @@
+/*
+ * Saves a user, and for a user already stored (Id above zero) first syncs its child links. Each
+ * group or author marked Incluir is saved, and each one marked Excluir is deleted, through the
+ * matching injected repository. Any other Acao triggers no call. Removed groups are then filtered
+ * out, and the base save persists the user.
+ */
+using System.Linq;
+using NHibernate;
+using Cydebex.Core.Dados;
+using Cydebex.Siscam.Dados.Models;
+
+namespace Cydebex.Siscam.Dados.Repositorios {
+    public class UsuarioRepositorio : NHibernateRepositorio<UsuarioModel> {
+        private readonly IRepositorio<GrupoUsuarioModel> _grupoUsuarioRepositorio;
+        private readonly IRepositorio<AutorUsuarioModel> _autorUsuarioRepositorio;
+
+        public UsuarioRepositorio(ISession session, IRepositorio<GrupoUsuarioModel> grupoUsuarioRepositorio, IRepositorio<AutorUsuarioModel> autorUsuarioRepositorio) : base(session) {
+            _grupoUsuarioRepositorio = grupoUsuarioRepositorio;
+            _autorUsuarioRepositorio = autorUsuarioRepositorio;
+        }
+
+        public override void Salvar(UsuarioModel entidade) {
+            // Only an existing user has child repository calls made here.
+            if (entidade.Id > 0) {
+                foreach (var grupo in entidade.Grupos) {
+                    switch (grupo.Acao) {
+                        case TipoAcao.Incluir:
+                            _grupoUsuarioRepositorio.Salvar(grupo);
+                            break;
+                        case TipoAcao.Excluir:
+                            _grupoUsuarioRepositorio.Excluir(grupo);
+                            break;
+                    }
+                }
+                // Grupos is filtered only inside this branch, so for a new user it keeps every
+                // item.
+                entidade.Grupos = entidade.Grupos.Where(w => w.Acao != TipoAcao.Excluir).ToList();
+
+                foreach (var autor in entidade.Autores) {
+                    switch (autor.Acao) {
+                        case TipoAcao.Incluir:
+                            _autorUsuarioRepositorio.Salvar(autor);
+                            break;
+                        case TipoAcao.Excluir:
+                            _autorUsuarioRepositorio.Excluir(autor);
+                            break;
+                    }
+                }
+            }
+            // This filter runs outside the Id check. For a new user (Id 0) with one Excluir group
+            // and one Excluir author, no Excluir call is made, Grupos keeps the group and Autores
+            // drops the author.
+            entidade.Autores = entidade.Autores.Where(w => w.Acao != TipoAcao.Excluir).ToList();
+            
+            base.Salvar(entidade);
+        }
+    }
+}

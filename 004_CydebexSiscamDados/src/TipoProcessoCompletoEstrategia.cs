@@ -1,0 +1,7 @@
+namespace Cydebex.Siscam.Dados
+{
+	public enum TipoProcessoCompletoEstrategia {
+		Padrao,
+		TodosVinculos
+	}
+}

@@ -1,0 +1,193 @@
+/*
+ * Saves a bound record to the database as soon as one of its items is edited, using the NHibernate
+ * session taken from the assigned service locator. An ItemChanged event finds the current entity
+ * and picks a path. File records go to SalvarArquivo, which edits a fresh copy in a separate
+ * scoped session. Other records are merged and flushed in a ReadCommitted transaction on the
+ * shared session. After a successful save, a background thread asks the sync service to
+ * synchronize. ServiceLocator must be set before any edit, because both save paths use the session
+ * it supplies.
+ */
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using NHibernate;
+using NHibernate.Type;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+
+namespace Cydebex.Siscam.Desktop.Controls
+{
+    public class FonteDados : BindingSource
+    {
+        /// <summary>
+        /// Shared session for merges and refreshes; it is set only when ServiceLocator receives a
+        /// non-null value.
+        /// </summary>
+        private ISession _session;
+        private IServiceLocator _serviceLocator;
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IServiceLocator ServiceLocator
+        {
+            get { return _serviceLocator;  }
+            set
+            {
+                _serviceLocator = value;
+                // Assigning null clears the locator but keeps the session obtained earlier.
+                if (_serviceLocator == null) return;
+                
+                _session = _serviceLocator.Get<ISession>();
+            }
+        }
+
+        public FonteDados()
+        {
+            ListChanged += ListaAlterada;
+        }
+        
+        private void ListaAlterada(object sender, ListChangedEventArgs e)
+        {
+            // Only edits to an existing item are saved; additions, deletions and resets pass
+            // through.
+            if (e.ListChangedType != ListChangedType.ItemChanged) return;
+
+            var atual = sender.GetType().GetProperty("Current").GetValue(sender, null);
+            // The bound item is either the entity itself or a wrapper whose public field Dados
+            // holds the entity.
+            var registro = (IEntidade)(atual is IEntidade ? atual : atual.GetType().GetField("Dados").GetValue(atual));
+
+            var arquivo = registro as ArquivoModel;
+            if (arquivo != null)
+            {
+                // File records are saved only through SalvarArquivo and skip the general merge
+                // below.
+                SalvarArquivo(arquivo);
+                return;
+            }
+
+            var modelo = registro as ModeloModel;
+            if (modelo != null)
+            {
+                SalvarArquivo(modelo.Arquivo);
+                // Detaching the model makes the Merge below copy its state onto an instance loaded
+                // by the session.
+                _session.Evict(registro);
+            }
+
+            using (var t = _session.BeginTransaction(IsolationLevel.ReadCommitted))
+            {
+                try
+                {
+                    _session.Merge(registro);
+                    // Flush writes the changes inside the transaction so that a version conflict
+                    // surfaces before Commit.
+                    _session.Flush();
+                    t.Commit();
+                    AvisarSincronizador();
+                }
+                catch (StaleObjectStateException)
+                {
+                    // Another user saved first: the session is cleared, the record is reloaded
+                    // from the database, and the source is rebound so the screen shows the stored
+                    // values.
+                    t.Rollback();
+                    _session.Clear();
+                    _session.Evict(registro);
+                    _session.Refresh(registro);
+                    var ds = DataSource;
+                    // Passing through null forces the bound controls to reread the data.
+                    DataSource = null;
+                    DataSource = ds;
+                    MessageBox.Show("Este registro já foi atualizado por outra pessoa!");
+                }
+                catch (Exception ex)
+                {
+                    // Any other failure is undone the same way but shows the full exception text.
+                    t.Rollback();
+                    _session.Clear();
+                    _session.Evict(registro);
+                    _session.Refresh(registro);
+                    var ds = DataSource;
+                    DataSource = null;
+                    DataSource = ds;
+                    MessageBox.Show(ex.ToString());
+                }
+            }
+        }
+
+        private void AvisarSincronizador()
+        {
+            // Runs on its own thread so the interface does not wait on the service; every error is
+            // ignored, and a ServicoClient proxy is closed after the call.
+            new System.Threading.Thread(new System.Threading.ThreadStart(delegate
+                {
+                    try
+                    {
+                        var sinc = ServiceLocator.Get<SincronizadorService.Servico>();
+                        sinc.Sincronizar();
+                        var client = sinc as SincronizadorService.ServicoClient;
+                        if (client != null) client.Close();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                })).Start();
+        }
+
+        /// <summary>
+        /// Copies only Descricao, Publicar and, for documents, Protegido onto a copy loaded in a
+        /// new scope, so other edited fields are not written. The edited object then takes the new
+        /// version, so its next save passes the version check.
+        /// </summary>
+        private void SalvarArquivo(ArquivoModel arquivo)
+        {
+            // Starts with the edited version, so a failed save leaves the object's version
+            // unchanged.
+            var versao = arquivo.Versao;
+            using (var sl = _serviceLocator.CreateScope())
+            {
+                using (var s = sl.Get<ISession>())
+                {
+                    using (var t = s.BeginTransaction(IsolationLevel.ReadCommitted))
+                    {
+                        try
+                        {
+                            var original = (ArquivoModel)s.Get<ArquivoModel>(arquivo.Id);
+                            original.Descricao = arquivo.Descricao;
+                            original.Publicar = arquivo.Publicar;
+
+                            var odoc = original as ArquivoDocumentoModel;
+                            if (odoc != null)
+                            {
+                                var doc = arquivo as ArquivoDocumentoModel;
+                                if (doc != null)
+                                {
+                                    odoc.Protegido = doc.Protegido;
+                                }
+                            }
+
+                            s.Merge(original);
+                            t.Commit();
+                            // Read after Commit, so it includes the version increment from this
+                            // save.
+                            versao = original.Versao;
+                        }
+                        catch
+                        {
+                            t.Rollback();
+                        }
+                        s.Close();
+                    }
+                }
+            }
+
+            _session.Evict(arquivo);
+            _session.Get(arquivo);
+            arquivo.Versao = versao;
+
+            AvisarSincronizador();
+        }
+    }
+}

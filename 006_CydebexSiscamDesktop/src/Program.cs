@@ -1,0 +1,1053 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Runtime.InteropServices;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Threading;
+using System.Windows.Forms;
+using Autofac;
+using Autofac.Builder;
+using HtmlAgilityPack;
+using NHibernate;
+using NHibernate.Cfg.MappingSchema;
+using NHibernate.Linq;
+using Cydebex.Models;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Estrategias.Especificacoes;
+using Cydebex.Siscam.Dados.Extensions;
+using Cydebex.Siscam.Dados.Listeners;
+using Cydebex.Siscam.Dados.Migration;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Dados.Servicos.Eventos;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Listeners;
+using Cydebex.Siscam.Desktop.Servicos;
+using Cydebex.Siscam.Desktop.SincronizadorService;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Relatorios.Transfers;
+using Cydebex.Siscam.Texto;
+using Cydebex.Siscam.Texto.Eventos;
+using Cydebex.Siscam.Texto.Extensions;
+using Cydebex.Siscam.Texto.Listeners;
+using Cydebex.Siscam.Texto.Services;
+using Caixas = Cydebex.Siscam.Desktop.Views.Caixas;
+using Destaques = Cydebex.Siscam.Desktop.Views.Destaques;
+using Documentos = Cydebex.Siscam.Desktop.Views.Documentos;
+using Autores = Cydebex.Siscam.Desktop.Views.Autores;
+using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
+using Usuarios = Cydebex.Siscam.Desktop.Views.Usuarios;
+using TiposDocumentos = Cydebex.Siscam.Desktop.Views.TiposDocumentos;
+using Protocolos = Cydebex.Siscam.Desktop.Views.Protocolos;
+using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
+using Sessoes = Cydebex.Siscam.Desktop.Views.Sessoes;
+using TiposComposicoes = Cydebex.Siscam.Desktop.Views.TiposComposicoes;
+using Contratos = Cydebex.Siscam.Desktop.Views.Contratos;
+using Licitacoes = Cydebex.Siscam.Desktop.Views.Licitacoes;
+using SolicitacoesViagem = Cydebex.Siscam.Desktop.Views.SolicitacoesViagem;
+using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
+using Eleicoes = Cydebex.Siscam.Desktop.Views.Eleicoes;
+using AssinaturaDigital = Cydebex.Siscam.Desktop.Views.AssinaturaDigital;
+using Pacotes = Cydebex.Siscam.Desktop.Views.Pacotes;
+using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
+
+namespace Cydebex.Siscam.Desktop
+{
+    static class Program
+    {
+        private static SplashScreen _splashForm;
+
+        private static bool _licencaOffline;
+
+        [DllImport("user32.dll", EntryPoint = "SetProcessDPIAware")]
+        private static extern bool SetProcessDPIAware();
+
+        private static Configuracao2 Configuracoes { get; set; }
+
+        public static Configuracao ObterConfiguracao(HbmMapping mapping)
+        {
+            Configuracao configuracao;
+            if (ConfigurationManager.ConnectionStrings["Conexao"] != null && ConfigurationManager.AppSettings["BancoDados"] != null)
+            {
+                configuracao = new Configuracao((TipoBancoDados)Enum.Parse(typeof(TipoBancoDados), ConfigurationManager.AppSettings["BancoDados"]))
+                {
+                    NomeConexao = "Conexao",
+                };
+            }
+            else
+            {
+                configuracao = new Configuracao(RegistroConfiguracoes.BancoDadosTipo)
+                {
+                    Server = RegistroConfiguracoes.BancoDadosHost,
+                    DataBase = RegistroConfiguracoes.BancoDadosDB,
+                    User = RegistroConfiguracoes.BancoDadosUsuario,
+                    Password = RegistroConfiguracoes.BancoDadosSenha,
+                    Parameters = RegistroConfiguracoes.BancoDadosParametrosAdicionais,
+                };
+            }
+            configuracao.AddMapping(mapping);
+
+            configuracao.AddNHibernateListener();
+            return configuracao;
+        }
+
+        public static bool TentarConexao(ContainerBuilder builder, SplashScreen splashForm)
+        {
+            splashForm.Log("Validando estrutura de banco de dados...");
+
+            bool success = false;
+            var tipoBancoDados1 = ConfigurationManager.ConnectionStrings["Conexao"] != null &&
+                                 ConfigurationManager.AppSettings["BancoDados"] != null
+                ? (TipoBancoDados)Enum.Parse(typeof(TipoBancoDados), ConfigurationManager.AppSettings["BancoDados"])
+                : RegistroConfiguracoes.BancoDadosTipo;
+
+            HbmMapping mapping1 = Mapeamento.Construir(tipoBancoDados1, false, true);
+            do
+            {
+                try
+                {
+                    var configuracao = ObterConfiguracao(mapping1);
+                    var sessionFactory = configuracao.BuildSessionFactory();
+                    splashForm.Log("Atualizando estrutura de banco de dados...");
+                    configuracao.Migrate(typeof(Migration).Assembly);
+
+                    builder.Register(ctx =>
+                    {
+                        var session = sessionFactory.OpenSession(ctx.Resolve<ServiceLocatorInterceptor>());
+                        session.FlushMode = FlushMode.Commit;
+                        return session;
+                    }).InstancePerLifetimeScope();
+
+                    builder.Register(ctx => sessionFactory.OpenStatelessSession()).InstancePerLifetimeScope();
+                    success = true;
+                }
+                catch (Exception ex)
+                {
+                    splashForm.Ocultar();
+                    var dialogResult = MessageBox.Show(ex.Message + Environment.NewLine + "Há algum problema de conexão com o banco de dados! Deseja reconfigurar a conexão?", "Erro", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                    if (dialogResult == DialogResult.Yes)
+                    {
+                        var formulario = new Formulario<ConfiguracoesView>(new ConfiguracoesView
+                            (
+                            null
+                            )
+                        {
+                            Text = "Configurações"
+                        });
+                        formulario.Controle.Carregar(ConfiguracoesView.ConfiguracaoInicial.BancoDados);
+
+                        formulario.FormClosing += (sender, args) =>
+                        {
+                            args.Cancel = ((Form)sender).DialogResult != DialogResult.OK;
+                        };
+
+                        formulario.ShowDialog();
+                        splashForm.Mostrar();
+                    }
+                    else
+                    {
+                        return false;
+                    }
+                }
+            } while (!success);
+            return true;
+        }
+
+        private static readonly Dictionary<TipoModulo, Type> Modulos = new Dictionary<TipoModulo, Type>
+        {
+            {TipoModulo.Configuracoes, typeof (ConfiguracoesView)},
+            {TipoModulo.ConfiguracaoUsuario, typeof (UsuarioConfiguracoesView)},
+            {TipoModulo.Principal, typeof (PrincipalView)},
+            {TipoModulo.PesquisaDocumentos, typeof (PesquisaDocumentosView)},
+            {TipoModulo.Login, typeof (LoginView)},
+            {TipoModulo.ListarCaixas, typeof (Caixas.ListarView)},
+            {TipoModulo.CadastrarCaixa, typeof (Caixas.CadastrarView)},
+            {TipoModulo.MateriasDaCaixa, typeof (Caixas.DocumentosView)},
+            {TipoModulo.ArquivosCaixa, typeof(Caixas.ArquivosView) },
+            {TipoModulo.VinculoDocumentoCaixa, typeof(VinculoDocumentoCaixaView) },
+            {TipoModulo.ListarDestaques, typeof(Destaques.ListarView) },
+            {TipoModulo.CadastrarDestaques, typeof(Destaques.CadastrarView) },
+            {TipoModulo.ArquivosDocumento, typeof(Documentos.ArquivosView) },
+            {TipoModulo.CadastrarDocumento, typeof(Documentos.CadastrarView) },
+            {TipoModulo.ListarDocumentos, typeof(Documentos.ListarView) },
+            {TipoModulo.LoteDocumento, typeof(Documentos.LoteView) },
+            {TipoModulo.LoteMateria, typeof(Documentos.LoteMateriaView) },
+            {TipoModulo.CadastrarTramitacaoDocumento, typeof(Documentos.Tramitacao.CadastrarView) },
+            {TipoModulo.ListarTramitacaoDocumento, typeof(Documentos.Tramitacao.ListarView) },
+            {TipoModulo.CaixasDocumento, typeof(Documentos.CaixasView) },
+            {TipoModulo.Materias, typeof(Documentos.MateriasView) },
+            {TipoModulo.VinculosDocumento, typeof(Documentos.VinculosView) },
+            {TipoModulo.VinculoUmParaUm, typeof(VinculoUmParaUmView) },
+            {TipoModulo.ListarTipoModelo, typeof(ModelosView) },
+            {TipoModulo.ListarTipoTipoDocumento, typeof(TiposView) },
+            {TipoModulo.ListarTipoNumeracao, typeof(TiposNumeracoesView) },
+            {TipoModulo.ListarTipoAutor, typeof(TipoPorAutorView) },
+            {TipoModulo.ListarTipoResultado, typeof(ResultadoTramitacaoView) },
+            {TipoModulo.ListarRecesso, typeof(RecessoView) },
+            {TipoModulo.ListarFeriado, typeof(FeriadosView) },
+            {TipoModulo.ListarPartido, typeof(PartidosView) },
+            {TipoModulo.FotoAutorPolico, typeof(Autores.Politicos.FotoView) },
+            {TipoModulo.FotoVereadorPolico, typeof(Autores.Politicos.FotoView) },
+            {TipoModulo.ListarAutorFuncionario, typeof(Autores.Funcionarios.ListarView) },
+            {TipoModulo.CadastrarAutorFuncionario, typeof(Autores.Funcionarios.CadastrarView) },
+            {TipoModulo.FotoPregoeiroPolico, typeof(Autores.Politicos.FotoView) },
+            {TipoModulo.ListarAutorBancada, typeof(Autores.Bancadas.ListarView) },
+            {TipoModulo.CadastrarAutorBancada, typeof(Autores.Bancadas.CadastrarView) },
+            {TipoModulo.ListarAutorMesa, typeof(Autores.Mesas.ListarView) },
+            {TipoModulo.CadastrarAutorMesa, typeof(Autores.Mesas.CadastrarView) },
+            {TipoModulo.ListarAutorComissao, typeof(Autores.Comissoes.ListarView) },
+            {TipoModulo.CadastrarAutorComissao, typeof(Autores.Comissoes.CadastrarView) },
+            {TipoModulo.ListarAutorComissaoTemporaria, typeof(Autores.ComissoesTemporarias.ListarView) },
+            {TipoModulo.CadastrarAutorComissaoTemporaria, typeof(Autores.ComissoesTemporarias.CadastrarView) },
+            {TipoModulo.ListarOrgaoInterno, typeof(OrgaosInternosView) },
+            {TipoModulo.ListarLegislatura, typeof(Legislaturas.ListarView) },
+            {TipoModulo.CadastrarLegislatura, typeof(Legislaturas.CadastrarView) },
+            {TipoModulo.PropriedadeTipoPorDocumento, typeof(TipoPorDocumentoView) },
+            { TipoModulo.RegrasResultadoVotacao, typeof(RegraResultadoVotacaoView)},
+            {TipoModulo.ListarGrupo, typeof(GruposView) },
+            {TipoModulo.Permissoes, typeof(PermissoesView) },
+            {TipoModulo.AtribuicaoSuperUsuario, typeof(AtribuicoesView)},
+            {TipoModulo.AtribuicaoPermissaoUsuario, typeof(AtribuicoesView)},
+            {TipoModulo.AtribuicaoGrupoUsuario, typeof(AtribuicoesView)},
+            {TipoModulo.ListarUsuario, typeof(Usuarios.ListarView) },
+            {TipoModulo.CadastrarUsuario, typeof(Usuarios.CadastrarView) },
+            {TipoModulo.ListarTipoDocumento, typeof(TiposDocumentos.ListarView) },
+            {TipoModulo.CadastrarTipoTipoDocumento, typeof(TiposDocumentos.CadastrarView) },
+            {TipoModulo.ListarSubTipo, typeof(SubTipoDocumentoView) },
+            { TipoModulo.Auditoria, typeof(AuditoriaView)},
+            {TipoModulo.CadastrarProtocolo, typeof(Protocolos.CadastrarView) },
+            {TipoModulo.ListarProtocolo, typeof(Protocolos.ListarView) },
+            {TipoModulo.ListarProtocoloInterno, typeof(ProtocoloInterno.ListarView) },
+            {TipoModulo.CadastrarProtocoloInterno, typeof(ProtocoloInterno.CadastrarView) },
+            {TipoModulo.VincularProtocoloInterno, typeof(ProtocoloInterno.VincularView) },
+            {TipoModulo.CadastrarSessao, typeof(Sessoes.CadastrarView) },
+            {TipoModulo.ListarSessao, typeof(Sessoes.ListarView) },
+            {TipoModulo.ListarFrequenciaSessao, typeof(Sessoes.Frequencia.ListarView) },
+            {TipoModulo.CadastrarFrequenciaSessao, typeof(Sessoes.Frequencia.CadastrarView) },
+            {TipoModulo.ListarVotacaoSessao, typeof(Sessoes.Votacoes.ListarView) },
+            {TipoModulo.CadastrarVotacaoSessao, typeof(Sessoes.Votacoes.CadastrarView) },
+            {TipoModulo.ImprimirTribunaLivreSessao, typeof(Sessoes.TribunaLivreView) },
+            {TipoModulo.CadastrarSessaoLegislativa, typeof(Sessoes.CadastrarView) },
+            {TipoModulo.ListarSessaoLegislativa, typeof(Sessoes.ListarView) },
+            {TipoModulo.ListarFrequenciaSessaoLegislativa, typeof(Sessoes.Frequencia.ListarView) },
+            {TipoModulo.CadastrarFrequenciaSessaoLegislativa, typeof(Sessoes.Frequencia.CadastrarView) },
+            {TipoModulo.ListarVotacaoSessaoLegislativa, typeof(Sessoes.Votacoes.ListarView) },
+            {TipoModulo.CadastrarVotacaoSessaoLegislativa, typeof(Sessoes.Votacoes.CadastrarView) },
+            {TipoModulo.ImprimirTribunaLivreSessaoLegislativa, typeof(Sessoes.TribunaLivreView) },
+            {TipoModulo.CadastrarAtaSessao, typeof(Sessoes.CadastrarView) },
+            {TipoModulo.ListarAtaSessao, typeof(Sessoes.ListarView) },
+            {TipoModulo.ListarFrequenciaAtaSessao, typeof(Sessoes.Frequencia.ListarView) },
+            {TipoModulo.CadastrarFrequenciaAtaSessao, typeof(Sessoes.Frequencia.CadastrarView) },
+            {TipoModulo.ListarVotacaoAtaSessao, typeof(Sessoes.Votacoes.ListarView) },
+            {TipoModulo.CadastrarVotacaoAtaSessao, typeof(Sessoes.Votacoes.CadastrarView) },
+            {TipoModulo.ImprimirTribunaLivreAtaSessao, typeof(Sessoes.TribunaLivreView) },
+            {TipoModulo.ImprimirRelacaoProcesso, typeof(RelacaoProcessosView) },
+            {TipoModulo.ImprimirRelacaoDocumento, typeof(RelacaoDocumentosView) },
+            {TipoModulo.RelatorioProtocolo, typeof(RelatorioView) },
+            {TipoModulo.Licenca, typeof(LicencaView) },
+            {TipoModulo.CalcularPrazo, typeof(CalcularPrazosView) },
+            {TipoModulo.ListarTipoModeloComposicaoSessao, typeof(TiposComposicoes.ListarView) },
+            {TipoModulo.CadastrarTipoModeloComposicaoSessao, typeof(TiposComposicoes.CadastrarView) },
+            {TipoModulo.ImprimirListaPresencaSessao, typeof(Sessoes.ListaPresencaView) },
+            {TipoModulo.TrocarDeArquivoDocumento, typeof(Documentos.ArquivoOperacoesView) },
+            {TipoModulo.CancelarProtocoloInterno, typeof(ProtocoloInterno.CancelarView) },
+            {TipoModulo.ImprimirEtiquetaProtocolo, typeof(Protocolos.EtiquetasView) },
+            {TipoModulo.CadastrarArquivoDocumentoImportar, typeof(Documentos.ArquivosImportarView) },
+            {TipoModulo.CadastrarAnexoDocumentoImportar, typeof(Documentos.ArquivosImportarView) },
+            {TipoModulo.ListarVariaveis, typeof(VariaveisView) },
+            {TipoModulo.ListarArquivoProtocoloInterno, typeof(ProtocoloInterno.ArquivosView) },
+            {TipoModulo.ListarControlePrazos, typeof(ControlePrazosView) },
+            {TipoModulo.VincularTipoDocumento, typeof(TiposDocumentos.VinculosView) },
+            {TipoModulo.ImprimirRelacaoTramitacaoDocumento, typeof(RelacaoTramitacoesView) },
+            {TipoModulo.ListarDocumentosSessaoLegislativa, typeof(Sessoes.LoteView) },
+            {TipoModulo.ListarDocumentosAutorLegislativo, typeof(Autores.LoteView) },
+            {TipoModulo.PesquisarAutor, typeof(PesquisaAutoresView) },
+            {TipoModulo.ListarDocumentoProtocolo, typeof(Protocolos.LoteView) },
+            {TipoModulo.CorrigirAutorLegislativo, typeof(Autores.CorrigirView) },
+            {TipoModulo.ListarSessoesDocumento, typeof(Sessoes.MoverDocumentoView) },
+            {TipoModulo.ListarContrato, typeof(Contratos.ListarView) },
+            {TipoModulo.CadastrarContrato, typeof(Contratos.CadastrarView) },
+            {TipoModulo.CadastrarAlteracaoContrato, typeof(Contratos.AlteracaoView) },
+            {TipoModulo.ListarLicitacao, typeof(Licitacoes.ListarView) },
+            {TipoModulo.CadastrarLicitacao, typeof(Licitacoes.CadastrarView) },
+            {TipoModulo.CadastrarParticipanteLicitacao, typeof(Licitacoes.ParticipanteView) },
+            {TipoModulo.ListarSolicitacaoViagem, typeof (SolicitacoesViagem.ListarView)},
+            {TipoModulo.CadastrarSolicitacaoViagem, typeof (SolicitacoesViagem.CadastrarView)},
+            {TipoModulo.ListarProtocoloPreliminar, typeof (ProtocoloPreliminar.ListarView)},
+            {TipoModulo.IndeferirProtocoloPreliminar, typeof (ProtocoloPreliminar.IndeferirView)},
+            {TipoModulo.NotificacoesSistema, typeof (NovidadesView)},
+            {TipoModulo.CadastrarLoteEnvioDocumento, typeof (Documentos.LoteEnvioView)},
+            {TipoModulo.ListarDocumentoAutorLegislativo, typeof (Autores.Documentos.ListarView)},
+            {TipoModulo.CadastrarDocumentoAutorLegislativo, typeof (Autores.Documentos.CadastrarView)},
+            { TipoModulo.ListarEleicao, typeof(Eleicoes.ListarView)},
+            { TipoModulo.CadastrarEleicao, typeof(Eleicoes.CadastrarView)},
+            {TipoModulo.CadastrarEnviarProtocolo, typeof (Protocolos.CadastrarEnviarView)},
+            {TipoModulo.PlanoClassificacao, typeof (Documentos.PlanoClassificacaoView)},
+            {TipoModulo.TramitacoesRegrasDocumento, typeof (TramitacaoRegraView)},
+            { TipoModulo.ArquivosVersoesDocumento, typeof(Documentos.ArquivosVersoesView)},
+            {TipoModulo.MensagemAviso, typeof (MensagemAvisoView)},
+            {TipoModulo.EnviarEmail, typeof (EmailView)},
+            {TipoModulo.FavoritosSistema, typeof (FavoritosView)},
+            { TipoModulo.PublicacaoDocumento, typeof (Documentos.PublicacoesView)},
+            { TipoModulo.ReportDesigner, typeof (ReportDesignerView)},
+            {TipoModulo.ClassificacaoDocumento, typeof (Documentos.ClassificacoesView)},
+            {TipoModulo.ListarAssinaturaDigital, typeof (AssinaturaDigital.ListarView) },
+            { TipoModulo.DocumentoMapa, typeof (Documentos.MapaView)},
+            {TipoModulo.ListarTemplateDocumento, typeof (TiposDocumentos.TemplatesDocumento.ListarView)},
+            {TipoModulo.CadastrarTemplateDocumento, typeof (TiposDocumentos.TemplatesDocumento.CadastrarView)},
+            {TipoModulo.PesquisaProcessoCompleto, typeof (ProcessoCompletoView)},
+            {TipoModulo.PacotesDocumentos, typeof (Pacotes.ListarView) },
+            {TipoModulo.ListarArquivosContaVereador, typeof (Autores.ArquivosView) },
+            {TipoModulo.ListarArquivosPregoeiro, typeof (Autores.ArquivosView)},
+            {TipoModulo.ListarConsultaProtocoloExterno, typeof (ProtocoloExterno.ListarView) },
+            {TipoModulo.ImportarDocumentosExternos, typeof (ImportarDocumentosView)},
+            {TipoModulo.ContagemArquivosDocumento, typeof (ContagemArquivosView)},
+            {TipoModulo.ImprimirListaVotacaoSessao, typeof (RelacaoVotacaoView)},
+            {TipoModulo.NotificacaoAoUsuario, typeof(NotificacoesView)},
+            {TipoModulo.PermissoesDocumentos, typeof (Usuarios.PermissoesDocumentoView)},
+      };
+
+        private static void InicializarControles(ContainerBuilder builder)
+        {
+            foreach (var modulo in Modulos)
+            {
+                builder.RegisterType(modulo.Value).Keyed<BaseView>(modulo.Key);
+            }
+
+            builder.Register(ctx => new Formulario<PrincipalView>(ctx.Resolve<IServiceLocator>(), TipoModulo.Principal)
+            {
+                Text = ConfiguracaoLocal.Aplicacao + " ",
+                WindowState = RegistroConfiguracoes.EstadoJanela
+            }).Keyed<Formulario<PrincipalView>>(TipoModulo.Principal).SingleInstance();
+
+
+            builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Vereador,
+                TipoModulo = TipoModulo.CadastrarVereador
+            }).Keyed<BaseView>(TipoModulo.ListarAutorVereador);
+            builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Vereador
+            }).Keyed<BaseView>(TipoModulo.CadastrarVereador);
+
+            builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Vice,
+                TipoModulo = TipoModulo.CadastrarVice
+            }).Keyed<BaseView>(TipoModulo.ListarAutorVice);
+            builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Vice
+            }).Keyed<BaseView>(TipoModulo.CadastrarVice);
+
+            builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.PreSecretario,
+                TipoModulo = TipoModulo.CadastrarPreSecretario
+            }).Keyed<BaseView>(TipoModulo.ListarAutorPreSecretario);
+            builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.PreSecretario
+            }).Keyed<BaseView>(TipoModulo.CadastrarPreSecretario);
+
+            builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Pregoeiro,
+                TipoModulo = TipoModulo.ListarAutorPregoeiro
+            }).Keyed<BaseView>(TipoModulo.ListarAutorPregoeiro);
+            builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Pregoeiro
+            }).Keyed<BaseView>(TipoModulo.CadastrarPregoeiro);
+
+            builder.Register(ctx => new Autores.Correspondentes.ListarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Interno
+            }).Keyed<BaseView>(TipoModulo.ListarAutorInterno);
+            builder.Register(ctx => new Autores.Correspondentes.CadastrarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Interno
+            }).Keyed<BaseView>(TipoModulo.CadastrarAutorInterno);
+            builder.Register(ctx => new Autores.Correspondentes.ContatoView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.Interno
+            }).Keyed<BaseView>(TipoModulo.EnviarEmailAutorInterno);
+
+            builder.Register(ctx => new Autores.Correspondentes.ListarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.ORetor
+            }).Keyed<BaseView>(TipoModulo.ListarAutorOutros);
+            builder.Register(ctx => new Autores.Correspondentes.CadastrarView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.ORetor
+            }).Keyed<BaseView>(TipoModulo.CadastrarAutorOutros);
+            builder.Register(ctx => new Autores.Correspondentes.ContatoView(ctx.Resolve<IServiceLocator>())
+            {
+                TipoAutor = TipoAutor.ORetor
+            }).Keyed<BaseView>(TipoModulo.EnviarEmailAutorOutros);
+        }
+
+        [STAThread]
+        static void Main(string[] argumentos)
+        {
+            try
+            {
+                AppDomain.CurrentDomain.AddCrystalDecisionsBindingRedirect();
+
+                if (Environment.OSVersion.Version.Major >= 6)
+                {
+                    SetProcessDPIAware();
+                }
+
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+                ConfiguracaoLocal.Carregar();
+                RegistroConfiguracoes.Carregar();
+
+                if (RegistroConfiguracoes.BancoDadosAdicionalNome != null && RegistroConfiguracoes.BancoDadosAdicionalNome.Count > 1 && ConfigurationManager.ConnectionStrings["Conexao"] == null && ConfigurationManager.AppSettings["BancoDados"] == null)
+                {
+                    using (var conexao = new ConexaoForm())
+                    {
+                        conexao.Text = ConfiguracaoLocal.Aplicacao;
+                        if (conexao.ShowDialog() == DialogResult.OK)
+                        {
+                            RegistroConfiguracoes.BancoDadosHost = conexao.Conexao.Servidor;
+                            RegistroConfiguracoes.BancoDadosTipo = conexao.Conexao.Tipo;
+                            RegistroConfiguracoes.BancoDadosDB = conexao.Conexao.Base;
+                            RegistroConfiguracoes.BancoDadosUsuario = conexao.Conexao.Usuario;
+                            RegistroConfiguracoes.BancoDadosSenha = conexao.Conexao.Senha;
+                            RegistroConfiguracoes.BancoDadosParametrosAdicionais = conexao.Conexao.Parametros;
+                        }
+                        else
+                        {
+                            return;
+                        }
+                    }
+                }
+
+                ArquivoService1.CaminhoTemp = RegistroConfiguracoes.CaminhoTemp;
+
+                VerificarSeFinalizouCorretamente();
+                Application.ThreadException += ApplicationThreadException;
+                AppDomain.CurrentDomain.UnhandledException += CurrentDomainUnhandledException;
+
+                VerificarSeEstaEmSafeMode(argumentos);
+                _splashForm = new SplashScreen();
+                _splashForm.Mostrar();
+                var builder = new ContainerBuilder();
+                if (!TentarConexao(builder, _splashForm))
+                {
+                    return;
+                }
+                builder.RegisterType<PermissaoService>().SingleInstance();
+                builder.RegisterType<AutofacServiceLocator>().As<IServiceLocator>();
+                builder.RegisterType<ServiceLocatorInterceptor>();
+                RegistrarConfiguracoes2(builder);
+                RegistrarServicosArquivos(builder);
+                builder.Register(c => new NotifyIcon
+                {
+                    Icon = Properties.Resources.Icone32x32,
+                    Visible = true
+                }).SingleInstance();
+
+
+                InicializarControles(builder);
+                RegistrarRepositoriosServicos(builder);
+                RegistrarSincronizadorDadosArquivos(builder);
+
+                builder.RegisterType<ServicosClientHandler>().SingleInstance();
+                builder.RegisterType<ServicosHttpClient>();
+                builder.RegisterType<WindowsDomainContextAccessor>().As<IDomainContextAccessor>().InstancePerLifetimeScope();
+
+                builder.RegisterType<DocumentTextoConsultaListener>().AsImplementedInterfaces();
+                builder.RegisterType<SincronizacaoModelListener>().AsImplementedInterfaces();
+                builder.RegisterType<ArquivoDocumentoModelVersionamentoListener>().AsImplementedInterfaces();
+                builder.RegisterType<ArquivoModelListener>().AsImplementedInterfaces();
+                builder.RegisterType<TransformarModeloParaPdfListener>().AsImplementedInterfaces();
+
+                builder.RegisterType<ExtracaoTextoListener>().AsImplementedInterfaces();
+                builder.RegisterType<AuditoriaModelListener>().AsImplementedInterfaces();
+                builder.RegisterType<NovidadeListener>().AsImplementedInterfaces();
+                builder.RegisterType<SequenciaAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+                builder.RegisterType<NumeracaoAutomaticaCaixaListener>().AsImplementedInterfaces();
+                builder.RegisterType<NumeracaoAutomaticaSessaoListener>().AsImplementedInterfaces();
+                builder.RegisterType<ProtocoloInternoTramitacaoAutomaticaListener>().AsImplementedInterfaces();
+                builder.RegisterType<ReplicacaoAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+
+                using (var container = builder.Build())
+                {
+                    var serviceLocator = container.Resolve<IServiceLocator>();
+
+                    var notifyIcons = serviceLocator.Get<NotifyIcon>();
+
+                    using (var session = serviceLocator.Get<IStatelessSession>())
+                    {
+                        TipoNumeracaoPorLegislaturaEspecificacao.Legislaturas.Clear();
+                        TipoNumeracaoProcessoPorLegislaturaEspecificacao.Legislaturas.Clear();
+                        TipoNumeracaoProtocoloPorLegislaturaEspecificacao.Legislaturas.Clear();
+                        var legislaturas = session.Query<LegislaturaModel>();
+                        TipoNumeracaoPorLegislaturaEspecificacao.Legislaturas.AddRange(legislaturas);
+                        TipoNumeracaoProcessoPorLegislaturaEspecificacao.Legislaturas.AddRange(legislaturas);
+                        TipoNumeracaoProtocoloPorLegislaturaEspecificacao.Legislaturas.AddRange(legislaturas);
+                    }
+
+                    using (var session = serviceLocator.Get<ISession>())
+                    {
+                        var configuracoes = Configuracoes = serviceLocator.Get<Configuracao2>();
+
+                        if (configuracoes.SingleDocumentoTransferStrategy)
+                        {
+                            DocumentoTransfer.GroupStrategy = new SingleDocumentoTransferGroupStrategy();
+                        }
+
+                        var i = configuracoes.DiversosCaixaTexto;
+                        TextBoxEx.DefaultCharacterCasing = (CharacterCasing)i;
+                        SpellCheckTextBox.DefaultCharacterCasing = (CharacterCasing)i;
+
+
+                        if (configuracoes.CorrespondentesExibirCpfNome)
+                        {
+                            CorrespondenteModel.Descritor = new CorrespondenteModelComCpfDescritor();
+                        }
+
+                        serviceLocator.Bind(sl => new Brasao(configuracoes.Brasao, sl.Get<ArquivoModelService>()), ServiceLocatorReuse.PerLifetimeScope);
+
+                        if (ConfigurationManager.AppSettings["Arquivos"] != null)
+                        {
+                            configuracoes.ArmazenamentoCaminho = ConfigurationManager.AppSettings["Arquivos"];
+                            configuracoes.ArmazenamentoRede = false;
+                        }
+
+                        if (VerificarVersao(session))
+                        {
+                            return;
+                        }
+
+                        RegistroConfiguracoes.DefinirMacrosDocumentoTexto();
+                        SincronizarDados(serviceLocator);
+
+                        if (VerificarLicenca(session, serviceLocator.Get<IServiceLocator>()))
+                        {
+                            return;
+                        }
+
+                        var formulario = serviceLocator.Get<Formulario<PrincipalView>>(TipoModulo.Principal);
+                        formulario.Controle.Carregar();
+
+                        if (formulario.IsDisposed)
+                        {
+                            _splashForm.Ocultar();
+                            MessageBox.Show("Parece haver algum problema na configuração dessa sessão de banco de dados! Reconfigure a conexão e tente abrir o sistema novamente." + Environment.NewLine +
+                                        "Caso os problemas persistam, favor entrar em contato com o Suporte Cydebex Informática.");
+
+                            var formulario2 = new Formulario<ConfiguracoesView>(new ConfiguracoesView
+                                (
+                                null
+                                ));
+                            formulario2.Controle.Carregar(ConfiguracoesView.ConfiguracaoInicial.BancoDados);
+
+                            formulario2.FormClosing += (sender, args) =>
+                            {
+                                args.Cancel = ((Form)sender).DialogResult != DialogResult.OK;
+                            };
+
+                            formulario2.ShowDialog();
+                            MessageBox.Show("Reinicie o sistema para verificar se o problema foi resolvido.");
+                            return;
+                        }
+
+
+                        _splashForm.Fechar();
+                        Application.Run(formulario);
+
+
+                        RegistroConfiguracoes.EstadoJanela = formulario.WindowState;
+                        RegistroConfiguracoes.FinalizouOk = true;
+                        RegistroConfiguracoes.Versao = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+
+                        WordInteropInstanciaAberta.Finalizar();
+                        session.Close();
+                        session.SessionFactory.Close();
+                        notifyIcons.Visible = false;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                RegistroConfiguracoes.FinalizouOk = false;
+                MessageBox.Show(ex.Mensagem());
+            }
+            finally
+            {
+                RegistroConfiguracoes.Salvar();
+            }
+        }
+
+        private static bool VerificarVersao(ISession session)
+        {
+            Version versao = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+            if (string.IsNullOrEmpty(Configuracoes.Versao))
+            {
+                Configuracoes.Versao = versao.ToString();
+            }
+            var versoes = Configuracoes.Versao.Split(',').Select(s => new Version(s)).ToList();
+            var ultimaVersao = versoes.Last();
+            var major = ultimaVersao.Major;
+            var minor = ultimaVersao.Minor;
+            var build = ultimaVersao.Build;
+            var revision = ultimaVersao.Revision - 1;
+            if (revision < 0)
+            {
+                revision = 99;
+                build--;
+                if (build < 0)
+                {
+                    build = 99;
+                    minor--;
+                    if (minor < 0)
+                    {
+                        minor = 99;
+                        major--;
+                    }
+                }
+            }
+            var versaoAnterior = new Version(major, minor, build, revision);
+            versoes.Add(versaoAnterior);
+
+            if (versoes.All(v => v > versao))
+            {
+                _splashForm.Ocultar();
+                MessageBox.Show("Sua versão do Siscam está desatualizada!\nCaso o sistema não esteja atualizando automaticamente, verifique com o Administrador da rede sua conexão de internet, ou entre em contato com o suporte Cydebex Informática.");
+                return true;
+            }
+
+            if (versoes.None(v => versao == v))
+            {
+                Configuracoes.Versao = versao.ToString();
+                var configuracaoService = new ConfiguracaoService(session);
+                using (var uow = new UnidadeTrabalho(session))
+                {
+                    configuracaoService.Save(TipoSistema.Desktop, "Versao", Configuracoes.Versao);
+                    uow.Salvar();
+                }
+            }
+
+            return false;
+        }
+
+        private static void SincronizarDados(IServiceLocator serviceLocator)
+        {
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    var servico = serviceLocator.Get<Servico>();
+                    servico.Sincronizar();
+                    var servicoClient = servico as ServicoClient;
+                    if (servicoClient != null)
+                    {
+                        servicoClient.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // ignored
+                }
+            });
+            thread.Start();
+        }
+
+        private static bool VerificarLicenca(ISession session, IServiceLocator serviceLocator)
+        {
+            try
+            {
+                if (ChecarLicenca(session))
+                {
+                    return false;
+                }
+
+                if (_licencaOffline)
+                {
+                    if (Configuracoes.DataLicenca > DateTime.Now)
+                    {
+                        return false;
+                    }
+                }
+
+                _splashForm.Close();
+
+                Configuracoes.Licenca = ("<chave-licenca>").ToMd5().ToUpper();
+                if (Configuracoes.DataLicenca > DateTime.Now)
+                {
+                    Configuracoes.DataLicenca = DateTime.Now;
+                }
+                var configuracaoService = new ConfiguracaoService(session);
+                using (var uow = new UnidadeTrabalho(session))
+                {
+                    configuracaoService.Save(TipoSistema.Desktop, "Licenca", Configuracoes.Licenca);
+                    configuracaoService.Save(TipoSistema.Desktop, "DataLicenca", Configuracoes.DataLicenca);
+
+                    uow.Salvar();
+                }
+
+                var formulario = new Formulario<LicencaView>(serviceLocator, TipoModulo.Licenca)
+                {
+                    Text = "Licença",
+                };
+
+                formulario.Controle.Carregar(true);
+
+                if (formulario.ShowDialog() != DialogResult.OK)
+                {
+                    RegistroConfiguracoes.FinalizouOk = true;
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                RegistroConfiguracoes.FinalizouOk = false;
+                MessageBox.Show(ex.Mensagem());
+            }
+            return false;
+        }
+
+        private static void RegistrarSincronizadorDadosArquivos(ContainerBuilder builder)
+        {
+            bool problemasNoSincronizador = false;
+            builder.Register<Servico>(c =>
+            {
+                if (problemasNoSincronizador)
+                {
+                    return new DefaultServicoClient();
+                }
+                try
+                {
+                    if (string.IsNullOrEmpty(Configuracoes.SincronizadorServidor) || string.IsNullOrEmpty(Configuracoes.SincronizadorPorta))
+                    {
+                        return new DefaultServicoClient();
+                    }
+                    var enderecoSincronizador = new EndpointAddress("net.tcp://" + Configuracoes.SincronizadorServidor + ":" + Configuracoes.SincronizadorPorta + "/Cydebex.Siscam.Sincronizador");
+
+                    ServicoClient servicoClient = new ServicoClient(new NetTcpBinding(SecurityMode.None) { CloseTimeout = TimeSpan.MaxValue, OpenTimeout = TimeSpan.MaxValue, SendTimeout = TimeSpan.MaxValue, ReceiveTimeout = TimeSpan.MaxValue }, enderecoSincronizador);
+
+                    servicoClient.Open();
+
+                    return servicoClient;
+                }
+                catch (Exception)
+                {
+                    problemasNoSincronizador = true;
+                    return new DefaultServicoClient();
+                }
+            });
+        }
+
+        private static void RegistrarRepositoriosServicos(ContainerBuilder builder)
+        {
+            builder.RegisterGeneric(typeof(NHibernateRepositorio<>)).AsImplementedInterfaces();
+
+            builder.RegisterType<DocumentoRepositorio<DocumentoModel>>().As<IRepositorio<DocumentoModel>>();
+            builder.RegisterType<CaixaRepositorio>().As<IRepositorio<CaixaModel>>();
+            builder.RegisterType<EleicaoRepositorio>().As<IRepositorio<EleicaoModel>>();
+            builder.RegisterType<ListaFrequenciaRepositorio>().As<IRepositorio<ListaFrequenciaModel>>();
+            builder.RegisterType<VotacaoRepositorio>().As<IRepositorio<VotacaoModel>>();
+            builder.RegisterType<TemplateDocumentoRepositorio>().As<IRepositorio<TemplateDocumentoModel>>();
+            builder.RegisterType<TemplateArquivoDocumentoRepositorio>().As<IRepositorio<TemplateArquivoDocumentoModel>>();
+            builder.RegisterType<LegislaturaRepositorio>().As<IRepositorio<LegislaturaModel>>();
+            builder.RegisterType<LicitacaoRepositorio>().As<IRepositorio<LicitacaoModel>>();
+            builder.RegisterType<SolicitacaoViagemRepositorio>().As<IRepositorio<SolicitacaoViagemModel>>();
+            builder.RegisterType<ContratoRepositorio>().As<IRepositorio<ContratoModel>>();
+            builder.RegisterType<TipoDocumentoRepositorio>().As<IRepositorio<TipoDocumentoModel>>();
+            builder.RegisterType<UsuarioRepositorio>().As<IRepositorio<UsuarioModel>>();
+            builder.RegisterType<TipoComposicaoSessaoRepositorio>().As<IRepositorio<TipoComposicaoSessaoModel>>();
+            builder.RegisterType<SessaoDocumentoRepositorio>().As<IRepositorio<SessaoDocumentoModel>>();
+            builder.RegisterType<ArquivoRepositorio<ArquivoModel>>().As<IRepositorio<ArquivoModel>>();
+            builder.RegisterType<ArquivoDocumentoRepositorio>().As<IRepositorio<ArquivoDocumentoModel>>();
+            builder.RegisterType<AutorRepositorio<AutorModel>>().As<IRepositorio<AutorModel>>();
+            builder.RegisterType<PessoaRepositorio<PessoaModel>>().As<IRepositorio<PessoaModel>>();
+            builder.RegisterType<PessoaRepositorio<FuncionarioModel>>().As<IRepositorio<FuncionarioModel>>();
+            builder.RegisterType<PoliticoRepositorio>().As<IRepositorio<PoliticoModel>>();
+            builder.RegisterType<CorrespondenteRepositorio>().As<IRepositorio<CorrespondenteModel>>();
+            builder.RegisterType<ComposicaoRepositorio<ComposicaoModel>>().As<IRepositorio<ComposicaoModel>>();
+            builder.RegisterType<ComposicaoRepositorio<MesaModel>>().As<IRepositorio<MesaModel>>();
+            builder.RegisterType<ComposicaoRepositorio<ComissaoModel>>().As<IRepositorio<ComissaoModel>>();
+            builder.RegisterType<ComposicaoRepositorio<ComissaoTemporariaModel>>().As<IRepositorio<ComissaoTemporariaModel>>();
+            builder.RegisterType<DocumentoVinculoRepositorio>().As<IRepositorio<DocumentoVinculoModel>>();
+
+            builder.RegisterType<DocumentoServiceBuilder>();
+
+            builder.RegisterType<UnidadeTrabalho>();
+            builder.RegisterType<PlanoClassificacaoService>();
+            builder.RegisterType<DocumentoService>();
+            builder.RegisterType<SessaoDocumentoService>();
+            builder.RegisterType<LicitacaoService>();
+            builder.RegisterType<ContratoService>();
+            builder.RegisterType<SolicitacaoViagemService>();
+            builder.RegisterType<TramitacaoService>();
+            builder.RegisterType<NumeracaoAutomaticaServiceEvento>();
+            builder.RegisterType<NumeracaoProcessoAutomaticoServiceEvento>();
+            builder.RegisterType<NumeracaoProtocoloAutomaticoServiceEvento>();
+            builder.RegisterType<ProcessoUnicoServiceEvento>();
+            builder.RegisterType<VincularDocumentosTramitacao>();
+            builder.RegisterType<TipoNumeracaoLockServiceEvento>();
+            builder.RegisterType<SalvarVinculoServiceEvento>();
+            builder.RegisterType<ClonarDocumentoVinculadoTramitacaoServiceEvento>();
+            builder.RegisterType<ClonarRespostaDocumentoVinculadoTramitacaoServiceEvento>();
+            builder.RegisterType<TrocarVariaveisEmentaTramitacaoDocumentoVinculadoEvento>();
+            builder.RegisterType<TipoNumeracaoProcessoLockServiceEvento>();
+            builder.RegisterType<TipoNumeracaoProtocoloLockServiceEvento>();
+            builder.RegisterType<VotacaoService>();
+            builder.RegisterType<WordInteropInstanciaAberta>();
+            builder.RegisterType<SiscamDocumentoService>();
+            builder.RegisterType<EmailService>();
+            builder.RegisterType<NotificacaoService>();
+            builder.RegisterType<AuditoriaService>();
+            builder.RegisterType<QuorumAutomaticoServiceEvento>();
+            builder.RegisterType<RegimeAutomaticoServiceEvento>();
+
+            builder.RegisterType<SignService>();
+            builder.RegisterType<SignCertificateService>();
+
+            builder.RegisterType<SignServiceBeforeSignPadrao>();
+            builder.RegisterType<SignServiceBeforeSignUltimaPagina>();
+            builder.Register<SignServiceBeforeSign>(ctx =>
+            {
+                if (!(ctx.Resolve<Configuracao2>().AssinaturaDigitalUltimaPagina))
+                {
+                    return ctx.Resolve<SignServiceBeforeSignPadrao>();
+                }
+                return ctx.Resolve<SignServiceBeforeSignUltimaPagina>();
+            });
+            builder.RegisterType<SignServicePrepareSignPadrao>();
+            builder.RegisterType<SignServicePrepareSignUltimaPagina>();
+            builder.Register<SignServicePrepareSign>(ctx =>
+            {
+                if (!(ctx.Resolve<Configuracao2>().AssinaturaDigitalUltimaPagina))
+                {
+                    return ctx.Resolve<SignServicePrepareSignPadrao>();
+                }
+                return ctx.Resolve<SignServicePrepareSignUltimaPagina>();
+            });
+            builder.RegisterType<DocumentoTextoConsultaSimplesEstrategia>();
+            builder.RegisterType<DocumentoTextoConsultaAvancadaEstrategia>();
+            builder.Register<IDocumentoTextoConsultaEstrategia>(ctx =>
+            {
+                if (!(ctx.Resolve<Configuracao2>().DiversosConsultaTextoAvancada))
+                {
+                    return ctx.Resolve<DocumentoTextoConsultaSimplesEstrategia>();
+                }
+                return ctx.Resolve<DocumentoTextoConsultaAvancadaEstrategia>();
+            }).SingleInstance();
+        }
+
+        private static void RegistrarServicosArquivos(ContainerBuilder builder)
+        {
+            builder.RegisterType<ArquivosAbertosObservador>().As<IArquivoServiceAoAbrirObservador>().SingleInstance();
+            builder.RegisterType<ExcluirArquivoObservador>().As<IArquivoServiceAoExcluirObservador>().SingleInstance();
+            builder.Register(c => c.Resolve<Configuracao2>().CriarArquivoService()).SingleInstance();
+
+            builder.Register(c =>
+            {
+                var service = new ArquivoModelService(c.Resolve<ArquivoService1>());
+
+                service.AddAoAbrirObservador(c.Resolve<IArquivoServiceAoAbrirObservador>());
+                service.AddAoExcluirObservador(c.Resolve<IArquivoServiceAoExcluirObservador>());
+                return service;
+            }).SingleInstance();
+        }
+
+        private static void RegistrarConfiguracoes2(ContainerBuilder builder)
+        {
+            builder.RegisterType<ClienteRegistroConfiguracao>().As<IClienteConfiguracao>().SingleInstance();
+            builder.RegisterType<ConfiguracaoService>();
+
+            builder.Register(c =>
+            {
+                var configuracoes2 = c.Resolve<ConfiguracaoService>().Get<Configuracao2>(TipoSistema.Desktop);
+
+                NHibernateUtil.Initialize(configuracoes2.AssinaturaDigitalUltimaPaginaModelo?.Dados?.Dados);
+                NHibernateUtil.Initialize(configuracoes2.CapaProcesso?.Dados?.Dados);
+
+                return configuracoes2;
+            }).SingleInstance();
+        }
+
+        private static void VerificarSeFinalizouCorretamente()
+        {
+            if (!RegistroConfiguracoes.FinalizouOk)
+            {
+                if (MessageBox.Show("O Siscam não finalizou corretamente da última vez, deseja reconfigurá-lo?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    var formulario = new Formulario<ConfiguracoesView>(new ConfiguracoesView
+                        (
+                        null
+                        ));
+                    formulario.Controle.Carregar(ConfiguracoesView.ConfiguracaoInicial.BancoDados);
+
+                    formulario.FormClosing += (sender, args) =>
+                    {
+                        args.Cancel = ((Form)sender).DialogResult != DialogResult.OK;
+                    };
+
+                    formulario.ShowDialog();
+                }
+            }
+        }
+
+        private static void VerificarSeEstaEmSafeMode(string[] argumentos)
+        {
+            if (argumentos.Length > 0 && RegistroConfiguracoes.FinalizouOk)
+            {
+                if (argumentos[0] == "-safe")
+                {
+                    var formulario = new Formulario<ConfiguracoesView>(new ConfiguracoesView
+                        (
+                        null
+                        ));
+                    formulario.Controle.Carregar(ConfiguracoesView.ConfiguracaoInicial.BancoDados);
+
+                    formulario.FormClosing += (sender, args) =>
+                    {
+                        args.Cancel = ((Form)sender).DialogResult != DialogResult.OK;
+                    };
+
+                    formulario.ShowDialog();
+                }
+            }
+        }
+
+        private static bool ChecarLicenca(ISession session)
+        {
+            _splashForm.Log("Verificando licença...");
+            try
+            {
+                var chave = "<chave-licenca>";
+                var cliente = Configuracoes.ClienteNome.ToUpper() + chave;
+
+                var md5 = cliente.ToMd5().ToUpper();
+
+                var handler = Extensions.GetHandler(Configuracoes);
+
+                var httpClient = new HttpClient(handler)
+                {
+                    BaseAddress = new Uri("http://licenca.example/"),
+                };
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var result = httpClient.GetAsync("api/licenca/" + md5).Result;
+
+                if (!result.IsSuccessStatusCode)
+                {
+                    _licencaOffline = true;
+                    return false;
+                }
+
+                var licencaModel = result.Content.ReadAsAsync<LicencaModel>().Result;
+
+                if (licencaModel == null)
+                {
+                    return false;
+                }
+
+                cliente = Configuracoes.ClienteNome.ToUpper() + licencaModel.Data.ToString("dd/MM/yyyy") + chave;
+                var serial = cliente.ToMd5().ToUpper();
+
+                if (licencaModel.Serial != serial)
+                {
+                    return false;
+                }
+
+                Configuracoes.Licenca = licencaModel.Serial;
+                Configuracoes.DataLicenca = licencaModel.Data;
+                var configuracaoService = new ConfiguracaoService(session);
+
+                configuracaoService.Save(Configuracoes, TipoSistema.Desktop);
+            }
+            catch (Exception)
+            {
+                return DateTime.Now < Configuracoes.DataLicenca;
+            }
+            return true;
+        }
+
+        private static void ApplicationThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            if (IgnorarExcecao(e.Exception))
+            {
+                return;
+            }
+
+            Log(e.Exception);
+            MessageBox.Show(e.Exception.Message, "Unhandled Thread Exception");
+        }
+
+        private static void CurrentDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        {
+            var ex = (Exception)e.ExceptionObject;
+
+            if (IgnorarExcecao(ex))
+            {
+                return;
+            }
+
+            Log(ex);
+            MessageBox.Show(ex.Message, "Unhandled UI Exception");
+        }
+
+        private static bool IgnorarExcecao(Exception ex)
+        {
+            if (ex == null)
+            {
+                return true;
+            }
+            var msg = ex.Message + string.Empty;
+
+            if (msg.Contains("redimensionamento"))
+            {
+                return true;
+            }
+
+            if (msg.Contains("auto-filled"))
+            {
+                return true;
+            }
+
+            if (ex is CommunicationObjectFaultedException)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        private static void Log(Exception ex)
+        {
+            var bounds = Screen.PrimaryScreen.Bounds;
+            var bitmap = new Bitmap(bounds.Size.Width, bounds.Size.Height);
+            var graphics = Graphics.FromImage(bitmap);
+            graphics.CopyFromScreen(0, 0, 0, 0, bitmap.Size);
+
+            var path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            bitmap.Save(path + "\\exception.jpg", ImageFormat.Jpeg);
+            using (StreamWriter writer = new StreamWriter(path + "\\exception.txt"))
+            {
+                writer.WriteLine(ex.ToString());
+
+                if (ex.InnerException != null)
+                {
+                    writer.WriteLine(ex.InnerException.ToString());
+                }
+
+                writer.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Cydebex.Siscam.Desktop.Views.Documentos {
+    public partial class CadastrarView : BaseView {
+    }
+}
