@@ -1,0 +1,17 @@
+using NHibernate.Criterion;
+using Xunit;
+
+namespace Cydebex.Siscam.Tests.Cydebex
+{
+    public class RestrictionsParserTests
+    {
+        [Fact]
+        public void Parse_EspacoEhE_OuSeparaAlternativas()
+        {
+            var criterio = new RestrictionsParser("Assunto", MatchMode.Anywhere).Parse("a b ou c");
+
+            Assert.Equal("((Assunto ilike %a% and Assunto ilike %b%) or Assunto ilike %c%)",
+                criterio.ToString());
+        }
+    }
+}
