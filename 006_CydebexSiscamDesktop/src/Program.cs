@@ -163,155 +163,155 @@ namespace Cydebex.Siscam.Desktop
         private static readonly Dictionary<TipoModulo, Type> Modulos = new Dictionary<TipoModulo, Type>
         {
             {TipoModulo.Configuracoes, typeof (ConfiguracoesView)},
-            {TipoModulo.ConfiguracaoUsuario, typeof (UsuarioConfiguracoesView)},
+            {TipoModulo.UsuarioConfiguracoes, typeof (UsuarioConfiguracoesView)},
             {TipoModulo.Principal, typeof (PrincipalView)},
             {TipoModulo.PesquisaDocumentos, typeof (PesquisaDocumentosView)},
             {TipoModulo.Login, typeof (LoginView)},
-            {TipoModulo.ListarCaixas, typeof (Caixas.ListarView)},
-            {TipoModulo.CadastrarCaixa, typeof (Caixas.CadastrarView)},
-            {TipoModulo.MateriasDaCaixa, typeof (Caixas.DocumentosView)},
-            {TipoModulo.ArquivosCaixa, typeof(Caixas.ArquivosView) },
-            {TipoModulo.VinculoDocumentoCaixa, typeof(VinculoDocumentoCaixaView) },
-            {TipoModulo.ListarDestaques, typeof(Destaques.ListarView) },
-            {TipoModulo.CadastrarDestaques, typeof(Destaques.CadastrarView) },
-            {TipoModulo.ArquivosDocumento, typeof(Documentos.ArquivosView) },
-            {TipoModulo.CadastrarDocumento, typeof(Documentos.CadastrarView) },
-            {TipoModulo.ListarDocumentos, typeof(Documentos.ListarView) },
-            {TipoModulo.LoteDocumento, typeof(Documentos.LoteView) },
-            {TipoModulo.LoteMateria, typeof(Documentos.LoteMateriaView) },
-            {TipoModulo.CadastrarTramitacaoDocumento, typeof(Documentos.Tramitacao.CadastrarView) },
-            {TipoModulo.ListarTramitacaoDocumento, typeof(Documentos.Tramitacao.ListarView) },
-            {TipoModulo.CaixasDocumento, typeof(Documentos.CaixasView) },
+            {TipoModulo.CaixasLista, typeof (Caixas.ListarView)},
+            {TipoModulo.CaixasCadastro, typeof (Caixas.CadastrarView)},
+            {TipoModulo.CaixasDocumento, typeof (Caixas.DocumentosView)},
+            {TipoModulo.CaixasArquivos, typeof(Caixas.ArquivosView) },
+            {TipoModulo.CaixasVinculo, typeof(VinculoDocumentoCaixaView) },
+            {TipoModulo.DestaquesLista, typeof(Destaques.ListarView) },
+            {TipoModulo.DestaquesCadastro, typeof(Destaques.CadastrarView) },
+            {TipoModulo.DocumentosArquivos, typeof(Documentos.ArquivosView) },
+            {TipoModulo.DocumentosCadastro, typeof(Documentos.CadastrarView) },
+            {TipoModulo.DocumentosLista, typeof(Documentos.ListarView) },
+            {TipoModulo.DocumentosLote, typeof(Documentos.LoteView) },
+            {TipoModulo.MateriasLote, typeof(Documentos.LoteMateriaView) },
+            {TipoModulo.DocumentosTramitacoesCadastro, typeof(Documentos.Tramitacao.CadastrarView) },
+            {TipoModulo.DocumentosTramitacoesLista, typeof(Documentos.Tramitacao.ListarView) },
+            {TipoModulo.DocumentosCaixas, typeof(Documentos.CaixasView) },
             {TipoModulo.Materias, typeof(Documentos.MateriasView) },
-            {TipoModulo.VinculosDocumento, typeof(Documentos.VinculosView) },
-            {TipoModulo.VinculoUmParaUm, typeof(VinculoUmParaUmView) },
-            {TipoModulo.ListarTipoModelo, typeof(ModelosView) },
-            {TipoModulo.ListarTipoTipoDocumento, typeof(TiposView) },
-            {TipoModulo.ListarTipoNumeracao, typeof(TiposNumeracoesView) },
-            {TipoModulo.ListarTipoAutor, typeof(TipoPorAutorView) },
-            {TipoModulo.ListarTipoResultado, typeof(ResultadoTramitacaoView) },
-            {TipoModulo.ListarRecesso, typeof(RecessoView) },
-            {TipoModulo.ListarFeriado, typeof(FeriadosView) },
-            {TipoModulo.ListarPartido, typeof(PartidosView) },
-            {TipoModulo.FotoAutorPolico, typeof(Autores.Politicos.FotoView) },
-            {TipoModulo.FotoVereadorPolico, typeof(Autores.Politicos.FotoView) },
-            {TipoModulo.ListarAutorFuncionario, typeof(Autores.Funcionarios.ListarView) },
-            {TipoModulo.CadastrarAutorFuncionario, typeof(Autores.Funcionarios.CadastrarView) },
-            {TipoModulo.FotoPregoeiroPolico, typeof(Autores.Politicos.FotoView) },
-            {TipoModulo.ListarAutorBancada, typeof(Autores.Bancadas.ListarView) },
-            {TipoModulo.CadastrarAutorBancada, typeof(Autores.Bancadas.CadastrarView) },
-            {TipoModulo.ListarAutorMesa, typeof(Autores.Mesas.ListarView) },
-            {TipoModulo.CadastrarAutorMesa, typeof(Autores.Mesas.CadastrarView) },
-            {TipoModulo.ListarAutorComissao, typeof(Autores.Comissoes.ListarView) },
-            {TipoModulo.CadastrarAutorComissao, typeof(Autores.Comissoes.CadastrarView) },
-            {TipoModulo.ListarAutorComissaoTemporaria, typeof(Autores.ComissoesTemporarias.ListarView) },
-            {TipoModulo.CadastrarAutorComissaoTemporaria, typeof(Autores.ComissoesTemporarias.CadastrarView) },
-            {TipoModulo.ListarOrgaoInterno, typeof(OrgaosInternosView) },
-            {TipoModulo.ListarLegislatura, typeof(Legislaturas.ListarView) },
-            {TipoModulo.CadastrarLegislatura, typeof(Legislaturas.CadastrarView) },
-            {TipoModulo.PropriedadeTipoPorDocumento, typeof(TipoPorDocumentoView) },
-            { TipoModulo.RegrasResultadoVotacao, typeof(RegraResultadoVotacaoView)},
-            {TipoModulo.ListarGrupo, typeof(GruposView) },
+            {TipoModulo.DocumentosVinculos, typeof(Documentos.VinculosView) },
+            {TipoModulo.DocumentoVinculoUmParaUm, typeof(VinculoUmParaUmView) },
+            {TipoModulo.Modelos, typeof(ModelosView) },
+            {TipoModulo.Tipos, typeof(TiposView) },
+            {TipoModulo.TiposNumeracoes, typeof(TiposNumeracoesView) },
+            {TipoModulo.TiposPorAutor, typeof(TipoPorAutorView) },
+            {TipoModulo.ResultadoTramitacao, typeof(ResultadoTramitacaoView) },
+            {TipoModulo.Recessos, typeof(RecessoView) },
+            {TipoModulo.Feriados, typeof(FeriadosView) },
+            {TipoModulo.Partidos, typeof(PartidosView) },
+            {TipoModulo.PoliticoFoto, typeof(Autores.Politicos.FotoView) },
+            {TipoModulo.PoliticoAssinatura, typeof(Autores.Politicos.FotoView) },
+            {TipoModulo.FuncionariosLista, typeof(Autores.Funcionarios.ListarView) },
+            {TipoModulo.FuncionariosCadastro, typeof(Autores.Funcionarios.CadastrarView) },
+            {TipoModulo.FuncionarioAssinatura, typeof(Autores.Politicos.FotoView) },
+            {TipoModulo.BancadasLista, typeof(Autores.Bancadas.ListarView) },
+            {TipoModulo.BancadasCadastro, typeof(Autores.Bancadas.CadastrarView) },
+            {TipoModulo.MesasLista, typeof(Autores.Mesas.ListarView) },
+            {TipoModulo.MesasCadastro, typeof(Autores.Mesas.CadastrarView) },
+            {TipoModulo.ComissoesPermanentesLista, typeof(Autores.Comissoes.ListarView) },
+            {TipoModulo.ComissoesPermanentesCadastro, typeof(Autores.Comissoes.CadastrarView) },
+            {TipoModulo.ComissoesTemporariasLista, typeof(Autores.ComissoesTemporarias.ListarView) },
+            {TipoModulo.ComissoesTemporariasCadastro, typeof(Autores.ComissoesTemporarias.CadastrarView) },
+            {TipoModulo.OrgaosInternos, typeof(OrgaosInternosView) },
+            {TipoModulo.LegislaturasLista, typeof(Legislaturas.ListarView) },
+            {TipoModulo.LegislaturasCadastro, typeof(Legislaturas.CadastrarView) },
+            {TipoModulo.TiposPorDocumento, typeof(TipoPorDocumentoView) },
+            { TipoModulo.RegraSituacaoVotacao, typeof(RegraResultadoVotacaoView)},
+            {TipoModulo.Grupos, typeof(GruposView) },
             {TipoModulo.Permissoes, typeof(PermissoesView) },
-            {TipoModulo.AtribuicaoSuperUsuario, typeof(AtribuicoesView)},
-            {TipoModulo.AtribuicaoPermissaoUsuario, typeof(AtribuicoesView)},
-            {TipoModulo.AtribuicaoGrupoUsuario, typeof(AtribuicoesView)},
-            {TipoModulo.ListarUsuario, typeof(Usuarios.ListarView) },
-            {TipoModulo.CadastrarUsuario, typeof(Usuarios.CadastrarView) },
-            {TipoModulo.ListarTipoDocumento, typeof(TiposDocumentos.ListarView) },
-            {TipoModulo.CadastrarTipoTipoDocumento, typeof(TiposDocumentos.CadastrarView) },
-            {TipoModulo.ListarSubTipo, typeof(SubTipoDocumentoView) },
-            { TipoModulo.Auditoria, typeof(AuditoriaView)},
-            {TipoModulo.CadastrarProtocolo, typeof(Protocolos.CadastrarView) },
-            {TipoModulo.ListarProtocolo, typeof(Protocolos.ListarView) },
-            {TipoModulo.ListarProtocoloInterno, typeof(ProtocoloInterno.ListarView) },
-            {TipoModulo.CadastrarProtocoloInterno, typeof(ProtocoloInterno.CadastrarView) },
-            {TipoModulo.VincularProtocoloInterno, typeof(ProtocoloInterno.VincularView) },
-            {TipoModulo.CadastrarSessao, typeof(Sessoes.CadastrarView) },
-            {TipoModulo.ListarSessao, typeof(Sessoes.ListarView) },
-            {TipoModulo.ListarFrequenciaSessao, typeof(Sessoes.Frequencia.ListarView) },
-            {TipoModulo.CadastrarFrequenciaSessao, typeof(Sessoes.Frequencia.CadastrarView) },
-            {TipoModulo.ListarVotacaoSessao, typeof(Sessoes.Votacoes.ListarView) },
-            {TipoModulo.CadastrarVotacaoSessao, typeof(Sessoes.Votacoes.CadastrarView) },
-            {TipoModulo.ImprimirTribunaLivreSessao, typeof(Sessoes.TribunaLivreView) },
-            {TipoModulo.CadastrarSessaoLegislativa, typeof(Sessoes.CadastrarView) },
-            {TipoModulo.ListarSessaoLegislativa, typeof(Sessoes.ListarView) },
-            {TipoModulo.ListarFrequenciaSessaoLegislativa, typeof(Sessoes.Frequencia.ListarView) },
-            {TipoModulo.CadastrarFrequenciaSessaoLegislativa, typeof(Sessoes.Frequencia.CadastrarView) },
-            {TipoModulo.ListarVotacaoSessaoLegislativa, typeof(Sessoes.Votacoes.ListarView) },
-            {TipoModulo.CadastrarVotacaoSessaoLegislativa, typeof(Sessoes.Votacoes.CadastrarView) },
-            {TipoModulo.ImprimirTribunaLivreSessaoLegislativa, typeof(Sessoes.TribunaLivreView) },
-            {TipoModulo.CadastrarAtaSessao, typeof(Sessoes.CadastrarView) },
-            {TipoModulo.ListarAtaSessao, typeof(Sessoes.ListarView) },
-            {TipoModulo.ListarFrequenciaAtaSessao, typeof(Sessoes.Frequencia.ListarView) },
-            {TipoModulo.CadastrarFrequenciaAtaSessao, typeof(Sessoes.Frequencia.CadastrarView) },
-            {TipoModulo.ListarVotacaoAtaSessao, typeof(Sessoes.Votacoes.ListarView) },
-            {TipoModulo.CadastrarVotacaoAtaSessao, typeof(Sessoes.Votacoes.CadastrarView) },
-            {TipoModulo.ImprimirTribunaLivreAtaSessao, typeof(Sessoes.TribunaLivreView) },
-            {TipoModulo.ImprimirRelacaoProcesso, typeof(RelacaoProcessosView) },
-            {TipoModulo.ImprimirRelacaoDocumento, typeof(RelacaoDocumentosView) },
-            {TipoModulo.RelatorioProtocolo, typeof(RelatorioView) },
+            {TipoModulo.Atribuicoes, typeof(AtribuicoesView)},
+            {TipoModulo.UsuariosAtribuicao, typeof(AtribuicoesView)},
+            {TipoModulo.GruposAtribuicao, typeof(AtribuicoesView)},
+            {TipoModulo.UsuariosLista, typeof(Usuarios.ListarView) },
+            {TipoModulo.UsuariosCadastro, typeof(Usuarios.CadastrarView) },
+            {TipoModulo.TiposDocumentosLista, typeof(TiposDocumentos.ListarView) },
+            {TipoModulo.TiposDocumentosCadastro, typeof(TiposDocumentos.CadastrarView) },
+            {TipoModulo.SubTiposDocumento, typeof(SubTipoDocumentoView) },
+            { TipoModulo.Auditorias, typeof(AuditoriaView)},
+            {TipoModulo.ProtocolosCadastro, typeof(Protocolos.CadastrarView) },
+            {TipoModulo.ProtocolosLista, typeof(Protocolos.ListarView) },
+            {TipoModulo.ProtocoloInterno, typeof(ProtocoloInterno.ListarView) },
+            {TipoModulo.ProtocoloInternoCadastro, typeof(ProtocoloInterno.CadastrarView) },
+            {TipoModulo.ProtocoloInternoVincular, typeof(ProtocoloInterno.VincularView) },
+            {TipoModulo.SessoesCadastro, typeof(Sessoes.CadastrarView) },
+            {TipoModulo.SessoesLista, typeof(Sessoes.ListarView) },
+            {TipoModulo.SessoesFrequenciaLista, typeof(Sessoes.Frequencia.ListarView) },
+            {TipoModulo.SessoesFrequenciaCadastro, typeof(Sessoes.Frequencia.CadastrarView) },
+            {TipoModulo.SessoesVotacoesLista, typeof(Sessoes.Votacoes.ListarView) },
+            {TipoModulo.SessoesVotacoesCadastro, typeof(Sessoes.Votacoes.CadastrarView) },
+            {TipoModulo.SessoesTribunaLivre, typeof(Sessoes.TribunaLivreView) },
+            {TipoModulo.ReunioesCadastro, typeof(Sessoes.CadastrarView) },
+            {TipoModulo.ReunioesLista, typeof(Sessoes.ListarView) },
+            {TipoModulo.ReunioesFrequenciaLista, typeof(Sessoes.Frequencia.ListarView) },
+            {TipoModulo.ReunioesFrequenciaCadastro, typeof(Sessoes.Frequencia.CadastrarView) },
+            {TipoModulo.ReunioesVotacoesLista, typeof(Sessoes.Votacoes.ListarView) },
+            {TipoModulo.ReunioesVotacoesCadastro, typeof(Sessoes.Votacoes.CadastrarView) },
+            {TipoModulo.ReunioesTribunaLivre, typeof(Sessoes.TribunaLivreView) },
+            {TipoModulo.AudienciasPublicasCadastro, typeof(Sessoes.CadastrarView) },
+            {TipoModulo.AudienciasPublicasLista, typeof(Sessoes.ListarView) },
+            {TipoModulo.AudienciasPublicasFrequenciaLista, typeof(Sessoes.Frequencia.ListarView) },
+            {TipoModulo.AudienciasPublicasFrequenciaCadastro, typeof(Sessoes.Frequencia.CadastrarView) },
+            {TipoModulo.AudienciasPublicasVotacoesLista, typeof(Sessoes.Votacoes.ListarView) },
+            {TipoModulo.AudienciasPublicasVotacoesCadastro, typeof(Sessoes.Votacoes.CadastrarView) },
+            {TipoModulo.AudienciasPublicasTribunaLivre, typeof(Sessoes.TribunaLivreView) },
+            {TipoModulo.RelacaoProcessos, typeof(RelacaoProcessosView) },
+            {TipoModulo.RelacaoDocumentos, typeof(RelacaoDocumentosView) },
+            {TipoModulo.Relatorio, typeof(RelatorioView) },
             {TipoModulo.Licenca, typeof(LicencaView) },
-            {TipoModulo.CalcularPrazo, typeof(CalcularPrazosView) },
-            {TipoModulo.ListarTipoModeloComposicaoSessao, typeof(TiposComposicoes.ListarView) },
-            {TipoModulo.CadastrarTipoModeloComposicaoSessao, typeof(TiposComposicoes.CadastrarView) },
-            {TipoModulo.ImprimirListaPresencaSessao, typeof(Sessoes.ListaPresencaView) },
-            {TipoModulo.TrocarDeArquivoDocumento, typeof(Documentos.ArquivoOperacoesView) },
-            {TipoModulo.CancelarProtocoloInterno, typeof(ProtocoloInterno.CancelarView) },
-            {TipoModulo.ImprimirEtiquetaProtocolo, typeof(Protocolos.EtiquetasView) },
-            {TipoModulo.CadastrarArquivoDocumentoImportar, typeof(Documentos.ArquivosImportarView) },
-            {TipoModulo.CadastrarAnexoDocumentoImportar, typeof(Documentos.ArquivosImportarView) },
-            {TipoModulo.ListarVariaveis, typeof(VariaveisView) },
-            {TipoModulo.ListarArquivoProtocoloInterno, typeof(ProtocoloInterno.ArquivosView) },
-            {TipoModulo.ListarControlePrazos, typeof(ControlePrazosView) },
-            {TipoModulo.VincularTipoDocumento, typeof(TiposDocumentos.VinculosView) },
-            {TipoModulo.ImprimirRelacaoTramitacaoDocumento, typeof(RelacaoTramitacoesView) },
-            {TipoModulo.ListarDocumentosSessaoLegislativa, typeof(Sessoes.LoteView) },
-            {TipoModulo.ListarDocumentosAutorLegislativo, typeof(Autores.LoteView) },
-            {TipoModulo.PesquisarAutor, typeof(PesquisaAutoresView) },
-            {TipoModulo.ListarDocumentoProtocolo, typeof(Protocolos.LoteView) },
-            {TipoModulo.CorrigirAutorLegislativo, typeof(Autores.CorrigirView) },
-            {TipoModulo.ListarSessoesDocumento, typeof(Sessoes.MoverDocumentoView) },
-            {TipoModulo.ListarContrato, typeof(Contratos.ListarView) },
-            {TipoModulo.CadastrarContrato, typeof(Contratos.CadastrarView) },
-            {TipoModulo.CadastrarAlteracaoContrato, typeof(Contratos.AlteracaoView) },
-            {TipoModulo.ListarLicitacao, typeof(Licitacoes.ListarView) },
-            {TipoModulo.CadastrarLicitacao, typeof(Licitacoes.CadastrarView) },
-            {TipoModulo.CadastrarParticipanteLicitacao, typeof(Licitacoes.ParticipanteView) },
-            {TipoModulo.ListarSolicitacaoViagem, typeof (SolicitacoesViagem.ListarView)},
-            {TipoModulo.CadastrarSolicitacaoViagem, typeof (SolicitacoesViagem.CadastrarView)},
-            {TipoModulo.ListarProtocoloPreliminar, typeof (ProtocoloPreliminar.ListarView)},
-            {TipoModulo.IndeferirProtocoloPreliminar, typeof (ProtocoloPreliminar.IndeferirView)},
-            {TipoModulo.NotificacoesSistema, typeof (NovidadesView)},
-            {TipoModulo.CadastrarLoteEnvioDocumento, typeof (Documentos.LoteEnvioView)},
-            {TipoModulo.ListarDocumentoAutorLegislativo, typeof (Autores.Documentos.ListarView)},
-            {TipoModulo.CadastrarDocumentoAutorLegislativo, typeof (Autores.Documentos.CadastrarView)},
-            { TipoModulo.ListarEleicao, typeof(Eleicoes.ListarView)},
-            { TipoModulo.CadastrarEleicao, typeof(Eleicoes.CadastrarView)},
-            {TipoModulo.CadastrarEnviarProtocolo, typeof (Protocolos.CadastrarEnviarView)},
+            {TipoModulo.CalcularPrazos, typeof(CalcularPrazosView) },
+            {TipoModulo.TiposComposicoesListar, typeof(TiposComposicoes.ListarView) },
+            {TipoModulo.TiposComposicoesCadastrar, typeof(TiposComposicoes.CadastrarView) },
+            {TipoModulo.SessoesListaPresenca, typeof(Sessoes.ListaPresencaView) },
+            {TipoModulo.ArquivoOperacoes, typeof(Documentos.ArquivoOperacoesView) },
+            {TipoModulo.ProtocoloInternoCancelar, typeof(ProtocoloInterno.CancelarView) },
+            {TipoModulo.EtiquetasTermicas, typeof(Protocolos.EtiquetasView) },
+            {TipoModulo.DocumentosArquivosImportar, typeof(Documentos.ArquivosImportarView) },
+            {TipoModulo.DocumentosArquivosAnexar, typeof(Documentos.ArquivosImportarView) },
+            {TipoModulo.VariaveisLista, typeof(VariaveisView) },
+            {TipoModulo.ProtocoloInternoArquivos, typeof(ProtocoloInterno.ArquivosView) },
+            {TipoModulo.ControlePrazos, typeof(ControlePrazosView) },
+            {TipoModulo.TiposDocumentosVinculos, typeof(TiposDocumentos.VinculosView) },
+            {TipoModulo.RelacaoTramitacoes, typeof(RelacaoTramitacoesView) },
+            {TipoModulo.SessoesLote, typeof(Sessoes.LoteView) },
+            {TipoModulo.AutoresLote, typeof(Autores.LoteView) },
+            {TipoModulo.PesquisaAutores, typeof(PesquisaAutoresView) },
+            {TipoModulo.ProtocolosLote, typeof(Protocolos.LoteView) },
+            {TipoModulo.CorrigirAutores, typeof(Autores.CorrigirView) },
+            {TipoModulo.SessoesMoverDocumento, typeof(Sessoes.MoverDocumentoView) },
+            {TipoModulo.ContratosLista, typeof(Contratos.ListarView) },
+            {TipoModulo.ContratosCadastro, typeof(Contratos.CadastrarView) },
+            {TipoModulo.ContratosAlteracoes, typeof(Contratos.AlteracaoView) },
+            {TipoModulo.LicitacoesLista, typeof(Licitacoes.ListarView) },
+            {TipoModulo.LicitacoesCadastro, typeof(Licitacoes.CadastrarView) },
+            {TipoModulo.LicitacoesParticipantes, typeof(Licitacoes.ParticipanteView) },
+            {TipoModulo.SolicitacoesViagemLista, typeof (SolicitacoesViagem.ListarView)},
+            {TipoModulo.SolicitacoesViagemCadastro, typeof (SolicitacoesViagem.CadastrarView)},
+            {TipoModulo.ProtocoloPreliminar, typeof (ProtocoloPreliminar.ListarView)},
+            {TipoModulo.ProtocoloPreliminarIndeferir, typeof (ProtocoloPreliminar.IndeferirView)},
+            {TipoModulo.Novidades, typeof (NovidadesView)},
+            {TipoModulo.DocumentosLoteEnvio, typeof (Documentos.LoteEnvioView)},
+            {TipoModulo.DocumentosAutoresLista, typeof (Autores.Documentos.ListarView)},
+            {TipoModulo.DocumentosAutoresCadastro, typeof (Autores.Documentos.CadastrarView)},
+            { TipoModulo.EleicoesLista, typeof(Eleicoes.ListarView)},
+            { TipoModulo.EleicoesCadastro, typeof(Eleicoes.CadastrarView)},
+            {TipoModulo.DocumentosEnvioCadastro, typeof (Protocolos.CadastrarEnviarView)},
             {TipoModulo.PlanoClassificacao, typeof (Documentos.PlanoClassificacaoView)},
-            {TipoModulo.TramitacoesRegrasDocumento, typeof (TramitacaoRegraView)},
-            { TipoModulo.ArquivosVersoesDocumento, typeof(Documentos.ArquivosVersoesView)},
+            {TipoModulo.TramitacaoRegra, typeof (TramitacaoRegraView)},
+            { TipoModulo.ArquivosVersoes, typeof(Documentos.ArquivosVersoesView)},
             {TipoModulo.MensagemAviso, typeof (MensagemAvisoView)},
-            {TipoModulo.EnviarEmail, typeof (EmailView)},
-            {TipoModulo.FavoritosSistema, typeof (FavoritosView)},
-            { TipoModulo.PublicacaoDocumento, typeof (Documentos.PublicacoesView)},
+            {TipoModulo.Email, typeof (EmailView)},
+            {TipoModulo.Favoritos, typeof (FavoritosView)},
+            { TipoModulo.PublicacoesLote, typeof (Documentos.PublicacoesView)},
             { TipoModulo.ReportDesigner, typeof (ReportDesignerView)},
-            {TipoModulo.ClassificacaoDocumento, typeof (Documentos.ClassificacoesView)},
-            {TipoModulo.ListarAssinaturaDigital, typeof (AssinaturaDigital.ListarView) },
-            { TipoModulo.DocumentoMapa, typeof (Documentos.MapaView)},
-            {TipoModulo.ListarTemplateDocumento, typeof (TiposDocumentos.TemplatesDocumento.ListarView)},
-            {TipoModulo.CadastrarTemplateDocumento, typeof (TiposDocumentos.TemplatesDocumento.CadastrarView)},
-            {TipoModulo.PesquisaProcessoCompleto, typeof (ProcessoCompletoView)},
-            {TipoModulo.PacotesDocumentos, typeof (Pacotes.ListarView) },
-            {TipoModulo.ListarArquivosContaVereador, typeof (Autores.ArquivosView) },
-            {TipoModulo.ListarArquivosPregoeiro, typeof (Autores.ArquivosView)},
-            {TipoModulo.ListarConsultaProtocoloExterno, typeof (ProtocoloExterno.ListarView) },
-            {TipoModulo.ImportarDocumentosExternos, typeof (ImportarDocumentosView)},
-            {TipoModulo.ContagemArquivosDocumento, typeof (ContagemArquivosView)},
-            {TipoModulo.ImprimirListaVotacaoSessao, typeof (RelacaoVotacaoView)},
-            {TipoModulo.NotificacaoAoUsuario, typeof(NotificacoesView)},
-            {TipoModulo.PermissoesDocumentos, typeof (Usuarios.PermissoesDocumentoView)},
+            {TipoModulo.ClassificacoesLote, typeof (Documentos.ClassificacoesView)},
+            {TipoModulo.PesquisarAssinaturaDigitalPendente, typeof (AssinaturaDigital.ListarView) },
+            { TipoModulo.Mapa, typeof (Documentos.MapaView)},
+            {TipoModulo.TemplatesDocumentosLista, typeof (TiposDocumentos.TemplatesDocumento.ListarView)},
+            {TipoModulo.TemplatesDocumentosCadastro, typeof (TiposDocumentos.TemplatesDocumento.CadastrarView)},
+            {TipoModulo.ProcessoCompleto, typeof (ProcessoCompletoView)},
+            {TipoModulo.PacotesLista, typeof (Pacotes.ListarView) },
+            {TipoModulo.VereadoresCertificados, typeof (Autores.ArquivosView) },
+            {TipoModulo.FuncionariosCertificados, typeof (Autores.ArquivosView)},
+            {TipoModulo.ProtocoloExternoLista, typeof (ProtocoloExterno.ListarView) },
+            {TipoModulo.ImportarDocumentos, typeof (ImportarDocumentosView)},
+            {TipoModulo.ContagemArquivos, typeof (ContagemArquivosView)},
+            {TipoModulo.ConsultaVotacoes, typeof (RelacaoVotacaoView)},
+            {TipoModulo.Notificacao, typeof(NotificacoesView)},
+            {TipoModulo.PermissoesDocumento, typeof (Usuarios.PermissoesDocumentoView)},
       };
 
         private static void InicializarControles(ContainerBuilder builder)
@@ -331,68 +331,68 @@ namespace Cydebex.Siscam.Desktop
             builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Vereador,
-                TipoModulo = TipoModulo.CadastrarVereador
-            }).Keyed<BaseView>(TipoModulo.ListarAutorVereador);
+                TipoModulo = TipoModulo.VereadoresCadastro
+            }).Keyed<BaseView>(TipoModulo.VereadoresLista);
             builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Vereador
-            }).Keyed<BaseView>(TipoModulo.CadastrarVereador);
+            }).Keyed<BaseView>(TipoModulo.VereadoresCadastro);
 
             builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Vice,
-                TipoModulo = TipoModulo.CadastrarVice
-            }).Keyed<BaseView>(TipoModulo.ListarAutorVice);
+                TipoModulo = TipoModulo.PrefeitosCadastro
+            }).Keyed<BaseView>(TipoModulo.PrefeitosLista);
             builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Vice
-            }).Keyed<BaseView>(TipoModulo.CadastrarVice);
+            }).Keyed<BaseView>(TipoModulo.PrefeitosCadastro);
 
             builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.PreSecretario,
-                TipoModulo = TipoModulo.CadastrarPreSecretario
-            }).Keyed<BaseView>(TipoModulo.ListarAutorPreSecretario);
+                TipoModulo = TipoModulo.CandidatosCadastro
+            }).Keyed<BaseView>(TipoModulo.CandidatosLista);
             builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.PreSecretario
-            }).Keyed<BaseView>(TipoModulo.CadastrarPreSecretario);
+            }).Keyed<BaseView>(TipoModulo.CandidatosCadastro);
 
             builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Pregoeiro,
-                TipoModulo = TipoModulo.ListarAutorPregoeiro
-            }).Keyed<BaseView>(TipoModulo.ListarAutorPregoeiro);
+                TipoModulo = TipoModulo.Vereadores3ICadastro
+            }).Keyed<BaseView>(TipoModulo.Vereadores3ILista);
             builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Pregoeiro
-            }).Keyed<BaseView>(TipoModulo.CadastrarPregoeiro);
+            }).Keyed<BaseView>(TipoModulo.Vereadores3ICadastro);
 
             builder.Register(ctx => new Autores.Correspondentes.ListarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Interno
-            }).Keyed<BaseView>(TipoModulo.ListarAutorInterno);
+            }).Keyed<BaseView>(TipoModulo.CorrespondentesLista);
             builder.Register(ctx => new Autores.Correspondentes.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Interno
-            }).Keyed<BaseView>(TipoModulo.CadastrarAutorInterno);
+            }).Keyed<BaseView>(TipoModulo.CorrespondentesCadastro);
             builder.Register(ctx => new Autores.Correspondentes.ContatoView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.Interno
-            }).Keyed<BaseView>(TipoModulo.EnviarEmailAutorInterno);
+            }).Keyed<BaseView>(TipoModulo.CorrespondentesContato);
 
             builder.Register(ctx => new Autores.Correspondentes.ListarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.ORetor
-            }).Keyed<BaseView>(TipoModulo.ListarAutorOutros);
+            }).Keyed<BaseView>(TipoModulo.FornecedoresLista);
             builder.Register(ctx => new Autores.Correspondentes.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.ORetor
-            }).Keyed<BaseView>(TipoModulo.CadastrarAutorOutros);
+            }).Keyed<BaseView>(TipoModulo.FornecedoresCadastro);
             builder.Register(ctx => new Autores.Correspondentes.ContatoView(ctx.Resolve<IServiceLocator>())
             {
                 TipoAutor = TipoAutor.ORetor
-            }).Keyed<BaseView>(TipoModulo.EnviarEmailAutorOutros);
+            }).Keyed<BaseView>(TipoModulo.FornecedoresContato);
         }
 
         [STAThread]

@@ -602,7 +602,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private void CorrespondentesCorrespondenteToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.Correspondentes,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Correspondentes - Correspondente - Cadastro");
             f.Controle.Carregar(false, true);
 
@@ -614,7 +614,7 @@ namespace Cydebex.Siscam.Desktop.Controls
 
         private void FornecedoresCorrespondenteToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.Correspondentes,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Fornecedores - Correspondente - Cadastro");
 
             // The supplier variant sets the author type on the form's control before Carregar is
@@ -634,7 +634,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private void CorrespondentesEntidadeToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondenteProtocolo,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Correspondentes - Entidade - Cadastro");
             f.Controle.Carregar(true, true);
 
@@ -646,7 +646,7 @@ namespace Cydebex.Siscam.Desktop.Controls
 
         private void FornecedoresEntidadesToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondenteProtocolo,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Fornecedores - Entidade - Cadastro");
 
             f.Controle.Carregar(true, true);

@@ -126,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             var menu = item.Parent as ContextMenu;
             if (menu == null) return;
 
-            var form = new Formulario<CalcularPrazosView>(sl, TipoModulo.Calculo);
+            var form = new Formulario<CalcularPrazosView>(sl, TipoModulo.CalcularPrazos);
             // SourceControl is the control the menu was opened on; if it is not a DateTextBox,
             // Carregar receives null.
             form.Controle.Carregar(menu.SourceControl as DateTextBox);

@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _documentoWidth2 = DocumentoComboBox.Width + SubTipoComboBox.Width + SubTipoComboBox.Left - DocumentoComboBox.Right;
             _entidade = entidade;
             // Only a GrupoModel uses the group module; any other entity uses the staff module.
-            var modulo = entidade is GrupoModel ? TipoModulo.GrupoAtribuicao : TipoModulo.ColaboradorAtribuicao;
+            var modulo = entidade is GrupoModel ? TipoModulo.GruposAtribuicao : TipoModulo.UsuariosAtribuicao;
             var permissao = Permissao.ObterPermissao(modulo);
             AtribuicoesListaSource.DataSource = Descricoes.AtribuicoesLista.ToList();
             AcoesIncluirToolButton.Enabled = permissao.Incluir;

@@ -81,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // Without the audit permission, the user combo is fixed to the logged-in user's Id and
             // its panel is hidden. Preencher then always filters by that user, and the user cannot
             // change it from the screen.
-            if (!Permissao.TemPermissao(TipoModulo.Adicionar_Auditoria))
+            if (!Permissao.TemPermissao(TipoModulo.Auditorias))
             {
                 this.UsuarioComboBox.SelectedValue = Usuario.Id;
                 this.UsuarioPanel.Visible = false;

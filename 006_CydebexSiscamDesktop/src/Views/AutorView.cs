@@ -232,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             if (_tipoAutorInicial == TipoAutor.Correspondente)
             {
-                var telaAutores = ObterNovoForm<CadastrarView>(TipoModulo.InclusaoAdvogado, ParentForm.Text + " - Cadastro");
+                var telaAutores = ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro, ParentForm.Text + " - Cadastro");
 
                 telaAutores.Controle.Carregar(false, true);
 
@@ -249,7 +249,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             else
             {
-                var telaCorrespondentes = ObterNovoForm<CadastrarView>(TipoModulo.InclusaoCorrespondente, ParentForm.Text + " - Cadastro");
+                var telaCorrespondentes = ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro, ParentForm.Text + " - Cadastro");
 
                 telaCorrespondentes.Controle.Carregar(false, true);
 
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             if (_tipoAutorInicial == TipoAutor.Correspondente)
             {
-                var telaAutores = ObterNovoForm<CadastrarView>(TipoModulo.InclusaoAdvogadoEntidade, ParentForm.Text + " - Cadastro");
+                var telaAutores = ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro, ParentForm.Text + " - Cadastro");
 
                 telaAutores.Controle.Carregar(true, true);
 
@@ -289,7 +289,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             else
             {
-                var telaCorrespondentes = ObterNovoForm<CadastrarView>(TipoModulo.InclusaoCorrespondenteEntidade, ParentForm.Text + " - Cadastro");
+                var telaCorrespondentes = ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro, ParentForm.Text + " - Cadastro");
 
                 telaCorrespondentes.Controle.Carregar(true, true);
 

@@ -307,7 +307,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected IList<SubTipoDocumentoModel> ObterSubTipos(TipoDocumentoModel tipoDocumento)
         {
-            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTipoDocumento, tipoDocumento.Descricao + " - Tipos");
+            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTiposDocumento, tipoDocumento.Descricao + " - Tipos");
             frm.Controle.Carregar(tipoDocumento);
             frm.ShowDialog(ParentForm);
             return SubTipoDocumentoModel.Listar(Session, tipoDocumento);
@@ -315,7 +315,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         protected IList<SubTipoDocumentoModel> ObterSubTipos(TipoDocumentoModel tipoDocumento, string texto)
         {
-            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTipoDocumento, tipoDocumento.Descricao + " - Tipos");
+            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTiposDocumento, tipoDocumento.Descricao + " - Tipos");
             frm.Controle.Carregar(tipoDocumento);
             frm.ShowDialog(ParentForm);
             return SubTipoDocumentoModel.Listar(Session, tipoDocumento, texto);
@@ -327,7 +327,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected IList<TipoModel> ObterSubTiposPorDocumento(Tipo tipo, TipoDocumentoModel tipoDocumento, string titulo)
         {
-            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TipoPorDocumento, titulo + " - " + tipoDocumento.Descricao);
+            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TiposPorDocumento, titulo + " - " + tipoDocumento.Descricao);
             frm.Controle.Carregar(tipo, tipoDocumento);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoDocumento);
@@ -335,7 +335,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         protected IList<TipoModel> ObterSubTiposPorDocumento(Tipo tipo, TipoDocumentoModel tipoDocumento, string titulo, string texto)
         {
-            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TipoPorDocumento, titulo + " - " + tipoDocumento.Descricao);
+            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TiposPorDocumento, titulo + " - " + tipoDocumento.Descricao);
             frm.Controle.Carregar(tipo, tipoDocumento);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoDocumento, texto);
@@ -346,7 +346,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected IList<TipoModel> ObterTiposPorAutor(Tipo tipo, TipoAutor tipoAutor, string titulo)
         {
-            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TipoPorAutor, titulo);
+            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, titulo);
             frm.Controle.Carregar(tipo, tipoAutor);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoAutor);
@@ -354,7 +354,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         protected IList<TipoModel> ObterTiposPorAutor(Tipo tipo, TipoAutor tipoAutor, string titulo, string texto)
         {
-            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TipoPorAutor, titulo);
+            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, titulo);
             frm.Controle.Carregar(tipo, tipoAutor);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoAutor, texto);

@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         // this thread, so the report and scope are disposed only after the user is
                         // done viewing.
                         s.Get<System.Windows.Forms.NotifyIcon>().ShowBalloonTip(0, string.Empty, "Gerando relatório...", System.Windows.Forms.ToolTipIcon.None);
-                        var view = new Formulario<RelatorioView>(s.Get<IServiceLocator>(), Dados.TipoModulo.Relatorios) { Text = "Relatório" };
+                        var view = new Formulario<RelatorioView>(s.Get<IServiceLocator>(), Dados.TipoModulo.Relatorio) { Text = "Relatório" };
                         T1 relatorio = new T1();
                         try
                         {
@@ -104,7 +104,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 using (var s = ServiceLocator.CreateScope())
                 {
                     s.Get<System.Windows.Forms.NotifyIcon>().ShowBalloonTip(0, string.Empty, "Gerando relatório...", System.Windows.Forms.ToolTipIcon.None);
-                    var view = new Formulario<RelatorioView>(s.Get<IServiceLocator>(), Dados.TipoModulo.Relatorios) { Text = "Relatório" };
+                    var view = new Formulario<RelatorioView>(s.Get<IServiceLocator>(), Dados.TipoModulo.Relatorio) { Text = "Relatório" };
                     T1 relatorio = new T1();
                     try
                     {
@@ -460,7 +460,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected Dados.TipoModulo ObterTipoModuloCadastro(Dados.TipoModulo tipoModulo)
         {
-            return tipoModulo == Dados.TipoModulo.Protocolo_Entrada
+            return tipoModulo == Dados.TipoModulo.DocumentosLista
                        ? tipoModulo - 1
                        : tipoModulo + 1;
         }

@@ -244,7 +244,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // supplies the local path to open. The method returns true even when the save fails.
             if (TentarTransacao(() => Salvar(arquivoDocumento)))
             {
-                if (Permissao.ObterPermissao(TipoModulo.Documentos, documento.TipoDocumento) != null && UsuarioConfiguracao.EditarTextosIncluidos)
+                if (Permissao.ObterPermissao(TipoModulo.DocumentosLista, documento.TipoDocumento) != null && UsuarioConfiguracao.EditarTextosIncluidos)
                 {
                     arquivoDocumento.Caminho = ArquivoModelService.Abrir(arquivoDocumento);
                     AbrirArquivo(arquivoDocumento, false);

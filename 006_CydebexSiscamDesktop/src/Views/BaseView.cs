@@ -72,7 +72,7 @@ using Cydebex.Siscam.Texto;
         /// </summary>
         public BaseView(IServiceLocator serviceLocator) {
             this.ServiceLocator = serviceLocator;
-            this.Modulo = TipoModulo.Modulo4;
+            this.Modulo = TipoModulo.Nenhum;
             if (serviceLocator != null) {
                 this.Session = serviceLocator.Get<ISession>();
                 Permissao = serviceLocator.Get<PermissaoService>();

@@ -640,7 +640,7 @@ namespace Cydebex.Siscam.Desktop.Views
             var tramitacoes = ObterLinhas<TramitacaoModel>(ListaGridView);
             if (tramitacoes.Count > 1)
             {
-                var form = ObterForm<CadastrarView>(Dados.TipoModulo.TramitacaoResposta, "Tramitação em Lote");
+                var form = ObterForm<CadastrarView>(Dados.TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 form.Controle.Carregar(tramitacoes);
                 form.FormClosing += (o, args) => Listar();
                 form.ShowDialog(ParentForm);
@@ -658,10 +658,10 @@ namespace Cydebex.Siscam.Desktop.Views
         [Log(AttributeExclude = false)]
         private void Alterar(TramitacaoModel tramitacao)
         {
-            if (FormularioAberto(Dados.TipoModulo.TramitacaoResposta, tramitacao))
+            if (FormularioAberto(Dados.TipoModulo.DocumentosTramitacoesCadastro, tramitacao))
                 return;
 
-            var form = ObterForm<CadastrarView>(Dados.TipoModulo.TramitacaoResposta, string.Concat(ParentForm.Text, " - Sequência ", tramitacao.Sequencia, " - Alteração"));
+            var form = ObterForm<CadastrarView>(Dados.TipoModulo.DocumentosTramitacoesCadastro, string.Concat(ParentForm.Text, " - Sequência ", tramitacao.Sequencia, " - Alteração"));
             form.Controle.Carregar(tramitacao);
             form.FormClosing += (o, args) => Listar();
             form.Show(ParentForm);

@@ -53,7 +53,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             base.Carregar();
             
-            var permissao = Permissao.ObterPermissao(TipoModulo.Feriado);
+            var permissao = Permissao.ObterPermissao(TipoModulo.Feriados);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;

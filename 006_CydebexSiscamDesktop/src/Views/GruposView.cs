@@ -39,13 +39,13 @@ namespace Cydebex.Siscam.Desktop.Views
             // The buttons follow this screen's permission: include and delete rights gate their
             // buttons, and without change rights the grid is read-only. The permissions and
             // assignments buttons depend on their own modules instead.
-            Permissao permissao = Permissao.ObterPermissao(TipoModulo.GruposView);
+            Permissao permissao = Permissao.ObterPermissao(TipoModulo.Grupos);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar;
-            AcoesPermissoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.PermissoesView);
-            AcoesAtribuicoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.AtribuicoesView);
+            AcoesPermissoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.GruposPermissao);
+            AcoesAtribuicoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.GruposAtribuicao);
 
             // Set before Listar so the binding source already has its locator when the data
             // arrives.
@@ -109,12 +109,12 @@ namespace Cydebex.Siscam.Desktop.Views
             }
 
             // If a permissions form for this group is already open, no new one is opened.
-            if (FormularioAberto(TipoModulo.GrupoPermissoesView, grupo))
+            if (FormularioAberto(TipoModulo.Permissoes, grupo))
             {
                 return;
             }
 
-            Formulario<PermissoesView> form = ObterNovoForm<PermissoesView>(TipoModulo.GrupoPermissoesView, ParentForm.Text + " - Permissões", grupo);
+            Formulario<PermissoesView> form = ObterNovoForm<PermissoesView>(TipoModulo.Permissoes, ParentForm.Text + " - Permissões", grupo);
 
             // The group is fetched again through the new form's session, so the form works on an
             // instance owned by that session rather than the one bound to this list.
@@ -135,12 +135,12 @@ namespace Cydebex.Siscam.Desktop.Views
             }
 
             // Follows the same flow as permissions, keyed by the assignments module.
-            if (FormularioAberto(TipoModulo.AtribuicoesView, grupo))
+            if (FormularioAberto(TipoModulo.GruposAtribuicao, grupo))
             {
                 return;
             }
 
-            Formulario<AtribuicoesView> form = ObterNovoForm<AtribuicoesView>(TipoModulo.AtribuicoesView, ParentForm.Text + " - Atribuições", grupo);
+            Formulario<AtribuicoesView> form = ObterNovoForm<AtribuicoesView>(TipoModulo.GruposAtribuicao, ParentForm.Text + " - Atribuições", grupo);
 
             ISession session = form.Controle.Session;
 

@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			BaseCargoListaSource.DataSource = _cargos = TipoModel.Listar(Session, Tipo.CargoComposicaoAutor, _composicao.TipoAutor);
 
 			// Adding role types needs TabelasBasicas permission.
-			MembrosCargosIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.TabelasBasicas);
+			MembrosCargosIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposPorAutor);
 			ListarMembros();
 		}
 

@@ -130,7 +130,7 @@ namespace Cydebex.Siscam.Desktop.Views
             var listaDocumento = Consultar<TipoDocumentoModel>()
                                     .OrderBy(ob => ob.Descricao)
                                     .ToList()
-                                    .Where(w => Permissao.TemPermissao(TipoModulo.ModelosDocumentosTipos, w))
+                                    .Where(w => Permissao.TemPermissao(TipoModulo.DocumentosModelo, w))
                                     .ToList();
 
             // This entry goes at index 0, so it is the Current item passed to
@@ -158,11 +158,11 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 Permissao permissao;
 
-                if (Permissao.TemPermissao(TipoModulo.ModelosDocumentosTipos))
+                if (Permissao.TemPermissao(TipoModulo.DocumentosModelo))
                 {
-                    var permissaoReferencia = Permissao.ObterPermissao(TipoModulo.ModelosReferencias);
+                    var permissaoReferencia = Permissao.ObterPermissao(TipoModulo.Modelos);
 
-                    permissao = Permissao.ObterPermissao(TipoModulo.ModelosDocumentosTipos, _tipoDocumento);
+                    permissao = Permissao.ObterPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
 
                     AcoesIncluirToolSplitButton.Enabled = permissao.Incluir && permissaoReferencia.Incluir;
                     AcoesAlterarToolButton.Enabled = permissao.Alterar && permissaoReferencia.Alterar;
@@ -174,7 +174,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {
                     // Without the general permission, only the references right, scoped to this
                     // document type, decides.
-                    permissao = Permissao.ObterPermissao(TipoModulo.ModelosReferencias, _tipoDocumento);
+                    permissao = Permissao.ObterPermissao(TipoModulo.Modelos, _tipoDocumento);
 
                     AcoesIncluirToolSplitButton.Enabled = permissao.Incluir;
                     AcoesAlterarToolButton.Enabled = permissao.Alterar;
@@ -359,7 +359,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private void AcoesVariaveisToolButtonClick(object sender, EventArgs e)
         {
             // Opens the template-variables screen as a modal dialog over the parent form.
-            var form = ObterForm<VariaveisView>(TipoModulo.VariaveisModelo, "Variáveis de Modelo");
+            var form = ObterForm<VariaveisView>(TipoModulo.VariaveisLista, "Variáveis de Modelo");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }

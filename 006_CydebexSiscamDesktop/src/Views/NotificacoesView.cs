@@ -664,12 +664,12 @@ namespace Cydebex.Siscam.Desktop.Views
                 throw new Exception("Documento inexistente!");
             }
 
-            if (FormularioAberto(TipoModulo.Documento))
+            if (FormularioAberto(TipoModulo.DocumentosCadastro))
             {
                 return;
             }
 
-            var form = ObterForm<Documentos.CadastrarView>(TipoModulo.Documento, viewModel.Dados.Documento.DescricaoCompleta, viewModel.Dados);
+            var form = ObterForm<Documentos.CadastrarView>(TipoModulo.DocumentosCadastro, viewModel.Dados.Documento.DescricaoCompleta, viewModel.Dados);
             form.Controle.Carregar(viewModel.Dados.Documento, null, false);
             form.FormClosed += (o, args) =>
             {

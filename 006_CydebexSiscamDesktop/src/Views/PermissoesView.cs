@@ -78,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // A GrupoModel is governed by the Grupo module's rights and anything else by
             // Permissao. The operator's rights there enable add, enable delete and make the grid
             // editable.
-            var modulo = entidade is GrupoModel ? TipoModulo.Grupo : TipoModulo.Permissao;
+            var modulo = entidade is GrupoModel ? TipoModulo.GruposPermissao : TipoModulo.UsuariosPermissao;
             var permissao = Permissao.ObterPermissao(modulo);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;

@@ -339,7 +339,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 CarregarFavoritos();
 
-                foreach (var item in moduloMenus.Where(w => !w.Oculto).Where(item => item.Modulo.Tipo != TipoModulo.RelatorioPersonalizado || Usuario.Administrador))
+                foreach (var item in moduloMenus.Where(w => !w.Oculto).Where(item => item.Modulo.Tipo != TipoModulo.ReportDesigner || Usuario.Administrador))
                 {
                     if (!PrincipalMenu.Items.ContainsKey(item.Menu.Descricao.ToUpper()))
                     {
@@ -381,10 +381,10 @@ namespace Cydebex.Siscam.Desktop.Views
                 }
                 var sistemaMenu = (ToolStripMenuItem)PrincipalMenu.Items["SISTEMA"];
 
-                if (!moduloMenus.Any(a => a.Modulo.Tipo == TipoModulo.Auditoria))
+                if (!moduloMenus.Any(a => a.Modulo.Tipo == TipoModulo.Auditorias))
                 {
                     moduloMenus.Add(new ModuloMenuModel());
-                    var modulo = ModuloModel.EmMemoria("Auditoria", TipoModulo.Auditoria);
+                    var modulo = ModuloModel.EmMemoria("Auditoria", TipoModulo.Auditorias);
                     var item = new ToolStripMenuItem(modulo.Nome)
                     {
                         Tag = modulo
@@ -393,7 +393,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     sistemaMenu.DropDownItems.Insert(0, item);
                 }
 
-                var itemPerfil = ModuloModel.EmMemoria("Perfil", TipoModulo.Configuracao);
+                var itemPerfil = ModuloModel.EmMemoria("Perfil", TipoModulo.UsuarioConfiguracoes);
                 var itemMenu = new ToolStripMenuItem(itemPerfil.Nome)
                 {
                     Tag = itemPerfil
@@ -403,7 +403,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     sistemaMenu.DropDownItems.Insert(0, new ToolStripSeparator());
                 sistemaMenu.DropDownItems.Insert(0, itemMenu);
 
-                bool notificacoes = Permissao.TemPermissao(TipoModulo.NotificacoesUsuario);
+                bool notificacoes = Permissao.TemPermissao(TipoModulo.Notificacao);
                 bool eOrigemNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoOrigem && w.Entidade.Id == Usuario.Id);
                 bool eDestinoNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoDestino && w.Entidade.Id == Usuario.Id);
 
@@ -424,7 +424,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void MenuNotificacaoClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<NotificacoesView>(TipoModulo.NotificacoesUsuario, "Notificações do Usuário");
+            var form = ObterNovoForm<NotificacoesView>(TipoModulo.Notificacao, "Notificações do Usuário");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }
@@ -511,7 +511,7 @@ namespace Cydebex.Siscam.Desktop.Views
                             form.Controle.Carregar();
                         form.Show(ParentForm);
                         break;
-                    case TipoModulo.Protocolo:
+                    case TipoModulo.ProtocolosLista:
                         var formProt = ObterNovoForm<Views.Protocolos.ListarView>(modulo.Tipo, modulo.Nome, modulo);
                         if (modulo.TipoNumeracaoVinculo != null)
                             formProt.Controle.Carregar(modulo.TipoNumeracaoVinculo.TipoNumeracao);
@@ -621,7 +621,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     RegistroConfiguracoes.DataArquivoNovidades = dataModificacao;
                     RegistroConfiguracoes.Salvar();
 
-                    var form = ObterForm<NovidadesView>(TipoModulo.Novidade,
+                    var form = ObterForm<NovidadesView>(TipoModulo.Novidades,
                                                         "Novidades do " +
                                                         ConfiguracaoLocal.Aplicacao +
                                                         " 8");
@@ -745,7 +745,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void NotificacaoControlePrazoLabelLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = ObterNovoForm<ControlePrazosView>(TipoModulo.TramitacaoControlePrazo, "Controle de Prazos");
+            var form = ObterNovoForm<ControlePrazosView>(TipoModulo.ControlePrazos, "Controle de Prazos");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }
@@ -760,7 +760,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private void NotificacoesWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // Verifica se existem prazos vencidos e passa a monitorar
-            if (Permissao.TemPermissao(TipoModulo.TramitacaoControlePrazo) && UsuarioConfiguracao.ExibirInformativoControlePrazos)
+            if (Permissao.TemPermissao(TipoModulo.ControlePrazos) && UsuarioConfiguracao.ExibirInformativoControlePrazos)
             {
                 Invoke(new Action(() => ControlePrazoTimer.Start()));
                 NotificacaoPrazosVencidos(sender, e);
@@ -771,7 +771,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 Invoke(new Action(() => ProtocoloInternoTimer.Start()));
                 NotificacaoProtocoloInternoPendente(sender, e);
             }
-            bool notificacoes = Permissao.TemPermissao(TipoModulo.NotificacoesUsuario);
+            bool notificacoes = Permissao.TemPermissao(TipoModulo.Notificacao);
             bool eOrigemNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoOrigem && Usuario.Entidades().Contains(w.Entidade));
             bool eDestinoNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoDestino && Usuario.Entidades().Contains(w.Entidade));
 
@@ -784,7 +784,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void NotificacaoGeralLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = ObterNovoForm<NotificacoesView>(TipoModulo.NotificacoesUsuario, "Notificações do Usuário");
+            var form = ObterNovoForm<NotificacoesView>(TipoModulo.Notificacao, "Notificações do Usuário");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }

@@ -416,7 +416,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     // A file node is enabled only if its document is enabled, the user has
                     // SuperUser permission for the document's type, and the file is not blocked
                     // for the current user. Being checked also needs an allowed extension.
-                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.SuperUser, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
+                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
                     var arquivoNode = new TreeNodeArquivoDocumento(index, j, arquivo)
                     {
                         Enabled = enabled2,
@@ -455,7 +455,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 var j = 1;
                 foreach (var arquivo in documentoPrincipal.Arquivos.OrderBy(ob => ob.Ordem))
                 {
-                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.SuperUser, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
+                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
                     var arquivoNode = new TreeNodeArquivoDocumento(i, j, arquivo)
                     {
                         Enabled = enabled2,

@@ -27,7 +27,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             base.Carregar();
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.Recesso);
+            var permissao = Permissao.ObterPermissao(TipoModulo.Recessos);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without the Alterar permission, the listed dates cannot be edited in the grid.

@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Without Incluir or Excluir permission for the results-table module, the matching
             // button is disabled; without Alterar, the grid is read-only.
-            var permissao = Permissao.ObterPermissao(TipoModulo.AlimentacaoTabelasDeResultado);
+            var permissao = Permissao.ObterPermissao(TipoModulo.RegraSituacaoVotacao);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;

@@ -230,7 +230,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Edit and delete buttons follow the user's document module permission; a missing
             // permission record disables both.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.RelacaoDocumentos);
             AcoesAlterarToolButton.Enabled = (permissao != null && permissao.Alterar);
             AcoesExcluirToolButton.Enabled = (permissao != null && permissao.Excluir);
 
@@ -1604,11 +1604,11 @@ namespace Cydebex.Siscam.Desktop.Views
 
             return DoWork(string.Format("Excluindo {0} Documentos...", documentos.Count), documentos, (documento, i) =>
                 {
-                    FecharFormulario(TipoModulo.DocumentoMateria, documento);
-                    FecharFormulario(TipoModulo.DocumentoGeral, documento);
-                    FecharFormulario(TipoModulo.DocumentoComissao, documento);
-                    FecharFormulario(TipoModulo.ComunicacaoInterna, documento);
-                    FecharFormulario(TipoModulo.Oficio, documento);
+                    FecharFormulario(TipoModulo.DocumentosCadastro, documento);
+                    FecharFormulario(TipoModulo.ContratosCadastro, documento);
+                    FecharFormulario(TipoModulo.LicitacoesCadastro, documento);
+                    FecharFormulario(TipoModulo.SolicitacoesViagemCadastro, documento);
+                    FecharFormulario(TipoModulo.DocumentosAutoresCadastro, documento);
 
                     using (var uteTransacao = new UnidadeTrabalho(Session))
                     {

@@ -1221,7 +1221,7 @@ namespace Cydebex.Siscam.Desktop.Views {
         /// once.
         /// </summary>
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e) {
-            Formulario<EtiquetasView> form = ObterForm<EtiquetasView>(TipoModulo.TipoEtiquetaDocumento, "Etiquetas");
+            Formulario<EtiquetasView> form = ObterForm<EtiquetasView>(TipoModulo.EtiquetasTermicas, "Etiquetas");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
             CarregarEtiquetas();

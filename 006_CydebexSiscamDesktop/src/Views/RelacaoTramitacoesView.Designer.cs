@@ -97,7 +97,7 @@ namespace Cydebex.Siscam.Desktop.Views
             ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ResultadoTramitacao, "Todos");
             StatusComboBox.DataSource = Dados.Descriptions.StatusFluxoDescricao.Lista;
             _documentos = documentos;
-            _permissao = Permissao.ObterPermissao(TipoModulo.Tramitacao);
+            _permissao = Permissao.ObterPermissao(TipoModulo.RelacaoTramitacoes);
             AcoesExcluirToolButton.Enabled = _permissao?.Excluir ?? false;
             ListaGridView.ReadOnly = !AcoesAlterarToolButton.Enabled;
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
@@ -110,7 +110,7 @@ namespace Cydebex.Siscam.Desktop.Views
         public override void Carregar()
         {
             base.Carregar();
-            _permissao = Permissao.ObterPermissao(TipoModulo.Tramitacao);
+            _permissao = Permissao.ObterPermissao(TipoModulo.RelacaoTramitacoes);
             AcoesExcluirToolButton.Enabled = _permissao?.Excluir ?? false;
             ListaGridView.ReadOnly = !AcoesAlterarToolButton.Enabled;
             ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.Objetivo, "Todos");
@@ -789,7 +789,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (tramitacoes.Count() > 1)
             {
-                var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.TramitacaoCadastro, "Tramitação em Lote");
+                var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 form.Controle.Carregar(tramitacoes);
                 form.ShowDialog(ParentForm);
                 _listar();
@@ -805,11 +805,11 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void Alterar(TramitacaoModel tramitacao)
         {
-            if (FormularioAberto(TipoModulo.TramitacaoCadastro, tramitacao))
+            if (FormularioAberto(TipoModulo.DocumentosTramitacoesCadastro, tramitacao))
             {
                 return;
             }
-            var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.TramitacaoCadastro, $"{ParentForm.Text} - Sequência {tramitacao.Sequencia} - Alteração");
+            var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, $"{ParentForm.Text} - Sequência {tramitacao.Sequencia} - Alteração");
             form.Controle.Carregar(tramitacao, _permissao);
             form.FormClosing += (o, args) => _listar();
             form.Show(ParentForm);

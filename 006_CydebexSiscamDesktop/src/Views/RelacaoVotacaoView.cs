@@ -296,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 //ignore
             }
 
-            Permissao.ObterPermissao(TipoModulo.RelatorioDocumentoSituacao);
+            Permissao.ObterPermissao(TipoModulo.ConsultaVotacoes);
 
             // A stored height of zero or less means rows size to their content. Otherwise every
             // row uses the fixed stored height.
@@ -966,11 +966,11 @@ namespace Cydebex.Siscam.Desktop.Views
             var documentos = linhas.ToList();
             return DoWork(string.Format("Excluindo {0} Documentos...", documentos.Count), documentos, (documento, i) =>
             {
-                FecharFormulario(TipoModulo.Dreno, documento);
-                FecharFormulario(TipoModulo.Autuacao, documento);
-                FecharFormulario(TipoModulo.Tramitacao, documento);
-                FecharFormulario(TipoModulo.ControleInicio, documento);
-                FecharFormulario(TipoModulo.ControleConclusao, documento);
+                FecharFormulario(TipoModulo.DocumentosCadastro, documento);
+                FecharFormulario(TipoModulo.ContratosCadastro, documento);
+                FecharFormulario(TipoModulo.LicitacoesCadastro, documento);
+                FecharFormulario(TipoModulo.SolicitacoesViagemCadastro, documento);
+                FecharFormulario(TipoModulo.DocumentosAutoresCadastro, documento);
                 using (var unidadeTrabalho = new UnidadeTrabalho(Session))
                 {
                     Session.Evict(documento);

@@ -270,7 +270,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 _reportDocument.ExportToDisk(ExportFormatType.PortableDocFormat, path);
 
-                var formulario = ObterNovoForm<EmailView>(TipoModulo.EmailRelatorios, "Enviar relatório por e-mail");
+                var formulario = ObterNovoForm<EmailView>(TipoModulo.Email, "Enviar relatório por e-mail");
 
                 formulario.Controle.Carregar("Relatório", ParentForm.Text,
                                              new Attachment(path, new ContentType("application/pdf")));

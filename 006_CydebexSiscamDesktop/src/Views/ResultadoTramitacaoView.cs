@@ -53,7 +53,7 @@ namespace Cydebex.Siscam.Desktop.Views
         public override void Carregar()
         {
             base.Carregar();
-            var permissao = Permissao.ObterPermissao(TipoModulo.ModuloResultadoTramitacao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ResultadoTramitacao);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar;

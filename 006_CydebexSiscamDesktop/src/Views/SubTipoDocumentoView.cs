@@ -85,7 +85,7 @@ namespace Cydebex.Siscam.Desktop.Views
             base.Carregar();
 
             var permissao = Permissao.ObterPermissao(TipoModulo.
-                TipoDocumento);
+                TiposDocumentosLista);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             AcoesJuntarToolButton.Enabled = permissao.Alterar;

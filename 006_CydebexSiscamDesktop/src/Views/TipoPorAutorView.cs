@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views
         public override void Carregar()
         {
             base.Carregar();
-            var permissao = Permissao.ObterPermissao(TipoModulo.Visao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.TiposPorAutor);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Grid rows can be edited only with the change permission.

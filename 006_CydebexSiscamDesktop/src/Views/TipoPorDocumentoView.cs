@@ -62,7 +62,7 @@ namespace Cydebex.Siscam.Desktop.Views
             
             // The Tipo module's permission drives the include and delete buttons and whether grid
             // cells can be edited.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Tipo);
+            var permissao = Permissao.ObterPermissao(TipoModulo.TiposPorDocumento);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar;

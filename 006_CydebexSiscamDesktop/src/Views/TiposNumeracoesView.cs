@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // Set before Listar below, which fills this same source.
             TipoNumeracaoViewSource.ServiceLocator = ServiceLocator;
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.Numeracao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.TiposNumeracoes);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without Alterar the grid is read-only, so rows cannot be edited in place.

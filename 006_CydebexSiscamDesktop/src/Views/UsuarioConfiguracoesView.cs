@@ -56,8 +56,8 @@ namespace Cydebex.Siscam.Desktop.Views {
 
             // Hidden groups are still filled here and written back by SalvarUsuario, so a user
             // without the permission keeps the stored values unchanged.
-            UsuarioConsultasControlePrazosGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ConsultaControlePrazo);
-            UsuarioConsultasTramitacoesGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ConsultaTramitacao);
+            UsuarioConsultasControlePrazosGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ControlePrazos);
+            UsuarioConsultasTramitacoesGroupBox.Visible = Permissao.TemPermissao(TipoModulo.RelacaoTramitacoes);
             ProtocoloInternoGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ProtocoloInterno);
 
             // The label gets the configured flag description only when some document type has both

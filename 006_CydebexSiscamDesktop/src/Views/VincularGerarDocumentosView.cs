@@ -531,14 +531,14 @@ namespace Cydebex.Siscam.Desktop.Views
                 // With a protocol, the registration module depends on
                 // Configuracao.ProtocoloCadastrarEnviar.
                 var tipoModuloCadastro = Configuracao.ProtocoloCadastrarEnviar
-                    ? TipoModulo.CadastroProtocoloEnviarDocumento
-                    : TipoModulo.CadastroDocumento;
+                    ? TipoModulo.DocumentosEnvioCadastro
+                    : TipoModulo.DocumentosCadastro;
                 form = this.ObterForm<CadastrarView>(tipoModuloCadastro, descricao);
                 form.Controle.Carregar(protocolo, TipoDocumentoVinculo, TipoDocumentoVinculo.Dados.Filho, Documento);
             }
             else
             {
-                form = this.ObterForm<CadastrarView>(TipoModulo.CadastroDocumento, descricao);
+                form = this.ObterForm<CadastrarView>(TipoModulo.DocumentosCadastro, descricao);
                 form.Controle.Carregar(TipoDocumentoVinculo, TipoDocumentoVinculo.Dados.Filho, Documento, true, _memoria);
             }
 
@@ -572,7 +572,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (protocolo != null)
             {
                 var tipoModuloCadastro = Configuracao.ProtocoloCadastrarEnviar
-                    ? TipoModulo.CadastroProtocoloEnviarDocumento
+                    ? TipoModulo.DocumentosEnvioCadastro
                     : ObterTipoModuloCadastro(TipoDocumento);
                 form = this.ObterForm<CadastrarView>(tipoModuloCadastro, TipoDocumento.Descricao);
                 form.Controle.Carregar(protocolo, TipoDocumento);
@@ -1198,7 +1198,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (_vinculo.Id == -1)
             {
-                var form = this.ObterForm<PesquisaDocumentosView>(TipoModulo.CadastroDocumentoViculado, "Pesquisa de Documentos");
+                var form = this.ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
                 form.Controle.Carregar(TipoAtribuicao.Nenhum, false, false);
 
                 if (form.ShowDialog(ParentForm) == DialogResult.OK)

@@ -150,7 +150,7 @@ namespace Cydebex.Siscam.Desktop.Views
         [LogMethod]
         protected virtual void GerarMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<CadastrarView>(TipoModulo.Caixas, "Caixas - Cadastro");
+            var form = ObterForm<CadastrarView>(TipoModulo.CaixasCadastro, "Caixas - Cadastro");
 
             form.Controle.Carregar(true);
             

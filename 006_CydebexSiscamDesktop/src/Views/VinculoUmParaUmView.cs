@@ -322,7 +322,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			// The new form works in its own session, so every entity placed in the new document is
 			// taken through that session with Extensions.Get. The refresh reloads the dialog's
 			// document in this view's session before its fields are copied.
-			var frm = ObterNovoForm<CadastrarView>(TipoModulo.Documento, _tipoDocumento.Descricao + " - Cadastro");
+			var frm = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, _tipoDocumento.Descricao + " - Cadastro");
 			var session = frm.Controle.Session;
 			Session.Refresh(_documento);
 			var documento = new DocumentoModel

@@ -91,7 +91,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
 
             // Delete is enabled only with delete permission; the grid is editable only with alter
             // permission and when the user's settings do not force read-only.
-            var permissao = Permissao.ObterPermissao( TipoModulo.AssinaturaDigital );
+            var permissao = Permissao.ObterPermissao( TipoModulo.PesquisarAssinaturaDigitalPendente );
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
             
@@ -116,7 +116,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             // authors of those types.
             _tiposAutor =Consultar<TipoDocumentoAutorModel>( w=>tipoDocumentoIds.Contains( w.TipoDocumento.Id ) ).Select( s=>s.TipoAutor );
 
-            if ( Permissao.TemPermissao( TipoModulo.ListagemAssinaturaOutrosAutores ) && !Usuario.Administrador )
+            if ( Permissao.TemPermissao( TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao ) && !Usuario.Administrador )
             {
                 _autoresLista = Usuario.Autores.Select( s => new AutorViewModel( s.Autor ) ).ToList();
                 ListarTodosAutoresCheckBox.Visible = false;
@@ -319,7 +319,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 {
                     criteria.Add( Restrictions.Eq( "Autor.Id",  autor.Dados.Id) );
                 }
-                else if ( Permissao.TemPermissao( TipoModulo.ListagemAssinaturaOutrosAutores ) && !Usuario.Administrador )
+                else if ( Permissao.TemPermissao( TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao ) && !Usuario.Administrador )
                 {
                     criteria.Add( Restrictions.In( "Autor.Id", _autoresLista.Select( s => s.Id ).ToList() ) );
                 }
@@ -445,12 +445,12 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 return;
             }
 
-            if ( FormularioAberto( TipoModulo.CadastrarDocumento, assinaturaDigital.Dados.Arquivo.Documento ) )
+            if ( FormularioAberto( TipoModulo.DocumentosCadastro, assinaturaDigital.Dados.Arquivo.Documento ) )
             {
                 return;
             }
 
-            var form = ObterForm<CadastrarView>( TipoModulo.CadastrarDocumento, assinaturaDigital.Dados.Arquivo.Documento.DescricaoCompleta, assinaturaDigital.Dados.Arquivo.Documento );
+            var form = ObterForm<CadastrarView>( TipoModulo.DocumentosCadastro, assinaturaDigital.Dados.Arquivo.Documento.DescricaoCompleta, assinaturaDigital.Dados.Arquivo.Documento );
             form.Controle.Carregar( assinaturaDigital.Dados.Arquivo.Documento );
             form.FormClosed +=
                    delegate
@@ -510,12 +510,12 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 return;
             }
 
-            if ( FormularioAberto( TipoModulo.CadastrarArquivo, assianturaDigital.Dados.Arquivo ) )
+            if ( FormularioAberto( TipoModulo.DocumentosArquivos, assianturaDigital.Dados.Arquivo ) )
             {
                 return;
             }
 
-            var form = ObterForm<ArquivosView>( TipoModulo.CadastrarArquivo, assianturaDigital.Dados.Arquivo.Documento.DescricaoCompleta + " - Arquivos", assianturaDigital.Dados.Arquivo );
+            var form = ObterForm<ArquivosView>( TipoModulo.DocumentosArquivos, assianturaDigital.Dados.Arquivo.Documento.DescricaoCompleta + " - Arquivos", assianturaDigital.Dados.Arquivo );
             form.Controle.Carregar( assianturaDigital.Dados.Arquivo.Documento, null );
             form.FormClosed +=
                 delegate

@@ -35,13 +35,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		private static readonly Dictionary<TipoAutor, TipoModulo> Modulos = new Dictionary<TipoAutor, TipoModulo>
 		{
 			{
-				TipoAutor.PessoaFisica, TipoModulo.AutoresPessoasFisicasConfiguracoes
+				TipoAutor.PessoaFisica, TipoModulo.VereadoresCertificados
 			},
 			{
-				TipoAutor.PessoaJuridica, TipoModulo.AutoresPessoasJuridicasConfiguracoes
+				TipoAutor.PessoaJuridica, TipoModulo.FuncionariosCertificados
 			},
 			{
-				TipoAutor.Onvif, TipoModulo.AutoresOnvifConfiguracoes
+				TipoAutor.Onvif, TipoModulo.PrefeitosCertificados
 			}
 		};
 

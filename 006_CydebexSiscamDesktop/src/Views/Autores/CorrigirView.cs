@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             try
             {
                 // Search dialog for choosing the authors to be absorbed into the target.
-                var form = ObterForm<PesquisaAutoresView>(TipoModulo.Autores, "Pesquisar Autores");
+                var form = ObterForm<PesquisaAutoresView>(TipoModulo.PesquisaAutores, "Pesquisar Autores");
 
                 form.Controle.Carregar(true);
 

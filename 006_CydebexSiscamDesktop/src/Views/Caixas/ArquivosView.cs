@@ -112,7 +112,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             AcoesTool.Font = Font;
 
             // When no permission is passed, the one for the Caixas module is used.
-            permissao = permissao ?? Permissao.ObterPermissao(TipoModulo.Caixas);
+            permissao = permissao ?? Permissao.ObterPermissao(TipoModulo.CaixasArquivos);
 
             AcoesAlterarToolButton.Visible = !Configuracao.ArmazenamentoVersionamento;
             AcoesIncluirToolButton.Enabled = permissao.Incluir;

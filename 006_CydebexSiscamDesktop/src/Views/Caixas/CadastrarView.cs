@@ -126,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             }
             // The "..." button opens the lookup editor, so it depends on permission to register
             // types rather than boxes.
-            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoCadastro);
+            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _verificaNumeracao = VerificaNumeracaoIncluir;
 
@@ -157,12 +157,12 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
 
             AcoesTool.Visible = true;
-            var permissao = Permissao.ObterPermissao(TipoModulo.CaixaCadastro);
+            var permissao = Permissao.ObterPermissao(TipoModulo.CaixasLista);
             // Without update permission the form stays read-only in practice, because OK is the
             // only path to Preencher and Salvar.
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixaDocumento);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixasDocumento);
 
             _verificaNumeracao = VerificaNumeracaoAlterar;
             Caixa = Session.Get(caixa);
@@ -175,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                 // so a null Tipo leaves the combo on its first item.
                 if (Caixa.Tipo != null) TipoComboBox.SelectedValue = Caixa.Tipo.Id;
             }
-            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoCadastro);
+            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             OkButton.Text = "&Salvar";
             OkButton.Click += AlterarClick;
@@ -356,7 +356,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
         private void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<DocumentosView>(TipoModulo.CaixaDocumento, Caixa.Descricao + " - Documentos");
+            var form = ObterForm<DocumentosView>(TipoModulo.CaixasDocumento, Caixa.Descricao + " - Documentos");
             form.Controle.Carregar(Caixa);
             // Opened modally, so this form stays blocked until the documents window closes.
             form.ShowDialog(ParentForm);
@@ -389,9 +389,9 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         {
             // Avoids opening a second files window for the same box; if one is open, nothing new
             // is created.
-            if (FormularioAberto(TipoModulo.ArquivoVisualizacao, Caixa)) return;
+            if (FormularioAberto(TipoModulo.CaixasArquivos, Caixa)) return;
 
-            var form = ObterNovoForm<ArquivosView>(TipoModulo.ArquivoListagem, Caixa.Descricao + " - Arquivos", Caixa);
+            var form = ObterNovoForm<ArquivosView>(TipoModulo.CaixasArquivos, Caixa.Descricao + " - Arquivos", Caixa);
             form.Controle.Carregar(Caixa, null);
             // Shown non-modally, unlike the documents dialog, so both windows stay usable.
             form.Show(ParentForm);

@@ -55,7 +55,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
             _caixa = caixa;
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.Caixa);
+            var permissao = Permissao.ObterPermissao(TipoModulo.CaixasDocumento);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar;
@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         private void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Seleciona os documentos
-            var documentosForm = ObterForm<PesquisaDocumentosView>(TipoModulo.DocumentosPesquisa, "Pesquisar Documentos");
+            var documentosForm = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisar Documentos");
             documentosForm.Controle.Carregar(TipoAtribuicao.Caixas, false, true);
             if (documentosForm.ShowDialog(ParentForm) == DialogResult.OK)
             {

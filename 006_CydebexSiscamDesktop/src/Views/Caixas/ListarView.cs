@@ -89,14 +89,14 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // Pressing Enter anywhere on the form runs the search.
             ParentForm.AcceptButton = PesquisarButton;
 
-            var perm = Permissao.ObterPermissao(TipoModulo.Caixa);
+            var perm = Permissao.ObterPermissao(TipoModulo.CaixasLista);
 
             AcoesIncluirToolButton.Enabled = perm.Incluir;
             AcoesExcluirToolButton.Enabled = perm.Excluir;
             // Editing in the grid needs the Alterar permission, and the user setting can still
             // force the grid read-only.
             ListaGridView.ReadOnly = !perm.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Documento);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixasDocumento);
 
             var tiposDoc = new List<TipoDocumentoModel>();
             tiposDoc.Add(new TipoDocumentoModel { Descricao = "Todos" });
@@ -204,10 +204,10 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // If the module's form is already open, nothing new is opened.
-            if (FormularioAberto(TipoModulo.Arquivamento))
+            if (FormularioAberto(TipoModulo.CaixasCadastro))
                 return;
 
-            var f = ObterNovoForm<CadastrarView>(TipoModulo.Arquivamento, ParentForm.Text + " - Cadastro");
+            var f = ObterNovoForm<CadastrarView>(TipoModulo.CaixasCadastro, ParentForm.Text + " - Cadastro");
             f.Controle.Carregar(false);
             // The list is searched again when the form closes, so new boxes show up.
             f.FormClosed += (o, args) => Listar();
@@ -228,12 +228,12 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         [Log]
         private void Alterar(CaixaViewModel caixa)
         {
-            if (FormularioAberto(TipoModulo.Arquivamento, caixa.Dados))
+            if (FormularioAberto(TipoModulo.CaixasCadastro, caixa.Dados))
                 return;
 
             // The window title is built from the parent title, the box's Suporte and its
             // NumeroAno.
-            var f = ObterForm<CadastrarView>(TipoModulo.Arquivamento, ParentForm.Text + " - " + caixa.Suporte + ": " + caixa.NumeroAno, caixa.Dados);
+            var f = ObterForm<CadastrarView>(TipoModulo.CaixasCadastro, ParentForm.Text + " - " + caixa.Suporte + ": " + caixa.NumeroAno, caixa.Dados);
             f.Controle.Carregar(caixa.Dados);
             f.FormClosed += (o, args) => Listar();
             f.Show(ParentForm);
@@ -245,8 +245,8 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // reloaded only when ExcluirEntidades returns true.
             if (ExcluirEntidades<CaixaModel>(ListaGridView, caixa =>
                                                                 {
-                                                                    FecharFormulario(TipoModulo.Arquivamento, caixa);
-                                                                    FecharFormulario(TipoModulo.Documento, caixa);
+                                                                    FecharFormulario(TipoModulo.CaixasCadastro, caixa);
+                                                                    FecharFormulario(TipoModulo.CaixasDocumento, caixa);
                                                                 }))
                 Listar();
         }
@@ -688,10 +688,10 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             if (caixa == null)
                 return;
 
-            if (FormularioAberto(TipoModulo.Documento, caixa.Dados))
+            if (FormularioAberto(TipoModulo.CaixasDocumento, caixa.Dados))
                 return;
 
-            var f = ObterNovoForm<DocumentosView>(TipoModulo.Documento, ParentForm.Text + " " + caixa.NumeroAno, caixa.Dados);
+            var f = ObterNovoForm<DocumentosView>(TipoModulo.CaixasDocumento, ParentForm.Text + " " + caixa.NumeroAno, caixa.Dados);
 
             // The box is reloaded through the new form's own session, so that form works with an
             // entity from its own session and not from this view's.
@@ -753,10 +753,10 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                 return;
 
             // Checks whether a form is already open before opening the files form.
-            if (FormularioAberto(TipoModulo.Virtuais, caixa.Dados))
+            if (FormularioAberto(TipoModulo.CaixasArquivos, caixa.Dados))
                 return;
 
-            var f = ObterNovoForm<ArquivosView>(TipoModulo.Folder, caixa.Dados.Descricao + " - Arquivos", caixa.Dados);
+            var f = ObterNovoForm<ArquivosView>(TipoModulo.CaixasArquivos, caixa.Dados.Descricao + " - Arquivos", caixa.Dados);
             f.Controle.Carregar(caixa.Dados, null);
             f.Show(ParentForm);
         }

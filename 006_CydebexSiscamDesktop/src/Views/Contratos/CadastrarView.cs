@@ -74,7 +74,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             Documento.Publicar = UsuarioConfiguracao.PublicarCadastros;
 
             // OK stays disabled unless the user may include contracts of this document type.
-            OkButton.Enabled = Permissao.ObterPermissao(TipoModulo.Contrato, _tipoDocumento).Incluir;
+            OkButton.Enabled = Permissao.ObterPermissao(TipoModulo.ContratosLista, _tipoDocumento).Incluir;
 
             if (_tipoDocumento.Flags.TemClassificacoes)
             {
@@ -257,7 +257,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             autorControl1.MostrarTipos = false;
             // The option to register a new supplier appears only for users allowed to include
             // authors.
-            autorControl1.MostrarCadastro = Permissao.TemPermissaoInclusao(TipoModulo.Autor);
+            autorControl1.MostrarCadastro = Permissao.TemPermissaoInclusao(TipoModulo.FornecedoresLista);
 
             AssuntoLabel.Text = "Objeto";
             AutoresTabPage.Text = "Contratado";
@@ -286,7 +286,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
         {
             // The dialog is titled after the parent window and loaded with this contract, so the
             // amendment is built against it.
-            var form = this.ObterForm<AlteracaoView>(TipoModulo.ContratoAlteracao, ParentForm.Text + " - Alterações");
+            var form = this.ObterForm<AlteracaoView>(TipoModulo.ContratosAlteracoes, ParentForm.Text + " - Alterações");
             form.Controle.Carregar(Contrato);
 
             // Only a dialog closed with OK adds the amendment; cancelling leaves the collection

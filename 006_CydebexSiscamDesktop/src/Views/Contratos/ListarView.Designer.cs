@@ -208,10 +208,10 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
 
         protected override void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            if (FormularioAberto(TipoModulo.ContratoCadastrar))
+            if (FormularioAberto(TipoModulo.ContratosCadastro))
                 return;
 
-            var form = ObterNovoForm<CadastrarView>(TipoModulo.ContratoCadastrar, ParentForm.Text + " - Cadastro");
+            var form = ObterNovoForm<CadastrarView>(TipoModulo.ContratosCadastro, ParentForm.Text + " - Cadastro");
             var session = form.Controle.Session;
             form.Controle.Carregar(Extensions.Get<TipoDocumentoModel>(session, TipoDocumento), false, false);
             form.FormClosed += (o, args) => { _listar(); };
@@ -221,9 +221,9 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
         protected override void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             var contratos = ObterLinhas<ContratoModel>(DocumentoFavoritoListaGridView);
-            if (contratos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.DocumentoAlteracaoAssunto, TipoDocumento).Alterar)
+            if (contratos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.ContratosLista, TipoDocumento).Alterar)
             {
-                var loteView = ObterForm<LoteView>(TipoModulo.Lote, "Alterações em Lote");
+                var loteView = ObterForm<LoteView>(TipoModulo.DocumentosLote, "Alterações em Lote");
                 loteView.Controle.Carregar(TipoDocumento, contratos);
                 if (loteView.ShowDialog(ParentForm) == DialogResult.OK)
                 {
@@ -234,10 +234,10 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             else if (contratos.Any())
             {
                 var documento = contratos.First();
-                if (FormularioAberto(TipoModulo.ContratoCadastrar, documento))
+                if (FormularioAberto(TipoModulo.ContratosCadastro, documento))
                     return;
 
-                var form = ObterForm<CadastrarView>(TipoModulo.ContratoCadastrar, documento.DescricaoCompleta, documento);
+                var form = ObterForm<CadastrarView>(TipoModulo.ContratosCadastro, documento.DescricaoCompleta, documento);
                 form.Controle.Carregar(documento);
                 form.FormClosed += (o, args) =>
                 {
@@ -360,10 +360,10 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             if (contrato == null)
                 return;
 
-            if (FormularioAberto(TipoModulo.ContratoCadastrar, contrato))
+            if (FormularioAberto(TipoModulo.ContratosCadastro, contrato))
                 return;
 
-            var form = ObterForm<CadastrarView>(TipoModulo.ContratoCadastrar, contrato.DescricaoCompleta, contrato);
+            var form = ObterForm<CadastrarView>(TipoModulo.ContratosCadastro, contrato.DescricaoCompleta, contrato);
             form.Controle.Carregar(contrato);
             form.FormClosed += (o, args) => {
                 if (form.DialogResult == DialogResult.Retry)

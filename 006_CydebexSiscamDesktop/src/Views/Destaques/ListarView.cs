@@ -40,7 +40,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
 
             base.Carregar();
 
-            var permissao = Permissao.ObterPermissao(Dados.TipoModulo.Destaques);
+            var permissao = Permissao.ObterPermissao(Dados.TipoModulo.DestaquesLista);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -76,10 +76,10 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e) {
 
             // An already open new-item form blocks opening a second one.
-            if (this.FormularioAberto(Dados.TipoModulo.NovoDestaque))
+            if (this.FormularioAberto(Dados.TipoModulo.DestaquesCadastro))
                 return;
 
-            var frm = this.ObterNovoForm<CadastrarView>(Dados.TipoModulo.NovoDestaque, string.Concat(this.ParentForm.Text, " - Cadastro"));
+            var frm = this.ObterNovoForm<CadastrarView>(Dados.TipoModulo.DestaquesCadastro, string.Concat(this.ParentForm.Text, " - Cadastro"));
 
             frm.Controle.Carregar();
 

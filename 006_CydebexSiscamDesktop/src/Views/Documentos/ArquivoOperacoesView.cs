@@ -195,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else if (IncluirPdfDispositivoDocumentoRadioButton.Checked)
             {
-                var form = ObterForm<ArquivosImportarView>(TipoModulo.ArquivosImportar, "Importar Arquivos do Documento");
+                var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Documento");
                 form.Controle.Carregar(_tipoDocumento, ".pdf;.tif;.jpg;.jpeg;.png;.gif;.png");
                 if (form.ShowDialog(ParentForm) == System.Windows.Forms.DialogResult.OK)
                 {
@@ -208,7 +208,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else if (IncluirPdfDispositivoSubDocumentoRadioButton.Checked)
             {
-                var form = ObterForm<ArquivosImportarView>(TipoModulo.ArquivosImportar, "Importar Arquivos do Sub-Documento");
+                var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Sub-Documento");
                 form.Controle.Carregar(_documento, ".pdf;.tif;.jpg;.jpeg;.png;.gif;.png");
                 if (form.ShowDialog(ParentForm) == System.Windows.Forms.DialogResult.OK)
                 {

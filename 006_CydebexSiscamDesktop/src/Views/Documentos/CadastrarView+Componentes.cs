@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     if (MessageBox.Show(ParentForm, "Deseja salvar o cadastro atual?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         return;
 
-                var form = ObterForm<ModelosView>(TipoModulo.ModeloVisualizar, "Modelos - " + Documento.TipoDocumento.Descricao);
+                var form = ObterForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + Documento.TipoDocumento.Descricao);
                 form.Controle.Carregar(Documento.TipoDocumento);
                 var dialogResult = form.ShowDialog(ParentForm);
 
@@ -141,7 +141,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     // The follow-up steps (opening the text for editing) run only after a
                     // successful save and only for users with the Modelo permission on this
                     // document type.
-                    var permissao = Permissao.ObterPermissao(TipoModulo.Modelo, _tipoDocumento);
+                    var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
                     if (permissao != null)
                     {
                         if (string.IsNullOrEmpty(arquivoDocumento.Caminho))
@@ -168,7 +168,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Users without the Modelo permission on this document type cannot remove files;
                 // the handler just returns.
-                if (Permissao.ObterPermissao(TipoModulo.Modelo, _tipoDocumento) == null)
+                if (Permissao.ObterPermissao(TipoModulo.DocumentosModelo, _tipoDocumento) == null)
                     return;
                 var itemMenu = sender as ToolStripMenuItem;
                 if (itemMenu == null)
@@ -222,7 +222,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Otherwise the dialog is loaded by document type instead, for a sub-document.
             if (_documentoPai != null || doc != null)
             {
-                var form = ObterForm<ArquivosImportarView>(TipoModulo.ArquivoImportar, "Importar Arquivos do Documento");
+                var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Documento");
                 form.Controle.Carregar(_documentoPai ?? doc, Documento);
                 if (form.ShowDialog(ParentForm) == DialogResult.OK)
                     if (IncluirDocumento(form.Controle.ObterArquivos()))
@@ -230,7 +230,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                var form = ObterForm<ArquivosImportarView>(TipoModulo.ArquivoImportar, "Importar Arquivos do Sub-Documento");
+                var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Sub-Documento");
                 form.Controle.Carregar(_tipoDocumento);
                 if (form.ShowDialog(ParentForm) == DialogResult.OK)
                     if (IncluirDocumento(form.Controle.ObterArquivos()))

@@ -414,7 +414,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private bool DeveGerarDocumentoFinalProtocolo()
         {
-            return Configuracao2.DocumentoFinalProtocolo != null && Permissao.TemPermissao(TipoModulo.Documentos, Configuracao2.DocumentoFinalProtocolo);
+            return Configuracao2.DocumentoFinalProtocolo != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoFinalProtocolo);
         }
 
 

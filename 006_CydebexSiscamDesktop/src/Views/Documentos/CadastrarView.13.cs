@@ -39,7 +39,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Opens the templates dialog for the current document type, so the user can create or
             // choose a template that is not yet in the quick menus.
-            var f = ObterForm<ModelosView>(TipoModulo.Documentos_Modelos, "Modelos - " + _tipoDocumento.Descricao);
+            var f = ObterForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + _tipoDocumento.Descricao);
             f.Controle.Carregar(_tipoDocumento);
             if (f.ShowDialog(ParentForm) == DialogResult.OK)
             {

@@ -267,7 +267,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
             }
 
-            var form = ObterNovoForm<ListarView>(Dados.TipoModulo.TramitacaoDocumento, Documento.DescricaoCompleta + " - Tramitação");
+            var form = ObterNovoForm<Tramitacao.ListarView>(Dados.TipoModulo.DocumentosTramitacoesLista, Documento.DescricaoCompleta + " - Tramitação");
             var session = form.Controle.Session;
 		    // The document is fetched through the routing dialog's own session before loading, so
 		    // that dialog works with its own instance.
@@ -277,14 +277,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesCaixaToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<CaixasView>(Dados.TipoModulo.CaixaDocumento, Documento.DescricaoCompleta + " - Caixas");
+            var form = ObterNovoForm<CaixasView>(Dados.TipoModulo.DocumentosCaixas, Documento.DescricaoCompleta + " - Caixas");
             form.Controle.Carregar(Documento);
             form.ShowDialog(ParentForm);
         }
 
 		protected void AcoesIncluirMateriasToolButtonClick(object sender, EventArgs e)
 		{
-            var form = ObterForm<PesquisaDocumentosView>(Dados.TipoModulo.MateriaOrdemDiaConsulta, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(Dados.TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             form.Controle.Carregar(Dados.TipoAtribuicao.Nenhum, false, true);
 			
             if (form.ShowDialog(ParentForm) != DialogResult.OK)

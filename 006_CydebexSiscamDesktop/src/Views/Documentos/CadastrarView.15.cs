@@ -249,7 +249,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesVinculosToolButtonClick(object sender, EventArgs e)
         {
-            var formulario = ObterNovoForm<VinculosView>(TipoModulo.Processos,
+            var formulario = ObterNovoForm<VinculosView>(TipoModulo.DocumentosVinculos,
                 Documento.DescricaoCompleta, Documento);
 
             var session = formulario.Controle.Session;
@@ -280,7 +280,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		    // itself is not finalized. A finalized document without a principal opens nothing.
 		    if (Documento.DocumentoPrincipal() != null || !DocumentoFinalizado(Documento))
             {
-                var formulario = ObterNovoForm<ArquivosView>(TipoModulo.Normas,
+                var formulario = ObterNovoForm<ArquivosView>(TipoModulo.DocumentosArquivos,
                     Documento.DescricaoCompleta + " - Arquivos", Documento);
 
                 // O Documento Principal é o Documento Pai(parent) ou Filho(child), que não é o documento que está sendo alterado, 
@@ -324,13 +324,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (Documento.TemProtocolo)
             {
                 var protocolo = Documento.Protocolo;
-                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.Protocolos,
+                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro,
                     Documento.DescricaoCompleta + " - " + protocolo.DescricaoCompleta);
                 formulario.Controle.Carregar(protocolo, false);
             }
             else
             {
-                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.Protocolos,
+                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro,
                     Documento.DescricaoCompleta + " - Protocolo");
                 formulario.Controle.Carregar(Documento, false);
             }

@@ -184,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         private void DestinatariosAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaAutoresView>(TipoModulo.Pesquisa, "Pesquisar Autores");
+            var form = ObterForm<PesquisaAutoresView>(TipoModulo.PesquisaAutores, "Pesquisar Autores");
             form.Controle.Carregar();
 
             // Authors chosen in the modal search are appended as new recipients; no check is made
@@ -354,7 +354,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         private void AcoesMapaToolButtonClick(object sender, EventArgs e)
         {
-            var formulario = ObterNovoForm<MapaView>(TipoModulo.DocumentoMapa, "Geolocalização");
+            var formulario = ObterNovoForm<MapaView>(TipoModulo.Mapa, "Geolocalização");
             // The document is read through the map form's own Session rather than handing over
             // this form's instance.
             formulario.Controle.Carregar(new List<DocumentoModel> {formulario.Controle.Session.Get(Documento)});

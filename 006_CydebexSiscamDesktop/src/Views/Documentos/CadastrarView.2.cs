@@ -301,7 +301,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var tipo = ObterTipoModuloLista(_tipoDocumento);
             // OK is enabled if the user may include in the protocol module for the type's protocol
             // numbering, or in the module derived from the document type.
-            OkButton.Enabled = Permissao.TemPermissaoInclusao(TipoModulo.CadastrarDocumentosProtocolos, _tipoDocumento.TipoNumeracaoProtocolo) ||
+            OkButton.Enabled = Permissao.TemPermissaoInclusao(TipoModulo.ProtocolosLista, _tipoDocumento.TipoNumeracaoProtocolo) ||
                                Permissao.TemPermissaoInclusao(tipo, _tipoDocumento);
             
             if (_tipoDocumento.Flags.TemClassificacoes)

@@ -288,8 +288,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Both new-template items depend on the NormalizacaoDocumento permission for this
             // type.
-            _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.NormalizacaoDocumento, _tipoDocumento);
-            _acoesIncluirNovoModelo2.Enabled = Permissao.TemPermissao(TipoModulo.NormalizacaoDocumento, _tipoDocumento);
+            _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
+            _acoesIncluirNovoModelo2.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
 
             BaseMateriasFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.SessaoFase);
 
@@ -449,7 +449,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // list module but lacks the Arquivo permission. A null entry leaves the tab in place.
             if (Permissao.ObterPermissao(tipoModulo, _tipoDocumento) != null)
             {
-                if (!Permissao.TemPermissao(TipoModulo.Arquivo, _tipoDocumento))
+                if (!Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento))
                 {
                     OpcoesTabControl.TabPages.Remove(ArquivosTabPage);
                 }

@@ -187,7 +187,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesIncluirDocumentoClick(object sender, EventArgs eventArgs)
         {
-            Formulario<ArquivosImportarView> formulario = this.ObterForm<ArquivosImportarView>(TipoModulo.ArquivosImportar, "Importar Arquivos do Documento");
+            Formulario<ArquivosImportarView> formulario = this.ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Documento");
             formulario.Controle.Carregar(_tipoDocumento, null);
             if (formulario.ShowDialog(ParentForm) == DialogResult.OK && IncluirDocumentos(formulario.Controle.ObterArquivos()))
             {
@@ -197,7 +197,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesIncluirDocumentoParentesClick(object sender, EventArgs eventArgs)
         {
-            Formulario<ArquivosImportarView> formulario = this.ObterForm<ArquivosImportarView>(TipoModulo.ArquivosImportar, "Importar Arquivos do Documento");
+            Formulario<ArquivosImportarView> formulario = this.ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Documento");
             // Files come from _documentoParente, falling back to _documentoPai when it is null,
             // with the current Documento also passed to the import view.
             formulario.Controle.Carregar(_documentoParente ?? _documentoPai, Documento, null);

@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void AcoesIncluirSessaoDocumentoDo(Object sender, EventArgs eventArgs)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentoSeguimento);
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos);
             
             form.Controle.Carregar(SessaoDocumento);
             
@@ -189,7 +189,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Delete rights are read once for all file buttons, and a missing permission counts as
             // no delete right.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Arquivo, _tipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
             var temExcluir = permissao != null && permissao.Excluir;
 
@@ -205,7 +205,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = "ArquivoDocumento" + indice++,
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = arquivoDocumento,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Arquivo, _tipoDocumento) && !arquivoDocumento.EstaBloqueado(Usuario),
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento) && !arquivoDocumento.EstaBloqueado(Usuario),
                     Font = AcoesTool.Font
                 };
 
@@ -257,7 +257,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = "ArquivoDocumento" + indice,
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = Documento,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Arquivo, _tipoDocumento)
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento)
                 };
 
                 ferramentaCompilacao.Click += AcoesAbrirCompilacaoToolButtonClick;
@@ -416,7 +416,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected virtual void AcoesAbrirArquivoToolButtonClick(Object sender, EventArgs e)
         {
-            var permissao = Permissao.ObterPermissao(TipoModulo.Arquivo, _tipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
             if (permissao == null) return;
 

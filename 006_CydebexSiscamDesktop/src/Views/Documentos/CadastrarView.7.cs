@@ -27,7 +27,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // dynamic, a missing member fails only at run time.
             dynamic tagBotao = ((ToolStripButton)sender).Tag;
             var tipoVinculo = tagBotao.TipoVinculo as TipoDocumentoVinculoModel;
-            var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DetalheDocumento, tipoVinculo.Dados.Pai.Descricao);
+            var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoVinculo.Dados.Pai.Descricao);
             var session = formVinculo.Controle.Session;
             // Both entities are fetched through the dialog's session so the dialog works with its
             // own instances; here the document goes first and the link type second.
@@ -62,7 +62,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		{
 		    dynamic tagBotao = ((ToolStripButton)sender).Tag;
 		    var tipoVinculo = ((TipoDocumentoVinculoModel)tagBotao.TipoVinculo);
-			var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DetalheDocumento, tipoVinculo.Dados.Filho.Descricao);
+			var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoVinculo.Dados.Filho.Descricao);
 		    var session = formVinculo.Controle.Session;
 		    // The argument order is the reverse of the parent handler: the link type comes first,
 		    // then the current document.

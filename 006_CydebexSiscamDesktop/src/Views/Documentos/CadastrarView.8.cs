@@ -60,7 +60,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         protected void SubUmParaMuitosToolButtonClick(object sender, EventArgs e)
         {
             var tipoDocumentoVinculo = (TipoDocumentoVinculoModel)((ToolStripButton)sender).Tag;
-            var form = ObterNovoForm<ListarView>(TipoModulo.Documento, tipoDocumentoVinculo.Descricao);
+            var form = ObterNovoForm<ListarView>(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Descricao);
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(Documento), session.Get(tipoDocumentoVinculo));
             form.Closed += (o, args) => AcoesToolIconesChange();
@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesVotacaoToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<Sessoes.Votacoes.ListarView>(Dados.TipoModulo.Votacao, Documento.DescricaoCompleta + " - Votações");
+            var form = ObterNovoForm<Sessoes.Votacoes.ListarView>(Dados.TipoModulo.SessoesVotacoesLista, Documento.DescricaoCompleta + " - Votações");
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(Documento));
             form.ShowDialog(ParentForm);
@@ -103,7 +103,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesPermissoesDocumentoToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<PermissoesDocumentoView>(TipoModulo.PermissaoDocumento, "Permissões - " + Documento.DescricaoCompleta);
+            var form = ObterNovoForm<PermissoesDocumentoView>(TipoModulo.PermissoesDocumento, "Permissões - " + Documento.DescricaoCompleta);
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(Documento));
             form.ShowDialog(ParentForm);

@@ -375,7 +375,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // Anexar.
                 if (_documentoPai != null && UsuarioConfiguracao.PermitirAnexarSubDocumentosPrincipal && arquivosParaImportar.Any())
                 {
-                    var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentoLocalizar, "Anexar");
+                    var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosAnexar, "Anexar");
                     // The dialog is loaded with the parent, the new document and a .pdf filter. On
                     // OK its first selected file is inserted at index 0, so it heads the list
                     // passed to ConcatenarPdf.

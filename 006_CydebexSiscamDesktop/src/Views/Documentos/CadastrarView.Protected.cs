@@ -92,7 +92,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             botaoVinculado.Text = tipoDocumentoVinculo.Dados.Filho.Sigla;
 
                             botaoVinculado.Font = new System.Drawing.Font(botaoVinculado.Font, System.Drawing.FontStyle.Bold);
-                            botaoVinculado.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Filho);
+                            botaoVinculado.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho);
 
                             var menuItem = botaoVinculado.DropDownItems.Add("&Desvincular");
 
@@ -101,7 +101,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             botao.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
                             botao.AccessibleDescription = tipoDocumentoVinculo.Dados.Filho.Descricao;
                             botao.Text = tipoDocumentoVinculo.Dados.Filho.Sigla;
-                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Filho);
+                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho);
 
                             botaoVinculado.ButtonClick += UmParaUmVinculadoToolButtonClick;
 
@@ -110,7 +110,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             // UmParaUmVinculadoToolButtonClick reads back. It is null when nothing
                             // is linked, and in that case the button is hidden.
                             botaoVinculado.Tag = vinculado;
-                            botaoVinculado.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Filho);
+                            botaoVinculado.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho);
                             botaoVinculado.Font = new System.Drawing.Font(botaoVinculado.Font, System.Drawing.FontStyle.Bold);
 
                             AcoesTool.Items.Add(botaoVinculado);
@@ -125,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             // botao's tag replaces the plain link type with a bundle holding the
                             // link type, both buttons and the unlink item.
                             botao.Tag = new { TipoVinculo = tipoDocumentoVinculo, BotaoVinculado = botaoVinculado, Botao = botao, Item = menuItem };
-                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Filho);
+                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho);
                         }
                         else
                         {
@@ -150,13 +150,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             botao.ToolTipText = tipoDocumentoVinculo.Dados.Pai.Descricao;
                             botao.AccessibleDescription = tipoDocumentoVinculo.Dados.Pai.Descricao;
                             botao.Text = tipoDocumentoVinculo.Dados.Pai.Sigla;
-                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Pai);
+                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Pai);
 
                             botaoVinculado.ButtonClick += UmParaUmVinculadoToolButtonClick;
 
                             botaoVinculado.Visible = vinculado != null;
                             botaoVinculado.Tag = vinculado;
-                            botaoVinculado.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Pai);
+                            botaoVinculado.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Pai);
                             botaoVinculado.Font = new System.Drawing.Font(botaoVinculado.Font, System.Drawing.FontStyle.Bold);
 
                             AcoesTool.Items.Add(botaoVinculado);
@@ -166,7 +166,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             botao.Visible = vinculado == null;
                             botao.Click += UmParaUmPaiToolButtonClick;
                             botao.Tag = new { TipoVinculo = tipoDocumentoVinculo, BotaoVinculado = botaoVinculado, Botao = botao, Item = menuItem };
-                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Pai);
+                            botao.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Pai);
                         }
 
                         // Red marks the split button as an existing link, in both branches.
@@ -181,7 +181,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         botao.Text = tipoDocumentoVinculo.Dados.Filho.Sigla;
                         botao.Image = Resources.IconeDocumento;
                         botao.Click += SubUmParaUmToolButtonClick;
-                        botao.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Filho);
+                        botao.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho);
 
                         break;
 
@@ -192,7 +192,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         botao.Text = tipoDocumentoVinculo.Dados.Filho.Sigla;
                         botao.Image = Resources.IconeDocumentos;
                         botao.Click += SubUmParaMuitosToolButtonClick;
-                        botao.Enabled = Permissao.TemPermissao(TipoModulo.DOCUMENTO, tipoDocumentoVinculo.Dados.Filho);
+                        botao.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho);
 
                         break;
                 }
@@ -212,32 +212,32 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void CarregarPermissoes()
         {
-            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ARQUIVO_DIGITAL, _tipoDocumento);
+            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
             // ObterPermissao is dereferenced here only after TemPermissao succeeds. The later null
             // check guards the same call where no such test precedes it.
-            if (Permissao.TemPermissao(TipoModulo.ARQUIVO_DIGITAL, _tipoDocumento))
+            if (Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento))
             {
-                var permissao = Permissao.ObterPermissao(TipoModulo.ARQUIVO_DIGITAL, _tipoDocumento);
+                var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
                 ArquivosAcoesIncluirToolDropDown.Enabled = permissao.Incluir;
                 ArquivosAcoesExcluirToolButton.Enabled = permissao.Excluir;
                 ArquivosListaGridView.ReadOnly = !permissao.Alterar;
             }
 
-            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CAIXA);
-            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.TRAMITACAO, _tipoDocumento);
+            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosCaixas);
+            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, _tipoDocumento);
 
             // Classification reuses the SITUACAO permission. Quorum, regime, discussion, voting
             // and vehicle all reuse MODO_DE_VOTACAO.
-            CadastrarTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.TIPO_DOCUMENTO);
-            CadastrarSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.SITUACAO);
-            CadastrarClassificacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.SITUACAO);
-            CadastrarQuorumButton.Enabled = Permissao.TemPermissao(TipoModulo.MODO_DE_VOTACAO);
-            CadastrarRegimeButton.Enabled = Permissao.TemPermissao(TipoModulo.MODO_DE_VOTACAO);
-            CadastrarDiscussaoButton.Enabled = Permissao.TemPermissao(TipoModulo.MODO_DE_VOTACAO);
-            CadastrarVotacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.MODO_DE_VOTACAO);
-            CadastrarVeiculoButton.Enabled = Permissao.TemPermissao(TipoModulo.MODO_DE_VOTACAO);
+            CadastrarTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.SubTiposDocumento);
+            CadastrarSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposPorDocumento);
+            CadastrarClassificacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposPorDocumento);
+            CadastrarQuorumButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
+            CadastrarRegimeButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
+            CadastrarDiscussaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
+            CadastrarVotacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
+            CadastrarVeiculoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             // The voting and document-permission buttons show only when one of the user's entities
             // holds the matching attribution for this document type. This is decided independently
@@ -248,12 +248,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             AcoesPermissoesDocumentoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.OPERADOR_DOCUMENTO, _tipoDocumento,
                 Usuario.Entidades());
 
-            autorControl1.MostrarCadastro = Permissao.TemPermissaoInclusao(TipoModulo.PESSOA);
+            autorControl1.MostrarCadastro = Permissao.TemPermissaoInclusao(TipoModulo.CorrespondentesLista);
 
-            AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.ARQUIVO_DIGITAL, _tipoDocumento);
+            AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
             // When p is null, the four file menu items keep whatever state they already had.
-            var p = Permissao.ObterPermissao(TipoModulo.ARQUIVO_DIGITAL, _tipoDocumento);
+            var p = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
             if (p != null)
             {

@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // before the document-specific permissions below.
             Carregar();
             _documento = Session.Get(documento);
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosCaixas);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without edit rights the grid shows links but cannot change them.
@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         public override void Carregar()
         {
             base.Carregar();
-            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Caixa);
+            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixasLista);
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
             // Types are loaded only in per-type mode; otherwise TipoListaSource stays empty and
             // the add handler skips the type filter.
@@ -124,9 +124,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (caixa == null)
                 return;
             // Permission is checked again here as well as by the button's enabled state.
-            if (!Permissao.TemPermissao(TipoModulo.Caixa))
+            if (!Permissao.TemPermissao(TipoModulo.CaixasLista))
                 return;
-            var form = ObterForm<CadastrarView>(TipoModulo.CadastroCaixa, "Caixa");
+            var form = ObterForm<Caixas.CadastrarView>(TipoModulo.CaixasCadastro, "Caixa");
             form.Controle.Carregar(caixa.Dados.Caixa);
             form.ShowDialog(ParentForm);
             // The list is reloaded after the modal dialog closes, because edits to the box may

@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             _documentos = documentos;
             // The "..." button that reloads the list is enabled only when the user has permission
             // for the Tiposdecategoria module.
-            CadastrarClassificacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tiposdecategoria);
+            CadastrarClassificacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
             ClassificacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.CategoriaProposicao);
         }
 

@@ -94,7 +94,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
 
             // A missing permission entry counts as neither delete nor change.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento, TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             var excluir = permissao != null && permissao.Excluir;
             var alterar = permissao != null && permissao.Alterar;
             // At most ten files get buttons. With 12 files, the 11th and 12th by Ordem have none.
@@ -111,7 +111,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = $"ArquivoDocumento{ultimoIndex++}",
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = arquivo,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Documento, TipoDocumento) && !arquivo.EstaBloqueado(Usuario)
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, TipoDocumento) && !arquivo.EstaBloqueado(Usuario)
                 };
                 botao.Click += AcoesAbrirArquivoToolButtonClick;
                 // A context menu is created only when the user may change or delete. With neither
@@ -173,7 +173,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = $"ArquivoDocumento{ultimoIndex++}",
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = documento,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Documento, TipoDocumento),
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, TipoDocumento),
                     AccessibleDescription = "Compilação"
                 };
                 botaoCompilacao.Click += AcoesAbrirCompilacaoToolButtonClick;
@@ -214,7 +214,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The external protocol button needs its module permission, a loaded services
             // configuration, and PodeProtocolar approving this document. Because the conditions
             // short-circuit, PodeProtocolar is never called on a null configuration.
-            if (Permissao.TemPermissao(TipoModulo.DocumentoProtocoloExterno)
+            if (Permissao.TemPermissao(TipoModulo.ProtocoloExternoLista)
                 && Configuracao2.ServicosConfiguracao != null
                 && Configuracao2.ServicosConfiguracao.PodeProtocolar(documento))
             {
@@ -358,7 +358,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void AcoesAbrirArquivoToolButtonDoubleClick(object sender, EventArgs e)
         {
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento, TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             if (permissao != null && ((ToolStripMenuItem)sender).Tag is ArquivoDocumentoModel arquivo)
             {
                 // When DeveCarregar says so, the file is fetched again and its path replaced. The
@@ -379,7 +379,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void AcoesAbrirArquivoToolButtonClick(object sender, EventArgs e)
         {
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento, TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             var botao = (ToolStripButton)sender;
             if (permissao != null && botao.Tag is ArquivoDocumentoModel arquivo)
             {
@@ -434,7 +434,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         ShowNotifyIconBalloonTip(ToolTipIcon.Info, $"{vinculo.Filho.DescricaoCompleta} sem permissão de acesso!");
                         return;
                     }
-                    var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentoCadastro, vinculo.Filho.DescricaoCompleta);
+                    var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Filho.DescricaoCompleta);
                     // The linked document is obtained through the new form's own Session, not the
                     // query used here. The dialog is then shown modally over the parent form.
                     f.Controle.Carregar(Extensions.Get(f.Controle.Session, vinculo.Filho), null, false);
@@ -455,7 +455,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             ShowNotifyIconBalloonTip(ToolTipIcon.Info, $"{vinculo.Pai.DescricaoCompleta} sem permissão de acesso!");
                             return;
                         }
-                        var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentoCadastro, vinculo.Pai.DescricaoCompleta);
+                        var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Pai.DescricaoCompleta);
                         f.Controle.Carregar(Extensions.Get(f.Controle.Session, vinculo.Pai), null, false);
                         f.ShowDialog(ParentForm);
                     }

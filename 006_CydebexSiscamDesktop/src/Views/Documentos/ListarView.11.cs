@@ -200,7 +200,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 return;
             }
-            var form = ObterForm<MoverDocumentoView>(TipoModulo.Sessao, "Mover Documento");
+            var form = ObterForm<MoverDocumentoView>(TipoModulo.SessoesMoverDocumento, "Mover Documento");
             form.Controle.Carregar(linhas);
             form.ShowDialog(ParentForm);
             _listar();
@@ -218,7 +218,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 return;
             }
             var documento = linhas.First();
-            if (FormularioAberto(TipoModulo.Protocolo, documento))
+            if (FormularioAberto(TipoModulo.ProtocolosCadastro, documento))
             {
                 return;
             }
@@ -228,12 +228,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (documento.TemProtocolo)
             {
                 var protocolo = documento.Protocolo;
-                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.Protocolo, documento.DescricaoCompleta + " - " + protocolo.DescricaoCompleta, documento);
+                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro, documento.DescricaoCompleta + " - " + protocolo.DescricaoCompleta, documento);
                 form.Controle.Carregar(protocolo);
             }
             else
             {
-                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.Protocolo, documento.DescricaoCompleta + " - Protocolo", documento);
+                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro, documento.DescricaoCompleta + " - Protocolo", documento);
                 form.Controle.Carregar(documento, true);
             }
             // When the receipt form closes, the document's entry in the list is updated so receipt
@@ -331,7 +331,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<EtiquetasView>(TipoModulo.Etiqueta, "Etiquetas");
+            var form = ObterForm<EtiquetasView>(TipoModulo.EtiquetasTermicas, "Etiquetas");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
             CarregarEtiquetas(AcoesEtiquetaTermicaMenuItem, _etiquetasEditar);
@@ -368,7 +368,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 AcoesArquivosModeloMenuItem.DropDownItems.Add(new ToolStripSeparator());
             }
             AcoesArquivosModeloMenuItem.DropDownItems.Add(_acoesIncluirNovoModelo);
-            _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.Modelo, TipoDocumento);
+            _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, TipoDocumento);
         }
 
         /// <summary>

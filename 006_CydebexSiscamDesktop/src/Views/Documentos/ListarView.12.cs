@@ -68,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			// The save runs first, so when the file-module permission lookup for this document
 			// type returns null the record is already stored and only the opening and refresh are
 			// skipped.
-			if (!TentarTransacao(() => Salvar(arquivoDocumento)) || Permissao.ObterPermissao(TipoModulo.Arquivo, TipoDocumento) == null) return;
+			if (!TentarTransacao(() => Salvar(arquivoDocumento)) || Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento) == null) return;
 			
 			// If the saved record carries no path, one is taken from ArquivoModelService.Abrir
 			// before the file is opened for editing.
@@ -83,7 +83,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		
 		private void AcoesArquivosExcluirMenuItemClick(object sender, EventArgs e)
 		{
-			if (Permissao.ObterPermissao(TipoModulo.Arquivo, TipoDocumento) == null) return;
+			if (Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento) == null) return;
 
 			// The clicked menu item's Tag holds the attachment; Session.Get loads it into the
 			// current session before it is detached from its document and deleted.
@@ -176,9 +176,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			if (documentos.None()) return;
 
 			// Only one batch-send window may be open at a time.
-			if (FormularioAberto(TipoModulo.TramitacaoLoteEnvio)) return;
+			if (FormularioAberto(TipoModulo.DocumentosLoteEnvio)) return;
 
-			var caixa = ObterForm<LoteEnvioView>(TipoModulo.TramitacaoLoteEnvio, ParentForm.Text + " - Lote de envio");
+			var caixa = ObterForm<LoteEnvioView>(TipoModulo.DocumentosLoteEnvio, ParentForm.Text + " - Lote de envio");
 			caixa.Controle.Carregar(TipoDocumento, documentos);
 			caixa.Show(ParentForm);
 		}
@@ -192,7 +192,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			// The plan offered in the dialog is looked up from the first selected document only,
 			// but the plan chosen is applied to every selected document.
 			var doc = selecionados.First();
-			var form = ObterNovoForm<PlanoClassificacaoView>(TipoModulo.ModuloPlanoClassificacao, doc.DescricaoCompleta + " - Plano de Classificação");
+			var form = ObterNovoForm<PlanoClassificacaoView>(TipoModulo.PlanoClassificacao, doc.DescricaoCompleta + " - Plano de Classificação");
 
 			var planoClass = form.Controle.ServiceLocator.Get<PlanoClassificacaoService>().CarregarPeloDocumentoOuTipoDocumentoSubTipo(doc, doc.SubTipo).FirstOrDefault();
 

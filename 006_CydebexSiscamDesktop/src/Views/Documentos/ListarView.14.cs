@@ -207,7 +207,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Opened in Ultima mode for all selected documents, as a dialog owned by the
                 // parent form.
-                var f = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.ListarDocumentos, "Últimas Tramitações");
+                var f = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.RelacaoTramitacoes, "Últimas Tramitações");
                 f.Controle.Carregar(lista, RelacaoTramitacoesViewModo.Ultima);
                 f.ShowDialog(ParentForm);
             }

@@ -170,12 +170,12 @@ public partial class ListarView : BaseView
         }
 
         // Stops if an add form is already open, so the same add form is never opened twice.
-        if (FormularioAberto(TipoModulo.Adicionar))
+        if (FormularioAberto(TipoModulo.DocumentosCadastro))
         {
             return;
         }
 
-        var form = ObterNovoForm<Documentos.CadastrarView>(TipoModulo.Adicionar, ParentForm!.Text + " - Cadastro");
+        var form = ObterNovoForm<Documentos.CadastrarView>(TipoModulo.DocumentosCadastro, ParentForm!.Text + " - Cadastro");
         var session = form.Controle.Session;
         // The document type is loaded through the new form's own session, so the form works on its
         // own copy.
@@ -187,12 +187,12 @@ public partial class ListarView : BaseView
 
     protected void AcoesIncluirVinculoToolButtonClick(object sender, EventArgs e)
     {
-        if (FormularioAberto(TipoModulo.Adicionar))
+        if (FormularioAberto(TipoModulo.DocumentosCadastro))
         {
             return;
         }
 
-        var form = ObterNovoForm<Documentos.CadastrarView>(TipoModulo.Adicionar, ParentForm!.Text + " - Cadastro");
+        var form = ObterNovoForm<Documentos.CadastrarView>(TipoModulo.DocumentosCadastro, ParentForm!.Text + " - Cadastro");
         var session = form.Controle.Session;
         // A linked document is loaded with its own type, the parent's type and the parent
         // document, all read through the form's session.
@@ -204,12 +204,12 @@ public partial class ListarView : BaseView
 
     protected void AcoesIncluirSessaoToolButtonClick(object sender, EventArgs e)
     {
-        if (FormularioAberto(TipoModulo.Adicionar))
+        if (FormularioAberto(TipoModulo.DocumentosCadastro))
         {
             return;
         }
 
-        var form = ObterNovoForm<CadastrarView>(TipoModulo.Adicionar, ParentForm!.Text + " - Cadastro");
+        var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, ParentForm!.Text + " - Cadastro");
         var session = form.Controle.Session;
         form.Controle.Carregar(Extensions.Get(session, Sessao)!, Extensions.Get(session, TipoDocumento)!);
         form.FormClosed += (o, args) => { _listar!.Invoke(); };
@@ -237,7 +237,7 @@ public partial class ListarView : BaseView
         // three rows without that permission fall through and only the first row is edited.
         if (lista.Count > 1 && Permissao.ObterPermissao(Modulo, TipoDocumento).Alterar)
         {
-            var form = ObterForm<LoteView>(TipoModulo.AlterarLote, "Alterações em Lote");
+            var form = ObterForm<LoteView>(TipoModulo.DocumentosLote, "Alterações em Lote");
             form.Controle.Carregar(TipoDocumento, lista);
             // The list and favourites are reloaded only when the batch dialog returns OK.
             if (form.ShowDialog(ParentForm) == DialogResult.OK)
@@ -255,12 +255,12 @@ public partial class ListarView : BaseView
     public virtual void Alterar(DocumentoModel documento)
     {
         // Checks for an open form for this document, so each document gets at most one edit form.
-        if (FormularioAberto(TipoModulo.Adicionar, documento))
+        if (FormularioAberto(TipoModulo.DocumentosCadastro, documento))
         {
             return;
         }
 
-        var form = ObterForm<Documentos.CadastrarView>(TipoModulo.Adicionar, documento.DescricaoCompleta, documento);
+        var form = ObterForm<Documentos.CadastrarView>(TipoModulo.DocumentosCadastro, documento.DescricaoCompleta, documento);
         form.Controle.Carregar(documento, null);
         form.FormClosed += (o, args) => { AtualizarListaDocumento(documento, form); };
         form.Show(ParentForm);
@@ -395,11 +395,11 @@ public partial class ListarView : BaseView
     private void FecharFormularios(DocumentoModel documento)
     {
         // Closes every module form that may be open for this document.
-        FecharFormulario(TipoModulo.Adicionar, documento);
-        FecharFormulario(TipoModulo.Alterar, documento);
-        FecharFormulario(TipoModulo.Anexar, documento);
-        FecharFormulario(TipoModulo.Registrar, documento);
-        FecharFormulario(TipoModulo.Finalizar, documento);
+        FecharFormulario(TipoModulo.DocumentosCadastro, documento);
+        FecharFormulario(TipoModulo.ContratosCadastro, documento);
+        FecharFormulario(TipoModulo.LicitacoesCadastro, documento);
+        FecharFormulario(TipoModulo.SolicitacoesViagemCadastro, documento);
+        FecharFormulario(TipoModulo.DocumentosAutoresCadastro, documento);
         // Accessory forms are kept per document Id. Each one is closed and then the entry is
         // removed, so no closed forms stay in the dictionary.
         if (AcessorioForms.ContainsKey(documento.Id))

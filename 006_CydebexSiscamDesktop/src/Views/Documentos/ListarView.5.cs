@@ -191,9 +191,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // here.
                 if (DocumentoFinalizado(documento)) return;
 
-                if (FormularioAberto(TipoModulo.ArquivoDocumento, documento)) return;
+                if (FormularioAberto(TipoModulo.DocumentosArquivos, documento)) return;
 
-                var form = ObterNovoForm<ArquivosView>(TipoModulo.ArquivoDocumento,
+                var form = ObterNovoForm<ArquivosView>(TipoModulo.DocumentosArquivos,
                     documento.DescricaoCompleta + " - Arquivos", documento);
 
                 DocumentoModel docPai = null;
@@ -257,8 +257,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         documento = docPrincipal;
                 }
 
-                if (FormularioAberto(TipoModulo.Tramitacao, documento)) return;
-                var form = ObterNovoForm<Tramitacao.ListarView>(TipoModulo.Tramitacao, documento.DescricaoCompleta + " - Tramitações", documento);
+                if (FormularioAberto(TipoModulo.DocumentosTramitacoesLista, documento)) return;
+                var form = ObterNovoForm<Tramitacao.ListarView>(TipoModulo.DocumentosTramitacoesLista, documento.DescricaoCompleta + " - Tramitações", documento);
                 var session = form.Controle.Session;
                 // The document is reloaded into the child form's own Session rather than passed as
                 // loaded in this view.
@@ -268,7 +268,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             else
             {
                 // With several rows, a modal batch routing form receives the whole selection.
-                var form = ObterForm<Tramitacao.CadastrarView>(TipoModulo.TramitacaoEmLote, "Tramitação em Lote");
+                var form = ObterForm<Tramitacao.CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 form.Controle.Carregar(linhas);
                 form.ShowDialog(ParentForm);
             }
@@ -279,7 +279,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var rows = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView);
             if (!rows.Any()) return;
 
-            var form = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.RelatorioTramSemResp, "Tramitações Sem Resposta");
+            var form = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.RelacaoTramitacoes, "Tramitações Sem Resposta");
             form.Controle.Carregar(rows, RelacaoTramitacoesViewModo.SemResposta);
             form.ShowDialog(ParentForm);
         }
@@ -293,15 +293,15 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // opens the routing list for that document, as in AcoesTramitacoesToolButtonClick.
             if (rows.Count > 1)
             {
-                var form = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.RelatorioTramSemResp, "Todas as Tramitações");
+                var form = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.RelacaoTramitacoes, "Todas as Tramitações");
                 form.Controle.Carregar(rows, RelacaoTramitacoesViewModo.Normal);
                 form.ShowDialog(ParentForm);
                 return;
             }
 
             var documento = rows.First();
-            if (FormularioAberto(TipoModulo.Tramitacao, documento)) return;
-            var _form = ObterNovoForm<Tramitacao.ListarView>(TipoModulo.Tramitacao, documento.DescricaoCompleta + " - Tramitações", documento);
+            if (FormularioAberto(TipoModulo.DocumentosTramitacoesLista, documento)) return;
+            var _form = ObterNovoForm<Tramitacao.ListarView>(TipoModulo.DocumentosTramitacoesLista, documento.DescricaoCompleta + " - Tramitações", documento);
             var session = _form.Controle.Session;
             _form.Controle.Carregar(session.Get(documento));
             _form.Show(ParentForm);
@@ -318,10 +318,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // InvalidCastException otherwise.
                         var sd = (SessaoDocumentoModel)documentoViewModel.Dados;
 
-                        if (FormularioAberto(TipoModulo.MateriasSessao, sd))
+                        if (FormularioAberto(TipoModulo.Materias, sd))
                             return;
 
-                        var form = ObterNovoForm<MateriasView>(TipoModulo.MateriasSessao,
+                        var form = ObterNovoForm<MateriasView>(TipoModulo.Materias,
                             sd.DescricaoCompleta + " - Matérias",
                             sd);
                         var session = form.Controle.Session;
@@ -343,7 +343,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             switch (DocumentosViewSource.Current)
             {
                 case DocumentoViewModel documentoViewModel:
-                    var form = ObterNovoForm<CaixasView>(TipoModulo.CaixaDocumento, $"{documentoViewModel.Dados.DescricaoCompleta} - Caixas");
+                    var form = ObterNovoForm<CaixasView>(TipoModulo.DocumentosCaixas, $"{documentoViewModel.Dados.DescricaoCompleta} - Caixas");
                     form.Controle.Carregar(documentoViewModel.Dados);
                     form.ShowDialog(ParentForm);
                     // After the modal box form closes, the box links are reloaded from the
@@ -367,7 +367,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 case DocumentoViewModel documentoViewModel:
                     // The votes form is modal, and nothing in the list is refreshed after it
                     // closes.
-                    var form = ObterNovoForm<Views.Sessoes.Votacoes.ListarView>(TipoModulo.VotacaoMateria, $"{documentoViewModel.Dados.DescricaoCompleta} - Votações");
+                    var form = ObterNovoForm<Views.Sessoes.Votacoes.ListarView>(TipoModulo.SessoesVotacoesLista, $"{documentoViewModel.Dados.DescricaoCompleta} - Votações");
                     var session = form.Controle.Session;
                     form.Controle.Carregar(session.Get(documentoViewModel.Dados));
                     form.ShowDialog(ParentForm);

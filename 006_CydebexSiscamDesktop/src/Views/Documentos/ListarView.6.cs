@@ -48,7 +48,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var documentoVinculo = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Pai == documento.Dados && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
             if (documentoVinculo == null)
             {
-                var form = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.VinculoDocumentoUmParaUm, tipoDocumentoVinculo.Dados.Filho.Descricao, tipoDocumentoVinculo);
+                var form = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoDocumentoVinculo.Dados.Filho.Descricao, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 // Both models are handed to the form through Get with the form's own Session, not
                 // this view's Session.
@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.Documento, documentoVinculo.Filho.DescricaoCompleta, documentoVinculo.Filho);
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, documentoVinculo.Filho.DescricaoCompleta, documentoVinculo.Filho);
                 var session = form.Controle.Session;
                 form.Controle.Carregar(documentoVinculo.Filho.Get(session), null, false);
                 // Closed is used here rather than FormClosed; only the icons are recomputed and
@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // The title uses the parent description of the link type, since the missing side
                 // here is the parent.
-                var form = ObterForm<VinculoUmParaUmView>(TipoModulo.VinculoDocumentoUmParaUm, tipoDocumentoVinculo.Dados.Pai.Descricao, tipoDocumentoVinculo);
+                var form = ObterForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoDocumentoVinculo.Dados.Pai.Descricao, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 // Carregar gets the document first and the link type second, the reverse of the
                 // order in the parent handler.
@@ -109,7 +109,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                var form = ObterForm<CadastrarView>(TipoModulo.Documento, documentoVinculo.Pai.DescricaoCompleta, documentoVinculo.Pai);
+                var form = ObterForm<CadastrarView>(TipoModulo.DocumentosCadastro, documentoVinculo.Pai.DescricaoCompleta, documentoVinculo.Pai);
                 var session = form.Controle.Session;
                 form.Controle.Carregar(documentoVinculo.Pai.Get(session), null, false);
                 form.Closed += (o, args) =>
@@ -155,7 +155,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var documentoVinculo = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Pai == documento.Dados && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
             // The title joins the child type description, the parent connector and the document's
             // full description, separated by spaces.
-            var form = ObterNovoForm<CadastrarView>(TipoModulo.Documento, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.Dados.DescricaoCompleta, tipoDocumentoVinculo);
+            var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.Dados.DescricaoCompleta, tipoDocumentoVinculo);
             var session = form.Controle.Session;
             // The form is registered before it is loaded and shown; the FormClosed handler removes
             // it, so the next click after closing opens a fresh window.
@@ -204,7 +204,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 TipoDocumentoVinculoModel tipoDocumentoVinculo = (TipoDocumentoVinculoModel)((ToolStripButton)sender).Tag;
                 // The batch title combines the parent form's text, the child type's Descricoes and
                 // a fixed batch label.
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.Documento, ParentForm.Text + " - " + tipoDocumentoVinculo.Dados.Filho.Descricoes + " - Cadastro em Lote");
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, ParentForm.Text + " - " + tipoDocumentoVinculo.Dados.Filho.Descricoes + " - Cadastro em Lote");
                 var session = form.Controle.Session;
                 // The selected documents are passed as they are, while the link type and child
                 // type go through Get with the form's session.
@@ -232,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
                 // The sub-list is another ListarView in TipoModulo.SubDocumento mode, loaded with
                 // the parent document and the link type.
-                var form = ObterNovoForm<ListarView>(TipoModulo.SubDocumento, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.DescricaoCompleta, tipoDocumentoVinculo);
+                var form = ObterNovoForm<ListarView>(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.DescricaoCompleta, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 af.Add(tagKey, form);
                 form.Controle.Carregar(documento.Get(session), tipoDocumentoVinculo.Get(session));

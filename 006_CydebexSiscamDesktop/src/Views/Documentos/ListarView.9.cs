@@ -127,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 				ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Somente será possível preencher as publicações após selecionar mais de um documento!");
 				return;
 			}
-			var form = ObterForm<PublicacoesView>(TipoModulo.PreencherPublicacoes, "Preencher publicações em Lote");
+			var form = ObterForm<PublicacoesView>(TipoModulo.PublicacoesLote, "Preencher publicações em Lote");
 			form.Controle.Carregar(TipoDocumento, selecionados);
 			if (form.ShowDialog(ParentForm) != DialogResult.OK)
 			{
@@ -151,7 +151,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 				ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Somente será possível preencher as classificações após selecionar mais de um documento!");
 				return;
 			}
-			var form = ObterForm<ClassificacoesView>(TipoModulo.PreencherClassificacoes, "Preencher classificações em Lote");
+			var form = ObterForm<ClassificacoesView>(TipoModulo.ClassificacoesLote, "Preencher classificações em Lote");
 			form.Controle.Carregar(TipoDocumento, selecionados);
 			if (form.ShowDialog(ParentForm) != DialogResult.OK)
 			{

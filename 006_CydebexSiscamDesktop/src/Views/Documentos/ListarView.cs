@@ -266,7 +266,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void CarregarAcoes()
         {
-            foreach (var tipoDocumentoVinculo in Consultar<TipoDocumentoVinculoModel>().Where(w => w.Tipo == TipoModulo.Documento)
+            foreach (var tipoDocumentoVinculo in Consultar<TipoDocumentoVinculoModel>().Where(w => w.Tipo == Tipo.TipoDocumentoVinculo)
                 .Where(w => w.Dados.Pai == TipoDocumento || w.Dados.Filho == TipoDocumento)
                 .OrderBy(ob => ob.Ordem).ThenBy(ob => ob.Id).ToList())
             {
@@ -500,17 +500,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The favourites grid is read-only if editing is not allowed or the user's own setting
             // asks for read-only grids, either one being enough.
             DocumentoFavoritoListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
-            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Caixa);
-            AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentoArquivo, TipoDocumento);
+            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosCaixas);
+            AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             // Exporting files follows the files split button, so both share the DocumentoArquivo
             // permission.
             OperacoesExportarArquivosMenuItem.Enabled = AcoesArquivosToolSplitButton.Enabled;
-            AcoesTramitacoesToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.Tramitacao, TipoDocumento);
+            AcoesTramitacoesToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, TipoDocumento);
             AcoesMateriasToolButton.Enabled = permissao.Alterar;
             OperacoesMoverDocumentoMenuItem.Enabled = permissao.Alterar;
             // When no file-module permission comes back, the three file-adding menu items keep
             // whatever state they already had.
-            permissao = Permissao.ObterPermissao(TipoModulo.DocumentoArquivo, TipoDocumento);
+            permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             if (permissao != null)
             {
                 AcoesArquivosModeloMenuItem.Enabled = permissao.Incluir;

@@ -166,7 +166,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Opens a second MateriasView in selection mode for that document, so the user picks
             // which of its links to copy.
-            var form = ObterForm<MateriasView>(TipoModulo.SessoesParaApoiado, string.Format("{0} - Matérias", documento.DescricaoCompleta));
+            var form = ObterForm<MateriasView>(TipoModulo.Materias, string.Format("{0} - Matérias", documento.DescricaoCompleta));
 
             form.Controle.Carregar(documento, true);
 
@@ -314,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Opens the general document search with its flags set to documentosTramitando false
             // and somenteApoiados true; the chosen documents go to the DocumentoModel overload of
             // IncluirDocumento.
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.MateriasParaSessoes, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             form.Controle.Carregar(documentosTramitando: false, somenteApoiados: true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
@@ -333,7 +333,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         [LogException]
         protected virtual void AcoesIncluirDocumentoToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.MateriasParaSessoes, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             // The search is scoped to this session document, and its results are cast to
             // SessaoDocumentoModel, which throws InvalidCastException if any result is not one.
             form.Controle.Carregar(_sessaoDocumento);
@@ -481,7 +481,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Passes the rows from ObterLinhas to the batch editor and reloads the list only if
             // the dialog returns OK.
             var vinculos = ObterLinhas<SessaoDocumentoVinculoModel>(ListaGridView);
-            var form = ObterForm<LoteMateriaView>(TipoModulo.MateriasAlteracaoLote, "Alterações em Lote");
+            var form = ObterForm<LoteMateriaView>(TipoModulo.MateriasLote, "Alterações em Lote");
             form.Controle.Carregar(vinculos);
 
             if (form.ShowDialog(ParentForm) == DialogResult.OK)
@@ -534,7 +534,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             // The document button follows the current row's registration permission; when there is
             // no current view model, its state is left unchanged.
-            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Cadastro,
+            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista,
                 viewModel.Dados.Documento.TipoDocumento);
         }
 

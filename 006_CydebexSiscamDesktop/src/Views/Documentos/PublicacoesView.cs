@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             _documentos = documentos;
 
-            CadastrarVeiculoButton.Enabled = Permissao.TemPermissao(TipoModulo.Publicacao);
+            CadastrarVeiculoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             // Fills the combo through the binding source, whose Current item Aplicar later reads
             // as the chosen outlet.

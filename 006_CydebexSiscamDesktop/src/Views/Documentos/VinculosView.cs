@@ -219,7 +219,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void AcoesIncluirListaMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.DocumentoPesquisa, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             form.Controle.Carregar(TipoAtribuicao.Abertos, false, true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)

@@ -232,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
             base.Carregar();
             // In edit mode, saving and deleting follow the module permissions, and the toolbar
             // hidden on a new record becomes visible.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Eleicoes);
+            var permissao = Permissao.ObterPermissao(TipoModulo.EleicoesLista);
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             AcoesTool.Visible = true;

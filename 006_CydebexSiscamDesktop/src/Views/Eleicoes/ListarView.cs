@@ -128,7 +128,7 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
             ParentForm.AcceptButton = PesquisarButton;
 
             // Objeto de permissão.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Eleicoes);
+            var permissao = Permissao.ObterPermissao(TipoModulo.EleicoesLista);
 
             // Habilita/desabilita ações.
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
@@ -157,10 +157,10 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Returns without opening anything when FormularioAberto reports true for this module.
-            if (FormularioAberto(TipoModulo.Eleicoes))
+            if (FormularioAberto(TipoModulo.EleicoesCadastro))
                 return;
 
-            var formulario = ObterNovoForm<CadastrarView>(TipoModulo.Eleicoes, ParentForm.Text + " - Cadastro");
+            var formulario = ObterNovoForm<CadastrarView>(TipoModulo.EleicoesCadastro, ParentForm.Text + " - Cadastro");
             formulario.Controle.Carregar();
             // Closing the form reruns Listar with the current filters, so a new record shows up in
             // the grid.
@@ -185,10 +185,10 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
 
             // The record's Dados is passed so the open-form check and the form lookup apply to
             // this record only.
-            if (FormularioAberto(TipoModulo.Eleicoes, eleicaoView.Dados))
+            if (FormularioAberto(TipoModulo.EleicoesCadastro, eleicaoView.Dados))
                 return;
 
-            var formulario = ObterForm<CadastrarView>(TipoModulo.Eleicoes, ParentForm.Text + " - Alteração", eleicaoView.Dados);
+            var formulario = ObterForm<CadastrarView>(TipoModulo.EleicoesCadastro, ParentForm.Text + " - Alteração", eleicaoView.Dados);
             formulario.Controle.Carregar(eleicaoView.Dados);
             formulario.FormClosed += delegate { Listar(); };
             formulario.Show(ParentForm);

@@ -135,7 +135,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             base.Carregar();
             // Edit mode: the OK and delete buttons follow the module permissions, and the action
             // toolbar that InitializeComponent hides is shown.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Legislaturas);
+            var permissao = Permissao.ObterPermissao(TipoModulo.LegislaturasLista);
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -719,7 +719,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             {
                 // The documents view receives the term both as a form argument and through
                 // Carregar, and it is shown owned by this view's parent form.
-                var form = this.ObterNovoForm<RelacaoDocumentosView>(TipoModulo.Documentos, "Documentos da " + _legislatura.Descricao(), _legislatura);
+                var form = this.ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, "Documentos da " + _legislatura.Descricao(), _legislatura);
                 form.Controle.Carregar(_legislatura);
                 form.Show(ParentForm);
             }

@@ -52,7 +52,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             ParentForm.AcceptButton = PesquisarButton;
 
             //Carrega as Permissões desse módulo
-            Permissao permissao = Permissao.ObterPermissao(TipoModulo.Apoiador);
+            Permissao permissao = Permissao.ObterPermissao(TipoModulo.LegislaturasLista);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // The grid is read-only if the permission forbids changes or the user setting asks for
@@ -68,10 +68,10 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Returns early if a term form of this module is already open.
-            if (FormularioAberto(TipoModulo.Legislatura))
+            if (FormularioAberto(TipoModulo.LegislaturasCadastro))
                 return;
 
-            Formulario<CadastrarView> formulario = ObterNovoForm<CadastrarView>(TipoModulo.Legislatura,
+            Formulario<CadastrarView> formulario = ObterNovoForm<CadastrarView>(TipoModulo.LegislaturasCadastro,
                 ParentForm.Text + " - Cadastro");
 
             formulario.Controle.Carregar();
@@ -94,10 +94,10 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
 
         private void Alterar(LegislaturaModel legislatura)
         {
-            if (FormularioAberto(TipoModulo.Legislatura, legislatura))
+            if (FormularioAberto(TipoModulo.LegislaturasCadastro, legislatura))
                 return;
 
-            Formulario<CadastrarView> formulario = ObterForm<CadastrarView>(TipoModulo.Legislatura,
+            Formulario<CadastrarView> formulario = ObterForm<CadastrarView>(TipoModulo.LegislaturasCadastro,
                 ParentForm.Text + " - Alteração", legislatura);
 
             formulario.Controle.Carregar(legislatura);
@@ -389,7 +389,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             // Only the first selected term has its documents opened.
             var legislatura = legislaturas.First();
 
-            var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.LegislaturaDocumento,
+            var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos,
                 "Documentos da " + legislatura.Descricao(), legislatura);
 
             formulario.Controle.Carregar(legislatura);

@@ -162,7 +162,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 
             this.Documento.Publicar = this.UsuarioConfiguracao.PublicarCadastros;
 
-            this.OkButton.Enabled = this.Permissao.ObterPermissao(TipoModulo.LicitacaoManutencao, this._tipoDocumento).Incluir;
+            this.OkButton.Enabled = this.Permissao.ObterPermissao(TipoModulo.LicitacoesLista, this._tipoDocumento).Incluir;
 
             // Classifications are bound only for document types whose flags say they have them;
             // otherwise ClassificacoesListaSource is not touched here.
@@ -424,7 +424,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
         /// </summary>
         protected override void AutoresAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            this.ObterForm<ParticipanteView>(TipoModulo.LicitacaoParticipanteManutencao, this.ParentForm.Text + " - Participantes")?
+            this.ObterForm<ParticipanteView>(TipoModulo.LicitacoesParticipantes, this.ParentForm.Text + " - Participantes")?
                 .IfNotNullThen(form =>
                 {
                     form.Controle.Carregar(this.Licitacao);

@@ -475,9 +475,9 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
         /// </summary>
         protected override void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            if (FormularioAberto(TipoModulo.CadastrarLicitacao))
+            if (FormularioAberto(TipoModulo.LicitacoesCadastro))
                 return;
-            var form = this.ObterNovoForm<CadastrarView>(TipoModulo.CadastrarLicitacao, ParentForm.Text + " - Cadastro");
+            var form = this.ObterNovoForm<CadastrarView>(TipoModulo.LicitacoesCadastro, ParentForm.Text + " - Cadastro");
             var s = form.Controle.Session;
             // The document type is fetched through the new form's own session s rather than this
             // view's Session, so the entity it loads belongs to the session the form works in.
@@ -495,9 +495,9 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             var documentos = ObterLinhas<LicitacaoModel>(DocumentoFavoritoListaGridView, true);
             // Batch mode needs more than one row and the Alterar right on LoteLicitacao; with
             // three rows selected but no such right, the else branch opens only the first row.
-            if(documentos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.LoteLicitacao, TipoDocumento).Alterar)
+            if(documentos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.LicitacoesLista, TipoDocumento).Alterar)
             {
-                var form = this.ObterForm<LoteView>(TipoModulo.LoteLicitacao, "Alterações em Lote");
+                var form = this.ObterForm<LoteView>(TipoModulo.DocumentosLote, "Alterações em Lote");
                 form.Controle.Carregar(TipoDocumento, documentos);
                 // LoteView is modal, and the list is rebuilt only when it returns OK; any other
                 // result leaves the grid as it was.
@@ -511,8 +511,8 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
                 // is opened, and never a second form for the same record.
                 if(!documentos.Any()) return;
                 var documento = documentos.First();
-                if (FormularioAberto(TipoModulo.CadastrarLicitacao, documento)) return;
-                var form = this.ObterForm<CadastrarView>(TipoModulo.CadastrarLicitacao, documento.DescricaoCompleta, documento);
+                if (FormularioAberto(TipoModulo.LicitacoesCadastro, documento)) return;
+                var form = this.ObterForm<CadastrarView>(TipoModulo.LicitacoesCadastro, documento.DescricaoCompleta, documento);
                 form.Controle.Carregar(documento, null, false);
                 form.FormClosed += (o, args) =>
                 {
@@ -662,10 +662,10 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             {
 
                 // se o modulo não estiver aberto
-                if (!FormularioAberto(TipoModulo.CadastrarLicitacao, licitacao))
+                if (!FormularioAberto(TipoModulo.LicitacoesCadastro, licitacao))
                 {
                     // recupera o formulario de cadastro de licitação
-                    var form = this.ObterForm<CadastrarView>(TipoModulo.CadastrarLicitacao, licitacao.DescricaoCompleta, licitacao);
+                    var form = this.ObterForm<CadastrarView>(TipoModulo.LicitacoesCadastro, licitacao.DescricaoCompleta, licitacao);
                     // Loads the record into the form, with the same close handling as the
                     // single-row path of AcoesAlterarToolButtonClick.
                     form.Controle.Carregar(licitacao, null, false);

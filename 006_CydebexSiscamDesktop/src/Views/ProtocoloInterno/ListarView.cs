@@ -117,7 +117,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			// Module permissions enable Receber and Excluir and make the grid read-only; Preencher
 			// later sets Receber's Enabled from the status alone, which replaces the value set
 			// here.
-			var permissao = Permissao.ObterPermissao(TipoModulo.Protocolo);
+			var permissao = Permissao.ObterPermissao(TipoModulo.ProtocoloInterno);
 			AcoesReceberToolButton.Enabled = permissao.Alterar;
 			AcoesExcluirToolButton.Enabled = permissao.Excluir;
 			ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -646,8 +646,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 					Listar();
 					return;
 				}
-				if (FormularioAberto(TipoModulo.ProtocoloInterno_Receber)) return;
-				var formulario = ObterNovoForm<CadastrarView>(TipoModulo.ProtocoloInterno_Receber, string.Format("{0} - Receber", ParentForm.Text));
+				if (FormularioAberto(TipoModulo.ProtocoloInternoCadastro)) return;
+				var formulario = ObterNovoForm<CadastrarView>(TipoModulo.ProtocoloInternoCadastro, string.Format("{0} - Receber", ParentForm.Text));
 				// The protocol is loaded through the form's own session, so its changes are not
 				// seen by this view's session until the refresh on close.
 				formulario.Controle.Carregar(formulario.Controle.Session.Get(protocoloInterno), null);
@@ -680,8 +680,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				// when it closes.
 				var protocolosInternos = ObterLinhas<ProtocoloInternoModel>(ListaGridView, true);
 				if (protocolosInternos.None()) return;
-				if (FormularioAberto(TipoModulo.Cadastrar_Documentos)) return;
-				var formulario = ObterForm<CancelarView>(TipoModulo.Cancelar_ProtocoloInterno, string.Format("{0} - Cancelar", ParentForm.Text));
+				if (FormularioAberto(TipoModulo.ProtocoloInternoCancelar)) return;
+				var formulario = ObterForm<CancelarView>(TipoModulo.ProtocoloInternoCancelar, string.Format("{0} - Cancelar", ParentForm.Text));
 				formulario.Controle.Carregar(protocolosInternos);
 				formulario.FormClosed += (o, args) =>
 				{
@@ -704,8 +704,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				var curr = ProtocoloInternoViewSource.Current as ProtocoloInternoViewModel;
 				if (curr == null) return;
 				if (curr.Dados.Documento == null) throw new Exception("Documento inexistente!");
-				if (FormularioAberto(TipoModulo.Cadastrar_Documentos)) return;
-				var formulario = ObterForm<Documentos.CadastrarView>(TipoModulo.Cadastrar_Documentos, curr.Dados.Documento.DescricaoCompleta, curr.Dados);
+				if (FormularioAberto(TipoModulo.DocumentosCadastro)) return;
+				var formulario = ObterForm<Documentos.CadastrarView>(TipoModulo.DocumentosCadastro, curr.Dados.Documento.DescricaoCompleta, curr.Dados);
 				formulario.Controle.Carregar(curr.Dados.Documento, null, false);
 				formulario.FormClosed += (o, args) =>
 				{
@@ -798,8 +798,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			if (curr == null) return;
 			// Opens the file list of the current row at most once, and reloads the list when that
 			// window closes.
-			if (FormularioAberto(TipoModulo.Relatorio_Arquivo)) return;
-			var formulario = ObterForm<ArquivosView>(TipoModulo.Relatorio_Arquivo, ParentForm.Text + " - Arquivos");
+			if (FormularioAberto(TipoModulo.ProtocoloInternoArquivos)) return;
+			var formulario = ObterForm<ArquivosView>(TipoModulo.ProtocoloInternoArquivos, ParentForm.Text + " - Arquivos");
 			formulario.Controle.Carregar(curr.Dados);
 			formulario.FormClosed += (o, args) =>
 			{
@@ -850,8 +850,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			// Linking applies only to protocols that have no document yet; otherwise the click
 			// does nothing.
 			if (curr.Dados.Documento != null) return;
-			if (FormularioAberto(TipoModulo.Cadastrar_Documentos)) return;
-			var formulario = ObterForm<VincularView>(TipoModulo.Protocolo_Vincular, ParentForm.Text + " - Vincular");
+			if (FormularioAberto(TipoModulo.ProtocoloInternoVincular)) return;
+			var formulario = ObterForm<VincularView>(TipoModulo.ProtocoloInternoVincular, ParentForm.Text + " - Vincular");
 			formulario.Controle.Carregar(curr.Dados);
 			formulario.FormClosed += (o, args) =>
 			{

@@ -530,14 +530,14 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             }
 
             // Does nothing while FormularioAberto reports true for the SessoesPlenarias module.
-            if (this.FormularioAberto(TipoModulo.SessoesPlenarias))
+            if (this.FormularioAberto(TipoModulo.ProtocoloPreliminarIndeferir))
             {
                 return;
             }
 
             // Opens the rejection form without blocking, owned by the parent form, and reloads the
             // list once it closes.
-            var form = this.ObterForm<IndeferirView>(Dados.TipoModulo.ProtocolosPreliminaresIndeferir, this.ParentForm.Text + " - Indeferir");
+            var form = this.ObterForm<IndeferirView>(Dados.TipoModulo.ProtocoloPreliminarIndeferir, this.ParentForm.Text + " - Indeferir");
             ((IndeferirView)form.Controle).Carregar(viewModel.Dados);
             form.FormClosed += (o, args) =>
             {

@@ -74,7 +74,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         public override void Carregar()
         {
             base.Carregar();
-            var permissao = Permissao.ObterPermissao(TipoModulo.ProtocoloEdicao, _tipoNumeracao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ProtocolosLista, _tipoNumeracao);
             // A missing permission disables saving just as a permission without Incluir does.
             OkButton.Enabled = permissao != null && permissao.Incluir;
             _protocolo = new ProtocoloModel();
@@ -93,7 +93,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // The numbering type comes from the document's type, so the document must already
             // carry a TipoDocumento.
             _tipoNumeracao = documento.TipoDocumento.TipoNumeracaoProtocolo;
-            var permissao = Permissao.ObterPermissao(TipoModulo.ProtocoloEdicao, _tipoNumeracao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ProtocolosLista, _tipoNumeracao);
             OkButton.Enabled = permissao != null && permissao.Incluir;
             _emitirMensagem = emitirMensagem;
             _protocolo = new ProtocoloModel();
@@ -118,7 +118,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             base.Carregar();
             _tipoNumeracao = protocolo.Documento.TipoDocumento.TipoNumeracaoProtocolo;
             LimparCheckBox.Visible = false;
-            var permissao = Permissao.ObterPermissao(TipoModulo.ProtocoloEdicao, _tipoNumeracao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ProtocolosLista, _tipoNumeracao);
             // Save and delete each need their own permission; a null permission turns both off.
             OkButton.Enabled = permissao?.Alterar ?? false;
             AcoesExcluirToolButton.Enabled = permissao?.Excluir ?? false;
@@ -128,7 +128,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             VincularGerarDocumentosControle.Visible = documento;
             if (documento)
             {
-                VincularGerarDocumentosControle.Carregar(_protocolo.Documento, Permissao.ObterPermissao(TipoModulo.DocumentoEdicao, _tipoNumeracao));
+                VincularGerarDocumentosControle.Carregar(_protocolo.Documento, Permissao.ObterPermissao(TipoModulo.ProtocolosDocumento, _tipoNumeracao));
             }
             _tipoDocumento = _protocolo.Documento.TipoDocumento;
             OkButton.Text = "&Salvar";
@@ -395,7 +395,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// </summary>
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<EtiquetasView>(TipoModulo.EtiquetaPesquisa, "Etiquetas");
+            var form = ObterForm<EtiquetasView>(TipoModulo.EtiquetasTermicas, "Etiquetas");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
             CarregarEtiquetas();

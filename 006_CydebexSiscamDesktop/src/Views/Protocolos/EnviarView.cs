@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
 
             // With no permission record for the module, both add buttons keep the disabled state
             // set in the designer.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Envios);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosEnvioTramitacao);
             if (permissao != null)
             {
                 AutoresIncluirRemetenteSplitButton.Enabled = permissao.Incluir;
@@ -343,7 +343,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
 
         private void CalcularPrazosButtonClick(object sender, System.EventArgs e)
         {
-            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalculoPrazos);
+            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazos);
             // The deadline box itself is handed over, not its value.
             form.Controle.Carregar(TramitacaoDataPrazoTextBox);
             form.ShowDialog();
@@ -371,7 +371,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         [Log]
         protected virtual void IncluirRemetenteCorrespondenteMenuItemClick(object sender, System.EventArgs e)
         {
-            var form = ObterNovoForm<Autores.Correspondentes.CadastrarView>(TipoModulo.Correspondentes, "Correspondentes - Cadastro");
+            var form = ObterNovoForm<Autores.Correspondentes.CadastrarView>(TipoModulo.CorrespondentesCadastro, "Correspondentes - Cadastro");
             form.Controle.Carregar();
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
             {
@@ -390,7 +390,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         [Log]
         protected virtual void IncluirRemetenteEntidadeMenuItemClick(object sender, System.EventArgs e)
         {
-            var form = ObterNovoForm<Autores.Correspondentes.CadastrarView>(TipoModulo.Correspondentes, "Correspondentes - Cadastro");
+            var form = ObterNovoForm<Autores.Correspondentes.CadastrarView>(TipoModulo.CorrespondentesCadastro, "Correspondentes - Cadastro");
             form.Controle.Carregar(true);
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
             {

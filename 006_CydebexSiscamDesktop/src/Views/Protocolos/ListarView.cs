@@ -375,7 +375,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // Permissions are looked up for the protocols module within the current numbering
             // scope. The grid becomes read-only when the user cannot alter or prefers a read-only
             // grid.
-            var p = Permissao.ObterPermissao(TipoModulo.Protocolos, _tipoNumeracao);
+            var p = Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao);
             AcoesIncluirToolButton.Enabled = p.Incluir;
             AcoesExcluirToolButton.Enabled = p.Excluir;
             ListaGridView.ReadOnly = !p.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -422,8 +422,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // PaginacaoSourceChangedInit, which loads the first page and then switches to the
             // regular handlers.
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
-            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Documentos);
-            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ArquivosProtocolos);
+            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ProtocolosDocumento);
+            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ProtocolosArquivos);
             CarregarEtiquetas();
             // Saved sort entries are parsed back into _orders. If none are saved, or parsing
             // fails, the default year/number order is used.
@@ -887,9 +887,9 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // the list refreshes only if the dialog returns OK. Otherwise the first selected row
             // opens in its own edit form, unless that protocol is already open.
             var protocolos = ObterLinhas<ProtocoloModel>(ListaGridView, true);
-            if (protocolos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.Protocolos, _tipoNumeracao).Alterar)
+            if (protocolos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao).Alterar)
             {
-                var f = ObterForm<LoteView>(TipoModulo.AlteracoesLote, "Alterações em Lote");
+                var f = ObterForm<LoteView>(TipoModulo.ProtocolosLote, "Alterações em Lote");
                 f.Controle.Carregar(protocolos);
                 if (f.ShowDialog(ParentForm) != DialogResult.OK)
                 {
@@ -930,7 +930,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 protocolo.Documento.Protocolo = null;
                 FecharFormulario(TipoModulo.ProtocolosCadastro, protocolo);
-                FecharFormulario(TipoModulo.DocumentoCadastro, protocolo);
+                FecharFormulario(TipoModulo.DocumentosCadastro, protocolo);
             }))
             {
                 Listar();
@@ -987,7 +987,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 return;
             }
             var t = ObterNovoForm<Documentos.CadastrarView>(tipo, protocolo.Dados.Documento.DescricaoCompleta, protocolo.Dados);
-            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.Documentos, _tipoNumeracao), false);
+            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ProtocolosDocumento, _tipoNumeracao), false);
             t.FormClosed += (o, args) =>
             {
                 Session.Evict(protocolo.Dados.Documento);
@@ -1422,7 +1422,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         [TelemetryAspect]
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e)
         {
-            var f = ObterForm<EtiquetasView>(TipoModulo.Etiquetas, "Etiquetas");
+            var f = ObterForm<EtiquetasView>(TipoModulo.EtiquetasTermicas, "Etiquetas");
             f.Controle.Carregar();
             f.ShowDialog(ParentForm);
             CarregarEtiquetas();
@@ -1444,7 +1444,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 return;
             }
             var t = ObterNovoForm<Documentos.ArquivosView>(TipoModulo.DocumentosArquivos, protocolo.Dados.DescricaoCompleta + " - Arquivos", protocolo.Dados);
-            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ArquivosProtocolos, _tipoNumeracao));
+            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ProtocolosArquivos, _tipoNumeracao));
             t.Show(ParentForm);
         }
 
@@ -1461,18 +1461,18 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
             if (protocolos.Count() > 1)
             {
-                var t = ObterForm<TramitacaoView>(TipoModulo.TramitacoesCadastroLote, "Tramitação em Lote");
+                var t = ObterForm<TramitacaoView>(TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 t.Controle.Carregar(protocolos.Select(s => s.Documento));
                 t.ShowDialog(ParentForm);
             }
             else
             {
                 var documento = protocolos.First().Documento;
-                if (FormularioAberto(TipoModulo.TramitacoesListar, documento))
+                if (FormularioAberto(TipoModulo.DocumentosTramitacoesLista, documento))
                 {
                     return;
                 }
-                var t = ObterNovoForm<TramitacoesView>(TipoModulo.TramitacoesListar, documento.DescricaoCompleta + " - Tramitações", documento);
+                var t = ObterNovoForm<TramitacoesView>(TipoModulo.DocumentosTramitacoesLista, documento.DescricaoCompleta + " - Tramitações", documento);
                 var s = t.Controle.Session;
                 // The routing view receives the document through its own session, so it does not
                 // share this view's instance.
@@ -1653,7 +1653,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
 
             AcoesTramitacoesToolButton.Visible = protocolo.Dados.Documento.TipoDocumento.Flags.TemTramitacoes;
-            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Tramitacoes, protocolo.Dados.Documento.TipoDocumento);
+            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, protocolo.Dados.Documento.TipoDocumento);
             AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.VinculosDocumento, protocolo.Dados.Documento.TipoDocumento, Usuario.Entidades());
         }
 

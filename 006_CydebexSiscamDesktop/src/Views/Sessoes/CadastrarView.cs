@@ -71,13 +71,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // leave TipoDocumentoSessao as it was.
             switch (this.Modulo)
             {
-                case TipoModulo.Sessao:
+                case TipoModulo.SessoesCadastro:
                     TipoDocumentoSessao = Configuracao.DocumentoSessao;
                     break;
-                case TipoModulo.Reuniao:
+                case TipoModulo.ReunioesCadastro:
                     TipoDocumentoSessao = Configuracao.DocumentoReuniao;
                     break;
-                case TipoModulo.AudienciaPublica:
+                case TipoModulo.AudienciasPublicasCadastro:
                     TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
                     break;
             }
@@ -96,7 +96,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // With Ativo set, the three-argument Listar overload is called with true; otherwise
             // the two-argument overload lists the types.
             TiposListaSource.DataSource = Ativo ? TipoModel.Listar(Session, ModuloPropriedades.Tipo, true) : TipoModel.Listar(Session, ModuloPropriedades.Tipo);
-            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoSessao);
+            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
 
             var sessaoLegislativaModels =
@@ -141,13 +141,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             switch (this.Modulo)
             {
-                case TipoModulo.Sessao:
+                case TipoModulo.SessoesCadastro:
                     TipoDocumentoSessao = Configuracao.DocumentoSessao;
                     break;
-                case TipoModulo.Reuniao:
+                case TipoModulo.ReunioesCadastro:
                     TipoDocumentoSessao = Configuracao.DocumentoReuniao;
                     break;
-                case TipoModulo.AudienciaPublica:
+                case TipoModulo.AudienciasPublicasCadastro:
                     TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
                     break;
             }
@@ -186,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.SessaoDocumento, Configuracao.DocumentoSessao);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoSessao);
             AcoesFrequenciaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.FrequenciaLista);
             AcoesVotacaoToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.VotacoesLista);
             AcoesTribunaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.Tribuna);
@@ -203,7 +203,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // The Ativo flag is ignored here, so the two-argument Listar overload always fills the
             // type list.
             TiposListaSource.DataSource = TipoModel.Listar(Session, ModuloPropriedades.Tipo);
-            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoSessao);
+            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             OkButton.Text = @"&Salvar";
             OkButton.Click += AlterarClick;
@@ -493,7 +493,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // The child list form has its own session, so the record is loaded into that session
             // before being passed on. The document type is still loaded through this view's
             // session.
-            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.SessaoDocumento, TipoDocumentoSessao.Descricao);
+            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.DocumentosLista, TipoDocumentoSessao.Descricao);
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(_sessao), Session.Get(TipoDocumentoSessao));
             form.ShowDialog(ParentForm);

@@ -79,11 +79,11 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // A module outside these three cases leaves TipoDocumentoSessao unchanged.
             switch (Modulo)
             {
-                case TipoModulo.Sessoes:
+                case TipoModulo.SessoesLista:
                     TipoDocumentoSessao = Configuracao2.DocumentoSessao; break;
-                case TipoModulo.Reunioes:
+                case TipoModulo.ReunioesLista:
                     TipoDocumentoSessao = Configuracao2.DocumentoReuniao; break;
-                case TipoModulo.AudienciasPublicas:
+                case TipoModulo.AudienciasPublicasLista:
                     TipoDocumentoSessao = Configuracao2.DocumentoAudienciaPublica; break;
             }
 
@@ -160,7 +160,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // The grid stays editable only with Alterar permission, and even then a user setting
             // can force it to read-only.
             ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Documentos, TipoDocumentoSessao);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, TipoDocumentoSessao);
             AcoesFrequenciaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.FrequenciaLista);
             AcoesVotacaoToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.VotacoesLista);
             AcoesTribunaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.Tribuna);
@@ -268,7 +268,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             if (ExcluirEntidades<SessaoModel>(ListaGridView, sessao =>
             {
                 FecharFormulario(ModuloPropriedades.Cadastro, sessao);
-                FecharFormulario(TipoModulo.Documentos, sessao);
+                FecharFormulario(TipoModulo.DocumentosLista, sessao);
                 FecharFormulario(ModuloPropriedades.FrequenciaLista, sessao);
                 FecharFormulario(ModuloPropriedades.VotacoesLista, sessao);
                 FecharFormulario(ModuloPropriedades.Tribuna, sessao);
@@ -287,12 +287,12 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
                 return;
             }
 
-            if (FormularioAberto(TipoModulo.Documentos, sessao.Dados))
+            if (FormularioAberto(TipoModulo.DocumentosLista, sessao.Dados))
             {
                 return;
             }
 
-            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.Documentos, TipoDocumentoSessao.Descricao, sessao.Dados);
+            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.DocumentosLista, TipoDocumentoSessao.Descricao, sessao.Dados);
             var session = form.Controle.Session;
             // The session and the document type are both passed through the new form's own
             // Session.Get, so the child form works with objects obtained from its session rather

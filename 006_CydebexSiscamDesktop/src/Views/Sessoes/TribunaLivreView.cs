@@ -67,7 +67,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             _sessao = sessao;
             
-            var permissao = Permissao.ObterPermissao(TipoModulo.Sessao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.SessoesTribunaLivre);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without edit permission, grid cells cannot be edited, though rows can still be

@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
 
             // OK is enabled only when the user's document-module permission for this type allows
             // inclusion.
-            OkButton.Enabled = Permissao.ObterPermissao(Dados.TipoModulo.DOCUMENTO, _tipoDocumento).Incluir;
+            OkButton.Enabled = Permissao.ObterPermissao(Dados.TipoModulo.DocumentosLista, _tipoDocumento).Incluir;
 
             // The classifications list is bound only for document types flagged as having
             // classifications.

@@ -184,10 +184,10 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem {
         /// nothing.
         /// </summary>
         protected override void AcoesIncluirToolButtonClick(object sender, EventArgs e) {
-            if(FormularioAberto(TipoModulo.SolViagemSolicitante)) {
+            if(FormularioAberto(TipoModulo.SolicitacoesViagemCadastro)) {
                 return;
             }
-            var form = ObterNovoForm<CadastrarView>(TipoModulo.SolViagemSolicitante, ParentForm.Text + " - Cadastro");
+            var form = ObterNovoForm<CadastrarView>(TipoModulo.SolicitacoesViagemCadastro, ParentForm.Text + " - Cadastro");
             var session = form.Controle.Session;
             // The document type is loaded through the new form's own session, so the form works
             // with an entity from that session rather than one from the list's session.
@@ -204,8 +204,8 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem {
         /// </summary>
         protected override void AcoesAlterarToolButtonClick(object sender, EventArgs e) {
             var selecionados = ObterLinhas<SolicitacaoViagemModel>(DocumentoFavoritoListaGridView, true);
-            if(selecionados.Count() > 1 && Permissao.ObterPermissao(TipoModulo.Documento, TipoDocumento).Alterar) {
-                var loteForm = ObterForm<Documentos.LoteView>(TipoModulo.Lote, "Alterações em Lote");
+            if(selecionados.Count() > 1 && Permissao.ObterPermissao(TipoModulo.SolicitacoesViagemLista, TipoDocumento).Alterar) {
+                var loteForm = ObterForm<Documentos.LoteView>(TipoModulo.DocumentosLote, "Alterações em Lote");
                 loteForm.Controle.Carregar(TipoDocumento, selecionados);
                 // The dialog is modal, and only an OK result reloads the list; cancelling leaves
                 // the grid as it was.
@@ -217,11 +217,11 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem {
             } else if(selecionados.Any()) {
                 var documento = selecionados.First();
                 //Verifica se já existe algum form aberto
-                if(FormularioAberto(TipoModulo.SolViagemSolicitante, documento)) {
+                if(FormularioAberto(TipoModulo.SolicitacoesViagemCadastro, documento)) {
                     return;
                 }
                 //Carrega o form de Controle com as configurações necessárias
-                var form = ObterForm<CadastrarView>(TipoModulo.SolViagemSolicitante, documento.DescricaoCompleta, documento);
+                var form = ObterForm<CadastrarView>(TipoModulo.SolicitacoesViagemCadastro, documento.DescricaoCompleta, documento);
                 form.Controle.Carregar(documento);
                 //FormClosed do Form de Controle
                 form.FormClosed += (o, args) => {
@@ -319,11 +319,11 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem {
             // type.
             if(solViagem == null) return;
             //Verifica se já existe algum form aberto
-            if(FormularioAberto(TipoModulo.SolViagemSolicitante, solViagem)) {
+            if(FormularioAberto(TipoModulo.SolicitacoesViagemCadastro, solViagem)) {
                 return;
             }
             //Carrega o form de Controle com as configurações necessárias
-            var form = ObterForm<CadastrarView>(TipoModulo.SolViagemSolicitante, solViagem.DescricaoCompleta, solViagem);
+            var form = ObterForm<CadastrarView>(TipoModulo.SolicitacoesViagemCadastro, solViagem.DescricaoCompleta, solViagem);
             form.Controle.Carregar(solViagem);
             //FormClosed do Form de Controle
             form.FormClosed += (o, args) => {

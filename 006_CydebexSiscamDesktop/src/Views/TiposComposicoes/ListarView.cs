@@ -50,7 +50,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposComposicoes
             base.Carregar();
 
 			// Obtém a permissão do usuário ao acessar o sistema.
-			var permissao = Permissao.ObterPermissao(TipoModulo.Referenciais78);
+			var permissao = Permissao.ObterPermissao(TipoModulo.TiposComposicoesListar);
 
 			// Habilitar/desabilita os botões na tela de acordo com as permissões.
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
@@ -75,12 +75,12 @@ namespace Cydebex.Siscam.Desktop.Views.TiposComposicoes
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // If a registration form for this module is already open, the click does nothing.
-            if (FormularioAberto(TipoModulo.Referenciais79))
+            if (FormularioAberto(TipoModulo.TiposComposicoesCadastrar))
                 return;
 
             // The title extends the parent form's title: a parent titled "Tipos" gives "Tipos -
             // Cadastro".
-            var incluirView = ObterNovoForm<CadastrarView>(TipoModulo.Referenciais79, ParentForm.Text + " - Cadastro");
+            var incluirView = ObterNovoForm<CadastrarView>(TipoModulo.TiposComposicoesCadastrar, ParentForm.Text + " - Cadastro");
 
             // Carregar is called with no argument here because this is a new entry, unlike the
             // edit path, which passes the selected data.
@@ -114,10 +114,10 @@ namespace Cydebex.Siscam.Desktop.Views.TiposComposicoes
 
             // The open-form check is keyed by the selected data, so a second click on the same
             // entry does not open another form.
-            if (FormularioAberto(TipoModulo.Referenciais79, modeloViewModel.Dados))
+            if (FormularioAberto(TipoModulo.TiposComposicoesCadastrar, modeloViewModel.Dados))
                 return;
 
-            var cadastrarView = ObterForm<CadastrarView>(TipoModulo.Referenciais79, ParentForm.Text + " - Cadastro", modeloViewModel.Dados);
+            var cadastrarView = ObterForm<CadastrarView>(TipoModulo.TiposComposicoesCadastrar, ParentForm.Text + " - Cadastro", modeloViewModel.Dados);
 
             cadastrarView.Controle.Carregar(modeloViewModel.Dados);
 

@@ -11,6 +11,7 @@ using Cydebex.Diagnostics;
 using Cydebex.Diagnostics.Logging;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Models.Aspectos;
+using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System;
 using System.ComponentModel;
@@ -31,16 +32,16 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
     {
       base.Carregar();
 
-      var permissao = Permissao.ObterPermissao( TipoModulo.TipoDocumento );
+      var permissao = Permissao.ObterPermissao( TipoModulo.TiposDocumentosLista );
       AcoesIncluirToolButton.Enabled = permissao.Incluir;
       AcoesExcluirToolButton.Enabled = permissao.Excluir;
       // Either condition alone makes the grid read-only: a user with Alterar but
       // GridSomenteLeitura set still cannot edit cells.
       ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
-      AcoesVinculosToolButton.Enabled = Permissao.TemPermissao( TipoModulo.TipoDocumentoVinculo );
+      AcoesVinculosToolButton.Enabled = Permissao.TemPermissao( TipoModulo.TiposDocumentosVinculos );
       // This state lasts only until the source position changes, when
       // TipoDocumentoViewSourceChanged replaces it with a check tied to the current record.
-      AcoesTemplatesToolButton.Enabled = Permissao.TemPermissao( TipoModulo.CadastroTemplatesDocumento );
+      AcoesTemplatesToolButton.Enabled = Permissao.TemPermissao( TipoModulo.TemplatesDocumentosLista );
 
       Listar();
       TipoDocumentoViewSource.ServiceLocator = ServiceLocator;
@@ -61,10 +62,10 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
     {         
       // If FormularioAberto reports an add form already open for this module, no second one is
       // created.
-      if( FormularioAberto( TipoModulo.CadastroTipoDocumento ) )
+      if( FormularioAberto( TipoModulo.TiposDocumentosCadastro ) )
         return;
 
-      var formulario = ObterNovoForm<CadastrarView>( TipoModulo.CadastroTipoDocumento, ParentForm.Text + " - Cadastrar" );
+      var formulario = ObterNovoForm<CadastrarView>( TipoModulo.TiposDocumentosCadastro, ParentForm.Text + " - Cadastrar" );
       formulario.Controle.Carregar();
       // The reload runs on every close, whether or not the user saved.
       formulario.FormClosed += delegate( object o, FormClosedEventArgs args ) {
@@ -88,10 +89,10 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
     {
       // The open-form check also takes the record, so a second request for the same record returns
       // early.
-      if( FormularioAberto( TipoModulo.CadastroTipoDocumento, tipoDocumento ) )
+      if( FormularioAberto( TipoModulo.TiposDocumentosCadastro, tipoDocumento ) )
         return;
 
-      var formulario = ObterForm<CadastrarView>( TipoModulo.CadastroTipoDocumento, ParentForm.Text + " - Alteração", tipoDocumento );
+      var formulario = ObterForm<CadastrarView>( TipoModulo.TiposDocumentosCadastro, ParentForm.Text + " - Alteração", tipoDocumento );
       formulario.Controle.Carregar( tipoDocumento); 
       formulario.FormClosed += delegate( object o, FormClosedEventArgs args ) {
         Listar();
@@ -110,11 +111,11 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
     {
       var registro = TipoDocumentoViewSource.Current as TipoDocumentoViewModel;
       // The null test comes first so registro.Dados is never read on a null record.
-      if( registro == null || FormularioAberto( TipoModulo.TipoDocumentoVinculo, registro.Dados ) )
+      if( registro == null || FormularioAberto( TipoModulo.TiposDocumentosVinculos, registro.Dados ) )
         return;
 
       var formulario = ObterForm<VinculosView>
-        ( TipoModulo.TipoDocumentoVinculo, registro.Dados.Descricoes + " - Vínculos", registro.Dados );
+        ( TipoModulo.TiposDocumentosVinculos, registro.Dados.Descricoes + " - Vínculos", registro.Dados );
       formulario.Controle.Carregar( registro.Dados );  
       formulario.Show( ParentForm );
     }
@@ -133,11 +134,11 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
     private void AcoesTemplatesToolButtonClick(object sender, EventArgs e) 
     {
         var registro = TipoDocumentoViewSource.Current as TipoDocumentoViewModel;
-        if (registro == null || FormularioAberto(TipoModulo.CadastroTemplatesDocumento, registro.Dados))
+        if (registro == null || FormularioAberto(TipoModulo.TemplatesDocumentosLista, registro.Dados))
             return;
 
         var formulario = ObterNovoForm<TemplatesDocumento.ListarView>
-          (TipoModulo.CadastroTemplatesDocumento, registro.Dados.Descricoes + " - Templates", registro.Dados);
+          (TipoModulo.TemplatesDocumentosLista, registro.Dados.Descricoes + " - Templates", registro.Dados);
         formulario.Controle.Carregar(registro.Dados);
         formulario.Show(ParentForm);
     }
@@ -150,7 +151,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
       
       // When Current is null the button keeps its previous state.
       AcoesTemplatesToolButton.Enabled = Permissao.
-        TemPermissaoInclusao( TipoModulo.CadastroDocumentoNovo, registro.Dados );     
+        TemPermissaoInclusao( TipoModulo.DocumentosLista, registro.Dados );     
     }
   }
 }

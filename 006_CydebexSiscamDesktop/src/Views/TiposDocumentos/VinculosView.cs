@@ -41,7 +41,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
             Carregar();
 
             _tipoDocumento = Session.Get(tipoDocumento);
-            var acao = Permissao.ObterPermissao(TipoModulo.TipoDocumentoVinculoConsultar);
+            var acao = Permissao.ObterPermissao(TipoModulo.TiposDocumentosVinculos);
             AcoesIncluirToolButton.Enabled = acao.Incluir;
             AcoesExcluirToolButton.Enabled = acao.Excluir;
             // Without the Alterar permission, grid cells cannot be edited, although adding and

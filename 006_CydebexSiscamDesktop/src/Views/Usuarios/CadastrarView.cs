@@ -145,7 +145,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
 
             // The "..." button that opens the group form works only for users allowed to consult
             // groups.
-            GruposIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.GruposConsultar);
+            GruposIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.Grupos);
         }
 
         public override void Carregar()
@@ -184,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             AcoesTool.Visible = true;
             Inicializar();
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.AcaoUsuario);
+            var permissao = Permissao.ObterPermissao(TipoModulo.UsuariosLista);
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
@@ -346,7 +346,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         [Log(Acao = TipoAcao.Incluir)]
         protected virtual void GruposIncluirButtonClick(object sender, EventArgs e)
         {
-            var formulario = ObterForm<GruposView>(TipoModulo.GruposConsultar, "Grupos - Cadastro");
+            var formulario = ObterForm<GruposView>(TipoModulo.Grupos, "Grupos - Cadastro");
             formulario.Controle.Carregar();
             formulario.ShowDialog(ParentForm);
             // The list is reloaded after the dialog, since groups may have been added there.

@@ -102,12 +102,12 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         {
             base.Carregar();
             ParentForm.AcceptButton = PesquisarButton;
-            Permissao permissoes = Permissao.ObterPermissao(TipoModulo.UsuariosLer);
+            Permissao permissoes = Permissao.ObterPermissao(TipoModulo.UsuariosLista);
             AcoesIncluirToolButton.Enabled = permissoes.Incluir;
             AcoesExcluirToolButton.Enabled = permissoes.Excluir;
             ListaGridView.ReadOnly = !(permissoes.Alterar && !UsuarioConfiguracao.GridSomenteLeitura);
-            AcoesPermissoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.UsuariosPermissoes);
-            AcoesAtribuicoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.UsuariosAtribuir);
+            AcoesPermissoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.UsuariosPermissao);
+            AcoesAtribuicoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.UsuariosAtribuicao);
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
             List<GrupoModel> grupos = Consultar<GrupoModel>().OrderBy(ob => ob.Nome).ToList();
 
@@ -202,7 +202,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         {
             try
             {
-                Formulario<CadastrarView> form = this.ObterNovoForm<CadastrarView>(TipoModulo.Usuarios, "Usuários - Cadastro");
+                Formulario<CadastrarView> form = this.ObterNovoForm<CadastrarView>(TipoModulo.UsuariosCadastro, "Usuários - Cadastro");
 
                 form.Controle.Carregar();
                 form.FormClosed += (o, args) => { Listar(); };
@@ -227,7 +227,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 {
                     if (!usuario.Administrador && usuario.Id != Usuario.Id)
                     {
-                        FecharFormulario(TipoModulo.Usuarios, usuario);
+                        FecharFormulario(TipoModulo.UsuariosCadastro, usuario);
                         FecharFormulario(TipoModulo.Permissoes, usuario);
                         Session.Refresh(usuario);
                         Session.Delete(usuario);
@@ -287,12 +287,12 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         {
             try
             {
-                if (usuario == null || usuario.Administrador || FormularioAberto(TipoModulo.Usuarios, usuario))
+                if (usuario == null || usuario.Administrador || FormularioAberto(TipoModulo.UsuariosCadastro, usuario))
                 {
                     return;
                 }
 
-                Formulario<CadastrarView> form = this.ObterNovoForm<CadastrarView>(TipoModulo.Usuarios, ParentForm.Text + " - Cadastro", usuario);
+                Formulario<CadastrarView> form = this.ObterNovoForm<CadastrarView>(TipoModulo.UsuariosCadastro, ParentForm.Text + " - Cadastro", usuario);
                 form.Controle.Carregar(form.Controle.Session.Get(usuario));
                 form.FormClosed += (o, args) => {
                                                     Session.Evict(usuario);
@@ -344,9 +344,9 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             {
                 UsuarioModel usuario = UsuariosViewSource.Current as UsuarioModel;
 
-                if (usuario != null && !FormularioAberto(TipoModulo.UsuariosAtribuir, usuario))
+                if (usuario != null && !FormularioAberto(TipoModulo.UsuariosAtribuicao, usuario))
                 {
-                    Formulario<AtribuicoesView> form = this.ObterForm<AtribuicoesView>(TipoModulo.UsuariosAtribuir, ParentForm.Text + " - Atribuições", usuario);
+                    Formulario<AtribuicoesView> form = this.ObterForm<AtribuicoesView>(TipoModulo.UsuariosAtribuicao, ParentForm.Text + " - Atribuições", usuario);
                     ISession session = form.Controle.Session;
 
                     form.Controle.Carregar(session.Get(usuario));

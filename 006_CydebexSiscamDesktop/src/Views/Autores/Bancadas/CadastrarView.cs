@@ -74,7 +74,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
         {
             base.Carregar();
 
-            Permissao permissao = Permissao.ObterPermissao(TipoModulo.Bancada);
+            Permissao permissao = Permissao.ObterPermissao(TipoModulo.BancadasLista);
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 

@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
 
             // Include and delete follow the module permission. Editing in the grid is blocked when
             // the user lacks Alterar or the user settings force read-only grids.
-            var permissao = this.Permissao.ObterPermissao(TipoModulo.AutorBancada);
+            var permissao = this.Permissao.ObterPermissao(TipoModulo.BancadasLista);
             this.AcoesIncluirToolButton.Enabled = permissao.Incluir;
             this.AcoesExcluirToolButton.Enabled = permissao.Excluir;
             this.ListaGridView.ReadOnly = !permissao.Alterar || this.UsuarioConfiguracao.GridSomenteLeitura;
@@ -91,9 +91,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
         {
             // Returns without opening a second form when FormularioAberto reports true for this
             // module.
-            if (this.FormularioAberto(TipoModulo.AutorBancada)) return;
+            if (this.FormularioAberto(TipoModulo.BancadasCadastro)) return;
 
-            var form = this.ObterNovoForm<CadastrarView>(TipoModulo.AutorBancada, this.ParentForm.Text + " - Cadastro");
+            var form = this.ObterNovoForm<CadastrarView>(TipoModulo.BancadasCadastro, this.ParentForm.Text + " - Cadastro");
             // The list is reloaded however the form closes, so a newly saved caucus shows up.
             form.FormClosed += (o, args) =>
             {
@@ -113,9 +113,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
             var composicoes = this.ObterLinhas<ComposicaoModel>(this.ListaGridView);
             // Several selected rows go to the batch form, but only for users with Alterar. The
             // list reloads only if that dialog returns OK.
-            if (composicoes.Count() > 1 && this.Permissao.ObterPermissao(TipoModulo.AutorBancada).Alterar)
+            if (composicoes.Count() > 1 && this.Permissao.ObterPermissao(TipoModulo.BancadasLista).Alterar)
             {
-                var form = this.ObterForm<LoteView>(TipoModulo.Lote, "Alterações em Lote");
+                var form = this.ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
                 form.Controle.Carregar(composicoes);
                 if (form.ShowDialog(this.ParentForm) != DialogResult.OK) return;
                 this.Listar();
@@ -144,9 +144,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
         {
             // The record is passed so that an editor already open for this same caucus is
             // detected.
-            if (this.FormularioAberto(TipoModulo.AutorBancada, composicao)) return;
+            if (this.FormularioAberto(TipoModulo.BancadasCadastro, composicao)) return;
 
-            var form = this.ObterForm<CadastrarView>(TipoModulo.AutorBancada, this.ParentForm.Text + " - Cadastro", composicao);
+            var form = this.ObterForm<CadastrarView>(TipoModulo.BancadasCadastro, this.ParentForm.Text + " - Cadastro", composicao);
             form.Controle.Carregar(composicao);
             form.FormClosed += (o, args) =>
             {
@@ -405,7 +405,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
             // its Descricao.
             var autor = (ComposicaoModel)autores.First();
 
-            var form = this.ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentosLote, $"Documentos de {autor.Descricao}", autor);
+            var form = this.ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, $"Documentos de {autor.Descricao}", autor);
             form.Controle.Carregar(autor);
             form.Show(this.ParentForm);
         }

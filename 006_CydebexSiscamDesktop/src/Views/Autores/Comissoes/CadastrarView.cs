@@ -52,7 +52,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.ComissaoSituacao);
          // The button that maintains situation types is enabled only for users with permission on
          // the Tipo module.
-         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipo);
+         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
          // A new committee starts as a legislative author of type Comissao, and its Publicar flag
          // takes the user's default.
          _comissao = new ComissaoModel
@@ -83,11 +83,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          base.Carregar();
          // Edit mode checks the ComissaoPermanente module: Alterar enables saving and Excluir
          // enables the delete button.
-         Permissao permissao = Permissao.ObterPermissao(TipoModulo.ComissaoPermanente);
+         Permissao permissao = Permissao.ObterPermissao(TipoModulo.ComissoesPermanentesLista);
          OkButton.Enabled = permissao.Alterar;
          AcoesExcluirToolButton.Enabled = permissao.Excluir;
          SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.ComissaoSituacao);
-         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipo);
+         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
          _comissao = comissao;
          MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox,

@@ -53,7 +53,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
             // then runs a search.
             ParentForm.AcceptButton = PesquisarButton;
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.ComissaoLista);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ComissoesPermanentesLista);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
 
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -77,10 +77,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
 
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            if (FormularioAberto(TipoModulo.ComissaoCadastro))
+            if (FormularioAberto(TipoModulo.ComissoesPermanentesCadastro))
                 return;
 
-            var form = ObterNovoForm<CadastrarView>(TipoModulo.ComissaoCadastro, ParentForm.Text + " - Cadastro");
+            var form = ObterNovoForm<CadastrarView>(TipoModulo.ComissoesPermanentesCadastro, ParentForm.Text + " - Cadastro");
             form.Controle.Carregar();
             form.FormClosed += (o, args) => Listar(); 
             form.Show(ParentForm);
@@ -92,9 +92,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
             // Bulk editing needs more than one selected row and edit permission. With several rows
             // selected but no permission, the else branch edits only the first one.
             if (comissoes.Count() > 1 &&
-                Permissao.ObterPermissao(TipoModulo.ComissaoLista).Alterar)
+                Permissao.ObterPermissao(TipoModulo.ComissoesPermanentesLista).Alterar)
             {
-                var form = ObterForm<LoteView>(TipoModulo.LoteComissao, "Alterações em Lote");
+                var form = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
                 
                 form.Controle.Carregar(comissoes);
 
@@ -117,10 +117,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
         private void Alterar(ComissaoModel comissao)
         {
             // Stops a second edit window from opening for a committee that is already open.
-            if (FormularioAberto(TipoModulo.ComissaoCadastro, comissao))
+            if (FormularioAberto(TipoModulo.ComissoesPermanentesCadastro, comissao))
                 return;
 
-            var form = ObterForm<CadastrarView>(TipoModulo.ComissaoCadastro, ParentForm.Text + " - Cadastro", comissao);
+            var form = ObterForm<CadastrarView>(TipoModulo.ComissoesPermanentesCadastro, ParentForm.Text + " - Cadastro", comissao);
             form.Controle.Carregar(comissao);
             form.FormClosed += (o, args) => Listar();
             form.Show(ParentForm);
@@ -315,7 +315,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
 
             // Only the first selected committee has its documents opened.
             var linha = linhas.First();
-            var form = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.Documento, "Documentos de " + linha.Descricao, linha);
+            var form = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, "Documentos de " + linha.Descricao, linha);
             form.Controle.Carregar(linha);
             form.Show(ParentForm);
         }

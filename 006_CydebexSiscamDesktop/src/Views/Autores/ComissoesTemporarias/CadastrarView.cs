@@ -179,10 +179,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         {
             base.Carregar();
             SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
-            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
-            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = new ComissaoTemporariaModel
             {
@@ -211,16 +211,16 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         {
             base.Carregar();
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.CadastroComissaoTemporaria);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ComissoesTemporariasLista);
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
             SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
-            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
-            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = comissao;
             MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Parlamentar, TipoAutor.PresidenteComissao, TipoAutor.SecretarioComissao });

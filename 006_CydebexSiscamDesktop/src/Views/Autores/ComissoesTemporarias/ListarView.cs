@@ -62,7 +62,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       // Pressing Enter anywhere on the form runs a search.
       ParentForm.AcceptButton = PesquisarButton;
 
-      var permissao = Permissao.ObterPermissao(TipoModulo.DefinirComissoesTemporarias);
+      var permissao = Permissao.ObterPermissao(TipoModulo.ComissoesTemporariasLista);
       AcoesIncluirToolButton.Enabled = permissao.Incluir;
       AcoesExcluirToolButton.Enabled = permissao.Excluir;
       // The grid is editable only when the module grants Alterar and the user's configuration does
@@ -83,9 +83,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
     protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
     {
       // If the insert form is already open, the click does nothing.
-      if (FormularioAberto(TipoModulo.DefinirComissoesTemporarias2)) return;
+      if (FormularioAberto(TipoModulo.ComissoesTemporariasCadastro)) return;
 
-      var formulario = ObterNovoForm<CadastrarView>(TipoModulo.DefinirComissoesTemporarias2, ParentForm.Text + " - Cadastro");
+      var formulario = ObterNovoForm<CadastrarView>(TipoModulo.ComissoesTemporariasCadastro, ParentForm.Text + " - Cadastro");
       formulario.Controle.Carregar();
       // Refreshes the list after the form closes so a new committee shows up.
       formulario.FormClosed += delegate { Listar(); };
@@ -101,7 +101,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       // returns OK. One row opens the single edit form, and no selection does nothing.
       if (selecionados.Count() > 1)
       {
-        var formularioLote = ObterForm<LoteView>(TipoModulo.DefinirComissoesTemporarias, "Alterações em Lote");
+        var formularioLote = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
         formularioLote.Controle.Carregar(selecionados);
 
         if (formularioLote.ShowDialog(ParentForm) == DialogResult.OK)
@@ -118,9 +118,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
     {
       // The guard is per committee, so two different committees can be edited at once but the same
       // one cannot.
-      if (FormularioAberto(TipoModulo.DefinirComissoesTemporarias2, comissao)) return;
+      if (FormularioAberto(TipoModulo.ComissoesTemporariasCadastro, comissao)) return;
 
-      var formulario = ObterForm<CadastrarView>(TipoModulo.DefinirComissoesTemporarias2, ParentForm.Text + " - Alteração", comissao);
+      var formulario = ObterForm<CadastrarView>(TipoModulo.ComissoesTemporariasCadastro, ParentForm.Text + " - Alteração", comissao);
       formulario.Controle.Carregar(comissao);
       formulario.FormClosed += delegate { Listar(); };
       formulario.Show(ParentForm);
@@ -316,7 +316,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
 
       // Only the first selected committee's documents are opened.
       var deputado =  selecionados.First();
-      var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.DefinirDocumentos, "Documentos de " + deputado.Descricao, deputado);
+      var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, "Documentos de " + deputado.Descricao, deputado);
       formulario.Controle.Carregar(deputado);
       formulario.Show(ParentForm);
     }

@@ -207,7 +207,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 				// single-record editor.
 				if (correspondentes.Count() > 1 && Permissao.ObterPermissao(Modulo).Alterar)
 				{
-                    var form = ObterForm<LoteView>(TipoModulo.AlteracaoEmLote, "Alterações em Lote");
+                    var form = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
 					form.Controle.Carregar(correspondentes);
 					if (form.ShowDialog(ParentForm) == DialogResult.OK)
 					{

@@ -39,13 +39,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Documentos
         {
             try
             {
-                if (FormularioAberto(TipoModulo.Documentos))
+                if (FormularioAberto(TipoModulo.DocumentosAutoresCadastro))
                     return;
 
-                var formulario = this.ObterNovoForm<CadastrarView>(TipoModulo.Documentos, ParentForm.Text + " - Cadastro");
+                var formulario = this.ObterNovoForm<CadastrarView>(TipoModulo.DocumentosAutoresCadastro, ParentForm.Text + " - Cadastro");
                 var session = formulario.Controle.Session;              
 
-                formulario.Controle.Modulo = TipoModulo.Autores;
+                formulario.Controle.Modulo = TipoModulo.DocumentosCadastro;
                 // The author is fetched through the new form's session, not this list's, before
                 // Carregar links it to the new document.
                 formulario.Controle.Carregar(session.Get(_autor));

@@ -100,14 +100,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             OrgaoInternoListaSource.DataSource = CarregarOrgaosInternos();
             // The '...' buttons that add new lookup entries are enabled only for users who hold
             // the matching register permission.
-            IncluirOrgaoInternoButton.Enabled = Permissao.TemPermissao(TipoModulo.OrgaosInternosCadastrar);
+            IncluirOrgaoInternoButton.Enabled = Permissao.TemPermissao(TipoModulo.OrgaosInternos);
 
             EstadoCivilListaSource.DataSource = TipoModel.Listar(Session, Tipo.EstadoCivil);
-            PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposAdministradoresCadastrar);
+            PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
             EscolaridadeListaSource.DataSource = TipoModel.Listar(Session, Tipo.Escolaridade);
-            PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposAdministradoresCadastrar);
+            PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
             TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.Telefone);
-            TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposAdministradoresCadastrar);
+            TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             // Addresses and phones are replaced by a fresh query filtered on the model's Id. The
             // lists therefore hold the stored rows plus the placeholders added below.
@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         public void Carregar(FuncionarioModel funcionario)
         {
             base.Carregar();
-            var permissao = Permissao.ObterPermissao(TipoModulo.FuncionariosConsultar);
+            var permissao = Permissao.ObterPermissao(TipoModulo.FuncionariosLista);
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             AcoesTool.Visible = true;
@@ -419,7 +419,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         {
             // Opens the department registration dialog modally, then rebinds the list so a
             // department created there can be picked.
-            var form = ObterForm<OrgaosInternosView>(TipoModulo.OrgaosInternosCadastrar, ParentForm.Text + " - Cadastro");
+            var form = ObterForm<OrgaosInternosView>(TipoModulo.OrgaosInternos, ParentForm.Text + " - Cadastro");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
             OrgaoInternoListaSource.DataSource = CarregarOrgaosInternos();
@@ -616,7 +616,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             // Viewing is offered only when a signature exists and is not pending removal.
             if (_imagemAssinatura != null && _imagemAssinatura.Acao != TipoAcao.Excluir)
             {
-                var form = ObterForm<FotoView>(TipoModulo.AutoresPoliticosVisualizar, "Assinatura");
+                var form = ObterForm<FotoView>(TipoModulo.FuncionarioAssinatura, "Assinatura");
                 form.Controle.Carregar(_imagemAssinatura);
                 form.ShowDialog(ParentForm);
             }
@@ -661,7 +661,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
                 }
                 else
                 {
-                    var form = ObterForm<FotoView>(TipoModulo.AutoresPoliticosIncluir, "Assinatura");
+                    var form = ObterForm<FotoView>(TipoModulo.FuncionarioAssinatura, "Assinatura");
                     form.Controle.Carregar(_imagemAssinatura);
                     form.ShowDialog(ParentForm);
                 }

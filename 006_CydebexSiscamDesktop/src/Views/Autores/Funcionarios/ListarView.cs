@@ -71,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 // Pressing Enter anywhere in the parent form runs the search.
                 ParentForm.AcceptButton = PesquisarButton;
 
-                var permissao = Permissao.ObterPermissao(TipoModulo.Funcionario);
+                var permissao = Permissao.ObterPermissao(TipoModulo.FuncionariosLista);
                 AcoesIncluirToolButton.Enabled = permissao.Incluir;
                 AcoesExcluirToolButton.Enabled = permissao.Excluir;
                 // The grid becomes read-only if the user lacks change permission for employees or
@@ -84,7 +84,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 OrgaoListaSource.DataSource = AutorModel.Listar(Session, TipoAutor.OrgaoInterno, true, "Todos");
                 // The certificate button follows the certificate module permission, not the
                 // employee permission.
-                AcoesCertificadosToolStripButton2.Enabled = Permissao.TemPermissao(TipoModulo.Certificado);
+                AcoesCertificadosToolStripButton2.Enabled = Permissao.TemPermissao(TipoModulo.FuncionariosCertificados);
 
                 // ### Começou a paginar ### //
                 PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
@@ -104,9 +104,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e) {
                 // Only one new-registration form is allowed at a time. If one is already open,
                 // nothing else happens.
-                if (FormularioAberto(TipoModulo.FuncionarioCadastro)) return;
+                if (FormularioAberto(TipoModulo.FuncionariosCadastro)) return;
 
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.FuncionarioCadastro, ParentForm.Text + " - Cadastro");
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.FuncionariosCadastro, ParentForm.Text + " - Cadastro");
                 form.Controle.Carregar();
                 // The result list is rebuilt whenever the registration form closes, whether or not
                 // anything was saved.
@@ -126,8 +126,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 // Batch editing opens only when more than one row is selected and the user can
                 // change employees. If several rows are selected without that permission, the code
                 // falls through and edits only the first one.
-                if (funcionarios.Count() > 1 && Permissao.ObterPermissao(TipoModulo.Funcionario).Alterar) {
-                    var form = ObterForm<LoteView>(TipoModulo.AlteracoesEmLoteGeral, "Alterações em Lote");
+                if (funcionarios.Count() > 1 && Permissao.ObterPermissao(TipoModulo.FuncionariosLista).Alterar) {
+                    var form = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
                     form.Controle.Carregar(funcionarios);
 
                     // The list is refreshed only when the batch dialog returns OK.
@@ -146,9 +146,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             private void Alterar(FuncionarioModel funcionario) {
                 // If a registration form is already open for this same employee, no second form is
                 // created.
-                if (FormularioAberto(TipoModulo.FuncionarioCadastro, funcionario)) return;
+                if (FormularioAberto(TipoModulo.FuncionariosCadastro, funcionario)) return;
 
-                var form = ObterForm<CadastrarView>(TipoModulo.FuncionarioCadastro, ParentForm.Text + " - Cadastro", funcionario);
+                var form = ObterForm<CadastrarView>(TipoModulo.FuncionariosCadastro, ParentForm.Text + " - Cadastro", funcionario);
                 form.Controle.Carregar(funcionario);
                 form.FormClosed += (o, args) => Listar();
                 form.Show(ParentForm);
@@ -377,8 +377,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
 
                 // One certificate window is allowed per employee. If one is already open, the
                 // method stops.
-                if (FormularioAberto(TipoModulo.Certificado, funcionario)) return;
-                var form = ObterNovoForm<ArquivosView>(TipoModulo.Certificado, funcionario.Descricao + " - Certificados", funcionario);
+                if (FormularioAberto(TipoModulo.FuncionariosCertificados, funcionario)) return;
+                var form = ObterNovoForm<ArquivosView>(TipoModulo.FuncionariosCertificados, funcionario.Descricao + " - Certificados", funcionario);
                 // The second argument passed to Carregar is always null here.
                 form.Controle.Carregar(funcionario, null);
                 form.Show(ParentForm);

@@ -108,7 +108,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			// The view works on the instance returned by Session.Get, not on the argument, so
 			// later saves go through that instance.
 			_mesa = Session.Get(mesa);
-			var permissao = Permissao.ObterPermissao(TipoModulo.MesaDiretora);
+			var permissao = Permissao.ObterPermissao(TipoModulo.MesasLista);
 			OkButton.Enabled = permissao.Alterar;
 			AcoesExcluirToolButton.Enabled = permissao.Excluir;
 

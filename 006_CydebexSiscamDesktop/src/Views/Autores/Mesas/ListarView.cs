@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			// run after the view has a parent form.
 			ParentForm.AcceptButton = PesquisarButton;
 			
-			var permissao = Permissao.ObterPermissao(TipoModulo.MesaAutor);
+			var permissao = Permissao.ObterPermissao(TipoModulo.MesasLista);
 			AcoesIncluirToolButton.Enabled = permissao.Incluir;
 			AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
@@ -106,10 +106,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 		/// <param name="e">Argumentos do evento</param>
 		protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
 		{
-			if (FormularioAberto(TipoModulo.CadastroAutor))
+			if (FormularioAberto(TipoModulo.MesasCadastro))
 				return;
 
-			var form = ObterNovoForm<CadastrarView>(TipoModulo.CadastroAutor, ParentForm.Text + " - Cadastro");
+			var form = ObterNovoForm<CadastrarView>(TipoModulo.MesasCadastro, ParentForm.Text + " - Cadastro");
 			form.Controle.Carregar();
 			form.FormClosed += (o, args) => { Listar(); };
 			form.Show(ParentForm);
@@ -126,9 +126,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			// The batch dialog opens only when several rows are selected and the user has edit
 			// permission. With several rows but no permission, the else branch runs instead and
 			// opens only the first row.
-			if (linhas.Count() > 1 && Permissao.ObterPermissao(TipoModulo.MesaAutor).Alterar)
+			if (linhas.Count() > 1 && Permissao.ObterPermissao(TipoModulo.MesasLista).Alterar)
 			{
-				var formLote = ObterForm<LoteView>(TipoModulo.LoteAlteracao, "Alterações em Lote");
+				var formLote = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
 				formLote.Controle.Carregar(linhas);
 
 				// Alterações bem sucedida fazem a listagem recarregar.
@@ -149,10 +149,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 		private void Alterar(MesaModel mesa)
 		{
 			// An editor already open for this record stops a second one from opening.
-			if (FormularioAberto(TipoModulo.CadastroAutor, mesa))
+			if (FormularioAberto(TipoModulo.MesasCadastro, mesa))
 				return;
 
-			var form = ObterForm<CadastrarView>(TipoModulo.CadastroAutor, ParentForm.Text + " - Cadastro", mesa);
+			var form = ObterForm<CadastrarView>(TipoModulo.MesasCadastro, ParentForm.Text + " - Cadastro", mesa);
 			form.Controle.Carregar(mesa);
 			// Reloading on close makes any saved changes appear in the grid.
 			form.FormClosed += (o, args) => { Listar(); };
@@ -385,7 +385,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			}
 
 			// Only the first selected board is used, even when several rows are selected.
-			var form = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.AutoresDocumentos,
+			var form = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos,
 				"Documentos de " + mesas.First().Descricao, mesas.First());
 			form.Controle.Carregar(mesas.First());
 			form.Show(ParentForm);

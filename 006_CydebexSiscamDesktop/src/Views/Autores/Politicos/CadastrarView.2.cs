@@ -176,7 +176,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			// configured author document type.
 			if (Configuracao2.DocumentoAutores != null)
 			{
-				adderAcoes = Permissao.ObterPermissao(TipoModulo.Documentos, Configuracao2.DocumentoAutores);
+				adderAcoes = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
 				AcoesDocumentosToolButton.Visible = adderAcoes != null;
 			}
 

@@ -128,7 +128,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                         AlterarFoto();
                         return;
                     }
-                    var form = ObterForm<FotoView>(TipoModulo.Foto, "Foto");
+                    var form = ObterForm<FotoView>(TipoModulo.PoliticoFoto, "Foto");
                     form.Controle.Carregar(_politico.Foto);
                     form.ShowDialog(ParentForm);
                 }
@@ -141,7 +141,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // to show.
             if (_politico.Foto == null || _politico.Foto.Acao == TipoAcao.ExcluirLogico)
                 return;
-            var form = ObterForm<FotoView>(TipoModulo.Foto, "Foto");
+            var form = ObterForm<FotoView>(TipoModulo.PoliticoFoto, "Foto");
             form.Controle.Carregar(_politico.Foto);
             form.ShowDialog(ParentForm);
         }

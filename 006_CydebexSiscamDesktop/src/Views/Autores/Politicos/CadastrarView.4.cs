@@ -317,11 +317,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             var adicional2 = relatorio.DataDefinition.FormulaFields["Adicional2"];
             switch (Modulo)
             {
-                case TipoModulo.Prefeito:
+                case TipoModulo.PrefeitosCadastro:
                     adicional1.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais1Descricao + "\"";
                     adicional2.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais2Descricao + "\"";
                     break;
-                case TipoModulo.Vereador:
+                case TipoModulo.VereadoresCadastro:
                     adicional1.Text = "\"" + Configuracao2.VereadoresCampoAdicionais1Descricao + "\"";
                     adicional2.Text = "\"" + Configuracao2.VereadoresCampoAdicionais2Descricao + "\"";
                     break;

@@ -155,9 +155,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             //Formulário
-            var form = ObterNovoForm<ListarView>(TipoModulo.AutorPoliticoDocumentos, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
+            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.DocumentosAutoresLista, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
             //Tipo do documento
-            form.Controle.Modulo = TipoModulo.AutorPolitico;
+            form.Controle.Modulo = TipoModulo.DocumentosLista;
             //Sessão do banco
             var session = form.Controle.Session;
             //Carrega os dados
@@ -204,7 +204,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             if (_imagemAssinatura == null || _imagemAssinatura.Acao == TipoAcao.Excluir)
                 return;
             //Abre os dados do membro
-            var formulario = ObterForm<FotoView>(TipoModulo.AutorPoliticoAssinatura, "Assinatura");
+            var formulario = ObterForm<FotoView>(TipoModulo.PoliticoAssinatura, "Assinatura");
             //Carrega a foto
             formulario.Controle.Carregar(_imagemAssinatura);
             //Exibe o formulário
@@ -304,7 +304,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 else
                 {
                     //Abre os dados do membro
-                    var formulario = ObterForm<FotoView>(TipoModulo.AutorPoliticoAssinatura, "Assinatura");
+                    var formulario = ObterForm<FotoView>(TipoModulo.PoliticoAssinatura, "Assinatura");
                     //Carrega a foto
                     formulario.Controle.Carregar(_imagemAssinatura);
                     //Exibe o formulário

@@ -297,10 +297,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// </summary>
         private readonly Dictionary<TipoAutor, TipoModulo> _tipoAutorPermissao = new Dictionary<TipoAutor, TipoModulo>
         {
-            { TipoAutor.Vereador, TipoModulo.VereadorVisualizar },
-            { TipoAutor.Executivo, TipoModulo.ExecutivoVisualizar },
-            { TipoAutor.DeputadoEsatual, TipoModulo.DeputadoEstadualVisualizar },
-            { TipoAutor.DeputadoFederal, TipoModulo.DeputadoFederalVisualizar }
+            { TipoAutor.Vereador, TipoModulo.VereadoresLista },
+            { TipoAutor.Executivo, TipoModulo.PrefeitosLista },
+            { TipoAutor.DeputadoEsatual, TipoModulo.CandidatosLista },
+            { TipoAutor.DeputadoFederal, TipoModulo.Vereadores3ILista }
         };
 
         /// <summary>
@@ -390,23 +390,23 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Loads all parties for the party selectors. The pattern repeated below fills a list,
             // then enables its "add" button only when Permissao grants RegistroAdicionar.
             PartidosBaseBindingSource.DataSource = this.Repositorio<PartidoModel>().Listar();
-            IncluirPartidoButton.Enabled = Permissao.TemPermissao(TipoModulo.RegistroAdicionar);
+            IncluirPartidoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
             // Kinship types for the dependents tab, read through the current Session.
             ParentescoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Parentesco);
-            DependentesIncluirParentescoButton.Enabled = Permissao.TemPermissao(TipoModulo.RegistroAdicionar);
+            DependentesIncluirParentescoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
             // Marital status types for the personal data tab.
             EstadoCivilListaSource.DataSource = TipoModel.Listar(Session, Tipo.EstadoCivil);
-            PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.RegistroAdicionar);
+            PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
             // Schooling levels for the personal data tab.
             EscolaridadeListaSource.DataSource = TipoModel.Listar(Session, Tipo.Escolaridade);
-            PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.RegistroAdicionar);
+            PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
             // Phone types for the phones tab.
             TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.PessoaTelefone);
-            TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.RegistroAdicionar);
+            TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
             // The checkbox starts from the same user setting as the model's Publicar flag, so both
             // agree when the form opens.
@@ -417,7 +417,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // not null.
             if (Configuracao.DocumentoAutores != null)
             {
-                var documentoPermissao = Permissao.ObterPermissao(TipoModulo.Documento, Configuracao.DocumentoAutores);
+                var documentoPermissao = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoAutores);
                 AcoesDocumentosToolButton.Visible = documentoPermissao != null;
             }
 

@@ -71,10 +71,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// </summary>
         private readonly Dictionary<TipoAutor,TipoModulo> _tipoAutorPermissao = new Dictionary<TipoAutor, TipoModulo>
         {
-            { TipoAutor.Prefeito, TipoModulo.AutorPrefeito },
-            { TipoAutor.Vereador, TipoModulo.AutorVereador },
-            { TipoAutor.Deputado, TipoModulo.AutorDeputado },
-            { TipoAutor.Senador, TipoModulo.AutorSenador },
+            { TipoAutor.Prefeito, TipoModulo.PrefeitosLista },
+            { TipoAutor.Vereador, TipoModulo.VereadoresLista },
+            { TipoAutor.Deputado, TipoModulo.CandidatosLista },
+            { TipoAutor.Senador, TipoModulo.Vereadores3ILista },
         };
 
         public ListarView(IServiceLocator serviceLocator) : base(serviceLocator)
@@ -126,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             var permissao = Permissao.ObterPermissao(_tipoAutorPermissao[TipoAutor]);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesCertificadosToolStripButton2.Enabled = Permissao.TemPermissao(TipoModulo.Certificados);
+            AcoesCertificadosToolStripButton2.Enabled = Permissao.TemPermissao(TipoModulo.VereadoresCertificados);
             ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
             
             PoliticoViewSource.ServiceLocator = ServiceLocator;
@@ -140,7 +140,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // setting exists and a Memorial permission is found for it.
             if (Configuracao2.DocumentoAutores != null)
             {
-                permissao = Permissao.ObterPermissao(TipoModulo.Memorial, Configuracao2.DocumentoAutores);
+                permissao = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
                 AcoesDocumentosToolButton.Visible = permissao != null;
             }
             
@@ -190,7 +190,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 
                 if (politicos.Count() > 1 && Permissao.ObterPermissao(_tipoAutorPermissao[TipoAutor]).Alterar)
                 {
-                    var formulario = ObterForm<LoteView>(TipoModulo.AutorAlteracoesEmLote, "Alterações em Lote");
+                    var formulario = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
                     formulario.Controle.Carregar(politicos);
                     if (formulario.ShowDialog(ParentForm) == DialogResult.OK)
                     {
@@ -469,13 +469,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // literal. Other modules leave both formulas as designed.
             switch (Modulo)
             {
-                case TipoModulo.AutorPrefeito:
+                case TipoModulo.PrefeitosLista:
                     {
                         formulaFieldDefinition.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais1Descricao + "\"";
                         formulaFieldDefinition1.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais2Descricao + "\"";
                     }
                     break;
-                case TipoModulo.AutorVereador:
+                case TipoModulo.VereadoresLista:
                     {
                         formulaFieldDefinition.Text = "\"" + Configuracao2.VereadoresCampoAdicionais1Descricao + "\"";
                         formulaFieldDefinition1.Text = "\"" + Configuracao2.VereadoresCampoAdicionais2Descricao + "\"";
@@ -549,13 +549,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             var formulaFieldDefinition1 = relatorio.DataDefinition.FormulaFields["Adicional2"];
             switch (Modulo)
             {
-                case TipoModulo.AutorPrefeito:
+                case TipoModulo.PrefeitosLista:
                     {
                         formulaFieldDefinition.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais1Descricao + "\"";
                         formulaFieldDefinition1.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais2Descricao + "\"";
                     }
                     break;
-                case TipoModulo.AutorVereador:
+                case TipoModulo.VereadoresLista:
                     {
                         formulaFieldDefinition.Text = "\"" + Configuracao2.VereadoresCampoAdicionais1Descricao + "\"";
                         formulaFieldDefinition1.Text = "\"" + Configuracao2.VereadoresCampoAdicionais2Descricao + "\"";
@@ -690,11 +690,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             if (!politicos.Any())
                 return;
             var politico = politicos.First();
-            if (FormularioAberto(TipoModulo.AutorDocumento, politico))
+            if (FormularioAberto(TipoModulo.DocumentosAutoresLista, politico))
                 return;
             
-            var formulario = ObterNovoForm<Documentos.ListarView>(TipoModulo.AutorDocumento, ParentForm.Text + " - Documentos - " + politico.Descricao, politico);
-            formulario.Controle.Modulo = TipoModulo.Memorial;
+            var formulario = ObterNovoForm<Documentos.ListarView>(TipoModulo.DocumentosAutoresLista, ParentForm.Text + " - Documentos - " + politico.Descricao, politico);
+            formulario.Controle.Modulo = TipoModulo.DocumentosLista;
             var sessao = formulario.Controle.Session;
             formulario.Controle.Carregar(sessao.Get(politico));
             formulario.Show(ParentForm);
@@ -876,7 +876,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             var politicos = ObterLinhas<PoliticoModel>(ListaGridView, true);
             if (politicos.IsNullOrEmpty()) return;
             var politico = politicos.First();
-            var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.AutorRelacaoDocumentos, "Documentos de " + politico.Descricao, politico);
+            var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, "Documentos de " + politico.Descricao, politico);
             formulario.Controle.Carregar(politico);
             formulario.Show(ParentForm);
         }
@@ -892,9 +892,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 var politicos = ObterLinhas<PoliticoModel>(ListaGridView, true);
                 if (politicos.IsNullOrEmpty()) return;
                 var politico = politicos.First();
-                if (FormularioAberto(TipoModulo.Certificados, politico))
+                if (FormularioAberto(TipoModulo.VereadoresCertificados, politico))
                     return;
-                var formulario = ObterNovoForm<ArquivosView>(TipoModulo.Certificados, politico.Descricao + " - Certificados", politico);
+                var formulario = ObterNovoForm<ArquivosView>(TipoModulo.VereadoresCertificados, politico.Descricao + " - Certificados", politico);
                 formulario.Controle.Carregar(politico);
                 formulario.Show(ParentForm);
             }

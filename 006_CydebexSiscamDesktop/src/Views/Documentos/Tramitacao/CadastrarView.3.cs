@@ -260,7 +260,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         {
             if (_objetivoTramitacaoTipoAutor == TipoAutor.Nenhum)
                 return;
-            var form = this.ObterForm<TipoPorAutorView>(TipoModulo.ObjetivoTramitacao, "Objetivos de Tramitação");
+            var form = this.ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, "Objetivos de Tramitação");
             form.Controle.Carregar(Tipo.ObjetivoTramitacao, _objetivoTramitacaoTipoAutor);
             form.ShowDialog(ParentForm);
             // The "Não Especificado" placeholder is always the first entry, so the user can leave

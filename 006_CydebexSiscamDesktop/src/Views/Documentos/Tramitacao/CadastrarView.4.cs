@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// </summary>
         protected virtual void DestinatariosAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaAutoresView>(TipoModulo.Autor, "Pesquisar Autores");
+            var form = ObterForm<PesquisaAutoresView>(TipoModulo.PesquisaAutores, "Pesquisar Autores");
 
             form.Controle.Carregar();
 
@@ -212,7 +212,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 
         private void CalcularPrazosButtonClick(object sender, EventArgs e)
         {
-            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazo);
+            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazos);
             // In single mode the dialog receives both the send-date and deadline boxes. The
             // multiple-recipient handler below passes only its deadline box.
             form.Controle.Carregar(TramitacaoDataEnvioTextBox, TramitacaoDataPrazoTextBox);
@@ -221,7 +221,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 
         private void MultiplosCalculoPrazoButtonClick(object sender, EventArgs e)
         {
-            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazo);
+            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazos);
             form.Controle.Carregar(DestinatariosDataPrazoTextBox);
             form.ShowDialog();
         }

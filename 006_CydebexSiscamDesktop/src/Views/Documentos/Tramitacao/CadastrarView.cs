@@ -419,7 +419,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       DestinatarioAutorControl.TipoAutorPadrao = TipoAutor.Setor;
 
       // Somente permitir adicionar autores caso possua permissão.
-      var permissao = Permissao.ObterPermissao(TipoModulo.AutorCadastros);
+      var permissao = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
       // Without a permission entry, the author controls keep their designer setting for
       // `MostrarCadastro`.
       if (permissao != null)
@@ -500,7 +500,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       if (ParentForm != null) ParentForm.FormClosing += ParentFormClosing;
 
       // Somente permitir adicionar autores caso possua permissão.
-      var ppa = Permissao.ObterPermissao(TipoModulo.AutorCadastros);
+      var ppa = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
       if (ppa != null)
       {
         RemetenteAutorControl.MostrarCadastro = ppa.Incluir;
@@ -514,7 +514,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       }
       else
       {
-        permissao = Permissao.ObterPermissao(TipoModulo.TramitacaoCadastros, tramitacao.Documento.TipoDocumento);
+        permissao = Permissao.ObterPermissao(TipoModulo.DocumentosTramitacoesLista, tramitacao.Documento.TipoDocumento);
         if (permissao == null) return;
 
         OkButton.Enabled = permissao.Alterar;

@@ -112,7 +112,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             AcoesRelatoriosToolSplitButton.Font = Font;
             _documento = documento;
-            var permissao = Permissao.ObterPermissao(TipoModulo.Tramitacao, _documento.TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosTramitacoesLista, _documento.TipoDocumento);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Grid editing follows the Alterar button's Enabled state as it stands at this point,
@@ -149,7 +149,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             try
             {
                 if (DocumentoFinalizado(_documento)) return;
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.Tramite, ParentForm.Text + " - Cadastro");
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, ParentForm.Text + " - Cadastro");
                 form.Controle.Carregar(_documento, _remetente);
                 // The list reloads when the form closes, so a saved step and its new _remetente
                 // appear without a manual refresh.
@@ -170,7 +170,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                 if (tramitacao == null) return;
                 // The window title carries the step number, for example "... - Sequência 2 -
                 // Alteração", so the edit windows of different steps can be told apart.
-                var form = ObterForm<CadastrarView>(TipoModulo.Tramite, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
+                var form = ObterForm<CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
                 form.Controle.Carregar(tramitacao.Dados);
                 form.FormClosed += (o, args) => Listar();
                 form.Show(ParentForm);
@@ -487,7 +487,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // The font is rebuilt from the parent form's family at the configured size, so the
                 // menu matches the user's font setting.
-                var toolStripMenuItem = new ToolStripMenuItem(ArquivoService.ObterIcone(arquivo.Extensao, 32)) { Text = arquivo.Descricao, Tag = arquivo, Enabled = Permissao.TemPermissao(TipoModulo.Anexo, documento.TipoDocumento), Font = new System.Drawing.Font(ParentForm.Font.FontFamily, RegistroConfiguracoes.TamanhoFonte) };
+                var toolStripMenuItem = new ToolStripMenuItem(ArquivoService.ObterIcone(arquivo.Extensao, 32)) { Text = arquivo.Descricao, Tag = arquivo, Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documento.TipoDocumento), Font = new System.Drawing.Font(ParentForm.Font.FontFamily, RegistroConfiguracoes.TamanhoFonte) };
                 toolStripMenuItem.Click += AcoesAbrirArquivoToolButtonClick;
                 splitButton.DropDownItems.Add(toolStripMenuItem);
             }
@@ -500,7 +500,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                 // The handler relies on the menu item's Tag holding the ArquivoDocumentoModel set
                 // in CarregarArquivos.
                 var arquivo = (ArquivoDocumentoModel)((ToolStripMenuItem)sender).Tag;
-                var permissao = Permissao.ObterPermissao(TipoModulo.Anexo, arquivo.Documento.TipoDocumento);
+                var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, arquivo.Documento.TipoDocumento);
                 if (permissao == null) return;
                 // When the file must be fetched, Abrir receives true for read-only whenever the
                 // user lacks Alterar, and the local path it returns is stored on the file record.
@@ -544,7 +544,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             // as Alterar, reloading the list when it closes.
             var tramitacao = ObterLinhas<TramitacaoViewModel>(ListaGridView, true).FirstOrDefault();
             if (tramitacao == null) return;
-            var form = ObterForm<CadastrarView>(TipoModulo.Tramite, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
+            var form = ObterForm<CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
             form.Controle.Carregar(tramitacao.Dados);
             form.FormClosed += (o, args) => Listar();
             form.Show(ParentForm);

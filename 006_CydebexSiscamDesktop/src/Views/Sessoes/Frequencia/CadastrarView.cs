@@ -85,9 +85,9 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             // Each "..." button that adds momento or presence types is enabled only when the user
             // has permission for the attendance list module.
             MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ListaFrequenciaMomento);
-            IncluirMomentoButton.Enabled = Permissao.TemPermissao(TipoModulo.ListaFrequencia);
+            IncluirMomentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
             PresencaListaSource.DataSource = _tiposPresenca = TipoModel.Listar(Session, Tipo.ListaFrequenciaPresenca);
-            FrequenciasIncluirPresencaButton.Enabled = Permissao.TemPermissao(TipoModulo.ListaFrequencia);
+            FrequenciasIncluirPresencaButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _autoresLista = Consultar<AutorModel>()
                     .Where(w => w.Legislativo && w.TipoAutor == TipoAutor.Vereador && w.Ativo)
@@ -134,9 +134,9 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             AcoesTool.Visible = true;
 
             MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ListaFrequenciaMomento);
-            IncluirMomentoButton.Enabled = Permissao.TemPermissao(TipoModulo.ListaFrequencia);
+            IncluirMomentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
             PresencaListaSource.DataSource = _tiposPresenca = TipoModel.Listar(Session, Tipo.ListaFrequenciaPresenca);
-            FrequenciasIncluirPresencaButton.Enabled = Permissao.TemPermissao(TipoModulo.ListaFrequencia);
+            FrequenciasIncluirPresencaButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _autoresLista = Consultar<AutorModel>()
                     .Where(w => w.Legislativo && w.TipoAutor == TipoAutor.Vereador && w.Ativo)

@@ -95,13 +95,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             base.Carregar();
 
             TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Votacao);
-            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.UsuariosPrincipal);
+            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             ResultadoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Resultado);
-            ResultadoButton.Enabled = Permissao.TemPermissao(TipoModulo.UsuariosPrincipal);
+            ResultadoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             FaseListaSource.DataSource = TipoModel.Listar(Session, Tipo.Fase);
-            IncluirFaseButton.Enabled = Permissao.TemPermissao(TipoModulo.UsuariosPrincipal);
+            IncluirFaseButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             // Filters and orders in the query, then wraps each councillor in a view model after
             // ToList has materialised the entities.
@@ -378,7 +378,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         private bool ConfirmaGeracaoDocumentoVotacao()
         {
             return Configuracao2.DocumentoVotacao != null &&
-                   Permissao.TemPermissao(TipoModulo.DocumentosPrincipal, Configuracao2.DocumentoVotacao) &&
+                   Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoVotacao) &&
                    MessageBox.Show(this, @"Deseja gerar o Relatório de Votação e anexá-lo ao documento?", @"Aviso",
                        MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
@@ -526,7 +526,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             var sessaoDocumento = (SessaoDocumentoModel)((ToolStripMenuItem)sender).Tag;
 
             var formulario =
-                ObterForm<MateriasView>(TipoModulo.DocumentosSubTipo, sessaoDocumento.DescricaoCompleta + " - Matérias");
+                ObterForm<MateriasView>(TipoModulo.Materias, sessaoDocumento.DescricaoCompleta + " - Matérias");
             formulario.Controle.Carregar(sessaoDocumento, true);
 
             formulario.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -551,7 +551,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         /// </summary>
         protected virtual void MateriasIncluirToolButtonClick(object sender, EventArgs e)
         {
-            var formulario = ObterForm<PesquisaDocumentosView>(TipoModulo.DocumentosPesquisa, "Pesquisa de Documentos");
+            var formulario = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             formulario.Controle.Carregar(TipoAtribuicao.Votar, false, true);
 
             if (formulario.ShowDialog(ParentForm) != DialogResult.OK) return;

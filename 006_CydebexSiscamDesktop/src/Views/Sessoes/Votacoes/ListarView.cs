@@ -89,7 +89,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Generating the vote document needs a configured document type and Documento-module
             // permission for that type.
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.Documento, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
 			// The grid stays read-only when the user lacks edit permission or has chosen read-only
 			// grids.
 			ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -115,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             Carregar();
             // In document mode the module comes from the simplified document type, not from a
             // session.
-            ModuloPropriedades = SessaoModuloPropriedades.Construir(TipoModulo.DocumentoSimplificado);
+            ModuloPropriedades = SessaoModuloPropriedades.Construir(TipoModulo.SessoesLista);
             _documento = documento;
             VotacaoViewSource.ServiceLocator = ServiceLocator;
             Permissao permissao = Permissao.ObterPermissao(ModuloPropriedades.VotacoesLista);
@@ -127,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesAlterarToolButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.Documento, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
             ListaGridView.ReadOnly = !permissao.Alterar;
             _listar = ListarDocumento;
             _listar();

@@ -151,7 +151,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
             // Alterar gates OK and Excluir gates the delete button, whether the template is new or
             // existing.
-            var p = Permissao.ObterPermissao(TipoModulo.DocumentosTemplates);
+            var p = Permissao.ObterPermissao(TipoModulo.TemplatesDocumentosLista);
             OkButton.Enabled = p.Alterar;
             AcoesExcluirToolButton.Enabled = p.Excluir;
 

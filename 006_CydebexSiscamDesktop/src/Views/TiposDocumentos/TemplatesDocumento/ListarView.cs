@@ -35,7 +35,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 		{
 				base.Carregar();
 
-				var  permissao = Permissao.ObterPermissao(TipoModulo.TemplateDocumento);
+				var  permissao = Permissao.ObterPermissao(TipoModulo.TemplatesDocumentosLista);
 				AcoesIncluirToolButton.Enabled = permissao.Incluir;
 				AcoesExcluirToolButton.Enabled = permissao.Excluir;
 				// Editing in the grid needs the alter permission and is also blocked when the
@@ -48,7 +48,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 				if (_tipodocumento == null)
 				{
 					var  permissoes = Consultar<TipoDocumentoModel>().OrderBy(ob => ob.Descricao).ToList()
-						.Where(w => Permissao.TemPermissaoInclusao(TipoModulo.TipoDocumento, w)).ToList();
+						.Where(w => Permissao.TemPermissaoInclusao(TipoModulo.TiposDocumentosLista, w)).ToList();
 
 					TipoDocumentoListaSource.DataSource = permissoes;
 					// First throws when the user may include no document type at all.
@@ -77,11 +77,11 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
 		protected virtual  void  AcoesIncluirToolButtonClick(object sender, EventArgs e)
 		{
-				if (FormularioAberto(TipoModulo.TemplateDocumento_Incluir))
+				if (FormularioAberto(TipoModulo.TemplatesDocumentosCadastro))
 					return;
 
 				// The new form receives the current type so the template is created under it.
-				var  formularioView = ObterNovoForm<CadastrarView>(TipoModulo.TemplateDocumento_Incluir, ParentForm.Text + " - Cadastrar");
+				var  formularioView = ObterNovoForm<CadastrarView>(TipoModulo.TemplatesDocumentosCadastro, ParentForm.Text + " - Cadastrar");
 				formularioView.Controle.Carregar(_tipodocumento);
 				formularioView.FormClosed += (o, args) => Listar();
 				formularioView.Show(ParentForm);
@@ -96,12 +96,12 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
 		void  Alterar(TemplateDocumentoModel templateDocumento)
 		{
-				if (FormularioAberto(TipoModulo.TemplateDocumento_Incluir, templateDocumento))
+				if (FormularioAberto(TipoModulo.TemplatesDocumentosCadastro, templateDocumento))
 					return;
 
 				// Passing the entity lets an edit of a different template open alongside one
 				// already open.
-				var  formularioView = ObterNovoForm<CadastrarView>(TipoModulo.TemplateDocumento_Incluir, ParentForm.Text + " - Alteração", templateDocumento);
+				var  formularioView = ObterNovoForm<CadastrarView>(TipoModulo.TemplatesDocumentosCadastro, ParentForm.Text + " - Alteração", templateDocumento);
 				formularioView.Controle.Carregar(templateDocumento);
 				formularioView.FormClosed += (o, args) => Listar();
 				formularioView.Show(ParentForm);
