@@ -340,58 +340,58 @@ namespace Cydebex.Siscam.Desktop
 
             builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.Vice,
+                TipoAutor = TipoAutor.Prefeito,
                 TipoModulo = TipoModulo.PrefeitosCadastro
             }).Keyed<BaseView>(TipoModulo.PrefeitosLista);
             builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.Vice
+                TipoAutor = TipoAutor.Prefeito
             }).Keyed<BaseView>(TipoModulo.PrefeitosCadastro);
 
             builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.PreSecretario,
+                TipoAutor = TipoAutor.Candidato,
                 TipoModulo = TipoModulo.CandidatosCadastro
             }).Keyed<BaseView>(TipoModulo.CandidatosLista);
             builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.PreSecretario
+                TipoAutor = TipoAutor.Candidato
             }).Keyed<BaseView>(TipoModulo.CandidatosCadastro);
 
             builder.Register(ctx => new Autores.Politicos.ListarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.Pregoeiro,
+                TipoAutor = TipoAutor.Vereador3I,
                 TipoModulo = TipoModulo.Vereadores3ICadastro
             }).Keyed<BaseView>(TipoModulo.Vereadores3ILista);
             builder.Register(ctx => new Autores.Politicos.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.Pregoeiro
+                TipoAutor = TipoAutor.Vereador3I
             }).Keyed<BaseView>(TipoModulo.Vereadores3ICadastro);
 
             builder.Register(ctx => new Autores.Correspondentes.ListarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.Interno
+                TipoAutor = TipoAutor.Correspondente
             }).Keyed<BaseView>(TipoModulo.CorrespondentesLista);
             builder.Register(ctx => new Autores.Correspondentes.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.Interno
+                TipoAutor = TipoAutor.Correspondente
             }).Keyed<BaseView>(TipoModulo.CorrespondentesCadastro);
             builder.Register(ctx => new Autores.Correspondentes.ContatoView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.Interno
+                TipoAutor = TipoAutor.Correspondente
             }).Keyed<BaseView>(TipoModulo.CorrespondentesContato);
 
             builder.Register(ctx => new Autores.Correspondentes.ListarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.ORetor
+                TipoAutor = TipoAutor.Fornecedor
             }).Keyed<BaseView>(TipoModulo.FornecedoresLista);
             builder.Register(ctx => new Autores.Correspondentes.CadastrarView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.ORetor
+                TipoAutor = TipoAutor.Fornecedor
             }).Keyed<BaseView>(TipoModulo.FornecedoresCadastro);
             builder.Register(ctx => new Autores.Correspondentes.ContatoView(ctx.Resolve<IServiceLocator>())
             {
-                TipoAutor = TipoAutor.ORetor
+                TipoAutor = TipoAutor.Fornecedor
             }).Keyed<BaseView>(TipoModulo.FornecedoresContato);
         }
 
@@ -518,7 +518,7 @@ namespace Cydebex.Siscam.Desktop
                             CorrespondenteModel.Descritor = new CorrespondenteModelComCpfDescritor();
                         }
 
-                        serviceLocator.Bind(sl => new Brasao(configuracoes.Brasao, sl.Get<ArquivoModelService>()), ServiceLocatorReuse.PerLifetimeScope);
+                        serviceLocator.Bind(sl => new Brasao(configuracoes.Brasao, sl.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
 
                         if (ConfigurationManager.AppSettings["Arquivos"] != null)
                         {
@@ -635,7 +635,7 @@ namespace Cydebex.Siscam.Desktop
                 var configuracaoService = new ConfiguracaoService(session);
                 using (var uow = new UnidadeTrabalho(session))
                 {
-                    configuracaoService.Save(TipoSistema.Desktop, "Versao", Configuracoes.Versao);
+                    configuracaoService.Save(TipoSistema.Siscam, "Versao", Configuracoes.Versao);
                     uow.Salvar();
                 }
             }
@@ -692,8 +692,8 @@ namespace Cydebex.Siscam.Desktop
                 var configuracaoService = new ConfiguracaoService(session);
                 using (var uow = new UnidadeTrabalho(session))
                 {
-                    configuracaoService.Save(TipoSistema.Desktop, "Licenca", Configuracoes.Licenca);
-                    configuracaoService.Save(TipoSistema.Desktop, "DataLicenca", Configuracoes.DataLicenca);
+                    configuracaoService.Save(TipoSistema.Siscam, "Licenca", Configuracoes.Licenca);
+                    configuracaoService.Save(TipoSistema.Siscam, "DataLicenca", Configuracoes.DataLicenca);
 
                     uow.Salvar();
                 }
@@ -871,7 +871,7 @@ namespace Cydebex.Siscam.Desktop
 
             builder.Register(c =>
             {
-                var configuracoes2 = c.Resolve<ConfiguracaoService>().Get<Configuracao2>(TipoSistema.Desktop);
+                var configuracoes2 = c.Resolve<ConfiguracaoService>().Get<Configuracao2>(TipoSistema.Siscam);
 
                 NHibernateUtil.Initialize(configuracoes2.AssinaturaDigitalUltimaPaginaModelo?.Dados?.Dados);
                 NHibernateUtil.Initialize(configuracoes2.CapaProcesso?.Dados?.Dados);
@@ -969,7 +969,7 @@ namespace Cydebex.Siscam.Desktop
                 Configuracoes.DataLicenca = licencaModel.Data;
                 var configuracaoService = new ConfiguracaoService(session);
 
-                configuracaoService.Save(Configuracoes, TipoSistema.Desktop);
+                configuracaoService.Save(Configuracoes, TipoSistema.Siscam);
             }
             catch (Exception)
             {

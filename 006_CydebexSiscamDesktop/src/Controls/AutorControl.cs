@@ -78,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             FornecedoresCorrespondenteToolStripMenuItem.Tag = TipoAutor.Fornecedor;
             FornecedoresEntidadeToolStripMenuItem.Tag = TipoAutor.Fornecedor;
             OrgaosInternosToolStripMenuItem.Tag = TipoAutor.OrgaoInterno;
-            MesasDiretorasToolStripMenuItem.Tag = TipoAutor.MesaDiretora;
+            MesasDiretorasToolStripMenuItem.Tag = TipoAutor.Mesa;
             ComissoesPermanentesToolStripMenuItem.Tag = TipoAutor.ComissaoPermanente;
             ComissoesTemporariasToolStripMenuItem.Tag = TipoAutor.ComissaoTemporaria;
             PrefeitosToolStripMenuItem.Tag = TipoAutor.Prefeito;
@@ -727,7 +727,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                     // Setting key is the view id plus the control name, so two pickers on one
                     // screen keep separate values. Any failure while reading is swallowed and
                     // leaves the checkbox unchanged.
-                    var config = _view.ServiceLocator.Get<ConfiguracaoService>().Get<AutorControlConfiguracao>(TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                    var config = _view.ServiceLocator.Get<ConfiguracaoService>().Get<AutorControlConfiguracao>(TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
 
                     if (config != null)
                     {
@@ -826,12 +826,12 @@ namespace Cydebex.Siscam.Desktop.Controls
             var configServ = _view?.ServiceLocator?.Get<ConfiguracaoService>();
             if (configServ != null)
             {
-                var config = configServ.Get<AutorControlConfiguracao>(TipoSistema.Desktop, _view.Usuario, true);
+                var config = configServ.Get<AutorControlConfiguracao>(TipoSistema.Siscam, _view.Usuario, true);
                 if (config != null)
                 {
                     config.ListarTodos = ListarTodosCheckBox.Checked;
 
-                    configServ.Save(config, TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                    configServ.Save(config, TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
                 }
             }
 

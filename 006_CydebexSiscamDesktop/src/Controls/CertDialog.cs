@@ -112,8 +112,8 @@ namespace Cydebex.Siscam.Desktop.Controls
                     {
                         // This changes the chosen certificate's author object itself: its first
                         // image file is swapped for the other employee's first image file.
-                        cert.Autor.Arquivos.Remove(cert.Autor.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.Imagem));
-                        cert.Autor.Arquivos.Add(funcionario.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.Imagem));
+                        cert.Autor.Arquivos.Remove(cert.Autor.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.ImagemAssinatura));
+                        cert.Autor.Arquivos.Add(funcionario.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.ImagemAssinatura));
                     }
                 }
                 // The subscriber does the actual loading; with no subscriber Certificate becomes

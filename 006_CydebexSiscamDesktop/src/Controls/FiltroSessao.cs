@@ -251,7 +251,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 _session = _view.Session;
 
                 if (_session != null)
-                    TiposListaSource.DataSource = TipoModel.Listar(_session, Tipo.Sessao, "Todas");
+                    TiposListaSource.DataSource = TipoModel.Listar(_session, Tipo.TipoSessao, "Todas");
             }
         }
 

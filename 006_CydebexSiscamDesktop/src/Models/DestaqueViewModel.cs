@@ -44,8 +44,8 @@ namespace Cydebex.Siscam.Desktop.Models
             {
                 switch (Dados.Tipo)
                 {
-                    case TipoDestaque.Vinculo: return (Resources.IconeDocumentoVinculo);
-                    case TipoDestaque.Link: return (Resources.IconeUrl);
+                    case TipoDestaque.Documento: return (Resources.IconeDocumentoVinculo);
+                    case TipoDestaque.Url: return (Resources.IconeUrl);
                     case TipoDestaque.Arquivo: return (ArquivoService.ObterIcone(Dados.Arquivo.Extensao, 24));
                     default: return (Resources.FormatoUnk);
                 }

@@ -56,10 +56,10 @@ namespace Cydebex.Siscam.Desktop.Models
         private static readonly Dictionary<TipoAutor, string> TiposAutores =
             new Dictionary<TipoAutor, string>
             {
-                {TipoAutor.Indefinido, "Todos"},
+                {TipoAutor.Todos, "Todos"},
                 {TipoAutor.Funcionario, "Funcionários"},
                 {TipoAutor.Correspondente, "Correspondentes"},
-                {TipoAutor.VereadorSessaoLegislativa, "Vereadores"},
+                {TipoAutor.Vereador3I, "Vereadores"},
                 {TipoAutor.Prefeito, "Prefeitos"},
                 {TipoAutor.ComissaoPermanente, "Comissões Permanentes"},
                 {TipoAutor.ComissaoTemporaria, "Comissões Temporárias"},

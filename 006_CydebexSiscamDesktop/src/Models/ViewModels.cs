@@ -634,7 +634,7 @@ namespace Cydebex.Siscam.Desktop.Models
         public bool GerarPdf
         {
             get { return Dados.Converter == ModeloConversao.Pdf; }
-            set { Dados.Converter = value ? ModeloConversao.Pdf : ModeloConversao.Nenhuma; }
+            set { Dados.Converter = value ? ModeloConversao.Pdf : ModeloConversao.Nenhum; }
         }
 
         [DisplayName("Temporário")]

@@ -358,13 +358,13 @@ namespace Cydebex.Siscam.Desktop.Servicos
                         // device value as it is.
                         switch (RegistroConfiguracoes.ScannerQualidade)
                         {
-                            case TipoScannerQualidade.TextoPreto:
+                            case TipoScannerQualidade.PretoBranco:
                                 Wia.SetProperty(device, 6146, 4);
                                 break;
-                            case TipoScannerQualidade.Tons:
+                            case TipoScannerQualidade.EscalaCinza:
                                 Wia.SetProperty(device, 6146, 2);
                                 break;
-                            case TipoScannerQualidade.Cores:
+                            case TipoScannerQualidade.Colorido:
                                 Wia.SetProperty(device, 6146, 1);
                                 break;
                         }
@@ -471,13 +471,13 @@ namespace Cydebex.Siscam.Desktop.Servicos
                                         // definir qualidade
                                         switch (RegistroConfiguracoes.ScannerQualidade)
                                         {
-                                            case TipoScannerQualidade.TextoPreto:
+                                            case TipoScannerQualidade.PretoBranco:
                                                 session.Capability(new TwCapability(TwCap.IPixelType, TwPixelType.BW));
                                                 break;
-                                            case TipoScannerQualidade.Tons:
+                                            case TipoScannerQualidade.EscalaCinza:
                                                 session.Capability(new TwCapability(TwCap.IPixelType, TwPixelType.Gray));
                                                 break;
-                                            case TipoScannerQualidade.Cores:
+                                            case TipoScannerQualidade.Colorido:
                                                 session.Capability(new TwCapability(TwCap.IPixelType, TwPixelType.RGB));
                                                 break;
                                         }
@@ -503,10 +503,10 @@ namespace Cydebex.Siscam.Desktop.Servicos
                                             case TipoPapel.A4:
                                                 session.Capability(new TwCapability(TwCap.SupportedSizes, TwSs.A4));
                                                 break;
-                                            case TipoPapel.Ofício:
+                                            case TipoPapel.Carta:
                                                 session.Capability(new TwCapability(TwCap.SupportedSizes, TwSs.USLetter));
                                                 break;
-                                            case TipoPapel.Oficio1:
+                                            case TipoPapel.Oficio:
                                                 session.Capability(new TwCapability(TwCap.SupportedSizes, TwSs.USLegal));
                                                 break;
                                             case TipoPapel.Oficio2:
@@ -814,10 +814,10 @@ namespace Cydebex.Siscam.Desktop.Servicos
                                     case TipoPapel.A4:
                                         _twain.Capabilities.SupportedSizes.Set(Saraff.Twain.TwSS.A4);
                                         break;
-                                    case TipoPapel.Ofício:
+                                    case TipoPapel.Carta:
                                         _twain.Capabilities.SupportedSizes.Set(Saraff.Twain.TwSS.USLetter);
                                         break;
-                                    case TipoPapel.Oficio1:
+                                    case TipoPapel.Oficio:
                                         _twain.Capabilities.SupportedSizes.Set(Saraff.Twain.TwSS.USLegal);
                                         break;
                                     case TipoPapel.Oficio2:
@@ -837,13 +837,13 @@ namespace Cydebex.Siscam.Desktop.Servicos
                             // definir qualidade
                             switch (RegistroConfiguracoes.ScannerQualidade)
                             {
-                                case TipoScannerQualidade.TextoPreto:
+                                case TipoScannerQualidade.PretoBranco:
                                     _twain.Capabilities.PixelType.Set(Saraff.Twain.TwPixelType.BW);
                                     break;
-                                case TipoScannerQualidade.Tons:
+                                case TipoScannerQualidade.EscalaCinza:
                                     _twain.Capabilities.PixelType.Set(Saraff.Twain.TwPixelType.Gray);
                                     break;
-                                case TipoScannerQualidade.Cores:
+                                case TipoScannerQualidade.Colorido:
                                     _twain.Capabilities.PixelType.Set(Saraff.Twain.TwPixelType.RGB);
                                     break;
                             }

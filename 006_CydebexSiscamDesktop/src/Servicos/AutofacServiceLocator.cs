@@ -71,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 case ServiceLocatorReuse.Singleton:
                     rb.SingleInstance();
                     break;
-                case ServiceLocatorReuse.Request:
+                case ServiceLocatorReuse.Scoped:
                     rb.InstancePerLifetimeScope();
                     break;
             }
@@ -100,7 +100,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 case ServiceLocatorReuse.Singleton:
                     rb.SingleInstance();
                     break;
-                case ServiceLocatorReuse.Request:
+                case ServiceLocatorReuse.Scoped:
                     rb.InstancePerLifetimeScope();
                     break;
             }

@@ -66,7 +66,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                         // This line is reached only after Send returns, so the audit trail records
                         // only mail that was handed off; the detail text is From - To - Subject.
-                        scope.Get<AuditoriaService>().Auditar(TipoAcao.EnviouEmail, string.Format("{0} - {1} - {2}", message.From, message.To, message.Subject), "E-mail");
+                        scope.Get<AuditoriaService>().Auditar(TipoAcao.Email, string.Format("{0} - {1} - {2}", message.From, message.To, message.Subject), "E-mail");
                     }
                 }
                 catch (Exception ex)
@@ -191,16 +191,16 @@ namespace Cydebex.Siscam.Desktop.Servicos
                                     case StatusFluxo.Finalizado:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteFinalizado;
                                         break;
-                                    case StatusFluxo.Respondido:
+                                    case StatusFluxo.Resposta:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteRespondido;
                                         break;
                                     case StatusFluxo.Recebido:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteRecebido;
                                         break;
-                                    case StatusFluxo.AssinaturaSolicitada:
+                                    case StatusFluxo.AssinarEnviado:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteAssinaEnviado;
                                         break;
-                                    case StatusFluxo.AssinaturaConcluida:
+                                    case StatusFluxo.AssinarResposta:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteAssinaRespost;
                                         break;
                                     default:
@@ -262,16 +262,16 @@ namespace Cydebex.Siscam.Desktop.Servicos
                                     case StatusFluxo.Finalizado:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteFinalizado;
                                         break;
-                                    case StatusFluxo.Respondido:
+                                    case StatusFluxo.Resposta:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteRespondido;
                                         break;
                                     case StatusFluxo.Recebido:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteRecebido;
                                         break;
-                                    case StatusFluxo.AssinaturaSolicitada:
+                                    case StatusFluxo.AssinarEnviado:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteAssinaEnviado;
                                         break;
-                                    case StatusFluxo.AssinaturaConcluida:
+                                    case StatusFluxo.AssinarResposta:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteAssinaRespost;
                                         break;
                                     default:

@@ -170,7 +170,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 			{
 				// Situacao is looked up per document type, while Regime and Quorum use plain
 				// lookups by name.
-				documento.Situacao = util.ObterTipoPorDocumento(Tipo.SituacaoDocumento, documento.TipoDocumento, situacao);
+				documento.Situacao = util.ObterTipoPorDocumento(Tipo.Situacao, documento.TipoDocumento, situacao);
 			}
 
 			String regime;
@@ -182,7 +182,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 			String quorum;
 			if (FoiPreenchido(camposDic, "Quorum", out quorum))
 			{
-				documento.Quorum = util.ObterTipo(Tipo.QuorumAprovacao, quorum);
+				documento.Quorum = util.ObterTipo(Tipo.Quorum, quorum);
 			}
 
 			String autoria;
@@ -194,7 +194,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 				foreach (var decomposicaoAutoria in autoria.Split('|'))
 				{
 					var decompAutor = decomposicaoAutoria.Split(':');
-					var iniAutoria = AutorIniciativa.Apresentou;
+					var iniAutoria = AutorIniciativa.Autor;
 					AutorModel autor;
 
 					switch (decompAutor.Length)
@@ -247,7 +247,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 					// classification with that type Id is already present.
 					foreach (var tipoString in classificacao.Split('|'))
 					{
-						var tipo = util.ObterTipoPorDocumento(Tipo.ClassificacaoDocumento, documento.TipoDocumento, tipoString);
+						var tipo = util.ObterTipoPorDocumento(Tipo.Classificacao, documento.TipoDocumento, tipoString);
 						if (documento.Classificacoes.None(t => t.Tipo.Id == tipo.Id))
 						{
 							documento.Classificacoes.Add(new ClassificacaoModel(documento, tipo));
@@ -282,7 +282,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 					String caixaTipoString;
 					if (FoiPreenchido(camposDic, "CaixaTipo", out caixaTipoString))
 					{
-						tipoCaixa = util.ObterTipo(Tipo.CaixaTipo, caixaTipoString);
+						tipoCaixa = util.ObterTipo(Tipo.TipoCaixa, caixaTipoString);
 					}
 					var caixa = util.ObterCaixa(caixaNumero, caixaAno, tipoCaixa, caixaData);
 					
@@ -323,7 +323,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 				FoiPreenchido(camposDic, "SessaoTipo", out sessaoTipoString) &&
 				FoiPreenchido(camposDic, "SessaoData", out sessaoData))
 			{
-				var sessaoTipo = util.ObterTipo(Tipo.Sessao, sessaoTipoString);
+				var sessaoTipo = util.ObterTipo(Tipo.TipoSessao, sessaoTipoString);
 				var sessao = util.ObterSessao(sessaoTipo, sessaoNumero, sessaoData);
 				// GravarDocumentoSessao is called while the row is being parsed, and the document
 				// takes its Id from the record it returns.
@@ -428,7 +428,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 			String situacao;
 			if (FoiPreenchido(camposDic, "Situacao", out situacao))
 			{
-				documento.Situacao = util.ObterTipoPorDocumento(Tipo.SituacaoDocumento, documento.TipoDocumento, situacao);
+				documento.Situacao = util.ObterTipoPorDocumento(Tipo.Situacao, documento.TipoDocumento, situacao);
 			}
 
 			String regime;
@@ -440,7 +440,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 			String quorum;
 			if (FoiPreenchido(camposDic, "Quorum", out quorum))
 			{
-				documento.Quorum = util.ObterTipo(Tipo.QuorumAprovacao, quorum);
+				documento.Quorum = util.ObterTipo(Tipo.Quorum, quorum);
 			}
 
 			String autoria;
@@ -451,7 +451,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 				foreach (var decomposicaoAutoria in autoria.Split('|'))
 				{
 					var decompAutor = decomposicaoAutoria.Split(':');
-					var iniAutoria = AutorIniciativa.Apresentou;
+					var iniAutoria = AutorIniciativa.Autor;
 					AutorModel autor;
 
 					switch (decompAutor.Length)
@@ -492,7 +492,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 				{
 					foreach (var tipoString in classificacao.Split('|'))
 					{
-						var tipo = util.ObterTipoPorDocumento(Tipo.ClassificacaoDocumento, documento.TipoDocumento, tipoString);
+						var tipo = util.ObterTipoPorDocumento(Tipo.Classificacao, documento.TipoDocumento, tipoString);
 						if (documento.Classificacoes.None(t => t.Tipo.Id == tipo.Id))
 						{
 							documento.Classificacoes.Add(new ClassificacaoModel(documento, tipo));
@@ -520,7 +520,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 					String caixaTipoString;
 					if (FoiPreenchido(camposDic, "CaixaTipo", out caixaTipoString))
 					{
-						tipoCaixa = util.ObterTipo(Tipo.CaixaTipo, caixaTipoString);
+						tipoCaixa = util.ObterTipo(Tipo.TipoCaixa, caixaTipoString);
 					}
 					// As in CriarDocumento, the box date defaults to January 1 of CaixaAno, and
 					// the archiving date defaults to the request's date.
@@ -559,7 +559,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 				FoiPreenchido(camposDic, "SessaoTipo", out sessaoTipoString) &&
 				FoiPreenchido(camposDic, "SessaoData", out sessaoData))
 			{
-				var sessaoTipo = util.ObterTipo(Tipo.Sessao, sessaoTipoString);
+				var sessaoTipo = util.ObterTipo(Tipo.TipoSessao, sessaoTipoString);
 				var sessao = util.ObterSessao(sessaoTipo, sessaoNumero, sessaoData);
 				// As in CriarDocumento, the request takes its Id from the saved session link
 				// before the driver is read.

@@ -50,28 +50,28 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
             switch (tipoAutor)
             {
-                case TipoAutor.Sistema:
-                    autor = new AutorModel(TipoAutor.Sistema, nome);
+                case TipoAutor.OrgaoInterno:
+                    autor = new AutorModel(TipoAutor.OrgaoInterno, nome);
                     break;
                 case TipoAutor.Funcionario:
                     // A new employee is linked to an entity author named "Não informado", which is
                     // found or created by this same method. The Entidade call goes to the default
                     // branch.
-                    autor = new FuncionarioModel(nome, ObterAutor(TipoAutor.Entidade, "Não informado"));
+                    autor = new FuncionarioModel(nome, ObterAutor(TipoAutor.OrgaoInterno, "Não informado"));
                     break;
                 case TipoAutor.Correspondente:
-                case TipoAutor.Revista:
+                case TipoAutor.Fornecedor:
                     autor = new CorrespondenteModel { TipoAutor = tipoAutor, Nome = nome, Apelido = nome };
                     break;
                 case TipoAutor.Vereador:
-                case TipoAutor.Poder:
+                case TipoAutor.Prefeito:
                     // New politicians get the party "S/P", which ObterPartido finds or creates.
                     autor = new PoliticoModel(tipoAutor, nome) { Partido = ObterPartido("S/P") };
                     break;
                 default:
                     // Every type not listed above, Entidade included, becomes a plain author of
                     // type Entidade.
-                    autor = new AutorModel(TipoAutor.Entidade, nome);
+                    autor = new AutorModel(TipoAutor.OrgaoInterno, nome);
                     break;
             }
             _session.Save(autor);
@@ -106,7 +106,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
             if (autor != null)
                 return autor;
 
-            autor = new AutorModel(TipoAutor.Entidade, nome);
+            autor = new AutorModel(TipoAutor.OrgaoInterno, nome);
             _session.Save(autor);
             return autor;
         }
@@ -193,7 +193,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
             {
                 Tipo = tipo,
                 Data = caixaData,
-                Localizacao = ObterTipo(Dados.Tipo.Localizacao, "Arquivo"),
+                Localizacao = ObterTipo(Dados.Tipo.LocalizacaoCaixa, "Arquivo"),
             };
             _session.Save(caixa);
             return caixa;

@@ -72,11 +72,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
             // HTML, any other value falls back to UTF-8.
             switch (etiquetaHtml.Codificacao)
             {
-                case CodificacaoEtiquetaTermica.IsoLatin:
+                case CodificacaoEtiquetaTermica.Iso88591:
                     origem = Encoding.GetEncoding("iso-8859-1");
                     break;
 
-                case CodificacaoEtiquetaTermica.MicrosoftDos:
+                case CodificacaoEtiquetaTermica.Cp850:
                     origem = Encoding.GetEncoding(850);
                     break;
 
@@ -150,11 +150,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
             Encoding encoding;
             switch (etiquetaTermica.Codificacao)
             {
-                case CodificacaoEtiquetaTermica.IsoLatin:
+                case CodificacaoEtiquetaTermica.Iso88591:
                     encoding = Encoding.GetEncoding("iso-8859-1");
                     break;
 
-                case CodificacaoEtiquetaTermica.MicrosoftDos:
+                case CodificacaoEtiquetaTermica.Cp850:
                     encoding = Encoding.GetEncoding(850);
                     break;
 
@@ -324,11 +324,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 Encoding destino;
                 switch (etiquetaTermica.Codificacao)
                 {
-                    case CodificacaoEtiquetaTermica.IsoLatin:
+                    case CodificacaoEtiquetaTermica.Iso88591:
                         destino = Encoding.GetEncoding("iso-8859-1");
                         break;
 
-                    case CodificacaoEtiquetaTermica.MicrosoftDos:
+                    case CodificacaoEtiquetaTermica.Cp850:
                         destino = Encoding.GetEncoding(850);
                         break;
 
@@ -613,11 +613,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
             Encoding destino;
             switch (etiquetaHtml.Codificacao)
             {
-                case CodificacaoEtiquetaTermica.IsoLatin:
+                case CodificacaoEtiquetaTermica.Iso88591:
                     destino = Encoding.GetEncoding("iso-8859-1");
                     break;
 
-                case CodificacaoEtiquetaTermica.MicrosoftDos:
+                case CodificacaoEtiquetaTermica.Cp850:
                     destino = Encoding.GetEncoding(850);
                     break;
 

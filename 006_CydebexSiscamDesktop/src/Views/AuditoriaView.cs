@@ -110,7 +110,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             ICriteria criterios = session.CreateCriteria<AuditoriaModel>();
             var acao = ((TipoAcaoDescricao) this.AcaoListaSource.Current).Tipo;
-            if (acao != TipoAcao.Todos)
+            if (acao != TipoAcao.Nenhuma)
             {
                 criterios.Add(Restrictions.Eq("Acao", acao));
             }

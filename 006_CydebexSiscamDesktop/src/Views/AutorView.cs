@@ -115,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// With a type given, the list keeps only that type (active and inactive) and the type
         /// panel is hidden. Without one, the list keeps only active authors of every type.
         /// </summary>
-        public void Carregar(Boolean mostrarSplit, String tipoString, String autorString, TipoAutor tipo = TipoAutor.Nulo)
+        public void Carregar(Boolean mostrarSplit, String tipoString, String autorString, TipoAutor tipo = TipoAutor.Todos)
         {
             Carregar();
 
@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             _tipoAutorInicial = tipo;
 
-            if (tipo != TipoAutor.Nulo)
+            if (tipo != TipoAutor.Todos)
             {
                 autoresLista = autoresLista.Where(w => w.TipoAutor == tipo);
 
@@ -186,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // If the previous item had type Nulo, the author list is replaced by a blank entry
             // followed by the whole master list.
-            if (autor != null && autor.TipoAutor == TipoAutor.Nulo)
+            if (autor != null && autor.TipoAutor == TipoAutor.Todos)
             {
                 var autoresListaTemp = new List<AutorViewModel> { new AutorViewModel() };
 
@@ -212,7 +212,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             tipoAutoresLista.Insert(
                   0
-                , new TipoAutorDescricao { Tipo = TipoAutor.Nulo }
+                , new TipoAutorDescricao { Tipo = TipoAutor.Todos }
                 );
 
             // Emptying the source first makes Current null, so the handler clears the author list.
@@ -324,7 +324,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             _tipoAutor = tipoAutorBase.Tipo;
 
-            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Nulo ? (_autoresTempLista.ToList()) : _autoresTempLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
+            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos ? (_autoresTempLista.ToList()) : _autoresTempLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
         }
 
         /// <summary>

@@ -589,7 +589,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             using (var transaction = Session.BeginTransaction())
             {
-                AuditoriaService.Auditar(TipoAcao.ImpressaoRelatorio, relatorio.SummaryInfo.ReportTitle, "Relatórios - " + ParentForm.Text);
+                AuditoriaService.Auditar(TipoAcao.Relatorio, relatorio.SummaryInfo.ReportTitle, "Relatórios - " + ParentForm.Text);
                 transaction.Commit();
             }
         }

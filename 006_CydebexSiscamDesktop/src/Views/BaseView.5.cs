@@ -194,7 +194,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Conversion runs only after all inserts are saved; the intermediate file is deleted
             // and the PDF is what gets opened.
-            if (modelo.Converter == ModeloConversao.PDF)
+            if (modelo.Converter == ModeloConversao.Pdf)
             {
                 var pdf = ArquivoModelService.CriarArquivoTemporario(".pdf");
                 DocumentoTexto.Conversor.Converter(caminho, pdf);
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     // composition type. A null key falls back to the file's TipoComposicao, then
                     // to a default "Padrão" type whose text comes from SessoesComposicao.
                     // indexComposicao is passed by ref so numbering continues across groups.
-                    var idtiposcomposicao = sessaoDocumento.Documentos.Where(w => w.Acao != TipoAcao.Excluido).OrderBy(ob => ob.Ordem).GroupBy(gb => gb.Composicao).ToList();
+                    var idtiposcomposicao = sessaoDocumento.Documentos.Where(w => w.Acao != TipoAcao.Excluir).OrderBy(ob => ob.Ordem).GroupBy(gb => gb.Composicao).ToList();
                     foreach (var item in idtiposcomposicao)
                     {
                         var tipoComposicao = item.Key;
@@ -414,11 +414,11 @@ namespace Cydebex.Siscam.Desktop.Views
             var arquivoDocumento = arquivo as ArquivoDocumentoModel;
             if (arquivoDocumento != null)
             {
-                auditoria = AuditoriaService.Auditar(TipoAcao.Abrir, arquivoDocumento.Documento.DescricaoCompleta + " - " + arquivoDocumento.Descricao, "Documentos - Arquivos");
+                auditoria = AuditoriaService.Auditar(TipoAcao.Visualizacao, arquivoDocumento.Documento.DescricaoCompleta + " - " + arquivoDocumento.Descricao, "Documentos - Arquivos");
             }
             else
             {
-                auditoria = AuditoriaService.Auditar(TipoAcao.Abrir, arquivo.Descricao ?? "", "Arquivos");
+                auditoria = AuditoriaService.Auditar(TipoAcao.Visualizacao, arquivo.Descricao ?? "", "Arquivos");
             }
 
             Salvar(new AuditoriaDadosModel

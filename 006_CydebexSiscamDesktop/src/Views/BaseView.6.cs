@@ -221,7 +221,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // The response is dynamic. Numero, Ano and Id are resolved only at runtime when the
             // reference is built below.
             var retorno = servicosHttpClient.Post<dynamic>("ProtocoloInterno/Protocolar", content);
-            var referenciaProtocoloExterno = new DocumentoReferenciaModel(DocumentoReferenciaTipo.Numero, DocumentoReferenciaTipoReferencia.DocumentoExterno)
+            var referenciaProtocoloExterno = new DocumentoReferenciaModel(DocumentoReferenciaTipo.Envio, DocumentoReferenciaTipoReferencia.Documento)
             {
                 Descricao = string.Format("Protocolo Externo Nº {0}/{1}", retorno.Numero, retorno.Ano),
                 Documento = documento,

@@ -340,19 +340,19 @@ using Cydebex.Siscam.Texto;
                 // The key is "{ViewId}.EstadoJanela", for example "Modulo4.EstadoJanela".
                 // Enum.Parse throws if the stored value is not an EstadoJanela name.
                 var configuracaoModel = Repositorio<ConfiguracaoModel>().Carregar(TipoSistema.Siscam, String.Format("{0}.EstadoJanela", ViewId), Usuario);
-                if (configuracaoModel != null && (EstadoJanela) Enum.Parse(typeof (EstadoJanela), configuracaoModel.Valor) == EstadoJanela.Maximizada) {
+                if (configuracaoModel != null && (EstadoJanela) Enum.Parse(typeof (EstadoJanela), configuracaoModel.Valor) == EstadoJanela.Maximizado) {
                     if(ParentForm != null) ParentForm.WindowState = FormWindowState.Maximized;
                 }
 
                 if (ParentForm != null) {
                     ParentForm.FormClosing += (sender, args) => {
                         var configuracao = Repositorio<ConfiguracaoModel>().Carregar(TipoSistema.Siscam, String.Format("{0}.EstadoJanela", ViewId), Usuario);
-                        var estado = (ParentForm.WindowState == FormWindowState.Maximized) ? EstadoJanela.Maximizada : EstadoJanela.Restore;
+                        var estado = (ParentForm.WindowState == FormWindowState.Maximized) ? EstadoJanela.Maximizado : EstadoJanela.Normal;
 
                         // A record is created only when the window is maximized, so a user who
                         // never maximized the window gets no row. A record that already exists is
                         // updated to either state.
-                        if (configuracao == null && estado != EstadoJanela.Restore) {
+                        if (configuracao == null && estado != EstadoJanela.Normal) {
                             configuracao = new ConfiguracaoModel {
                                 Tipo = TipoSistema.Siscam,
                                 Chave = String.Format("{0}.EstadoJanela", ViewId),
@@ -462,7 +462,7 @@ using Cydebex.Siscam.Texto;
             String titulo;
             System.Media.SystemSound sound;
             switch (icone) {
-                case TipoIcone.Aviso:
+                case TipoIcone.Alerta:
                     toolTipIcon = ToolTipIcon.Info;
                     titulo = "Aviso";
                     sound = System.Media.SystemSounds.Hand;

@@ -81,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
             // The selected objective is read in Preencher, where an Id not above zero adds no
             // filter.
-            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ObjetivoDocumento, "Todos");
+            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoObjetivo, "Todos");
             var descricoes = new List<TipoDocumentoModel>
             {
                 new TipoDocumentoModel
@@ -166,7 +166,7 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
             // Settings are keyed by the view id followed by a dot, and the same key is used when
             // saving them on close.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, String.Concat(ViewId, "."));
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, String.Concat(ViewId, "."));
             // On close, stores the current sort list, column positions and window state, replacing
             // what was loaded.
             ParentForm.FormClosing += (sender, args) =>
@@ -196,7 +196,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     }
 
                     _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, String.Concat(ViewId, "."));
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, String.Concat(ViewId, "."));
                 };
 
             // POSIÇÃO

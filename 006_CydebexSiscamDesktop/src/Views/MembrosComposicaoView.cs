@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			if (tiposAutores == null)
 			{
 				// With no types given, only TipoAutor.Autor authors are offered.
-				tiposAutores = new List<TipoAutor> { TipoAutor.Autor };
+				tiposAutores = new List<TipoAutor> { TipoAutor.Vereador };
 			}
 			_tiposAutores = tiposAutores;
 			_composicao = composicao;
@@ -92,7 +92,7 @@ namespace Cydebex.Siscam.Desktop.Views
 					_autoresLista.Add(new AutorViewModel(cav.Autor));
 			}
 
-			BaseCargoListaSource.DataSource = _cargos = TipoModel.Listar(Session, Tipo.CargoComposicaoAutor, _composicao.TipoAutor);
+			BaseCargoListaSource.DataSource = _cargos = TipoModel.Listar(Session, Tipo.Cargo, _composicao.TipoAutor);
 
 			// Adding role types needs TabelasBasicas permission.
 			MembrosCargosIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposPorAutor);
@@ -105,7 +105,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			// is not here.
 			var tipoAutor = Descricoes.DescricoesAutorLista.First(f => f.Tipo == _composicao.TipoAutor);
 			// The returned list replaces _cargos, and ListarMembros rebuilds rows so they use it.
-			BaseCargoListaSource.DataSource = _cargos = ObterTiposPorAutor(Tipo.CargoComposicaoAutor, _composicao.TipoAutor, $"{tipoAutor.Descricao} - Cargos");
+			BaseCargoListaSource.DataSource = _cargos = ObterTiposPorAutor(Tipo.Cargo, _composicao.TipoAutor, $"{tipoAutor.Descricao} - Cargos");
 			ListarMembros();
 		}
 

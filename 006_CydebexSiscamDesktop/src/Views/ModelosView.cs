@@ -103,7 +103,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     {
                         switch (RegistroConfiguracoes.BancoDadosTipo)
                         {
-                            case TipoBancoDados.Mysql:
+                            case TipoBancoDados.MySql:
                                 Session.CreateSQLQuery("ALTER TABLE `modelo` MODIFY COLUMN `TipoDocumento`  bigint(20) NULL;")
                                      .ExecuteUpdate();
                                 break;

@@ -92,7 +92,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             HoraOpcoesBindingSource.DataSource = HoraOpcoesDescricao.Lista;
 
-            this._consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Web, Usuario, ViewId.ToString() + ".");
+            this._consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId.ToString() + ".");
             // On close, stores whether advanced search was on and whether the window was
             // maximized; any state other than maximized is saved as Normal, and the
             // advanced-search flag is what the next Carregar reads back.
@@ -100,7 +100,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 this._consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
                 this._consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Web, Usuario, ViewId.ToString() + ".");
+                ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId.ToString() + ".");
             };
 
             // Row resizing is a per-user setting that overrides the designer default of not
@@ -126,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views
             
             var entidades = Usuario.Entidades();
             documentos.AddRange(Consultar<TipoDocumentoModel>().Where( w  => 
-                w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.TipoDocumento && entidades.Contains(a.Entidade))
+                w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.Notificacao && entidades.Contains(a.Entidade))
             ).OrderBy(ob => ob.Descricao).Distinct());
             var index = 1;
             foreach (var documento in documentos)
@@ -217,11 +217,11 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Pending means no DataVisualizacao yet and read means one exists; any other status
             // adds no restriction.
-            if (((StatusNotificaoDescricao)StatusListaSource.Current).Tipo == StatusNotificacao.Pendentes)
+            if (((StatusNotificaoDescricao)StatusListaSource.Current).Tipo == StatusNotificacao.NaoLida)
             {
                 criterios.Add(Restrictions.IsNull("DataVisualizacao"));
             }
-            else if (((StatusNotificaoDescricao)StatusListaSource.Current).Tipo == StatusNotificacao.Lidas)
+            else if (((StatusNotificaoDescricao)StatusListaSource.Current).Tipo == StatusNotificacao.Lida)
             {
                 criterios.Add(Restrictions.IsNotNull("DataVisualizacao"));
             }
@@ -527,7 +527,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Read notifications are listed oldest sent first; every other status by view date and
             // time, newest first.
-            if (((StatusNotificaoDescricao)StatusListaSource.Current).Tipo == StatusNotificacao.Lidas)
+            if (((StatusNotificaoDescricao)StatusListaSource.Current).Tipo == StatusNotificacao.Lida)
             {
                 _criterios.AddOrder(Order.Asc("DataEnvio"));
                 _criterios.AddOrder(Order.Asc("HoraEnvio"));
@@ -883,7 +883,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         // current timestamp.
                         notificacao.DataVisualizacao = DateTime.Today;
                         notificacao.HoraVisualizacao = DateTime.Now;
-                        notificacao.Status = StatusNotificacao.Lidas;
+                        notificacao.Status = StatusNotificacao.Lida;
                         using (var unidadeTrabalho = new UnidadeTrabalho(Session))
                         {
                             Salvar(notificacao);

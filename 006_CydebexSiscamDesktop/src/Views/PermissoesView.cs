@@ -309,7 +309,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
                         // Setting the child to None means that if the same object also appears in
                         // linhas, the Acao check above skips it instead of deleting it twice.
-                        item.Dados.Acao = TipoAcao.None;
+                        item.Dados.Acao = TipoAcao.Nenhuma;
                         Excluir(item.Dados);
                     });
                 }

@@ -72,7 +72,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
 			// Starts with correspondent-only panels and columns hidden and the results empty.
-			Reiniciar(TipoAutor.Nenhum);
+			Reiniciar(TipoAutor.Todos);
 		}
 
 		public void Carregar(bool todos)
@@ -94,10 +94,10 @@ namespace Cydebex.Siscam.Desktop.Views
 
 			if (!_todos)
 			{
-				_criterios.Add(Restrictions.Not(Restrictions.Eq("TipoAutor", TipoAutor.Nenhum)));
+				_criterios.Add(Restrictions.Not(Restrictions.Eq("TipoAutor", TipoAutor.Todos)));
 			}
 
-			if (tipoAutor != TipoAutor.Nenhum)
+			if (tipoAutor != TipoAutor.Todos)
 			{
 				_criterios.Add(Restrictions.Eq("TipoAutor", tipoAutor));
 			}
@@ -190,16 +190,16 @@ namespace Cydebex.Siscam.Desktop.Views
 				case TipoAutor.Correspondente:
 					Preencher<CorrespondenteModel>(tipoAutor);
 					break;
-				case TipoAutor.Congressista:
-				case TipoAutor.Magistrado:
-				case TipoAutor.Judicial:
-				case TipoAutor.Promotor:
+				case TipoAutor.Vereador:
+				case TipoAutor.Prefeito:
+				case TipoAutor.Candidato:
+				case TipoAutor.Vereador3I:
 					Preencher<PoliticoModel>(tipoAutor);
 					break;
-				case TipoAutor.Composicao:
+				case TipoAutor.Bancada:
 					Preencher<ComposicaoModel>(tipoAutor);
 					break;
-				case TipoAutor.MesaDiretora:
+				case TipoAutor.Mesa:
 					Preencher<MesaModel>(tipoAutor);
 					break;
 				case TipoAutor.ComissaoPermanente:
@@ -402,16 +402,16 @@ namespace Cydebex.Siscam.Desktop.Views
 				case TipoAutor.Correspondente:
 					Preencher<CorrespondenteModel>(tipoAutor);
 					break;
-				case TipoAutor.Congressista:
-				case TipoAutor.Magistrado:
-				case TipoAutor.Judicial:
-				case TipoAutor.Promotor:
+				case TipoAutor.Vereador:
+				case TipoAutor.Prefeito:
+				case TipoAutor.Candidato:
+				case TipoAutor.Vereador3I:
 					Preencher<PoliticoModel>(tipoAutor);
 					break;
-				case TipoAutor.Composicao:
+				case TipoAutor.Bancada:
 					Preencher<ComposicaoModel>(tipoAutor);
 					break;
-				case TipoAutor.MesaDiretora:
+				case TipoAutor.Mesa:
 					Preencher<MesaModel>(tipoAutor);
 					break;
 				case TipoAutor.ComissaoPermanente:

@@ -799,7 +799,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (proprio.Flags.TemSituacao)
             {
-                SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDocumento, proprio, "Todas");
+                SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, proprio, "Todas");
 
                 if (!ListaGridView.Columns.Contains(situacaoDataGridViewTextBoxColumn))
                     ListaGridView.Columns.Insert(col, situacaoDataGridViewTextBoxColumn);
@@ -817,7 +817,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (proprio.Flags.TemRegime)
             {
-                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.RegimeDocumento, "Todas");
+                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Regime, "Todas");
 
                 if (!ListaGridView.Columns.Contains(regimeDataGridViewTextBoxColumn))
                     ListaGridView.Columns.Insert(col, regimeDataGridViewTextBoxColumn);
@@ -849,7 +849,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Classifications have a filter list but no grid column.
             if (proprio.Flags.TemClassificacoes)
-                ClassificacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.ClassificacaoDocumento, _tipoDocumento, "Todas");
+                ClassificacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Classificacao, _tipoDocumento, "Todas");
 
             ExibirOrdenadores();
         }

@@ -121,7 +121,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 var entidades = Usuario.Entidades();
                 List<TipoDocumentoModel> tiposPermitidos =
                     Consultar<AtribuicaoModel>()
-                        .Where(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoDocumentoProtocoloInterno)
+                        .Where(w => w.TipoAtribuicao == TipoAtribuicao.ProtocoloInterno)
                         .Where(w => entidades.Contains(w.Entidade))
                         .Select(s => s.TipoDocumento)
                         .ToList();
@@ -247,7 +247,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (Usuario != null)
             {
                 CarregarColab();
-                ServiceLocator.Bind(sl => Usuario, ServiceLocatorReuse.PerThread);
+                ServiceLocator.Bind(sl => Usuario, ServiceLocatorReuse.Scoped);
                 CarregarMenu(Usuario);
                 base.Carregar();
                 NotificacoesWorker.RunWorkerAsync();
@@ -404,8 +404,8 @@ namespace Cydebex.Siscam.Desktop.Views
                 sistemaMenu.DropDownItems.Insert(0, itemMenu);
 
                 bool notificacoes = Permissao.TemPermissao(TipoModulo.Notificacao);
-                bool eOrigemNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoOrigem && w.Entidade.Id == Usuario.Id);
-                bool eDestinoNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoDestino && w.Entidade.Id == Usuario.Id);
+                bool eOrigemNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.Notificacao && w.Entidade.Id == Usuario.Id);
+                bool eDestinoNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.NotificacaoTramitacao && w.Entidade.Id == Usuario.Id);
 
                 if(!sistemaMenu.DropDownItems.ContainsKey("NOTIFICACAO") && (notificacoes || eOrigemNotificacao || eDestinoNotificacao))
                 {
@@ -673,11 +673,11 @@ namespace Cydebex.Siscam.Desktop.Views
 
                 Configuracao2.Brasao = brasao;
 
-                var configuracao = Repositorio<ConfiguracaoModel>().Carregar(TipoSistema.Local, "Brasao") ?? new ConfiguracaoModel(TipoSistema.Local, "Brasao", brasao.Id.ToString());
+                var configuracao = Repositorio<ConfiguracaoModel>().Carregar(TipoSistema.Siscam, "Brasao") ?? new ConfiguracaoModel(TipoSistema.Siscam, "Brasao", brasao.Id.ToString());
                 configuracao.Valor = brasao.Id.ToString();
                 Salvar(configuracao);
 
-                ServiceLocator.Bind(sl => new Brasao(Configuracao2.Brasao, sl.Get<ArquivoModelService>()), ServiceLocatorReuse.PerThread);
+                ServiceLocator.Bind(sl => new Brasao(Configuracao2.Brasao, sl.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
             }
             catch (Exception e)
             {
@@ -772,8 +772,8 @@ namespace Cydebex.Siscam.Desktop.Views
                 NotificacaoProtocoloInternoPendente(sender, e);
             }
             bool notificacoes = Permissao.TemPermissao(TipoModulo.Notificacao);
-            bool eOrigemNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoOrigem && Usuario.Entidades().Contains(w.Entidade));
-            bool eDestinoNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoDestino && Usuario.Entidades().Contains(w.Entidade));
+            bool eOrigemNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.Notificacao && Usuario.Entidades().Contains(w.Entidade));
+            bool eDestinoNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.NotificacaoTramitacao && Usuario.Entidades().Contains(w.Entidade));
 
             if (notificacoes || eOrigemNotificacao || eDestinoNotificacao)
             {

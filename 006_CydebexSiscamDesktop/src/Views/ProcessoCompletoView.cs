@@ -363,7 +363,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 };
                 treeView1.Nodes.Add(documentoNode);
                 documento.VinculosFilho
-                    .Where(w => w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Vinculo || w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Ato)
+                    .Where(w => w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.SubDocumentoUmParaMuitos || w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.SubDocumentoUmParaUm)
                     .ForEach(filho =>
                     {
                         PopulaTreeView(documentoNode, filho.Filho);

@@ -117,7 +117,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;
 
             SituacaoDocumentoSource.DataSource = Consultar<TipoPorDocumentoModel>()
-                .PeloTipoDocumento(_tipoDocumento, Tipo.SituacaoDocumento)
+                .PeloTipoDocumento(_tipoDocumento, Tipo.Situacao)
                 .Select(s => s.Tipo).ToList();
 
             Listar();

@@ -182,7 +182,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             base.Carregar();
 
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Gestao,
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam,
                 Usuario,
                 ViewId + ".");
 
@@ -210,7 +210,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         ? EstadoJanela.Maximizado
                         : EstadoJanela.Normal;
 
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Gestao, Usuario, ViewId + ".");
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                 }
                 catch
                 {
@@ -328,7 +328,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             DocumentoCheckBoxComboBox.CheckAll();
 
-            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDocumento, "Todas");
+            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, "Todas");
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
             // Restores the saved sort list; an empty list or any parse failure falls back to a
@@ -585,7 +585,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 var subCriteria = DetachedCriteria.For<DocumentoAutorModel>();
                 subCriteria.Add(RestrictionsEx.Eq("Autor.Id", autor.Id));
-                if (iniciativa != AutorIniciativa.Todos)
+                if (iniciativa != AutorIniciativa.Nenhum)
                 {
                     subCriteria.Add(RestrictionsEx.Eq("Iniciativa", iniciativa));
                 }
@@ -598,13 +598,13 @@ namespace Cydebex.Siscam.Desktop.Views
                 subCriteria.CreateAlias("Autor", "aut");
                 subCriteria.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
                 subCriteria.SetProjection(Projections.Distinct(Projections.Property("Documento")));
-                if (iniciativa != AutorIniciativa.Todos)
+                if (iniciativa != AutorIniciativa.Nenhum)
                 {
                     subCriteria.Add(RestrictionsEx.Eq("Iniciativa", iniciativa));
                 }
                 criteria.Add(Subqueries.PropertyIn("Id", subCriteria));
             }
-            else if (iniciativa != AutorIniciativa.Todos)
+            else if (iniciativa != AutorIniciativa.Nenhum)
             {
                 var subCriteria = DetachedCriteria.For<DocumentoAutorModel>();
                 subCriteria.Add(RestrictionsEx.Eq("Iniciativa", iniciativa));
@@ -1116,7 +1116,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     }));
             AutorModel autor = null;
             var tipoAutor = TipoAutor.Todos;
-            var iniciativaAutor = AutorIniciativa.Todos;
+            var iniciativaAutor = AutorIniciativa.Nenhum;
             Invoke(new Action(
                     () =>
                     {
@@ -1142,7 +1142,7 @@ namespace Cydebex.Siscam.Desktop.Views
             else if (autor != null && autor.Id > 0)
             {
                 criteria.Add(RestrictionsEx.Eq("av.Autor.Id", autor.Id));
-                if (iniciativaAutor != AutorIniciativa.Todos)
+                if (iniciativaAutor != AutorIniciativa.Nenhum)
                 {
                     criteria.Add(RestrictionsEx.Eq("av.Iniciativa", iniciativaAutor));
                 }
@@ -1150,18 +1150,18 @@ namespace Cydebex.Siscam.Desktop.Views
             else if (tipoAutor != TipoAutor.Todos)
             {
                 criteria.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
-                if (iniciativaAutor != AutorIniciativa.Todos)
+                if (iniciativaAutor != AutorIniciativa.Nenhum)
                 {
                     criteria.Add(RestrictionsEx.Eq("av.Iniciativa", iniciativaAutor));
                 }
             }
-            else if (iniciativaAutor != AutorIniciativa.Todos)
+            else if (iniciativaAutor != AutorIniciativa.Nenhum)
             {
                 criteria.Add(RestrictionsEx.Eq("av.Iniciativa", iniciativaAutor));
             }
             else
             {
-                criteria.Add(Restrictions.In("av.Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.AutorPartido }));
+                criteria.Add(Restrictions.In("av.Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
             }
 
             DefinirPeriodoRelatorio(relatorio, DataInicialTextBox.NullDate, DataFinalTextBox.NullDate);

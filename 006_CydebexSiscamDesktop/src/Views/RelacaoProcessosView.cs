@@ -184,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views {
 
             // Must load before the year suggestion and the column restore below, which both read
             // it.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Cliente, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, the current sort keys, column display order, advanced-search state and
             // maximized/normal window state are serialized and saved under the same key. Any
             // exception raised here is swallowed, so it never stops the form from closing.
@@ -211,7 +211,7 @@ namespace Cydebex.Siscam.Desktop.Views {
                         ? EstadoJanela.Maximizado
                         : EstadoJanela.Normal;
 
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Cliente, Usuario, ViewId + ".");
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                 }
                 catch {
                 }
@@ -302,7 +302,7 @@ namespace Cydebex.Siscam.Desktop.Views {
             DocumentoCheckBoxComboBox.CheckAll();
 
             //Pesquisa
-            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDocumento, "Todas");
+            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, "Todas");
             // The first DataSourceChanged of the pagination source runs
             // PaginacaoSourceChangedInit, which loads a page and then switches over to the regular
             // handlers.
@@ -553,16 +553,16 @@ namespace Cydebex.Siscam.Desktop.Views {
             if (autor != null && autor.Id > 0) {
                 DetachedCriteria subquery = DetachedCriteria.For<DocumentoAutorModel>();
                 subquery.Add(RestrictionsEx.Eq("Autor.Id", autor.Id));
-                subquery.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Indefinido, AutorIniciativa.Sim }));
+                subquery.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 subquery.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Id", subquery));
-            } else if (tipoAutor != TipoAutor.Indefinido) {
+            } else if (tipoAutor != TipoAutor.Todos) {
                 // With no author chosen but an author type other than Indefinido, the same
                 // subquery instead matches any author of that type through the 'aut' alias.
                 DetachedCriteria subquery = DetachedCriteria.For<DocumentoAutorModel>();
                 subquery.CreateAlias("Autor", "aut");
                 subquery.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
-                subquery.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Indefinido, AutorIniciativa.Sim }));
+                subquery.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 subquery.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Id", subquery));
             }

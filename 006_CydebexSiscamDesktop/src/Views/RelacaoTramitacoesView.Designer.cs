@@ -93,8 +93,8 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 PesquisarUltimasMenuItem.Checked = true;
             }
-            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.Objetivo, "Todos");
-            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ResultadoTramitacao, "Todos");
+            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoObjetivo, "Todos");
+            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoResultado, "Todos");
             StatusComboBox.DataSource = Dados.Descriptions.StatusFluxoDescricao.Lista;
             _documentos = documentos;
             _permissao = Permissao.ObterPermissao(TipoModulo.RelacaoTramitacoes);
@@ -113,8 +113,8 @@ namespace Cydebex.Siscam.Desktop.Views
             _permissao = Permissao.ObterPermissao(TipoModulo.RelacaoTramitacoes);
             AcoesExcluirToolButton.Enabled = _permissao?.Excluir ?? false;
             ListaGridView.ReadOnly = !AcoesAlterarToolButton.Enabled;
-            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.Objetivo, "Todos");
-            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ResultadoTramitacao, "Todos");
+            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoObjetivo, "Todos");
+            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoResultado, "Todos");
             StatusComboBox.DataSource = Dados.Descriptions.StatusFluxoDescricao.Lista;
 
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
@@ -185,7 +185,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             ParentForm.FormClosing += (sender, args) =>
                                       {
                                           _consultaConfiguracao.OrdenacaoColunasGrid.Clear();
@@ -207,10 +207,10 @@ namespace Cydebex.Siscam.Desktop.Views
                                               }
                                           }
                                           _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized
-                                                                                    ? EstadoJanela.Maximizada
-                                                                                    : EstadoJanela.Normalizada;
+                                                                                    ? EstadoJanela.Maximizado
+                                                                                    : EstadoJanela.Normal;
 
-                                          ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+                                          ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                                       };
 
             var configuracaoLista = _consultaConfiguracao.PosicaoColunasGrid.Select(s => s.Split('=')).
@@ -456,7 +456,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 criterios.Add(Restrictions.Eq("Remetente.Id", autorRemetente.Id));
             }
-            else if (tipoAutorRemetente != TipoAutor.Nenhum)
+            else if (tipoAutorRemetente != TipoAutor.Todos)
             {
                 criterios.CreateAlias("Remetente", "rem");
                 criterios.Add(Restrictions.Eq("rem.TipoAutor", tipoAutorRemetente));
@@ -468,7 +468,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 criterios.Add(Restrictions.Eq("Destinatario.Id", autorDestinatario.Id));
             }
-            else if (tipoAutorDestinatario != TipoAutor.Nenhum)
+            else if (tipoAutorDestinatario != TipoAutor.Todos)
             {
                 criterios.CreateAlias("Destinatario", "dst");
                 criterios.Add(Restrictions.Eq("dst.TipoAutor", tipoAutorDestinatario));
@@ -931,13 +931,13 @@ namespace Cydebex.Siscam.Desktop.Views
             var idsAutores = tramitacoes.Select(s => s.Destinatario.Id).ToList();
 
             relatorio.SetDataSource(saltados.OrderBy(ob => ob.Nome));
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, idsAutores, TipoContato.Comercial));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, idsAutores, TipoContato.Titular));
         }
 
         private void RelacaoEnvelope(ReportClass relatorio, ISession session, IEnumerable<TramitacaoModel> tramitacoes)
         {
             relatorio.SetDataSource(CorrespondenteTransfer.Listar(session, tramitacoes));
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Comercial));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Titular));
         }
 
         private void AcoesEtiqueta2ColunasMenuItemClick(object sender, EventArgs e)

@@ -238,7 +238,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             base.Carregar();
 
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
 
             // Saves sort entries, column display positions and maximized state when the hosting
             // form closes. Any error is swallowed, so a failed save never stops the form from
@@ -262,7 +262,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized
                         ? EstadoJanela.Maximizado
                         : EstadoJanela.Normal;
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                 }
                 catch
                 {
@@ -320,7 +320,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 .OrderBy(ob => ob.Descricao)
                 .ForEach(item =>
                 {
-                    if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Acesso, item, Usuario.Entidades()))
+                    if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Materia, item, Usuario.Entidades()))
                     {
                         documentos.Add(item);
                     }
@@ -388,7 +388,7 @@ namespace Cydebex.Siscam.Desktop.Views
             DocumentoCheckBoxComboBox.CheckAll();
 
             
-            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDocumento, "Todas");
+            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, "Todas");
            
             // The first change of the paging source goes to a one-shot handler. That handler then
             // moves both change events over to PaginacaoSourceChanged.
@@ -606,7 +606,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private void FiltraVotacao(ICriteria criterios)
         {
             var faseSessao = (from tipoBase in Session.Query<TipoModel>()
-                                 where tipoBase.Tipo == Tipo.FaseSessao && tipoBase.Descricao.Contains("Leitura")
+                                 where tipoBase.Tipo == Tipo.Fase && tipoBase.Descricao.Contains("Leitura")
                                  select tipoBase.Id).ToList();
 
             if (faseSessao.Any())

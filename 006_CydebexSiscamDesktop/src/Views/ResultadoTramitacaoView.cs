@@ -57,7 +57,7 @@ namespace Cydebex.Siscam.Desktop.Views
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar;
-            _tipo = Tipo.ResultadoTramitacao;
+            _tipo = Tipo.TramitacaoResultado;
             // _tipo and the cache are set before the author-type list is bound. If binding moves
             // the position, the selection handlers can reach Listar, which reads
             // _tipoLista[_tipo].
@@ -75,7 +75,7 @@ namespace Cydebex.Siscam.Desktop.Views
         public void Carregar(TipoPorAutorModel tipoPorAutor)
         {
             base.Carregar();
-            _tipo = Tipo.ResultadoTramitacao;
+            _tipo = Tipo.TramitacaoResultado;
             _tipoPorAutor = tipoPorAutor;
             _tipoLista.Add(_tipo, TipoModel.Listar(Session, _tipo));
             ResultadoTramitacaoViewSource.ServiceLocator = ServiceLocator;
@@ -150,7 +150,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 return;
             }
 
-            var lista = SubTipoPorAutorModel.Listar(Session, Tipo.ResultadoTramitacao, _tipoPorAutor);
+            var lista = SubTipoPorAutorModel.Listar(Session, Tipo.TramitacaoResultado, _tipoPorAutor);
             var view = lista.Select(s=> new SubTipoPorAutorViewModel(s)).ToList();
             ResultadoTramitacaoViewSource.DataSource = view;
             // Example: catalog {A, B, C} with B linked gives {A, C}. Except also removes duplicate
@@ -184,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             var item = TipoAutorListaSource.Current as TipoAutorDescricao;
             _tipoAutor = item.Tipo;
-            var tipoPorAutor = Repositorio<TipoPorAutorModel>().Listar(Tipo.TipoResultadoTramitacao, _tipoAutor);
+            var tipoPorAutor = Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _tipoAutor);
             var view = tipoPorAutor.Select(s => new TipoPorAutorListaViewModel(s)).ToList();
             // Assigning a non-empty list fires DataSourceChanged, which runs
             // ObjetivoListaSourceChanged and then Listar. With no pairs, the dependent lists are

@@ -79,8 +79,8 @@ namespace Cydebex.Siscam.Desktop.Views
             var repositorio = Repositorio<TipoModel>();
             // Dictionary.Add throws on a key that is already present, so only one load path can
             // run per instance.
-            _tipoLista.Add(Tipo.VisaoCortex, repositorio.Listar(Tipo.VisaoCortex));
-            _tipoLista.Add(Tipo.VisaoQualidadeTecnica, repositorio.Listar(Tipo.VisaoQualidadeTecnica));
+            _tipoLista.Add(Tipo.TramitacaoObjetivo, repositorio.Listar(Tipo.TramitacaoObjetivo));
+            _tipoLista.Add(Tipo.Cargo, repositorio.Listar(Tipo.Cargo));
             // Assigned after the cache is filled, so any Listar reached through the binding
             // handlers finds an entry for the chosen category.
             TipoPorAutorListaSource.DataSource = Descricoes.TiposPorAutorLista.ToList();
@@ -198,7 +198,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _tipo = item.Tipo;
             // The author kind Nenhum is left out. MoveFirst selects the first entry, and its
             // handler sets _tipoAutor and calls Listar.
-            TipoAutorListaSource.DataSource = Descricoes.AutoresPorTipoLista[_tipo].Where(w => w.Tipo != TipoAutor.Nenhum).ToList();
+            TipoAutorListaSource.DataSource = Descricoes.AutoresPorTipoLista[_tipo].Where(w => w.Tipo != TipoAutor.Todos).ToList();
             TipoAutorListaSource.MoveFirst();
         }
 

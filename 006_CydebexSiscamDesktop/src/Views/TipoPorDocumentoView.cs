@@ -73,9 +73,9 @@ namespace Cydebex.Siscam.Desktop.Views
             var repositorio = Repositorio<TipoModel>();
             // Dictionary.Add throws on a duplicate key, so each Carregar overload can run only
             // once per instance.
-            _tipoLista.Add(Tipo.DocumentoPessoa, repositorio.Listar(Tipo.DocumentoPessoa));
-            _tipoLista.Add(Tipo.DocumentoImovel, repositorio.Listar(Tipo.DocumentoImovel));
-            _tipoLista.Add(Tipo.TipoMatriculaImovel, repositorio.Listar(Tipo.TipoMatriculaImovel));
+            _tipoLista.Add(Tipo.Situacao, repositorio.Listar(Tipo.Situacao));
+            _tipoLista.Add(Tipo.Classificacao, repositorio.Listar(Tipo.Classificacao));
+            _tipoLista.Add(Tipo.DataDocumento, repositorio.Listar(Tipo.DataDocumento));
             // As the user moves through this list, TipoListaSourceChanged sets _tipo and reloads
             // the document list.
             TipoListaSource.DataSource = Descricoes.TiposPorDocumentoLista;
@@ -230,17 +230,17 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             switch (_tipo)
             {
-                case Tipo.DocumentoPessoa:
+                case Tipo.Situacao:
                     return Consultar<TipoDocumentoModel>()
                         .QueTenhaSituacao()
                         .OrderBy(ob => ob.Descricao)
                         .ToList();
-                case Tipo.DocumentoImovel:
+                case Tipo.Classificacao:
                     return Consultar<TipoDocumentoModel>()
                         .QueTenhaClassificacao()
                         .OrderBy(ob => ob.Descricao)
                         .ToList();
-                case Tipo.TipoMatriculaImovel:
+                case Tipo.DataDocumento:
                     return Consultar<TipoDocumentoModel>()                      
                         .OrderBy(ob => ob.Descricao)
                         .ToList();

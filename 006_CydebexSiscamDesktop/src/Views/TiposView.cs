@@ -73,7 +73,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {Tipo.Quorum, JuntarQuorum},
                 {Tipo.Regime, JuntarRegime},
                 {Tipo.Situacao, JuntarSituacao},
-                {Tipo.TipoCorrespondente, JuntarTipoCorrespondente},
+                {Tipo.Correspondente, JuntarTipoCorrespondente},
                 {Tipo.Cargo, JuntarCargo},
                 {Tipo.Tratamento, JuntarTratamento},
                 {Tipo.Escolaridade, JuntarEscolaridade},
@@ -93,7 +93,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {Tipo.Telefone, JuntarTelefone},
                 {Tipo.SituacaoComissao, JuntarSituacaoComissao},
                 {Tipo.MotivoEncerramentoComissao, JuntarMotivoEncerramentoComissao},
-                {Tipo.LicitacaoTipoFornecimento, LicitacaoTipoFornecimento}
+                {Tipo.LicitacaoFornecimento, LicitacaoTipoFornecimento}
             };
         
         public TiposView(IServiceLocator serviceLocator)

@@ -194,7 +194,7 @@ namespace Cydebex.Siscam.Desktop.Views {
             // only HH:mm, so only the time matters.
             UsuarioConfiguracao.ProtocoloInternoHoraEnvioInicial = ProtocoloInternoHoraEnvioInicialTextBox.IsNullOrEmpty() ? null : (DateTime?) (SqlDateTime.MinValue.Value + ProtocoloInternoHoraEnvioInicialTextBox.ToTimeSpan());
             UsuarioConfiguracao.ProtocoloInternoHoraEnvioFinal = ProtocoloInternoHoraEnvioFinalTextBox.IsNullOrEmpty() ? null : (DateTime?) (SqlDateTime.MinValue.Value + ProtocoloInternoHoraEnvioFinalTextBox.ToTimeSpan());
-            new ConfiguracaoService(Session).Save(UsuarioConfiguracao, TipoSistema.CadastroUsuario, Usuario, true);
+            new ConfiguracaoService(Session).Save(UsuarioConfiguracao, TipoSistema.Siscam, Usuario, true);
             return false;
         }
 

@@ -53,7 +53,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // The removals below run after this AddRange, so the session, meeting and public
             // hearing documents are filtered out of whatever it returns.
-            _vinculos.AddRange(TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.Lexar, Usuario.Entidades(), true));
+            _vinculos.AddRange(TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.Vinculo, Usuario.Entidades(), true));
 
             // Remove-se o documento de sessão para evitar duplo vínculo
             if (Configuracao2.DocumentoSessao != null)
@@ -132,7 +132,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         tAno = "Processo.Ano";
                         break;
 
-                    case TipoPesquisaNumeracao.NumeracaoAdicional:
+                    case TipoPesquisaNumeracao.Adicional:
                         tNumero = "NumeroAdicional";
                         tComplemento = "ComplementoAdicional";
                         tAno = "AnoAdicional";
@@ -205,7 +205,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 listaNumeracao.Add(new TipoPesquisaNumeracaoDescricao() { Tipo = TipoPesquisaNumeracao.Processo, Descricao = "Processo" });
 
             // The Protocolo mode is offered only when the type has a Protocolar assignment.
-            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Protocolar, _tipoDocumento))
+            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Protocolo, _tipoDocumento))
                 listaNumeracao.Add(new TipoPesquisaNumeracaoDescricao() {Tipo = TipoPesquisaNumeracao.Protocolo, Descricao = "Protocolo"});
             NumeracaoListaSource.DataSource = listaNumeracao;
             // Documento is always added, so when a type is chosen this always makes the numbering

@@ -1152,7 +1152,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (_view != null)
             {
                 var conf = _view.ServiceLocator.Get<ConfiguracaoService>()
-                                .Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                                .Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
                 if (conf != null)
                 {
                     // Detached while restoring, so setting Checked does not trigger the full
@@ -1173,11 +1173,11 @@ namespace Cydebex.Siscam.Desktop.Views
             if (_view != null)
             {
                 var svc = _view.ServiceLocator.Get<ConfiguracaoService>();
-                var conf = svc.Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Desktop, _view.Usuario, true);
+                var conf = svc.Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Siscam, _view.Usuario, true);
                 if (conf != null)
                 {
                     conf.ListarTodos = ListarTodosCheckBox.Checked;
-                    svc.Save(conf, TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                    svc.Save(conf, TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
                 }
             }
             base.OnHandleDestroyed(e);
@@ -1199,7 +1199,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (_vinculo.Id == -1)
             {
                 var form = this.ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
-                form.Controle.Carregar(TipoAtribuicao.Nenhum, false, false);
+                form.Controle.Carregar(TipoAtribuicao.Vinculo, false, false);
 
                 if (form.ShowDialog(ParentForm) == DialogResult.OK)
                 {

@@ -44,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Caixas);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
             }
 
             VincularSplitButton.Click += VincularSplitLoteButtonClick;
@@ -63,7 +63,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Caixas);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
             }
 
             VincularSplitButton.Click += VincularSplitLoteButtonClick;

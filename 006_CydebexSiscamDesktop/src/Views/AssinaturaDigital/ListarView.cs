@@ -72,7 +72,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             base.Carregar();
             // Per-user settings stored under ViewId plus "."; the only value read here is whether
             // advanced search was on.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>( TipoSistema.Actius, Usuario,ViewId + "." );
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>( TipoSistema.Siscam, Usuario,ViewId + "." );
 
             // Saves the advanced-search toggle when the form closes, so the next Carregar restores
             // the same layout.
@@ -80,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 delegate
                 {
                     _consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
-                    ConfiguracaoService.Save( _consultaConfiguracao, TipoSistema.Actius, Usuario,ViewId + "." );
+                    ConfiguracaoService.Save( _consultaConfiguracao, TipoSistema.Siscam, Usuario,ViewId + "." );
                 };
             
             ListaGridView.RowTemplate.Resizable = UsuarioConfiguracao.AlterarAlturaGrid ? DataGridViewTriState.True : DataGridViewTriState.False;
@@ -125,11 +125,11 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             {
                 // Active authors with a non-Nulo type among _tiposAutor, ordered by name; ToList
                 // runs the query before the AutorViewModel projection happens in memory.
-                _autoresLista = Consultar<AutorModel>().Where( w => w.TipoAutor != TipoAutor.Nulo && _tiposAutor.Contains( w.TipoAutor )  && w.Ativo)
+                _autoresLista = Consultar<AutorModel>().Where( w => w.TipoAutor != TipoAutor.Todos && _tiposAutor.Contains( w.TipoAutor )  && w.Ativo)
                     .OrderBy( ob => ob.Nome ).ToList().Select( s => new AutorViewModel( s ) ).ToList();
             }
 
-            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Nulo } };
+            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos } };
             var descricoesComAutores = _autoresLista.GroupBy( gb => gb.TipoAutor ).Select( s => new TipoAutorDescricao { Tipo = s.First().TipoAutor } ).ToList();
             listaAutorDescricoes.AddRange( Descricoes.DescricoesAutorLista.Intersect( descricoesComAutores, _autorComparer ).ToList()  );
             TipoAutorListaSource.DataSource = listaAutorDescricoes;
@@ -170,7 +170,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
 
             // A status of Nulo means no status restriction.
             var status = (StatusAssinaturaDigitalDescricao)StatusListaSource.Current;
-            if ( status.Tipo != StatusAssinaturaDigital.Nulo )
+            if ( status.Tipo != StatusAssinaturaDigital.Nenhum )
             {
                 criteria.Add( Restrictions.Eq( "StatusAssinatura", status.Tipo ) );
             }
@@ -466,7 +466,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             var descricao = TipoAutorListaSource.Current as TipoAutorDescricao;
             if ( descricao != null )
             {
-                autorLista.AddRange( descricao.Tipo == TipoAutor.Nulo
+                autorLista.AddRange( descricao.Tipo == TipoAutor.Todos
                     ? _autoresLista.ToList()
                     : _autoresLista.Where( w => w.TipoAutor == descricao.Tipo ).ToList() );
             }
@@ -570,10 +570,10 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             {
                 queryAutores = queryAutores.Where( w => w.Ativo  );
             }
-            _autoresLista = queryAutores.Where( w => w.TipoAutor != TipoAutor.Nulo && _tiposAutor.Contains( w.TipoAutor ) )
+            _autoresLista = queryAutores.Where( w => w.TipoAutor != TipoAutor.Todos && _tiposAutor.Contains( w.TipoAutor ) )
               .OrderBy( ob => ob.Nome ).ToList().Select( s => new AutorViewModel( s ) ).ToList();
 
-            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Nulo } };
+            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos } };
             var descricoesComAutores = _autoresLista.GroupBy( gb => gb.TipoAutor ).Select( s => new TipoAutorDescricao { Tipo = s.First().TipoAutor } ).ToList();
             listaAutorDescricoes.AddRange( Descricoes.DescricoesAutorLista.Intersect( descricoesComAutores, _autorComparer ).ToList() );
 
@@ -585,7 +585,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             // When the current author's type is Nulo, the author list is refilled directly with
             // every loaded author; otherwise moving to the first type rebuilds it through
             // TipoAutorListaSourceChanged.
-            if ( autor != null && autor.TipoAutor == TipoAutor.Nulo )
+            if ( autor != null && autor.TipoAutor == TipoAutor.Todos )
             {
                 var listaAutores = new List<AutorViewModel> { new AutorViewModel() };
                 listaAutores.AddRange( _autoresLista );

@@ -35,13 +35,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		private static readonly Dictionary<TipoAutor, TipoModulo> Modulos = new Dictionary<TipoAutor, TipoModulo>
 		{
 			{
-				TipoAutor.PessoaFisica, TipoModulo.VereadoresCertificados
+				TipoAutor.Vereador, TipoModulo.VereadoresCertificados
 			},
 			{
-				TipoAutor.PessoaJuridica, TipoModulo.FuncionariosCertificados
+				TipoAutor.Funcionario, TipoModulo.FuncionariosCertificados
 			},
 			{
-				TipoAutor.Onvif, TipoModulo.PrefeitosCertificados
+				TipoAutor.Prefeito, TipoModulo.PrefeitosCertificados
 			}
 		};
 

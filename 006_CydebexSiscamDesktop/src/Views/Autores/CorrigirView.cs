@@ -101,7 +101,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             try
             {
                 _autoresLista =
-                    Consultar<AutorModel>().Where(w => w.TipoAutor != TipoAutor.Nenhum)
+                    Consultar<AutorModel>().Where(w => w.TipoAutor != TipoAutor.Todos)
                         .OrderBy(ob => ob.Nome)
                         .ToList()
                         .Select(s => new AutorViewModel(s))
@@ -110,7 +110,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 
                 var list = new List<TipoAutorDescricao>
                                {
-                                   new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Nenhum }
+                                   new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos }
                                };
                 // Builds one entry for each type that occurs among the loaded authors, so types
                 // with no authors never appear. The description lookup uses First, which throws
@@ -558,7 +558,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
                 return;
             }
             _tipoAutor = comboMensagemOrigem.Tipo;
-            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Nenhum
+            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos
                                               ? _autoresLista.ToList()
                                               : _autoresLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
         }

@@ -118,11 +118,11 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
             Caixa = new CaixaModel { Publicar = UsuarioConfiguracao.PublicarCadastros };
 
-            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaLocalizacao);
+            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LocalizacaoCaixa);
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaTipo);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
             }
             // The "..." button opens the lookup editor, so it depends on permission to register
             // types rather than boxes.
@@ -167,10 +167,10 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             _verificaNumeracao = VerificaNumeracaoAlterar;
             Caixa = Session.Get(caixa);
 
-            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaLocalizacao);
+            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LocalizacaoCaixa);
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaTipo);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
                 // Selecting by Id only works after the list source is bound; the type is optional,
                 // so a null Tipo leaves the combo on its first item.
                 if (Caixa.Tipo != null) TipoComboBox.SelectedValue = Caixa.Tipo.Id;
@@ -345,7 +345,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         {
             // Rebinds the combo to whatever list ObterTipos returns, so types added in the lookup
             // editor become selectable at once.
-            LocalizacaoListaSource.DataSource = ObterTipos(Tipo.CaixaLocalizacao, "Localização de Caixa");
+            LocalizacaoListaSource.DataSource = ObterTipos(Tipo.LocalizacaoCaixa, "Localização de Caixa");
         }
 
         private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
@@ -382,7 +382,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
         private void TipoButtonClick(object sender, EventArgs e)
         {
-            TipoListaSource.DataSource = ObterTipos(Tipo.CaixaTipo, "Tipos de Caixa");
+            TipoListaSource.DataSource = ObterTipos(Tipo.TipoCaixa, "Tipos de Caixa");
         }
 
         private void AcoesArquivosToolButtonClick(object sender, EventArgs e)

@@ -114,7 +114,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         {
             // Seleciona os documentos
             var documentosForm = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisar Documentos");
-            documentosForm.Controle.Carregar(TipoAtribuicao.Caixas, false, true);
+            documentosForm.Controle.Carregar(TipoAtribuicao.Arquivamento, false, true);
             if (documentosForm.ShowDialog(ParentForm) == DialogResult.OK)
             {
                 // Salva os dados

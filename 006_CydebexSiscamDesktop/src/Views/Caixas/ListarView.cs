@@ -59,22 +59,22 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             var tipos = new List<TipoPesquisaNumeracaoDescricao>();
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoCaixa,
+                Tipo = TipoPesquisaNumeracao.Caixa,
                 Descricao = "Caixa"
             });
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoDocumento,
+                Tipo = TipoPesquisaNumeracao.Documento,
                 Descricao = "Documento"
             });
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoProcesso,
+                Tipo = TipoPesquisaNumeracao.Processo,
                 Descricao = "Processo"
             });
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoProtocolo,
+                Tipo = TipoPesquisaNumeracao.Protocolo,
                 Descricao = "Protocolo"
             });
             // Caixa is first, so it is the starting choice, and DocumentoPanel stays hidden as the
@@ -102,21 +102,21 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             tiposDoc.Add(new TipoDocumentoModel { Descricao = "Todos" });
             tiposDoc.AddRange(
                 Consultar<TipoDocumentoModel>()
-                    .Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.Localizacao))
+                    .Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.Arquivamento))
                     .OrderBy(ob => ob.Descricao)
                     .Distinct());
             DocumentoListaSource.DataSource = tiposDoc;
 
             // Preencher dereferences LocalizacaoListaSource.Current and filters only when its Id
             // is positive.
-            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.DepartamentoLocalizacao, "Todas");
+            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LocalizacaoCaixa, "Todas");
 
             // With CaixasPorTipo off, the type filter is hidden and its grid column removed, so
             // Preencher also skips the Tipo.Id restriction.
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaTipo, "Todos");
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa, "Todos");
             }
             else
             {
@@ -130,7 +130,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
             // Settings are keyed by user and by ViewId plus a dot, so each view keeps its own sort
             // and layout.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Web, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, each sort entry is saved as "Campo;Coluna;Ordem", e.g.
             // "Ano;anoDataGridViewTextBoxColumn;Descending". Each column is saved as
             // "Name=DisplayIndex". The reading code below splits these same separators, so the
@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                                                   _consultaConfiguracao.PosicaoColunasGrid.Add(String.Format("{0}={1}", col.Name, col.DisplayIndex));
                                               }
                                               _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                                              ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Web, Usuario, ViewId + ".");
+                                              ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                                           };
 
             // Positions are applied in ascending index order because setting one column's
@@ -350,7 +350,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // documents.
             var num = (TipoPesquisaNumeracaoDescricao)NumeracaoListaSource.Current;
 
-            if (num.Tipo == TipoPesquisaNumeracao.TipoPesquisaNumeracaoCaixa)
+            if (num.Tipo == TipoPesquisaNumeracao.Caixa)
             {
                 // Here anoInformado tracks NumeroFinalTextBox. With both number boxes filled the
                 // search is a range. With only one filled, it is an exact match on that value.
@@ -444,7 +444,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                 // is shared through campoNumero, campoAno and campoData.
                 switch (num.Tipo)
                 {
-                    case TipoPesquisaNumeracao.TipoPesquisaNumeracaoDocumento:
+                    case TipoPesquisaNumeracao.Documento:
                         sub.CreateAlias("Documento", "d", JoinType.InnerJoin);
 
                         campoNumero = "d.Numero";
@@ -452,7 +452,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                         campoAno = "d.Ano";
                         campoData = "d.Data";
                         break;
-                    case TipoPesquisaNumeracao.TipoPesquisaNumeracaoProcesso:
+                    case TipoPesquisaNumeracao.Processo:
                         sub.CreateAlias("Documento", "d", JoinType.InnerJoin);
 
                         campoNumero = "d.Processo.Numero";
@@ -462,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                         break;
                     // Protocol has no complement path, so campoSubNumero stays null and any letter
                     // typed is ignored.
-                    case TipoPesquisaNumeracao.TipoPesquisaNumeracaoProtocolo:
+                    case TipoPesquisaNumeracao.Protocolo:
                         sub.CreateAlias("Documento", "d", JoinType.InnerJoin);
                         sub.CreateAlias("d.Protocolo", "p", JoinType.InnerJoin);
                         campoNumero = "p.Numero";
@@ -849,7 +849,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             if (num == null)
                 return;
 
-            DocumentoPanel.Visible = num.Tipo != TipoPesquisaNumeracao.TipoPesquisaNumeracaoCaixa;
+            DocumentoPanel.Visible = num.Tipo != TipoPesquisaNumeracao.Caixa;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
         {
             base.Carregar();
 
-            TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoAlteracaoContrato);
+            TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.AlteracaoContratoTipo);
 
             var documentosJaInseridos = contrato.Alteracoes.Select(s => s.Documento).ToList();
 
@@ -42,7 +42,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             ContratoAlteracao = new ContratoAlteracaoModel()
             {
                 Contrato = contrato,
-                Acao = TipoAcao.Inserir
+                Acao = TipoAcao.Incluir
             };
 
             _contrato = contrato;
@@ -102,7 +102,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
         private void TipoButtonClick(object sender, EventArgs e)
         {
             // Replaces the type list with whatever ObterTipos returns for the same category.
-            TipoListaSource.DataSource = ObterTipos(Tipo.TipoAlteracaoContrato, "Tipos de Alteração de Contrato");
+            TipoListaSource.DataSource = ObterTipos(Tipo.AlteracaoContratoTipo, "Tipos de Alteração de Contrato");
         }
 
         protected override void Dispose(bool disposing)

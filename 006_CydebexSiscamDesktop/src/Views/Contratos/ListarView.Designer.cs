@@ -199,7 +199,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             autorControl1.TextoAutor = "Contratado";
             autorControl1.MostrarListarTodos = true;
             autorControl1.MostrarTipos = false;
-            autorControl1.TiposAutor = new System.Collections.Generic.List<TipoAutor> { TipoAutor.Contratado };
+            autorControl1.TiposAutor = new System.Collections.Generic.List<TipoAutor> { TipoAutor.Fornecedor };
             DocumentoGridView.Columns.Insert(assuntoDataGridViewTextBoxColumn.Index - 1, valorTotalDataGridViewTextBoxColumn1);
             DocumentoFavoritoListaGridView.Columns.Insert(assuntoDataGridViewTextBoxColumn1.Index - 1, valorTotalDataGridViewTextBoxColumn2);
             PesquisarSplitButton.Visible = true;

@@ -39,7 +39,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques
 
             VincularGerarDocumentosControle.Carregar(
                 VincularGerarDocumentosView.Modo.VincularComBotao,
-                TipoAtribuicao.DocumentoParaDestaque,
+                TipoAtribuicao.Destaque,
                 Usuario.Entidades(),
                 false,
                 false);

@@ -108,7 +108,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
 
             switch (viewModel.Dados.Tipo) {
 
-                case Dados.TipoDestaque.Link:
+                case Dados.TipoDestaque.Url:
                     Process.Start(viewModel.Dados.Url);
                     break;
                     

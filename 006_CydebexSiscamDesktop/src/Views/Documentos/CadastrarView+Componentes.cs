@@ -214,7 +214,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Only a link of type Vincular is considered. The other side of the link is taken:
                 // the parent when this document is the child, otherwise the child.
-                var vinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Vincular);
+                var vinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.UmParaUm);
                 if (vinculo != null)
                     doc = vinculo.Filho.Id == Documento.Id ? vinculo.Pai : vinculo.Filho;
             }
@@ -389,7 +389,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // The date types offered are the DocumentoData sub-types allowed for the current
                 // document type.
-                DocumentoDataListaSource.DataSource = ObterSubTiposPorDocumento(Tipo.DocumentoData, _tipoDocumento, "Datas de documentos");
+                DocumentoDataListaSource.DataSource = ObterSubTiposPorDocumento(Tipo.DataDocumento, _tipoDocumento, "Datas de documentos");
             }
             catch (Exception exception)
             {

@@ -129,7 +129,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     documentoValor = new DocumentoValorModel
                     {
-                        Acao = TipoAcao.Inserir,
+                        Acao = TipoAcao.Incluir,
                         Documento = Documento,
                         TipoDocumentoCampo = campo
                     };
@@ -437,7 +437,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // Only new template files get their variables replaced; an error is shown and the
                 // loop goes on with the next file.
-                if (arquivoDados.Acao != TipoAcao.Inserir || !arquivoDados.Modelo) continue;
+                if (arquivoDados.Acao != TipoAcao.Incluir || !arquivoDados.Modelo) continue;
 
                 try
                 {
@@ -489,7 +489,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // only reset.
                 switch (arquivo.Acao)
                 {
-                    case TipoAcao.Inserir:
+                    case TipoAcao.Incluir:
                     case TipoAcao.Alterar:
                         Salvar(arquivo);
                         ArquivoModelService.NotificarAberturaArquivo(arquivo, caminho);
@@ -501,7 +501,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // Resetting the action stops a later call from saving or deleting the same file
                 // again.
-                arquivo.Acao = TipoAcao.None;
+                arquivo.Acao = TipoAcao.Nenhuma;
             }
 
             if (autorias.Any())

@@ -108,7 +108,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Keeps the fetched phases in _fases as well as binding them, then calls
             // ListarMaterias.
-            BaseMateriasFaseListaSource.DataSource = _fases = ObterTipos(Tipo.MateriaFase, "Fases");
+            BaseMateriasFaseListaSource.DataSource = _fases = ObterTipos(Tipo.Fase, "Fases");
             ListarMaterias();
         }
         #endregion -----------------------------------------------------------
@@ -125,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Refreshes the cached classification list that ListarClassificacoes and LimparSessao
             // later draw from.
-            _classificacoesLista = ObterSubTiposPorDocumento(Tipo.ClassificacaoAssunto, _tipoDocumento, "Classificações");
+            _classificacoesLista = ObterSubTiposPorDocumento(Tipo.Classificacao, _tipoDocumento, "Classificações");
             // Offers only the types not already on the document, compared with _comparador. Rows
             // marked Excluir still count here: with {A,B,C} cached, A inserted and B marked for
             // deletion, only C is shown.
@@ -134,7 +134,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void IncluirVeiculoButtonClick(object sender, EventArgs e)
         {
-            VeiculosListaSource.DataSource = ObterTipos(Tipo.VeiculoComunicacao, "Veículos");
+            VeiculosListaSource.DataSource = ObterTipos(Tipo.Veiculo, "Veículos");
         }
         #endregion
 
@@ -153,7 +153,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     Documento = Documento,
                     Tipo = tipo,
-                    Acao = TipoAcao.Inserir
+                    Acao = TipoAcao.Incluir
                 };
                 Documento.Classificacoes.Add(item);
             }
@@ -168,7 +168,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Rows still flagged Inserir are removed from the collection outright. Any other
                 // row stays and is flagged Excluir, so the deletion is recorded on the model.
-                if (classificacao.Acao == TipoAcao.Inserir)
+                if (classificacao.Acao == TipoAcao.Incluir)
                 {
                     Documento.Classificacoes.Remove(classificacao);
                     continue;
@@ -220,7 +220,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     Documento = Documento,
                     Autor = autor,
-                    Acao = TipoAcao.Inserir
+                    Acao = TipoAcao.Incluir
                 };
                 Documento.Autores.Add(item);
             }
@@ -238,7 +238,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var autoresExcluidos = ObterLinhas<DocumentoAutorModel>(AutoresListaGridView);
             foreach (var autor in autoresExcluidos)
             {
-                if (autor.Acao == TipoAcao.Inserir)
+                if (autor.Acao == TipoAcao.Incluir)
                 {
                     Documento.Autores.Remove(autor);
                     continue;
@@ -286,7 +286,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Tamanho = item.Tamanho,
                     Publicar = UsuarioConfiguracao.PublicarCadastros,
                     Documento = Documento,
-                    Acao = TipoAcao.Inserir,
+                    Acao = TipoAcao.Incluir,
                     Chave = AssinaturaDocumento.Carregar(item.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo")
                 });
             }

@@ -285,7 +285,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		protected void AcoesIncluirMateriasToolButtonClick(object sender, EventArgs e)
 		{
             var form = ObterForm<PesquisaDocumentosView>(Dados.TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
-            form.Controle.Carregar(Dados.TipoAtribuicao.Nenhum, false, true);
+            form.Controle.Carregar(Dados.TipoAtribuicao.Materia, false, true);
 			
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
 			{

@@ -62,7 +62,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Items marked deleted are left out, so grid row indexes count only the remaining
             // items. Each view model receives the shared phase and composition lists.
             MateriasViewSource.DataSource = SessaoDocumento.Documentos
-                .Where(w => w.Acao != TipoAcao.Excluido)
+                .Where(w => w.Acao != TipoAcao.Excluir)
                 .OrderBy(ob => ob.Ordem)
                 .Select(s => new SessaoDocumentoViewModel(s, _fases, _composicoes)).ToList();
         }
@@ -263,7 +263,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // After the dialog closes, Vinculos is replaced with a fresh query of the process
             // links in which this document is the child.
             Documento.Vinculos =
-                Consultar<DocumentoVinculoModel>().Where(w => w.Filho.Id == Documento.Id && w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Processo)
+                Consultar<DocumentoVinculoModel>().Where(w => w.Filho.Id == Documento.Id && w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Normal)
                 .ToList();
 
             AcoesToolIconesChange();
@@ -291,7 +291,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     // The principal is the other side of the first composition link. If this
                     // document is the child, the principal is the parent, and otherwise it is the
                     // child.
-                    var documentoVinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Composicao);
+                    var documentoVinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.UmParaUm);
                     if (documentoVinculo != null)
                         documentoPrincipal = documentoVinculo.Filho.Id == Documento.Id
                                                  ? documentoVinculo.Pai

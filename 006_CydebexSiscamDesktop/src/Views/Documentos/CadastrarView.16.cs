@@ -258,7 +258,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Documento.Autores.Add(documentoAutor);
                 }
                 else
-                    documentoAutor.Acao = TipoAcao.Editar;
+                    documentoAutor.Acao = TipoAcao.Alterar;
 
                 documentoAutor.UsarApelido = autor.UsarApelido;
                 documentoAutor.Ordem = ordem++;

@@ -21,7 +21,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // A non-null most recent external-protocol reference means the document was already
             // sent, so the prompt shows the button's tooltip and asks whether to send it again.
             if (
-                Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.ProtocoloExterno,
+                Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Envio,
                     DocumentoReferenciaTipoReferencia.Documento) != null)
             {
                 if (

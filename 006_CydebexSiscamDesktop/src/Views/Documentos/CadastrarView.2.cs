@@ -63,16 +63,16 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private readonly System.Collections.Generic.Dictionary<TipoAlteracao, System.Drawing.Color> _coresAlteracoes =
             new System.Collections.Generic.Dictionary<TipoAlteracao, System.Drawing.Color>
             {
-                { TipoAlteracao.Acrescenta, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.AcrescentaUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Altera, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.AlteraUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Ordem, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Revoga, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.RevogaUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Suprime, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.SuprimeUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Modifica, System.Drawing.SystemColors.GradientActiveCaption }
+                { TipoAlteracao.Inclusao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Citacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Alteracao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Regulamantacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Renumera, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Revogacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Revigoracao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Prorrogacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Relacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Ratifica, System.Drawing.SystemColors.GradientActiveCaption }
             };
 
         private readonly System.Windows.Forms.ToolStripMenuItem _operacoesHtmlGerar = new System.Windows.Forms.ToolStripMenuItem("Gerar HTML");
@@ -158,14 +158,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     {
                         Documento = Documento,
                         Autor = autor,
-                        Acao = TipoAcao.Criacao
+                        Acao = TipoAcao.Incluir
                     };
 
                     Documento.Autores.Add(autoria);
                 }
                 else
                 {
-                    autoria.Acao = TipoAcao.NenhumEstado;
+                    autoria.Acao = TipoAcao.Nenhuma;
                 }
 
 
@@ -176,7 +176,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // Entries marked Exclusao are left out, so a removed author only reappears after
                 // being revived above.
-                ListarAutorias(Documento.Autores.Where(w => w.Acao != Dados.TipoAcao.Exclusao));
+                ListarAutorias(Documento.Autores.Where(w => w.Acao != Dados.TipoAcao.Excluir));
                 // Removes the author from the picker so it cannot be chosen a second time.
                 autorControl1.RemoverAutor(autor, true);
             }

@@ -63,7 +63,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     Documento.Classificacoes = Repositorio<ClassificacaoModel>().Listar(Documento);
                     // The null-conditional call skips marking when the repository returns null.
-                    Documento.Classificacoes?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Classificacoes?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
 
                 if (_tipoDocumento.Flags.TemPublicacoes)
@@ -73,7 +73,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             .Where(w => w.Documento.Id == Documento.Id)
                             .ToList();
 
-                    Documento.Publicacoes?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Publicacoes?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
 
                 if (_tipoDocumento.Flags.TemAlteracoes)
@@ -83,13 +83,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             .Where(w => w.Pai.Id == Documento.Id)
                             .ToList();
 
-                    Documento.Altera?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Altera?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
 
                 if (_tipoDocumento.Flags.TemAutorias)
                 {
                     Documento.Autores = Repositorio<DocumentoAutorModel>().Listar(Documento);
-                    Documento.Autores?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Autores?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
             }
             else
@@ -107,7 +107,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Consultar<SessaoDocumentoVinculoModel>()
                         .Where(w => w.SessaoDocumento.Id == SessaoDocumento.Id)
                         .ToList();
-                SessaoDocumento.Documentos?.ForEach(a => a.Acao = TipoAcao.Constante);
+                SessaoDocumento.Documentos?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
 
                 _sessao = SessaoDocumento.Sessao;
 
@@ -277,9 +277,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // classification button is affected, and it is made visible but never hidden here.
             if (!Configuracao.IntegracaoCydebexArquivamento)
             {
-                AcoesCaixaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivar, _tipoDocumento, Usuario.Entidades());
+                AcoesCaixaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades());
             }
-            else if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivar, _tipoDocumento, Usuario.Entidades()))
+            else if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades()))
             {
                 AcoesCaixaClassificacaoToolButton.Visible = true;
             }

@@ -75,12 +75,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
 
 
-            AcoesMapaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.MapaDocumentos, _tipoDocumento, Usuario.Entidades());
+            AcoesMapaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Geolocalizacao, _tipoDocumento, Usuario.Entidades());
 
             // The recipients tab survives only for a new document whose user holds the
             // ConsultarDestinatarios assignment. Otherwise the tab is removed and _destinatarios
             // is never bound.
-            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.ConsultarDestinatarios, _tipoDocumento, Usuario.Entidades()) ||
+            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Destinatarios, _tipoDocumento, Usuario.Entidades()) ||
                 Documento.Id > 0)
             {
                 OpcoesTabControl.TabPages.Remove(DestinatariosTabPage);
@@ -94,7 +94,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // This check uses Documento.TipoDocumento, not _tipoDocumento. When it passes,
             // publishing can be toggled only while access control is off. The lifted negation is
             // unwrapped with .Value, so ControlarAcesso is expected to hold a value here.
-            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermissaoDocumento, Documento.TipoDocumento, Usuario.Entidades()))
+            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermissaoPorDocumento, Documento.TipoDocumento, Usuario.Entidades()))
             {
                 PublicarCheckBox.Enabled = (!Documento.ControlarAcesso).Value;
             }
@@ -114,7 +114,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // The BloquearFlag1 assignment leaves the flag visible but locks it. Its checked state
             // is set later from Documento.Flag1.
-            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.BloquearFlag1, _tipoDocumento, Usuario.Entidades()))
+            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.BloquearFlagFinalizado, _tipoDocumento, Usuario.Entidades()))
             {
                 Flag1CheckBox.Enabled = false;
             }
@@ -154,7 +154,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // gets the opposite value. Example: with no authorships the split button shows and the
             // plain one hides.
             AutoresAcoesIncluirToolButton.Visible = !(AutoresAcoesIncluirToolSplitButton.Visible =
-                _tipoDocumento.Autorias.Any(a => a.TipoAutor == TipoAutor.Cidadao) ||
+                _tipoDocumento.Autorias.Any(a => a.TipoAutor == TipoAutor.Correspondente) ||
                 (_tipoDocumento.Autorias.None()));
 
             // Unsubscribing first keeps exactly one ParentFormClosing subscription, even when
@@ -214,7 +214,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (_tipoDocumento.Flags.TemProcesso)
             {
                 // The process year box is hidden when process numbering is automatic.
-                ProcessoAnoTextBox.Visible = _tipoDocumento.TipoNumeracaoProcesso.TipoNumeracao != TipoNumeracao.Automatica;
+                ProcessoAnoTextBox.Visible = _tipoDocumento.TipoNumeracaoProcesso.TipoNumeracao != TipoNumeracao.Global;
             }
 
             NumeroAdicionalPanel.Visible = _tipoDocumento.TipoNumeracaoAdicional != null;
@@ -291,7 +291,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
             _acoesIncluirNovoModelo2.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
 
-            BaseMateriasFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.SessaoFase);
+            BaseMateriasFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.Fase);
 
             // Session documents get their own setup. The composition list starts with an entry
             // whose description is empty, so a blank choice comes first. The tab control grows 120
@@ -330,7 +330,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 AssuntoPanel.Visible = false;
 
-                BaseMateriasFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.SessaoFase);
+                BaseMateriasFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.Fase);
                 SessaoDocumento = (SessaoDocumentoModel)Documento;
 
                 // Without advanced composition, one hidden menu item is created per composition.
@@ -395,7 +395,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 CarregarPlanoClassificacao(null);
             }
 
-            var tiposDocumentoData = Repositorio<TipoPorDocumentoModel>().Listar(Tipo.DocumentoData, _tipoDocumento);
+            var tiposDocumentoData = Repositorio<TipoPorDocumentoModel>().Listar(Tipo.DataDocumento, _tipoDocumento);
 
             // Document dates are bound and listed only when the type defines at least one date
             // kind.
@@ -407,27 +407,27 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             if (_tipoDocumento.Flags.TemSituacao)
             {
-                SituacoesListaSource.DataSource = Repositorio<TipoPorDocumentoModel>().Listar(Tipo.DocumentoSituacao, _tipoDocumento);
+                SituacoesListaSource.DataSource = Repositorio<TipoPorDocumentoModel>().Listar(Tipo.Situacao, _tipoDocumento);
             }
 
             if (_tipoDocumento.Flags.TemRegime)
             {
-                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoRegime);
+                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Regime);
             }
 
             if (_tipoDocumento.Flags.TemQuorum)
             {
-                QuorunsListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoQuorum);
+                QuorunsListaSource.DataSource = TipoModel.Listar(Session, Tipo.Quorum);
             }
 
             if (_tipoDocumento.Flags.TemDiscussao)
             {
-                DiscussoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoDiscussao);
+                DiscussoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoDiscussao);
             }
 
             if (_tipoDocumento.Flags.TemVotacao)
             {
-                VotacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoVotacao);
+                VotacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoVotacao);
             }
 
             // The Contains guard keeps this removal from touching a tab that is no longer there.
@@ -462,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             else
             {
                 // The classification list is kept in a field and is not bound to any source here.
-                _classificacoesLista = Repositorio<TipoPorDocumentoModel>().Listar(Tipo.DocumentoClassificacao, _tipoDocumento);
+                _classificacoesLista = Repositorio<TipoPorDocumentoModel>().Listar(Tipo.Classificacao, _tipoDocumento);
             }
 
             if (!_tipoDocumento.Flags.TemPublicacoes)
@@ -482,12 +482,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Regulations are listed from the types linked through the CadastrarAlteracoes
                 // assignment for the user's entities, and the alterations are listed right away.
-                NormasListaSource.DataSource = TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.CadastrarAlteracoes, Usuario.Entidades(), true);
+                NormasListaSource.DataSource = TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.Alteracao, Usuario.Entidades(), true);
                 ListarAlteracoes();
             }
 
             // The result is kept in a field so later code can reuse it without querying again.
-            temAtribuicaoSessao = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Sessoes, _tipoDocumento, Usuario.Entidades());
+            temAtribuicaoSessao = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Sessao, _tipoDocumento, Usuario.Entidades());
 
             if (!temAtribuicaoSessao)
             {
@@ -498,7 +498,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // The sessions tab reloads the phases and the compositions, again with a blank
                 // first entry. It offers the ten most recent sessions, ordered by date, then year,
                 // then number, all descending.
-                BaseMateriasFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.SessaoFase);
+                BaseMateriasFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.Fase);
 
                 _composicoes = new List<TipoComposicaoSessaoModel>() { new TipoComposicaoSessaoModel() { Descricao = string.Empty } };
                 _composicoes.AddRange(Consultar<TipoComposicaoSessaoModel>());
@@ -516,10 +516,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
 
             AcoesTramitacoesToolButton.Visible = _tipoDocumento.Flags.TemTramitacoes;
-            AcoesVotacaoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.VotacaoDocumento, _tipoDocumento, Usuario.Entidades());
-            AcoesPermissoesDocumentoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermissaoDocumento, _tipoDocumento, Usuario.Entidades());
-            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.AssociarDocumentos, _tipoDocumento, Usuario.Entidades());
-            AcoesProtocoloToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.ProtocolarDocumento, _tipoDocumento, Usuario.Entidades());
+            AcoesVotacaoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Materia, _tipoDocumento, Usuario.Entidades());
+            AcoesPermissoesDocumentoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermissaoPorDocumento, _tipoDocumento, Usuario.Entidades());
+            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Vinculo, _tipoDocumento, Usuario.Entidades());
+            AcoesProtocoloToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Protocolo, _tipoDocumento, Usuario.Entidades());
 
             PublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
             AlteracoesAcoesDocumentoToolButton.Click += _alteracoesDocumentoEventHandler;
@@ -531,7 +531,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 CarregarPlanoClassificacao(Documento.SubTipo);
             }
-            else if (Configuracao.IntegracaoCydebexArquivamento && Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.AssociarDadosArquivamento, _tipoDocumento, Usuario.Entidades()))
+            else if (Configuracao.IntegracaoCydebexArquivamento && Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades()))
             {
                 PlanoClassificacaoPanel.Visible = true;
             }
@@ -546,7 +546,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void CarregarPlanoClassificacao(SubTipoDocumentoModel subTipo)
         {
-            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.AssociarDadosArquivamento, _tipoDocumento, Usuario.Entidades()))
+            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades()))
             {
                 return;
             }

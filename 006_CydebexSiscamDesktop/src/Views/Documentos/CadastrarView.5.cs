@@ -40,7 +40,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 autores = autores.Where(w => tipoAutors.Contains(w.TipoAutor));
             }
             return autores
-                .Where(w => w.TipoAutor != TipoAutor.Nenhum)
+                .Where(w => w.TipoAutor != TipoAutor.Todos)
                 .OrderBy(ob => ob.Nome)
                 .ToList()
                 .Select(s => new AutorViewModel(s))

@@ -66,7 +66,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                             // A link whose document and origin match a link
                                             // already marked for deletion is not re-added. Links
                                             // marked for deletion with no Origem never match.
-                                            if (SessaoDocumento.Documentos.Where(w => w.Acao == TipoAcao.Deletar).Any(a => a.Origem == null ? false : a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem.Id))
+                                            if (SessaoDocumento.Documentos.Where(w => w.Acao == TipoAcao.Excluir).Any(a => a.Origem == null ? false : a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem.Id))
                                                 return;
 
                                             SessaoDocumento.Documentos.Add(new SessaoDocumentoVinculoModel
@@ -299,7 +299,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 AcoesProtocoloExternoToolButton.Click -= AcoesProtocoloExternoToolButtonClick;
                 AcoesProtocoloExternoToolButton.Click -= AcoesProtocoloExternoToolButtonMensagemClick;
 
-                var documentoReferencia = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Api);
+                var documentoReferencia = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Envio);
                 if (documentoReferencia != null)
                 {
                     // With an Api reference, the protocol service is queried by that reference. A
@@ -338,7 +338,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.ToolTipText = String.Format("{0} - {1:G} - Cancelado{2}Motivo do cancelamento: {3}", documentoReferencia.Descricao, dataHora, Environment.NewLine, documentoInternoModel.MotivoCancelamento);
                                 AcoesProtocoloExternoToolButton.AccessibleDescription = String.Format("{0} - {1:G} - Cancelado{2}Motivo do cancelamento: {3}", documentoReferencia.Descricao, dataHora, Environment.NewLine, documentoInternoModel.MotivoCancelamento);
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                                AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                                AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                                 break;
                         }
                     }
@@ -353,7 +353,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                            AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                         }
                         else
                         {
@@ -362,13 +362,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                            AcoesProtocoloExternoToolButton.Tag = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                         }
                     }
                 }
                 else if (_documentoPai != null)
                 {
-                    var referencia = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                    var referencia = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                     if (referencia != null)
                     {
                         AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoEnviar;

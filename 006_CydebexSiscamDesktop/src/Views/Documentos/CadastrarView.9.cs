@@ -80,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private void DefinirProtocoloInterno()
         {
             if (_protocoloInterno == null ||
-                _protocoloInterno.Status != StatusProcotoloInterno.Tramitacao) return;
+                _protocoloInterno.Status != StatusProcotoloInterno.Enviado) return;
 
             // Evict followed by Refresh drops the session's cached copy and reloads the protocol
             // from the database, so the status checked below reflects changes made since the form
@@ -94,7 +94,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // A reloaded status of Arquivado means the protocol was already received, and throwing
             // stops it from being received twice.
-            if (_protocoloInterno.Status == StatusProcotoloInterno.Arquivado)
+            if (_protocoloInterno.Status == StatusProcotoloInterno.Recebido)
                 throw new Exception("Documento já recebido!");
 
             if (Configuracao2.ProtocoloInternoDataAutomatica)

@@ -29,7 +29,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Only GRUPO links where the current type is the parent or the child are kept. Sorting
             // by Ordem, then Id, fixes the button order, with Id breaking ties so equal Ordem
             // values keep the same order between loads.
-            var vinculos = Consultar<TipoDocumentoVinculoModel>().Where(w => w.Tipo == TipoVinculo.GRUPO)
+            var vinculos = Consultar<TipoDocumentoVinculoModel>().Where(w => w.Tipo == Tipo.TipoDocumentoVinculo)
                 .Where(w => w.Dados.Pai == _tipoDocumento || w.Dados.Filho == _tipoDocumento)
                 .OrderBy(ob => ob.Ordem).ThenBy(ob => ob.Id).ToList();
                 
@@ -39,7 +39,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // one-to-many and many-to-many links appear only on the parent type's screen. A
                 // link whose parent and child are both the current type is never skipped here and
                 // is handled as the parent side below.
-                if (tipoDocumentoVinculo.Dados.Filho.Id == _tipoDocumento.Id && tipoDocumentoVinculo.TipoVinculo != TipoDocumentoVinculo.UM_PARA_UM)
+                if (tipoDocumentoVinculo.Dados.Filho.Id == _tipoDocumento.Id && tipoDocumentoVinculo.TipoVinculo != TipoDocumentoVinculo.UmParaUm)
                 {
                     continue;
                 }
@@ -56,7 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 switch (tipoDocumentoVinculo.TipoVinculo)
                 {
-                    case TipoDocumentoVinculo.UM_PARA_UM:
+                    case TipoDocumentoVinculo.UmParaUm:
                         // For one-to-one links two items are built: botao creates a link, and
                         // botaoVinculado shows the existing one and carries an unlink menu. Their
                         // Visible flags are opposite, so exactly one of them shows. The split
@@ -174,7 +174,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                         break;
 
-                    case TipoDocumentoVinculo.UM_PARA_MUITOS:
+                    case TipoDocumentoVinculo.SubDocumentoUmParaUm:
 
                         botao.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         botao.AccessibleDescription = tipoDocumentoVinculo.Dados.Filho.Descricao;
@@ -185,7 +185,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                         break;
 
-                    case TipoDocumentoVinculo.MUITOS_PARA_MUITOS:
+                    case TipoDocumentoVinculo.SubDocumentoUmParaMuitos:
 
                         botao.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         botao.AccessibleDescription = tipoDocumentoVinculo.Dados.Filho.Descricao;
@@ -242,10 +242,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The voting and document-permission buttons show only when one of the user's entities
             // holds the matching attribution for this document type. This is decided independently
             // of module permissions.
-            AcoesVotacaoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.VOTAR, _tipoDocumento,
+            AcoesVotacaoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Materia, _tipoDocumento,
                 Usuario.Entidades());
 
-            AcoesPermissoesDocumentoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.OPERADOR_DOCUMENTO, _tipoDocumento,
+            AcoesPermissoesDocumentoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermissaoPorDocumento, _tipoDocumento,
                 Usuario.Entidades());
 
             autorControl1.MostrarCadastro = Permissao.TemPermissaoInclusao(TipoModulo.CorrespondentesLista);

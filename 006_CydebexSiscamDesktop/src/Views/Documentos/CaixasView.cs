@@ -54,7 +54,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Types are loaded only in per-type mode; otherwise TipoListaSource stays empty and
             // the add handler skips the type filter.
             if (Configuracao2.CaixasPorTipo)
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CAIX);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
         }
 
         [Transacao]

@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The "..." button that reloads the list is enabled only when the user has permission
             // for the Tiposdecategoria module.
             CadastrarClassificacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
-            ClassificacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.CategoriaProposicao);
+            ClassificacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Classificacao);
         }
 
         private void ClassificacoesControlLoad(object sender, EventArgs e)
@@ -62,7 +62,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Replaces the list with what ObterTipos returns. Rebinding moves Current back to the
             // first item, so the user's earlier choice is lost.
-            ClassificacoesListaSource.DataSource = ObterTipos(Tipo.CategoriaProposicao, "Todas");
+            ClassificacoesListaSource.DataSource = ObterTipos(Tipo.Classificacao, "Todas");
         }
 
         protected virtual bool Aplicar()
@@ -86,7 +86,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         {
                             Documento = documento,
                             Tipo = classificacoes,
-                            Acao = TipoAcao.Publicação
+                            Acao = TipoAcao.Incluir
                         };
                         // The link is added to the document's collection before Salvar, so saving
                         // the document includes it.

@@ -226,7 +226,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // The most recent internal-protocol reference decides the button state. Its
                 // Referencia is the id sent to the ProtocoloInterno/Carregar request.
                 var referenciaUltimaProtocoloInterno = documento
-                    .ReferenciaMaisRecente(DocumentoReferenciaTipo.ProtocoloInterno, DocumentoReferenciaTipoReferencia.Documento);
+                    .ReferenciaMaisRecente(DocumentoReferenciaTipo.Envio, DocumentoReferenciaTipoReferencia.Documento);
                 if (referenciaUltimaProtocoloInterno != null)
                 {
                     var protocoloInterno = ServiceLocator.Get<ServicosHttpClient>()
@@ -244,7 +244,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // handler.
                         switch (protocoloInterno.Status)
                         {
-                            case StatusProcotoloInterno.ENVIADO:
+                            case StatusProcotoloInterno.Enviado:
                                 AcoesProtocoloExternoToolButton.Image = Resources.IconeRetornar;
                                 AcoesProtocoloExternoToolButton.ToolTipText = $"{referenciaUltimaProtocoloInterno.Descricao}" +
                                                                               $" - {dataEnvio:G} - Enviado";
@@ -253,7 +253,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonMensagemClick;
                                 AcoesProtocoloExternoToolButton.Tag = referenciaUltimaProtocoloInterno;
                                 break;
-                            case StatusProcotoloInterno.RECEBIDO:
+                            case StatusProcotoloInterno.Recebido:
                                 AcoesProtocoloExternoToolButton.Image = Resources.IconeRecebido;
                                 AcoesProtocoloExternoToolButton.ToolTipText = $"{referenciaUltimaProtocoloInterno.Descricao}" +
                                                                               $" - {dataEnvio:G} - Recebido" +
@@ -264,7 +264,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonMensagemClick;
                                 AcoesProtocoloExternoToolButton.Tag = referenciaUltimaProtocoloInterno;
                                 break;
-                            case StatusProcotoloInterno.CANCELADO:
+                            case StatusProcotoloInterno.Cancelado:
                                 AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoCancelar;
                                 AcoesProtocoloExternoToolButton.ToolTipText = $"{referenciaUltimaProtocoloInterno.Descricao}" +
                                                                               $" - {dataEnvio:G} - Cancelado" +
@@ -275,7 +275,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
                                 // Uses the parent's DocumentoInterno reference when there is a
                                 // DocumentoPai, otherwise the current document's.
-                                AcoesProtocoloExternoToolButton.Tag = (DocumentoPai ?? documento).ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                                AcoesProtocoloExternoToolButton.Tag = (DocumentoPai ?? documento).ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                                 break;
                         }
                     }
@@ -290,7 +290,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                            AcoesProtocoloExternoToolButton.Tag = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                         }
                         else
                         {
@@ -299,7 +299,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                            AcoesProtocoloExternoToolButton.Tag = documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                         }
                     }
                 }
@@ -310,7 +310,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     // A document without a parent always gets the send button, with a null Tag.
                     if (DocumentoPai != null)
                     {
-                        var configRef = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                        var configRef = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                         if (configRef != null)
                         {
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoEnviar;

@@ -366,7 +366,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 		private void CarregarSituacaoSubDocumento(TipoDocumentoModel tipoDocumento)
 		{
-			SituacaoSubDocumentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDocumento, tipoDocumento, "Todas");
+			SituacaoSubDocumentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, tipoDocumento, "Todas");
 			SituacaoSubDocumentoListaSource.Position = 0;
 		}
 

@@ -283,7 +283,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 .Distinct(new EntidadeComparer<AutorModel>())
                 .OrderBy(ob => ob.Descricao).ToList();
 
-            autores.Insert(0, new AutorModel(TipoAutor.NaoEspecificado, "Não especificado"));
+            autores.Insert(0, new AutorModel(TipoAutor.Todos, "Não especificado"));
 
             var representacao = Usuario.Autores.Select(s => s.Autor).ToList();
 
@@ -332,7 +332,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 .Distinct(new EntidadeComparer<AutorModel>())
                 .OrderBy(ob => ob.Descricao).ToList();
 
-            autores.Insert(0, new AutorModel(TipoAutor.NaoEspecificado, "Não especificado"));
+            autores.Insert(0, new AutorModel(TipoAutor.Todos, "Não especificado"));
 
             var representacao = Usuario.Autores.Select(s => s.Autor).ToList();
 

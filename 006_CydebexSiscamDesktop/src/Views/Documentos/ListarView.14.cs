@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 if (pAssinatura != null)
                                 {
                                     pAssinatura.AssinaturaPendente = false;
-                                    pAssinatura.StatusAssinatura = StatusAssinaturaDigital.AssinadoExternamente;
+                                    pAssinatura.StatusAssinatura = StatusAssinaturaDigital.Assinado;
                                     Salvar(pAssinatura);
 
                                     // The signer is added to the document's authors only if not

@@ -86,7 +86,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 Arquivo = arquivo,
                                 Autor = autoria,
                                 AssinaturaPendente = true,
-                                StatusAssinatura = StatusAssinaturaDigital.AguardandoAssinatura
+                                StatusAssinatura = StatusAssinaturaDigital.Pendente
                             };
                             Salvar(assinatura);
                         });
@@ -122,7 +122,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 // Every row must be Assinado or NaoObrigatorio, so a single
                                 // AguardandoAssinatura row, such as one created by this routing,
                                 // blocks the email for that file.
-                                var assinadaPorTodosOsAutorios = assinaturasDaPortaria.None(n=>(n.StatusAssinatura!=StatusAssinaturaDigital.Assinado) && (n.StatusAssinatura!=StatusAssinaturaDigital.NaoObrigatorio));
+                                var assinadaPorTodosOsAutorios = assinaturasDaPortaria.None(n=>(n.StatusAssinatura!=StatusAssinaturaDigital.Assinado) && (n.StatusAssinatura!=StatusAssinaturaDigital.Nenhum));
                                 if (noEscopo && assinadaPorTodosOsAutorios) {
                                     // Each qualifying file gets its own thread, so the email is
                                     // sent without holding the UI; every lambda sees its own

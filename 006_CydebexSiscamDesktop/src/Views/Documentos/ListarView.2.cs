@@ -56,15 +56,15 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             _inicializando = true;
             // Only the presence of a system configuration row with this key matters; its value is
             // never read.
-            _bloquearDocumentoArquivado = Consultar<ConfiguracaoModel>().Where(w => w.Tipo == Tipo.ConfiguracaoSistemaSiscam)
+            _bloquearDocumentoArquivado = Consultar<ConfiguracaoModel>().Where(w => w.Tipo == TipoSistema.Siscam)
                 .Any(a => a.Chave == "BloquearDocumentoArquivado");
             base.Carregar();
 
-            AcoesMapaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.BuscaGeografica, TipoDocumento, Usuario.Entidades());
+            AcoesMapaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Geolocalizacao, TipoDocumento, Usuario.Entidades());
 
             // When the user has the DocumentoCandidatoAtualizacao assignment, the flag column is
             // made read-only in both grids.
-            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.DocumentoCandidatoAtualizacao, TipoDocumento, Usuario.Entidades()))
+            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.BloquearFlagFinalizado, TipoDocumento, Usuario.Entidades()))
             {
                 flag1DataGridViewCheckBoxColumn.ReadOnly = true;
                 flag1DataGridViewCheckBoxColumn1.ReadOnly = true;
@@ -99,10 +99,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Query settings are stored per user, while the document-type settings below are read
             // with a null user, so every user shares them; both use the view id plus a dot as key
             // prefix.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
 
             _tipoDocumentoConfiguracao =
-                ConfiguracaoService.Get<TipoDocumentoConfiguracao>(TipoSistema.Desktop, null, ViewId + ".");
+                ConfiguracaoService.Get<TipoDocumentoConfiguracao>(TipoSistema.Siscam, null, ViewId + ".");
 
             DocumentoConfiguracao = new ConfiguracaoDocumentoViewModel(_tipoDocumentoConfiguracao, UsuarioConfiguracao,
                 Configuracao2);
@@ -141,8 +141,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     _consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
                     // Any window state other than maximized is saved as EstadoJanela.Configuracao.
                     _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ?
-                        EstadoJanela.Maximizada : EstadoJanela.Configuracao;
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+                        EstadoJanela.Maximizado : EstadoJanela.Normal;
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                 }
                 catch
                 {
@@ -258,7 +258,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Descricao = "Processo"
                 });
             }
-            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.ExibirCampoNumeracaoProtocolo, TipoDocumento))
+            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Protocolo, TipoDocumento))
             {
                 numeros.Add(new TipoPesquisaNumeracaoDescricao
                 {
@@ -329,12 +329,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Date filter types configured for FiltroDataDocumento are narrowed to those that
             // apply to this document type.
             var tiposPorDocumento =
-                Repositorio<TipoPorDocumentoModel>().Consultar(w => w.Tipo.Tipo == Tipo.FiltroDataDocumento)
+                Repositorio<TipoPorDocumentoModel>().Consultar(w => w.Tipo.Tipo == Tipo.DataDocumento)
                     .PeloTipoDocumento(TipoDocumento).ToList();
             // A "Documento" entry is inserted at index 0, so the document date is always the first
             // choice in the bound list.
             tiposPorDocumento.Insert(0,
-                new TipoPorDocumentoModel(new TipoModel(Tipo.FiltroDataDocumento, "Documento"), TipoDocumento));
+                new TipoPorDocumentoModel(new TipoModel(Tipo.DataDocumento, "Documento"), TipoDocumento));
             DocumentoDataListaSource.DataSource = tiposPorDocumento.Select(s => s.Tipo).ToList();
             // The date selector is visible only if at least one entry has a nonzero Id.
             DocumentoDataPanel.Visible = tiposPorDocumento.Any(a => a.Id != 0);
@@ -389,14 +389,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 if (TipoDocumento.Autorias.Any())
                 {
                     var tipoAutor = TipoDocumento.Autorias.Select(s => s.TipoAutor).ToList();
-                    tipoAutor.Insert(0, TipoAutor.Nenhum);
+                    tipoAutor.Insert(0, TipoAutor.Todos);
                     autorControl1.TiposAutor = tipoAutor;
                 }
             }
             if (TipoDocumento.Flags.TemSituacao)
             {
                 // The search filter gets the full list including the "Todas" entry.
-                Situacoes = TipoModel.Listar(Session, Tipo.TipoPesquisaDocumentoSituacao, TipoDocumento, "Todas");
+                Situacoes = TipoModel.Listar(Session, Tipo.Situacao, TipoDocumento, "Todas");
                 SituacoesListaSource.DataSource = Situacoes.ToList();
 
                 // The grid's list keeps only entries with a positive Id, so no entry with Id zero
@@ -432,7 +432,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             // Archival classification counts only when the user has the permission and archive
             // integration is switched on.
-            bool temAcessoArquivamento = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.ExibirClassificacaoArquivistica, 
+            bool temAcessoArquivamento = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, 
                 TipoDocumento, Usuario.Entidades()) && Configuracao2.IntegracaoCydebexArquivamento;
             // The classification column and report field stay if the type has classifications or
             // the user has archival access.
@@ -473,19 +473,19 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 if (TipoDocumento.Flags.TemQuorum)
                     QuorunsListaSource.DataSource = TipoModel.Listar(Session, Tipo.Quorum, "Todos");
                 if (TipoDocumento.Flags.TemDiscussao)
-                    DiscussoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Discussao, "Todos");
+                    DiscussoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoDiscussao, "Todos");
                 if (TipoDocumento.Flags.TemVotacao)
-                    VotacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Votacao, "Todos");
+                    VotacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoVotacao, "Todos");
                 if (TipoDocumento.Flags.TemClassificacoes)
                     ClassificacoesListaSource.DataSource = TipoModel.Listar(Session,
-                        Tipo.ClassificacaoDocumento, TipoDocumento, "Todas");
+                        Tipo.Classificacao, TipoDocumento, "Todas");
             }
 
             #endregion
 
             // This check, unlike the one for the protocol numbering choice, includes the user's
             // entities; it decides the protocol report field and toolbar button.
-            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.ExibirCampoNumeracaoProtocolo, TipoDocumento, Usuario.Entidades()))
+            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Protocolo, TipoDocumento, Usuario.Entidades()))
             {
                 AcoesRelacaoDetalhadaMenuItem.DropDownItems.Remove(AcoesRelacaoCamposProtocoloMenuItem);
             }
@@ -494,7 +494,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     AcoesProtocoloToolButton.Visible = true;
             }
 
-            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.DocumentoDivergenciaVotacao, 
+            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Materia, 
                 TipoDocumento, Usuario.Entidades()))
             {
                 AcoesRelacaoDetalhadaMenuItem.DropDownItems.Remove(AcoesRelacaoCamposVotacoesMenuItem);
@@ -505,7 +505,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // shown, and only with that permission.
             if (!Configuracao2.IntegracaoCydebexArquivamento)
             {
-                if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.ExibirClassificacaoArquivistica, 
+                if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, 
                     TipoDocumento, Usuario.Entidades()))
                 {
                     AcoesCaixaToolButton.Visible = true;
@@ -520,7 +520,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.ExibirClassificacaoArquivistica, 
+                if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, 
                     TipoDocumento, Usuario.Entidades()))
                 {
                     AcoesCaixaClassificacaoToolButton.Visible = true;
@@ -535,11 +535,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // for vote divergence, document permissions and linked documents.
             AcoesArquivosToolSplitButton.Visible = TipoDocumento.Flags.TemArquivos;
             AcoesTramitacoesToolSplitButton.Visible = TipoDocumento.Flags.TemTramitacoes;
-            AcoesVotacaoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.DocumentoDivergenciaVotacao,
+            AcoesVotacaoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Materia,
                 TipoDocumento, Usuario.Entidades());
-            AcoesPermissoesDocumentoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermissaoDocumento,
+            AcoesPermissoesDocumentoToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermissaoPorDocumento,
                 TipoDocumento, Usuario.Entidades());
-            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.DocumentoDocumentoVinculado,
+            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Vinculo,
                 TipoDocumento, Usuario.Entidades());
 
 

@@ -281,17 +281,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     switch (descricaoNumeracao.Tipo)
                     {
-                        case TipoPesquisaNumeracao.ProcessoLegislativo:
+                        case TipoPesquisaNumeracao.Processo:
                             colunaNumero = "Processo.Numero";
                             colunaComplemento = "Processo.Complemento";
                             colunaAno = "Processo.Ano";
                             break;
-                        case TipoPesquisaNumeracao.ProtocolosAntigos:
+                        case TipoPesquisaNumeracao.Adicional:
                             colunaNumero = "NumeroAdicional";
                             colunaComplemento = "ComplementoAdicional";
                             colunaAno = "AnoAdicional";
                             break;
-                        case TipoPesquisaNumeracao.Protocolos:
+                        case TipoPesquisaNumeracao.Protocolo:
                             // Alias p may already exist from the Protocolo sort join above, and
                             // checking Orders.None keeps it from being created twice. Protocol
                             // numbers have no complement column, so colunaComplemento is null and
@@ -791,18 +791,18 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 var dc = DetachedCriteria.For<DocumentoAutorModel>();
                 dc.Add(RestrictionsEx.Eq("Autor.Id", autor.Id));
-                dc.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Favoravel }));
+                dc.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
 
                 dc.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Id", dc));
             }
-            else if (tipoAutor != TipoAutor.Nenhum)
+            else if (tipoAutor != TipoAutor.Todos)
             {
                 var dc = DetachedCriteria.For<DocumentoAutorModel>();
                 // An inner join to the author lets the subquery test that author's TipoAutor.
                 dc.CreateAlias("Autor", "aut");
                 dc.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
-                dc.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Favoravel }));
+                dc.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
 
                 dc.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Id", dc));

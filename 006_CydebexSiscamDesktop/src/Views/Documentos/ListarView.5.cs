@@ -199,7 +199,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 DocumentoModel docPai = null;
                 // Only an Anexacao link is used; the parent is taken as whichever side of the link
                 // is not this document.
-                var vinculo = documento.Vinculos?.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == global::Cydebex.Siscam.Dados.TipoDocumentoVinculo.Anexacao);
+                var vinculo = documento.Vinculos?.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == global::Cydebex.Siscam.Dados.TipoDocumentoVinculo.UmParaUm);
                 if (vinculo != null)
                 {
                     docPai = vinculo.Filho.Id == documento.Id ? vinculo.Pai : vinculo.Filho;

@@ -313,7 +313,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // Ordem/Id order is the one kept for the column setup below.
                         TipoDocumentoVinculoUmParaUm = tipoDocumentoVinculo;
                         break;
-                    case VinculoTipo.SubUmParaUm:
+                    case VinculoTipo.SubDocumentoUmParaUm:
                         button.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleDescription = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleRole = AccessibleRole.Default;
@@ -324,7 +324,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // child type, not the child's own module as the one-to-one case does.
                         button.Enabled = Permissao.TemPermissao(TipoModulo.Tipos, tipoDocumentoVinculo.Dados.Filho);
                         break;
-                    case VinculoTipo.SubUmParaMuitos:
+                    case VinculoTipo.SubDocumentoUmParaMuitos:
                         button.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleDescription = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleRole = AccessibleRole.Default;

@@ -121,7 +121,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 					new Vinculo {Texto = "Escolha um documento", TextoPai = "Escolha um documento", Indice = 0, Pai = true}
 				};
 
-			_vinculos.AddRange(TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.Documento, Usuario.Entidades(), true));
+			_vinculos.AddRange(TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.LoteEnvio, Usuario.Entidades(), true));
 
 			DocumentoListaSource.DataSource = _vinculos.Where(w => w.Pai).ToList();
 		}

@@ -56,7 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             ComposicoesListaSource.DataSource = composicoes;
             // The "Manter valores" text is passed to Listar for the phase list. Aplicar ignores
             // any phase whose Id is 0 or below, so phases can be set but never cleared.
-            FasesListaSource.DataSource = TipoModel.Listar(Session, Tipo.FaseSessao, "Manter valores");
+            FasesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Fase, "Manter valores");
         }
 
         private void LoteControlLoad(object sender, EventArgs e)
@@ -120,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Reloads the phases from ObterTipos. Rebinding resets the current phase to the first
             // entry.
-            FasesListaSource.DataSource = ObterTipos(Tipo.FaseSessao, "Fases");
+            FasesListaSource.DataSource = ObterTipos(Tipo.Fase, "Fases");
         }
 
         #region IDisposable

@@ -76,7 +76,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // When the repository reports an AlterarFlag1 attribution for this type and the user's
             // entities, the panel is disabled and the combo stays at index 0, so Aplicar leaves
             // Flag1 alone.
-            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.AlterarFlag1, _tipoDocumento, Usuario.Entidades()))
+            if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.BloquearFlagFinalizado, _tipoDocumento, Usuario.Entidades()))
                 Flag1Panel.Enabled = false;
 
             // combos valores

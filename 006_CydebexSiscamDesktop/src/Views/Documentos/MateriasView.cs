@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Assigning the base source reaches both the phase picker and the grid's phase column,
             // since both are chained to BaseFaseListaSource in InitializeComponent.
-            BaseFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.FaseSessao).ToList();
+            BaseFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.Fase).ToList();
 
             // The leading entry with an empty description is the "no composition" choice; it has
             // no Id set, and IncluirDocumento stores a null composition for any Id not above zero.
@@ -391,7 +391,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // After the phase types are edited, the new list replaces _fases and the base source,
             // and Listar rebuilds the view models so they see the new list.
-            BaseFaseListaSource.DataSource = _fases = ObterTipos(Tipo.FaseSessao, "Fases").ToList();
+            BaseFaseListaSource.DataSource = _fases = ObterTipos(Tipo.Fase, "Fases").ToList();
 
             Listar();
 

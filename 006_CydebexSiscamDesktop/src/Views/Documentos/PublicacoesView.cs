@@ -81,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Documento = documento,
                     Veiculo = veiculo,
                     Data = PublicacoesDataTextBox.Date,
-                    Acao = TipoAcao.Acao
+                    Acao = TipoAcao.Incluir
                 };
 
                 // Blank optional fields leave the matching property unset instead of converting

@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             base.Carregar();
             _tipoDocumentoVinculo = Session.Get<TipoDocumentoVinculoModel>(Configuracao2.TipoDocumentoVinculoNormal);
-            VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.Vinculacao, "Não especificado");
+            VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.VinculoDocumento, "Não especificado");
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private void AcoesIncluirListaMenuItemClick(object sender, EventArgs e)
         {
             var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
-            form.Controle.Carregar(TipoAtribuicao.Abertos, false, true);
+            form.Controle.Carregar(TipoAtribuicao.Vinculo, false, true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
                 return;

@@ -524,10 +524,10 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             _tipoAutor = tipoAutor.Tipo;
             // TipoAutor.Nenhum lists every legislative author; any other type filters the cached
             // list.
-            AutoresListaSource.DataSource = _tipoAutor != TipoAutor.Nenhum ? _autoresLista.Where(w => w.TipoAutor == _tipoAutor) : _autoresLista.ToList();
+            AutoresListaSource.DataSource = _tipoAutor != TipoAutor.Todos ? _autoresLista.Where(w => w.TipoAutor == _tipoAutor) : _autoresLista.ToList();
             // The flag is false only for Prefeito, Outros, VicePrefeito and Vereador, so those are
             // the only types whose party, office and votes controls are enabled.
-            var mostrarPartidoPosse = _tipoAutor != TipoAutor.Prefeito && _tipoAutor != TipoAutor.Outros && _tipoAutor != TipoAutor.VicePrefeito && _tipoAutor != TipoAutor.Vereador;
+            var mostrarPartidoPosse = _tipoAutor != TipoAutor.Prefeito && _tipoAutor != TipoAutor.Vereador3I && _tipoAutor != TipoAutor.Candidato && _tipoAutor != TipoAutor.Vereador;
             PartidoComboBox.Enabled = !mostrarPartidoPosse;
             MembrosTipoPosseComboBox.Enabled = !mostrarPartidoPosse;
             MembrosVotosTextBox.Enabled = !mostrarPartidoPosse;
@@ -570,8 +570,8 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             {
                 case TipoAutor.Vereador:
                 case TipoAutor.Prefeito:
-                case TipoAutor.VicePrefeito:
-                case TipoAutor.Outros:
+                case TipoAutor.Candidato:
+                case TipoAutor.Vereador3I:
                     // Editable cells take the colors of the row's first cell, so they look like
                     // the rest of the row.
                     MembrosListaGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = MembrosListaGridView.Rows[e.RowIndex].Cells[0].Style.BackColor;

@@ -294,7 +294,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
                 {
                     DateTime agora = DateTime.Now;
 
-                    this._protocoloInterno.Status = StatusProcotoloInterno.Arquivado;
+                    this._protocoloInterno.Status = StatusProcotoloInterno.Recebido;
                     this._protocoloInterno.Documento = this.Licitacao;
                     this._protocoloInterno.DataRecebimento = agora.Date;
                     this._protocoloInterno.HoraRecebimento = System.Data.SqlTypes.SqlDateTime.MinValue.Value.Add(agora.TimeOfDay);
@@ -395,13 +395,13 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             this.TipoComboBox.DropDownWidth = this.TipoComboBox.Size.Width + 100;
 
             this.SubModalidadeComboBox.DropDownWidth = this.SubModalidadeComboBox.Size.Width + 100;
-            this.SubModalidadeListaSource.DataSource = TipoModel.Listar(this.Session, Tipo.SubModalidadeLicitacao, string.Empty);
+            this.SubModalidadeListaSource.DataSource = TipoModel.Listar(this.Session, Tipo.LicitacaoSubModalidade, string.Empty);
 
             this.TipoLicitacaoComboBox.DropDownWidth = this.TipoLicitacaoComboBox.Size.Width + 100;
             this.TipoLicitacaoListaSource.DataSource = TipoModel.Listar(this.Session, Tipo.LicitacaoTipo);
 
             this.FornecimentoLicitacaoComboBox.DropDownWidth = this.FornecimentoLicitacaoComboBox.Size.Width + 100;
-            this.FornecimentoLicitacaoListaSource.DataSource = TipoModel.Listar(this.Session, Tipo.TipoFornecimentoLicitacao);
+            this.FornecimentoLicitacaoListaSource.DataSource = TipoModel.Listar(this.Session, Tipo.LicitacaoFornecimento);
 
             this.AutoresTabPage.Text = "Participantes";
             
@@ -512,7 +512,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 		/// </summary>
 		protected virtual void SubModalidadeButtonClick(object sender, EventArgs e)
 		{
-			this.SubModalidadeListaSource.DataSource = this.ObterTipos(Tipo.SubModalidadeLicitacao, this.ParentForm.Text);
+			this.SubModalidadeListaSource.DataSource = this.ObterTipos(Tipo.LicitacaoSubModalidade, this.ParentForm.Text);
 		}
 
 		protected virtual void TipoLicitacaoButtonClick(object sender, EventArgs e)
@@ -522,7 +522,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 
 		protected void FornecimentoLicitacaoButtonClick(object sender, System.EventArgs e)
 		{
-			this.FornecimentoLicitacaoListaSource.DataSource = this.ObterTipos(Tipo.TipoFornecimentoLicitacao, this.ParentForm.Text);
+			this.FornecimentoLicitacaoListaSource.DataSource = this.ObterTipos(Tipo.LicitacaoFornecimento, this.ParentForm.Text);
 		}
 
 		#endregion

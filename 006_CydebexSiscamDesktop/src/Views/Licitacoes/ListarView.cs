@@ -419,7 +419,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             //
             autorControl1.TextoAutor = "Participante";
             autorControl1.MostrarTipos = false;
-            autorControl1.TiposAutor = new List<TipoAutor>() { TipoAutor.Participantes };
+            autorControl1.TiposAutor = new List<TipoAutor>() { TipoAutor.Fornecedor };
             // Insert places the new column at the given index and shifts the rest right, so the
             // tender type column lands just before Modalidade and the supply column right after
             // it, using the type column's updated Index.
@@ -434,8 +434,8 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             DocumentoFavoritoListaGridView.Columns.Insert(assuntoDataGridViewTextBoxColumn1.Index-1, this.valorEstimadoDataGridViewTextBoxColumn2);
             // Replacing DataSource resets each BindingSource to position 0, so the first listed
             // item is the current filter until the user picks another.
-            TipoLicitacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ModalidadeLicitacao, "Todos");
-            FornecimentoLicitacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.FornecimentoLicitacao, "Todos");
+            TipoLicitacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LicitacaoTipo, "Todos");
+            FornecimentoLicitacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LicitacaoFornecimento, "Todos");
         }
         #endregion
 

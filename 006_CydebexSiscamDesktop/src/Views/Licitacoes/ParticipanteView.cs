@@ -36,8 +36,8 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
         {
             InitializeComponent();
 
-            this.autorControl1.TiposAutor = new List<TipoAutor> { TipoAutor.PessoaJuridica };
-            this.autorControl1.Cadastros = new List<TipoAutor> { TipoAutor.PessoaJuridica };
+            this.autorControl1.TiposAutor = new List<TipoAutor> { TipoAutor.Fornecedor };
+            this.autorControl1.Cadastros = new List<TipoAutor> { TipoAutor.Fornecedor };
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             // Participants marked Remover are skipped here, so a supplier removed earlier stays
             // selectable and can be added back.
             autorControl1.RemoverAutores(this._licitacao.Participantes
-                .Where(w => w.Acao != TipoAcao.Remover)
+                .Where(w => w.Acao != TipoAcao.Excluir)
                 .Select(s => s.Autor)
                 .ToList());
 

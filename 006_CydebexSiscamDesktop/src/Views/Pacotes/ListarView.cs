@@ -245,7 +245,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
 
             if (Configuracao.ServicosConfiguracao.DeveReferenciar(documento))
             {
-                documento.Referencias.Add(new DocumentoReferenciaModel(DocumentoReferenciaTipo.DIGSOLIC, DocumentoReferenciaTipoReferencia.Pacote) { Referencia = pacoteDocumento.Id, Descricao = pacoteDocumento.Descricao, Documento = documento });
+                documento.Referencias.Add(new DocumentoReferenciaModel(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento) { Referencia = pacoteDocumento.Id, Descricao = pacoteDocumento.Descricao, Documento = documento });
             }
 
             if (forcarProtocolo || documento.TipoDocumento.Flags.ProtocoloAutomatico)
@@ -310,9 +310,9 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
                     Repositorio<CorrespondenteModel>().Salvar(c);
                     autorModelo = c;
                     break;
-                case TipoAutor.VereadorMesaDiretora:
+                case TipoAutor.Prefeito:
                 case TipoAutor.Vereador:
-                case TipoAutor.PoliticoExterno:
+                case TipoAutor.Vereador3I:
                     var p = new PoliticoModel(autor.TipoAutor, autor.Nome) { Apelido = autor.Apelido, UsarApelido = autor.UsarApelido, Partido = Repositorio<PartidoModel>().Consultar().Single(d => d.Sigla == "S/P") };
                     Repositorio<PoliticoModel>().Salvar(p);
                     autorModelo = p;

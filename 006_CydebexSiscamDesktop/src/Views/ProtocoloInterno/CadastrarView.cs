@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
                     // a group is kept only if its first entry has Pai set. For example, three
                     // entries with one TextoPai give one option, or none if the first of them is
                     // not Pai.
-                    DocumentoListaSource.DataSource = _materias = TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.None, Usuario.Entidades(), true)
+                    DocumentoListaSource.DataSource = _materias = TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.ProtocoloInterno, Usuario.Entidades(), true)
                         .GroupBy(gb => gb.TextoPai)
                         .Select(s => new Vinculo
                         {

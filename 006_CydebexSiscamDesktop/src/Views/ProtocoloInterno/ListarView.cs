@@ -86,14 +86,14 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		{
 			base.Carregar();
 			HoraOpcoesBindingSource.DataSource = HoraOpcoesDescricao.Lista;
-			_consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+			_consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
 			// Saves the advanced search flag and the maximized or normal window state under this
 			// view's key prefix when the form closes.
 			ParentForm.FormClosing += (sender, args) =>
 			{
 				_consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
 				_consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-				ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+				ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
 			};
 
 			ListaGridView.RowTemplate.Resizable = UsuarioConfiguracao.AlterarAlturaGrid ? DataGridViewTriState.True : DataGridViewTriState.False;
@@ -126,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			var entidades = Usuario.Entidades();
 			// Only document types that have an entity assignment matching one of the user's
 			// entities are offered, ordered by description.
-			tiposDocumento.AddRange(Consultar<TipoDocumentoModel>().Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.Entidade && entidades.Contains(a.Entidade))).OrderBy(ob => ob.Descricao).Distinct());
+			tiposDocumento.AddRange(Consultar<TipoDocumentoModel>().Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.ProtocoloInterno && entidades.Contains(a.Entidade))).OrderBy(ob => ob.Descricao).Distinct());
 			var index = 1;
 			// Each added item gets its model as its Tag, starting at CheckBoxItems position 1 and
 			// moving in step with Items.Add; Preencher reads these tags back as the type ids to
@@ -187,7 +187,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			var st = (StatusProtocoloInternoDescricao)StatusListaSource.Current;
 			// Receber, Vincular and Cancelar are enabled only while the status filter is EmAberto,
 			// whatever the permissions set in Carregar.
-			var statusVisivel = st.Tipo == StatusProcotoloInterno.EmAberto;
+			var statusVisivel = st.Tipo == StatusProcotoloInterno.Enviado;
 			AcoesReceberToolButton.Enabled = statusVisivel;
 			AcoesVincularToolButton.Enabled = statusVisivel;
 			AcoesCancelarToolButton.Enabled = statusVisivel;
@@ -447,7 +447,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			// Open protocols are ordered by year, number and send date, all ascending. Other
 			// statuses are ordered by year ascending, then by receipt date and hour with the
 			// newest first.
-			if (((StatusProtocoloInternoDescricao)StatusListaSource.Current).Tipo == StatusProcotoloInterno.EmAberto)
+			if (((StatusProtocoloInternoDescricao)StatusListaSource.Current).Tipo == StatusProcotoloInterno.Enviado)
 			{
 				_criterios.AddOrder(Order.Asc("Numero"));
 				_criterios.AddOrder(Order.Asc("DataEnvio"));
@@ -578,15 +578,15 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 						// received twice.
 						Session.Evict(protocoloInterno);
 						Session.Refresh(protocoloInterno);
-						if (protocoloInterno.Status != StatusProcotoloInterno.EmAberto) return;
+						if (protocoloInterno.Status != StatusProcotoloInterno.Enviado) return;
 						var documento = protocoloInterno.ToDocumento();
 						// Each flag on the document type fills the matching field with the first
 						// type by Ordem; Situacao is further limited to types allowed for that
 						// document type.
 						if (documento.TipoDocumento.Flags.TemRegime) documento.Regime = ObterPrimeiroTipo(Tipo.Regime);
 						if (documento.TipoDocumento.Flags.TemQuorum) documento.Quorum = ObterPrimeiroTipo(Tipo.Quorum);
-						if (documento.TipoDocumento.Flags.TemVotacao) documento.Votacao = ObterPrimeiroTipo(Tipo.Votacao);
-						if (documento.TipoDocumento.Flags.TemDiscussao) documento.Discussao = ObterPrimeiroTipo(Tipo.Discussao);
+						if (documento.TipoDocumento.Flags.TemVotacao) documento.Votacao = ObterPrimeiroTipo(Tipo.TipoVotacao);
+						if (documento.TipoDocumento.Flags.TemDiscussao) documento.Discussao = ObterPrimeiroTipo(Tipo.TipoDiscussao);
 						if (documento.TipoDocumento.Flags.TemSituacao) documento.Situacao = ObterPrimeiroTipo(Tipo.Situacao, documento.TipoDocumento);
 
 						foreach (var geolocalizacao in protocoloInterno.Geolocalizacoes) geolocalizacao.Documento = documento;
@@ -640,7 +640,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				Session.Refresh(protocoloInterno);
 				// After reloading, an already received protocol only triggers a warning and a list
 				// refresh.
-				if (protocoloInterno.Status != StatusProcotoloInterno.EmAberto)
+				if (protocoloInterno.Status != StatusProcotoloInterno.Enviado)
 				{
 					MessageBox.Show(ParentForm, "Documento já recebido!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					Listar();
@@ -774,7 +774,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		{
 			var status = (StatusProtocoloInternoDescricao)StatusListaSource.Current;
 			AcoesDocumentoToolButton.Enabled = status.Tipo == StatusProcotoloInterno.Recebido;
-			usuarioRecebimentoDataGridViewTextBoxColumn.Visible = status.Tipo != StatusProcotoloInterno.EmAberto;
+			usuarioRecebimentoDataGridViewTextBoxColumn.Visible = status.Tipo != StatusProcotoloInterno.Enviado;
 			processoDataGridViewTextBoxColumn.Visible = status.Tipo == StatusProcotoloInterno.Recebido;
 			var lista = new List<TipoPesquisaNumeracaoDescricao>
 			{

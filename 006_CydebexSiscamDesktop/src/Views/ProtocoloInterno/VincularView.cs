@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             // The base Carregar runs first so that base state such as Usuario is ready for the
             // child view's load.
             Carregar();
-            VincularGerarDocumentosView.Carregar(Views.VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.None, Usuario.Entidades(), false, false);
+            VincularGerarDocumentosView.Carregar(Views.VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.ProtocoloInterno, Usuario.Entidades(), false, false);
             // After the child view generates or links a document, the minimum height is set to
             // zero and both sizes are emptied. The autosized view and its form then shrink to fit
             // the new content.
@@ -68,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             // ConfirmarButtonClick tests for duplicates.
             _protocoloInterno.DocumentoPai = documento.DocumentoPrincipal();
             var data = DateTime.Now;
-            _protocoloInterno.Status = StatusProcotoloInterno.Protocolado; 
+            _protocoloInterno.Status = StatusProcotoloInterno.Recebido; 
             _protocoloInterno.DataRecebimento = data.Date;
             // Only the time of day matters here; it sits on SqlDateTime.MinValue's date so the
             // value stays inside the SQL datetime range. For example, a link made at 14:30 stores

@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
             // The key is ViewId followed by a dot, so settings from different views stay apart;
             // 1088 saves under the same key.
-            this._consultaConfiguracao = this.ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Administrador, this.Usuario, this.ViewId + ".");
+            this._consultaConfiguracao = this.ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, this.Usuario, this.ViewId + ".");
 
             // Saves the advanced-search toggle and whether the window is maximized, so both are
             // restored the next time this view loads. ParentForm must already be set when Carregar
@@ -87,8 +87,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             this.ParentForm.FormClosing += (sender, args) =>
             {
                 this._consultaConfiguracao.ConsultaAvancada = this.PesquisaAvancadaCheckBox.Checked;
-                this._consultaConfiguracao.EstadoJanela = this.ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizada : EstadoJanela.Normal;
-                this.ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Administrador, this.Usuario, this.ViewId + ".");
+                this._consultaConfiguracao.EstadoJanela = this.ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
+                this.ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Siscam, this.Usuario, this.ViewId + ".");
             };
 
             // Users can resize grid rows only if their configuration allows it.
@@ -185,12 +185,12 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             var status = StatusListaSource.Current as StatusProtocoloInternoDescricao;
             // status is used without a null check, so StatusListaSource must have a current item
             // whenever this runs.
-            var showButtons = status.Tipo == StatusProcotoloInterno.AguardandoRecebimento;
+            var showButtons = status.Tipo == StatusProcotoloInterno.Enviado;
             // Approve/finalize and reject are enabled only while listing protocols awaiting
             // receipt; this replaces the permission-based value set in Carregar.
             this.AcoesDeferirFinalizarToolButton.Enabled = showButtons;
             this.AcoesCancelarToolButton.Enabled = showButtons;
-            if (status.Tipo != StatusProcotoloInterno.Todos)
+            if (status.Tipo != StatusProcotoloInterno.Nenhum)
             {
                 criteria.Add(Restrictions.Eq("Status", status.Tipo));
             }
@@ -462,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // check below uses the stored value and not the one cached in the session.
             this.Session.Evict(model.Dados);
             this.Session.Refresh(model.Dados);
-            if (model.Dados.Status != StatusProcotoloInterno.AguardandoRecebimento)
+            if (model.Dados.Status != StatusProcotoloInterno.Enviado)
             {
                 // If the protocol has already left the awaiting state, the message shows its
                 // status and the list is reloaded to reflect it.
@@ -489,7 +489,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         {
             var now = DateTime.Now;
             // Moves the protocol to DistribuicaoPendente and records who received it and when.
-            protocolo.Status = StatusProcotoloInterno.DistribuicaoPendente;
+            protocolo.Status = StatusProcotoloInterno.Deferido;
             protocolo.DataRecebimento = now.Date;
             // Stores the time of day on SqlDateTime.MinValue (1753-01-01). For example, 14:30:05
             // is stored as 1753-01-01 14:30:05.
@@ -642,7 +642,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // elsewhere is not changed twice.
             this.Session.Evict(model.Dados);
             this.Session.Refresh(model.Dados);
-            if (model.Dados.Status != StatusProcotoloInterno.AguardandoRecebimento)
+            if (model.Dados.Status != StatusProcotoloInterno.Enviado)
             {
                 MessageBox.Show(this.ParentForm, "Documento já " + model.Dados.Status + "!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Listar();

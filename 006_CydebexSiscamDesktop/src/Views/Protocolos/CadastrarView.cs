@@ -80,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             _protocolo = new ProtocoloModel();
             VincularGerarDocumentosControle.TipoNumeracaoProtocolo = _tipoNumeracao;
             // Puts the linked control in generate mode over the user's entities.
-            VincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.Gerar, TipoAtribuicao.Entidade, Usuario.Entidades(), true, false);
+            VincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.Gerar, TipoAtribuicao.Protocolo, Usuario.Entidades(), true, false);
             OkButton.Text = "&Cadastrar";
             OkButton.Click += IncluirClick;
             CancelarButton.Text = "&Fechar";

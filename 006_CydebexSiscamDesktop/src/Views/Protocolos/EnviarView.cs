@@ -60,7 +60,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         public override void Carregar()
         {
             Dock = DockStyle.Fill;
-            UsuarioConfiguracao = ConfiguracaoService.Get<UsrConfiguracao>(TipoSistema.Principal, Usuario);
+            UsuarioConfiguracao = ConfiguracaoService.Get<UsrConfiguracao>(TipoSistema.Siscam, Usuario);
 
             // With no permission record for the module, both add buttons keep the disabled state
             // set in the designer.
@@ -211,7 +211,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 Tipo = s.First().TipoAutor
             }).ToList();
-            tipos.Add(new TipoAutorDescricao { Tipo = TipoAutor.NaoEspecificado });
+            tipos.Add(new TipoAutorDescricao { Tipo = TipoAutor.Todos });
             // Intersect keeps DescricoesAutorLista's entries and order, dropping those the
             // comparer finds no match for in tipos. Example: with authors of two types, the combo
             // shows those two descriptions plus NaoEspecificado's, when the list has them.
@@ -219,7 +219,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             RemetenteTipoAutorListaSource.DataSource = combo.ToList();
 
             // Reapplies the current type filter, so a rebuilt list keeps the user's type choice.
-            RemetenteAutorListaSource.DataSource = _remetenteTipoAutor == TipoAutor.NaoEspecificado ?
+            RemetenteAutorListaSource.DataSource = _remetenteTipoAutor == TipoAutor.Todos ?
                 _remetentesLista.ToList() :
                 _remetentesLista.Where(w => w.TipoAutor == _remetenteTipoAutor).ToList();
         }
@@ -238,11 +238,11 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 Tipo = s.First().TipoAutor
             }).ToList();
-            tipos.Add(new TipoAutorDescricao { Tipo = TipoAutor.NaoEspecificado });
+            tipos.Add(new TipoAutorDescricao { Tipo = TipoAutor.Todos });
             var combo = Descricoes.DescricoesAutorLista.Intersect(tipos, _destinatariosComparer).ToList();
             DestinatarioTipoAutorListaSource.DataSource = combo.ToList();
 
-            DestinatarioAutorListaSource.DataSource = _destinatarioTipoAutor == TipoAutor.NaoEspecificado ?
+            DestinatarioAutorListaSource.DataSource = _destinatarioTipoAutor == TipoAutor.Todos ?
                 _destinatariosLista.ToList() :
                 _destinatariosLista.Where(w => w.TipoAutor == _destinatarioTipoAutor).ToList();
         }
@@ -284,7 +284,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
             _remetenteTipoAutor = current.Tipo;
             // NaoEspecificado shows every author; any other type binds a new filtered list.
-            RemetenteAutorListaSource.DataSource = _remetenteTipoAutor == TipoAutor.NaoEspecificado ?
+            RemetenteAutorListaSource.DataSource = _remetenteTipoAutor == TipoAutor.Todos ?
                 _remetentesLista : _remetentesLista.Where(w => w.TipoAutor == _remetenteTipoAutor).ToList();
         }
 
@@ -296,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 return;
             }
             _destinatarioTipoAutor = current.Tipo;
-            DestinatarioAutorListaSource.DataSource = _destinatarioTipoAutor == TipoAutor.NaoEspecificado ?
+            DestinatarioAutorListaSource.DataSource = _destinatarioTipoAutor == TipoAutor.Todos ?
                 _destinatariosLista : _destinatariosLista.Where(w => w.TipoAutor == _destinatarioTipoAutor).ToList();
         }
 
@@ -304,17 +304,17 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         {
             // Objectives are kept per author type, so the button does nothing until a recipient of
             // a specific type is chosen.
-            if (_objetivoTramitacaoTipoAutor == TipoAutor.NaoEspecificado)
+            if (_objetivoTramitacaoTipoAutor == TipoAutor.Todos)
             {
                 return;
             }
             var form = ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, "Objetivos de Tramitação");
-            form.Controle.Carregar(Tipo.ObjetivosTramitacao, _objetivoTramitacaoTipoAutor);
+            form.Controle.Carregar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor);
             // The list is reloaded after the dialog closes, whatever its result, so changes made
             // there show up here.
             form.ShowDialog(ParentForm);
             var objetivosLista = new List<TipoPorAutorListaViewModel> { new TipoPorAutorListaViewModel { Descricao = "Não Especificado" } };
-            var objetivos = Repositorio<TipoPorAutorModel>().Listar(Tipo.ObjetivosTramitacao, _objetivoTramitacaoTipoAutor)
+            var objetivos = Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor)
                 .Select(s => new TipoPorAutorListaViewModel(s));
             objetivosLista.AddRange(objetivos.ToList());
             ObjetivoListaSource.DataSource = objetivosLista;
@@ -335,7 +335,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
             _objetivoTramitacaoTipoAutor = autorAtual.TipoAutor;
             var objetivosLista = new List<TipoPorAutorListaViewModel> { new TipoPorAutorListaViewModel { Descricao = "Não Especificado" } };
-            var objetivos = Repositorio<TipoPorAutorModel>().Listar(Tipo.ObjetivosTramitacao, _objetivoTramitacaoTipoAutor)
+            var objetivos = Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor)
                 .Select(s => new TipoPorAutorListaViewModel(s));
             objetivosLista.AddRange(objetivos.ToList());
             ObjetivoListaSource.DataSource = objetivosLista;

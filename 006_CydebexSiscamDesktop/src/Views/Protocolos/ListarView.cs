@@ -314,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 AcoesPesquisarContextMenu.Items.Add(_comPlanoClassificacao);
                 AcoesPesquisarContextMenu.Items.Add(_semPlanoClassificacao);
             }
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Protoc, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, the current sort list, column display indexes, advanced-search state and
             // maximized or normal window state are written back. Any error while saving is
             // swallowed, so closing always proceeds.
@@ -338,7 +338,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                         }
                         _consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
                         _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                        ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Protoc, Usuario, ViewId + ".");
+                        ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                     }
                     catch
                     {
@@ -390,7 +390,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // Offered document types are those assigned for protocol use to one of the user's
             // entities, further limited to the current numbering type when there is one, then
             // sorted by description.
-            var atribuicoes = this.Consultar<AtribuicaoModel>().Where(w => w.TipoAtribuicao == TipoAtribuicao.DocumentoProtocolo && Usuario.Entidades().Contains(w.Entidade));
+            var atribuicoes = this.Consultar<AtribuicaoModel>().Where(w => w.TipoAtribuicao == TipoAtribuicao.Protocolo && Usuario.Entidades().Contains(w.Entidade));
             if (_tipoNumeracao != null)
             {
                 atribuicoes = atribuicoes.Where(w => w.TipoDocumento.TipoNumeracaoProtocolo == _tipoNumeracao);
@@ -416,7 +416,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ReiniciarNumeracao(null);
             // The list starts with a "Todas" entry. Preencher filters by status only when the
             // current item's Id is greater than zero.
-            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoProtocolo, "Todas");
+            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, "Todas");
             ProtocolosViewSource.ServiceLocator = ServiceLocator;
             // The first data-source change of the paging source goes to
             // PaginacaoSourceChangedInit, which loads the first page and then switches to the
@@ -776,16 +776,16 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 var autores = DetachedCriteria.For<DocumentoAutorModel>();
                 autores.Add(RestrictionsEx.Eq("Autor.Id", autor.Id));
-                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Sim }));
+                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 autores.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Documento.Id", autores));
             }
-            else if (tipoAutor != TipoAutor.Nenhum)
+            else if (tipoAutor != TipoAutor.Todos)
             {
                 var autores = DetachedCriteria.For<DocumentoAutorModel>();
                 autores.CreateAlias("Autor", "aut");
                 autores.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
-                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Sim }));
+                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 autores.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Documento.Id", autores));
             }
@@ -1654,7 +1654,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
 
             AcoesTramitacoesToolButton.Visible = protocolo.Dados.Documento.TipoDocumento.Flags.TemTramitacoes;
             AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, protocolo.Dados.Documento.TipoDocumento);
-            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.VinculosDocumento, protocolo.Dados.Documento.TipoDocumento, Usuario.Entidades());
+            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Vinculo, protocolo.Dados.Documento.TipoDocumento, Usuario.Entidades());
         }
 
         /// <summary>

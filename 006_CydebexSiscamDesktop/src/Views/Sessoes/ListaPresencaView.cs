@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
 			ModuloPropriedades = SessaoModuloPropriedades.Construir(sessao);
 			
-			MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ModuloPresenca);
+			MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MomentoFrequencia);
 
 			_sessao = sessao;
 
@@ -182,7 +182,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 		{
 			// Replaces the moment choices with what ObterTipos returns, so the combo rebinds to
 			// that list.
-			MomentoListaSource.DataSource = ObterTipos(Tipo.ModuloPresenca, "Momentos de Frequencia");
+			MomentoListaSource.DataSource = ObterTipos(Tipo.MomentoFrequencia, "Momentos de Frequencia");
 		}
 
 		protected override void Dispose(bool disposing)

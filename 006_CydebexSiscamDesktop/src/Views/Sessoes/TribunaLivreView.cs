@@ -82,7 +82,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             var authorTypeGroup = _autoresLista.GroupBy(gb => gb.TipoAutor)
 				.Select(s => new TipoAutorDescricao(s.Key))
 				.ToList();
-			authorTypeGroup.Add(new TipoAutorDescricao(TipoAutor.Nenhum));
+			authorTypeGroup.Add(new TipoAutorDescricao(TipoAutor.Todos));
 
 			// Intersect yields items of DescricoesAutorLista in that list's order, so types
 			// without active authors are dropped and the display order stays fixed.
@@ -197,7 +197,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 	        if (grupoTipo == null) return;
 	        
 	        _tipoAutor = grupoTipo.Tipo;
-            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Nenhum
+            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos
 				? _autoresLista.ToList()
 				: _autoresLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
         }

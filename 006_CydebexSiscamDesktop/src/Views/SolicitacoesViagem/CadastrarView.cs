@@ -186,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
                 // instant, even around midnight.
                 DateTime data = DateTime.Now;
 
-                _protocoloInterno.Status = Dados.StatusProcotoloInterno.EMTRAMITACAO;
+                _protocoloInterno.Status = Dados.StatusProcotoloInterno.Recebido;
                 _protocoloInterno.Documento = SolViagem;
                 _protocoloInterno.DataRecebimento = data.Date;
                 // The receipt time is placed on the SqlDateTime minimum date, the same way
@@ -291,7 +291,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
             AutoresTabPage.Text = "Solicitantes";
             autorControl1.TextoAutor = "Solicitante";
             AutorView.Required = true;
-            AutorView.Carregar(false, "Motorista", String.Empty, Dados.TipoAutor.FISICA);
+            AutorView.Carregar(false, "Motorista", String.Empty, Dados.TipoAutor.Correspondente);
         }
 
         /// <summary>

@@ -129,12 +129,12 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             {
                 // The author was already linked and perhaps marked Remover, so choosing it again
                 // sets the flag back to Nulo instead of adding a second link.
-                vinculoAtor.Acao = TipoAcao.Nulo;
+                vinculoAtor.Acao = TipoAcao.Nenhuma;
             }
             vinculoAtor.UsarApelido = autor.UsarApelido;
 
             // Links marked Remover are left out of the grid but stay on the model.
-            ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover));
+            ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir));
             // Takes the author out of autorControl1's choices so it cannot be added twice.
             autorControl1.RemoverAutor(autor,true);
         }
@@ -370,7 +370,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    grupoUsuario.Acao = TipoAcao.Nulo;
+                    grupoUsuario.Acao = TipoAcao.Nenhuma;
                 }
                 ListarGrupos();
             }
@@ -391,7 +391,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    grupoViewModel.Dados.Acao = TipoAcao.Remover;
+                    grupoViewModel.Dados.Acao = TipoAcao.Excluir;
                 }
                 ListarGrupos();
             }
@@ -404,9 +404,9 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         private void ListarGrupos()
         {
             GruposViewSource.DataSource =
-                _usuario.Grupos.Where(w => w.Acao != TipoAcao.Remover).Select(s => new GrupoUsuarioVinculoViewModel(s)).
+                _usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new GrupoUsuarioVinculoViewModel(s)).
                     ToList();
-            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Remover).Select(s => s.Grupo)).ToList();
+            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => s.Grupo)).ToList();
         }
 
         [Validate]
@@ -428,9 +428,9 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    vinculoAtor.Acao = TipoAcao.Nulo;
+                    vinculoAtor.Acao = TipoAcao.Nenhuma;
                 }
-                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover).ToList());
+                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir).ToList());
             }
         }
 
@@ -449,14 +449,14 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    vinculoAtor.Acao = TipoAcao.Remover;
+                    vinculoAtor.Acao = TipoAcao.Excluir;
                 }
             }
             // The removed authors are given back to autorControl1 so they can be chosen again.
             autorControl1.AdicionarAutores(vinculoAtores.Select(s => s.Autor).ToList());
             if (vinculoAtores.Any())
             {
-                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover));
+                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir));
             }
         }
 

@@ -161,7 +161,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 criterios.CreateAlias("Autores", "a");
                 criterios.Add(RestrictionsEx.Eq("a.Autor.Id", autor.Id));
             }
-            else if (AutorControl.TipoAutor != TipoAutor.Nenhum)
+            else if (AutorControl.TipoAutor != TipoAutor.Todos)
             {
                 criterios.CreateAlias("Autores", "a");
                 criterios.CreateAlias("a.Autor", "aut");

@@ -194,7 +194,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
         {
             // Every query is limited to caucus authors, whatever the other filters are.
             var criteria = session.CreateCriteria<ComposicaoModel>()
-                .Add(Restrictions.Eq(L<ComposicaoModel>.Property(x => x.TipoAutor), TipoAutor.AutorBancada));
+                .Add(Restrictions.Eq(L<ComposicaoModel>.Property(x => x.TipoAutor), TipoAutor.Bancada));
 
             // Index 1 ("Publicadas") matches Publicar = true and index 2 ("Não publicadas")
             // matches false. Index 0 adds no restriction.

@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          base.Carregar();
          // The combo box shows each type's Descricao and takes Id as its value, as the designer
          // sets. Preencher later reads the selection from this source.
-         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.ComissaoSituacao);
+         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.SituacaoComissao);
          // The button that maintains situation types is enabled only for users with permission on
          // the Tipo module.
          IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
@@ -57,7 +57,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          // takes the user's default.
          _comissao = new ComissaoModel
             {
-               TipoAutor = TipoAutor.Comissao,
+               TipoAutor = TipoAutor.ComissaoPermanente,
                Legislativo = true,
                Publicar = UsuarioConfiguracao.PublicarCadastros
             };
@@ -67,7 +67,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
                                     new List<TipoAutor>
                                     {
                                        TipoAutor.Vereador,
-                                       TipoAutor.Parlamentar
+                                       TipoAutor.Funcionario
                                     });
          PublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
          OkButton.Text = "&Cadastrar";
@@ -86,7 +86,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          Permissao permissao = Permissao.ObterPermissao(TipoModulo.ComissoesPermanentesLista);
          OkButton.Enabled = permissao.Alterar;
          AcoesExcluirToolButton.Enabled = permissao.Excluir;
-         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.ComissaoSituacao);
+         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.SituacaoComissao);
          IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
          _comissao = comissao;
@@ -94,7 +94,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
                                     new List<TipoAutor>
                                     {
                                        TipoAutor.Vereador,
-                                       TipoAutor.Parlamentar
+                                       TipoAutor.Funcionario
                                     });
          SiglaTextBox.Text = _comissao.Apelido;
          NomeTextBox.Text = _comissao.Nome;
@@ -154,7 +154,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          // saved.
          _comissao = new ComissaoModel
          {
-            TipoAutor = TipoAutor.Comissao,
+            TipoAutor = TipoAutor.ComissaoPermanente,
             Legislativo = true,
             Publicar = UsuarioConfiguracao.PublicarCadastros
          };
@@ -225,7 +225,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
       {
          // Replaces the list with whatever ObterTipos returns for the situation type, so types
          // added there appear in the combo box.
-         SituacaoListaSource.DataSource = ObterTipos(Dados.Tipo.ComissaoSituacao,
+         SituacaoListaSource.DataSource = ObterTipos(Dados.Tipo.SituacaoComissao,
                                                      "Comissões - Situações");
       }
 

@@ -62,7 +62,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
             // asks for a read-only grid.
             ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
 
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoAutor, "Todas");
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao, "Todas");
 
             AtivoComboBox.SelectedIndex = 0;
 
@@ -154,7 +154,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
         {
             var consulta = session.CreateCriteria<ComissaoModel>();
             // Always limits results to committee authors, whatever filters are set.
-            consulta.Add(Restrictions.Eq("TipoAutor", TipoAutor.Comissao));
+            consulta.Add(Restrictions.Eq("TipoAutor", TipoAutor.ComissaoPermanente));
 
             // Publication combo: index 1 gives Publicar = true, index 2 gives false, and index 0
             // adds nothing. The Ativo combo below follows the same mapping.

@@ -178,10 +178,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         public override void Carregar()
         {
             base.Carregar();
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao);
             IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
-            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
+            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MotivoEncerramentoComissao);
             MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = new ComissaoTemporariaModel
@@ -191,7 +191,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
                 Publicar = UsuarioConfiguracao.PublicarCadastros
             };
             // Members may only be of these three author types; edit mode passes the same list.
-            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Parlamentar, TipoAutor.PresidenteComissao, TipoAutor.SecretarioComissao });
+            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Vereador, TipoAutor.Funcionario, TipoAutor.Correspondente });
 
             PublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
 
@@ -216,14 +216,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao);
             IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
-            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
+            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MotivoEncerramentoComissao);
             MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = comissao;
-            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Parlamentar, TipoAutor.PresidenteComissao, TipoAutor.SecretarioComissao });
+            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Vereador, TipoAutor.Funcionario, TipoAutor.Correspondente });
 
             SiglaTextBox.Text = _comissao.Apelido;
             NomeTextBox.Text = _comissao.Nome;
@@ -388,12 +388,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         /// </summary>
         private void IncluirSituacaoButtonClick(object sender, EventArgs e)
         {
-            SituacaoListaSource.DataSource = ObterTipos(Tipo.ComissaoSituacao, "Comissões - Situações");
+            SituacaoListaSource.DataSource = ObterTipos(Tipo.SituacaoComissao, "Comissões - Situações");
         }
 
         private void MotivoEncerramentoButtonClick(object sender, EventArgs e)
         {
-            MotivoEncerramentoListaSource.DataSource = ObterTipos(Tipo.ComissaoMotivoEncerramento, "Comissões - Motivos de Encerramento");
+            MotivoEncerramentoListaSource.DataSource = ObterTipos(Tipo.MotivoEncerramentoComissao, "Comissões - Motivos de Encerramento");
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       // not force a read-only grid.
       ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
 
-      SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDeAutor, "Todas");
+      SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao, "Todas");
       AtivoComboBox.SelectedIndex = 0;
       ComissaoViewSource.ServiceLocator = ServiceLocator;
 
@@ -153,7 +153,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
     {
       ICriteria criterios = session.CreateCriteria<ComissaoTemporariaModel>();
       // Every search is limited to authors of type Comissao, whatever the filters say.
-      criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.Comissao));
+      criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.ComissaoTemporaria));
 
       // The index maps to a value: 0 "Todas" adds no filter, 1 "Publicadas" filters Publicar =
       // true, and 2 "Não publicadas" filters false. The Ativo combo below follows the same scheme.

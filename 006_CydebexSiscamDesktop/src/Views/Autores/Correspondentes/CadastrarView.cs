@@ -118,9 +118,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             // A fresh model takes its Publicar default from the user's configuration, and
             // PublicarCheckBox is set to the same value below.
             this.Correspondente = new CorrespondenteModel { TipoAutor = TipoAutor, Entidade = _entidade, Publicar = UsuarioConfiguracao.PublicarCadastros };
-            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoCorrespondente);
+            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Correspondente);
             this.IncluirTipoCorrespondenteButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
-            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoTelefone);
+            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Telefone);
             this.TelefonesIncluirTipoButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
 
             if (!_finalizar)
@@ -192,9 +192,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
                 this.CorrespondenteNomePanel.Visible = false;
             }
 
-            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoCorrespondente);
+            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Correspondente);
             this.IncluirTipoCorrespondente2Button.Enabled = this.IncluirTipoCorrespondenteButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
-            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoTelefone);
+            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Telefone);
             this.TelefonesIncluirTipoButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
             
             _nomeTextBox.Text = Correspondente.Nome;
@@ -402,12 +402,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         /// </summary>
         private void IncluirTipoCorrespondenteButtonClick(object sender, EventArgs e)
         {
-            this.TipoCorrespondenteListaSource.DataSource = this.ObterTipos(Dados.Tipo.TipoCorrespondente, "Correspondentes");
+            this.TipoCorrespondenteListaSource.DataSource = this.ObterTipos(Dados.Tipo.Correspondente, "Correspondentes");
         }
 
         private void TelefonesIncluirTipoButtonClick(object sender, EventArgs e)
         {
-            this.TipoTelefoneListaSource.DataSource = this.ObterTipos(Dados.Tipo.TipoTelefone, "Telefones");
+            this.TipoTelefoneListaSource.DataSource = this.ObterTipos(Dados.Tipo.Telefone, "Telefones");
         }
 
         /// <summary>
@@ -504,7 +504,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             try
             {
                 var formulario = this.ObterForm<ContatoView>(this.Modulo + 1, this.ParentForm.Text + " - Contato");
-                formulario.Controle.Carregar(Correspondente, Correspondente.Contatos.Any(a => a.Tipo == TipoContato.Principal));
+                formulario.Controle.Carregar(Correspondente, Correspondente.Contatos.Any(a => a.Tipo == TipoContato.Titular));
 
                 // The cargo and tratamento lists are reloaded whether or not the dialog returns
                 // OK, and only an OK result adds the returned contact.

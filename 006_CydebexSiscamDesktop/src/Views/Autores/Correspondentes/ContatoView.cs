@@ -59,21 +59,21 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
             TipoListaSource.DataSource = Descricoes.TiposContatoLista;
             TratamentoListaSource.DataSource =
-                TipoModel.Listar(Session, Tipo.ContatoTratamento);
+                TipoModel.Listar(Session, Tipo.Tratamento);
             // Positions are filtered by TipoAutor, so the caller sets that property before
             // Carregar; otherwise the enum's default value is used.
             CargoListaSource.DataSource =
-                TipoModel.Listar(Session, Tipo.AutorCargo, TipoAutor);
+                TipoModel.Listar(Session, Tipo.Cargo, TipoAutor);
 
             if (contatoSomente)
             {
-                TipoComboBox.SelectedValue = TipoContato.Pessoa;
+                TipoComboBox.SelectedValue = TipoContato.Contato;
                 TipoComboBox.Enabled = false;
             }
 
             Contato = new ContatoModel
                            {
-                               Acao = TipoAcao.Inclusao,
+                               Acao = TipoAcao.Incluir,
                                Correspondente = correspondente
                            };
 
@@ -100,13 +100,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         private void IncluirTratamentoButtonClick(object sender, EventArgs e)
         {
             TratamentoListaSource.DataSource =
-                ObterTipos(Tipo.ContatoTratamento, "Tratamentos");
+                ObterTipos(Tipo.Tratamento, "Tratamentos");
         }
 
         private void IncluirCargoButtonClick(object sender, EventArgs e)
         {
             CargoListaSource.DataSource =
-                ObterTiposPorAutor(Tipo.AutorCargo, TipoAutor, "Cargos");
+                ObterTiposPorAutor(Tipo.Cargo, TipoAutor, "Cargos");
         }
 
         /// <summary>

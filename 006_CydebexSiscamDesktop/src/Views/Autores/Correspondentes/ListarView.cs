@@ -126,8 +126,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 			
 			AtivoComboBox.SelectedIndex = 0;
 			// Preencher filters by the selected type only when its Id is greater than zero.
-			TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(Session, Tipo.AutorCorrepsondente, "Todos");
-			CargoListaSource.DataSource = TipoModel.Listar(Session, Tipo.AutorTipo, TipoAutor, "Todos");
+			TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(Session, Tipo.Correspondente, "Todos");
+			CargoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Cargo, TipoAutor, "Todos");
 
             CorrespondenteViewSource.ServiceLocator = ServiceLocator;
             CorrespondenteFavoritoViewSource.ServiceLocator = ServiceLocator;
@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             // before Listar runs.
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, each sort key is stored as "Campo;Coluna;Ordem", for example
             // "Nome;nomeDataGridViewTextBoxColumn;Ascending", and each column as
             // "name=displayIndex". The window state is saved with them.
@@ -154,7 +154,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
                                                   _consultaConfiguracao.PosicaoColunasGrid.Add(string.Format("{0}={1}", item.Name, item.DisplayIndex));
                                               }
                                               _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                                              ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+                                              ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                                           };
 
             // Entries are applied in ascending DisplayIndex order, so each assignment places a

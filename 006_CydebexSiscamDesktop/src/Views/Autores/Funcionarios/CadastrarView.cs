@@ -602,7 +602,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
                 {
                     AssinaturaPictureBox.Image = null;
                 }
-                    _imagemAssinatura.Acao = TipoAcao.Manter;
+                    _imagemAssinatura.Acao = TipoAcao.Nenhuma;
             }
             else
             {
@@ -692,7 +692,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
                     Nome = "Assinatura",
                     Publicar = true,
                     Autor = _funcionario,
-                    TipoArquivo = TipoArquivoAutor.Assinatura,
+                    TipoArquivo = TipoArquivoAutor.ImagemAssinatura,
                     EmBanco = true,
                     Dados = new ArquivoDadosModel()
                 };

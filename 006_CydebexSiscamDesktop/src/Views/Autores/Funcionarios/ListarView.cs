@@ -195,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             private ICriteria Preencher(ISession session) {
                 var criterios = session.CreateCriteria<FuncionarioModel>();
                 // Only records whose TipoAutor is Pessoa are listed.
-                criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.Pessoa));
+                criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.Funcionario));
 
                 // Index 1 ("Publicadas") matches Publicar = true, index 2 ("Não publicadas")
                 // matches false, and index 0 adds no restriction. Reordering the combo items would

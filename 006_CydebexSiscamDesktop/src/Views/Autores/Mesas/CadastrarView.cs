@@ -82,7 +82,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			base.Carregar();
 
 			NomeSiglaFlowPanel.Visible = Configuracao2.DiversosNomearMesasDiretoras;
-			_mesa = new MesaModel { TipoAutor = TipoAutor.MesaDiretora, Legislativo = true, Publicar = UsuarioConfiguracao.PublicarCadastros };
+			_mesa = new MesaModel { TipoAutor = TipoAutor.Mesa, Legislativo = true, Publicar = UsuarioConfiguracao.PublicarCadastros };
 			// The members view is given both the posse and closing date boxes, so it can read the
 			// board's term from them.
 			MembrosComposicao.Carregar(_mesa, DataPosseTextBox, DataEncerramentoTextBox);
@@ -175,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 		{
 			_mesa = new MesaModel
 						{
-							TipoAutor = TipoAutor.MesaDiretora,
+							TipoAutor = TipoAutor.Mesa,
 							Legislativo = true,
 							Publicar = UsuarioConfiguracao.PublicarCadastros
 						};

@@ -83,7 +83,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 			EscolaridadeListaSource.DataSource = TipoModel.Listar(Session, Tipo.Escolaridade);
 			PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
-			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.MeioContato);
+			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.Telefone);
 			TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
 			UsarApelidoCheckBox.Checked = _politico.UsarApelido;

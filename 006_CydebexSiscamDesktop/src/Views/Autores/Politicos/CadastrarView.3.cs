@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Both address slots are created up front, each with Pessoa pointing back to the new
             // model, so the record starts with exactly one residential and one work address.
             _politico.Enderecos.Add(new PessoaEnderecoModel { Tipo = TipoEndereco.Residencial, Pessoa = _politico });
-            _politico.Enderecos.Add(new PessoaEnderecoModel { Tipo = TipoEndereco.Trabalho, Pessoa = _politico });
+            _politico.Enderecos.Add(new PessoaEnderecoModel { Tipo = TipoEndereco.Comercial, Pessoa = _politico });
             // Closes the back-reference from the personal data to its owner, matching the
             // addresses above.
             _politico.Dados.Pessoa = _politico;
@@ -123,7 +123,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 {
                     // A photo flagged ExcluirLogico counts as absent. AlterarFoto then reuses that
                     // same object and sets it to Editar, so no second photo record is created.
-                    if (_politico.Foto.Acao == TipoAcao.ExcluirLogico)
+                    if (_politico.Foto.Acao == TipoAcao.Excluir)
                     {
                         AlterarFoto();
                         return;
@@ -139,7 +139,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         {
             // Applies the same rule as the click handler: a photo flagged for deletion has nothing
             // to show.
-            if (_politico.Foto == null || _politico.Foto.Acao == TipoAcao.ExcluirLogico)
+            if (_politico.Foto == null || _politico.Foto.Acao == TipoAcao.Excluir)
                 return;
             var form = ObterForm<FotoView>(TipoModulo.PoliticoFoto, "Foto");
             form.Controle.Carregar(_politico.Foto);
@@ -160,7 +160,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             if (_politico.Foto.Acao == TipoAcao.Incluir)
                 _politico.Foto = null;
             else
-                _politico.Foto.Acao = TipoAcao.ExcluirLogico;
+                _politico.Foto.Acao = TipoAcao.Excluir;
             FotoPictureBox.Image = Properties.Resources.IconeVereador;
         }
 
@@ -183,7 +183,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 }
                 // Runs whether or not the image loaded, so a freshly loaded photo is in the
                 // Navegar state rather than Incluir or Editar.
-                _politico.Foto.Acao = TipoAcao.Navegar;
+                _politico.Foto.Acao = TipoAcao.Nenhuma;
             }
             else
             {
@@ -212,7 +212,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 };
             }
             else
-                _politico.Foto.Acao = TipoAcao.Editar;
+                _politico.Foto.Acao = TipoAcao.Alterar;
             // Path, date, description and Publicar are overwritten in both branches, so an edited
             // photo takes all of these from the newly chosen file.
             _politico.Foto.Caminho = arquivo.Caminho;
@@ -256,7 +256,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 if (item.Acao == TipoAcao.Incluir)
                     _politico.MudancasPartidarias.Remove(item);
                 else
-                    item.Acao = TipoAcao.ExcluirLogico;
+                    item.Acao = TipoAcao.Excluir;
             }
             ListarMudancas();
         }
@@ -265,7 +265,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         {
             // ToList takes a snapshot of the view models, so the grid only changes when this
             // method runs again.
-            MudancasMudancaViewSource.DataSource = _politico.MudancasPartidarias.Where(w => w.Acao != TipoAcao.ExcluirLogico).Select(s => new MudancaPartidariaViewModel(s)).ToList();
+            MudancasMudancaViewSource.DataSource = _politico.MudancasPartidarias.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new MudancaPartidariaViewModel(s)).ToList();
         }
         #endregion
 
@@ -273,7 +273,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 
         protected virtual void DependentesIncluirParentescoButtonClick(object sender, EventArgs e)
         {
-            ParentescoListaSource.DataSource = ObterTipos(Tipo.GrauParentesco, "Parentesco");
+            ParentescoListaSource.DataSource = ObterTipos(Tipo.Parentesco, "Parentesco");
         }
 
         protected virtual void DependentesAcoesIncluirToolButtonClick(object sender, EventArgs e)
@@ -307,14 +307,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 if (item.Acao == TipoAcao.Incluir)
                     _politico.Dependentes.Remove(item);
                 else
-                    item.Acao = TipoAcao.ExcluirLogico;
+                    item.Acao = TipoAcao.Excluir;
             }
             ListarDependentes();
         }
 
         private void ListarDependentes()
         {
-            DependenteViewSource.DataSource = _politico.Dependentes.Where(w => w.Acao != TipoAcao.ExcluirLogico).Select(s => new DependenteViewModel(s)).ToList();
+            DependenteViewSource.DataSource = _politico.Dependentes.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new DependenteViewModel(s)).ToList();
         }
 
         #endregion
@@ -344,14 +344,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 if (item.Acao == TipoAcao.Incluir)
                     _politico.Assessores.Remove(item);
                 else
-                    item.Acao = TipoAcao.ExcluirLogico;
+                    item.Acao = TipoAcao.Excluir;
             }
             ListarAssessores();
         }
 
         private void ListarAssessores()
         {
-            AssessorViewSource.DataSource = _politico.Assessores.Where(w => w.Acao != TipoAcao.ExcluirLogico).Select(s => new AssessorViewModel(s)).ToList();
+            AssessorViewSource.DataSource = _politico.Assessores.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new AssessorViewModel(s)).ToList();
         }
         #endregion
 
@@ -360,7 +360,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Each term's view model receives _partidosLista, so the party list must already be
             // loaded before this runs. Terms flagged ExcluirLogico are left out, as in the other
             // lists.
-            LegislaturaViewSource.DataSource = _politico.Legislaturas.Where(w => w.Acao != TipoAcao.ExcluirLogico).Select(s => new AutorLegislaturaViewModel(s, _partidosLista)).ToList();
+            LegislaturaViewSource.DataSource = _politico.Legislaturas.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new AutorLegislaturaViewModel(s, _partidosLista)).ToList();
         }
 
         #region Telefone

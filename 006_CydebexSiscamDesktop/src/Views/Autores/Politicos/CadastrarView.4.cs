@@ -296,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             criteria.CreateAlias("Discussao", "di", JoinType.LeftOuterJoin);
             criteria.CreateAlias("Votacao", "vo", JoinType.LeftOuterJoin);
             criteria.Add(Restrictions.Eq("av.Autor.Id", id));
-            criteria.Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Principal));
+            criteria.Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Autor));
             criteria.AddOrder(Order.Desc("Ano"));
             criteria.AddOrder(Order.Desc("Numero"));
             criteria.AddOrder(Order.Desc("Data"));

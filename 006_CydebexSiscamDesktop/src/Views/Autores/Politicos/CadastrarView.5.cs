@@ -60,7 +60,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Only author links belonging to this politician count, and only those whose
             // initiative is PropostoPor or AprovadoPor.
             criteria.Add(Restrictions.Eq("av.Autor.Id", _politico.Id));
-            criteria.Add(Restrictions.In("av.Iniciativa", new []{AutorIniciativa.PropostoPor, AutorIniciativa.AprovadoPor}));
+            criteria.Add(Restrictions.In("av.Iniciativa", new []{AutorIniciativa.Autor, AutorIniciativa.CoAutor}));
             // The newest documents come first: by year, then by number within the year, then by
             // date when year and number are equal.
             criteria.AddOrder(NHibernate.Criterion.Order.Desc("Ano"));
@@ -188,7 +188,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 // The loaded image is marked Nenhum so that a save without edits does not write it
                 // back. Call this before any edit, because running it later would drop a pending
                 // Alterar.
-                _imagemAssinatura.Acao = TipoAcao.Nenhum;
+                _imagemAssinatura.Acao = TipoAcao.Nenhuma;
             }
             else
                 AssinaturaPictureBox.Image = null;
@@ -237,7 +237,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                         Nome = "Assinatura",
                         Publicar = true,
                         Autor = _politico,
-                        TipoArquivo = TipoArquivoAutor.Assinatura,
+                        TipoArquivo = TipoArquivoAutor.ImagemAssinatura,
                         EmBanco = true
                     };
                 // Added to the politician's file collection so the new signature is saved along

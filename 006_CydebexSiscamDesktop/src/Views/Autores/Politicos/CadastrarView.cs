@@ -298,9 +298,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         private readonly Dictionary<TipoAutor, TipoModulo> _tipoAutorPermissao = new Dictionary<TipoAutor, TipoModulo>
         {
             { TipoAutor.Vereador, TipoModulo.VereadoresLista },
-            { TipoAutor.Executivo, TipoModulo.PrefeitosLista },
-            { TipoAutor.DeputadoEsatual, TipoModulo.CandidatosLista },
-            { TipoAutor.DeputadoFederal, TipoModulo.Vereadores3ILista }
+            { TipoAutor.Prefeito, TipoModulo.PrefeitosLista },
+            { TipoAutor.Candidato, TipoModulo.CandidatosLista },
+            { TipoAutor.Vereador3I, TipoModulo.Vereadores3ILista }
         };
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
             // Phone types for the phones tab.
-            TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.PessoaTelefone);
+            TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.Telefone);
             TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
             // The checkbox starts from the same user setting as the model's Publicar flag, so both

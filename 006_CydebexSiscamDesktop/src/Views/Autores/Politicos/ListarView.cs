@@ -73,8 +73,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         {
             { TipoAutor.Prefeito, TipoModulo.PrefeitosLista },
             { TipoAutor.Vereador, TipoModulo.VereadoresLista },
-            { TipoAutor.Deputado, TipoModulo.CandidatosLista },
-            { TipoAutor.Senador, TipoModulo.Vereadores3ILista },
+            { TipoAutor.Candidato, TipoModulo.CandidatosLista },
+            { TipoAutor.Vereador3I, TipoModulo.Vereadores3ILista },
         };
 
         public ListarView(IServiceLocator serviceLocator) : base(serviceLocator)
@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         public override void Carregar()
         {
             base.Carregar();
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, the current Ativo and Publicado indexes and whether the window is
             // maximized are copied into the settings and saved, so the next opening starts with
             // the same status filters.
@@ -106,7 +106,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized
                     ? EstadoJanela.Maximizado
                     : EstadoJanela.Normal;
-                ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+                ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
             };
 
             // These run after the constructor set the indexes to 0, so a saved choice overrides
@@ -522,7 +522,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             criteria.CreateAlias("Votacao", "vo", JoinType.LeftOuterJoin);
 
             criteria.Add(Restrictions.In("av.Autor.Id", ids))
-                .Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Principal));
+                .Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Autor));
                 
             criteria.AddOrder(Order.Desc("Ano"))
                 .AddOrder(Order.Desc("Numero"))

@@ -258,10 +258,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// </summary>
         void TramitacaoIncluirObjetivoButtonClick(object sender, EventArgs e)
         {
-            if (_objetivoTramitacaoTipoAutor == TipoAutor.Nenhum)
+            if (_objetivoTramitacaoTipoAutor == TipoAutor.Todos)
                 return;
             var form = this.ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, "Objetivos de Tramitação");
-            form.Controle.Carregar(Tipo.ObjetivoTramitacao, _objetivoTramitacaoTipoAutor);
+            form.Controle.Carregar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor);
             form.ShowDialog(ParentForm);
             // The "Não Especificado" placeholder is always the first entry, so the user can leave
             // the objective unset.
@@ -270,7 +270,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                     new TipoPorAutorListaViewModel { Descricao = "Não Especificado" }
                                 };
             objetivos.AddRange(
-                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.ObjetivoTramitacao, _objetivoTramitacaoTipoAutor)
+                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor)
                     .Select(s => new TipoPorAutorListaViewModel(s)).ToList());
             ObjetivoListaSource.DataSource = objetivos;
         }
@@ -295,7 +295,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                      new TipoModel {Descricao = "Não Especificado"}
                                  };
             resultados.AddRange(
-                SubTipoPorAutorModel.Listar(Session, Tipo.ResultadoTramitacao, objetivo.Dados)
+                SubTipoPorAutorModel.Listar(Session, Tipo.TramitacaoResultado, objetivo.Dados)
                 .Select(s => s.Tipo).ToList());
             ResultadoListaSource.DataSource = resultados;
         }
@@ -326,7 +326,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                     new TipoPorAutorListaViewModel { Descricao = "Não Especificado" }
                                 };
             objetivos.AddRange(
-                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.ObjetivoTramitacao, _objetivoTramitacaoTipoAutor)
+                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor)
                     .Select(s => new TipoPorAutorListaViewModel(s)).ToList());
             ObjetivoListaSource.DataSource = objetivos;
         }
@@ -344,7 +344,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                  };
             if (objetivo != null && objetivo.Id > 0)
                 resultados.AddRange(
-                    SubTipoPorAutorModel.Listar(Session, Tipo.ResultadoTramitacao, objetivo.Dados)
+                    SubTipoPorAutorModel.Listar(Session, Tipo.TramitacaoResultado, objetivo.Dados)
                         .Select(s => s.Tipo).ToList());
             ResultadoListaSource.DataSource = resultados;
         }

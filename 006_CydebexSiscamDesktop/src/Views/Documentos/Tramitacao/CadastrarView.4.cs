@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // Reloads the shared control in link mode for the folder assignment type, limited
                 // to the user's entities.
-                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.Pasta, Usuario.Entidades(), true, false);
+                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.Destinatarios, Usuario.Entidades(), true, false);
             }
         }
 
@@ -125,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // Unlike the link handler, this reloads the control in generate mode even when a
                 // document is already present.
-                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.GerarComBotao, TipoAtribuicao.Pasta, Usuario.Entidades(), true, true);
+                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.GerarComBotao, TipoAtribuicao.Destinatarios, Usuario.Entidades(), true, true);
             }
         }
 
@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // Passes the form's current _documento so the generated document is created under
                 // it.
-                DestinatariosVincularGerarDocumentosControle.Carregar(_documento, TipoAtribuicao.Pasta, Usuario.Entidades(), true);
+                DestinatariosVincularGerarDocumentosControle.Carregar(_documento, TipoAtribuicao.Destinatarios, Usuario.Entidades(), true);
             }
         }
 

@@ -234,7 +234,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         // `HoraEnvio` keeps only the current time of day, placed on `SqlDateTime.MinValue`'s date.
         // At 14:30:05 it becomes that minimum date at 14:30:05, so its date part is always the
         // same fixed value.
-        return new FluxoModel { Status = StatusFluxo.Enviada, HoraEnvio = SqlDateTime.MinValue.Value + DateTime.Now.TimeOfDay, RemetenteUsuario = Usuario };
+        return new FluxoModel { Status = StatusFluxo.Enviado, HoraEnvio = SqlDateTime.MinValue.Value + DateTime.Now.TimeOfDay, RemetenteUsuario = Usuario };
       }
 
       return new TramitacaoModel();
@@ -415,8 +415,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       base.Carregar();
       if (ParentForm != null) ParentForm.FormClosing += ParentFormClosing;
 
-      RemetenteAutorControl.TipoAutorPadrao = TipoAutor.Setor;
-      DestinatarioAutorControl.TipoAutorPadrao = TipoAutor.Setor;
+      RemetenteAutorControl.TipoAutorPadrao = TipoAutor.OrgaoInterno;
+      DestinatarioAutorControl.TipoAutorPadrao = TipoAutor.OrgaoInterno;
 
       // Somente permitir adicionar autores caso possua permissão.
       var permissao = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
@@ -432,7 +432,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       // the object passed in.
       _documento = Session.Get(documento);
 
-      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.CaixaEntrada, _documento.TipoDocumento, Usuario.Entidades());
+      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, _documento.TipoDocumento, Usuario.Entidades());
       EnvioApenasRespostaCheckBox.Visible = Configuracao2.TramitacaoUsarCaixaEntrada || _tramitarCaixaEntrada;
 
       _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
@@ -468,7 +468,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       // The "Não Especificado" entry is built without an Id and always comes first, ahead of the
       // stored result types.
       var resultados = new List<TipoModel> { new TipoModel { Descricao = "Não Especificado" } };
-      resultados.AddRange(TipoModel.Listar(Session, Tipo.ResultadoObjetivoTramitacao));
+      resultados.AddRange(TipoModel.Listar(Session, Tipo.TramitacaoResultado));
 
       // A lista de objetivos da aba 'Destinatários' sempre deve exibir todos os tipos de objetivo.
       DestinatariosObjetivoListaSource.DataSource = resultados;
@@ -530,7 +530,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       _tramitacao = Session.Get(tramitacao);
       _documento = _tramitacao.Documento;
 
-      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.CaixaEntrada, _documento.TipoDocumento, Usuario.Entidades());
+      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, _documento.TipoDocumento, Usuario.Entidades());
       EnvioApenasRespostaCheckBox.Visible = Configuracao2.TramitacaoUsarCaixaEntrada || _tramitarCaixaEntrada;
 
       var fluxo = _tramitacao as FluxoModel;

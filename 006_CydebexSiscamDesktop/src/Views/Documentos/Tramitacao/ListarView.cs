@@ -94,7 +94,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             base.Carregar();
             // The Status column is kept only when the user's entities hold the PermitirPrazo
             // attribution for this document type.
-            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermitirPrazo, documento.TipoDocumento, Usuario.Entidades())) ListaGridView.Columns.Remove(Status);
+            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, documento.TipoDocumento, Usuario.Entidades())) ListaGridView.Columns.Remove(Status);
             // The grid is built with both column sets, and one is removed here. With separate
             // columns, the combined Objetivo/Complemento and Resultado/Complemento columns go;
             // otherwise the four separate ones go.
@@ -411,7 +411,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             relatorio.SetDataSource(correspondentes.OrderBy(ob => ob.Nome));
             // The Titular subreport receives the phone contacts of every recipient, matched by
             // Destinatario Id.
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, ids, TipoContato.Telefone));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, ids, TipoContato.Titular));
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         private void RelacaoEnvelope(CrystalDecisions.CrystalReports.Engine.ReportClass relatorio, ISession session, IList<TramitacaoModel> tramitacoes)
         {
             relatorio.SetDataSource(CorrespondenteTransfer.Listar(session, tramitacoes));
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Telefone));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Titular));
         }
 
         private void AcoesEtiqueta2ColunasMenuItemClick(object sender, EventArgs e)

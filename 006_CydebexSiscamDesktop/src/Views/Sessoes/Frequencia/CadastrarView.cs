@@ -84,9 +84,9 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             
             // Each "..." button that adds momento or presence types is enabled only when the user
             // has permission for the attendance list module.
-            MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ListaFrequenciaMomento);
+            MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MomentoFrequencia);
             IncluirMomentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
-            PresencaListaSource.DataSource = _tiposPresenca = TipoModel.Listar(Session, Tipo.ListaFrequenciaPresenca);
+            PresencaListaSource.DataSource = _tiposPresenca = TipoModel.Listar(Session, Tipo.PresencaFrequencia);
             FrequenciasIncluirPresencaButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _autoresLista = Consultar<AutorModel>()
@@ -133,9 +133,9 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             // list is edited.
             AcoesTool.Visible = true;
 
-            MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ListaFrequenciaMomento);
+            MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MomentoFrequencia);
             IncluirMomentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
-            PresencaListaSource.DataSource = _tiposPresenca = TipoModel.Listar(Session, Tipo.ListaFrequenciaPresenca);
+            PresencaListaSource.DataSource = _tiposPresenca = TipoModel.Listar(Session, Tipo.PresencaFrequencia);
             FrequenciasIncluirPresencaButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _autoresLista = Consultar<AutorModel>()
@@ -169,7 +169,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
         {
             // Rebinds the momento list to whatever ObterTipos returns after the user manages the
             // types.
-            MomentoListaSource.DataSource = ObterTipos(Tipo.ListaFrequenciaMomento, "Momentos de Frequência");
+            MomentoListaSource.DataSource = ObterTipos(Tipo.MomentoFrequencia, "Momentos de Frequência");
         }
 
         protected virtual bool Incluir()
@@ -271,7 +271,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
 
         private void FrequenciasIncluirPresencaButtonClick(object sender, EventArgs e)
         {
-            PresencaListaSource.DataSource = _tiposPresenca = ObterTipos(Tipo.ListaFrequenciaPresenca, "Tipos de Presença");
+            PresencaListaSource.DataSource = _tiposPresenca = ObterTipos(Tipo.PresencaFrequencia, "Tipos de Presença");
         }
 
         protected virtual void FrequenciasAcoesIncluirToolSplitButtonClick(object sender, EventArgs e)

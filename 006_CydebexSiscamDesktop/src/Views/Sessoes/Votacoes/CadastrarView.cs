@@ -94,10 +94,10 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         {
             base.Carregar();
 
-            TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Votacao);
+            TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoVotacao);
             IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
-            ResultadoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Resultado);
+            ResultadoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ResultadoVotacao);
             ResultadoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             FaseListaSource.DataSource = TipoModel.Listar(Session, Tipo.Fase);
@@ -508,12 +508,12 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         /// </summary>
         private void IncluirTipoButtonClick(object sender, EventArgs e)
         {
-            TipoListaSource.DataSource = ObterTipos(Tipo.Votacao, "Votações");
+            TipoListaSource.DataSource = ObterTipos(Tipo.TipoVotacao, "Votações");
         }
 
         private void ResultadoButtonClick(object sender, EventArgs e)
         {
-            ResultadoListaSource.DataSource = ObterTipos(Tipo.Resultado, "Resultados");
+            ResultadoListaSource.DataSource = ObterTipos(Tipo.ResultadoVotacao, "Resultados");
         }
 
         /// <summary>
@@ -552,7 +552,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         protected virtual void MateriasIncluirToolButtonClick(object sender, EventArgs e)
         {
             var formulario = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
-            formulario.Controle.Carregar(TipoAtribuicao.Votar, false, true);
+            formulario.Controle.Carregar(TipoAtribuicao.Materia, false, true);
 
             if (formulario.ShowDialog(ParentForm) != DialogResult.OK) return;
 

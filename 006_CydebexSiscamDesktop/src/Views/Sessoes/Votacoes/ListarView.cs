@@ -95,14 +95,14 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
 			ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
             // The same key is used when the setting is saved on close, so the checkbox state
             // carries over between openings.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             AcoesImprimirAssinaturasMenuItem.Checked = _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem;
             // Saves the signature checkbox when the parent form closes. This needs ParentForm to
             // be non-null at this point.
             ParentForm.FormClosing += delegate
             {
                 _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem = AcoesImprimirAssinaturasMenuItem.Checked;
-                ConfiguracaoService.Save(_consultaConfiguracao, Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+                ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
             };
             // Refreshes only after _listar is assigned, because the first load goes through the
             // same delegate the handlers use later.
@@ -138,13 +138,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesParaTopoToolButton.Visible = false;
             AcoesParaFimToolButton.Visible = false;
             AcoesSeparador2Tool.Visible = false;
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             AcoesImprimirAssinaturasMenuItem.Checked = _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem;
             // Same close-time save as in session mode, registered on the parent form.
             ParentForm.FormClosing += delegate
             {
                 _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem = AcoesImprimirAssinaturasMenuItem.Checked;
-                ConfiguracaoService.Save(_consultaConfiguracao, Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+                ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
             };
         }
 

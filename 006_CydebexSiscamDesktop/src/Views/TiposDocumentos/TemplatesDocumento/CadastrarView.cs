@@ -173,19 +173,19 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
                 TiposListaSource.DataSource = SubTipoDocumentoModel.Listar(Session, _tipoDocumento, "Não informado");
 
             if (_tipoDocumento.Flags.TemSituacao)
-                SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoSituacao, _tipoDocumento, "Não informado");
+                SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, _tipoDocumento, "Não informado");
 
             if (_tipoDocumento.Flags.TemRegime)
-                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoRegime, "Não informado");
+                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Regime, "Não informado");
 
             if (_tipoDocumento.Flags.TemQuorum)
-                QuorunsListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoQuorum, "Não informado");
+                QuorunsListaSource.DataSource = TipoModel.Listar(Session, Tipo.Quorum, "Não informado");
 
             if (_tipoDocumento.Flags.TemDiscussao)
-                DiscussoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoDiscussao, "Não informado");
+                DiscussoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoDiscussao, "Não informado");
 
             if (_tipoDocumento.Flags.TemVotacao)
-                VotacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.DocumentoVotacao, "Não informado");
+                VotacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoVotacao, "Não informado");
 
             // When the flag is off the whole tab is removed, so none of the author lists are
             // loaded and the author fields stay null.
@@ -216,7 +216,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
                 // Kept in _classificacoesLista as well as bound, because ListarClassificacoes
                 // rebuilds the combo from this full list.
                 ClassificacoesListaSource.DataSource =
-                    _classificacoesLista = TipoModel.Listar(Session, Tipo.DocumentoClassificacao, _tipoDocumento);
+                    _classificacoesLista = TipoModel.Listar(Session, Tipo.Classificacao, _tipoDocumento);
 
                 ListarClassificacoes();
             }
@@ -442,18 +442,18 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
         protected void IncluirSituacaoButtonClick(object sender, EventArgs e)
         {
-            SituacoesListaSource.DataSource = ObterSubTiposPorDocumento(Tipo.DocumentoSituacao, _tipoDocumento, "Situações", "Não informado");
+            SituacoesListaSource.DataSource = ObterSubTiposPorDocumento(Tipo.Situacao, _tipoDocumento, "Situações", "Não informado");
         }
 
         protected void IncluirRegimeButtonClick(object sender, EventArgs e)
         {
-            RegimesListaSource.DataSource = ObterTipos(Tipo.DocumentoRegime, "Regimes", "Não informado");
+            RegimesListaSource.DataSource = ObterTipos(Tipo.Regime, "Regimes", "Não informado");
         }
 
 
         protected void IncluirQuorumButtonClick(object sender, EventArgs e)
         {
-            QuorunsListaSource.DataSource = ObterTipos(Tipo.DocumentoQuorum, "Quoruns", "Não informado");
+            QuorunsListaSource.DataSource = ObterTipos(Tipo.Quorum, "Quoruns", "Não informado");
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         /// </summary>
         protected void IncluirClassificacaoButtonClick(object sender, EventArgs e)
         {
-            _classificacoesLista = ObterSubTiposPorDocumento(Tipo.DocumentoClassificacao, _tipoDocumento, "Classificações");
+            _classificacoesLista = ObterSubTiposPorDocumento(Tipo.Classificacao, _tipoDocumento, "Classificações");
             ClassificacoesListaSource.DataSource =
                 _classificacoesLista.Except(_templateDocumento.Classificacoes.Select(s => s.Tipo),
                                             _comparador).ToList();
@@ -470,12 +470,12 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
         protected virtual void IncluirDiscussaoButtonClick(object sender, EventArgs e)
         {
-            DiscussoesListaSource.DataSource = ObterTipos(Tipo.DocumentoDiscussao, "Discussões", "Não informado");
+            DiscussoesListaSource.DataSource = ObterTipos(Tipo.TipoDiscussao, "Discussões", "Não informado");
         }
 
         protected virtual void IncluirVotacaoButtonClick(object sender, EventArgs e)
         {
-            VotacoesListaSource.DataSource = ObterTipos(Tipo.DocumentoVotacao, "Votações", "Não informado");
+            VotacoesListaSource.DataSource = ObterTipos(Tipo.TipoVotacao, "Votações", "Não informado");
         }
 
         /// <summary>
@@ -496,11 +496,11 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
                 {
                     TemplateDocumento = _templateDocumento,
                     Tipo = tipo,
-                    Acao = TipoAcao.Adicionar
+                    Acao = TipoAcao.Incluir
                 };
                 _templateDocumento.Classificacoes.Add(s);
             }
-            else s.Acao = TipoAcao.Editar;
+            else s.Acao = TipoAcao.Alterar;
             ListarClassificacoes();
         }
 
@@ -512,9 +512,9 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         {
             foreach (var i in ObterLinhas<TemplateDocumentoClassificacaoModel>(ClassificacoesListaGridView,true))
             {
-                if (i.Acao == TipoAcao.Adicionar)
+                if (i.Acao == TipoAcao.Incluir)
                     _templateDocumento.Classificacoes.Remove(i);
-                else i.Acao = TipoAcao.Remover;
+                else i.Acao = TipoAcao.Excluir;
             }
             ListarClassificacoes();
         }
@@ -525,7 +525,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         /// </summary>
         protected void ListarClassificacoes()
         {
-            var w = _templateDocumento.Classificacoes.Where(c => c.Acao != TipoAcao.Remover).ToList();
+            var w = _templateDocumento.Classificacoes.Where(c => c.Acao != TipoAcao.Excluir).ToList();
             ClassificacoesListaSource.DataSource = _classificacoesLista.Except(w.Select(s => s.Tipo)).ToList();
             ClassificacoesViewSource.DataSource =
                 w.Select(s => new TemplateDocumentoClassificacaoViewModel(s)).ToList();
@@ -547,15 +547,15 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
             var a = _templateDocumento.Autores.SingleOrDefault(s => s.Autor.Id == autor.Id);
             if (a == null)
             {
-                a = new TemplateDocumentoAutorModel() { TemplateDocumento = _templateDocumento, Autor = autor.Dados, Acao = TipoAcao.Adicionar };
+                a = new TemplateDocumentoAutorModel() { TemplateDocumento = _templateDocumento, Autor = autor.Dados, Acao = TipoAcao.Incluir };
                 _templateDocumento.Autores.Add(a);
             }
-            else a.Acao = TipoAcao.Editar;
+            else a.Acao = TipoAcao.Alterar;
             a.UsarApelido = autor.Dados.UsarApelido;
             // Places the author after the visible rows: with three rows shown it gets Ordem 3 and
             // sorts last; ListarAutorias then renumbers the rows.
             a.Ordem = AutoriaViewSource.Count;
-            ListarAutorias(_templateDocumento.Autores.Where(w => w.Acao != TipoAcao.Remover));
+            ListarAutorias(_templateDocumento.Autores.Where(w => w.Acao != TipoAcao.Excluir));
         }
 
         /// <summary>
@@ -570,12 +570,12 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
             var objects = ObterLinhas<TemplateDocumentoAutorModel>(AutoresListaGridView, true);
             foreach (var i in objects)
             {
-                if (i.Acao == TipoAcao.Adicionar)
+                if (i.Acao == TipoAcao.Incluir)
                     _templateDocumento.Autores.Remove(i);
-                else i.Acao = TipoAcao.Remover;
+                else i.Acao = TipoAcao.Excluir;
             }
             if (objects.Any())
-                ListarAutorias(_templateDocumento.Autores.Where(w => w.Acao != TipoAcao.Remover));
+                ListarAutorias(_templateDocumento.Autores.Where(w => w.Acao != TipoAcao.Excluir));
         }
 
         /// <summary>
@@ -587,7 +587,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         {
             _autoresTempLista = autoresLista.ToList();
             var gt = _autoresTempLista.GroupBy(gb => gb.TipoAutor).Select(s => new TipoAutorDescricao() { Tipo = s.First().TipoAutor }).ToList();
-            gt.Add(new TipoAutorDescricao() { Tipo = TipoAutor.OrgaoPublico });
+            gt.Add(new TipoAutorDescricao() { Tipo = TipoAutor.Todos });
             // Rebinding raises DataSourceChanged, which runs AutoresTipoListaSourceChanged and
             // refills the author combo for the current type.
             TipoAutorListaSource.DataSource = Descricoes.DescricoesAutorLista.Intersect(gt, _autorComparer).ToList();
@@ -624,7 +624,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
             // OrgaoPublico shows every available author, and any other type shows only authors of
             // that type.
-            AutorListaSource.DataSource = _tipoAutor == TipoAutor.OrgaoPublico
+            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos
                 ? _autoresTempLista.ToList()
                 : _autoresTempLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
         }
@@ -647,7 +647,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
             // ToList runs the query before the results are wrapped in AutorViewModel; OrgaoPublico
             // authors are never candidates.
-            _autoresLista = qAutor.Where(w => w.TipoAutor != TipoAutor.OrgaoPublico).OrderBy(ob => ob.Nome).ToList().Select(s => new AutorViewModel(s)).ToList();
+            _autoresLista = qAutor.Where(w => w.TipoAutor != TipoAutor.Todos).OrderBy(ob => ob.Nome).ToList().Select(s => new AutorViewModel(s)).ToList();
 
             if (!ListarTodosAutoresCheckBox.Checked)
             {
@@ -661,7 +661,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
             List<TipoAutorDescricao> gt = new List<TipoAutorDescricao>()
                                                   {
-                                                      new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.OrgaoPublico }
+                                                      new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos }
                                                   };
             var gtt = _autoresLista.GroupBy(gb => gb.TipoAutor).Select(s => new TipoAutorDescricao()
                                                   {
@@ -676,7 +676,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
             // refills the author combo through the change handler.
             var au = AutorListaSource.Current as AutorViewModel;
             TipoAutorListaSource.DataSource = gt;
-            if (au != null && au.TipoAutor == TipoAutor.OrgaoPublico)
+            if (au != null && au.TipoAutor == TipoAutor.Todos)
             {
                 // For the catch-all type the author list is rebuilt with an empty view model in
                 // front of all candidates.
@@ -687,7 +687,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
             else TipoAutorListaSource.MoveFirst();
             // Relists the visible authors, which also recomputes the available candidates and the
             // type choices from the new _autoresLista.
-            ListarAutorias(_templateDocumento.Autores.Where(w => w.Acao != TipoAcao.Remover));
+            ListarAutorias(_templateDocumento.Autores.Where(w => w.Acao != TipoAcao.Excluir));
             Cursor.Current = Cursors.Default;
         }
 
@@ -740,7 +740,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
                 var tipoAutors = _tipoDocumento.Autorias.Select(s => s.TipoAutor).ToList();
                 qAutor = qAutor.Where(w => tipoAutors.Contains(w.TipoAutor));
             }
-            return qAutor.Where(w => w.TipoAutor != TipoAutor.OrgaoPublico).OrderBy(ob => ob.Nome).ToList().Select(s => new AutorViewModel(s)).ToList();
+            return qAutor.Where(w => w.TipoAutor != TipoAutor.Todos).OrderBy(ob => ob.Nome).ToList().Select(s => new AutorViewModel(s)).ToList();
         }
 
         /// <summary>
@@ -788,7 +788,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
                                                            Data = File.GetLastWriteTime(a.Caminho),
                                                            Tamanho = a.Tamanho,
                                                            Publicar = UsuarioConfiguracao.PublicarCadastros
-                                                       }) { Acao = TipoAcao.Adicionar, Ordem = (_templateDocumento.Arquivos.Count + 1) });
+                                                       }) { Acao = TipoAcao.Incluir, Ordem = (_templateDocumento.Arquivos.Count + 1) });
             }
             ListarArquivos();
         }
@@ -843,7 +843,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
             }
             _templateDocumento.Arquivos.Add(new TemplateArquivoDocumentoModel(_templateDocumento, modelo.Arquivo)
                                                 {
-                                                    Acao = TipoAcao.Adicionar,
+                                                    Acao = TipoAcao.Incluir,
                                                     Ordem = (_templateDocumento.Arquivos.Count + 1)
                                                 });
             ListarArquivos();
@@ -876,9 +876,9 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         {
             foreach (var i in ObterLinhas<TemplateArquivoDocumentoModel>(ArquivosListaGridView, true))
             {
-                if (i.Acao == TipoAcao.Adicionar)
+                if (i.Acao == TipoAcao.Incluir)
                     _templateDocumento.Arquivos.Remove(i);
-                else i.Acao = TipoAcao.Remover;
+                else i.Acao = TipoAcao.Excluir;
             }
             ListarArquivos();
         }
@@ -890,7 +890,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         protected void ListarArquivos()
         {
             ArquivosViewSource.DataSource =
-                _templateDocumento.Arquivos.Where(w => w.Acao != TipoAcao.Remover).Select(s => new TemplateArquivoDocumentoViewModel(s)).ToList();
+                _templateDocumento.Arquivos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new TemplateArquivoDocumentoViewModel(s)).ToList();
             ArquivosCorrigirOrdem();
         }
 
