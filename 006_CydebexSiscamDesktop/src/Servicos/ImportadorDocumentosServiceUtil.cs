@@ -143,7 +143,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
         {
             // Only parties whose Tipo is Coligacao are searched, so a party of any other Tipo with
             // the same description is never matched here.
-            var partido = _session.Query<PartidoModel>().Where(w => w.Tipo == TipoPartido.Coligacao).FirstOrDefault(f => f.Descricao == descricao);
+            var partido = _session.Query<PartidoModel>().Where(w => w.Tipo == Dados.Tipo.Partido).FirstOrDefault(f => f.Descricao == descricao);
             if (partido != null)
                 return partido;
 

@@ -126,8 +126,8 @@ namespace Cydebex.Siscam.Desktop.Views
                         .Select(s => s.TipoDocumento)
                         .ToList();
                 int protocolosNaoRecebidos = Consultar<ProtocoloInternoModel>()
-                    .Where(w => w.Tipo == TipoProtocolo.Recebido).Where(
-                        w => w.Status == StatusProtocolo.Enviado && w.DataRecebimento == null).Where(
+                    .Where(w => w.Tipo == TipoProtocoloInternoDados.Interno).Where(
+                        w => w.Status == StatusProcotoloInterno.Enviado && w.DataRecebimento == null).Where(
                             w => tiposPermitidos.Contains(w.TipoDocumento)).Count();
                 if (protocolosNaoRecebidos > 0)
                 {

@@ -83,7 +83,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		{
 			// Keeps only this author's files whose TipoArquivo is Certificado. ToList runs the
 			// query before the projection, so each ArquivoViewModel is built in memory.
-			ArquivosViewSource.DataSource = (from s in this.Consultar<ArquivoAutorModel>().Where(w => w.Autor == _autor).Where(w => w.TipoArquivo == TipoArquivo.Certificado).ToList()
+			ArquivosViewSource.DataSource = (from s in this.Consultar<ArquivoAutorModel>().Where(w => w.Autor == _autor).Where(w => w.TipoArquivo == TipoArquivoAutor.Certificado).ToList()
 				select new ArquivoViewModel(s)).ToList();
 		}
 

@@ -157,7 +157,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Only the presence of a system setting with this key is checked, not its value; any
             // such row turns on archive-box blocking.
             _bloquearDocumentoArquivado = (Consultar<ConfiguracaoModel>()
-                                                .Where(w => w.Tipo == TipoConfiguracao.Sistema)
+                                                .Where(w => w.Tipo == TipoSistema.Siscam)
                                                 .Any(a => a.Chave == "BloquearDocumentoArquivado"));
             if (_bloquearDocumentoArquivado)
             {

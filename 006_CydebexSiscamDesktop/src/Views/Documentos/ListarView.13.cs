@@ -289,7 +289,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             var funcionarios = Session.Query<FuncionarioModel>()
                 .Where(w => representacao.Contains(w)
-                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivo.Imagem))
+                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivoAutor.ImagemAssinatura))
                 .ToList()
                 .OrderBy(ob => ob.Nome);
 
@@ -338,7 +338,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             var funcionarios = Session.Query<FuncionarioModel>()
                 .Where(w => representacao.Contains(w)
-                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivo.Imagem))
+                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivoAutor.ImagemAssinatura))
                 .ToList()
                 .OrderBy(ob => ob.Nome);
 

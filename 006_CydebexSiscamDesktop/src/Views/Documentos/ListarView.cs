@@ -375,7 +375,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             OmitirPesquisa = TipoDocumento.Flags.OmitirPesquisa;
 
-            AcoesMateriasExportarPainelMenuItem.Visible = Configuracao2.PainelEletronicoTipo != PainelEletronicoTipo.Normal;
+            AcoesMateriasExportarPainelMenuItem.Visible = Configuracao2.PainelEletronicoTipo != TipoPainelEletronico.Nenhum;
 
             AcoesMateriasToolSplitButton.Visible = true;
 

@@ -54,7 +54,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			_sessao = sessao;
 
 			var vereadores = Consultar<AutorModel>()
-				.Where(w => w.Legislativo && w.TipoAutor == TipoAutorAutor.Vereador && w.Ativo)
+				.Where(w => w.Legislativo && w.TipoAutor == TipoAutor.Vereador && w.Ativo)
 				.OrderBy(ob => ob.Nome);
 
 			_autores = vereadores.ToList();
