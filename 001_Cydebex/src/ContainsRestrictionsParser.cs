@@ -1,5 +1,5 @@
 /*
- * Builds each term variant as a ContainsExpression on Field, matched anywhere as set by the base
+ * Builds each term variant as an InsensitiveLikeExpressionEx on Field, matched anywhere as set by the base
  * constructor.
  */
 using NHibernate.Criterion;
@@ -13,7 +13,7 @@ namespace Cydebex
         { }
         protected override ICriterion Expression(string text)
         {
-            return new ContainsExpression(Field, text, MatchMode);
+            return new InsensitiveLikeExpressionEx(Field, text, MatchMode);
         }
     }
 }

@@ -172,7 +172,8 @@ namespace Cydebex.Reflection
                 return;
             }
 
-            if (type.IsPrimitive)
+            // Strings, decimals and dates are leaves too, like the primitives.
+            if (type.IsPrimitive || Type.GetTypeCode(type) != TypeCode.Object)
             {
                 DeserializePrimitive(out obj, type, value);
                 return;
@@ -394,7 +395,8 @@ namespace Cydebex.Reflection
                 return;
             }
 
-            if (type.IsPrimitive)
+            // Strings, decimals and dates are leaves too, like the primitives.
+            if (type.IsPrimitive || Type.GetTypeCode(type) != TypeCode.Object)
             {
                 SerializePrimitive(obj, nameValue, prefix);
                 return;
