@@ -22,7 +22,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 	/// Form for one legislator record, filled by Carregar and written back by Preencher; the click
 	/// handlers act only when the overridable Incluir or Alterar returns true.
 	/// </summary>
-	public class CadastrarView : BaseView
+	public partial class CadastrarView : BaseView
 	{
 		public void Carregar(PoliticoModel politico)
 		{

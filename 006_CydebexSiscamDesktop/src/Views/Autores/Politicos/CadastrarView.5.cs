@@ -155,7 +155,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             //Formulário
-            var form = ObterNovoForm<ListarView>(TipoModulo.AutorPoliticoDocumentos, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
+            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.AutorPoliticoDocumentos, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
             //Tipo do documento
             form.Controle.Modulo = TipoModulo.AutorPolitico;
             //Sessão do banco
@@ -179,7 +179,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 
                     // If the stored bytes cannot be decoded as an image, the picture box is
                     // cleared and no error is raised.
-                    AssinaturaPictureBox.Image = new Bitmap(new MemoryStream(_imagemAssinatura.ReadAllBytes()));
+                    AssinaturaPictureBox.Image = new Bitmap(new MemoryStream(ArquivoModelService.ReadAllBytes(_imagemAssinatura)));
                 }
                 catch
                 {
