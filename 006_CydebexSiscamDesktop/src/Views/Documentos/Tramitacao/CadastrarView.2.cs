@@ -195,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                       DestinatariosGerarMultiplosDocumentosCheckBox.Checked;
             if (multiplosDocumentos)
             {
-                var eventoC = Services.ServiceLocator.Get<ClonarDocumentoVinculadoTramitacaoServiceEvento>();
+                var eventoC = ServiceLocator.Get<ClonarDocumentoVinculadoTramitacaoServiceEvento>();
                 eventoC.TrocarPaiPeloTramite = _geradoSubDocumentoTramitacao;
                 service.AdicionarConstruirLoteItemEvento(eventoC);
             }
@@ -203,7 +203,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             var respostaMultiplosDocumentos = RespostaGerarMultiplosDocumentosCheckBox.Checked;
             if (respostaMultiplosDocumentos)
             {
-                var eventoC = Services.ServiceLocator.Get<ClonarRespostaDocumentoVinculadoTramitacaoServiceEvento>();
+                var eventoC = ServiceLocator.Get<ClonarRespostaDocumentoVinculadoTramitacaoServiceEvento>();
                 eventoC.TrocarPaiPeloTramite = _geradoSubDocumentoResposta;
                 service.AdicionarConstruirLoteItemEvento(eventoC);
             }
@@ -211,7 +211,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             // The variable-replacement event runs per built item whenever any clone event was
             // registered, after those clone events in registration order; otherwise it runs once
             // before saving.
-            var eventoV = Services.ServiceLocator.Get<TrocarVariaveisEmentaTramitacaoDocumentoVinculadoEvento>();
+            var eventoV = ServiceLocator.Get<TrocarVariaveisEmentaTramitacaoDocumentoVinculadoEvento>();
             if (multiplosDocumentos || respostaMultiplosDocumentos)
             {
                 service.AdicionarConstruirLoteItemEvento(eventoV);
@@ -225,7 +225,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             // setting is enabled.
             if (this.Configuracao2.TramitacaoVincularDocumentos)
             {
-                service.AdicionarSalvarEvento(Services.ServiceLocator.Get<VincularDocumentosTramitacao>());
+                service.AdicionarSalvarEvento(ServiceLocator.Get<VincularDocumentosTramitacao>());
             }
         }
 
@@ -280,7 +280,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
             Preencher();
 
-            var service = Services.ServiceLocator.Get<TramitacaoService>();
+            var service = ServiceLocator.Get<TramitacaoService>();
             IncluiGeracaoDocumentos(service);
 
             if (Incluir(service))
@@ -341,7 +341,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             _tramitacao = Criar(_documento, DestinatariosVincularGerarDocumentosControle.Documento);
             Preencher(true);
 
-            var service = Services.ServiceLocator.Get<TramitacaoService>();
+            var service = ServiceLocator.Get<TramitacaoService>();
             IncluiGeracaoDocumentos(service);
 
 
@@ -396,7 +396,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
             Preencher();
 
-            var service = Services.ServiceLocator.Get<TramitacaoService>();
+            var service = ServiceLocator.Get<TramitacaoService>();
             IncluiGeracaoDocumentos(service);
 
             var tramitacoes = service.ConstuirLote(_tramitacao, _documentos);

@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 {
   public partial class CadastrarView : BaseView
   {
-    private readonly EmailService _emailService;
+    private readonly Cydebex.Siscam.Desktop.Servicos.EmailService _emailService;
     private readonly NotificacaoService _notificacaoService;
     /// <summary>
     /// Rows for the recipients grid, bound to `DestinatariosViewSource` in the constructor, so
@@ -86,7 +86,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
     private TramitacaoRegraService _regraService;
     private TipoAutor _objetivoTramitacaoTipoAutor;
 
-    private IContainer components;
+    private System.ComponentModel.IContainer components;
     private ToolStrip AcoesTool;
     private ToolStripButton AcoesExcluirToolButton;
     private ToolStripSeparator AcoesSeparador1ToolItem;
@@ -191,7 +191,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
     /// controls. The extra checkboxes are added into the author controls afterwards, so those
     /// controls must already exist.
     /// </summary>
-    public CadastrarView(IServiceLocator serviceLocator, EmailService emailService, NotificacaoService notificacaoService)
+    public CadastrarView(IServiceLocator serviceLocator, Cydebex.Siscam.Desktop.Servicos.EmailService emailService, NotificacaoService notificacaoService)
       : base(serviceLocator)
     {
       _emailService = emailService;
