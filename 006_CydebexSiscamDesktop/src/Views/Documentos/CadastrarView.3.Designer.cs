@@ -7,22 +7,6 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
     public partial class CadastrarView : BaseView
     {
-        #region NUMERO ADICIONAL
-
-        private MaskedConverterTextBox AdicionalDataTextBox;
-        private CorrectlyWordTextBox AdicionalNumeroTextBox;
-        private Label NumeroAnoAdicionalLabel;
-
-        #endregion
-
-        #region VALOR
-
-        private Panel ValorPanel;
-        private DecimalTextBox ValorTextBox;
-        private Label ValorLabel;
-
-        #endregion
-
         private void InitializeComponentPart4()
         {
             var resources = 

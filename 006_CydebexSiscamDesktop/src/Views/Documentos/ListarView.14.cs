@@ -61,18 +61,12 @@ using Cydebex.Siscam.Dados.Models.AssinaturaDigital;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
-    public class ListarView : BaseView
+    public partial class ListarView : BaseView
     {
         /// <summary>
         /// Passed as the parent document to ProtocoloExterno when the current row is submitted.
         /// </summary>
         protected DocumentoModel DocumentoPai;
-        /// <summary>
-        /// Its Current item is read as a DocumentoViewModel to choose which document the protocol
-        /// button submits.
-        /// </summary>
-        protected FonteDados DocumentosViewSource;
-        protected DataGridView DocumentoFavoritoListaGridView;
         /// <summary>
         /// Checked mirrors whether the preview panel (Panel2) is shown; the toggle handlers keep
         /// the two in step.

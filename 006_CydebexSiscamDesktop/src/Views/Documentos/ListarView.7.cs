@@ -26,15 +26,13 @@ using Cydebex.Siscam.Relatorios.Transfers;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
-    public class ListarView : BaseView
+    public partial class ListarView : BaseView
     {
         /// <summary>
         /// Its Flags decide whether the proceedings and publications sub-reports may be filled at
         /// all, whatever the matching menu items say.
         /// </summary>
         protected TipoDocumentoModel TipoDocumento;
-        protected DateTextBox DataFinalTextBox;
-        protected DateTextBox DataInicialTextBox;
         protected ToolStripSplitButton AcoesRelatoriosToolSplitButton;
         protected ToolStripMenuItem AcoesRelacaoCamposAlteracoesMenuItem;
         protected ToolStripMenuItem AcoesRelacaoCamposPublicacoesMenuItem;
@@ -44,24 +42,6 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         protected ToolStripButton AcoesFavoritoToolButton;
         protected ToolStripMenuItem AcoesRelacaoCamposSessaoDocumentosMenuItem;
         protected ToolStripMenuItem AcoesRelacaoAgruparPorAutorMenuItem;
-        protected ToolStripMenuItem AcoesExibirCabecalhoMenuItem;
-
-        /// <summary>
-        /// Orderings chosen on the screen; RelatorioDetalhado checks their Campo values before
-        /// adding joins on the filter path.
-        /// </summary>
-        protected readonly List<Ordernacao> Orders;
-        /// <summary>
-        /// Favourites whose Dados.Id values become the id list when the favourites button is
-        /// checked.
-        /// </summary>
-        protected readonly BindingList<DocumentoViewModel> Favoritos;
-        /// <summary>
-        /// Placed, wrapped in double quotes, into the AssuntoDescricao formula of reports that
-        /// define it; AutoriaDescricao below works the same way.
-        /// </summary>
-        protected string AssuntoDescricao;
-        protected string AutoriaDescricao;
 
         /// <summary>
         /// Chooses among four calls. With favourites checked it passes the favourites' ids;

@@ -43,14 +43,8 @@ using Cydebex.Windows.Forms.ColumnFilters.Text;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
-    public class ListarView : BaseView
+    public partial class ListarView : BaseView
     {
-        /// <summary>
-        /// Document type whose Flags gate batch import across subtypes and whose Descricoes text
-        /// titles grouped process labels; it must be set before those actions run.
-        /// </summary>
-        protected TipoDocumentoModel TipoDocumento;
-
         /// <summary>
         /// Re-runs the listing after the sort order changes; it is called without a null check, so
         /// it must be assigned before any header click.
@@ -96,11 +90,6 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Exibe o cabeçalho do relatório.
         /// </summary>
         protected ToolStripMenuItem AcoesExibirCabecalhoMenuItem;
-
-        /// <summary>
-        /// Recupera a ordenação dos campos para a consulta.
-        /// </summary>
-        protected readonly List<Ordernacao> Orders = new List<Ordernacao>();
 
         /// <summary>
         /// Builds the summary report. With explicit ids it queries just those documents; with null
