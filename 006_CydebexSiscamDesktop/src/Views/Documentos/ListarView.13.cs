@@ -107,7 +107,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 Alignment = Element.ALIGN_CENTER,
             });
 
-            LineSeparator separator = new LineSeparator(0f, 100f, BaseColor.BLACK, Element.ALIGN_LEFT, 1f);
+            LineSeparator separator = new LineSeparator(0f, 100f, BaseColor.Black, Element.ALIGN_LEFT, 1f);
             document.Add(new Chunk(separator));
 
             document.Add(new Paragraph(Environment.NewLine));
@@ -149,7 +149,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     HorizontalAlignment = Element.ALIGN_CENTER,
                     VerticalAlignment = Element.ALIGN_CENTER,
-                    BackgroundColor = BaseColor.LIGHT_GRAY
+                    BackgroundColor = BaseColor.LightGray
                 };
                 pdfTable.AddCell(pdfCell);
             }
@@ -186,12 +186,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             //Pega o assinante
             foreach (var assinaturaNome in acroFields.GetSignatureNames())
             {
-                PdfPKCS7 pkcs7 = acroFields.VerifySignature(assinaturaNome);
+                PdfPkcs7 pkcs7 = acroFields.VerifySignature(assinaturaNome);
 
                 if (!pkcs7.Verify())
                     continue;
 
-                var assinanteNome = CertificateInfo
+                var assinanteNome = PdfPkcs7
                     .GetSubjectFields(pkcs7.SigningCertificate)
                     .GetField("CN");
 
@@ -257,9 +257,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             var brasao = ServiceLocator.Get<Brasao>();
 
-            var logo = Image.GetInstance(brasao.Imagem, ImageFormat.Bmp);
+            var bmp = new MemoryStream();
+            brasao.Imagem.Save(bmp, ImageFormat.Bmp);
+            var logo = Image.GetInstance(bmp.ToArray());
             logo.SetAbsolutePosition(50, 750);
-            logo.ScaleToFitHeight = true;
             logo.ScaleAbsoluteHeight(60);
             logo.ScaleAbsoluteWidth(60);
 

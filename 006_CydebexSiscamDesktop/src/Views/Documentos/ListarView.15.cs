@@ -23,6 +23,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Util;
 using RestSharp;
+using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Integracao.Models;
@@ -155,6 +156,26 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 ex.RethrowWithPreservedStackTrace();
             }
            
+        }
+
+        /// <summary>
+        /// Runs iniciar, then mails the document's politician authors (EmailAutoria) that it has
+        /// been signed. Nothing is sent when no author has an e-mail or SMTP is not configured.
+        /// </summary>
+        private void EnviarNotificacaoDocumentoAssinadoEmail(DocumentoModel documento, Action iniciar)
+        {
+            iniciar();
+            var destinatarios = documento.EmailAutoria();
+            if (string.IsNullOrEmpty(destinatarios) || !Configuracao2.SmtpConfigurado())
+                return;
+            var mensagem = new System.Net.Mail.MailMessage
+            {
+                From = new System.Net.Mail.MailAddress(Configuracao2.SmtpUsuario, Configuracao2.ClienteNome),
+                Subject = documento.DescricaoCompleta + " - Assinado",
+                Body = $"O documento {documento.DescricaoCompleta} foi assinado digitalmente por todos os autores."
+            };
+            mensagem.To.Add(destinatarios);
+            ServiceLocator.Get<Desktop.Servicos.EmailService>().EnviarEmail(mensagem);
         }
 
         #endregion

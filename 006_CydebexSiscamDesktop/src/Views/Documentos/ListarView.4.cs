@@ -261,7 +261,7 @@ public partial class ListarView : BaseView
         }
 
         var form = ObterForm<Documentos.CadastrarView>(TipoModulo.Adicionar, documento.DescricaoCompleta, documento);
-        form.Controle.Carregar(documento, null);
+        form.Controle.Carregar(documento, null, false);
         form.FormClosed += (o, args) => { AtualizarListaDocumento(documento, form); };
         form.Show(ParentForm);
     }

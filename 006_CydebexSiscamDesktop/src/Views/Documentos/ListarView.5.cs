@@ -375,6 +375,24 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
+        /// <summary>
+        /// Opens the simple links of the current document in a modal form and refreshes its row
+        /// when the form closes.
+        /// </summary>
+        protected void AcoesVinculosToolButtonClick(object sender, EventArgs e)
+        {
+            switch (DocumentosViewSource.Current)
+            {
+                case DocumentoViewModel documentoViewModel:
+                    var form = ObterNovoForm<VinculosView>(TipoModulo.Processos, $"{documentoViewModel.Dados.DescricaoCompleta} - Vínculos");
+                    var session = form.Controle.Session;
+                    form.Controle.Carregar(session.Get(documentoViewModel.Dados));
+                    form.ShowDialog(ParentForm);
+                    AtualizarListaDocumento(documentoViewModel.Dados, form);
+                    break;
+            }
+        }
+
         protected void AcoesPermissoesDocumentoToolButtonClick(object sender, EventArgs e)
         {
             // Only the first selected row is used, and nothing happens if there is none.

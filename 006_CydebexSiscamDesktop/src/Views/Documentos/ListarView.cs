@@ -70,6 +70,34 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected string AssuntoDescricao = "Assunto";
         protected string AutoriaDescricao = "Autoria";
+
+        /// <summary>
+        /// Context set by the Carregar overloads: the session of session mode and the link of link
+        /// mode; both stay null in the type-only mode.
+        /// </summary>
+        protected SessaoModel Sessao;
+        protected TipoDocumentoVinculoModel TipoDocumentoVinculo;
+        /// <summary>
+        /// Query of the last search; each page is read from it with a new first row.
+        /// </summary>
+        protected NHibernate.ICriteria Criterios;
+        protected ConfiguracaoDocumentoViewModel DocumentoConfiguracao;
+        /// <summary>
+        /// Situations offered in the grid; null when the type has no situation.
+        /// </summary>
+        protected IList<TipoModel> Situacoes;
+        /// <summary>
+        /// Last one-to-one link found by CarregarAcoes, and whether this type is its parent side.
+        /// </summary>
+        protected TipoDocumentoVinculoModel TipoDocumentoVinculoUmParaUm;
+        protected bool TipoDocumentoVinculoUmParaUmPai;
+        protected bool OmitirPesquisa;
+        protected ToolStripMenuItem EtiquetaProcessoMenuItem;
+        private readonly IDocumentoTextoConsultaEstrategia _consultaAvancada;
+        private ConsultaConfiguracao _consultaConfiguracao;
+        private bool _bloquearDocumentoArquivado;
+        private bool _inicializando;
+        private bool _temEtiquetaFolha;
         
 
         public ListarView(IServiceLocator serviceLocator) : base(serviceLocator)
