@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     };
                     // The key is read from the file on disk before saving, so every attached file
                     // carries its Chave.
-                    arquivoDocumento.Chave = AssinaturaDocumento.Carregar(item.Caminho).ExtrairChave();
+                    arquivoDocumento.Chave = AssinaturaDocumento.Carregar(item.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
                     // Each file is saved in its own transaction, so one failing file does not stop
                     // the others from being attached.
                     TentarTransacao(() =>
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Ordem = ordem++,
                     Publicar = UsuarioConfiguracao.PublicarCadastros
                 };
-                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(documento.Caminho).ExtrairChave();
+                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(documento.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
                 Salvar(arquivoDocumento);
             }
             return false;

@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		        return;
 		    }
 
-		    if (ConfirmarExclusao())
+		    if (ConfirmarExclusao(1))
 		    {
 		        Excluir();
 		        Sair(DialogResult.Retry, true);
@@ -267,7 +267,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
             }
 
-            var form = ObterNovoForm<ListarView>(Dados.TipoModulo.TramitacaoDocumento, Documento.DescricaoCompleta + " - Tramitação");
+            var form = ObterNovoForm<Tramitacao.ListarView>(Dados.TipoModulo.TramitacaoDocumento, Documento.DescricaoCompleta + " - Tramitação");
             var session = form.Controle.Session;
 		    // The document is fetched through the routing dialog's own session before loading, so
 		    // that dialog works with its own instance.

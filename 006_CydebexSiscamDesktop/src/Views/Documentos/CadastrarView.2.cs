@@ -520,7 +520,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The complement is appended directly: number 15 with complement "A" shows "15A".
             if (Documento.Numero > 0)
             {
-                NumeroTextBox.Text = Documento.Numero + Documento.Complemento;
+                NumeroTextBox.Text = Documento.Numero + Documento.Complemento.ToString();
             }
 
             // A saved document shows its year even when its number is 0.
@@ -543,7 +543,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 if (Documento.Processo.Numero != null)
                 {
-                    ProcessoNumeroTextBox.Text = Documento.Processo.Numero + Documento.Processo.Complemento;
+                    ProcessoNumeroTextBox.Text = Documento.Processo.Numero + Documento.Processo.Complemento.ToString();
                 }
 
                 if (Documento.Processo.Ano != null)
@@ -558,7 +558,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 if (Documento.NumeroAdicional != null)
                 {
-                    AdicionalNumeroTextBox.Text = Documento.NumeroAdicional + Documento.ComplementoAdicional;
+                    AdicionalNumeroTextBox.Text = Documento.NumeroAdicional + Documento.ComplementoAdicional.ToString();
                 }
                 if (Documento.AnoAdicional != null)
                 {

@@ -305,7 +305,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		{
 			ICriteria criterios = null;
 			Invoke(new Action(() => { criterios = Preencher<DocumentoModel>(session); }));
-			var dados = ContagemTransfer.Listar(criterios, onlyCount: true);
+			var dados = ContagemTransfer.Listar(criterios, false, true);
 
 			relatorio.SetDataSource(dados);
 			relatorio.SummaryInfo.ReportTitle = "Gráficos";

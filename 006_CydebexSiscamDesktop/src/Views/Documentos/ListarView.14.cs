@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             string chave = null;
                             // If Sign returns false, the file has not been modified yet, and the
                             // lambda returns without raising an error.
-                            if (!signService.Sign(original, assinado, arquivo.Documento, cert, ref chave))
+                            if (!signService.Sign(original, assinado, arquivo.Documento, cert, out chave))
                                 return;
 
                             arquivo.Caminho = assinado;

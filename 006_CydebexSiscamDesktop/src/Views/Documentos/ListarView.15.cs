@@ -374,7 +374,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The first field of the document type whose variable contains "link" in any casing
             // receives the value; when the type has no such field, nothing is stored.
             var tipoDocumentoCampo = documento.TipoDocumento
-                .Campos.FirstOrDefault(w => w.Variavel.Contains("link", StringComparison.InvariantCultureIgnoreCase));
+                .Campos.FirstOrDefault(w => w.Variavel.IndexOf("link", StringComparison.InvariantCultureIgnoreCase) >= 0);
 
             if (tipoDocumentoCampo != null)
             {

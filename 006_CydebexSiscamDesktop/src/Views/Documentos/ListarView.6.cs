@@ -52,7 +52,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var session = form.Controle.Session;
                 // Both models are handed to the form through Get with the form's own Session, not
                 // this view's Session.
-                form.Controle.Carregar(tipoDocumentoVinculo.Get(session), documento.Dados.Get(session));
+                form.Controle.Carregar(session.Get(tipoDocumentoVinculo), session.Get(documento.Dados));
                 // After the dialog closes, the parent is refreshed in this view's session so that
                 // a link created in the dialog is seen here, and the toolbar icons are recomputed.
                 form.FormClosed += (o, args) =>
@@ -66,7 +66,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 var form = ObterNovoForm<CadastrarView>(TipoModulo.Documento, documentoVinculo.Filho.DescricaoCompleta, documentoVinculo.Filho);
                 var session = form.Controle.Session;
-                form.Controle.Carregar(documentoVinculo.Filho.Get(session), null, false);
+                form.Controle.Carregar(session.Get(documentoVinculo.Filho), null, false);
                 // Closed is used here rather than FormClosed; only the icons are recomputed and
                 // the document is not refreshed.
                 form.Closed += (o, args) =>
@@ -99,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var session = form.Controle.Session;
                 // Carregar gets the document first and the link type second, the reverse of the
                 // order in the parent handler.
-                form.Controle.Carregar(documento.Dados.Get(session), tipoDocumentoVinculo.Get(session));
+                form.Controle.Carregar(session.Get(documento.Dados), session.Get(tipoDocumentoVinculo));
                 form.FormClosed += (o, args) =>
                 {
                     // Only the document is refreshed after this dialog closes.
@@ -111,7 +111,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 var form = ObterForm<CadastrarView>(TipoModulo.Documento, documentoVinculo.Pai.DescricaoCompleta, documentoVinculo.Pai);
                 var session = form.Controle.Session;
-                form.Controle.Carregar(documentoVinculo.Pai.Get(session), null, false);
+                form.Controle.Carregar(session.Get(documentoVinculo.Pai), null, false);
                 form.Closed += (o, args) =>
                 {
                     AcoesToolIconesChange();
@@ -165,11 +165,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // With no link yet, Carregar receives the link type, the child type and the parent
                 // document, all through the form's session, so the new child is tied to this
                 // parent.
-                form.Controle.Carregar(tipoDocumentoVinculo.Get(session), tipoDocumentoVinculo.Dados.Filho.Get(session), documento.Dados.Get(session), true, false);
+                form.Controle.Carregar(session.Get(tipoDocumentoVinculo), session.Get(tipoDocumentoVinculo.Dados.Filho), session.Get(documento.Dados), true, false);
             }
             else
             {
-                form.Controle.Carregar(documentoVinculo.Filho.Get(session), null, false);
+                form.Controle.Carregar(session.Get(documentoVinculo.Filho), null, false);
             }
             // On close the entry is removed from the captured inner dictionary, the icons are
             // recomputed and the list entry for the document is updated with the closed form. The
@@ -208,7 +208,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var session = form.Controle.Session;
                 // The selected documents are passed as they are, while the link type and child
                 // type go through Get with the form's session.
-                form.Controle.Carregar(tipoDocumentoVinculo.Get(session), tipoDocumentoVinculo.Dados.Filho.Get(session), documentos, true);
+                form.Controle.Carregar(session.Get(tipoDocumentoVinculo), session.Get(tipoDocumentoVinculo.Dados.Filho), documentos, true);
                 form.ShowDialog(ParentForm);
             }
             else
@@ -235,7 +235,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var form = ObterNovoForm<ListarView>(TipoModulo.SubDocumento, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.DescricaoCompleta, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 af.Add(tagKey, form);
-                form.Controle.Carregar(documento.Get(session), tipoDocumentoVinculo.Get(session));
+                form.Controle.Carregar(session.Get(documento), session.Get(tipoDocumentoVinculo));
                 // Performs the same cleanup as the one-to-one window: it unregisters the window,
                 // recomputes the icons and updates the list entry.
                 form.FormClosed += (o, args) =>

@@ -33,7 +33,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			{
 				// Number and complement are joined, then left-padded with zeros to five
 				// characters, so "12" plus "A" becomes "0012A".
-				var codigo = (arquivo.Documento.Numero + arquivo.Documento.Complemento).PadLeft(5, '0');
+				var codigo = (arquivo.Documento.Numero + arquivo.Documento.Complemento.ToString()).PadLeft(5, '0');
 				var ordem = arquivo.Ordem;
 				// The name is the two-digit order, then the code, year and extension: order 3 with
 				// code "0012A" gives "03" + "0012A" + year + extension.

@@ -486,6 +486,18 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
     }
 
     /// <summary>
+    /// Batch routing: the form is prepared from the first document, `_documentos` keeps all of
+    /// them in this view's session, and saving goes to the Lote handler, one entry per document.
+    /// </summary>
+    public void Carregar(IEnumerable<DocumentoModel> documentos)
+    {
+      _documentos = documentos.Select(s => Session.Get(s)).ToList();
+      Carregar(documentos.First());
+      OkButton.Click -= IncluirClick;
+      OkButton.Click += IncluirLoteClick;
+    }
+
+    /// <summary>
     /// Loads an existing record for editing. An explicit `permissao` sets the buttons directly.
     /// Otherwise the routing permission for the document type is looked up, and when none exists
     /// the method stops there, so no field is filled and no save or close handler is attached.
