@@ -429,6 +429,44 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
+        /// <summary>
+        /// Like the HTML item: the current file is converted to PDF and attached as a new file.
+        /// </summary>
+        private void OperacoesPdfGerar2Click(object sender, EventArgs eventArgs)
+        {
+            try
+            {
+                var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+                if (arquivo == null)
+                    return;
+                if (ConverterArquivo(arquivo, ".pdf", Converter, ArquivosViewSource.Count))
+                    ListarArquivos();
+            }
+            catch (Exception exception)
+            {
+                ExcecaoView.Exibir(ParentForm, exception);
+            }
+        }
+
+        /// <summary>
+        /// Like the HTML item: the current file is converted to DOCX and attached as a new file.
+        /// </summary>
+        private void OperacoesDocxGerarClick(object sender, EventArgs eventArgs)
+        {
+            try
+            {
+                var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+                if (arquivo == null)
+                    return;
+                if (ConverterArquivo(arquivo, ".docx", Converter, ArquivosViewSource.Count))
+                    ListarArquivos();
+            }
+            catch (Exception exception)
+            {
+                ExcecaoView.Exibir(ParentForm, exception);
+            }
+        }
+
         #endregion
     }
 }

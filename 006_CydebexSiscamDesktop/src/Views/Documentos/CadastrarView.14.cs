@@ -82,9 +82,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 		    int numero, ano;
 		    char? letra;
-		    // Only the first entry of _tipoNorma is used as the type of the other law, both for
-		    // the self-check and for the lookup.
-		    var tipoAlterada = _tipoNorma.First();
+		    // Only the first document type of the selected link is used as the type of the other
+		    // law, both for the self-check and for the lookup.
+		    var tipoAlterada = _vinculo.Lista.First();
 
 		    DocumentoModel.ObterNumeracao(AlteracoesNumeroTextBox.Text, AlteracoesAnoTextBox.Text, out numero, out letra, out ano);
 

@@ -337,7 +337,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 				return;
 			}	
-			GerarRelatorio<DocumentoModeloReport, List<long>>(RelatorioModeloResumido);
+			GerarRelatorio<DocumentoModeloReport, List<long>>(RelatorioModeloResumido, null);
 		}
 
 		#region Sub Documentos

@@ -11,6 +11,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using NHibernate.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controllers;
 using Cydebex.Siscam.Desktop.Views.Autores;
@@ -310,7 +311,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             //Assinando!
             var signService = ServiceLocator.Get<SignService>();
 
-            if (AssinarDocumentos(signService, certificado, arquivos))
+            if (AssinarDocumentos(signService, certificado, arquivos, false))
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info,
                     $"{arquivos.Count} documento(s) assinados com êxito.");
 

@@ -228,6 +228,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             this.OperacoesMoverDocumentoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.OperacoesSeparador3MenuItem = new System.Windows.Forms.ToolStripSeparator();
             this.encaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.AssinarNãoAssinadosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.adicionarAssinaturaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imprimirDocumentosComAssinaturasDigitaisToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.protocolarNaPrefeituraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -2103,6 +2104,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             this.OperacoesMoverDocumentoMenuItem,
             this.OperacoesSeparador3MenuItem,
             this.encaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem,
+            this.AssinarNãoAssinadosToolStripMenuItem,
             this.adicionarAssinaturaToolStripMenuItem,
             this.imprimirDocumentosComAssinaturasDigitaisToolStripMenuItem,
             this.protocolarNaPrefeituraToolStripMenuItem});
@@ -2174,6 +2176,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             this.encaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem.Name = "encaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem";
             this.encaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem.Text = "Encaminhar para &Assinatura";
             this.encaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem.Click += new System.EventHandler(this.EncaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem_Click);
+            // 
+            // AssinarNãoAssinadosToolStripMenuItem
+            // 
+            this.AssinarNãoAssinadosToolStripMenuItem.Name = "AssinarNãoAssinadosToolStripMenuItem";
+            this.AssinarNãoAssinadosToolStripMenuItem.Text = "Assinar os &Não Assinados";
+            this.AssinarNãoAssinadosToolStripMenuItem.Click += new System.EventHandler(this.AssinarNãoAssinadosToolStripMenuItemClick);
             // 
             // adicionarAssinaturaToolStripMenuItem
             // 
@@ -3134,6 +3142,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         protected System.Windows.Forms.ToolStripMenuItem OperacoesMoverDocumentoMenuItem;
         protected System.Windows.Forms.ToolStripSeparator OperacoesSeparador3MenuItem;
         protected System.Windows.Forms.ToolStripMenuItem encaminharPrimeiroArquivoParaAssinaturaToolStripMenuItem;
+        protected System.Windows.Forms.ToolStripMenuItem AssinarNãoAssinadosToolStripMenuItem;
         protected System.Windows.Forms.ToolStripMenuItem adicionarAssinaturaToolStripMenuItem;
         protected System.Windows.Forms.ToolStripMenuItem imprimirDocumentosComAssinaturasDigitaisToolStripMenuItem;
         protected System.Windows.Forms.ToolStripMenuItem protocolarNaPrefeituraToolStripMenuItem;
