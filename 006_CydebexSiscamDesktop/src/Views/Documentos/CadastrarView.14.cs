@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		    {
 		        var repositorioDocumentoPlanoClassificacao = Repositorio<DocumentoPlanoClassificacaoModel>();
 
-                using (var unidadeTrabalho = scope.Get<UnidadeTrabalho>())
+                using (var unidadeTrabalho = scope.Get<Dados.UnidadeTrabalho>())
                 {
                     repositorioDocumentoPlanoClassificacao.ExcluirPeloDocumento(Documento);
                     unidadeTrabalho.Salvar();
