@@ -179,7 +179,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 
                     // If the stored bytes cannot be decoded as an image, the picture box is
                     // cleared and no error is raised.
-                    AssinaturaPictureBox.Image = new Bitmap(new MemoryStream(_imagemAssinatura.ReadAllBytes()));
+                    AssinaturaPictureBox.Image = new Bitmap(new MemoryStream(ArquivoModelService.ReadAllBytes(_imagemAssinatura)));
                 }
                 catch
                 {
