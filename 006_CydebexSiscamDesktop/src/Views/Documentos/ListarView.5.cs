@@ -384,7 +384,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             switch (DocumentosViewSource.Current)
             {
                 case DocumentoViewModel documentoViewModel:
-                    var form = ObterNovoForm<VinculosView>(TipoModulo.Processos, $"{documentoViewModel.Dados.DescricaoCompleta} - Vínculos");
+                    var form = ObterNovoForm<VinculosView>(TipoModulo.DocumentosVinculos, $"{documentoViewModel.Dados.DescricaoCompleta} - Vínculos");
                     var session = form.Controle.Session;
                     form.Controle.Carregar(session.Get(documentoViewModel.Dados));
                     form.ShowDialog(ParentForm);
