@@ -35,7 +35,6 @@ using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Texto.Eventos;
-using Cydebex.Siscam.Texto.Extensions;
 using Cydebex.Siscam.Texto.Listeners;
 using Cydebex.Siscam.Texto.Services;
 using Caixas = Cydebex.Siscam.Desktop.Views.Caixas;

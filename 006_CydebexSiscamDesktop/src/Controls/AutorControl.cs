@@ -13,7 +13,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Descriptions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Windows.Forms.DropDownControls.ComboTreeBox;
 
 namespace Cydebex.Siscam.Desktop.Controls
 {

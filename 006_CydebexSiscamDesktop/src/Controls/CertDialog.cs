@@ -14,7 +14,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Relatorios.Assinatura;
 using Cydebex.Siscam.Texto.Services;
 using Cydebex.Siscam.Desktop.Properties;
 

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Cydebex.Siscam.Desktop.Annotations;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Transfers;
 

@@ -20,9 +20,8 @@ namespace Cydebex.Siscam.Desktop.Models
     using Cydebex.Siscam.Dados;
     using Cydebex.Siscam.Dados.Models;
     using Cydebex.Siscam.Desktop.Servicos;
-    using Cydebex.Siscam.Desktop.Views.BaseView;
+    using static Cydebex.Siscam.Desktop.Views.BaseView;
     using Cydebex.Siscam.Texto;
-    using Cydebex.Windows.Forms;
 
     #endregion
     /// <summary>

@@ -11,7 +11,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Services;
 using PostSharp.Aspects;
 using System.Windows.Forms;
 

@@ -18,10 +18,8 @@ namespace Cydebex.Siscam.Desktop.Views
     using System.Linq;
     using System.Windows.Forms;
 
-    using Attributes;
 
     using Controls;
-    using Controls.Transfers;
 
     using Dados;
     using Dados.Models;
@@ -37,7 +35,6 @@ namespace Cydebex.Siscam.Desktop.Views
 
     using Properties;
 
-    using Transfers;
 
     #endregion
 

@@ -22,11 +22,8 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Models.Servicos;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.Relatorios.WebRelatorios;
-using Cydebex.Windows.Forms;
 using PageMargins = CrystalDecisions.Shared.PageMargins;
 
 namespace Cydebex.Siscam.Desktop.Views

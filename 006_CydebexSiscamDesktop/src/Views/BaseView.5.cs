@@ -23,7 +23,6 @@ using System.Windows.Forms;
 using NHibernate;
 using NHibernate.Linq;
 using RestSharp;
-using Cydebex.Windows.Forms;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Dados;

@@ -26,12 +26,9 @@ namespace Cydebex.Siscam.Desktop.Views {
     using NHibernate.Linq;
     using Cydebex.Phonetic;
     using Cydebex.Specifications;
-    using Cydebex.Windows.Forms.Dialogs.ProgressDialog;
     using Controls;
-    using Forms_TiposDocField;
     using Relatorios;
     using SincronizadorService;
-    using Cydebex.Siscam.Dados.Integracao;
 using Cydebex.Siscam.Texto;
     using System.Drawing;
 

@@ -19,7 +19,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using NHibernate;
 using NHibernate.Linq;
-using Cydebex.Siscam.Dados.Generic;
 using System.Data;
 using Cydebex.Siscam.Relatorios;
 

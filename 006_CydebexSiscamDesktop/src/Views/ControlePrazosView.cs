@@ -26,7 +26,6 @@ using Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
 using CrystalDecisions.CrystalReports.Engine;
-using Cydebex.Windows.Forms;
 using PostSharp.Patterns.Diagnostics;
 
 namespace Cydebex.Siscam.Desktop.Views

@@ -17,7 +17,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Servicos.Eventos;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Windows.Forms.Aspects;
 
 namespace Cydebex.Siscam.Desktop.Views
 {

@@ -14,18 +14,14 @@ using System.Linq;
 using System.Windows.Forms;
 using PostSharp.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.Arvore;
-using Cydebex.Siscam.Desktop.Helpers;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Relatorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
-using Cydebex.Windows.Forms;
 using Cydebex.Siscam.Dados.Descriptions;
 
 namespace Cydebex.Siscam.Desktop.Views

@@ -2,7 +2,6 @@
  * Shows release notes read-only: Carregar runs the base load, then loads an RTF file from the
  * executing assembly's folder into the rich-text box, which stays empty if anything fails.
  */
-using Cydebex.Siscam.Desktop.Helpers;
 using System;
 using System.IO;
 using System.Reflection;

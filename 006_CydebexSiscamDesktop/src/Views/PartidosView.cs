@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.CustomAspects;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
 

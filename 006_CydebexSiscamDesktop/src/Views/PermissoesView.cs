@@ -21,7 +21,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
 {

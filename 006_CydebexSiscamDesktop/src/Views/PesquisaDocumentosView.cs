@@ -18,14 +18,11 @@ using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
 using PostSharp.Patterns.Diagnostics;
-using Cydebex.Locacao;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Desktop.Services;
-using Cydebex.Siscam.Helpers;
 using System.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views

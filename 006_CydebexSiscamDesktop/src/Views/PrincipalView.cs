@@ -18,8 +18,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Dados.Repositorios.Criterias;
-using Cydebex.Siscam.Dados.Seguranca;
 
 #endregion
 

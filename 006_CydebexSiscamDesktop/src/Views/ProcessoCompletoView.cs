@@ -27,9 +27,7 @@ namespace Cydebex.Siscam.Desktop.Views
     using Dados.Models;
     using Relatorios;
     using Relatorios.Transfers;
-    using Service;
     using Texto;
-    using Windows.Forms;
 
     public class ProcessoCompletoView : BaseView
     {

@@ -34,7 +34,6 @@ using Cydebex.Siscam.Desktop.Views.Protocolos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Texto;
-using Cydebex.Siscam.Texto.Servicos;
 
 #endregion
 

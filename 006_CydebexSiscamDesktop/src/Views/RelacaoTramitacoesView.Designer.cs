@@ -14,7 +14,6 @@ namespace Cydebex.Siscam.Desktop.Views
     using System.Linq;
     using System.Linq.Expressions;
     using System.Windows.Forms;
-    using Cydebex.Siscam.Dados.Concrete;
     using Cydebex.Siscam.Dados.Models;
     using Cydebex.Siscam.Dados.Servicos;
     using CrystalDecisions.CrystalReports.Engine;

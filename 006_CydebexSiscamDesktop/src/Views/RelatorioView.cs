@@ -21,7 +21,7 @@ using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Siscam.Texto.DocumentoTexto;
+using static Cydebex.Siscam.Texto.DocumentoTexto;
 using TabControl = System.Windows.Forms.TabControl;
 
 namespace Cydebex.Siscam.Desktop.Views

@@ -17,9 +17,7 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Autofac;
-using Cydebex.Siscam.Desktop.Helpers;
 using System.Collections.Generic;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
 {

@@ -15,9 +15,7 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Extensions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Desktop.Aspectos;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Services;
 
 namespace Cydebex.Siscam.Desktop.Views
 {

@@ -17,11 +17,9 @@ using NHibernate.Linq;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.Aspects;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Windows.Forms;
 using Extensions = Cydebex.Siscam.Dados.Extensions;
 
 namespace Cydebex.Siscam.Desktop.Views

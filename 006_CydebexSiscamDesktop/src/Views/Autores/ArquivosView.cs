@@ -18,7 +18,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Desktop.Views;
-using Cydebex.Siscam.Desktop.Views.Configuracoes;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;

@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Attributes;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados.Models;
 using System.Windows.Forms;

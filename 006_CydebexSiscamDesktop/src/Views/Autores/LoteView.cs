@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using PostSharp.Patterns.Diagnostics;
-using Cydebex.ServiceLocation;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 

@@ -23,7 +23,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Windows.Forms.Atributos;
 
 namespace Cydebex.Siscam.Desktop.Views.Caixas
 {

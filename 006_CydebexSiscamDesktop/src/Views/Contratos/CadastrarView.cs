@@ -21,7 +21,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Views.Documentos;
-using Cydebex.Siscam.Desktop.Views.Globais;
 
 #endregion
 

@@ -12,7 +12,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Aspectos.Comuns;
 using PostSharp.Patterns.Diagnostics;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados.Models;

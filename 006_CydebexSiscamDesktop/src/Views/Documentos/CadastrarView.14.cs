@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using NHibernate.Util;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Integracao.Models;
 using Cydebex.Siscam.Integracao;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Desktop.Controls;

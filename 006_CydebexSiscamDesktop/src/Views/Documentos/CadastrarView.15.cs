@@ -21,11 +21,9 @@ using NHibernate.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Cache;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.Texto.RtfTemplates;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

@@ -18,17 +18,13 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Descriptions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Online;
 using TipoAcao=Cydebex.Siscam.Dados.TipoAcao;
 using Autofac;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Cydebex.Windows.Forms.DropDownControls.ComboTreeBox;
 using System.Drawing;
-using Cydebex.Siscam.Integracao.Models;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Relatorios;
-using Cydebex.Siscam.Texto.ModeloSerializacao;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

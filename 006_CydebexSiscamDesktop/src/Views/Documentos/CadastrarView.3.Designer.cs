@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

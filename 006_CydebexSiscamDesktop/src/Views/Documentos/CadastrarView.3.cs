@@ -15,7 +15,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Helpers;
 using Cydebex.Siscam.Desktop.Models;
 using TabPage = System.Windows.Forms.TabPage;
 

@@ -20,7 +20,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Cydebex;
-using Cydebex.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;

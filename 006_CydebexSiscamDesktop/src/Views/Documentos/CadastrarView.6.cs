@@ -21,22 +21,14 @@ using NHibernate.Linq;
 using NHibernate.Transform;
 using NHibernate.Util;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Forms;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Transfers.Api;
-using Cydebex.Siscam.Desktop.Atributos;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Dialogs;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Dados.Auditorias;
-using Cydebex.Siscam.Desktop.Services;
-using Cydebex.Siscam.Dados.VisaoModelos;
-using Cydebex.Siscam.Dados.Validacao;
 using System.Windows.Forms;
-using Cydebex.Siscam.Dados.Utils;
 using Cydebex.Siscam.Dados.Extensions;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos

@@ -8,10 +8,8 @@
 using System;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Aspects;
-using Cydebex.Siscam.Desktop.Classes;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.ControleHelper;
 using Cydebex.Siscam.Dados;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos

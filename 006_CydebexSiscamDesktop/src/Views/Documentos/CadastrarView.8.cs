@@ -15,16 +15,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     using Controls;
     using Dados.Models;
     using Dados.Repositorios;
-    using Dados.Repositorios.Relatorios;
-    using Permissoes;
-    using PlanoClassificacao;
     using Relatorios;
-    using Sicam;
-    using Sicam.Eventos;
     using Cydebex.Siscam.Dados;
-    using Cydebex.Windows.Forms;
     using NHibernate;
-    using Dados.Repositorios.Texto;
     using Texto;
     using Sessoes.Votacoes;
     using Usuarios;

@@ -18,21 +18,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Layouts;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Views.Imagens;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Queries;
-using Cydebex.Siscam.Dados.RelatorioModel;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Dados.Servicos.ProcessoEletronicoServices;
-using Cydebex.Siscam.Dados.Servicos.ProcessoEletronicoServices.ProcessoEletronicoRequests;
-using Cydebex.Siscam.Integracao.ProcessoEletronico.Logica;
-using Cydebex.Siscam.Integracao.ProcessoEletronico.Models;
 using Cydebex.Siscam.Texto;
-using Cydebex.Siscam.Relatorios.Models;
-using Cydebex.Windows.Forms;
 using Newtonsoft.Json;
 
 #endregion

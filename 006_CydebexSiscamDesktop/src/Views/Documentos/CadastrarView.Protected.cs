@@ -15,10 +15,7 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Dados.Reports.Data;
-using Cydebex.Siscam.Desktop.Reports;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Siscam.Desktop.Exports;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

@@ -11,28 +11,10 @@ using System;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Helpers;
-using Cydebex.Siscam.Desktop.Interfaces.Tarefas;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Relatorios.Sistema.Emissao;
 using Cydebex.Siscam.Texto;
 using System.Drawing;
 using System.Collections.Generic;
-using Cydebex.Windows.Forms;
-using Cydebex.Siscam.Desktop.Controllers;
-using Cydebex.Siscam.Desktop.Models.Tarefas;
-using Cydebex.Siscam.Desktop.Scanner;
-using Cydebex.Siscam.Desktop.Views.Menu;
-using Cydebex.Siscam.Desktop.Views.Sistema.Configuracoes;
-using Cydebex.Siscam.Dados.Repositories.Sistema;
-using Cydebex.Siscam.Integracao.Sislegis;
-using Cydebex.Windows.Forms.Errors;
-using Cydebex.Siscam.Desktop.Views.Sistema.Gerenciamentos;
-using Cydebex.Siscam.Desktop.Views.Devedor;
-using Cydebex.Siscam.Desktop.Tarefas;
-using Cydebex.Siscam.Dados.Repositories.Documentos;
-using Cydebex.Siscam.Desktop.Views.Sistema.Comprovantes;
-using Cydebex.Siscam.Desktop.Views.Sistema.Leiautes;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

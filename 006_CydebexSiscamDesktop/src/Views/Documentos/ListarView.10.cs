@@ -19,7 +19,6 @@ using System.Windows.Forms;
 
 using NHibernate;
 
-using Cydebex.Siscam.Desktop.Configuracoes;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;

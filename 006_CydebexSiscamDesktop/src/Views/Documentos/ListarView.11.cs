@@ -25,15 +25,7 @@ using NHibernate.Criterion;
 using Cydebex.Siscam.Desktop.Views.Sessoes;
 using Cydebex.Siscam.Desktop.Views.Protocolos;
 using System.Linq.Expressions;
-using Cydebex.Siscam.Dados.Combos;
-using Cydebex.Siscam.Dados.Helpers;
-using Cydebex.Siscam.Dados.Joins;
-using Cydebex.Siscam.Desktop.Helpers;
-using Cydebex.Siscam.Desktop.Views.Eventos;
-using Cydebex.Siscam.Desktop.Views.Modelos;
 using Cydebex.Siscam.Integracao.Painel;
-using Cydebex.Siscam.Relatorios.Helpers;
-using Cydebex.Siscam.Relatorios.Impressao;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

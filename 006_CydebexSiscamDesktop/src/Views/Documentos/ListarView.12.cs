@@ -25,15 +25,11 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Desktop.Transfers;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Enums;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.MontagemParagrafos;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
-using Formatacao = Cydebex.Siscam.Dados.ModelosEditor.Formatacao;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

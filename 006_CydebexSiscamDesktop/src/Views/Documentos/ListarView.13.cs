@@ -13,7 +13,6 @@ using System.IO;
 using System.Linq;
 using NHibernate.Linq;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Controllers;
 using Cydebex.Siscam.Desktop.Views.Autores;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -21,14 +20,10 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Texto.Services;
-using Cydebex.Siscam.Windows.Forms;
 using Document = iTextSharp.text.Document;
 using Element = iTextSharp.text.Element;
 using Font = iTextSharp.text.Font;
 using Image = iTextSharp.text.Image;
-using Cydebex.Siscam.Desktop.Controllers.Documentos;
-using Cydebex.Siscam.Integracao.Aplicacao.DTOs;
-using Cydebex.Siscam.Desktop.Controllers.Documentos.Listar;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

@@ -25,37 +25,21 @@ using System.Xml.Serialization;
 using NHibernate;
 using Newtonsoft.Json;
 using PostSharp.Aspects;
-using Cydebex.ExceptionBase;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Models.TipoRelacionamentos;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Dados.Servicos.Cartorio;
-using Cydebex.Siscam.Desktop.Controllers.Helpers.Listagem.Colunas;
-using Cydebex.Siscam.Desktop.Controllers.Helpers.Listagem;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Siscam.Desktop.ServicosDeProcesso;
-using Cydebex.Siscam.Desktop.ServicosDeProcessoHistorico;
 using Cydebex.Siscam.Desktop.Views;
-using Cydebex.Siscam.Desktop.Views.ConsultarPublico;
-using Cydebex.Siscam.Desktop.Views.DocumentosGeracao;
-using Cydebex.Siscam.Desktop.Views.Tramitacoes;
-using Cydebex.Siscam.Desktop.Views.Tramitacoes.Interfaces;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Texto.Services;
-using Cydebex.Siscam.Texto.Templates;
 using Cydebex.Siscam.Integracao;
 using System.Security.Cryptography.X509Certificates;
-using Cydebex.Siscam.Desktop.ServicosDeProcessoGerenciamento;
-using Cydebex.Siscam.Dados.Models.DeadAccounting;
-using Cydebex.Windows.Forms.WindowsApp.Desktop;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using Cydebex.Siscam.Dados.Models.AssinaturaDigital;
 
 #endregion
 

@@ -26,10 +26,7 @@ using RestSharp;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Integracao.Models;
-using Cydebex.Siscam.Integracao.Services;
 using Cydebex.Siscam.Texto.Models;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

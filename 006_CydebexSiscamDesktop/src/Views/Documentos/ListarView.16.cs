@@ -10,12 +10,10 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Desktop.Components;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Newtonsoft.Json.Linq;
 using RestSharp;
-using Configuracao2 = Cydebex.Siscam.Desktop.Conf.Configuracao;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

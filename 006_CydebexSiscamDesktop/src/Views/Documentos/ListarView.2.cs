@@ -14,9 +14,7 @@ using System.Drawing;
 using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.ServicoWcfArquivo;
 using Cydebex.Siscam.Texto;
-using Cydebex.Windows.Forms;
 using Document = iTextSharp.text.Document;
 using Font = iTextSharp.text.Font;
 using Rectangle = System.Drawing.Rectangle;
@@ -24,22 +22,11 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Dialogos;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Relatorios;
-using Cydebex.Siscam.Relatorios.Dados;
-using Cydebex.Siscam.Relatorios.Dialogos;
-using Cydebex.Siscam.Relatorios.Escrita;
-using Cydebex.Siscam.Relatorios.Filtragem;
-using Cydebex.Siscam.Relatorios.Leitura;
-using Cydebex.Siscam.Relatorios.Mistura;
-using Cydebex.Windows.Forms.Dialogs;
-using Cydebex.Windows.Forms.Tasks;
 using iTextSharp.text.pdf;
-using Cydebex.Siscam.Desktop.Helpers;
 using iTextSharp.text;
 
-using Grid = Cydebex.Windows.Forms.Documentos.Grid;
 
 
 using Cydebex.Siscam.Desktop.Properties;

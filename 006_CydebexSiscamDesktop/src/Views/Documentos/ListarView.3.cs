@@ -13,13 +13,8 @@ using System.Linq;
 using System.Windows.Forms;
 using PostSharp.Aspects;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Repositorios;
-using Cydebex.Siscam.Desktop.Views.Classificacoes;
-using Cydebex.Siscam.Desktop.Views.Funcionarios;
 using Cydebex.Siscam.Desktop.Views.Protocolos;
-using Cydebex.Siscam.Desktop.Views.Relatorios;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Aspectos;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using NHibernate;
@@ -27,7 +22,6 @@ using NHibernate.Criterion;
 using NHibernate.Linq;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

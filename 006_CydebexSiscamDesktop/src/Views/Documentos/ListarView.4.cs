@@ -20,12 +20,8 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Renderers;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Desktop.Utils;
-using Cydebex.Siscam.Integracao.Servicos;
 using Cydebex.Siscam.Texto;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos;
 

@@ -7,44 +7,25 @@
  * entities through their own Session via Get, and several handlers refresh the list or toolbar
  * once the child form closes.
  */
-using env = Cydebex.Integracao.Environment;
-using ctlmsg = Cydebex.Windows.Forms.ControlesComunsMessagens;
-using msg = Cydebex.Integracao.Lang.Messages;
 using PostSharp.Patterns.Diagnostics;
-using Cydebex.Integracao.Configuracao;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Models.Documental;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Desktop.Servicos.Twain;
 using Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao;
 using Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
 using Cydebex.Siscam.Desktop.Views.Usuarios;
 using Cydebex.Siscam.Integracao;
-using Cydebex.Siscam.Integracao.Models.Documentos;
-using Cydebex.Siscam.Regras;
-using Cydebex.Siscam.Regras.Comunicacoes;
-using Cydebex.Siscam.Regras.Comunicacoes.Modelos;
-using Cydebex.Siscam.Regras.Documentos;
 using Cydebex.Siscam.Relatorios;
-using Cydebex.Siscam.Relatorios.Classes;
-using Cydebex.Siscam.Relatorios.Documentos;
-using Cydebex.Siscam.Relatorios.Extensoes;
-using Cydebex.Siscam.Relatorios.Fichas;
 using Cydebex.Siscam.Texto;
-using Cydebex.Windows.Forms;
-using Cydebex.Windows.Forms.Extensoes;
-using Cydebex.Windows.Forms.Invoke;
 using System;
 using System.Collections.Generic;
 using System.Deployment.Application;
 using System.Linq;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Views.Documentos.Arquivos;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

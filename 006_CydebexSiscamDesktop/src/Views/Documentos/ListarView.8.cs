@@ -17,29 +17,11 @@ using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
-using Cydebex.Bases;
-using Cydebex.Extensions;
-using Cydebex.Siscam.Configuracoes;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.ColumnFilters;
-using Cydebex.Siscam.Desktop.Registradores;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Desktop.Servicos.Controllers.Documentos;
-using Cydebex.Siscam.Desktop.Views.UI;
-using Cydebex.Siscam.Plus.Servicos.UI;
-using Cydebex.Siscam.Plus.Views;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Text;
-using Cydebex.Threading;
-using Cydebex.Windows.Forms.ColumnFilters;
-using Cydebex.Windows.Forms.ColumnFilters.AutoComplete;
-using Cydebex.Windows.Forms.ColumnFilters.Check;
-using Cydebex.Windows.Forms.ColumnFilters.ComboBox;
-using Cydebex.Windows.Forms.ColumnFilters.Date;
-using Cydebex.Windows.Forms.ColumnFilters.Editor;
-using Cydebex.Windows.Forms.ColumnFilters.Text;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

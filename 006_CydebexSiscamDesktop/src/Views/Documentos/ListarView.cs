@@ -17,22 +17,13 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Cydebex.Linq;
-using Cydebex.Linq.Expressions;
-using Cydebex.Siscam.Desktop.Impressao;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Services;
 using Cydebex.Siscam.Dados.Especificacoes;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Modulo = Cydebex.Siscam.Dados.TipoModulo;
 using VinculoTipo = Cydebex.Siscam.Dados.TipoDocumentoVinculo;
-using Cydebex.Siscam.Integracao.StceTce.Saida;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Extensoes;
-using Cydebex.Siscam.Informacoes.Extrato;
-using Cydebex.Siscam.Desktop.Views.Documentos.Pesquisas;
-using Cydebex.Siscam.Dados.Engenharia;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

@@ -17,7 +17,6 @@ using NHibernate;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Desktop.Infraestrutura;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;

@@ -17,7 +17,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NHibernate.Util;
 using PostSharp.Patterns.Diagnostics;
-using Cydebex.Siscam.Desktop.Aspectos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
@@ -25,8 +24,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
-using RegistroConfiguracoes = Cydebex.Siscam.Desktop.Configuracoes.Configuracoes;
-using Configuracoes = Cydebex.Siscam.Dados.Configuracoes.ConfiguracoesSistema;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

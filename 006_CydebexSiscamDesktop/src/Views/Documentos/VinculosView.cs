@@ -19,7 +19,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

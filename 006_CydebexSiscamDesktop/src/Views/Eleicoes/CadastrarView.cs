@@ -35,7 +35,6 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
     using Relatorios;
     using Relatorios.Transfers;
 
-    using Windows.Forms;
 
     public class CadastrarView : BaseView
     {

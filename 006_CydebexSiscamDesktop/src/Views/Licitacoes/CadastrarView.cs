@@ -15,7 +15,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.Util;
 
 namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 {

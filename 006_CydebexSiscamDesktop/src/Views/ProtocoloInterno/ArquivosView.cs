@@ -5,12 +5,9 @@
  * ArquivosViewSource. The action button opens the current row's file, and the tooltip handler
  * shows signature details for the Assinaturas column.
  */
-using Cydebex.Siscam.Common;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Dominio;
-using Cydebex.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@
  */
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Windows.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;

@@ -30,7 +30,6 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Texto.Eventos;
-using Extensoes = Cydebex.Siscam.Dados.Extensions.TipoExtensoes;
 
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 {

@@ -8,10 +8,8 @@
 using System;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.ViewBags.Siscam;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.Transactions;
 
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 {

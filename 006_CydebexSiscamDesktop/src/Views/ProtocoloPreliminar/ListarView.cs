@@ -18,7 +18,6 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
     using System.Windows.Forms;
     using Controls;
     using CrystalDecisions.CrystalReports.Engine;
-    using Lib;
     using Models;
     using NHibernate;
     using NHibernate.Criterion;

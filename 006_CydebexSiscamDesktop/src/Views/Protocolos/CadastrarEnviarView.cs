@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using NHibernate;
 using NHibernate.Criterion;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Windows.Forms;
 namespace Cydebex.Siscam.Desktop.Views.Protocolos
 {
     internal class CadastrarEnviarView : Documentos.CadastrarView

@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Extensions;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Dados;

@@ -29,7 +29,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.PostSharp;
 using TramitacaoView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.CadastrarView;
 using TramitacoesView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView;
 

@@ -17,7 +17,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Linq;
 using PostSharp.Patterns.Diagnostics;
-using Cydebex.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -25,7 +24,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Relatorios;
-using Cydebex.Windows.Forms;
 using Extensions = Cydebex.Siscam.Desktop.Extensions;
 
 namespace Cydebex.Siscam.Desktop.Views.Sessoes

@@ -24,7 +24,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Cydebex.Siscam.Integracao.Models;
 
 namespace Cydebex.Siscam.Desktop.Views.Sessoes
 {

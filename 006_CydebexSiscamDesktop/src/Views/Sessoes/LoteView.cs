@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Drawing;
 using System.Windows.Forms;
-using Cydebex.Aspects;
 using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Desktop.Views.Sessoes

@@ -9,7 +9,6 @@
  */
 using System;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Presenters;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados.Models;
 using System.Data.SqlTypes;

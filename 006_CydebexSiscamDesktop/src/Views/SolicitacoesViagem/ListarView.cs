@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Campos.TipoApresentacao;
 using Cydebex.Siscam.Dados.Models;
 using PostSharp.Aspects;
 using PostSharp.Extensibility;

@@ -7,10 +7,7 @@
  * the templates button.
  */
 using PostSharp.Aspects;
-using Cydebex.Diagnostics;
-using Cydebex.Diagnostics.Logging;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Models.Aspectos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System;

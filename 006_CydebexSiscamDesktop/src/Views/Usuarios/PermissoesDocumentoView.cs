@@ -16,10 +16,7 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Repositorios;
 using System.ComponentModel;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Forms;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Helpers;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Usuarios
 {

@@ -13,7 +13,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
     using NHibernate.Criterion;
     using NHibernate.Type;
     using PostSharp.Aspects;
-    using Cydebex.Linq.Expressions;
     using Cydebex.Siscam.Desktop.Controls;
     using Cydebex.Siscam.Desktop.Models;
     using Cydebex.Siscam.Dados;

@@ -8,7 +8,6 @@
  * documents actions all work on that same _comissao.
  */
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Helpers;
 using NHibernate;
 using Cydebex.Siscam.Dados;
 using NHibernate.Criterion;
@@ -20,7 +19,6 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
 using System.Collections.Generic;
 using System;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
 {

@@ -20,10 +20,8 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Relacoes.Filtros;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.Dados.Utilitarios;
 using Cydebex.Siscam.Integracao;
 
 namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias

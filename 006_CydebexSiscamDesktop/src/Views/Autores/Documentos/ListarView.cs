@@ -9,7 +9,6 @@ using NHibernate.Criterion;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Extensions;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using System;
 using System.Windows.Forms;

@@ -21,13 +21,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
     using CrystalDecisions.CrystalReports.Engine;
     using NHibernate;
     using NHibernate.Criterion;
-    using Cydebex.Siscam.Desktop.Helper;
     using Cydebex.Siscam.Desktop.Models;
-    using Cydebex.Siscam.Dados.ViewModel;
     using Cydebex.Siscam.Relatorios;
     using Cydebex.Siscam.Relatorios.Transfers;
-    using Cydebex.Siscam.Desktop.Views.Autores.Arquivos;
-    using Cydebex.Siscam.Desktop.Views.Sistema;
 
     /// <summary>
     /// Classe de interface de usuário de <see cref="ListarView"/>.

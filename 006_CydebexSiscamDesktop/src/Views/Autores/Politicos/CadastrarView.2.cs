@@ -8,9 +8,6 @@
  * Enderecos to two entries.
  */
 using System;
-using Cydebex.Siscam.Curiosidades;
-using Cydebex.Siscam.Curiosidades.Desktop;
-using Cydebex.Siscam.Curiosidades.WinForms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;

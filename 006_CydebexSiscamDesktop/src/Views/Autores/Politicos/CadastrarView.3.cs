@@ -12,14 +12,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Desktop.Validators;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Windows.Forms;
-using Cydebex.Siscam.Desktop.Wizards;
-using Cydebex.Siscam.Relatorios.Documentos;
 
 namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 {

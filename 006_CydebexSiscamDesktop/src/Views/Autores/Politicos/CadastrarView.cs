@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Config;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados.Models;

@@ -3,8 +3,6 @@
  * in an auto-sizing picture box inside a scrolling panel, and makes the image size the view's
  * minimum size.
  */
-using Cydebex.Localizacao;
-using Cydebex.Siscam.Desktop.Services;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Dados.Models;
 using System.Windows.Forms;

@@ -19,7 +19,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using DocumentoModel = Cydebex.Siscam.Dados.Models.DocumentoModel;
-using ProcessoModel = Cydebex.Siscam.Dados.Models.ProcessoModel;
 using TramitacaoModel = Cydebex.Siscam.Dados.Models.TramitacaoModel;
 using AutorModel = Cydebex.Siscam.Dados.Models.AutorModel;
 using TipoModel = Cydebex.Siscam.Dados.Models.TipoModel;

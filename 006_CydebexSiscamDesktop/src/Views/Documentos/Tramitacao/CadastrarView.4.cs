@@ -16,15 +16,10 @@ using Autofac;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Autores;
-using Cydebex.Siscam.Desktop.Views.Calendario.Sugestoes;
-using Cydebex.Siscam.Desktop.Views.Documentos.PastaDocumentos.VincularGerarDocumentos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Dados.Repositorios.Filtrosable;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Dados.Web.Api.Models;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 {

@@ -17,8 +17,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using Autofac;
-using Cydebex.Extensions;
-using Cydebex.Reporting.Interfaces;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
@@ -26,11 +24,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Relatorios.Documentos;
-using Cydebex.Siscam.Relatorios.Documentos.Editora.Fields;
-using Cydebex.Siscam.Relatorios.Exceptions;
-using Cydebex.Siscam.Relatorios.Repositorios;
-using Cydebex.Windows.Forms.Extensions;
 using TipoAutor = Cydebex.Siscam.Dados.TipoAutor;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao

@@ -22,10 +22,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Windows.Forms;
-using Cydebex.Drawing;
-using Cydebex.Text;
-using Cydebex.Threading;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 {
