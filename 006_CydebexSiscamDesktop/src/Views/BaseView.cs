@@ -459,7 +459,7 @@ using Cydebex.Siscam.Texto;
             String titulo;
             System.Media.SystemSound sound;
             switch (icone) {
-                case TipoIcone.Alerta:
+                case TipoIcone.Informacao:
                     toolTipIcon = ToolTipIcon.Info;
                     titulo = "Aviso";
                     sound = System.Media.SystemSounds.Hand;
