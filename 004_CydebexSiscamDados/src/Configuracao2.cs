@@ -486,7 +486,7 @@ namespace Cydebex.Siscam.Dados
             return $"{AssinaturaDigitalValidacaoEndereco}?chave={chave}";
         }
 
-        public ArquivoService1 CriarArquivoService()
+        public ArquivoService CriarArquivoService()
         {
             if (ArmazenamentoCaminho.Contains("ftp://"))
             {
@@ -546,15 +546,15 @@ namespace Cydebex.Siscam.Dados
         {
             switch (BancoDadosSincTipo)
             {
-                case TipoBancoDados.SqlServer2005:
-                case TipoBancoDados.SqlServer2008:
+                case TipoBancoDados.SqlServer:
+                case TipoBancoDados.SqlServer2012:
                     return new InsercaoSqlServer(log);
                 default:
                     return new Insercao(log);
             }
         }
 
-        public ArquivoService1 CriarArquivoServiceEnvio()
+        public ArquivoService CriarArquivoServiceEnvio()
         {
             switch (EnvioArquivosTipo)
             {

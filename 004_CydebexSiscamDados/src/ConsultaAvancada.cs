@@ -227,19 +227,19 @@ namespace Cydebex.Siscam.Dados
                 {
                     criteria.CreateAlias("Arquivos", "ad", JoinType.LeftOuterJoin);
                     var disjunction = Restrictions.Disjunction();
-                    disjunction.Add(RestrictionsEx.Contains("Assunto", Assunto));
-                    disjunction.Add(RestrictionsEx.Contains("ad.Conteudo", Assunto));
+                    disjunction.Add(new ContainsRestrictionsParser("Assunto").Parse(Assunto));
+                    disjunction.Add(new ContainsRestrictionsParser("ad.Conteudo").Parse(Assunto));
                     criteria.CreateAlias("Composicoes", "cc", JoinType.LeftOuterJoin);
                     criteria.CreateAlias("cc.Altera", "alcc", JoinType.LeftOuterJoin);
                     criteria.CreateAlias("cc.Alterada", "adcc", JoinType.LeftOuterJoin);
-                    disjunction.Add(RestrictionsEx.AdvancedLike("cc.Conteudo", Assunto));
-                    disjunction.Add(RestrictionsEx.AdvancedLike("alcc.Texto", Assunto));
-                    disjunction.Add(RestrictionsEx.AdvancedLike("adcc.Texto", Assunto));
+                    disjunction.Add(new LikeExRestrictionsParser("cc.Conteudo").Parse(Assunto));
+                    disjunction.Add(new LikeExRestrictionsParser("alcc.Texto").Parse(Assunto));
+                    disjunction.Add(new LikeExRestrictionsParser("adcc.Texto").Parse(Assunto));
                     criteria.Add(disjunction);
                 }
                 else
                 {
-                    criteria.Add(RestrictionsEx.Contains("Assunto", Assunto));
+                    criteria.Add(new ContainsRestrictionsParser("Assunto").Parse(Assunto));
                 }
             }
 

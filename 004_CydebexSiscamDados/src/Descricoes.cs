@@ -9,7 +9,6 @@
  */
 using System.Collections.Generic;
 
-using Cydebex.Siscam.Dados.Classes;
 
 namespace Cydebex.Siscam.Dados
 {
@@ -32,8 +31,8 @@ namespace Cydebex.Siscam.Dados
 			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.MySql, Descricao = "MySQL" },
 			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.Oracle, Descricao = "Oracle" },
 			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.Firebird, Descricao = "Firebird" },
-			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.MsSql2008, Descricao = "SQL Server" },
-			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.MsSql2012, Descricao = "SQL Server 2012" },
+			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.SqlServer, Descricao = "SQL Server" },
+			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.SqlServer2012, Descricao = "SQL Server 2012" },
 			new TipoBancoDadosDescricao { Tipo = TipoBancoDados.PostgreSql, Descricao = "PostgreSQL" }
 		};
 
@@ -504,15 +503,15 @@ namespace Cydebex.Siscam.Dados
 		#region TramitacaoResponderAcaoPadrao
 
 		/// <summary>
-		/// The Classes prefix names the enum in Cydebex.Siscam.Dados.Classes explicitly.
+		/// Lists the TramitacaoResponderAcaoPadrao members with their labels.
 		/// Finalizar, Encaminhar and EncaminharDepois appear in that order, and only
 		/// EncaminharDepois gets a label longer than its member name.
 		/// </summary>
 		public static IEnumerable<TramitacaoResponderAcaoPadraoDescricao> TramitacaoResponderAcaoPadraoLista = new List<TramitacaoResponderAcaoPadraoDescricao>
 		{
-			new TramitacaoResponderAcaoPadraoDescricao { Tipo = Classes.TramitacaoResponderAcaoPadrao.Finalizar, Descricao = "Finalizar" },
-			new TramitacaoResponderAcaoPadraoDescricao { Tipo = Classes.TramitacaoResponderAcaoPadrao.Encaminhar, Descricao = "Encaminhar" },
-			new TramitacaoResponderAcaoPadraoDescricao { Tipo = Classes.TramitacaoResponderAcaoPadrao.EncaminharDepois, Descricao = "Encaminhar depois" }
+			new TramitacaoResponderAcaoPadraoDescricao { Tipo = TramitacaoResponderAcaoPadrao.Finalizar, Descricao = "Finalizar" },
+			new TramitacaoResponderAcaoPadraoDescricao { Tipo = TramitacaoResponderAcaoPadrao.Encaminhar, Descricao = "Encaminhar" },
+			new TramitacaoResponderAcaoPadraoDescricao { Tipo = TramitacaoResponderAcaoPadrao.EncaminharDepois, Descricao = "Encaminhar depois" }
 		};
 
 		#endregion TramitacaoResponderAcaoPadrao

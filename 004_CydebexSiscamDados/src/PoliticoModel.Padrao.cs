@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using NHibernate;
 using Cydebex;
-using Cydebex.Carga.Pdf;
 using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Dados

@@ -23,6 +23,8 @@ namespace Cydebex.Siscam.Dados
         [Description("Vereador da 3º Idade")]
         Vereador3I,
         [Description("Fornecedores")]
-        Fornecedor
+        Fornecedor,
+        Arquivo,
+        Processo
     }
 }

@@ -8,6 +8,7 @@ public enum TipoDocumentoVinculo
     Normal,
     UmParaUm,
     SubDocumentoUmParaUm,
-    SubDocumentoUmParaMuitos
+    SubDocumentoUmParaMuitos,
+    Mutuo
 }    
 }

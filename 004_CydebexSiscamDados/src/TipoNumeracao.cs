@@ -2,7 +2,6 @@
  * TipoNumeracao uses explicit values 0–4 and TipoNumeracaoDocumento uses 0–2, so reordering
  * members never changes their codes.
  */
-using Cydebex.EnumExtensions;
 
 namespace Cydebex.Siscam.Dados {
     public enum TipoNumeracao {

@@ -3,7 +3,6 @@
  * and shared by every caller.
  */
 using System.Collections.Generic;
-using Cydebex.Carga.Eletronica;
 
 namespace Cydebex.Siscam.Dados
 {

@@ -7,9 +7,7 @@ using System.Linq.Expressions;
 
 #region using
 
-using Cydebex.Siscam.Constantes;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Util;
 
 #endregion
 

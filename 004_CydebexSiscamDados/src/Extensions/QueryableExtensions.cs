@@ -18,7 +18,7 @@ namespace Cydebex.Siscam.Dados.Extensions {
             // text, including null, goes to the Contains filter on Nome.
             var match = Regex.Match(texto ?? "", @"(?<cpf>^\d\d+).*?", RegexOptions.IgnoreCase);
             queryable = match.Success ?
-                queryable.Where(w => w.CpfCnpj.StartsWith(match.Groups["cpf"].Value)) :
+                queryable.Where(w => ((CorrespondenteModel)w).CpfCnpj.StartsWith(match.Groups["cpf"].Value)) :
                 queryable.Contains(c => c.Nome, texto);
             return queryable;
         }

@@ -42,7 +42,7 @@ namespace Cydebex.Siscam.Dados.Listeners
 
         public void OnPostInsert(PostInsertEvent e, IAuditoria entidade)
         {
-            foreach (var entry in e.Session.PersistenceContext.CollectionEntries.Values)
+            foreach (NHibernate.Engine.CollectionEntry entry in e.Session.PersistenceContext.CollectionEntries.Values)
                 entry.IsProcessed = true;
 
             Auditoria(e.Session, entidade, TipoAcao.Incluir);
@@ -85,7 +85,7 @@ namespace Cydebex.Siscam.Dados.Listeners
                 catch { }
             }
 
-            foreach (var entry in e.Session.PersistenceContext.CollectionEntries.Values)
+            foreach (NHibernate.Engine.CollectionEntry entry in e.Session.PersistenceContext.CollectionEntries.Values)
                 entry.IsProcessed = true;
 
             // The header is saved only when at least one property differed. Unlike the delete
@@ -97,7 +97,7 @@ namespace Cydebex.Siscam.Dados.Listeners
 
         public void OnPostDelete(PostDeleteEvent e, IAuditoria entidade)
         {
-            foreach (var entry in e.Session.PersistenceContext.CollectionEntries.Values)
+            foreach (NHibernate.Engine.CollectionEntry entry in e.Session.PersistenceContext.CollectionEntries.Values)
                 entry.IsProcessed = true;
 
             AuditoriaModel audit = Auditoria(e.Session, entidade, TipoAcao.Excluir);

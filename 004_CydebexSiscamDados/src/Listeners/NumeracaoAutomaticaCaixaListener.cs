@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Dados.Listeners
 
             // With no matching boxes, Max yields null and the first number is 1; if the year
             // already holds 4 and 9, the box gets 10.
-            var max = query.Max(m => m.Numero);
+            var max = query.Max(m => (int?)m.Numero);
             entity.Numero = max.GetValueOrDefault() + 1;
         }
     }

@@ -23,7 +23,7 @@ namespace Cydebex.Siscam.Dados.Listeners
 
             var max = @event.Session.GetSession(EntityMode.Poco).Query<ProtocoloInternoModel>()
                 .Where(w => w.Ano == entity.Ano && w.Tipo == entity.Tipo)
-                .Max(m => m.Numero).GetValueOrDefault();
+                .Max(m => (int?)m.Numero).GetValueOrDefault();
 
             entity.Numero = max + 1;
             @event.Persister.Set(@event.State, "Numero", entity.Numero);

@@ -46,7 +46,7 @@ namespace Cydebex.Siscam.Dados.Listeners {
             var ultimoNumeroOficio = session.Query<SessaoModel>()
                 .Where(w => w.Ano == entity.Ano)
                 .Where(w => w.Tipo == entity.Tipo)
-                .Max(m => m.Numero).GetValueOrDefault();
+                .Max(m => (int?)m.Numero).GetValueOrDefault();
 
             entity.Numero = ultimoNumeroOficio + 1;
         }

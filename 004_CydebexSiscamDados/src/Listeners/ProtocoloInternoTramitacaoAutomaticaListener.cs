@@ -46,9 +46,9 @@ namespace Cydebex.Siscam.Dados.Listeners {
             var agora = DateTime.Now;
 
             TramitacaoModel tramitacao;
-            // A Normal flow status gives a plain routing. Any other status gives a FluxoModel
+            // A Nenhum flow status gives a plain routing. Any other status gives a FluxoModel
             // carrying that status and a send time.
-            if (origem.StatusFluxo == StatusFluxo.Normal) {
+            if (origem.StatusFluxo == StatusFluxo.Nenhum) {
                 tramitacao = new TramitacaoModel();
             } else {
                 // HoraEnvio keeps only the current time of day, placed on the SqlDateTime minimum

@@ -20,7 +20,7 @@ namespace Cydebex.Siscam.Dados.Listeners {
 
             var ultimaSequencia = session.Query<TramitacaoModel>()
                 .Where(w => w.Documento == entity.Documento)
-                .Max(m => m.Sequencia).GetValueOrDefault();
+                .Max(m => (int?)m.Sequencia).GetValueOrDefault();
 
             entity.Sequencia = ultimaSequencia + 1;
             // The value is copied into e.State because NHibernate persists the state array, not

@@ -5,7 +5,6 @@
 using NHibernate.Mapping.ByCode;
 using NHibernate.Mapping.ByCode.Conformist;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Models.Types;
 
 namespace Cydebex.Siscam.Dados.Mappings
 {

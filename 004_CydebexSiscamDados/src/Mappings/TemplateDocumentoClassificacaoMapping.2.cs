@@ -8,7 +8,6 @@ namespace Cydebex.Siscam.Dados.Mappings
 	using NHibernate.Mapping.ByCode.Conformist;
 	using NHibernate.Mapping.ByCode;
 	using Models;
-	using ClassDefinitions;
 		
 	internal class TemplateDocumentoClassificacaoLocalMapping : TemplateDocumentoClassificacaoMapping
 	{

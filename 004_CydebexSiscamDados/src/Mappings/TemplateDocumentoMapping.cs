@@ -10,7 +10,6 @@ namespace Cydebex.Siscam.Dados.Mappings
 	using NHibernate.Mapping.ByCode.Conformist;
 	using NHibernate.Mapping.ByCode;
 	using Models;
-	using Enumeradores;
 
 	/// <summary>
 	/// Mapeamento para tabela TemplateDocumento

@@ -7,7 +7,6 @@ using NHibernate.Mapping.ByCode.Conformist;
 using Cydebex.Siscam.Dados.Models;
 using NHibernate;
 using NHibernate.Criterion;
-using Cydebex.CamadaDados.Models;
 using Cydebex.Siscam.Dados;
 
 namespace Cydebex.Siscam.Dados.Mappings

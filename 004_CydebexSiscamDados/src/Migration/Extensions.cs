@@ -103,14 +103,16 @@ namespace Cydebex.Siscam.Dados.Migration
 
         public static void Migrate(this Configuration configuration, IMigrationProvider migrationProvider)
         {
-            // Returns at once; the work runs on a new foreground thread, so nothing reports
-            // completion and exceptions never reach the caller.
-            new System.Threading.Thread(() => // Thread "nova"
+            // The work runs on a new foreground thread, and the caller waits for it, so the schema
+            // is in place before the caller's first query; exceptions never reach the caller.
+            var thread = new System.Threading.Thread(() => // Thread "nova"
             {
                 using (var connectionProvider = ConnectionProviderFactory.NewConnectionProvider(configuration.Properties))
                 using (var decorator = new DbConnectionDecorator(connectionProvider.GetDbConnection()))
                     Migrate(configuration, migrationProvider, decorator, connectionProvider);
-            }).Start();
+            });
+            thread.Start();
+            thread.Join();
         }
 
         private static void Migrate(Configuration configuration, IMigrationProvider migrationProvider, DbConnection mainConnection, IConnectionProvider connectionProvider)

@@ -13,10 +13,10 @@ namespace Cydebex.Siscam.Dados.Migration
         public String ProductVersion { get; private set; }
         public Type Dialect { get; set; }
 
-        public MigrationAttribute(String id, String productVersion)
+        public MigrationAttribute(String timestamp, String versionString)
         {
-            Id = id;
-            ProductVersion = productVersion;
+            Id = timestamp;
+            ProductVersion = versionString;
         }
     }
 }

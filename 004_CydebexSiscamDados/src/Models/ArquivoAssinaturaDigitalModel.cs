@@ -63,9 +63,9 @@ namespace Cydebex.Siscam.Dados.Models
             if (redatorAssinante == null)
                 return false;
 
-            // Authors of kind file, sender, process or sector never count as principal, whatever
-            // users they have.
-            if (new[] { TipoAutor.Arquivo, TipoAutor.Remetente, TipoAutor.Processo, TipoAutor.Setor }.Contains(redatorAssinante.Autor.TipoAutor))
+            // Authors of kind file, correspondent, process or internal organ never count as
+            // principal, whatever users they have.
+            if (new[] { TipoAutor.Arquivo, TipoAutor.Correspondente, TipoAutor.Processo, TipoAutor.OrgaoInterno }.Contains(redatorAssinante.Autor.TipoAutor))
                 return false;
 
             if (redatorAssinante.Autor.Usuarios.None())

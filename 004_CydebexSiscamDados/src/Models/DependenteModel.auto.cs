@@ -10,8 +10,6 @@ using NHibernate;
 using Cydebex;
 using System.Web;
 using NHibernate.Criterion;
-using Cydebex.Web;
-using Cydebex.Extensions;
 
 namespace Cydebex.Siscam.Dados.Models
 {

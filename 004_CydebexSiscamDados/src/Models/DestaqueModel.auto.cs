@@ -1,7 +1,7 @@
 /*
  * Stores a published highlight: title, description, sphere, type, link, file or document, a
  * publish flag and a display order. Unless a value was assigned, SubTipo classes the highlight as
- * Principal or Secundario from its title the first time it is read, and keeps the result in
+ * Principal or Destaque from its title the first time it is read, and keeps the result in
  * _subTipo.
  */
 using System;
@@ -14,8 +14,6 @@ using NHibernate;
 using Cydebex;
 using System.Web;
 using NHibernate.Criterion;
-using Cydebex.Web;
-using Cydebex.Extensions;
 
 namespace Cydebex.Siscam.Dados.Models
 {
@@ -56,11 +54,11 @@ namespace Cydebex.Siscam.Dados.Models
 					return _subTipo;
 				
 				if (string.IsNullOrEmpty(Titulo))
-					return _subTipo = SubTipoDestaque.Secundario;
+					return _subTipo = SubTipoDestaque.Destaque;
 				
 				// Accents are removed and the text is lowered before matching. "Lei Orgânica do
 				// Município" becomes "lei organica do municipio", which contains "lei organica"
-				// and gives Principal. "Ata da sessão" matches nothing and gives Secundario.
+				// and gives Principal. "Ata da sessão" matches nothing and gives Destaque.
 				var titulo = Cydebex.Extensoes.RemoveDiacritics(Titulo).ToLower();
 				foreach (var item in SubTiposPorTitulo)
 				{
@@ -68,7 +66,7 @@ namespace Cydebex.Siscam.Dados.Models
 						return _subTipo = SubTipoDestaque.Principal;
 				}
 				
-				return _subTipo = SubTipoDestaque.Secundario;
+				return _subTipo = SubTipoDestaque.Destaque;
 			}
 			set
 			{

@@ -4,7 +4,6 @@
  */
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Cydebex.Validator.Extensions;
 
 namespace Cydebex.Siscam.Dados.Models
 {

@@ -2,7 +2,6 @@
  * Records a dated entry of a given TipoModel type for a document. The time of day is optional, and
  * Acao is marked XmlIgnore and IsNotAudit.
  */
-using Cydebex.Siscam.Dados.Models.Enums;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;

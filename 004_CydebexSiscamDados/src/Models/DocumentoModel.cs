@@ -18,7 +18,6 @@ using System.Xml.Serialization;
 using NHibernate.Util;
 using Cydebex;
 using Cydebex.Siscam.Dados.Descriptions;
-using Cydebex.Siscam.Dados.Filters.Filtros;
 using Cydebex.Siscam.Dados.Servicos;
 
 namespace Cydebex.Siscam.Dados.Models

@@ -13,6 +13,15 @@ namespace Cydebex.Siscam.Dados.Models
     [Serializable, Description("Vínculos - Documentos")]
     public class DocumentoVinculoModel : IEntidade, ISincronizavel, IAuditoria
     {
+        /// <summary>
+        /// Values of Tipo: 0 marks sub-documents, deleted with their parent, and 1 the links made
+        /// by hand; routing links its documents as Aguardar.
+        /// </summary>
+        public static class TipoVinculo
+        {
+            public const int Aguardar = 2;
+        }
+
         #region Propriedades
         [IsNotAudit]
         public virtual long Id { get; set; }

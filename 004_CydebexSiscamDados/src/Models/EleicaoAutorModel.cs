@@ -3,7 +3,6 @@
  * Setting Autor copies the author's UsarApelido onto this row. AutorDescricao and ToString then
  * use that flag to choose between nickname and name.
  */
-using Cydebex.Siscam.Dados.Models.Enums;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;

@@ -3,7 +3,6 @@
  * list of EleicaoAutorModel members. Descricao and ToString both build their text from Ano and
  * Turno.
  */
-using Cydebex.Siscam.Dados.Models.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -132,7 +132,7 @@ namespace Cydebex.Siscam.Dados.Models
 
         public virtual bool TemStatusFluxo()
         {
-            return StatusFluxo != StatusFluxo.Todos;
+            return StatusFluxo != StatusFluxo.Nenhum;
         }
 
         public virtual bool TemTipoAutor() => TipoAutor != TipoAutor.Todos;

@@ -5,7 +5,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Cydebex.Modelo;
 
 namespace Cydebex.Siscam.Dados.Models
 {

@@ -8,7 +8,6 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Xml.Serialization;
-using Cydebex.Modelo;
 
 namespace Cydebex.Siscam.Dados.Models
 {

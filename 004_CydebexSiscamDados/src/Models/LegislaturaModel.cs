@@ -9,8 +9,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
-using Cydebex.Core;
-using Cydebex.Modelo;
 
 namespace Cydebex.Siscam.Dados.Models
 {

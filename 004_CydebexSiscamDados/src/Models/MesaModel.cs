@@ -5,8 +5,6 @@
  */
 using System;
 using System.ComponentModel;
-using Cydebex.Core;
-using Cydebex.Modelo;
 
 namespace Cydebex.Siscam.Dados.Models
 {

@@ -7,8 +7,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Cydebex.Modelo;
-using Cydebex.Siscam.Dados.Enumeradores;
 
 namespace Cydebex.Siscam.Dados.Models
 {

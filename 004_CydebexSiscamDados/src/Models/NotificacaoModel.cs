@@ -3,7 +3,6 @@
  * status and an Exibida flag. Sending and viewing moments are each split into a date property and
  * a time property; the viewing pair is nullable, while the sending pair always holds a value.
  */
-using Cydebex.Siscam.Dados.Models.Enums;
 using System;
 using System.ComponentModel;
 

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Cydebex.Siscam.Dados.Models.Enums;
 
 namespace Cydebex.Siscam.Dados.Models
 {

@@ -4,7 +4,6 @@
  */
 using System;
 using System.ComponentModel;
-using Cydebex.Siscam.Dados.Models.Enums;
 
 namespace Cydebex.Siscam.Dados.Models
 {

@@ -133,9 +133,9 @@ namespace Cydebex.Siscam.Dados.Models
 
         public virtual Boolean PermiteFilhos()
         {
-            // Compares by the enum's numeric order, so every level up to and including Titulo may
+            // Compares by the enum's numeric order, so every level up to and including Atividade may
             // have children.
-            return TipoPlano <= TipoPlano.Titulo;
+            return TipoPlano <= TipoPlano.Atividade;
         }
 
         public virtual Boolean PlanoDocumento()

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
-using Cydebex.Modelo;
 
 namespace Cydebex.Siscam.Dados.Models
 {

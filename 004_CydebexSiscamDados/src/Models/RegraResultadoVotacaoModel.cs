@@ -3,7 +3,6 @@
  * result are both TipoModel rows. The class is plain data. The three-argument constructor fills
  * all three links in one step.
  */
-using Cydebex.Siscam.Dados.Models.Enums;
 using System;
 using System.ComponentModel;
 

@@ -3,7 +3,6 @@
  * date. Acao and Descricao carry both the IsNotAudit and IsNotSync markers. Descricao is computed
  * from Numero and has no setter.
  */
-using Cydebex.Siscam.Dados.Models.Enums;
 using System;
 using System.ComponentModel;
 

@@ -8,8 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Cydebex.Core;
-using Cydebex.Modelo;
 
 namespace Cydebex.Siscam.Dados.Models
 {

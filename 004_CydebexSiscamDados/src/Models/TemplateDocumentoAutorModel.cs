@@ -1,4 +1,3 @@
-using Cydebex.Siscam.Dados.Models.Enums;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;

@@ -6,7 +6,6 @@
 using System.Linq;
 using NHibernate;
 using NHibernate.Linq;
-using Cydebex.Core.Dados;
 using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Dados.Repositorios {

@@ -6,10 +6,10 @@ using Cydebex.Specifications;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Especificacoes;
 using Cydebex.Siscam.Dados.Estrategias;
-using Cydebex.Windows;
 using System.Collections;
 using NHibernate;
 using NHibernate.Criterion;
+using NHibernate.Linq;
 
 namespace Cydebex.Siscam.Dados.Repositorios
 {
@@ -883,7 +883,7 @@ namespace Cydebex.Siscam.Dados.Repositorios
             where T : IEntidade
         {
             var sub = DetachedCriteria.For<T>();
-            sub.Add(RestrictionsEx.Contains(campoConteudo, texto));
+            sub.Add(new ContainsRestrictionsParser(campoConteudo).Parse(texto));
             sub.SetProjection(Projections.Distinct(Projections.Property(campoDistinct)));
             return Subqueries.PropertyIn("Id", sub);
         }
@@ -897,7 +897,7 @@ namespace Cydebex.Siscam.Dados.Repositorios
         {
             var sub = DetachedCriteria.For<T>();
             sub.CreateAlias(joinField, joinFieldAlias);
-            sub.Add(RestrictionsEx.Contains(campoConteudo, texto));
+            sub.Add(new ContainsRestrictionsParser(campoConteudo).Parse(texto));
             sub.SetProjection(Projections.Distinct(Projections.Property(campoDistinct)));
             return Subqueries.PropertyIn("Id", sub);
         }

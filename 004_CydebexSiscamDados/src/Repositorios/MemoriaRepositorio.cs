@@ -4,7 +4,6 @@
  */
 using System.Collections.Generic;
 using System.Linq;
-using Cydebex.Core.Dados;
 
 namespace Cydebex.Siscam.Dados.Repositorios {
     public class MemoriaRepositorio<T> : IRepositorio<T> where T : IEntidade {

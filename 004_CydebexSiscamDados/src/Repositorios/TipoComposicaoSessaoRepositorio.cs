@@ -5,7 +5,6 @@
  */
 using System.Linq;
 using NHibernate;
-using Cydebex.Core.Dados;
 using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Dados.Repositorios {

@@ -1,5 +1,5 @@
 /*
- * Wraps ArquivoService1 to store, open, version, lock and delete the files behind ArquivoModel
+ * Wraps ArquivoService to store, open, version, lock and delete the files behind ArquivoModel
  * records. It chooses between bytes held in the database (EmBanco, read through arquivo.Dados) and
  * the file store, which is addressed by arquivo.Nome. Opening copies the content into a new local
  * temporary file and refreshes the model's Modificacao and Hash from it; unless the open is
@@ -20,9 +20,9 @@ namespace Cydebex.Siscam.Dados.Servicos
 {
     public class ArquivoModelService
     {
-        private readonly ArquivoService1 _arquivoService;
+        private readonly ArquivoService _arquivoService;
 
-        public ArquivoService1 ArquivoService
+        public ArquivoService ArquivoService
         {
             get { return _arquivoService; }
         }
@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Dados.Servicos
         private readonly List<IArquivoServiceAoExcluirObservador> _aoExcluirObservadores =
             new List<IArquivoServiceAoExcluirObservador>();
 
-        public ArquivoModelService(ArquivoService1 arquivoService)
+        public ArquivoModelService(ArquivoService arquivoService)
         {
             _arquivoService = arquivoService;
         }
@@ -169,7 +169,7 @@ namespace Cydebex.Siscam.Dados.Servicos
             // Modificacao and Hash are taken from the temporary copy, so they describe the content
             // just fetched.
             arquivo.Modificacao = File.GetLastWriteTime(caminhoTemporario);
-            arquivo.Hash = ArquivoService1.GerarMd5(caminhoTemporario);
+            arquivo.Hash = ArquivoService.GerarMd5(caminhoTemporario);
             try
             {
                 // Clears attributes such as read-only on the local file, if there is one; any
@@ -298,12 +298,12 @@ namespace Cydebex.Siscam.Dados.Servicos
         public static string ObterNomeDiretorio(string caminho)
         {
             // Uses the backslash as the path separator.
-            return ArquivoService1.ObterNomeDiretorio(caminho, '\\');
+            return ArquivoService.ObterNomeDiretorio(caminho, '\\');
         }
 
         public static string CriarArquivoTemporario(string prefixo, string extensao)
         {
-            return ArquivoService1.CriarArquivoTemporario(prefixo, extensao);
+            return ArquivoService.CriarArquivoTemporario(prefixo, extensao);
         }
 
         /// <summary>

@@ -186,7 +186,7 @@ namespace Cydebex.Siscam.Dados.Servicos
                     }
                 }
 
-                notificacao.Status = enviado ? StatusFluxoNotificacao.Emitido : StatusFluxoNotificacao.SemPermissao;
+                notificacao.Status = enviado ? StatusFluxoNotificacao.Notificado : StatusFluxoNotificacao.Ignorado;
 
                 _notificacaoRepositorio.Salvar(notificacao);
             }

@@ -3,7 +3,6 @@
  * operations.
  */
 using NHibernate;
-using Cydebex.Siscam.Dados.Filtros;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Models;
 

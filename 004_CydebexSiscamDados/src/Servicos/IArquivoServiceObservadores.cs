@@ -3,7 +3,6 @@
  * opening and also receives the temporario string; the other runs on deletion.
  */
 using System;
-using Cydebex.Siscam.Constantes;
 using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Dados.Servicos {

@@ -3,14 +3,13 @@
  * document is saved through DocumentoService, followed by its file records, the in-app notices and
  * finally the filing. Any failure rolls the transaction back and rethrows. Whether the save
  * succeeds or fails, the file paths taken from the document are passed to
- * ArquivoService1.ExcluirSeguro.
+ * ArquivoService.ExcluirSeguro.
  */
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using NHibernate;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Seguranca;
 
 namespace Cydebex.Siscam.Dados.Servicos
 {
@@ -66,7 +65,7 @@ namespace Cydebex.Siscam.Dados.Servicos
                     {
                         foreach (var s in listaCaminhosExclusao)
                         {
-                            ArquivoService1.ExcluirSeguro(s);
+                            ArquivoService.ExcluirSeguro(s);
                         }
                     }
                 }

@@ -7,8 +7,8 @@ using System.Data.Common;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-	[Migration("20221027133002_ArquivoAutor3", "2.1.0.16", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-	class ArquivoAutor3 : NHibernate.Cfg.Migration
+	[Migration("20221027133002_ArquivoAutor3", "2.1.0.16", Dialect = typeof(MySQL55InnoDBDialectEx))]
+	class ArquivoAutor3 : Migration
 	{
 		public override void Up(Configuration configuration, DbConnection connection) {
 			connection.ExecuteNonQuery("INSERT INTO modulo(versao,nome,tipo,filho,ativo) values(1,'Certificados',193,1,1)");

@@ -4,13 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Data;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20230331103301_ArquivoPaginas", "2.1.0.17", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class ArquivoPaginas : NHibernate.Cfg.Migration
+    [Migration("20230331103301_ArquivoPaginas", "2.1.0.17", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class ArquivoPaginas : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

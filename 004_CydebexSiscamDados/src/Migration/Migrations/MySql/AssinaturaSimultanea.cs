@@ -4,12 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20250228155826_AssinaturaSimultanea", "2.1.0.29", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class AssinaturaSimultanea : NHibernate.Cfg.Migration
+    [Migration("20250228155826_AssinaturaSimultanea", "2.1.0.29", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class AssinaturaSimultanea : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

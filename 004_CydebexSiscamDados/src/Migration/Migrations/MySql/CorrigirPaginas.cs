@@ -4,13 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Data;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20230420152209_CorrigirPaginas", "2.1.0.18", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CorrigirPaginas : NHibernate.Cfg.Migration
+    [Migration("20230420152209_CorrigirPaginas", "2.1.0.18", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CorrigirPaginas : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

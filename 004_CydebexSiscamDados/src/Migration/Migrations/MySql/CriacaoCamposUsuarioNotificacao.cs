@@ -4,13 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Data;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20240305112433_CriacaoCamposUsuarioNotificacao", "2.1.0.20", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriacaoCamposUsuarioNotificacao : NHibernate.Cfg.Migration
+    [Migration("20240305112433_CriacaoCamposUsuarioNotificacao", "2.1.0.20", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriacaoCamposUsuarioNotificacao : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -6,13 +6,11 @@
 using System.Data.Common;
 using System.Linq;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Data;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20230718150738_CriacaoNotificacaoAviso", "2.1.0.19", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriacaoNotificacaoAviso : NHibernate.Cfg.Migration
+    [Migration("20230718150738_CriacaoNotificacaoAviso", "2.1.0.19", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriacaoNotificacaoAviso : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

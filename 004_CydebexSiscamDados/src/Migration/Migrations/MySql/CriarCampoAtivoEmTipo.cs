@@ -4,12 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20250219091058_CriarCampoAtivoEmTipo", "2.1.0.28", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriarCampoAtivoEmTipo : NHibernate.Cfg.Migration
+    [Migration("20250219091058_CriarCampoAtivoEmTipo", "2.1.0.28", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriarCampoAtivoEmTipo : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

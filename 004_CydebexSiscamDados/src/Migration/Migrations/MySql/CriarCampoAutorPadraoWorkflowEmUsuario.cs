@@ -4,12 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20240508155107_CriarCampoAutorPadraoWorkflowEmUsuario", "2.1.0.23", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriarCampoAutorPadraoWorkflowEmUsuario : NHibernate.Cfg.Migration
+    [Migration("20240508155107_CriarCampoAutorPadraoWorkflowEmUsuario", "2.1.0.23", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriarCampoAutorPadraoWorkflowEmUsuario : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

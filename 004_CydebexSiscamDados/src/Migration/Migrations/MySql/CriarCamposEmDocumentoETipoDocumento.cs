@@ -4,12 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20250210103638_CriarCamposEmDocumentoETipoDocumento", "2.1.0.27", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriarCamposEmDocumentoETipoDocumento : NHibernate.Cfg.Migration
+    [Migration("20250210103638_CriarCamposEmDocumentoETipoDocumento", "2.1.0.27", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriarCamposEmDocumentoETipoDocumento : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

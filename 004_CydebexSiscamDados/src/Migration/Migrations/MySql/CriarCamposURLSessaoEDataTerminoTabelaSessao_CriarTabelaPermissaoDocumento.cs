@@ -5,12 +5,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20241121154919_CriarCamposURLSessaoEDataTerminoTabelaSessao_CriarTabelaPermissaoDocumento", "2.1.0.26", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriarCamposURLSessaoEDataTerminoTabelaSessao_CriarTabelaPermissaoDocumento : NHibernate.Cfg.Migration
+    [Migration("20241121154919_CriarCamposURLSessaoEDataTerminoTabelaSessao_CriarTabelaPermissaoDocumento", "2.1.0.26", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriarCamposURLSessaoEDataTerminoTabelaSessao_CriarTabelaPermissaoDocumento : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

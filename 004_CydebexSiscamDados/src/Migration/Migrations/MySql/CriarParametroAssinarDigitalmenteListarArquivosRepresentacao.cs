@@ -5,12 +5,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20240617091335_CriarParametroAssinarDigitalmenteListarArquivosRepresentacao", "2.1.0.24", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriarParametroAssinarDigitalmenteListarArquivosRepresentacao : NHibernate.Cfg.Migration
+    [Migration("20240617091335_CriarParametroAssinarDigitalmenteListarArquivosRepresentacao", "2.1.0.24", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriarParametroAssinarDigitalmenteListarArquivosRepresentacao : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -4,12 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20240822135337_CriarQuantidadeAssinatura", "2.1.0.25", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class CriarQuantidadeAssinatura : NHibernate.Cfg.Migration
+    [Migration("20240822135337_CriarQuantidadeAssinatura", "2.1.0.25", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class CriarQuantidadeAssinatura : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -16,12 +16,12 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
         {
             // ExecuteNonQuery is invoked here in its static form, with the connection passed as
             // the first argument.
-            ConversorExtensoes.ExecuteNonQuery(connection,
+            Extensions.ExecuteNonQuery(connection,
 @"create table Novidade (Id BIGINT NOT NULL AUTO_INCREMENT, Versao INTEGER, Nome VARCHAR(50) not null, Email VARCHAR(150) not null, Documento BIGINT, Classificacao BIGINT, primary key (Id)) ENGINE=InnoDB");
-            ConversorExtensoes.ExecuteNonQuery(connection,
+            Extensions.ExecuteNonQuery(connection,
 @"alter table Novidade add index (Documento), add constraint FK4DE55F006E1E7E9A foreign key (Documento) references Documento (Id)");
             // Classificacao may be null, and any non-null value must match an existing Tipo Id.
-            ConversorExtensoes.ExecuteNonQuery(connection,
+            Extensions.ExecuteNonQuery(connection,
 @"alter table Novidade add index (Classificacao), add constraint FK4DE55F00C82CBE93 foreign key (Classificacao) references Tipo (Id)");
         }
     }

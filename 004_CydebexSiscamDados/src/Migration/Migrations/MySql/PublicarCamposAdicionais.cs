@@ -4,13 +4,11 @@
  */
 using System.Data.Common;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Data;
-using Cydebex.Siscam.Utilidade;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 {
-    [Migration("20240403163026_PublicarCamposAdicionais", "2.1.0.20", Dialect = typeof(Dialect.MySQL55InnoDBDialectEx))]
-    class PublicarCamposAdicionais : NHibernate.Cfg.Migration
+    [Migration("20240403163026_PublicarCamposAdicionais", "2.1.0.20", Dialect = typeof(MySQL55InnoDBDialectEx))]
+    class PublicarCamposAdicionais : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

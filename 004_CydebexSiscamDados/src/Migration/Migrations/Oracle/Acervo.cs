@@ -4,7 +4,6 @@
  * throws ends the step, and the exception does not leave Up.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle {

@@ -8,7 +8,7 @@ using NHibernate.Cfg;
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
     [Migration("20250228155915_AssinaturaSimultanea", "2.1.0.29", Dialect = typeof(Oracle10gDialectEx))]
-    internal class AssinaturaSimultanea : global::Migration.Migration
+    internal class AssinaturaSimultanea : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -8,7 +8,6 @@
  */
 using System;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Migration;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
@@ -21,18 +20,18 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
             {
                 // Each alter adds a single column, so the set applied is always a prefix of this
                 // list, ending just before the first statement that failed.
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteRecebido NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteEnviado NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteCancelado NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteRespondido NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteFinalizado NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteAssinaEnviado NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteAssinaRespost NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioRecebido NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioEnviado NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioCancelado NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioRespondido NUMBER(1,0) default 0");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioFinalizado NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteRecebido NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteEnviado NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteCancelado NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteRespondido NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteFinalizado NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteAssinaEnviado NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarRemetenteAssinaRespost NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioRecebido NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioEnviado NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioCancelado NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioRespondido NUMBER(1,0) default 0");
+                Extensions.ExecuteNonQuery(connection, @"alter table Usuario add NotificarDestinatarioFinalizado NUMBER(1,0) default 0");
             }
             catch (Exception exp)
             {

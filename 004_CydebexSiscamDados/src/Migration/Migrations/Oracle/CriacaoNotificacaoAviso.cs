@@ -7,7 +7,6 @@
 using System;
 using System.Linq;
 using NHibernate.Cfg;
-using Cydebex.Siscam.Migration;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {

@@ -8,7 +8,7 @@ using NHibernate.Cfg;
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
     [Migration("20250219091140_CriarCampoAtivoEmTipo", "2.1.0.28", Dialect = typeof(Oracle10gDialectEx))]
-    internal class CriarCampoAtivoEmTipo : global::Migration.Migration
+    internal class CriarCampoAtivoEmTipo : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -8,7 +8,7 @@ using NHibernate.Cfg;
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
     [Migration("20240508155206_CriarCampoAutorPadraoWorkflowEmUsuario", "2.1.0.23", Dialect = typeof(Oracle10gDialectEx))]
-    class CriarCampoAutorPadraoWorkflowEmUsuario : global::Migration.Migration
+    class CriarCampoAutorPadraoWorkflowEmUsuario : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -8,7 +8,7 @@ using NHibernate.Cfg;
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
     [Migration("20250210103713_CriarCamposEmDocumentoETipoDocumento", "2.1.0.27", Dialect = typeof(Oracle10gDialectEx))]
-    internal class CriarCamposEmDocumentoETipoDocumento : global::Migration.Migration
+    internal class CriarCamposEmDocumentoETipoDocumento : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -9,7 +9,7 @@ using NHibernate.Cfg;
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
     [Migration("20241121154959_CriarCamposURLSessaoEDataTerminoTabelaSessao_CriarTabelaPermissaoDocumento", "2.1.0.26", Dialect = typeof(Oracle10gDialectEx))]
-    internal class CriarCamposURLSessaoEDataTerminoTabelaSessao_CriarTabelaPermissaoDocumento : global::Migration.Migration
+    internal class CriarCamposURLSessaoEDataTerminoTabelaSessao_CriarTabelaPermissaoDocumento : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

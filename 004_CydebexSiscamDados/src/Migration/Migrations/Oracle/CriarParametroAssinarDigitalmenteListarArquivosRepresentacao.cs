@@ -7,7 +7,7 @@ using NHibernate.Cfg;
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
     [Migration("20240508155206_CriarParametroAssinarDigitalmenteListarArquivosRepresentacao", "2.1.0.24", Dialect = typeof(Oracle10gDialectEx))]
-    class CriarParametroAssinarDigitalmenteListarArquivosRepresentacao : global::Migration.Migration
+    class CriarParametroAssinarDigitalmenteListarArquivosRepresentacao : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -8,7 +8,7 @@ using NHibernate.Cfg;
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 {
     [Migration("20240822135459_CriarQuantidadeAssinatura", "2.1.0.25", Dialect = typeof(Oracle10gDialectEx))]
-    internal class CriarQuantidadeAssinatura : global::Migration.Migration
+    internal class CriarQuantidadeAssinatura : Migration
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {

@@ -3,7 +3,6 @@
  * classification, together with its foreign keys and an Id sequence.
  */
 using System;
-using Cydebex.Siscam.Migration;
 using NHibernate.Cfg;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
@@ -15,13 +14,13 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
         {
             try
             {
-                // Each statement goes through ConversorExtensoes.ExecuteNonQuery with the
+                // Each statement goes through Extensions.ExecuteNonQuery with the
                 // connection passed explicitly. They run in order, and the sequence is not created
                 // if an earlier step throws.
-                ConversorExtensoes.ExecuteNonQuery(connection, @"create table Novidade (Id NUMBER(20,0) not null, Versao NUMBER(10,0), Nome VARCHAR2(50) not null, Email VARCHAR2(150) not null, Documento NUMBER(20,0), Classificacao NUMBER(20,0), primary key (Id))");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Novidade add constraint FK4DE55F006E1E7E9A foreign key (Documento) references Documento");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"alter table Novidade add constraint FK4DE55F00C82CBE93 foreign key (Classificacao) references Tipo");
-                ConversorExtensoes.ExecuteNonQuery(connection, @"create sequence NovidadeSeq");
+                Extensions.ExecuteNonQuery(connection, @"create table Novidade (Id NUMBER(20,0) not null, Versao NUMBER(10,0), Nome VARCHAR2(50) not null, Email VARCHAR2(150) not null, Documento NUMBER(20,0), Classificacao NUMBER(20,0), primary key (Id))");
+                Extensions.ExecuteNonQuery(connection, @"alter table Novidade add constraint FK4DE55F006E1E7E9A foreign key (Documento) references Documento");
+                Extensions.ExecuteNonQuery(connection, @"alter table Novidade add constraint FK4DE55F00C82CBE93 foreign key (Classificacao) references Tipo");
+                Extensions.ExecuteNonQuery(connection, @"create sequence NovidadeSeq");
             }
             catch (Exception exp)
             {

@@ -3,7 +3,6 @@
  * then registers module type 181 under module type 44, with full Administradores permissions.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -3,7 +3,6 @@
  * module type 46, and grants the Administradores entity full rights on the new module.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -3,7 +3,6 @@
  * inclusion, change and deletion rights on it.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -3,7 +3,6 @@
  * adds two foreign keys that tie each pairing to existing records.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@
  * Adds a nullable Paginas page count to Arquivo.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

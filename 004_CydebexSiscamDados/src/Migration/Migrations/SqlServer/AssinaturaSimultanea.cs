@@ -2,7 +2,6 @@
  * Adds EnviarDocumentoParaAssinaturaSimultanea to TipoDocumento.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

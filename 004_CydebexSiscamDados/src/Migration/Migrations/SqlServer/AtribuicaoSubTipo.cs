@@ -2,7 +2,6 @@
  * Adds an optional SubTipo link from Atribuicao to SubTipoDocumento.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

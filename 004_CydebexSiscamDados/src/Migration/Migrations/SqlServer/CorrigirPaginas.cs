@@ -2,7 +2,6 @@
  * Gives Arquivo.Paginas a default of 0 and replaces existing nulls with 0.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@
  * Adds AutorPadraoWorkflow, a nullable BIGINT, to Usuario.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -4,7 +4,6 @@
  * Documento and sets it to 0 on every row.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@
  * Registers module type 198 with Filho 0 and Ativo 1.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -3,7 +3,6 @@
  * TipoDocumento and an Autor, with a foreign key for each side.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -3,7 +3,6 @@
  * ties its Documento column to the Documento table.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

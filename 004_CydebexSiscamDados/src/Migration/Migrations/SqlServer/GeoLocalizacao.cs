@@ -3,7 +3,6 @@
  * notes, then links each row to a Documento and to a ProtocoloInterno through two foreign keys.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

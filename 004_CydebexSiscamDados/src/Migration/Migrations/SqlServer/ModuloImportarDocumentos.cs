@@ -3,7 +3,6 @@
  * has tipo 0 and description Sistema.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

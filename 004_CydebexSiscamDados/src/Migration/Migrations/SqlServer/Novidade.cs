@@ -15,11 +15,11 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.SqlServer
     {
         public override void Up(NHibernate.Cfg.Configuration configuration, DbConnection connection)
         {
-            ConversorExtensoes.ExecuteNonQuery(connection, "create table Novidade (Id BIGINT IDENTITY NOT NULL, Versao INT null, Nome NVARCHAR(50) not null, Email NVARCHAR(150) not null, Documento BIGINT null, Classificacao BIGINT null, primary key (Id))");
+            Extensions.ExecuteNonQuery(connection, "create table Novidade (Id BIGINT IDENTITY NOT NULL, Versao INT null, Nome NVARCHAR(50) not null, Email NVARCHAR(150) not null, Documento BIGINT null, Classificacao BIGINT null, primary key (Id))");
             // Documento and Classificacao are nullable, so these keys check only values that are
             // present.
-            ConversorExtensoes.ExecuteNonQuery(connection, "alter table Novidade add constraint FK4DE55F006E1E7E9A foreign key (Documento) references Documento");
-            ConversorExtensoes.ExecuteNonQuery(connection, "alter table Novidade add constraint FK4DE55F00C82CBE93 foreign key (Classificacao) references Tipo");
+            Extensions.ExecuteNonQuery(connection, "alter table Novidade add constraint FK4DE55F006E1E7E9A foreign key (Documento) references Documento");
+            Extensions.ExecuteNonQuery(connection, "alter table Novidade add constraint FK4DE55F00C82CBE93 foreign key (Classificacao) references Tipo");
         }
     }
 }

@@ -2,7 +2,6 @@
  * Adds a Protegido flag to both ArquivoDocumento and ProtocoloInternoArquivo.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -3,7 +3,6 @@
  * Protocolo, and grants the Administradores entity full rights on it.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@
  * Adds an Iniciativa integer to ProtocoloInternoAutor.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

@@ -2,7 +2,6 @@
  * Adds a Publicar flag to TipoDocumentoCampo and sets it to 1 on every row.
  */
 using NHibernate.Cfg;
-using Cydebex.Siscam.Dados.Extensoes;
 using System.Data.Common;
 using System.Data.SqlClient;
 

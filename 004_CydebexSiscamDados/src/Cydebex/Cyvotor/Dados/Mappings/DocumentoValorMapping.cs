@@ -3,11 +3,11 @@
  * shared base supplies those columns and two subclasses add the key, either database-generated or
  * assigned by the caller.
  */
-using Cydebex.Cyvotor.Dados.Models;
+using Cydebex.Siscam.Dados.Models;
 using NHibernate.Mapping.ByCode.Conformist;
 using NHibernate.Mapping.ByCode;
 
-namespace Cydebex.Cyvotor.Dados.Mappings
+namespace Cydebex.Siscam.Dados.Mappings
 {
     internal class DocumentoValorMapping : ClassMapping<DocumentoValorModel>
     {

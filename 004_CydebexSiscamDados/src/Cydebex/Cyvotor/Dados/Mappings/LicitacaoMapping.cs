@@ -5,11 +5,11 @@
  * participants, but the foreign key is written only from the participant side.
  */
 using System.Linq;
-using Cydebex.Cyvotor.Dados.Models;
+using Cydebex.Siscam.Dados.Models;
 using NHibernate.Mapping.ByCode.Conformist;
 using NHibernate.Mapping.ByCode;
 
-namespace Cydebex.Cyvotor.Dados.Mappings
+namespace Cydebex.Siscam.Dados.Mappings
 {
     internal class LicitacaoParticipanteMapping : ClassMapping<LicitacaoParticipanteModel>
     {

@@ -2,11 +2,11 @@
  * Maps one entity in two variants that differ only in key source: database-generated or supplied
  * by the caller; Versao stays a plain column that NHibernate neither checks nor increments.
  */
-using Cydebex.Cyvotor.Dados.Models;
+using Cydebex.Siscam.Dados.Models;
 using NHibernate.Mapping.ByCode.Conformist;
 using NHibernate.Mapping.ByCode;
 
-namespace Cydebex.Cyvotor.Dados.Mappings
+namespace Cydebex.Siscam.Dados.Mappings
 {
     internal class NormaComposicaoLocalMapping : NormaComposicaoMapping
     {

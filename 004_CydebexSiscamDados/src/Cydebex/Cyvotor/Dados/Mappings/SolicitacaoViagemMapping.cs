@@ -2,11 +2,11 @@
  * Maps travel requests as a joined subclass: their own columns sit in a SolicitacaoViagem table
  * whose Id is both its key and its link to the parent row.
  */
-using Cydebex.Cyvotor.Dados.Models;
+using Cydebex.Siscam.Dados.Models;
 using NHibernate.Mapping.ByCode.Conformist;
 using NHibernate.Mapping.ByCode;
 
-namespace Cydebex.Cyvotor.Dados.Mappings
+namespace Cydebex.Siscam.Dados.Mappings
 {
     internal class SolicitacaoViagemMapping : JoinedSubclassMapping<SolicitacaoViagemModel>
     {
