@@ -190,6 +190,19 @@ namespace Cydebex
             return !source.Any(predicate);
         }
 
+        /// <summary>
+        /// On a query, the test runs in the database.
+        /// </summary>
+        public static bool None<T>(this IQueryable<T> source)
+        {
+            return !source.Any();
+        }
+
+        public static bool None<T>(this IQueryable<T> source, System.Linq.Expressions.Expression<Func<T, bool>> predicate)
+        {
+            return !source.Any(predicate);
+        }
+
         public static bool IsNullOrEmpty<T>(this IEnumerable<T> source)
         {
             return source == null || !source.Any();

@@ -1,5 +1,5 @@
 /*
- * Author roles, numbered implicitly from 0 (Autor) to 16 (VicePresidente); Nenhum sits apart at
+ * Author roles, numbered implicitly from 0 (Autor) to 17 (Administrativo); Nenhum sits apart at
  * int.MaxValue.
  */
 namespace Cydebex.Siscam.Dados
@@ -23,6 +23,7 @@ namespace Cydebex.Siscam.Dados
         SecretarioGeral,
         SegundoSecretario,
         VicePresidente,
+        Administrativo,
         Nenhum = int.MaxValue
     }
 }

@@ -749,6 +749,12 @@ namespace Cydebex.Siscam.Dados
 
         public bool OcultarUsuarioNotificacaoEmail { get; set; }
 
+        public bool EnviarNotificacaoPortariaAssinadaAutorEmail { get; set; }
+        /// <summary>
+        /// Ids of the authors whose signed ordinances are notified, joined by '|', e.g. "3|7".
+        /// </summary>
+        public string EnviarNotificacaoPortariaAssinadaAutorIds { get; set; }
+
         public string DiversosTextoCarimbo
         {
             get

@@ -753,10 +753,11 @@ namespace Cydebex.Siscam.Dados.Models
         }
 
         /// <summary>
-        /// The matching reference with the highest Id, or null when none matches. Unsaved
-        /// references have Id 0 and sort first, so any saved match wins over them.
+        /// The matching reference with the highest Id, or null when none matches; by default the
+        /// document's own sent reference. Unsaved references have Id 0 and sort first, so any
+        /// saved match wins over them.
         /// </summary>
-        public virtual DocumentoReferenciaModel ReferenciaMaisRecente(DocumentoReferenciaTipo tipo, DocumentoReferenciaTipoReferencia tipoReferencia)
+        public virtual DocumentoReferenciaModel ReferenciaMaisRecente(DocumentoReferenciaTipo tipo = DocumentoReferenciaTipo.Envio, DocumentoReferenciaTipoReferencia tipoReferencia = DocumentoReferenciaTipoReferencia.Documento)
         {
             return Referencias.OrderBy(ob => ob.Id).LastOrDefault(l => l.Tipo == tipo && l.TipoReferencia == tipoReferencia);
         }
