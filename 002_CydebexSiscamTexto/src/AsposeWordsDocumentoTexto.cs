@@ -56,7 +56,7 @@ namespace Cydebex.Siscam.Texto
             _filename = filename;
             _document = new Document(stream);
             _documentBuilder = new DocumentBuilder(_document);
-            if (ArquivoService1.ObterExtensaoSegura(filename).Contains(".htm"))
+            if (ArquivoService.ObterExtensaoSegura(filename).Contains(".htm"))
                 _documentBuilder.PageSetup.PaperSize = PaperSize.A4;
         }
 
@@ -69,7 +69,7 @@ namespace Cydebex.Siscam.Texto
             _filename = filename;
             _document = criar ? new Document() : new Document(filename);
             _documentBuilder = new DocumentBuilder(_document);
-            if (ArquivoService1.ObterExtensaoSegura(filename).Contains(".htm"))
+            if (ArquivoService.ObterExtensaoSegura(filename).Contains(".htm"))
                 _documentBuilder.PageSetup.PaperSize = PaperSize.A4;
         }
 
@@ -171,7 +171,7 @@ namespace Cydebex.Siscam.Texto
         /// </summary>
         public override void Salvar(string arquivo)
         {
-            switch (ArquivoService1.ObterExtensaoSegura(arquivo))
+            switch (ArquivoService.ObterExtensaoSegura(arquivo))
             {
                 case ".html":
                 case ".htm":

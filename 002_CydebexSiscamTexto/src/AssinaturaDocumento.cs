@@ -38,7 +38,10 @@ namespace Cydebex.Siscam.Texto
                 throw new FileNotFoundException();
         }
 
-        public abstract string ExtrairChave(string campo);
+        /// <summary>
+        /// Without a field name, reads the key field the signing step writes.
+        /// </summary>
+        public abstract string ExtrairChave(string campo = "Cydebex.Siscam.ChaveArquivo");
         public abstract bool FoiAssinado();
     }
 

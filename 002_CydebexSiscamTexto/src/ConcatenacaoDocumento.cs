@@ -26,7 +26,7 @@ namespace Cydebex.Siscam.Texto
         /// </summary>
         public static string Criar(IEnumerable<string> arquivos)
         {
-            var arquivoFinal = ArquivoService1.CriarArquivoTemporario(".pdf");
+            var arquivoFinal = ArquivoService.CriarArquivoTemporario(".pdf");
 
             Exception ex = null;
 
@@ -47,7 +47,7 @@ namespace Cydebex.Siscam.Texto
             }
             catch
             {
-                ArquivoService1.ExcluirSeguro(arquivoFinal);
+                ArquivoService.ExcluirSeguro(arquivoFinal);
 
                 if (ex != null)
                     throw ex;
@@ -67,14 +67,14 @@ namespace Cydebex.Siscam.Texto
 
         public void Adicionar(string documento)
         {
-            var extensao = ArquivoService1.ObterExtensaoSegura(documento);
+            var extensao = ArquivoService.ObterExtensaoSegura(documento);
 
             Adicionar(documento, extensao);
         }
 
         public void Adicionar(DocumentoTexto documento)
         {
-            var tempFile = ArquivoService1.CriarArquivoTemporario(".pdf");
+            var tempFile = ArquivoService.CriarArquivoTemporario(".pdf");
 
             try
             {
@@ -89,7 +89,7 @@ namespace Cydebex.Siscam.Texto
             }
             finally
             {
-                ArquivoService1.ExcluirSeguro(tempFile);
+                ArquivoService.ExcluirSeguro(tempFile);
             }
         }
 

@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Texto
             }
             finally
             {
-                ArquivoService1.ExcluirSeguro(tempPath);
+                ArquivoService.ExcluirSeguro(tempPath);
             }
         }
     }
@@ -158,7 +158,7 @@ namespace Cydebex.Siscam.Texto
 
                     using (var bitmap = new System.Drawing.Bitmap(arquivo))
                     {
-                        var image = iTextSharp.text.Image.GetInstance(bitmap, bitmap.RawFormat);
+                        var image = iTextSharp.text.Image.GetInstance((byte[])new System.Drawing.ImageConverter().ConvertTo(bitmap, typeof(byte[])));
 
                         document.NewPage();
                         document.AddImage(image);
@@ -177,7 +177,7 @@ namespace Cydebex.Siscam.Texto
     {
         public virtual PdfReaderEx Converter(string arquivo)
         {
-            var tempFile = ArquivoService1.CriarArquivoTemporario(".pdf");
+            var tempFile = ArquivoService.CriarArquivoTemporario(".pdf");
 
             using (var fileStream = File.Create(tempFile))
             {
@@ -254,7 +254,7 @@ namespace Cydebex.Siscam.Texto
             }
             finally
             {
-                ArquivoService1.ExcluirSeguro(tempPath);
+                ArquivoService.ExcluirSeguro(tempPath);
             }
         }
     }

@@ -124,8 +124,8 @@ namespace Cydebex.Siscam.Texto
             {
                 var texto = String.Format("PROCESSO {0}", documento.Processo.Numero);
 
-                // The year is appended only for complete numbering.
-                if (documento.TipoDocumento.TipoNumeracaoProcesso.TipoNumeracao == TipoNumeracao.Completo)
+                // The year is appended only for annual numbering.
+                if (documento.TipoDocumento.TipoNumeracaoProcesso.TipoNumeracao == TipoNumeracao.Anual)
                     texto += "/" + documento.Processo.Ano;
 
                 conteudo.Add(texto);

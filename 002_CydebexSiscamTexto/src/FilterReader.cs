@@ -118,7 +118,7 @@ namespace Cydebex.Siscam.Texto
 
                     case ".htm":
                     case ".html":
-                        var htmlDoc = new HtmlDocument();
+                        var htmlDoc = new HtmlAgilityPack.HtmlDocument();
                         htmlDoc.Load(caminho);
                         texto = htmlDoc.DocumentNode.InnerText;
                         texto = HtmlEntity.DeEntitize(texto);
@@ -165,7 +165,7 @@ namespace Cydebex.Siscam.Texto
         }
     }
 
-    internal class PdfReaderEx : PdfReader
+    internal class PdfReaderEx : PdfReader, IDisposable
     {
         private readonly bool _temp;
 
@@ -191,7 +191,7 @@ namespace Cydebex.Siscam.Texto
             Arquivo = arquivo;
         }
 
-        public override void Dispose()
+        public new void Dispose()
         {
 
 

@@ -36,7 +36,19 @@ namespace Cydebex.Siscam.Texto
             }
         }
 
-   
+        /// <summary>
+        /// Opens the file in this Word instance and brings its window forward; the instance stays
+        /// listed until Finalizar closes its document.
+        /// </summary>
+        public void Abrir(ArquivoModel arquivo, UsuarioModel usuario)
+        {
+            object caminho = arquivo.Caminho;
+            _application.Visible = true;
+            _document = _application.Documents.Open(ref caminho);
+            AtivarJanelaWord(_document);
+            InstanciasAbertas.Add(this);
+        }
+
         private static void AtivarJanelaWord(_Document d)
         {
             d.ActiveWindow.WindowState = WdWindowState.wdWindowStateMinimize;

@@ -20,7 +20,7 @@ namespace Cydebex.Siscam.Texto.Eventos
         {
             foreach (var arquivo in entidade.Arquivos.Where(w => w.Modelo))
             {
-                using (var doc = DocumentoTexto.Carregar(arquivo.Caminho, manterControles: false))
+                using (var doc = DocumentoTexto.Carregar(arquivo.Caminho))
                 {
                     Transformar(doc, entidade);
                     doc.Salvar();

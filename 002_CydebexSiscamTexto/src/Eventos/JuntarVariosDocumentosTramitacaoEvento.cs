@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Texto.Eventos
                 int indice = arquivos.IndexOf(modelo);
 
                 var arquivoBase = _documentoBase.Arquivos[indice];
-                using (var documentoTextoBase = DocumentoTexto.Carregar(modelo.Caminho, manterControles: false))
+                using (var documentoTextoBase = DocumentoTexto.Carregar(modelo.Caminho))
                 {
                     JuntarTramitacoes(documento, arquivoBase, documentoTextoBase);
                     documentoTextoBase.Salvar();
@@ -62,9 +62,9 @@ namespace Cydebex.Siscam.Texto.Eventos
 
         private static void JuntarArquivo(DocumentoModel documento, ArquivoDocumentoModel modelo, TramitacaoModel tramitacao, DocumentoTexto documentoTextoBase)
         {
-            var caminho = ArquivoService1.CopiarParaArquivoTemporario(modelo.Caminho);
+            var caminho = ArquivoService.CopiarParaArquivoTemporario(modelo.Caminho);
 
-            using (var documentoTexto = DocumentoTexto.Carregar(caminho, manterControles: false))
+            using (var documentoTexto = DocumentoTexto.Carregar(caminho))
             {
                 var dadosTramitacao = new Models.Variaveis.TramitacaoModel(tramitacao, documento);
 

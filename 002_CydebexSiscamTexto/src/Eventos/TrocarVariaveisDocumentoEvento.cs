@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Texto.Eventos
 
             foreach (var arquivo in arquivos)
             {
-                using (var doc = DocumentoTexto.Carregar(arquivo.Caminho, manterControles: false))
+                using (var doc = DocumentoTexto.Carregar(arquivo.Caminho))
                 {
                     Models.Variaveis.DocumentoModel modelo;
                     // A procedure step takes priority over a principal-document link.
@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Texto.Eventos
 						modelo = new Models.Variaveis.DocumentoModel(documento);
                     // Letter-case handling during substitution comes from the client
                     // configuration.
-                    doc.TrocarVariaveis(modelo, caixaAltaBaixa: _clienteConfiguracao.VariaveisCaixaAltaBaixa);
+                    doc.TrocarVariaveis(modelo, maiMin: _clienteConfiguracao.VariaveisCaixaAltaBaixa);
 
                     // Stamping runs after substitution and before the save, so the stamp is
                     // written together with the filled file.

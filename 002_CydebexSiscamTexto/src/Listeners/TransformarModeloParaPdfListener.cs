@@ -16,9 +16,9 @@ namespace Cydebex.Siscam.Texto.Listeners
         {
             // Files without a source template, or whose template says no conversion, pass through
             // untouched.
-            if (arquivo.ModeloOrigem == null || arquivo.ModeloOrigem.Converter == ModeloConversao.Inexistente) return false;
+            if (arquivo.ModeloOrigem == null || arquivo.ModeloOrigem.Converter == ModeloConversao.Nenhum) return false;
             
-            string arquivoTemporario = ArquivoModelService.CriarArquivoTemporario(arquivo.ModeloOrigem.Converter == ModeloConversao.PDFA ? ".pdfa" : ".pdf");
+            string arquivoTemporario = ArquivoModelService.CriarArquivoTemporario(arquivo.ModeloOrigem.Converter == ModeloConversao.Pdfa ? ".pdfa" : ".pdf");
 
             DocumentoTexto.Conversor.Converter(arquivo.Caminho, arquivoTemporario);
 

@@ -449,10 +449,13 @@ namespace Cydebex.Siscam.Texto.Services {
                                 // - nada se pode fazer
                             }
                         }
-                        // OCSP client passed in the OCSP slot of SignDetached; the CRL list
-                        // argument is null.
-                        var crl = new OcspClientBouncyCastle(
-                            new OcspVerifier(null, null)
+                        // OCSP client passed in the OCSP slot of SignDetached, when the
+                        // certificate names an OCSP responder; the CRL list argument is null.
+                        var ocspUrl = CertificateUtil.GetOcspUrl(certificate);
+                        var crl = string.IsNullOrEmpty(ocspUrl) ? null : new OcspClientBouncyCastle(
+                            certificate,
+                            hasCerts.Length > 1 ? hasCerts[1] : certificate,
+                            ocspUrl
                         );
                         // Digest name derived from the OID of the certificate's own signature
                         // algorithm.
@@ -482,7 +485,7 @@ namespace Cydebex.Siscam.Texto.Services {
                                 crl,
                                 _configuracao2.CreateTsaClient(),
                                 0,
-                                CryptoStandard.CMS
+                                CryptoStandard.Cms
                             );
                             stamper.Close();
                         } catch (Exception ex) {
@@ -537,8 +540,8 @@ namespace Cydebex.Siscam.Texto.Services {
             foreach (string name in acroFields.GetSignatureNames()) {
                 var pk = acroFields.VerifySignature(name);
                 var assinatura = new AssinaturaDigitalViewModel {
-                    Assinante = CertificateInfo.GetSubjectFields(pk.SigningCertificate).GetField("CN"),
-                    EmissorCertificado = CertificateInfo.GetIssuerFields(pk.SigningCertificate).GetField("CN"),
+                    Assinante = PdfPkcs7.GetSubjectFields(pk.SigningCertificate).GetField("CN"),
+                    EmissorCertificado = PdfPkcs7.GetIssuerFields(pk.SigningCertificate).GetField("CN"),
                     DataAssinatura = pk.SignDate,
                     LocalAssinatura = pk.Location,
                     MotivoAssinatura = pk.Reason

@@ -1,15 +1,13 @@
 /*
  * Base before-sign step, run on the open stamper just before the signature is written. It sets a
- * signing date taken from network time, plus the page count and the all-pages flag, on the
- * appearance. On a file's first signature it also adds a hidden read-only field that holds the
- * file key. Subclasses call it first and then build the visible block, using the helpers to fill
+ * signing date taken from network time on the appearance. On a file's first signature it also
+ * adds a hidden read-only field that holds the file key. Subclasses call it first and then build the visible block, using the helpers to fill
  * in the certificate owner's name and the date, time and key placeholders.
  */
 using System;
 using iTextSharp.awt.geom;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.qrcode;
 
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -45,9 +43,6 @@ namespace Cydebex.Siscam.Texto.Services
             appearance.Reason = string.Empty;
             appearance.Location = string.Empty;
             appearance.SignDate = signDate;
-            // NumberOfPages is what the last-page subclass uses to find the final page.
-            appearance.NumberOfPages = stamper.Reader.NumberOfPages;
-            appearance.SignAllPages = configuracao2.AssinaturaDigitalTodasPaginas;
             //
             // - a chave só é incluída na primeira assinatura
             //
@@ -65,7 +60,7 @@ namespace Cydebex.Siscam.Texto.Services
             // back by this field name, so later signatures reuse it.
             chaveField.SetWidget(
                 new Rectangle(0, 0, 0, 0),
-                PdfAnnotation.HIGHLIGHT_NONE
+                PdfAnnotation.HighlightNone
             );
             chaveField.SetFieldFlags(
                 PdfFormField.FF_READ_ONLY +

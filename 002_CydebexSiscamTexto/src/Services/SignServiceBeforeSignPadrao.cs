@@ -2,13 +2,12 @@
  * Default before-sign step. After the base step, and only on a file's first signature, it can
  * stamp a QR code built from the key in the top-right corner of page 1. It can also draw a rotated
  * text block along one edge of page 1. Later signatures return early and get no visible block, and
- * with position Nenhuma the signature stays invisible.
+ * with position Invisivel the signature stays invisible.
  */
 using System;
 using iTextSharp.awt.geom;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.qrcode;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Texto.Models.Variaveis;
@@ -69,7 +68,7 @@ namespace Cydebex.Siscam.Texto.Services
             //
             // - se existir uma posição da assinatura visual, faz isso
             //
-            if (configuracao2.AssinaturaDigitalPosicao == PosicaoAssinatura.Nenhuma) return;
+            if (configuracao2.AssinaturaDigitalPosicao == PosicaoAssinatura.Invisivel) return;
             //
             // - atualiza valores do texto
             //
@@ -100,7 +99,7 @@ namespace Cydebex.Siscam.Texto.Services
             // between the bottom and top margins, drawn on layer 2. Example: left with Altura 30
             // spans x from 10 to 40.
             switch (configuracao2.AssinaturaDigitalPosicao) {
-                case PosicaoAssinatura.ParteDeCima:
+                case PosicaoAssinatura.Cabecalho:
                     rect = new Rectangle(
                         configuracao2.AssinaturaDigitalMargemUm, 
                         (int)pageSize.Height - (configuracao2.AssinaturaDigitalAltura + 10), 
@@ -109,7 +108,7 @@ namespace Cydebex.Siscam.Texto.Services
                     );
                     signatureLayer = 4;
                     break;
-                case PosicaoAssinatura.ParteDeBaixo:
+                case PosicaoAssinatura.Rodape:
                     rect = new Rectangle(
                         configuracao2.AssinaturaDigitalMargemUm,
                         1, 
@@ -118,7 +117,7 @@ namespace Cydebex.Siscam.Texto.Services
                     );
                     signatureLayer = 4;
                     break;
-                case PosicaoAssinatura.LadoDireito:
+                case PosicaoAssinatura.MargemDireita:
                     rect = new Rectangle(
                         pageSize.Width - configuracao2.AssinaturaDigitalAltura,
                         configuracao2.AssinaturaDigitalMargemUm,

@@ -17,7 +17,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Texto.Models.Variaveis;
 using Font = iTextSharp.text.Font;
-using FontFamily = iTextSharp.text.Font.FontFamily;
 using ImageFormat = System.Drawing.Imaging.ImageFormat;
 using Image = iTextSharp.text.Image;
 using Rectangle = iTextSharp.text.Rectangle;
@@ -56,7 +55,6 @@ namespace Cydebex.Siscam.Texto.Services
             var appearance = stamper.SignatureAppearance;
             appearance.Reason = "Assinatura";
             appearance.Location = configuracao2.ClienteNome;
-            appearance.SignAllPages = false;
             //
             // - caso não exista um autor relacionado, não faz nada
             //
@@ -73,7 +71,7 @@ namespace Cydebex.Siscam.Texto.Services
             // - positionando ultima pagina
             //
             var documentRect = 
-                reader.GetPageSizeWithRotation(appearance.NumberOfPages);
+                reader.GetPageSizeWithRotation(reader.NumberOfPages);
             // The count n of existing revisions picks the slot. With whole-number settings, n
             // divided by signatures-per-row gives the row, and each row sits box height + 10 below
             // the configured top offset. n modulo signatures-per-row gives the column across the
@@ -97,7 +95,7 @@ namespace Cydebex.Siscam.Texto.Services
             // Numbered names keep each field distinct, so the nth signature creates Assinatura-n.
             appearance.SetVisibleSignature(
                 rectUltimaPagina, 
-                appearance.NumberOfPages,
+                reader.NumberOfPages,
                 "Assinatura-" + 
                 (stamper.AcroFields.TotalRevisions + 1)
             );
@@ -110,7 +108,7 @@ namespace Cydebex.Siscam.Texto.Services
             var signatureImagem = cert.Autor.ImagemAssinatura; 
             // Uses the author's stored signature picture; without one, a transparent bitmap of the
             // same area keeps the layout identical.
-            var gif = Image.GetInstance(
+            var gif = Image.GetInstance((byte[])new ImageConverter().ConvertTo(
                 signatureImagem != null
                     ? new Bitmap(new MemoryStream(signatureImagem.Dados.Dados))
                     : CreateSolidColorBitmap(
@@ -118,7 +116,7 @@ namespace Cydebex.Siscam.Texto.Services
                         (int) height, 
                         Color.Transparent
                     ),
-                ImageFormat.Png
+                typeof(byte[]))
             );
             // Scales the image to fit both width and height and never enlarges it. Example: a
             // 165×40 area and a 300×100 image give ratios 0.55 and 0.4, so the image is drawn at
@@ -166,7 +164,7 @@ namespace Cydebex.Siscam.Texto.Services
                 new LineSeparator(
                     0.1f, 
                     80, 
-                    iTextSharp.text.BaseColor.BLACK,
+                    iTextSharp.text.BaseColor.Black,
                     Element.ALIGN_CENTER, 
                     -1.75f
                 )

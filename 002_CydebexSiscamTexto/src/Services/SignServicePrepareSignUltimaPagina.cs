@@ -67,7 +67,7 @@ namespace Cydebex.Siscam.Texto.Services
 					// Adiciona o PDF original
 					documentoconcat.Adicionar(pdf);
 
-					using (DocumentoTexto documentoultimaaaginasignatura = DocumentoTexto.Carregar(arquivoPag, usarArquivoTemporario:true))
+					using (DocumentoTexto documentoultimaaaginasignatura = DocumentoTexto.Carregar(arquivoPag))
 					{
 
 						// Realiza a troca das variáveis
@@ -89,7 +89,7 @@ namespace Cydebex.Siscam.Texto.Services
 						// Font = null leaves the barcode without a human-readable text line, and
 						// the bars are black on a transparent background so the template shows
 						// through.
-						documentoultimaaaginasignatura.SobrescreverImagem("$CHAVEARQUIVOBARC$", barcode39.CreateDrawingImage(Color.Black, Color.Transparent));
+						documentoultimaaaginasignatura.SobrescreverImagem("$CHAVEARQUIVOBARC$", System.Drawing.Image.FromStream(barcode39.CreateDrawingImage(Color.Black, Color.Transparent).Encode(SkiaSharp.SKEncodedImageFormat.Png, 100).AsStream()));
 						
 						// Adiciona documento	
 						documentoconcat.Adicionar(documentoultimaaaginasignatura);
@@ -116,7 +116,7 @@ namespace Cydebex.Siscam.Texto.Services
 						PdfContentByte assinaturaCanvas = assinador.GetOverContent(pagina);
 
 						// Se for imprimir a assinatura
-						if (_configuracao2.AssinaturaDigitalPosicao != PosicaoAssinatura.Nenhuma)
+						if (_configuracao2.AssinaturaDigitalPosicao != PosicaoAssinatura.Invisivel)
 						{
 							// The side cases rotate this canvas, and the QR code below is drawn
 							// through GetOverContent for the same page. Saving here and restoring
@@ -129,15 +129,15 @@ namespace Cydebex.Siscam.Texto.Services
 								// The column spans from AssinaturaDigitalAltura + 5 points below
 								// the page height up to the page height, between the two margins.
 								// In PDF coordinates y grows upward from the bottom edge.
-								case PosicaoAssinatura.Rodapé:
-									// Posiciona o texto de assinatura no rodapé
+								case PosicaoAssinatura.Cabecalho:
+									// Posiciona o texto de assinatura no topo da página
 									rectangle = new Rectangle(_configuracao2.AssinaturaDigitalMargemUm,
 										(int)dimensoePagina.Height - _configuracao2.AssinaturaDigitalAltura - 5,
 										dimensoePagina.Width - _configuracao2.AssinaturaDigitalMargemDois,
 										dimensoePagina.Height);
 									break;
 
-								case PosicaoAssinatura.RodapeLinha:
+								case PosicaoAssinatura.Rodape:
 									// Posiciona o texto de assinatura no rodapé acima da linha do rodapé
 									rectangle = new Rectangle(_configuracao2.AssinaturaDigitalMargemUm,
 										_configuracao2.AssinaturaDigitalAltura + 10,
@@ -145,7 +145,7 @@ namespace Cydebex.Siscam.Texto.Services
 										5);
 									break;
 
-								case PosicaoAssinatura.Esquerda:
+								case PosicaoAssinatura.MargemEsquerda:
 									// Desenha na vertical á esquerda do texto
 									rectangle = new Rectangle(_configuracao2.AssinaturaDigitalMargemUm, 0, dimensoePagina.Height - _configuracao2.AssinaturaDigitalMargemDois, _configuracao2.AssinaturaDigitalAltura + 10);
 

@@ -35,7 +35,7 @@ namespace Cydebex.Siscam.Texto.Services
                 _dataHoraAssinatura = _configuracao2.GetNetworkTime();
                 var variaveis = new Models.Variaveis.DocumentoModel(arquivo.Documento);
 
-                var assinaturaTexto = string.Join(string.Empty, _configuracao2.AssinaturaDigitalTexto).TrocarVariavies(variaveis, true);
+                var assinaturaTexto = DocumentoTexto.TrocarVariavies(string.Join(string.Empty, _configuracao2.AssinaturaDigitalTexto), variaveis, true);
 
                 Prepare(arquivo.Caminho, variaveis, assinaturaTexto, out chavePdf);
 
@@ -99,11 +99,11 @@ namespace Cydebex.Siscam.Texto.Services
                             //---Texto vertical-lateral direita 
                             cb.SaveState();
 
-                            cb.ConcatCTM(0, 1, -1, 0, docpageWidth - 20f, 0);
+                            cb.ConcatCtm(0, 1, -1, 0, docpageWidth - 20f, 0);
                             ColumnText ct = new ColumnText(cb);
 
                             ct.SetSimpleColumn(40, 0, docpageHeight - 80, 20);
-                            var fontNormal = new Font(Font.FontFamily.HELVETICA, 8f, Font.NORMAL, BaseColor.BLACK);
+                            var fontNormal = new Font(Font.HELVETICA, 8f, Font.NORMAL, BaseColor.Black);
                             Phrase fraseL = new Phrase(fontNormal.Size, assinaturaTexto, fontNormal);
                             ct.AddText(fraseL);
                             ct.Go();
@@ -129,7 +129,7 @@ namespace Cydebex.Siscam.Texto.Services
             }
         }
 
-        private static void InserirChaveVerificacao(string chave, System.Collections.Generic.Dictionary<string, string> info)
+        private static void InserirChaveVerificacao(string chave, System.util.INullValueDictionary<string, string> info)
         {
             if (!info.ContainsKey("Chave Verificação"))
             {
@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Texto.Services
             }
         }
 
-        private int NextSignIndex(System.Collections.Generic.Dictionary<string, string> info)
+        private int NextSignIndex(System.util.INullValueDictionary<string, string> info)
         {
             var regex = new Regex(@"Assinatura(\d+)\.Assinante");
             var existingSignersIndex = info.Keys
@@ -206,7 +206,7 @@ namespace Cydebex.Siscam.Texto.Services
         public void Prepare(string arquivo, DocumentoModel documento, out string chave)
         {
             var variaveis = new Models.Variaveis.DocumentoModel(documento);
-            var assinaturaTexto = string.Join(string.Empty, _configuracao2.AssinaturaDigitalTexto).TrocarVariavies(variaveis, true);
+            var assinaturaTexto = DocumentoTexto.TrocarVariavies(string.Join(string.Empty, _configuracao2.AssinaturaDigitalTexto), variaveis, true);
 
             Prepare(arquivo, variaveis, assinaturaTexto, out chave);
         }

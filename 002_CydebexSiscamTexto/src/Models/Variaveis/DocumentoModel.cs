@@ -188,9 +188,9 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
                 Processo = ProcessoNumero;
                 ProcessoSeparadorMilhar = ProcessoNumeroSeparadorMilhar;
 
-                // With Completa numbering, both the plain and the separated forms get "/" and the
+                // With Anual numbering, both the plain and the separated forms get "/" and the
                 // year; otherwise they hold only the number.
-                if (documento.TipoDocumento.TipoNumeracaoProcesso.TipoNumeracao == TipoNumeracao.Completa)
+                if (documento.TipoDocumento.TipoNumeracaoProcesso.TipoNumeracao == TipoNumeracao.Anual)
                 {
                     Processo += "/" + ProcessoAno;
                     ProcessoSeparadorMilhar += "/" + ProcessoAno;
@@ -283,19 +283,19 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
 
             Autoria = documento.Autoria();
 
-            // The Autor, AutorNome and AutorApelido values come from the first Legislativo author
+            // The Autor, AutorNome and AutorApelido values come from the first Autor author
             // by Ordem; they are null when there is none.
             Autor = documento.Autores
                     .OrderBy(ob => ob.Ordem)
-                    .FirstOrDefault(f => f.Iniciativa == AutorIniciativa.Legislativo)?.Autoria;
+                    .FirstOrDefault(f => f.Iniciativa == AutorIniciativa.Autor)?.Autoria;
 
             AutorNome = documento.Autores
                     .OrderBy(ob => ob.Ordem)
-                    .FirstOrDefault(f => f.Iniciativa == AutorIniciativa.Legislativo)?.Autor?.Nome;
+                    .FirstOrDefault(f => f.Iniciativa == AutorIniciativa.Autor)?.Autor?.Nome;
 
             AutorApelido = documento.Autores
                     .OrderBy(ob => ob.Ordem)
-                    .FirstOrDefault(f => f.Iniciativa == AutorIniciativa.Legislativo)?.Autor?.Apelido;
+                    .FirstOrDefault(f => f.Iniciativa == AutorIniciativa.Autor)?.Autor?.Apelido;
 
             // These lists use all authors of every initiative in stored order, not by Ordem, and
             // give empty strings when there are no authors.

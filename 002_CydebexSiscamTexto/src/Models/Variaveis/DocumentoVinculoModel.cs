@@ -44,14 +44,14 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
                 DocumentoPrincipalNumeracao += "/" + DocumentoPrincipalAno;
 
             // Process fields are filled only when TemProcesso is true. The reference gets "/year"
-            // only when the type's process numbering is TipoNumeracao.Geral. Otherwise it is the
+            // only when the type's process numbering is TipoNumeracao.Anual. Otherwise it is the
             // bare number, so number 8 gives "Processo 8" and "Processo Nº 8".
             if (DocumentoPrincipal.TemProcesso)
             {
                 DocumentoPrincipalProcessoAno = DocumentoPrincipal.Processo.Ano.ToString();
                 DocumentoPrincipalProcessoNumero = DocumentoPrincipal.Processo.Numero.ToString();
                 DocumentoPrincipalProcesso = DocumentoPrincipalProcessoNumero;
-                if (DocumentoPrincipal.TipoDocumento.TipoNumeracaoProcesso.TipoNumeracao == TipoNumeracao.Geral)
+                if (DocumentoPrincipal.TipoDocumento.TipoNumeracaoProcesso.TipoNumeracao == TipoNumeracao.Anual)
                     DocumentoPrincipalProcesso += "/" + DocumentoPrincipalProcessoAno;
                 DocumentoPrincipalProcessoDescricao = "Processo " + DocumentoPrincipalProcesso;
                 DocumentoPrincipalProcessoDescricaoEx = "Processo Nº " + DocumentoPrincipalProcesso;

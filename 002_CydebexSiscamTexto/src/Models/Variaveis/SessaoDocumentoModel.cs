@@ -24,7 +24,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
             SessaoAno = documento.Sessao.Ano.ToString();
             SessaoData = documento.Sessao.Data.ToString("dd/MM/yyyy");
             SessaoDataExtenso = documento.Sessao.Data.ToExtenso();
-            SessaoDataNumeroExtenso = documento.Sessao.Data.ToExtenso(numero: true);
+            SessaoDataNumeroExtenso = documento.Sessao.Data.ToExtenso(porExtenso: true);
             SessaoDataExtensoEx = documento.Sessao.Data.ToExtenso(true);
             SessaoDataNumeroExtensoEx = documento.Sessao.Data.ToExtenso(true, true);
             SessaoHora = documento.Sessao.Hora.ToString("HH:mm");
@@ -66,7 +66,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
             SessaoAno = sessaoDocumento.Sessao.Ano.ToString();
             SessaoData = sessaoDocumento.Sessao.Data.ToString("dd/MM/yyyy");
             SessaoDataExtenso = sessaoDocumento.Sessao.Data.ToExtenso();
-            SessaoDataNumeroExtenso = sessaoDocumento.Sessao.Data.ToExtenso(numero: true);
+            SessaoDataNumeroExtenso = sessaoDocumento.Sessao.Data.ToExtenso(porExtenso: true);
             SessaoDataExtensoEx = sessaoDocumento.Sessao.Data.ToExtenso(true);
             SessaoDataNumeroExtensoEx = sessaoDocumento.Sessao.Data.ToExtenso(true, true);
             SessaoHora = sessaoDocumento.Sessao.Hora.ToString("HH:mm");

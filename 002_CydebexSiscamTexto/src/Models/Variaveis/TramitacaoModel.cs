@@ -142,12 +142,12 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
                         if (tramite.Remetente is CorrespondenteModel correpRemetenteModel)
                         {
                             // For an entity with contacts, the holder, form of address and post
-                            // come from a Diretor contact, or else from the first contact.
+                            // come from a Titular contact, or else from the first contact.
                             // Otherwise, including an entity with no contacts, they come from the
                             // correspondent itself and RemetenteTitular stays null.
                             if (correpRemetenteModel.Entidade && correpRemetenteModel.Contatos.Any())
                             {
-                                var contato = correpRemetenteModel.Contatos.FirstOrDefault(f => f.Tipo == TipoContato.Diretor) ??
+                                var contato = correpRemetenteModel.Contatos.FirstOrDefault(f => f.Tipo == TipoContato.Titular) ??
                                               correpRemetenteModel.Contatos.FirstOrDefault();
 
                                 if (contato != null)
@@ -224,11 +224,11 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
                     case TipoAutor.Correspondente:
                         if (tramite.Destinatario is CorrespondenteModel correpDestinatarioModel)
                         {
-                            // Same contact choice as for the sender: a Diretor contact first, else
+                            // Same contact choice as for the sender: a Titular contact first, else
                             // the first contact, with "À" when no form of address is stored.
                             if (correpDestinatarioModel.Entidade && correpDestinatarioModel.Contatos.Any())
                             {
-                                var contato = correpDestinatarioModel.Contatos.FirstOrDefault(f => f.Tipo == TipoContato.Diretor) ??
+                                var contato = correpDestinatarioModel.Contatos.FirstOrDefault(f => f.Tipo == TipoContato.Titular) ??
                                               correpDestinatarioModel.Contatos.FirstOrDefault();
                                 if (contato != null)
                                 {
