@@ -17,9 +17,7 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Autofac;
-using Cydebex.Siscam.Desktop.Helpers;
 using System.Collections.Generic;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -37,7 +35,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // Set before Listar below, which fills this same source.
             TipoNumeracaoViewSource.ServiceLocator = ServiceLocator;
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.Numeracao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.TiposNumeracoes);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without Alterar the grid is read-only, so rows cannot be edited in place.

@@ -18,7 +18,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Desktop.Views;
-using Cydebex.Siscam.Desktop.Views.Configuracoes;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;
@@ -35,13 +34,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		private static readonly Dictionary<TipoAutor, TipoModulo> Modulos = new Dictionary<TipoAutor, TipoModulo>
 		{
 			{
-				TipoAutor.PessoaFisica, TipoModulo.AutoresPessoasFisicasConfiguracoes
+				TipoAutor.Vereador, TipoModulo.VereadoresCertificados
 			},
 			{
-				TipoAutor.PessoaJuridica, TipoModulo.AutoresPessoasJuridicasConfiguracoes
+				TipoAutor.Funcionario, TipoModulo.FuncionariosCertificados
 			},
 			{
-				TipoAutor.Onvif, TipoModulo.AutoresOnvifConfiguracoes
+				TipoAutor.Prefeito, TipoModulo.PrefeitosCertificados
 			}
 		};
 
@@ -83,7 +82,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		{
 			// Keeps only this author's files whose TipoArquivo is Certificado. ToList runs the
 			// query before the projection, so each ArquivoViewModel is built in memory.
-			ArquivosViewSource.DataSource = (from s in this.Consultar<ArquivoAutorModel>().Where(w => w.Autor == _autor).Where(w => w.TipoArquivo == TipoArquivo.Certificado).ToList()
+			ArquivosViewSource.DataSource = (from s in this.Consultar<ArquivoAutorModel>().Where(w => w.Autor == _autor).Where(w => w.TipoArquivo == TipoArquivoAutor.Certificado).ToList()
 				select new ArquivoViewModel(s)).ToList();
 		}
 

@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     if (MessageBox.Show(ParentForm, "Deseja salvar o cadastro atual?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         return;
 
-                var form = ObterForm<ModelosView>(TipoModulo.ModeloVisualizar, "Modelos - " + Documento.TipoDocumento.Descricao);
+                var form = ObterForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + Documento.TipoDocumento.Descricao);
                 form.Controle.Carregar(Documento.TipoDocumento);
                 var dialogResult = form.ShowDialog(ParentForm);
 
@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     };
                     // The key is read from the file on disk before saving, so every attached file
                     // carries its Chave.
-                    arquivoDocumento.Chave = AssinaturaDocumento.Carregar(item.Caminho).ExtrairChave();
+                    arquivoDocumento.Chave = AssinaturaDocumento.Carregar(item.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
                     // Each file is saved in its own transaction, so one failing file does not stop
                     // the others from being attached.
                     TentarTransacao(() =>
@@ -141,7 +141,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     // The follow-up steps (opening the text for editing) run only after a
                     // successful save and only for users with the Modelo permission on this
                     // document type.
-                    var permissao = Permissao.ObterPermissao(TipoModulo.Modelo, _tipoDocumento);
+                    var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
                     if (permissao != null)
                     {
                         if (string.IsNullOrEmpty(arquivoDocumento.Caminho))
@@ -168,7 +168,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Users without the Modelo permission on this document type cannot remove files;
                 // the handler just returns.
-                if (Permissao.ObterPermissao(TipoModulo.Modelo, _tipoDocumento) == null)
+                if (Permissao.ObterPermissao(TipoModulo.DocumentosModelo, _tipoDocumento) == null)
                     return;
                 var itemMenu = sender as ToolStripMenuItem;
                 if (itemMenu == null)
@@ -214,7 +214,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Only a link of type Vincular is considered. The other side of the link is taken:
                 // the parent when this document is the child, otherwise the child.
-                var vinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Vincular);
+                var vinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.UmParaUm);
                 if (vinculo != null)
                     doc = vinculo.Filho.Id == Documento.Id ? vinculo.Pai : vinculo.Filho;
             }
@@ -222,7 +222,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Otherwise the dialog is loaded by document type instead, for a sub-document.
             if (_documentoPai != null || doc != null)
             {
-                var form = ObterForm<ArquivosImportarView>(TipoModulo.ArquivoImportar, "Importar Arquivos do Documento");
+                var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Documento");
                 form.Controle.Carregar(_documentoPai ?? doc, Documento);
                 if (form.ShowDialog(ParentForm) == DialogResult.OK)
                     if (IncluirDocumento(form.Controle.ObterArquivos()))
@@ -230,7 +230,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                var form = ObterForm<ArquivosImportarView>(TipoModulo.ArquivoImportar, "Importar Arquivos do Sub-Documento");
+                var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosImportar, "Importar Arquivos do Sub-Documento");
                 form.Controle.Carregar(_tipoDocumento);
                 if (form.ShowDialog(ParentForm) == DialogResult.OK)
                     if (IncluirDocumento(form.Controle.ObterArquivos()))
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Ordem = ordem++,
                     Publicar = UsuarioConfiguracao.PublicarCadastros
                 };
-                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(documento.Caminho).ExtrairChave();
+                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(documento.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
                 Salvar(arquivoDocumento);
             }
             return false;
@@ -389,7 +389,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // The date types offered are the DocumentoData sub-types allowed for the current
                 // document type.
-                DocumentoDataListaSource.DataSource = ObterSubTiposPorDocumento(Tipo.DocumentoData, _tipoDocumento, "Datas de documentos");
+                DocumentoDataListaSource.DataSource = ObterSubTiposPorDocumento(Tipo.DataDocumento, _tipoDocumento, "Datas de documentos");
             }
             catch (Exception exception)
             {
@@ -421,6 +421,44 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     return;
                 // The file list is reloaded only when ConverterArquivo reports success.
                 if (ConverterArquivo(arquivo, ".html", ConverterHtml, ArquivosViewSource.Count))
+                    ListarArquivos();
+            }
+            catch (Exception exception)
+            {
+                ExcecaoView.Exibir(ParentForm, exception);
+            }
+        }
+
+        /// <summary>
+        /// Like the HTML item: the current file is converted to PDF and attached as a new file.
+        /// </summary>
+        private void OperacoesPdfGerar2Click(object sender, EventArgs eventArgs)
+        {
+            try
+            {
+                var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+                if (arquivo == null)
+                    return;
+                if (ConverterArquivo(arquivo, ".pdf", Converter, ArquivosViewSource.Count))
+                    ListarArquivos();
+            }
+            catch (Exception exception)
+            {
+                ExcecaoView.Exibir(ParentForm, exception);
+            }
+        }
+
+        /// <summary>
+        /// Like the HTML item: the current file is converted to DOCX and attached as a new file.
+        /// </summary>
+        private void OperacoesDocxGerarClick(object sender, EventArgs eventArgs)
+        {
+            try
+            {
+                var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+                if (arquivo == null)
+                    return;
+                if (ConverterArquivo(arquivo, ".docx", Converter, ArquivosViewSource.Count))
                     ListarArquivos();
             }
             catch (Exception exception)

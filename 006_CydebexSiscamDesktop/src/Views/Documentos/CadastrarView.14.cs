@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using NHibernate.Util;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Integracao.Models;
 using Cydebex.Siscam.Integracao;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Desktop.Controls;
@@ -45,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		    {
 		        var repositorioDocumentoPlanoClassificacao = Repositorio<DocumentoPlanoClassificacaoModel>();
 
-                using (var unidadeTrabalho = scope.Get<UnidadeTrabalho>())
+                using (var unidadeTrabalho = scope.Get<Dados.UnidadeTrabalho>())
                 {
                     repositorioDocumentoPlanoClassificacao.ExcluirPeloDocumento(Documento);
                     unidadeTrabalho.Salvar();
@@ -64,7 +63,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		        return;
 		    }
 
-		    if (ConfirmarExclusao())
+		    if (ConfirmarExclusao(1))
 		    {
 		        Excluir();
 		        Sair(DialogResult.Retry, true);
@@ -82,9 +81,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 		    int numero, ano;
 		    char? letra;
-		    // Only the first entry of _tipoNorma is used as the type of the other law, both for
-		    // the self-check and for the lookup.
-		    var tipoAlterada = _tipoNorma.First();
+		    // Only the first document type of the selected link is used as the type of the other
+		    // law, both for the self-check and for the lookup.
+		    var tipoAlterada = _vinculo.Lista.First();
 
 		    DocumentoModel.ObterNumeracao(AlteracoesNumeroTextBox.Text, AlteracoesAnoTextBox.Text, out numero, out letra, out ano);
 
@@ -267,7 +266,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
             }
 
-            var form = ObterNovoForm<ListarView>(Dados.TipoModulo.TramitacaoDocumento, Documento.DescricaoCompleta + " - Tramitação");
+            var form = ObterNovoForm<Tramitacao.ListarView>(Dados.TipoModulo.DocumentosTramitacoesLista, Documento.DescricaoCompleta + " - Tramitação");
             var session = form.Controle.Session;
 		    // The document is fetched through the routing dialog's own session before loading, so
 		    // that dialog works with its own instance.
@@ -277,15 +276,15 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesCaixaToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<CaixasView>(Dados.TipoModulo.CaixaDocumento, Documento.DescricaoCompleta + " - Caixas");
+            var form = ObterNovoForm<CaixasView>(Dados.TipoModulo.DocumentosCaixas, Documento.DescricaoCompleta + " - Caixas");
             form.Controle.Carregar(Documento);
             form.ShowDialog(ParentForm);
         }
 
 		protected void AcoesIncluirMateriasToolButtonClick(object sender, EventArgs e)
 		{
-            var form = ObterForm<PesquisaDocumentosView>(Dados.TipoModulo.MateriaOrdemDiaConsulta, "Pesquisa de Documentos");
-            form.Controle.Carregar(Dados.TipoAtribuicao.Nenhum, false, true);
+            var form = ObterForm<PesquisaDocumentosView>(Dados.TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
+            form.Controle.Carregar(Dados.TipoAtribuicao.Materia, false, true);
 			
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
 			{

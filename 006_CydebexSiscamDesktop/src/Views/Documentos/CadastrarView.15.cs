@@ -21,11 +21,9 @@ using NHibernate.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Cache;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.Texto.RtfTemplates;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -62,7 +60,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Items marked deleted are left out, so grid row indexes count only the remaining
             // items. Each view model receives the shared phase and composition lists.
             MateriasViewSource.DataSource = SessaoDocumento.Documentos
-                .Where(w => w.Acao != TipoAcao.Excluido)
+                .Where(w => w.Acao != TipoAcao.Excluir)
                 .OrderBy(ob => ob.Ordem)
                 .Select(s => new SessaoDocumentoViewModel(s, _fases, _composicoes)).ToList();
         }
@@ -249,7 +247,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesVinculosToolButtonClick(object sender, EventArgs e)
         {
-            var formulario = ObterNovoForm<VinculosView>(TipoModulo.Processos,
+            var formulario = ObterNovoForm<VinculosView>(TipoModulo.DocumentosVinculos,
                 Documento.DescricaoCompleta, Documento);
 
             var session = formulario.Controle.Session;
@@ -263,7 +261,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // After the dialog closes, Vinculos is replaced with a fresh query of the process
             // links in which this document is the child.
             Documento.Vinculos =
-                Consultar<DocumentoVinculoModel>().Where(w => w.Filho.Id == Documento.Id && w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Processo)
+                Consultar<DocumentoVinculoModel>().Where(w => w.Filho.Id == Documento.Id && w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Normal)
                 .ToList();
 
             AcoesToolIconesChange();
@@ -280,7 +278,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		    // itself is not finalized. A finalized document without a principal opens nothing.
 		    if (Documento.DocumentoPrincipal() != null || !DocumentoFinalizado(Documento))
             {
-                var formulario = ObterNovoForm<ArquivosView>(TipoModulo.Normas,
+                var formulario = ObterNovoForm<ArquivosView>(TipoModulo.DocumentosArquivos,
                     Documento.DescricaoCompleta + " - Arquivos", Documento);
 
                 // O Documento Principal é o Documento Pai(parent) ou Filho(child), que não é o documento que está sendo alterado, 
@@ -291,7 +289,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     // The principal is the other side of the first composition link. If this
                     // document is the child, the principal is the parent, and otherwise it is the
                     // child.
-                    var documentoVinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Composicao);
+                    var documentoVinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.UmParaUm);
                     if (documentoVinculo != null)
                         documentoPrincipal = documentoVinculo.Filho.Id == Documento.Id
                                                  ? documentoVinculo.Pai
@@ -324,13 +322,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (Documento.TemProtocolo)
             {
                 var protocolo = Documento.Protocolo;
-                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.Protocolos,
+                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro,
                     Documento.DescricaoCompleta + " - " + protocolo.DescricaoCompleta);
                 formulario.Controle.Carregar(protocolo, false);
             }
             else
             {
-                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.Protocolos,
+                formulario = ObterForm<Desktop.Views.Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro,
                     Documento.DescricaoCompleta + " - Protocolo");
                 formulario.Controle.Carregar(Documento, false);
             }

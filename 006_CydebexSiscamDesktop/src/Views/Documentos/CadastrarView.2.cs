@@ -18,17 +18,13 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Descriptions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Online;
 using TipoAcao=Cydebex.Siscam.Dados.TipoAcao;
 using Autofac;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Cydebex.Windows.Forms.DropDownControls.ComboTreeBox;
 using System.Drawing;
-using Cydebex.Siscam.Integracao.Models;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Relatorios;
-using Cydebex.Siscam.Texto.ModeloSerializacao;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -63,16 +59,16 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private readonly System.Collections.Generic.Dictionary<TipoAlteracao, System.Drawing.Color> _coresAlteracoes =
             new System.Collections.Generic.Dictionary<TipoAlteracao, System.Drawing.Color>
             {
-                { TipoAlteracao.Acrescenta, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.AcrescentaUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Altera, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.AlteraUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Ordem, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Revoga, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.RevogaUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Suprime, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.SuprimeUltimo, System.Drawing.SystemColors.GradientActiveCaption },
-                { TipoAlteracao.Modifica, System.Drawing.SystemColors.GradientActiveCaption }
+                { TipoAlteracao.Inclusao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Citacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Alteracao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Regulamantacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Renumera, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Revogacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Revigoracao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Prorrogacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Relacao, System.Drawing.SystemColors.GradientActiveCaption },
+                { TipoAlteracao.Ratifica, System.Drawing.SystemColors.GradientActiveCaption }
             };
 
         private readonly System.Windows.Forms.ToolStripMenuItem _operacoesHtmlGerar = new System.Windows.Forms.ToolStripMenuItem("Gerar HTML");
@@ -158,14 +154,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     {
                         Documento = Documento,
                         Autor = autor,
-                        Acao = TipoAcao.Criacao
+                        Acao = TipoAcao.Incluir
                     };
 
                     Documento.Autores.Add(autoria);
                 }
                 else
                 {
-                    autoria.Acao = TipoAcao.NenhumEstado;
+                    autoria.Acao = TipoAcao.Nenhuma;
                 }
 
 
@@ -176,7 +172,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // Entries marked Exclusao are left out, so a removed author only reappears after
                 // being revived above.
-                ListarAutorias(Documento.Autores.Where(w => w.Acao != Dados.TipoAcao.Exclusao));
+                ListarAutorias(Documento.Autores.Where(w => w.Acao != Dados.TipoAcao.Excluir));
                 // Removes the author from the picker so it cannot be chosen a second time.
                 autorControl1.RemoverAutor(autor, true);
             }
@@ -301,7 +297,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var tipo = ObterTipoModuloLista(_tipoDocumento);
             // OK is enabled if the user may include in the protocol module for the type's protocol
             // numbering, or in the module derived from the document type.
-            OkButton.Enabled = Permissao.TemPermissaoInclusao(TipoModulo.CadastrarDocumentosProtocolos, _tipoDocumento.TipoNumeracaoProtocolo) ||
+            OkButton.Enabled = Permissao.TemPermissaoInclusao(TipoModulo.ProtocolosLista, _tipoDocumento.TipoNumeracaoProtocolo) ||
                                Permissao.TemPermissaoInclusao(tipo, _tipoDocumento);
             
             if (_tipoDocumento.Flags.TemClassificacoes)
@@ -520,7 +516,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The complement is appended directly: number 15 with complement "A" shows "15A".
             if (Documento.Numero > 0)
             {
-                NumeroTextBox.Text = Documento.Numero + Documento.Complemento;
+                NumeroTextBox.Text = Documento.Numero + Documento.Complemento.ToString();
             }
 
             // A saved document shows its year even when its number is 0.
@@ -543,7 +539,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 if (Documento.Processo.Numero != null)
                 {
-                    ProcessoNumeroTextBox.Text = Documento.Processo.Numero + Documento.Processo.Complemento;
+                    ProcessoNumeroTextBox.Text = Documento.Processo.Numero + Documento.Processo.Complemento.ToString();
                 }
 
                 if (Documento.Processo.Ano != null)
@@ -558,7 +554,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 if (Documento.NumeroAdicional != null)
                 {
-                    AdicionalNumeroTextBox.Text = Documento.NumeroAdicional + Documento.ComplementoAdicional;
+                    AdicionalNumeroTextBox.Text = Documento.NumeroAdicional + Documento.ComplementoAdicional.ToString();
                 }
                 if (Documento.AnoAdicional != null)
                 {

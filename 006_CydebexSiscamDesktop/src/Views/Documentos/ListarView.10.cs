@@ -19,7 +19,6 @@ using System.Windows.Forms;
 
 using NHibernate;
 
-using Cydebex.Siscam.Desktop.Configuracoes;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
@@ -94,7 +93,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
 
             // A missing permission entry counts as neither delete nor change.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento, TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             var excluir = permissao != null && permissao.Excluir;
             var alterar = permissao != null && permissao.Alterar;
             // At most ten files get buttons. With 12 files, the 11th and 12th by Ordem have none.
@@ -111,7 +110,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = $"ArquivoDocumento{ultimoIndex++}",
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = arquivo,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Documento, TipoDocumento) && !arquivo.EstaBloqueado(Usuario)
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, TipoDocumento) && !arquivo.EstaBloqueado(Usuario)
                 };
                 botao.Click += AcoesAbrirArquivoToolButtonClick;
                 // A context menu is created only when the user may change or delete. With neither
@@ -173,7 +172,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = $"ArquivoDocumento{ultimoIndex++}",
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = documento,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Documento, TipoDocumento),
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, TipoDocumento),
                     AccessibleDescription = "Compilação"
                 };
                 botaoCompilacao.Click += AcoesAbrirCompilacaoToolButtonClick;
@@ -214,7 +213,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The external protocol button needs its module permission, a loaded services
             // configuration, and PodeProtocolar approving this document. Because the conditions
             // short-circuit, PodeProtocolar is never called on a null configuration.
-            if (Permissao.TemPermissao(TipoModulo.DocumentoProtocoloExterno)
+            if (Permissao.TemPermissao(TipoModulo.ProtocoloExternoLista)
                 && Configuracao2.ServicosConfiguracao != null
                 && Configuracao2.ServicosConfiguracao.PodeProtocolar(documento))
             {
@@ -226,7 +225,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // The most recent internal-protocol reference decides the button state. Its
                 // Referencia is the id sent to the ProtocoloInterno/Carregar request.
                 var referenciaUltimaProtocoloInterno = documento
-                    .ReferenciaMaisRecente(DocumentoReferenciaTipo.ProtocoloInterno, DocumentoReferenciaTipoReferencia.Documento);
+                    .ReferenciaMaisRecente(DocumentoReferenciaTipo.Envio, DocumentoReferenciaTipoReferencia.Documento);
                 if (referenciaUltimaProtocoloInterno != null)
                 {
                     var protocoloInterno = ServiceLocator.Get<ServicosHttpClient>()
@@ -244,7 +243,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // handler.
                         switch (protocoloInterno.Status)
                         {
-                            case StatusProcotoloInterno.ENVIADO:
+                            case StatusProcotoloInterno.Enviado:
                                 AcoesProtocoloExternoToolButton.Image = Resources.IconeRetornar;
                                 AcoesProtocoloExternoToolButton.ToolTipText = $"{referenciaUltimaProtocoloInterno.Descricao}" +
                                                                               $" - {dataEnvio:G} - Enviado";
@@ -253,7 +252,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonMensagemClick;
                                 AcoesProtocoloExternoToolButton.Tag = referenciaUltimaProtocoloInterno;
                                 break;
-                            case StatusProcotoloInterno.RECEBIDO:
+                            case StatusProcotoloInterno.Recebido:
                                 AcoesProtocoloExternoToolButton.Image = Resources.IconeRecebido;
                                 AcoesProtocoloExternoToolButton.ToolTipText = $"{referenciaUltimaProtocoloInterno.Descricao}" +
                                                                               $" - {dataEnvio:G} - Recebido" +
@@ -264,7 +263,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonMensagemClick;
                                 AcoesProtocoloExternoToolButton.Tag = referenciaUltimaProtocoloInterno;
                                 break;
-                            case StatusProcotoloInterno.CANCELADO:
+                            case StatusProcotoloInterno.Cancelado:
                                 AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoCancelar;
                                 AcoesProtocoloExternoToolButton.ToolTipText = $"{referenciaUltimaProtocoloInterno.Descricao}" +
                                                                               $" - {dataEnvio:G} - Cancelado" +
@@ -275,7 +274,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
                                 // Uses the parent's DocumentoInterno reference when there is a
                                 // DocumentoPai, otherwise the current document's.
-                                AcoesProtocoloExternoToolButton.Tag = (DocumentoPai ?? documento).ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                                AcoesProtocoloExternoToolButton.Tag = (DocumentoPai ?? documento).ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                                 break;
                         }
                     }
@@ -290,7 +289,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                            AcoesProtocoloExternoToolButton.Tag = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                         }
                         else
                         {
@@ -299,7 +298,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                            AcoesProtocoloExternoToolButton.Tag = documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                         }
                     }
                 }
@@ -310,7 +309,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     // A document without a parent always gets the send button, with a null Tag.
                     if (DocumentoPai != null)
                     {
-                        var configRef = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.DocumentoInterno, DocumentoReferenciaTipoReferencia.Documento);
+                        var configRef = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                         if (configRef != null)
                         {
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoEnviar;
@@ -358,7 +357,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void AcoesAbrirArquivoToolButtonDoubleClick(object sender, EventArgs e)
         {
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento, TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             if (permissao != null && ((ToolStripMenuItem)sender).Tag is ArquivoDocumentoModel arquivo)
             {
                 // When DeveCarregar says so, the file is fetched again and its path replaced. The
@@ -379,7 +378,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void AcoesAbrirArquivoToolButtonClick(object sender, EventArgs e)
         {
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento, TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             var botao = (ToolStripButton)sender;
             if (permissao != null && botao.Tag is ArquivoDocumentoModel arquivo)
             {
@@ -434,7 +433,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         ShowNotifyIconBalloonTip(ToolTipIcon.Info, $"{vinculo.Filho.DescricaoCompleta} sem permissão de acesso!");
                         return;
                     }
-                    var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentoCadastro, vinculo.Filho.DescricaoCompleta);
+                    var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Filho.DescricaoCompleta);
                     // The linked document is obtained through the new form's own Session, not the
                     // query used here. The dialog is then shown modally over the parent form.
                     f.Controle.Carregar(Extensions.Get(f.Controle.Session, vinculo.Filho), null, false);
@@ -455,7 +454,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             ShowNotifyIconBalloonTip(ToolTipIcon.Info, $"{vinculo.Pai.DescricaoCompleta} sem permissão de acesso!");
                             return;
                         }
-                        var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentoCadastro, vinculo.Pai.DescricaoCompleta);
+                        var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Pai.DescricaoCompleta);
                         f.Controle.Carregar(Extensions.Get(f.Controle.Session, vinculo.Pai), null, false);
                         f.ShowDialog(ParentForm);
                     }

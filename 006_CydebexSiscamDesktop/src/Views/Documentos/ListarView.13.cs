@@ -11,8 +11,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using NHibernate.Linq;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Controllers;
 using Cydebex.Siscam.Desktop.Views.Autores;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -20,14 +20,10 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Texto.Services;
-using Cydebex.Siscam.Windows.Forms;
 using Document = iTextSharp.text.Document;
 using Element = iTextSharp.text.Element;
 using Font = iTextSharp.text.Font;
 using Image = iTextSharp.text.Image;
-using Cydebex.Siscam.Desktop.Controllers.Documentos;
-using Cydebex.Siscam.Integracao.Aplicacao.DTOs;
-using Cydebex.Siscam.Desktop.Controllers.Documentos.Listar;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -107,7 +103,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 Alignment = Element.ALIGN_CENTER,
             });
 
-            LineSeparator separator = new LineSeparator(0f, 100f, BaseColor.BLACK, Element.ALIGN_LEFT, 1f);
+            LineSeparator separator = new LineSeparator(0f, 100f, BaseColor.Black, Element.ALIGN_LEFT, 1f);
             document.Add(new Chunk(separator));
 
             document.Add(new Paragraph(Environment.NewLine));
@@ -149,7 +145,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     HorizontalAlignment = Element.ALIGN_CENTER,
                     VerticalAlignment = Element.ALIGN_CENTER,
-                    BackgroundColor = BaseColor.LIGHT_GRAY
+                    BackgroundColor = BaseColor.LightGray
                 };
                 pdfTable.AddCell(pdfCell);
             }
@@ -186,12 +182,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             //Pega o assinante
             foreach (var assinaturaNome in acroFields.GetSignatureNames())
             {
-                PdfPKCS7 pkcs7 = acroFields.VerifySignature(assinaturaNome);
+                PdfPkcs7 pkcs7 = acroFields.VerifySignature(assinaturaNome);
 
                 if (!pkcs7.Verify())
                     continue;
 
-                var assinanteNome = CertificateInfo
+                var assinanteNome = PdfPkcs7
                     .GetSubjectFields(pkcs7.SigningCertificate)
                     .GetField("CN");
 
@@ -257,9 +253,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             var brasao = ServiceLocator.Get<Brasao>();
 
-            var logo = Image.GetInstance(brasao.Imagem, ImageFormat.Bmp);
+            var bmp = new MemoryStream();
+            brasao.Imagem.Save(bmp, ImageFormat.Bmp);
+            var logo = Image.GetInstance(bmp.ToArray());
             logo.SetAbsolutePosition(50, 750);
-            logo.ScaleToFitHeight = true;
             logo.ScaleAbsoluteHeight(60);
             logo.ScaleAbsoluteWidth(60);
 
@@ -283,13 +280,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 .Distinct(new EntidadeComparer<AutorModel>())
                 .OrderBy(ob => ob.Descricao).ToList();
 
-            autores.Insert(0, new AutorModel(TipoAutor.NaoEspecificado, "Não especificado"));
+            autores.Insert(0, new AutorModel(TipoAutor.Todos, "Não especificado"));
 
             var representacao = Usuario.Autores.Select(s => s.Autor).ToList();
 
             var funcionarios = Session.Query<FuncionarioModel>()
                 .Where(w => representacao.Contains(w)
-                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivo.Imagem))
+                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivoAutor.ImagemAssinatura))
                 .ToList()
                 .OrderBy(ob => ob.Nome);
 
@@ -309,7 +306,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             //Assinando!
             var signService = ServiceLocator.Get<SignService>();
 
-            if (AssinarDocumentos(signService, certificado, arquivos))
+            if (AssinarDocumentos(signService, certificado, arquivos, false))
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info,
                     $"{arquivos.Count} documento(s) assinados com êxito.");
 
@@ -332,13 +329,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 .Distinct(new EntidadeComparer<AutorModel>())
                 .OrderBy(ob => ob.Descricao).ToList();
 
-            autores.Insert(0, new AutorModel(TipoAutor.NaoEspecificado, "Não especificado"));
+            autores.Insert(0, new AutorModel(TipoAutor.Todos, "Não especificado"));
 
             var representacao = Usuario.Autores.Select(s => s.Autor).ToList();
 
             var funcionarios = Session.Query<FuncionarioModel>()
                 .Where(w => representacao.Contains(w)
-                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivo.Imagem))
+                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivoAutor.ImagemAssinatura))
                 .ToList()
                 .OrderBy(ob => ob.Nome);
 

@@ -12,7 +12,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Internos;
 using NHibernate;
 using NHibernate.Criterion;
 using PostSharp.Patterns.Diagnostics;
@@ -20,7 +19,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -48,11 +46,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var documentoVinculo = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Pai == documento.Dados && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
             if (documentoVinculo == null)
             {
-                var form = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.VinculoDocumentoUmParaUm, tipoDocumentoVinculo.Dados.Filho.Descricao, tipoDocumentoVinculo);
+                var form = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoDocumentoVinculo.Dados.Filho.Descricao, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 // Both models are handed to the form through Get with the form's own Session, not
                 // this view's Session.
-                form.Controle.Carregar(tipoDocumentoVinculo.Get(session), documento.Dados.Get(session));
+                form.Controle.Carregar(session.Get(tipoDocumentoVinculo), session.Get(documento.Dados));
                 // After the dialog closes, the parent is refreshed in this view's session so that
                 // a link created in the dialog is seen here, and the toolbar icons are recomputed.
                 form.FormClosed += (o, args) =>
@@ -64,9 +62,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.Documento, documentoVinculo.Filho.DescricaoCompleta, documentoVinculo.Filho);
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, documentoVinculo.Filho.DescricaoCompleta, documentoVinculo.Filho);
                 var session = form.Controle.Session;
-                form.Controle.Carregar(documentoVinculo.Filho.Get(session), null, false);
+                form.Controle.Carregar(session.Get(documentoVinculo.Filho), null, false);
                 // Closed is used here rather than FormClosed; only the icons are recomputed and
                 // the document is not refreshed.
                 form.Closed += (o, args) =>
@@ -95,11 +93,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // The title uses the parent description of the link type, since the missing side
                 // here is the parent.
-                var form = ObterForm<VinculoUmParaUmView>(TipoModulo.VinculoDocumentoUmParaUm, tipoDocumentoVinculo.Dados.Pai.Descricao, tipoDocumentoVinculo);
+                var form = ObterForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoDocumentoVinculo.Dados.Pai.Descricao, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 // Carregar gets the document first and the link type second, the reverse of the
                 // order in the parent handler.
-                form.Controle.Carregar(documento.Dados.Get(session), tipoDocumentoVinculo.Get(session));
+                form.Controle.Carregar(session.Get(documento.Dados), session.Get(tipoDocumentoVinculo));
                 form.FormClosed += (o, args) =>
                 {
                     // Only the document is refreshed after this dialog closes.
@@ -109,9 +107,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                var form = ObterForm<CadastrarView>(TipoModulo.Documento, documentoVinculo.Pai.DescricaoCompleta, documentoVinculo.Pai);
+                var form = ObterForm<CadastrarView>(TipoModulo.DocumentosCadastro, documentoVinculo.Pai.DescricaoCompleta, documentoVinculo.Pai);
                 var session = form.Controle.Session;
-                form.Controle.Carregar(documentoVinculo.Pai.Get(session), null, false);
+                form.Controle.Carregar(session.Get(documentoVinculo.Pai), null, false);
                 form.Closed += (o, args) =>
                 {
                     AcoesToolIconesChange();
@@ -155,7 +153,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var documentoVinculo = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Pai == documento.Dados && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
             // The title joins the child type description, the parent connector and the document's
             // full description, separated by spaces.
-            var form = ObterNovoForm<CadastrarView>(TipoModulo.Documento, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.Dados.DescricaoCompleta, tipoDocumentoVinculo);
+            var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.Dados.DescricaoCompleta, tipoDocumentoVinculo);
             var session = form.Controle.Session;
             // The form is registered before it is loaded and shown; the FormClosed handler removes
             // it, so the next click after closing opens a fresh window.
@@ -165,11 +163,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // With no link yet, Carregar receives the link type, the child type and the parent
                 // document, all through the form's session, so the new child is tied to this
                 // parent.
-                form.Controle.Carregar(tipoDocumentoVinculo.Get(session), tipoDocumentoVinculo.Dados.Filho.Get(session), documento.Dados.Get(session), true, false);
+                form.Controle.Carregar(session.Get(tipoDocumentoVinculo), session.Get(tipoDocumentoVinculo.Dados.Filho), session.Get(documento.Dados), true, false);
             }
             else
             {
-                form.Controle.Carregar(documentoVinculo.Filho.Get(session), null, false);
+                form.Controle.Carregar(session.Get(documentoVinculo.Filho), null, false);
             }
             // On close the entry is removed from the captured inner dictionary, the icons are
             // recomputed and the list entry for the document is updated with the closed form. The
@@ -204,11 +202,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 TipoDocumentoVinculoModel tipoDocumentoVinculo = (TipoDocumentoVinculoModel)((ToolStripButton)sender).Tag;
                 // The batch title combines the parent form's text, the child type's Descricoes and
                 // a fixed batch label.
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.Documento, ParentForm.Text + " - " + tipoDocumentoVinculo.Dados.Filho.Descricoes + " - Cadastro em Lote");
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, ParentForm.Text + " - " + tipoDocumentoVinculo.Dados.Filho.Descricoes + " - Cadastro em Lote");
                 var session = form.Controle.Session;
                 // The selected documents are passed as they are, while the link type and child
                 // type go through Get with the form's session.
-                form.Controle.Carregar(tipoDocumentoVinculo.Get(session), tipoDocumentoVinculo.Dados.Filho.Get(session), documentos, true);
+                form.Controle.Carregar(session.Get(tipoDocumentoVinculo), session.Get(tipoDocumentoVinculo.Dados.Filho), documentos, true);
                 form.ShowDialog(ParentForm);
             }
             else
@@ -232,10 +230,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
                 // The sub-list is another ListarView in TipoModulo.SubDocumento mode, loaded with
                 // the parent document and the link type.
-                var form = ObterNovoForm<ListarView>(TipoModulo.SubDocumento, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.DescricaoCompleta, tipoDocumentoVinculo);
+                var form = ObterNovoForm<ListarView>(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.DescricaoCompleta, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 af.Add(tagKey, form);
-                form.Controle.Carregar(documento.Get(session), tipoDocumentoVinculo.Get(session));
+                form.Controle.Carregar(session.Get(documento), session.Get(tipoDocumentoVinculo));
                 // Performs the same cleanup as the one-to-one window: it unregisters the window,
                 // recomputes the icons and updates the list entry.
                 form.FormClosed += (o, args) =>

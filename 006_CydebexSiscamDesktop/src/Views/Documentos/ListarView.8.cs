@@ -17,40 +17,16 @@ using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
-using Cydebex.Bases;
-using Cydebex.Extensions;
-using Cydebex.Siscam.Configuracoes;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.ColumnFilters;
-using Cydebex.Siscam.Desktop.Registradores;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Desktop.Servicos.Controllers.Documentos;
-using Cydebex.Siscam.Desktop.Views.UI;
-using Cydebex.Siscam.Plus.Servicos.UI;
-using Cydebex.Siscam.Plus.Views;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Text;
-using Cydebex.Threading;
-using Cydebex.Windows.Forms.ColumnFilters;
-using Cydebex.Windows.Forms.ColumnFilters.AutoComplete;
-using Cydebex.Windows.Forms.ColumnFilters.Check;
-using Cydebex.Windows.Forms.ColumnFilters.ComboBox;
-using Cydebex.Windows.Forms.ColumnFilters.Date;
-using Cydebex.Windows.Forms.ColumnFilters.Editor;
-using Cydebex.Windows.Forms.ColumnFilters.Text;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
-    public class ListarView : BaseView
+    public partial class ListarView : BaseView
     {
-        /// <summary>
-        /// Document type whose Flags gate batch import across subtypes and whose Descricoes text
-        /// titles grouped process labels; it must be set before those actions run.
-        /// </summary>
-        protected TipoDocumentoModel TipoDocumento;
-
         /// <summary>
         /// Re-runs the listing after the sort order changes; it is called without a null check, so
         /// it must be assigned before any header click.
@@ -96,11 +72,6 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Exibe o cabeçalho do relatório.
         /// </summary>
         protected ToolStripMenuItem AcoesExibirCabecalhoMenuItem;
-
-        /// <summary>
-        /// Recupera a ordenação dos campos para a consulta.
-        /// </summary>
-        protected readonly List<Ordernacao> Orders = new List<Ordernacao>();
 
         /// <summary>
         /// Builds the summary report. With explicit ids it queries just those documents; with null

@@ -17,7 +17,6 @@ using NHibernate;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Desktop.Infraestrutura;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
@@ -121,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 					new Vinculo {Texto = "Escolha um documento", TextoPai = "Escolha um documento", Indice = 0, Pai = true}
 				};
 
-			_vinculos.AddRange(TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.Documento, Usuario.Entidades(), true));
+			_vinculos.AddRange(TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.LoteEnvio, Usuario.Entidades(), true));
 
 			DocumentoListaSource.DataSource = _vinculos.Where(w => w.Pai).ToList();
 		}

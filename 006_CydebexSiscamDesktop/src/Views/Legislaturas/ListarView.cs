@@ -14,13 +14,10 @@ using PostSharp.Aspects;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
-using Cydebex.Extensoes;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.Services;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Estrategias.Especificacoes;
-using Cydebex.Siscam.Dados.Estrategias.Servicos;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Relatorios;
 using CrystalDecisions.CrystalReports.Engine;
@@ -52,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             ParentForm.AcceptButton = PesquisarButton;
 
             //Carrega as Permissões desse módulo
-            Permissao permissao = Permissao.ObterPermissao(TipoModulo.Apoiador);
+            Permissao permissao = Permissao.ObterPermissao(TipoModulo.LegislaturasLista);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // The grid is read-only if the permission forbids changes or the user setting asks for
@@ -68,10 +65,10 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Returns early if a term form of this module is already open.
-            if (FormularioAberto(TipoModulo.Legislatura))
+            if (FormularioAberto(TipoModulo.LegislaturasCadastro))
                 return;
 
-            Formulario<CadastrarView> formulario = ObterNovoForm<CadastrarView>(TipoModulo.Legislatura,
+            Formulario<CadastrarView> formulario = ObterNovoForm<CadastrarView>(TipoModulo.LegislaturasCadastro,
                 ParentForm.Text + " - Cadastro");
 
             formulario.Controle.Carregar();
@@ -94,10 +91,10 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
 
         private void Alterar(LegislaturaModel legislatura)
         {
-            if (FormularioAberto(TipoModulo.Legislatura, legislatura))
+            if (FormularioAberto(TipoModulo.LegislaturasCadastro, legislatura))
                 return;
 
-            Formulario<CadastrarView> formulario = ObterForm<CadastrarView>(TipoModulo.Legislatura,
+            Formulario<CadastrarView> formulario = ObterForm<CadastrarView>(TipoModulo.LegislaturasCadastro,
                 ParentForm.Text + " - Alteração", legislatura);
 
             formulario.Controle.Carregar(legislatura);
@@ -389,7 +386,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             // Only the first selected term has its documents opened.
             var legislatura = legislaturas.First();
 
-            var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.LegislaturaDocumento,
+            var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos,
                 "Documentos da " + legislatura.Descricao(), legislatura);
 
             formulario.Controle.Carregar(legislatura);

@@ -18,7 +18,6 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
     using System.Windows.Forms;
     using Controls;
     using CrystalDecisions.CrystalReports.Engine;
-    using Lib;
     using Models;
     using NHibernate;
     using NHibernate.Criterion;
@@ -79,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
             // The key is ViewId followed by a dot, so settings from different views stay apart;
             // 1088 saves under the same key.
-            this._consultaConfiguracao = this.ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Administrador, this.Usuario, this.ViewId + ".");
+            this._consultaConfiguracao = this.ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, this.Usuario, this.ViewId + ".");
 
             // Saves the advanced-search toggle and whether the window is maximized, so both are
             // restored the next time this view loads. ParentForm must already be set when Carregar
@@ -87,8 +86,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             this.ParentForm.FormClosing += (sender, args) =>
             {
                 this._consultaConfiguracao.ConsultaAvancada = this.PesquisaAvancadaCheckBox.Checked;
-                this._consultaConfiguracao.EstadoJanela = this.ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizada : EstadoJanela.Normal;
-                this.ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Administrador, this.Usuario, this.ViewId + ".");
+                this._consultaConfiguracao.EstadoJanela = this.ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
+                this.ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Siscam, this.Usuario, this.ViewId + ".");
             };
 
             // Users can resize grid rows only if their configuration allows it.
@@ -185,12 +184,12 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             var status = StatusListaSource.Current as StatusProtocoloInternoDescricao;
             // status is used without a null check, so StatusListaSource must have a current item
             // whenever this runs.
-            var showButtons = status.Tipo == StatusProcotoloInterno.AguardandoRecebimento;
+            var showButtons = status.Tipo == StatusProcotoloInterno.Enviado;
             // Approve/finalize and reject are enabled only while listing protocols awaiting
             // receipt; this replaces the permission-based value set in Carregar.
             this.AcoesDeferirFinalizarToolButton.Enabled = showButtons;
             this.AcoesCancelarToolButton.Enabled = showButtons;
-            if (status.Tipo != StatusProcotoloInterno.Todos)
+            if (status.Tipo != StatusProcotoloInterno.Nenhum)
             {
                 criteria.Add(Restrictions.Eq("Status", status.Tipo));
             }
@@ -462,7 +461,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // check below uses the stored value and not the one cached in the session.
             this.Session.Evict(model.Dados);
             this.Session.Refresh(model.Dados);
-            if (model.Dados.Status != StatusProcotoloInterno.AguardandoRecebimento)
+            if (model.Dados.Status != StatusProcotoloInterno.Enviado)
             {
                 // If the protocol has already left the awaiting state, the message shows its
                 // status and the list is reloaded to reflect it.
@@ -489,7 +488,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         {
             var now = DateTime.Now;
             // Moves the protocol to DistribuicaoPendente and records who received it and when.
-            protocolo.Status = StatusProcotoloInterno.DistribuicaoPendente;
+            protocolo.Status = StatusProcotoloInterno.Deferido;
             protocolo.DataRecebimento = now.Date;
             // Stores the time of day on SqlDateTime.MinValue (1753-01-01). For example, 14:30:05
             // is stored as 1753-01-01 14:30:05.
@@ -530,14 +529,14 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             }
 
             // Does nothing while FormularioAberto reports true for the SessoesPlenarias module.
-            if (this.FormularioAberto(TipoModulo.SessoesPlenarias))
+            if (this.FormularioAberto(TipoModulo.ProtocoloPreliminarIndeferir))
             {
                 return;
             }
 
             // Opens the rejection form without blocking, owned by the parent form, and reloads the
             // list once it closes.
-            var form = this.ObterForm<IndeferirView>(Dados.TipoModulo.ProtocolosPreliminaresIndeferir, this.ParentForm.Text + " - Indeferir");
+            var form = this.ObterForm<IndeferirView>(Dados.TipoModulo.ProtocoloPreliminarIndeferir, this.ParentForm.Text + " - Indeferir");
             ((IndeferirView)form.Controle).Carregar(viewModel.Dados);
             form.FormClosed += (o, args) =>
             {
@@ -642,7 +641,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // elsewhere is not changed twice.
             this.Session.Evict(model.Dados);
             this.Session.Refresh(model.Dados);
-            if (model.Dados.Status != StatusProcotoloInterno.AguardandoRecebimento)
+            if (model.Dados.Status != StatusProcotoloInterno.Enviado)
             {
                 MessageBox.Show(this.ParentForm, "Documento já " + model.Dados.Status + "!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Listar();

@@ -29,7 +29,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.PostSharp;
 using TramitacaoView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.CadastrarView;
 using TramitacoesView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView;
 
@@ -314,7 +313,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 AcoesPesquisarContextMenu.Items.Add(_comPlanoClassificacao);
                 AcoesPesquisarContextMenu.Items.Add(_semPlanoClassificacao);
             }
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Protoc, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, the current sort list, column display indexes, advanced-search state and
             // maximized or normal window state are written back. Any error while saving is
             // swallowed, so closing always proceeds.
@@ -338,7 +337,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                         }
                         _consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
                         _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                        ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Protoc, Usuario, ViewId + ".");
+                        ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                     }
                     catch
                     {
@@ -375,7 +374,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // Permissions are looked up for the protocols module within the current numbering
             // scope. The grid becomes read-only when the user cannot alter or prefers a read-only
             // grid.
-            var p = Permissao.ObterPermissao(TipoModulo.Protocolos, _tipoNumeracao);
+            var p = Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao);
             AcoesIncluirToolButton.Enabled = p.Incluir;
             AcoesExcluirToolButton.Enabled = p.Excluir;
             ListaGridView.ReadOnly = !p.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -390,7 +389,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // Offered document types are those assigned for protocol use to one of the user's
             // entities, further limited to the current numbering type when there is one, then
             // sorted by description.
-            var atribuicoes = this.Consultar<AtribuicaoModel>().Where(w => w.TipoAtribuicao == TipoAtribuicao.DocumentoProtocolo && Usuario.Entidades().Contains(w.Entidade));
+            var atribuicoes = this.Consultar<AtribuicaoModel>().Where(w => w.TipoAtribuicao == TipoAtribuicao.Protocolo && Usuario.Entidades().Contains(w.Entidade));
             if (_tipoNumeracao != null)
             {
                 atribuicoes = atribuicoes.Where(w => w.TipoDocumento.TipoNumeracaoProtocolo == _tipoNumeracao);
@@ -416,14 +415,14 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ReiniciarNumeracao(null);
             // The list starts with a "Todas" entry. Preencher filters by status only when the
             // current item's Id is greater than zero.
-            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoProtocolo, "Todas");
+            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, "Todas");
             ProtocolosViewSource.ServiceLocator = ServiceLocator;
             // The first data-source change of the paging source goes to
             // PaginacaoSourceChangedInit, which loads the first page and then switches to the
             // regular handlers.
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
-            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Documentos);
-            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ArquivosProtocolos);
+            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ProtocolosDocumento);
+            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ProtocolosArquivos);
             CarregarEtiquetas();
             // Saved sort entries are parsed back into _orders. If none are saved, or parsing
             // fails, the default year/number order is used.
@@ -776,16 +775,16 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 var autores = DetachedCriteria.For<DocumentoAutorModel>();
                 autores.Add(RestrictionsEx.Eq("Autor.Id", autor.Id));
-                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Sim }));
+                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 autores.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Documento.Id", autores));
             }
-            else if (tipoAutor != TipoAutor.Nenhum)
+            else if (tipoAutor != TipoAutor.Todos)
             {
                 var autores = DetachedCriteria.For<DocumentoAutorModel>();
                 autores.CreateAlias("Autor", "aut");
                 autores.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
-                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Sim }));
+                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 autores.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Documento.Id", autores));
             }
@@ -887,9 +886,9 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // the list refreshes only if the dialog returns OK. Otherwise the first selected row
             // opens in its own edit form, unless that protocol is already open.
             var protocolos = ObterLinhas<ProtocoloModel>(ListaGridView, true);
-            if (protocolos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.Protocolos, _tipoNumeracao).Alterar)
+            if (protocolos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao).Alterar)
             {
-                var f = ObterForm<LoteView>(TipoModulo.AlteracoesLote, "Alterações em Lote");
+                var f = ObterForm<LoteView>(TipoModulo.ProtocolosLote, "Alterações em Lote");
                 f.Controle.Carregar(protocolos);
                 if (f.ShowDialog(ParentForm) != DialogResult.OK)
                 {
@@ -930,7 +929,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 protocolo.Documento.Protocolo = null;
                 FecharFormulario(TipoModulo.ProtocolosCadastro, protocolo);
-                FecharFormulario(TipoModulo.DocumentoCadastro, protocolo);
+                FecharFormulario(TipoModulo.DocumentosCadastro, protocolo);
             }))
             {
                 Listar();
@@ -987,7 +986,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 return;
             }
             var t = ObterNovoForm<Documentos.CadastrarView>(tipo, protocolo.Dados.Documento.DescricaoCompleta, protocolo.Dados);
-            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.Documentos, _tipoNumeracao), false);
+            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ProtocolosDocumento, _tipoNumeracao), false);
             t.FormClosed += (o, args) =>
             {
                 Session.Evict(protocolo.Dados.Documento);
@@ -1422,7 +1421,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         [TelemetryAspect]
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e)
         {
-            var f = ObterForm<EtiquetasView>(TipoModulo.Etiquetas, "Etiquetas");
+            var f = ObterForm<EtiquetasView>(TipoModulo.EtiquetasTermicas, "Etiquetas");
             f.Controle.Carregar();
             f.ShowDialog(ParentForm);
             CarregarEtiquetas();
@@ -1444,7 +1443,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 return;
             }
             var t = ObterNovoForm<Documentos.ArquivosView>(TipoModulo.DocumentosArquivos, protocolo.Dados.DescricaoCompleta + " - Arquivos", protocolo.Dados);
-            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ArquivosProtocolos, _tipoNumeracao));
+            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ProtocolosArquivos, _tipoNumeracao));
             t.Show(ParentForm);
         }
 
@@ -1461,18 +1460,18 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
             if (protocolos.Count() > 1)
             {
-                var t = ObterForm<TramitacaoView>(TipoModulo.TramitacoesCadastroLote, "Tramitação em Lote");
+                var t = ObterForm<TramitacaoView>(TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 t.Controle.Carregar(protocolos.Select(s => s.Documento));
                 t.ShowDialog(ParentForm);
             }
             else
             {
                 var documento = protocolos.First().Documento;
-                if (FormularioAberto(TipoModulo.TramitacoesListar, documento))
+                if (FormularioAberto(TipoModulo.DocumentosTramitacoesLista, documento))
                 {
                     return;
                 }
-                var t = ObterNovoForm<TramitacoesView>(TipoModulo.TramitacoesListar, documento.DescricaoCompleta + " - Tramitações", documento);
+                var t = ObterNovoForm<TramitacoesView>(TipoModulo.DocumentosTramitacoesLista, documento.DescricaoCompleta + " - Tramitações", documento);
                 var s = t.Controle.Session;
                 // The routing view receives the document through its own session, so it does not
                 // share this view's instance.
@@ -1653,8 +1652,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
 
             AcoesTramitacoesToolButton.Visible = protocolo.Dados.Documento.TipoDocumento.Flags.TemTramitacoes;
-            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Tramitacoes, protocolo.Dados.Documento.TipoDocumento);
-            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.VinculosDocumento, protocolo.Dados.Documento.TipoDocumento, Usuario.Entidades());
+            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, protocolo.Dados.Documento.TipoDocumento);
+            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Vinculo, protocolo.Dados.Documento.TipoDocumento, Usuario.Entidades());
         }
 
         /// <summary>

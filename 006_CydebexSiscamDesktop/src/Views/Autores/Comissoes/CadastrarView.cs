@@ -12,10 +12,8 @@ using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using PostSharp.Patterns.Diagnostics;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controllers;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Helpers;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
@@ -49,15 +47,15 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          base.Carregar();
          // The combo box shows each type's Descricao and takes Id as its value, as the designer
          // sets. Preencher later reads the selection from this source.
-         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.ComissaoSituacao);
+         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.SituacaoComissao);
          // The button that maintains situation types is enabled only for users with permission on
          // the Tipo module.
-         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipo);
+         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
          // A new committee starts as a legislative author of type Comissao, and its Publicar flag
          // takes the user's default.
          _comissao = new ComissaoModel
             {
-               TipoAutor = TipoAutor.Comissao,
+               TipoAutor = TipoAutor.ComissaoPermanente,
                Legislativo = true,
                Publicar = UsuarioConfiguracao.PublicarCadastros
             };
@@ -67,7 +65,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
                                     new List<TipoAutor>
                                     {
                                        TipoAutor.Vereador,
-                                       TipoAutor.Parlamentar
+                                       TipoAutor.Funcionario
                                     });
          PublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
          OkButton.Text = "&Cadastrar";
@@ -83,18 +81,18 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          base.Carregar();
          // Edit mode checks the ComissaoPermanente module: Alterar enables saving and Excluir
          // enables the delete button.
-         Permissao permissao = Permissao.ObterPermissao(TipoModulo.ComissaoPermanente);
+         Permissao permissao = Permissao.ObterPermissao(TipoModulo.ComissoesPermanentesLista);
          OkButton.Enabled = permissao.Alterar;
          AcoesExcluirToolButton.Enabled = permissao.Excluir;
-         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.ComissaoSituacao);
-         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipo);
+         SituacaoListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.SituacaoComissao);
+         IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
          _comissao = comissao;
          MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox,
                                     new List<TipoAutor>
                                     {
                                        TipoAutor.Vereador,
-                                       TipoAutor.Parlamentar
+                                       TipoAutor.Funcionario
                                     });
          SiglaTextBox.Text = _comissao.Apelido;
          NomeTextBox.Text = _comissao.Nome;
@@ -154,7 +152,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          // saved.
          _comissao = new ComissaoModel
          {
-            TipoAutor = TipoAutor.Comissao,
+            TipoAutor = TipoAutor.ComissaoPermanente,
             Legislativo = true,
             Publicar = UsuarioConfiguracao.PublicarCadastros
          };
@@ -225,7 +223,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
       {
          // Replaces the list with whatever ObterTipos returns for the situation type, so types
          // added there appear in the combo box.
-         SituacaoListaSource.DataSource = ObterTipos(Dados.Tipo.ComissaoSituacao,
+         SituacaoListaSource.DataSource = ObterTipos(Dados.Tipo.SituacaoComissao,
                                                      "Comissões - Situações");
       }
 

@@ -82,7 +82,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			base.Carregar();
 
 			NomeSiglaFlowPanel.Visible = Configuracao2.DiversosNomearMesasDiretoras;
-			_mesa = new MesaModel { TipoAutor = TipoAutor.MesaDiretora, Legislativo = true, Publicar = UsuarioConfiguracao.PublicarCadastros };
+			_mesa = new MesaModel { TipoAutor = TipoAutor.Mesa, Legislativo = true, Publicar = UsuarioConfiguracao.PublicarCadastros };
 			// The members view is given both the posse and closing date boxes, so it can read the
 			// board's term from them.
 			MembrosComposicao.Carregar(_mesa, DataPosseTextBox, DataEncerramentoTextBox);
@@ -108,7 +108,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			// The view works on the instance returned by Session.Get, not on the argument, so
 			// later saves go through that instance.
 			_mesa = Session.Get(mesa);
-			var permissao = Permissao.ObterPermissao(TipoModulo.MesaDiretora);
+			var permissao = Permissao.ObterPermissao(TipoModulo.MesasLista);
 			OkButton.Enabled = permissao.Alterar;
 			AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
@@ -175,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 		{
 			_mesa = new MesaModel
 						{
-							TipoAutor = TipoAutor.MesaDiretora,
+							TipoAutor = TipoAutor.Mesa,
 							Legislativo = true,
 							Publicar = UsuarioConfiguracao.PublicarCadastros
 						};

@@ -17,8 +17,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using Autofac;
-using Cydebex.Extensions;
-using Cydebex.Reporting.Interfaces;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
@@ -26,18 +24,13 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Relatorios.Documentos;
-using Cydebex.Siscam.Relatorios.Documentos.Editora.Fields;
-using Cydebex.Siscam.Relatorios.Exceptions;
-using Cydebex.Siscam.Relatorios.Repositorios;
-using Cydebex.Windows.Forms.Extensions;
 using TipoAutor = Cydebex.Siscam.Dados.TipoAutor;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 {
   public partial class CadastrarView : BaseView
   {
-    private readonly EmailService _emailService;
+    private readonly Cydebex.Siscam.Desktop.Servicos.EmailService _emailService;
     private readonly NotificacaoService _notificacaoService;
     /// <summary>
     /// Rows for the recipients grid, bound to `DestinatariosViewSource` in the constructor, so
@@ -86,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
     private TramitacaoRegraService _regraService;
     private TipoAutor _objetivoTramitacaoTipoAutor;
 
-    private IContainer components;
+    private System.ComponentModel.IContainer components;
     private ToolStrip AcoesTool;
     private ToolStripButton AcoesExcluirToolButton;
     private ToolStripSeparator AcoesSeparador1ToolItem;
@@ -191,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
     /// controls. The extra checkboxes are added into the author controls afterwards, so those
     /// controls must already exist.
     /// </summary>
-    public CadastrarView(IServiceLocator serviceLocator, EmailService emailService, NotificacaoService notificacaoService)
+    public CadastrarView(IServiceLocator serviceLocator, Cydebex.Siscam.Desktop.Servicos.EmailService emailService, NotificacaoService notificacaoService)
       : base(serviceLocator)
     {
       _emailService = emailService;
@@ -234,7 +227,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         // `HoraEnvio` keeps only the current time of day, placed on `SqlDateTime.MinValue`'s date.
         // At 14:30:05 it becomes that minimum date at 14:30:05, so its date part is always the
         // same fixed value.
-        return new FluxoModel { Status = StatusFluxo.Enviada, HoraEnvio = SqlDateTime.MinValue.Value + DateTime.Now.TimeOfDay, RemetenteUsuario = Usuario };
+        return new FluxoModel { Status = StatusFluxo.Enviado, HoraEnvio = SqlDateTime.MinValue.Value + DateTime.Now.TimeOfDay, RemetenteUsuario = Usuario };
       }
 
       return new TramitacaoModel();
@@ -415,11 +408,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       base.Carregar();
       if (ParentForm != null) ParentForm.FormClosing += ParentFormClosing;
 
-      RemetenteAutorControl.TipoAutorPadrao = TipoAutor.Setor;
-      DestinatarioAutorControl.TipoAutorPadrao = TipoAutor.Setor;
+      RemetenteAutorControl.TipoAutorPadrao = TipoAutor.OrgaoInterno;
+      DestinatarioAutorControl.TipoAutorPadrao = TipoAutor.OrgaoInterno;
 
       // Somente permitir adicionar autores caso possua permissão.
-      var permissao = Permissao.ObterPermissao(TipoModulo.AutorCadastros);
+      var permissao = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
       // Without a permission entry, the author controls keep their designer setting for
       // `MostrarCadastro`.
       if (permissao != null)
@@ -432,7 +425,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       // the object passed in.
       _documento = Session.Get(documento);
 
-      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.CaixaEntrada, _documento.TipoDocumento, Usuario.Entidades());
+      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, _documento.TipoDocumento, Usuario.Entidades());
       EnvioApenasRespostaCheckBox.Visible = Configuracao2.TramitacaoUsarCaixaEntrada || _tramitarCaixaEntrada;
 
       _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
@@ -468,7 +461,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       // The "Não Especificado" entry is built without an Id and always comes first, ahead of the
       // stored result types.
       var resultados = new List<TipoModel> { new TipoModel { Descricao = "Não Especificado" } };
-      resultados.AddRange(TipoModel.Listar(Session, Tipo.ResultadoObjetivoTramitacao));
+      resultados.AddRange(TipoModel.Listar(Session, Tipo.TramitacaoResultado));
 
       // A lista de objetivos da aba 'Destinatários' sempre deve exibir todos os tipos de objetivo.
       DestinatariosObjetivoListaSource.DataSource = resultados;
@@ -486,6 +479,18 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
     }
 
     /// <summary>
+    /// Batch routing: the form is prepared from the first document, `_documentos` keeps all of
+    /// them in this view's session, and saving goes to the Lote handler, one entry per document.
+    /// </summary>
+    public void Carregar(IEnumerable<DocumentoModel> documentos)
+    {
+      _documentos = documentos.Select(s => Session.Get(s)).ToList();
+      Carregar(documentos.First());
+      OkButton.Click -= IncluirClick;
+      OkButton.Click += IncluirLoteClick;
+    }
+
+    /// <summary>
     /// Loads an existing record for editing. An explicit `permissao` sets the buttons directly.
     /// Otherwise the routing permission for the document type is looked up, and when none exists
     /// the method stops there, so no field is filled and no save or close handler is attached.
@@ -500,7 +505,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       if (ParentForm != null) ParentForm.FormClosing += ParentFormClosing;
 
       // Somente permitir adicionar autores caso possua permissão.
-      var ppa = Permissao.ObterPermissao(TipoModulo.AutorCadastros);
+      var ppa = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
       if (ppa != null)
       {
         RemetenteAutorControl.MostrarCadastro = ppa.Incluir;
@@ -514,7 +519,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       }
       else
       {
-        permissao = Permissao.ObterPermissao(TipoModulo.TramitacaoCadastros, tramitacao.Documento.TipoDocumento);
+        permissao = Permissao.ObterPermissao(TipoModulo.DocumentosTramitacoesLista, tramitacao.Documento.TipoDocumento);
         if (permissao == null) return;
 
         OkButton.Enabled = permissao.Alterar;
@@ -530,7 +535,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       _tramitacao = Session.Get(tramitacao);
       _documento = _tramitacao.Documento;
 
-      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.CaixaEntrada, _documento.TipoDocumento, Usuario.Entidades());
+      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, _documento.TipoDocumento, Usuario.Entidades());
       EnvioApenasRespostaCheckBox.Visible = Configuracao2.TramitacaoUsarCaixaEntrada || _tramitarCaixaEntrada;
 
       var fluxo = _tramitacao as FluxoModel;
