@@ -249,7 +249,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 {
                     // Proposes the next number from the generated document: number 41 with
                     // complement "B" becomes "42B"; left blank when automatic numbering was used.
-                    NumeroTextBox.Text = (VincularGerarDocumentosControle.Documento.Numero + 1) + VincularGerarDocumentosControle.Documento.Complemento;
+                    NumeroTextBox.Text = (VincularGerarDocumentosControle.Documento.Numero + 1) + VincularGerarDocumentosControle.Documento.Complemento.ToString();
                 }
                 VincularGerarDocumentosControle.Limpar();
             }

@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
             Listar();
         }
 
-        protected virtual bool Incluir(string descricao, IEnumerable<ArquivoService> arquivo) {
+        protected virtual bool Incluir(string descricao, IEnumerable<Servicos.ArquivoService> arquivo) {
             var etiquetaTermica = CriarEtiqueta();
             etiquetaTermica.Codificacao = _codificacaoEtiquetaTermica;
             etiquetaTermica.Descricao = descricao;
@@ -59,7 +59,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
 
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e) {
             var descricao = DescricaoTextBox.Text;
-            var arquivo = ArquivoService.Selecionar(ParentForm, TipoSelecao.Etiqueta, true, false);
+            var arquivo = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Etiqueta, true, false);
             // A null selection stops before any label is built or saved.
             if (arquivo == null) return;
             if (!Incluir(descricao, arquivo)) return;
@@ -67,7 +67,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
             Limpar();
         }
 
-        protected virtual bool Alterar(EtiquetaModel etiquetaTermica, IEnumerable<ArquivoService> arquivo) {
+        protected virtual bool Alterar(EtiquetaModel etiquetaTermica, IEnumerable<Servicos.ArquivoService> arquivo) {
             etiquetaTermica.Codigo = arquivo.Select(s => File.ReadAllBytes(s.Caminho)).Join(Dados.Extensoes.ByteSeparatorArray);
             Salvar(etiquetaTermica);
             return false;
@@ -77,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
             var etiquetaTermica = (EtiquetaModel) EtiquetaViewSource.Current;
             // Current is null when the grid is empty, so no file dialog opens.
             if (etiquetaTermica == null) return;
-            var arquivo = ArquivoService.Selecionar(ParentForm, TipoSelecao.Etiqueta, true, false);
+            var arquivo = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Etiqueta, true, false);
             if (arquivo == null) return;
             Alterar(etiquetaTermica, arquivo);
         }

@@ -39,7 +39,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ParentForm.CancelButton = CancelarButton;
             ParentForm.AcceptButton = AplicarButton;
 
-            ParentForm.Size = Size.Empty;
+            ParentForm.Size = System.Drawing.Size.Empty;
         }
         #endregion
 

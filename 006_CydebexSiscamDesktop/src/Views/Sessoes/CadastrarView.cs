@@ -71,13 +71,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             switch (this.Modulo)
             {
                 case TipoModulo.SessoesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoSessao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoSessao;
                     break;
                 case TipoModulo.ReunioesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoReuniao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoReuniao;
                     break;
                 case TipoModulo.AudienciasPublicasCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
+                    TipoDocumentoSessao = Configuracao2.DocumentoAudienciaPublica;
                     break;
             }
 
@@ -141,13 +141,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             switch (this.Modulo)
             {
                 case TipoModulo.SessoesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoSessao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoSessao;
                     break;
                 case TipoModulo.ReunioesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoReuniao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoReuniao;
                     break;
                 case TipoModulo.AudienciasPublicasCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
+                    TipoDocumentoSessao = Configuracao2.DocumentoAudienciaPublica;
                     break;
             }
 
@@ -185,7 +185,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoSessao);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoSessao);
             AcoesFrequenciaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.FrequenciaLista);
             AcoesVotacaoToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.VotacoesLista);
             AcoesTribunaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.Tribuna);
@@ -232,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         {
             // Opens the type maintenance screen and rebinds the combo to the list it returns, so
             // types added there can be picked at once.
-            TiposListaSource.DataSource = Ativo ? ObterTipos((TipoModulo)ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao, Ativo) : ObterTipos((TipoModulo)ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao);
+            TiposListaSource.DataSource = Ativo ? ObterTipos(ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao, Ativo) : ObterTipos(ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao);
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
                 // configured suffix and saved before the session itself.
                 foreach (var documento in _sessao.Documentos)
                 {
-                    documento.Renomear(Configuracao.DiversosDocumentosSufixo);
+                    documento.Renomear(Configuracao2.DiversosDocumentosSufixo);
                     Salvar((SessaoDocumentoModel)documento);
                 }
             }

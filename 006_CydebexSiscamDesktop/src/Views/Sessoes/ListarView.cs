@@ -90,7 +90,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // Appends the module's plural description to the designer text "Contagem de".
             AcoesContagemSessaoMenuItem.Text += $" {ModuloPropriedades.Descricoes}";
 
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(ViewId: ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // Attached each time Carregar runs. Before saving, it replaces both stored lists with
             // the current _orders and the current display order of the grid columns.
             ParentForm.FormClosing += (sender, args) =>
@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
                     // Any failure here is swallowed by the empty catch below, so a settings error
                     // never interrupts closing the form.
-                    ConfiguracaoService.Save(_consultaConfiguracao, ViewId: ViewId + ".");
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                 }
                 // ReSharper disable once EmptyGeneralCatchClause
                 catch { }

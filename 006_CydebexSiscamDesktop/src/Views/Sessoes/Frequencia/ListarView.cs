@@ -98,7 +98,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
         /// </summary>
         private void CarregarModelos()
         {
-            var modelos = Repositorio<ModeloModel>().Listar(Configuracao.DocumentoSessao, UsuarioConfiguracao.MaximoListaModelos);
+            var modelos = Repositorio<ModeloModel>().Listar(Configuracao2.DocumentoSessao, UsuarioConfiguracao.MaximoListaModelos);
             if (modelos.Any())
             {
                 modelos.ForEach(m =>
@@ -198,7 +198,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             }
             else
             {
-                var signatarios = Configuracao.RelatoriosAssinaturasFechamentoListaPresenca
+                var signatarios = Configuracao2.RelatoriosAssinaturasFechamentoListaPresenca
                     .Split(';')
                     .Select(s => new AssinaturasFechamentoTransfer(s))
                     .ToList();
@@ -269,7 +269,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
                 // The panel type comes from configuration, and only the Install and Cydebex
                 // panels import. For any other type the grid is still reloaded and the success
                 // message still shows.
-                var painel = PainelEletronico.Criar(Configuracao.PainelEletronicoTipo, Configuracao.PainelEletronicoConfiguracoes);
+                var painel = PainelEletronico.Criar(Configuracao2.PainelEletronicoTipo, Configuracao2.PainelEletronicoConfiguracoes);
                 if (painel is PainelEletronicoInstall)
                 {
                     (painel as PainelEletronicoInstall).ImportarFrequencias(Session, openFile.FileName);

@@ -89,7 +89,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Generating the vote document needs a configured document type and Documento-module
             // permission for that type.
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao2.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoVotacao);
 			// The grid stays read-only when the user lacks edit permission or has chosen read-only
 			// grids.
 			ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -127,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesAlterarToolButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao2.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoVotacao);
             ListaGridView.ReadOnly = !permissao.Alterar;
             _listar = ListarDocumento;
             _listar();
@@ -370,7 +370,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             else
             {
                 // One signature per ';'-separated entry in the configured text.
-                var assinaturasTransfer = Configuracao.RelatoriosAssinaturasFechamentoListaPresenca.Split(';').Select(s => new AssinaturasFechamentoTransfer(s)).ToList();
+                var assinaturasTransfer = Configuracao2.RelatoriosAssinaturasFechamentoListaPresenca.Split(';').Select(s => new AssinaturasFechamentoTransfer(s)).ToList();
                 // A single signature goes alone in the centered subreport.
                 if (assinaturasTransfer.Count == 1)
                 {
@@ -399,7 +399,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         protected virtual void AcoesRelacaoResumidaMenuItemClick(object sender, EventArgs e)
         {
             // No ids are passed, so the summary covers the whole session or document.
-            GerarRelatorio<VotacaoReport, List<long>>(RelacaoResumida);
+            GerarRelatorio<VotacaoReport, List<long>>(RelacaoResumida, null);
         }
 
         protected virtual void AcoesRelatoriosToolSplitButtonClick(object sender, EventArgs e)
@@ -415,7 +415,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         protected virtual void AcoesRelacaoDetalhadaMenuItemClick(object sender, EventArgs e)
         {
             // Detailed report of every vote in the current session or document.
-            GerarRelatorio<VotacaoReport, List<long>>(RelacaoDetalhada);
+            GerarRelatorio<VotacaoReport, List<long>>(RelacaoDetalhada, null);
         }
 
         private void AcoesImportarXmlToolButtonClick(object sender, EventArgs e)
@@ -428,7 +428,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
                 // Builds the panel client from the configured type and settings. Only the two
                 // types tested below can import. For any other type, the list still reloads and
                 // the success message still appears.
-                var innerPainel = PainelEletronico.Criar(Configuracao.PainelEletronicoTipo, Configuracao.PainelEletronicoConfiguracoes);
+                var innerPainel = PainelEletronico.Criar(Configuracao2.PainelEletronicoTipo, Configuracao2.PainelEletronicoConfiguracoes);
                 var installV1 = innerPainel as PainelEletronicoInstall;
                 if (installV1 != null)
                 {
@@ -464,12 +464,12 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         protected override void CriarDocumentoFichaVotacao(VotacaoModel votacao)
         {
             // Without a configured vote document type, it shows a notice and creates nothing.
-            if (Configuracao.DocumentoVotacao == null)
+            if (Configuracao2.DocumentoVotacao == null)
             {
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Documento de Votação não configurado");
                 return;
             }
-            var tipoDocumentoFilho = Session.Get(Configuracao.DocumentoVotacao);
+            var tipoDocumentoFilho = Session.Get(Configuracao2.DocumentoVotacao);
             // The vote must have a document; its type is the parent in the link lookup.
             var tipoDocumentoPai = votacao.Documento.TipoDocumento;
             // Looks for the parent type's link to the configured child type. SingleOrDefault
