@@ -406,7 +406,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // For example, page 3 with 20 rows per page gives an offset of 40.
             var position = (int)this.PaginacaoSource.Current;
             this._criterios.SetFirstResult(position)
-                .SetMaxResults(this.RegistroConfiguracoes.PaginacaoRegistros);
+                .SetMaxResults(RegistroConfiguracoes.PaginacaoRegistros);
 
             // Each page change runs the stored criteria again and wraps every row in a view model
             // for the grid.
@@ -661,7 +661,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         {
             var image = ck ? Resources.IconePesquisaSimples : Resources.IconePesquisaAvancada;
             // With a font size below 10, the icon is shrunk to 24×24.
-            this.PesquisaAvancadaCheckBox.Image = this.RegistroConfiguracoes.TamanhoFonte < 10f ? image.Resize(new Size(24, 24), true) : image;
+            this.PesquisaAvancadaCheckBox.Image = RegistroConfiguracoes.TamanhoFonte < 10f ? image.Resize(new Size(24, 24), true) : image;
 
             this.NumeroAnoInicialLabel.Text = ck ? "Número / Ano Inicial" : "Número / Ano";
             this.NumeroAnoFinalPanel.Visible = ck;
