@@ -122,7 +122,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     .Where(w => entidades.Contains(w.Entidade))
                     .ToList();
 
-                var docHtml = new HtmlDocument();
+                var docHtml = new HtmlAgilityPack.HtmlDocument();
                 docHtml.LoadHtml("<html><body></body></html>");
                 var body = docHtml.DocumentNode
                     .SelectSingleNode("//body");

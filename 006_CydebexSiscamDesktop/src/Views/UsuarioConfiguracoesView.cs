@@ -209,7 +209,7 @@ namespace Cydebex.Siscam.Desktop.Views {
         }
 
         private void ConfiguracoesControlLoad(object sender, EventArgs e) {
-            ParentForm.Size = Size.Empty; // Please, do not remove this line.
+            ParentForm.Size = System.Drawing.Size.Empty; // Please, do not remove this line.
         }
 
         /// <summary>

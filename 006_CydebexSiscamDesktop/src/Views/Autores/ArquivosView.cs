@@ -88,9 +88,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 
 		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
 		[return: Return]
-		protected virtual bool IncluirComputador([Required] IEnumerable<ArquivoService> lista)
+		protected virtual bool IncluirComputador([Required] IEnumerable<Servicos.ArquivoService> lista)
 		{
-			foreach (ArquivoService s in lista)
+			foreach (Servicos.ArquivoService s in lista)
 			{
 				// Each chosen file becomes a new record: Caminho comes from the disk path,
 				// Descricao from the file name, Publicar is false and EmBanco is true.
@@ -111,7 +111,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		protected virtual void AcoesIncluirComputadorMenuItemClick(object sender, EventArgs e)
 		{
 			// A null result adds nothing and skips the refresh.
-			IEnumerable<ArquivoService> enumerable = ArquivoService.Selecionar(base.ParentForm, TipoSelecao.Certificado);
+			IEnumerable<Servicos.ArquivoService> enumerable = Servicos.ArquivoService.Selecionar(base.ParentForm, TipoSelecao.Certificado, true);
 			if (enumerable != null && IncluirComputador(enumerable))
 			{
 				Listar();

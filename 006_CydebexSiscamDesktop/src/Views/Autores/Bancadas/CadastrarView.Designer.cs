@@ -58,7 +58,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
         /// </summary>
         private void InitializeComponent()
         {
-            this.MembrosComposicao = new Cydebex.Siscam.Desktop.Views.Autores.Bancadas.MembrosComposicaoView(this.ServiceLocator);
+            this.MembrosComposicao = new Cydebex.Siscam.Desktop.Views.MembrosComposicaoView(this.ServiceLocator);
             this.AcoesTool = new System.Windows.Forms.ToolStrip();
             this.AcoesExcluirToolButton = new System.Windows.Forms.ToolStripButton();
             this.AcoesSeparador1ToolItem = new System.Windows.Forms.ToolStripSeparator();

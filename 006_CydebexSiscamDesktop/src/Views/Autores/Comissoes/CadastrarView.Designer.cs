@@ -29,7 +29,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
       /// </summary>
       private void InitializeComponent()
       {
-         this.MembrosComposicao = new Cydebex.Siscam.Desktop.Views.Autores.Comissoes.MembrosComposicaoView(ServiceLocator);
+         this.MembrosComposicao = new Cydebex.Siscam.Desktop.Views.MembrosComposicaoView(ServiceLocator);
          this.components = new System.ComponentModel.Container();
          this.AcoesTool = new System.Windows.Forms.ToolStrip();
          this.AcoesExcluirToolButton = new System.Windows.Forms.ToolStripButton();

@@ -672,7 +672,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         private void AlterarAssinatura()
         {
             // Nothing changes when the picker returns null or an empty selection.
-            var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
+            var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
 
             if (arquivos == null)
                 return;

@@ -191,7 +191,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         {
             // A null result or an empty selection returns early and leaves both the model and the
             // picture unchanged.
-            var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
+            var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
             if (arquivos == null) return;
             var arquivo = arquivos.FirstOrDefault();
             if (arquivo == null) return;

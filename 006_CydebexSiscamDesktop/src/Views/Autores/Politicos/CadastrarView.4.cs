@@ -109,7 +109,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             {
                 // Only single selection is allowed. A null result and an empty list both leave the
                 // path box unchanged.
-                var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplo: false);
+                var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplos: false);
                 if (arquivos == null) return;
                 var arquivo = arquivos.FirstOrDefault();
                 if (arquivo == null) return;
@@ -211,7 +211,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                     // Multiple selection is allowed but only the first file is used. Unlike the
                     // include handler, this path is stored directly with no temporary copy, and
                     // Descricao takes the original file name.
-                    var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplo: true);
+                    var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplos: true);
                     if (arquivos == null) return;
                     var arquivo = arquivos.FirstOrDefault();
                     if (arquivo == null) return;

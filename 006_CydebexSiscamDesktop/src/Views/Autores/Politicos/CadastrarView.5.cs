@@ -214,7 +214,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         {
             // If the user cancels, the result is null or empty, and the method then returns
             // without touching the current signature.
-            var imagens = ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
+            var imagens = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
             //Verifica se o usuário selecionou alguma imagem
             if (imagens == null)
                 return;
