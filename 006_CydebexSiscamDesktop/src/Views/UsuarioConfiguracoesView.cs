@@ -233,12 +233,12 @@ namespace Cydebex.Siscam.Desktop.Views {
         }
 
         /// <summary>
-        /// Runs on PositionChanged. Only HoraInicial enables the final-time box. Any other option
+        /// Runs on PositionChanged. Only Intervalo enables the final-time box. Any other option
         /// clears and disables it, so SalvarUsuario then stores null for the final time.
         /// </summary>
         private void HoraOpcoesBindingSourceChanged(object sender, EventArgs e) {
             _protocoloInternoHoraOpcoes = ((HoraOpcoesDescricao) HoraOpcoesBindingSource.Current).Tipo;
-            if (_protocoloInternoHoraOpcoes == HoraOpcoes.HoraInicial) {
+            if (_protocoloInternoHoraOpcoes == HoraOpcoes.Intervalo) {
                 ProtocoloInternoHoraEnvioFinalTextBox.Enabled = true;
             } else {
                 ProtocoloInternoHoraEnvioFinalTextBox.Clear();

@@ -356,7 +356,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Each term's view model receives _partidosLista, so the party list must already be
             // loaded before this runs. Terms flagged ExcluirLogico are left out, as in the other
             // lists.
-            LegislaturaViewSource.DataSource = _politico.Legislaturas.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new AutorLegislaturaViewModel(s, _partidosLista)).ToList();
+            LegislaturaViewSource.DataSource = _politico.Legislaturas.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new LegislaturaAutorViewModel(s, _partidosLista)).ToList();
         }
 
         #region Telefone

@@ -2534,7 +2534,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // LegislaturaViewSource
             // 
             this.LegislaturaViewSource.AllowNew = false;
-            this.LegislaturaViewSource.DataSource = typeof(Cydebex.Siscam.Desktop.Models.AutorLegislaturaViewModel);
+            this.LegislaturaViewSource.DataSource = typeof(Cydebex.Siscam.Desktop.Models.LegislaturaAutorViewModel);
             // 
             // BotoesPanel
             // 

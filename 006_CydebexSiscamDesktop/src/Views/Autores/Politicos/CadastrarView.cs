@@ -340,7 +340,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 
             // With the flag off there is no signature picture. The photo label and picture take
             // the signature's place, and the observations box gets a fixed width of 819 pixels.
-            if (!Configuracao.AssinaturaDigitalUltimaPagina)
+            if (!Configuracao2.AssinaturaDigitalUltimaPagina)
             {
                 FotoLabel.Location = AssinaturaLabel.Location;
                 FotoPictureBox.Location = AssinaturaPictureBox.Location;
@@ -350,8 +350,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 
             // The captions come from the configuration per author type, so they depend on
             // TipoAutor being set already.
-            Adicionais1Label.Text = Configuracao.AutorDescricaoAdicional1(TipoAutor);
-            Adicionais2Label.Text = Configuracao.AutorDescricaoAdicional2(TipoAutor);
+            Adicionais1Label.Text = Configuracao2.AutorDescricaoAdicional1(TipoAutor);
+            Adicionais2Label.Text = Configuracao2.AutorDescricaoAdicional2(TipoAutor);
 
             // A new model replaces any previous one. It is marked Legislativo, gets empty personal
             // data and takes its publish flag from the user's configuration.
@@ -414,9 +414,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // When no documents configuration exists, the button keeps whatever visibility the
             // designer gave it. Otherwise it shows only if ObterPermissao returns a permission,
             // not null.
-            if (Configuracao.DocumentoAutores != null)
+            if (Configuracao2.DocumentoAutores != null)
             {
-                var documentoPermissao = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoAutores);
+                var documentoPermissao = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
                 AcoesDocumentosToolButton.Visible = documentoPermissao != null;
             }
 
