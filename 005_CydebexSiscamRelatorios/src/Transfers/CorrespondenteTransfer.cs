@@ -169,9 +169,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                             novo.Adicionais2 = ac.Adicional2;
                         }
                         break;
-                    // Presidents and council members are handled the same way, using their
+                    // Mayors and council members are handled the same way, using their
                     // description as the name and their first registered address.
-                    case TipoAutor.Presidente:
+                    case TipoAutor.Prefeito:
                     case TipoAutor.Vereador:
                         if (a is PoliticoModel)
                         {

@@ -140,14 +140,14 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             }
 
             // Rows are grouped by document Id alone, so Documento, Data, IdPai and the other
-            // fields come from the first row of each group. Only Principal and CoAutor rows go
+            // fields come from the first row of each group. Only Autor and CoAutor rows go
             // into Autoria, sorted by AutorOrdem, using the nickname when UsarApelido is set.
-            // Example: rows (Principal, Nome "A", ordem 1), (CoAutor, Apelido "B", UsarApelido
+            // Example: rows (Autor, Nome "A", ordem 1), (CoAutor, Apelido "B", UsarApelido
             // true, ordem 2) and a row with another Iniciativa give "A, B".
             return resultado.GroupBy(gb => gb.Id).Select(s =>
                 {
                     var r = s.First();
-                    r.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Principal || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
+                    r.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Autor || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
                     return r;
                 }).ToList();
         }
@@ -200,20 +200,20 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             return resultado.GroupBy(gb => gb.Id).Select(s =>
                 {
                     var r = s.First();
-                    r.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Principal || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
+                    r.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Autor || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
                     return r;
                 }).ToList();            
         }
 
 
         /// <summary>
-        /// Always keeps only links whose type is Documento. With 1500 ids, the IN clause is left
+        /// Always keeps only links whose type is UmParaUm. With 1500 ids, the IN clause is left
         /// out and every link of that type is returned whatever its parent, so the caller must
         /// filter by parent.
         /// </summary>
         public static IEnumerable<SubDocumentoTransfer> ListarUmParaUm(ISession session, List<long> ids, bool criarum = true)
         {
-            var criteriaId = Restrictions.Conjunction().Add(Restrictions.Eq("tipoDocumentoVinculo.TipoVinculo", TipoDocumentoVinculo.Documento));
+            var criteriaId = Restrictions.Conjunction().Add(Restrictions.Eq("tipoDocumentoVinculo.TipoVinculo", TipoDocumentoVinculo.UmParaUm));
             
             // Caso a lista de ids seja grande, o where in deve ser removido do critério principal. Ele deve ser colocado nas outras bases
             // visto que o Postgre só suporta 1000 restrições em where in.

@@ -1,0 +1,33 @@
+/*
+ * Typed report class for the EtiquetaProcesso6288Report layout, which lays out the 6288 label
+ * sheet from the label template (EtiquetaDocumentoCustomTransfer). Written in the shape of the
+ * designer-generated report classes beside it: it names the embedded layout (not in this tree) and
+ * maps the sections its callers read.
+ */
+namespace Cydebex.Siscam.Relatorios
+{
+    public class EtiquetaProcesso6288Report : CrystalDecisions.CrystalReports.Engine.ReportClass
+    {
+        public EtiquetaProcesso6288Report()
+        {
+        }
+
+        public override string ResourceName
+        {
+            get { return "EtiquetaProcesso6288Report.rpt"; }
+            set { }
+        }
+
+        public override bool NewGenerator
+        {
+            get { return true; }
+            set { }
+        }
+
+        public override string FullResourceName
+        {
+            get { return "Cydebex.Siscam.Relatorios.EtiquetaProcesso6288Report.rpt"; }
+            set { }
+        }
+    }
+}
