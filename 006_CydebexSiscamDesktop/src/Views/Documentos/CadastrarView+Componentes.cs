@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     };
                     // The key is read from the file on disk before saving, so every attached file
                     // carries its Chave.
-                    arquivoDocumento.Chave = AssinaturaDocumento.Carregar(item.Caminho).ExtrairChave();
+                    arquivoDocumento.Chave = AssinaturaDocumento.Carregar(item.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
                     // Each file is saved in its own transaction, so one failing file does not stop
                     // the others from being attached.
                     TentarTransacao(() =>
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Ordem = ordem++,
                     Publicar = UsuarioConfiguracao.PublicarCadastros
                 };
-                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(documento.Caminho).ExtrairChave();
+                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(documento.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
                 Salvar(arquivoDocumento);
             }
             return false;
@@ -421,6 +421,44 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     return;
                 // The file list is reloaded only when ConverterArquivo reports success.
                 if (ConverterArquivo(arquivo, ".html", ConverterHtml, ArquivosViewSource.Count))
+                    ListarArquivos();
+            }
+            catch (Exception exception)
+            {
+                ExcecaoView.Exibir(ParentForm, exception);
+            }
+        }
+
+        /// <summary>
+        /// Like the HTML item: the current file is converted to PDF and attached as a new file.
+        /// </summary>
+        private void OperacoesPdfGerar2Click(object sender, EventArgs eventArgs)
+        {
+            try
+            {
+                var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+                if (arquivo == null)
+                    return;
+                if (ConverterArquivo(arquivo, ".pdf", Converter, ArquivosViewSource.Count))
+                    ListarArquivos();
+            }
+            catch (Exception exception)
+            {
+                ExcecaoView.Exibir(ParentForm, exception);
+            }
+        }
+
+        /// <summary>
+        /// Like the HTML item: the current file is converted to DOCX and attached as a new file.
+        /// </summary>
+        private void OperacoesDocxGerarClick(object sender, EventArgs eventArgs)
+        {
+            try
+            {
+                var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+                if (arquivo == null)
+                    return;
+                if (ConverterArquivo(arquivo, ".docx", Converter, ArquivosViewSource.Count))
                     ListarArquivos();
             }
             catch (Exception exception)

@@ -61,18 +61,12 @@ using Cydebex.Siscam.Dados.Models.AssinaturaDigital;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
-    public class ListarView : BaseView
+    public partial class ListarView : BaseView
     {
         /// <summary>
         /// Passed as the parent document to ProtocoloExterno when the current row is submitted.
         /// </summary>
         protected DocumentoModel DocumentoPai;
-        /// <summary>
-        /// Its Current item is read as a DocumentoViewModel to choose which document the protocol
-        /// button submits.
-        /// </summary>
-        protected FonteDados DocumentosViewSource;
-        protected DataGridView DocumentoFavoritoListaGridView;
         /// <summary>
         /// Checked mirrors whether the preview panel (Panel2) is shown; the toggle handlers keep
         /// the two in step.
@@ -119,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             string chave = null;
                             // If Sign returns false, the file has not been modified yet, and the
                             // lambda returns without raising an error.
-                            if (!signService.Sign(original, assinado, arquivo.Documento, cert, ref chave))
+                            if (!signService.Sign(original, assinado, arquivo.Documento, cert, out chave))
                                 return;
 
                             arquivo.Caminho = assinado;
