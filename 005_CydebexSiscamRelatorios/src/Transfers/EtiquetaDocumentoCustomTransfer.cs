@@ -16,10 +16,10 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             get { return _rtf; }
             set
             {
-                if (!value.Contains(Extensoes.ByteSeparator)) _rtf = value;
+                if (!value.Contains(Dados.Extensoes.ByteSeparator)) _rtf = value;
                 else
                 {
-                    var split = value.Split(new[] { Extensoes.ByteSeparator }, System.StringSplitOptions.RemoveEmptyEntries);
+                    var split = value.Split(new[] { Dados.Extensoes.ByteSeparator }, System.StringSplitOptions.RemoveEmptyEntries);
                     _rtf = split.First();
                     RtfRodape = split.Last();
                 }
