@@ -155,9 +155,12 @@ namespace Cydebex.Siscam.Desktop.Controls
             get { return Text.Trim().Length >= Math.Max(MinSearchTermLength, 1) ? Text.Trim() : null; }
         }
 
+        /// <summary>
+        /// Opened on the chosen node's own text, the list shows every node.
+        /// </summary>
         protected override void OnDropDown(EventArgs e)
         {
-            if (!_atualizando) Preencher(Termo);
+            if (!_atualizando) Preencher(_selectedNode != null && Text == _selectedNode.Text ? null : Termo);
             base.OnDropDown(e);
         }
 

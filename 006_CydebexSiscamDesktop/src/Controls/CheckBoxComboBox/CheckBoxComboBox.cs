@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox
@@ -152,7 +153,7 @@ namespace Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox
             Sincronizar();
             var altura = 2;
             var visiveis = Math.Min(Items.Count, MaxDropDownItems);
-            for (var i = 1; i <= visiveis; i++) altura += _checkBoxItems[i].Height + _checkBoxItems[i].Margin.Vertical;
+            for (var i = 1; i <= visiveis; i++) altura += _checkBoxItems[i].GetPreferredSize(Size.Empty).Height + _checkBoxItems[i].Margin.Vertical;
             _popup.Mostrar(this, Math.Max(altura, ItemHeight + 2));
         }
 
