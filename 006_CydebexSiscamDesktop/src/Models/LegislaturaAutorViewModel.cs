@@ -1,6 +1,6 @@
 /*
- * Presents one author's link to a legislature term as an editable grid row. Dates, role, party and
- * votes are written into Dados. The party list given at construction is the only source the
+ * Presents one author's link to a legislature term as an editable grid row, in a term's member
+ * list or in an author's term list. Dates, role, party and votes are written into Dados. The party list given at construction is the only source the
  * Partido setter can choose from.
  */
 using Cydebex.Siscam.Dados;
@@ -23,6 +23,11 @@ namespace Cydebex.Siscam.Desktop.Models
         {
             Dados = legislaturaAutorVinculo;
             _partidos = partidos;
+        }
+
+        public string Legislatura
+        {
+            get { return (Dados.Legislatura.Descricao()); }
         }
 
         public string Membro
