@@ -14,7 +14,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Relatorios.Assinatura;
 using Cydebex.Siscam.Texto.Services;
 using Cydebex.Siscam.Desktop.Properties;
 
@@ -112,8 +111,8 @@ namespace Cydebex.Siscam.Desktop.Controls
                     {
                         // This changes the chosen certificate's author object itself: its first
                         // image file is swapped for the other employee's first image file.
-                        cert.Autor.Arquivos.Remove(cert.Autor.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.Imagem));
-                        cert.Autor.Arquivos.Add(funcionario.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.Imagem));
+                        cert.Autor.Arquivos.Remove(cert.Autor.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.ImagemAssinatura));
+                        cert.Autor.Arquivos.Add(funcionario.Arquivos.FirstOrDefault(f => f.TipoArquivo == Dados.TipoArquivoAutor.ImagemAssinatura));
                     }
                 }
                 // The subscriber does the actual loading; with no subscriber Certificate becomes

@@ -18,10 +18,8 @@ namespace Cydebex.Siscam.Desktop.Views
     using System.Linq;
     using System.Windows.Forms;
 
-    using Attributes;
 
     using Controls;
-    using Controls.Transfers;
 
     using Dados;
     using Dados.Models;
@@ -37,7 +35,6 @@ namespace Cydebex.Siscam.Desktop.Views
 
     using Properties;
 
-    using Transfers;
 
     #endregion
 
@@ -81,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // Without the audit permission, the user combo is fixed to the logged-in user's Id and
             // its panel is hidden. Preencher then always filters by that user, and the user cannot
             // change it from the screen.
-            if (!Permissao.TemPermissao(TipoModulo.Adicionar_Auditoria))
+            if (!Permissao.TemPermissao(TipoModulo.Auditorias))
             {
                 this.UsuarioComboBox.SelectedValue = Usuario.Id;
                 this.UsuarioPanel.Visible = false;
@@ -110,7 +107,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             ICriteria criterios = session.CreateCriteria<AuditoriaModel>();
             var acao = ((TipoAcaoDescricao) this.AcaoListaSource.Current).Tipo;
-            if (acao != TipoAcao.Todos)
+            if (acao != TipoAcao.Nenhuma)
             {
                 criterios.Add(Restrictions.Eq("Acao", acao));
             }

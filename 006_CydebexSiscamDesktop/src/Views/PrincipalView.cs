@@ -18,8 +18,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Dados.Repositorios.Criterias;
-using Cydebex.Siscam.Dados.Seguranca;
 
 #endregion
 
@@ -121,13 +119,13 @@ namespace Cydebex.Siscam.Desktop.Views
                 var entidades = Usuario.Entidades();
                 List<TipoDocumentoModel> tiposPermitidos =
                     Consultar<AtribuicaoModel>()
-                        .Where(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoDocumentoProtocoloInterno)
+                        .Where(w => w.TipoAtribuicao == TipoAtribuicao.ProtocoloInterno)
                         .Where(w => entidades.Contains(w.Entidade))
                         .Select(s => s.TipoDocumento)
                         .ToList();
                 int protocolosNaoRecebidos = Consultar<ProtocoloInternoModel>()
-                    .Where(w => w.Tipo == TipoProtocolo.Recebido).Where(
-                        w => w.Status == StatusProtocolo.Enviado && w.DataRecebimento == null).Where(
+                    .Where(w => w.Tipo == TipoProtocoloInternoDados.Interno).Where(
+                        w => w.Status == StatusProcotoloInterno.Enviado && w.DataRecebimento == null).Where(
                             w => tiposPermitidos.Contains(w.TipoDocumento)).Count();
                 if (protocolosNaoRecebidos > 0)
                 {
@@ -247,7 +245,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (Usuario != null)
             {
                 CarregarColab();
-                ServiceLocator.Bind(sl => Usuario, ServiceLocatorReuse.PerThread);
+                ServiceLocator.Bind(sl => Usuario, ServiceLocatorReuse.Scoped);
                 CarregarMenu(Usuario);
                 base.Carregar();
                 NotificacoesWorker.RunWorkerAsync();
@@ -339,7 +337,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 CarregarFavoritos();
 
-                foreach (var item in moduloMenus.Where(w => !w.Oculto).Where(item => item.Modulo.Tipo != TipoModulo.RelatorioPersonalizado || Usuario.Administrador))
+                foreach (var item in moduloMenus.Where(w => !w.Oculto).Where(item => item.Modulo.Tipo != TipoModulo.ReportDesigner || Usuario.Administrador))
                 {
                     if (!PrincipalMenu.Items.ContainsKey(item.Menu.Descricao.ToUpper()))
                     {
@@ -381,10 +379,10 @@ namespace Cydebex.Siscam.Desktop.Views
                 }
                 var sistemaMenu = (ToolStripMenuItem)PrincipalMenu.Items["SISTEMA"];
 
-                if (!moduloMenus.Any(a => a.Modulo.Tipo == TipoModulo.Auditoria))
+                if (!moduloMenus.Any(a => a.Modulo.Tipo == TipoModulo.Auditorias))
                 {
                     moduloMenus.Add(new ModuloMenuModel());
-                    var modulo = ModuloModel.EmMemoria("Auditoria", TipoModulo.Auditoria);
+                    var modulo = ModuloModel.EmMemoria("Auditoria", TipoModulo.Auditorias);
                     var item = new ToolStripMenuItem(modulo.Nome)
                     {
                         Tag = modulo
@@ -393,7 +391,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     sistemaMenu.DropDownItems.Insert(0, item);
                 }
 
-                var itemPerfil = ModuloModel.EmMemoria("Perfil", TipoModulo.Configuracao);
+                var itemPerfil = ModuloModel.EmMemoria("Perfil", TipoModulo.UsuarioConfiguracoes);
                 var itemMenu = new ToolStripMenuItem(itemPerfil.Nome)
                 {
                     Tag = itemPerfil
@@ -403,9 +401,9 @@ namespace Cydebex.Siscam.Desktop.Views
                     sistemaMenu.DropDownItems.Insert(0, new ToolStripSeparator());
                 sistemaMenu.DropDownItems.Insert(0, itemMenu);
 
-                bool notificacoes = Permissao.TemPermissao(TipoModulo.NotificacoesUsuario);
-                bool eOrigemNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoOrigem && w.Entidade.Id == Usuario.Id);
-                bool eDestinoNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoDestino && w.Entidade.Id == Usuario.Id);
+                bool notificacoes = Permissao.TemPermissao(TipoModulo.Notificacao);
+                bool eOrigemNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.Notificacao && w.Entidade.Id == Usuario.Id);
+                bool eDestinoNotificacao = Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.NotificacaoTramitacao && w.Entidade.Id == Usuario.Id);
 
                 if(!sistemaMenu.DropDownItems.ContainsKey("NOTIFICACAO") && (notificacoes || eOrigemNotificacao || eDestinoNotificacao))
                 {
@@ -424,7 +422,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void MenuNotificacaoClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<NotificacoesView>(TipoModulo.NotificacoesUsuario, "Notificações do Usuário");
+            var form = ObterNovoForm<NotificacoesView>(TipoModulo.Notificacao, "Notificações do Usuário");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }
@@ -511,7 +509,7 @@ namespace Cydebex.Siscam.Desktop.Views
                             form.Controle.Carregar();
                         form.Show(ParentForm);
                         break;
-                    case TipoModulo.Protocolo:
+                    case TipoModulo.ProtocolosLista:
                         var formProt = ObterNovoForm<Views.Protocolos.ListarView>(modulo.Tipo, modulo.Nome, modulo);
                         if (modulo.TipoNumeracaoVinculo != null)
                             formProt.Controle.Carregar(modulo.TipoNumeracaoVinculo.TipoNumeracao);
@@ -621,7 +619,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     RegistroConfiguracoes.DataArquivoNovidades = dataModificacao;
                     RegistroConfiguracoes.Salvar();
 
-                    var form = ObterForm<NovidadesView>(TipoModulo.Novidade,
+                    var form = ObterForm<NovidadesView>(TipoModulo.Novidades,
                                                         "Novidades do " +
                                                         ConfiguracaoLocal.Aplicacao +
                                                         " 8");
@@ -673,11 +671,11 @@ namespace Cydebex.Siscam.Desktop.Views
 
                 Configuracao2.Brasao = brasao;
 
-                var configuracao = Repositorio<ConfiguracaoModel>().Carregar(TipoSistema.Local, "Brasao") ?? new ConfiguracaoModel(TipoSistema.Local, "Brasao", brasao.Id.ToString());
+                var configuracao = Repositorio<ConfiguracaoModel>().Carregar(TipoSistema.Siscam, "Brasao") ?? new ConfiguracaoModel(TipoSistema.Siscam, "Brasao", brasao.Id.ToString());
                 configuracao.Valor = brasao.Id.ToString();
                 Salvar(configuracao);
 
-                ServiceLocator.Bind(sl => new Brasao(Configuracao2.Brasao, sl.Get<ArquivoModelService>()), ServiceLocatorReuse.PerThread);
+                ServiceLocator.Bind(sl => new Brasao(Configuracao2.Brasao, sl.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
             }
             catch (Exception e)
             {
@@ -745,7 +743,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void NotificacaoControlePrazoLabelLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = ObterNovoForm<ControlePrazosView>(TipoModulo.TramitacaoControlePrazo, "Controle de Prazos");
+            var form = ObterNovoForm<ControlePrazosView>(TipoModulo.ControlePrazos, "Controle de Prazos");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }
@@ -760,7 +758,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private void NotificacoesWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // Verifica se existem prazos vencidos e passa a monitorar
-            if (Permissao.TemPermissao(TipoModulo.TramitacaoControlePrazo) && UsuarioConfiguracao.ExibirInformativoControlePrazos)
+            if (Permissao.TemPermissao(TipoModulo.ControlePrazos) && UsuarioConfiguracao.ExibirInformativoControlePrazos)
             {
                 Invoke(new Action(() => ControlePrazoTimer.Start()));
                 NotificacaoPrazosVencidos(sender, e);
@@ -771,9 +769,9 @@ namespace Cydebex.Siscam.Desktop.Views
                 Invoke(new Action(() => ProtocoloInternoTimer.Start()));
                 NotificacaoProtocoloInternoPendente(sender, e);
             }
-            bool notificacoes = Permissao.TemPermissao(TipoModulo.NotificacoesUsuario);
-            bool eOrigemNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoOrigem && Usuario.Entidades().Contains(w.Entidade));
-            bool eDestinoNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.PermissaoNotificacaoDestino && Usuario.Entidades().Contains(w.Entidade));
+            bool notificacoes = Permissao.TemPermissao(TipoModulo.Notificacao);
+            bool eOrigemNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.Notificacao && Usuario.Entidades().Contains(w.Entidade));
+            bool eDestinoNotificacao = Usuario != null && Consultar<AtribuicaoModel>().Any(w => w.TipoAtribuicao == TipoAtribuicao.NotificacaoTramitacao && Usuario.Entidades().Contains(w.Entidade));
 
             if (notificacoes || eOrigemNotificacao || eDestinoNotificacao)
             {
@@ -784,7 +782,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void NotificacaoGeralLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = ObterNovoForm<NotificacoesView>(TipoModulo.NotificacoesUsuario, "Notificações do Usuário");
+            var form = ObterNovoForm<NotificacoesView>(TipoModulo.Notificacao, "Notificações do Usuário");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }

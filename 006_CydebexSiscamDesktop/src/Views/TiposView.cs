@@ -15,9 +15,7 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Extensions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Desktop.Aspectos;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Services;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -73,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {Tipo.Quorum, JuntarQuorum},
                 {Tipo.Regime, JuntarRegime},
                 {Tipo.Situacao, JuntarSituacao},
-                {Tipo.TipoCorrespondente, JuntarTipoCorrespondente},
+                {Tipo.Correspondente, JuntarTipoCorrespondente},
                 {Tipo.Cargo, JuntarCargo},
                 {Tipo.Tratamento, JuntarTratamento},
                 {Tipo.Escolaridade, JuntarEscolaridade},
@@ -93,7 +91,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {Tipo.Telefone, JuntarTelefone},
                 {Tipo.SituacaoComissao, JuntarSituacaoComissao},
                 {Tipo.MotivoEncerramentoComissao, JuntarMotivoEncerramentoComissao},
-                {Tipo.LicitacaoTipoFornecimento, LicitacaoTipoFornecimento}
+                {Tipo.LicitacaoFornecimento, LicitacaoTipoFornecimento}
             };
         
         public TiposView(IServiceLocator serviceLocator)

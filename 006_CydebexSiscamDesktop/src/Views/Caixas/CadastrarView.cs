@@ -118,15 +118,15 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
             Caixa = new CaixaModel { Publicar = UsuarioConfiguracao.PublicarCadastros };
 
-            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaLocalizacao);
+            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LocalizacaoCaixa);
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaTipo);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
             }
             // The "..." button opens the lookup editor, so it depends on permission to register
             // types rather than boxes.
-            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoCadastro);
+            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _verificaNumeracao = VerificaNumeracaoIncluir;
 
@@ -157,25 +157,25 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
 
             AcoesTool.Visible = true;
-            var permissao = Permissao.ObterPermissao(TipoModulo.CaixaCadastro);
+            var permissao = Permissao.ObterPermissao(TipoModulo.CaixasLista);
             // Without update permission the form stays read-only in practice, because OK is the
             // only path to Preencher and Salvar.
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixaDocumento);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixasDocumento);
 
             _verificaNumeracao = VerificaNumeracaoAlterar;
             Caixa = Session.Get(caixa);
 
-            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaLocalizacao);
+            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LocalizacaoCaixa);
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaTipo);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
                 // Selecting by Id only works after the list source is bound; the type is optional,
                 // so a null Tipo leaves the combo on its first item.
                 if (Caixa.Tipo != null) TipoComboBox.SelectedValue = Caixa.Tipo.Id;
             }
-            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoCadastro);
+            IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             OkButton.Text = "&Salvar";
             OkButton.Click += AlterarClick;
@@ -345,7 +345,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         {
             // Rebinds the combo to whatever list ObterTipos returns, so types added in the lookup
             // editor become selectable at once.
-            LocalizacaoListaSource.DataSource = ObterTipos(Tipo.CaixaLocalizacao, "Localização de Caixa");
+            LocalizacaoListaSource.DataSource = ObterTipos(Tipo.LocalizacaoCaixa, "Localização de Caixa");
         }
 
         private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
@@ -356,7 +356,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
         private void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<DocumentosView>(TipoModulo.CaixaDocumento, Caixa.Descricao + " - Documentos");
+            var form = ObterForm<DocumentosView>(TipoModulo.CaixasDocumento, Caixa.Descricao + " - Documentos");
             form.Controle.Carregar(Caixa);
             // Opened modally, so this form stays blocked until the documents window closes.
             form.ShowDialog(ParentForm);
@@ -382,16 +382,16 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
         private void TipoButtonClick(object sender, EventArgs e)
         {
-            TipoListaSource.DataSource = ObterTipos(Tipo.CaixaTipo, "Tipos de Caixa");
+            TipoListaSource.DataSource = ObterTipos(Tipo.TipoCaixa, "Tipos de Caixa");
         }
 
         private void AcoesArquivosToolButtonClick(object sender, EventArgs e)
         {
             // Avoids opening a second files window for the same box; if one is open, nothing new
             // is created.
-            if (FormularioAberto(TipoModulo.ArquivoVisualizacao, Caixa)) return;
+            if (FormularioAberto(TipoModulo.CaixasArquivos, Caixa)) return;
 
-            var form = ObterNovoForm<ArquivosView>(TipoModulo.ArquivoListagem, Caixa.Descricao + " - Arquivos", Caixa);
+            var form = ObterNovoForm<ArquivosView>(TipoModulo.CaixasArquivos, Caixa.Descricao + " - Arquivos", Caixa);
             form.Controle.Carregar(Caixa, null);
             // Shown non-modally, unlike the documents dialog, so both windows stay usable.
             form.Show(ParentForm);

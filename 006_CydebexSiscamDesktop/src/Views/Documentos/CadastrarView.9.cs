@@ -18,21 +18,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Layouts;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Views.Imagens;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Queries;
-using Cydebex.Siscam.Dados.RelatorioModel;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Dados.Servicos.ProcessoEletronicoServices;
-using Cydebex.Siscam.Dados.Servicos.ProcessoEletronicoServices.ProcessoEletronicoRequests;
-using Cydebex.Siscam.Integracao.ProcessoEletronico.Logica;
-using Cydebex.Siscam.Integracao.ProcessoEletronico.Models;
 using Cydebex.Siscam.Texto;
-using Cydebex.Siscam.Relatorios.Models;
-using Cydebex.Windows.Forms;
 using Newtonsoft.Json;
 
 #endregion
@@ -80,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private void DefinirProtocoloInterno()
         {
             if (_protocoloInterno == null ||
-                _protocoloInterno.Status != StatusProcotoloInterno.Tramitacao) return;
+                _protocoloInterno.Status != StatusProcotoloInterno.Enviado) return;
 
             // Evict followed by Refresh drops the session's cached copy and reloads the protocol
             // from the database, so the status checked below reflects changes made since the form
@@ -94,7 +84,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // A reloaded status of Arquivado means the protocol was already received, and throwing
             // stops it from being received twice.
-            if (_protocoloInterno.Status == StatusProcotoloInterno.Arquivado)
+            if (_protocoloInterno.Status == StatusProcotoloInterno.Recebido)
                 throw new Exception("Documento já recebido!");
 
             if (Configuracao2.ProtocoloInternoDataAutomatica)
@@ -375,7 +365,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // Anexar.
                 if (_documentoPai != null && UsuarioConfiguracao.PermitirAnexarSubDocumentosPrincipal && arquivosParaImportar.Any())
                 {
-                    var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentoLocalizar, "Anexar");
+                    var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosAnexar, "Anexar");
                     // The dialog is loaded with the parent, the new document and a .pdf filter. On
                     // OK its first selected file is inserted at index 0, so it heads the list
                     // passed to ConcatenarPdf.

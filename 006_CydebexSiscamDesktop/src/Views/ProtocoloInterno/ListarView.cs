@@ -30,7 +30,6 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Texto.Eventos;
-using Extensoes = Cydebex.Siscam.Dados.Extensions.TipoExtensoes;
 
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 {
@@ -86,14 +85,14 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		{
 			base.Carregar();
 			HoraOpcoesBindingSource.DataSource = HoraOpcoesDescricao.Lista;
-			_consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+			_consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
 			// Saves the advanced search flag and the maximized or normal window state under this
 			// view's key prefix when the form closes.
 			ParentForm.FormClosing += (sender, args) =>
 			{
 				_consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
 				_consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-				ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+				ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
 			};
 
 			ListaGridView.RowTemplate.Resizable = UsuarioConfiguracao.AlterarAlturaGrid ? DataGridViewTriState.True : DataGridViewTriState.False;
@@ -117,7 +116,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			// Module permissions enable Receber and Excluir and make the grid read-only; Preencher
 			// later sets Receber's Enabled from the status alone, which replaces the value set
 			// here.
-			var permissao = Permissao.ObterPermissao(TipoModulo.Protocolo);
+			var permissao = Permissao.ObterPermissao(TipoModulo.ProtocoloInterno);
 			AcoesReceberToolButton.Enabled = permissao.Alterar;
 			AcoesExcluirToolButton.Enabled = permissao.Excluir;
 			ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -126,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			var entidades = Usuario.Entidades();
 			// Only document types that have an entity assignment matching one of the user's
 			// entities are offered, ordered by description.
-			tiposDocumento.AddRange(Consultar<TipoDocumentoModel>().Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.Entidade && entidades.Contains(a.Entidade))).OrderBy(ob => ob.Descricao).Distinct());
+			tiposDocumento.AddRange(Consultar<TipoDocumentoModel>().Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.ProtocoloInterno && entidades.Contains(a.Entidade))).OrderBy(ob => ob.Descricao).Distinct());
 			var index = 1;
 			// Each added item gets its model as its Tag, starting at CheckBoxItems position 1 and
 			// moving in step with Items.Add; Preencher reads these tags back as the type ids to
@@ -187,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			var st = (StatusProtocoloInternoDescricao)StatusListaSource.Current;
 			// Receber, Vincular and Cancelar are enabled only while the status filter is EmAberto,
 			// whatever the permissions set in Carregar.
-			var statusVisivel = st.Tipo == StatusProcotoloInterno.EmAberto;
+			var statusVisivel = st.Tipo == StatusProcotoloInterno.Enviado;
 			AcoesReceberToolButton.Enabled = statusVisivel;
 			AcoesVincularToolButton.Enabled = statusVisivel;
 			AcoesCancelarToolButton.Enabled = statusVisivel;
@@ -447,7 +446,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			// Open protocols are ordered by year, number and send date, all ascending. Other
 			// statuses are ordered by year ascending, then by receipt date and hour with the
 			// newest first.
-			if (((StatusProtocoloInternoDescricao)StatusListaSource.Current).Tipo == StatusProcotoloInterno.EmAberto)
+			if (((StatusProtocoloInternoDescricao)StatusListaSource.Current).Tipo == StatusProcotoloInterno.Enviado)
 			{
 				_criterios.AddOrder(Order.Asc("Numero"));
 				_criterios.AddOrder(Order.Asc("DataEnvio"));
@@ -578,15 +577,15 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 						// received twice.
 						Session.Evict(protocoloInterno);
 						Session.Refresh(protocoloInterno);
-						if (protocoloInterno.Status != StatusProcotoloInterno.EmAberto) return;
+						if (protocoloInterno.Status != StatusProcotoloInterno.Enviado) return;
 						var documento = protocoloInterno.ToDocumento();
 						// Each flag on the document type fills the matching field with the first
 						// type by Ordem; Situacao is further limited to types allowed for that
 						// document type.
 						if (documento.TipoDocumento.Flags.TemRegime) documento.Regime = ObterPrimeiroTipo(Tipo.Regime);
 						if (documento.TipoDocumento.Flags.TemQuorum) documento.Quorum = ObterPrimeiroTipo(Tipo.Quorum);
-						if (documento.TipoDocumento.Flags.TemVotacao) documento.Votacao = ObterPrimeiroTipo(Tipo.Votacao);
-						if (documento.TipoDocumento.Flags.TemDiscussao) documento.Discussao = ObterPrimeiroTipo(Tipo.Discussao);
+						if (documento.TipoDocumento.Flags.TemVotacao) documento.Votacao = ObterPrimeiroTipo(Tipo.TipoVotacao);
+						if (documento.TipoDocumento.Flags.TemDiscussao) documento.Discussao = ObterPrimeiroTipo(Tipo.TipoDiscussao);
 						if (documento.TipoDocumento.Flags.TemSituacao) documento.Situacao = ObterPrimeiroTipo(Tipo.Situacao, documento.TipoDocumento);
 
 						foreach (var geolocalizacao in protocoloInterno.Geolocalizacoes) geolocalizacao.Documento = documento;
@@ -640,14 +639,14 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				Session.Refresh(protocoloInterno);
 				// After reloading, an already received protocol only triggers a warning and a list
 				// refresh.
-				if (protocoloInterno.Status != StatusProcotoloInterno.EmAberto)
+				if (protocoloInterno.Status != StatusProcotoloInterno.Enviado)
 				{
 					MessageBox.Show(ParentForm, "Documento já recebido!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					Listar();
 					return;
 				}
-				if (FormularioAberto(TipoModulo.ProtocoloInterno_Receber)) return;
-				var formulario = ObterNovoForm<CadastrarView>(TipoModulo.ProtocoloInterno_Receber, string.Format("{0} - Receber", ParentForm.Text));
+				if (FormularioAberto(TipoModulo.ProtocoloInternoCadastro)) return;
+				var formulario = ObterNovoForm<CadastrarView>(TipoModulo.ProtocoloInternoCadastro, string.Format("{0} - Receber", ParentForm.Text));
 				// The protocol is loaded through the form's own session, so its changes are not
 				// seen by this view's session until the refresh on close.
 				formulario.Controle.Carregar(formulario.Controle.Session.Get(protocoloInterno), null);
@@ -680,8 +679,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				// when it closes.
 				var protocolosInternos = ObterLinhas<ProtocoloInternoModel>(ListaGridView, true);
 				if (protocolosInternos.None()) return;
-				if (FormularioAberto(TipoModulo.Cadastrar_Documentos)) return;
-				var formulario = ObterForm<CancelarView>(TipoModulo.Cancelar_ProtocoloInterno, string.Format("{0} - Cancelar", ParentForm.Text));
+				if (FormularioAberto(TipoModulo.ProtocoloInternoCancelar)) return;
+				var formulario = ObterForm<CancelarView>(TipoModulo.ProtocoloInternoCancelar, string.Format("{0} - Cancelar", ParentForm.Text));
 				formulario.Controle.Carregar(protocolosInternos);
 				formulario.FormClosed += (o, args) =>
 				{
@@ -704,8 +703,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				var curr = ProtocoloInternoViewSource.Current as ProtocoloInternoViewModel;
 				if (curr == null) return;
 				if (curr.Dados.Documento == null) throw new Exception("Documento inexistente!");
-				if (FormularioAberto(TipoModulo.Cadastrar_Documentos)) return;
-				var formulario = ObterForm<Documentos.CadastrarView>(TipoModulo.Cadastrar_Documentos, curr.Dados.Documento.DescricaoCompleta, curr.Dados);
+				if (FormularioAberto(TipoModulo.DocumentosCadastro)) return;
+				var formulario = ObterForm<Documentos.CadastrarView>(TipoModulo.DocumentosCadastro, curr.Dados.Documento.DescricaoCompleta, curr.Dados);
 				formulario.Controle.Carregar(curr.Dados.Documento, null, false);
 				formulario.FormClosed += (o, args) =>
 				{
@@ -774,7 +773,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		{
 			var status = (StatusProtocoloInternoDescricao)StatusListaSource.Current;
 			AcoesDocumentoToolButton.Enabled = status.Tipo == StatusProcotoloInterno.Recebido;
-			usuarioRecebimentoDataGridViewTextBoxColumn.Visible = status.Tipo != StatusProcotoloInterno.EmAberto;
+			usuarioRecebimentoDataGridViewTextBoxColumn.Visible = status.Tipo != StatusProcotoloInterno.Enviado;
 			processoDataGridViewTextBoxColumn.Visible = status.Tipo == StatusProcotoloInterno.Recebido;
 			var lista = new List<TipoPesquisaNumeracaoDescricao>
 			{
@@ -798,8 +797,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			if (curr == null) return;
 			// Opens the file list of the current row at most once, and reloads the list when that
 			// window closes.
-			if (FormularioAberto(TipoModulo.Relatorio_Arquivo)) return;
-			var formulario = ObterForm<ArquivosView>(TipoModulo.Relatorio_Arquivo, ParentForm.Text + " - Arquivos");
+			if (FormularioAberto(TipoModulo.ProtocoloInternoArquivos)) return;
+			var formulario = ObterForm<ArquivosView>(TipoModulo.ProtocoloInternoArquivos, ParentForm.Text + " - Arquivos");
 			formulario.Controle.Carregar(curr.Dados);
 			formulario.FormClosed += (o, args) =>
 			{
@@ -850,8 +849,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			// Linking applies only to protocols that have no document yet; otherwise the click
 			// does nothing.
 			if (curr.Dados.Documento != null) return;
-			if (FormularioAberto(TipoModulo.Cadastrar_Documentos)) return;
-			var formulario = ObterForm<VincularView>(TipoModulo.Protocolo_Vincular, ParentForm.Text + " - Vincular");
+			if (FormularioAberto(TipoModulo.ProtocoloInternoVincular)) return;
+			var formulario = ObterForm<VincularView>(TipoModulo.ProtocoloInternoVincular, ParentForm.Text + " - Vincular");
 			formulario.Controle.Carregar(curr.Dados);
 			formulario.FormClosed += (o, args) =>
 			{

@@ -17,7 +17,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Linq;
 using PostSharp.Patterns.Diagnostics;
-using Cydebex.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -25,7 +24,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Relatorios;
-using Cydebex.Windows.Forms;
 using Extensions = Cydebex.Siscam.Desktop.Extensions;
 
 namespace Cydebex.Siscam.Desktop.Views.Sessoes
@@ -49,12 +47,12 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
 			ModuloPropriedades = SessaoModuloPropriedades.Construir(sessao);
 			
-			MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ModuloPresenca);
+			MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MomentoFrequencia);
 
 			_sessao = sessao;
 
 			var vereadores = Consultar<AutorModel>()
-				.Where(w => w.Legislativo && w.TipoAutor == TipoAutorAutor.Vereador && w.Ativo)
+				.Where(w => w.Legislativo && w.TipoAutor == TipoAutor.Vereador && w.Ativo)
 				.OrderBy(ob => ob.Nome);
 
 			_autores = vereadores.ToList();
@@ -182,7 +180,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 		{
 			// Replaces the moment choices with what ObterTipos returns, so the combo rebinds to
 			// that list.
-			MomentoListaSource.DataSource = ObterTipos(Tipo.ModuloPresenca, "Momentos de Frequencia");
+			MomentoListaSource.DataSource = ObterTipos(Tipo.MomentoFrequencia, "Momentos de Frequencia");
 		}
 
 		protected override void Dispose(bool disposing)

@@ -8,7 +8,6 @@
  * documents actions all work on that same _comissao.
  */
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Helpers;
 using NHibernate;
 using Cydebex.Siscam.Dados;
 using NHibernate.Criterion;
@@ -20,7 +19,6 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
 using System.Collections.Generic;
 using System;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
 {
@@ -178,11 +176,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         public override void Carregar()
         {
             base.Carregar();
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
-            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao);
+            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
-            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
-            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MotivoEncerramentoComissao);
+            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = new ComissaoTemporariaModel
             {
@@ -191,7 +189,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
                 Publicar = UsuarioConfiguracao.PublicarCadastros
             };
             // Members may only be of these three author types; edit mode passes the same list.
-            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Parlamentar, TipoAutor.PresidenteComissao, TipoAutor.SecretarioComissao });
+            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Vereador, TipoAutor.Funcionario, TipoAutor.Correspondente });
 
             PublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
 
@@ -211,19 +209,19 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         {
             base.Carregar();
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.CadastroComissaoTemporaria);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ComissoesTemporariasLista);
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
-            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao);
+            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
-            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
-            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MotivoEncerramentoComissao);
+            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = comissao;
-            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Parlamentar, TipoAutor.PresidenteComissao, TipoAutor.SecretarioComissao });
+            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Vereador, TipoAutor.Funcionario, TipoAutor.Correspondente });
 
             SiglaTextBox.Text = _comissao.Apelido;
             NomeTextBox.Text = _comissao.Nome;
@@ -388,12 +386,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         /// </summary>
         private void IncluirSituacaoButtonClick(object sender, EventArgs e)
         {
-            SituacaoListaSource.DataSource = ObterTipos(Tipo.ComissaoSituacao, "Comissões - Situações");
+            SituacaoListaSource.DataSource = ObterTipos(Tipo.SituacaoComissao, "Comissões - Situações");
         }
 
         private void MotivoEncerramentoButtonClick(object sender, EventArgs e)
         {
-            MotivoEncerramentoListaSource.DataSource = ObterTipos(Tipo.ComissaoMotivoEncerramento, "Comissões - Motivos de Encerramento");
+            MotivoEncerramentoListaSource.DataSource = ObterTipos(Tipo.MotivoEncerramentoComissao, "Comissões - Motivos de Encerramento");
         }
 
         /// <summary>

@@ -296,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             criteria.CreateAlias("Discussao", "di", JoinType.LeftOuterJoin);
             criteria.CreateAlias("Votacao", "vo", JoinType.LeftOuterJoin);
             criteria.Add(Restrictions.Eq("av.Autor.Id", id));
-            criteria.Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Principal));
+            criteria.Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Autor));
             criteria.AddOrder(Order.Desc("Ano"));
             criteria.AddOrder(Order.Desc("Numero"));
             criteria.AddOrder(Order.Desc("Data"));
@@ -317,11 +317,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             var adicional2 = relatorio.DataDefinition.FormulaFields["Adicional2"];
             switch (Modulo)
             {
-                case TipoModulo.Prefeito:
+                case TipoModulo.PrefeitosCadastro:
                     adicional1.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais1Descricao + "\"";
                     adicional2.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais2Descricao + "\"";
                     break;
-                case TipoModulo.Vereador:
+                case TipoModulo.VereadoresCadastro:
                     adicional1.Text = "\"" + Configuracao2.VereadoresCampoAdicionais1Descricao + "\"";
                     adicional2.Text = "\"" + Configuracao2.VereadoresCampoAdicionais2Descricao + "\"";
                     break;

@@ -15,12 +15,8 @@ using NHibernate;
 using NHibernate.Criterion;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Base;
-using Cydebex.Siscam.Dados.MetadataRelatorio;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.Era;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Relatorios;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Desktop.Views.Autores.Documentos;
 using Cydebex.Siscam.Relatorios.Transfers;
@@ -60,7 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Only author links belonging to this politician count, and only those whose
             // initiative is PropostoPor or AprovadoPor.
             criteria.Add(Restrictions.Eq("av.Autor.Id", _politico.Id));
-            criteria.Add(Restrictions.In("av.Iniciativa", new []{AutorIniciativa.PropostoPor, AutorIniciativa.AprovadoPor}));
+            criteria.Add(Restrictions.In("av.Iniciativa", new []{AutorIniciativa.Autor, AutorIniciativa.CoAutor}));
             // The newest documents come first: by year, then by number within the year, then by
             // date when year and number are equal.
             criteria.AddOrder(NHibernate.Criterion.Order.Desc("Ano"));
@@ -155,9 +151,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             //Formulário
-            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.AutorPoliticoDocumentos, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
+            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.DocumentosAutoresLista, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
             //Tipo do documento
-            form.Controle.Modulo = TipoModulo.AutorPolitico;
+            form.Controle.Modulo = TipoModulo.DocumentosLista;
             //Sessão do banco
             var session = form.Controle.Session;
             //Carrega os dados
@@ -188,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 // The loaded image is marked Nenhum so that a save without edits does not write it
                 // back. Call this before any edit, because running it later would drop a pending
                 // Alterar.
-                _imagemAssinatura.Acao = TipoAcao.Nenhum;
+                _imagemAssinatura.Acao = TipoAcao.Nenhuma;
             }
             else
                 AssinaturaPictureBox.Image = null;
@@ -204,7 +200,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             if (_imagemAssinatura == null || _imagemAssinatura.Acao == TipoAcao.Excluir)
                 return;
             //Abre os dados do membro
-            var formulario = ObterForm<FotoView>(TipoModulo.AutorPoliticoAssinatura, "Assinatura");
+            var formulario = ObterForm<FotoView>(TipoModulo.PoliticoAssinatura, "Assinatura");
             //Carrega a foto
             formulario.Controle.Carregar(_imagemAssinatura);
             //Exibe o formulário
@@ -237,7 +233,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                         Nome = "Assinatura",
                         Publicar = true,
                         Autor = _politico,
-                        TipoArquivo = TipoArquivoAutor.Assinatura,
+                        TipoArquivo = TipoArquivoAutor.ImagemAssinatura,
                         EmBanco = true
                     };
                 // Added to the politician's file collection so the new signature is saved along
@@ -304,7 +300,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 else
                 {
                     //Abre os dados do membro
-                    var formulario = ObterForm<FotoView>(TipoModulo.AutorPoliticoAssinatura, "Assinatura");
+                    var formulario = ObterForm<FotoView>(TipoModulo.PoliticoAssinatura, "Assinatura");
                     //Carrega a foto
                     formulario.Controle.Carregar(_imagemAssinatura);
                     //Exibe o formulário

@@ -89,20 +89,20 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Generating the vote document needs a configured document type and Documento-module
             // permission for that type.
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.Documento, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
 			// The grid stays read-only when the user lacks edit permission or has chosen read-only
 			// grids.
 			ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
             // The same key is used when the setting is saved on close, so the checkbox state
             // carries over between openings.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             AcoesImprimirAssinaturasMenuItem.Checked = _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem;
             // Saves the signature checkbox when the parent form closes. This needs ParentForm to
             // be non-null at this point.
             ParentForm.FormClosing += delegate
             {
                 _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem = AcoesImprimirAssinaturasMenuItem.Checked;
-                ConfiguracaoService.Save(_consultaConfiguracao, Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+                ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
             };
             // Refreshes only after _listar is assigned, because the first load goes through the
             // same delegate the handlers use later.
@@ -115,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             Carregar();
             // In document mode the module comes from the simplified document type, not from a
             // session.
-            ModuloPropriedades = SessaoModuloPropriedades.Construir(TipoModulo.DocumentoSimplificado);
+            ModuloPropriedades = SessaoModuloPropriedades.Construir(TipoModulo.SessoesLista);
             _documento = documento;
             VotacaoViewSource.ServiceLocator = ServiceLocator;
             Permissao permissao = Permissao.ObterPermissao(ModuloPropriedades.VotacoesLista);
@@ -127,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesAlterarToolButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.Documento, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
             ListaGridView.ReadOnly = !permissao.Alterar;
             _listar = ListarDocumento;
             _listar();
@@ -138,13 +138,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesParaTopoToolButton.Visible = false;
             AcoesParaFimToolButton.Visible = false;
             AcoesSeparador2Tool.Visible = false;
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             AcoesImprimirAssinaturasMenuItem.Checked = _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem;
             // Same close-time save as in session mode, registered on the parent form.
             ParentForm.FormClosing += delegate
             {
                 _consultaConfiguracao.AcoesImprimirAssinaturasMenuItem = AcoesImprimirAssinaturasMenuItem.Checked;
-                ConfiguracaoService.Save(_consultaConfiguracao, Cydebex.Siscam.Dados.TipoSistema.Desktop, Usuario, ViewId + ".");
+                ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
             };
         }
 
