@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Cydebex.Siscam.Desktop.Annotations;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Transfers;
 
@@ -236,7 +235,6 @@ namespace Cydebex.Siscam.Desktop.Models
         }
         public event PropertyChangedEventHandler PropertyChanged;
 
-        [NotifyPropertyChangedInvocator]
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             // Copies the handler to a local first, so an unsubscribe between the null check and

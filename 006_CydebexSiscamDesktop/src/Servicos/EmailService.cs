@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net.Mail;
 using System.Threading;
 using System.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -39,7 +38,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             _novidadeRepositorio = novidadeRepositorio;
         }
 
-        [Log]
         public Thread EnviarEmail(MailMessage message)
         {
             // The send runs off the calling thread, and the thread is returned without being
@@ -83,7 +81,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             return thread;
         }
 
-        [Log]
         public Thread EnviarEmail(IEnumerable<MailMessage> messages)
         {
             var thread = new Thread(p =>
@@ -126,7 +123,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             return thread;
         }
 
-        [Log]
         public void EnviarEmail(TramitacaoModel tramitacao)
         {
             try
@@ -355,7 +351,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             return texto;
         }
 
-        [Log]
         public void EnviarEmail(IEnumerable<TramitacaoModel> tramitacoes)
         {
             // Steps run one after another, and each call catches and shows its own errors, so one

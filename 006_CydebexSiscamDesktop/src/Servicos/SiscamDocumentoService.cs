@@ -7,7 +7,6 @@
  * with one copy count. The thermal text path may also fill in the client's short name on the
  * shared configuration object.
  */
-using PostSharp.Patterns.Diagnostics;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
@@ -672,9 +671,8 @@ namespace Cydebex.Siscam.Desktop.Servicos
         /// <summary>
         /// Builds the stamp text from the configuration, the document and the user. Only a
         /// non-empty result is drawn onto the document, in black Courier New at 10 points with the
-        /// last argument set to 40. The Log attribute has PostSharp log the call.
+        /// last argument set to 40.
         /// </summary>
-        [Log]
         public virtual void CarimbarProtocolo(DocumentoModel documento, DocumentoTexto doc)
         {
             var textoCarimbo = Texto.Extensions.MontarCarimbo(_configuracao, documento, _usuario);

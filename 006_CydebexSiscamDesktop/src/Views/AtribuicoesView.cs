@@ -12,7 +12,7 @@ using Cydebex.Siscam.Dados.Models;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Services;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using System.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -59,7 +59,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool Incluir(SubTipoDocumentoModel subTipo, TipoAtribuicao atribuicao)
         {
             var model = new AtribuicaoModel
@@ -73,7 +73,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var atribuicao = (TipoAtribuicaoDescricao)AtribuicoesListaSource.Current;
@@ -99,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 Listar();
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Shows only assignments of the current entity and document type.
@@ -114,7 +114,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void TipoDocumentoListaSourcePositionChanged(object sender, EventArgs e)
         {
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;

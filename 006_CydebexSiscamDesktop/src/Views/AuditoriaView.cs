@@ -11,6 +11,7 @@ namespace Cydebex.Siscam.Desktop.Views
 {
     #region
 
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -174,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// through, carries the order. The value Paginacao returns is shown in the record-count
         /// label. Any exception is traced and shown instead of being thrown.
         /// </summary>
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
 
         protected virtual void Listar()
         {
@@ -259,7 +260,7 @@ namespace Cydebex.Siscam.Desktop.Views
             relatorio.SummaryInfo.ReportTitle = "Relatório de Auditoria";
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesFichaToolButtonClick(object sender, EventArgs e)
         {
             try
@@ -278,7 +279,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoMenuItemClick(object sender, EventArgs e)
         {
             try
@@ -307,7 +308,7 @@ namespace Cydebex.Siscam.Desktop.Views
             ModuloComboBox.SelectedIndex = 0;
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesContagemUsuarioMenuItemClick(object sender, EventArgs e)
         {
             try
@@ -339,7 +340,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesContagemGrupoMenuItemClick(object sender, EventArgs e)
         {
             try

@@ -19,7 +19,6 @@ namespace Cydebex.Siscam.Desktop.Views
     using Cydebex.Siscam.Desktop.Servicos;
     using Cydebex.Siscam.Relatorios;
 
-    using global::Siscam.Aspects;
     using NHibernate;
     using Relatorios.Transfers;
     using Protocolos;

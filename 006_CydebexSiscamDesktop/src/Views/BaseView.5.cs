@@ -8,6 +8,7 @@
  * ConverterArquivo builds a converted sibling of a stored file, and AbrirArquivo picks between a
  * compilation URL, a shared Word instance or the shell, auditing the last two.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -408,6 +409,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// description plus the file description. Caminho is always recorded, Nome only for files
         /// not stored in the database. The result is always false and the caller ignores it.
         /// </summary>
+        [TransacaoAspect]
         private bool Auditar(ArquivoModel arquivo)
         {
             AuditoriaModel auditoria;

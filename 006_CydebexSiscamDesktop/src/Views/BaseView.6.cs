@@ -8,6 +8,7 @@
  * or create. The last two report the result through GerarMensagemConfirmacaoCadastro in a tray
  * balloon.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -155,6 +156,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// document and saves it. Every failure throws. The success path sets referenciaEnvio and
         /// returns false.
         /// </summary>
+        [TransacaoAspect]
         protected bool ProtocoloExterno(DocumentoModel documentoPai, DocumentoModel documento, DocumentoReferenciaModel referencia, out DocumentoReferenciaModel referenciaEnvio)
         {
             var tipoDocumentoOrigem = Configuracao2.ServicosConfiguracao.GetTipoDocumentoOrigem(documento.TipoDocumento.Id);

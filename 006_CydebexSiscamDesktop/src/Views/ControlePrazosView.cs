@@ -27,7 +27,7 @@ using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
 using CrystalDecisions.CrystalReports.Engine;
 using Cydebex.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -413,7 +413,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// <summary>
         /// Runs a search in this order: filters, count, sort, then the header glyphs.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Kept in _criterios for Paginar, which pages through these same criteria.
@@ -463,7 +463,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// tiebreaker so paging over equal values stays stable. With relatorio true, no aliases are
         /// created here, so the caller's criteria must already carry the ones the sorts use.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected void Ordenar(ICriteria criterios, bool relatorio = false)
         {
             if (relatorio == false)
@@ -582,7 +582,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void PesquisarButtonClick(object sender, EventArgs e)
         {
             Listar();
@@ -617,7 +617,7 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             // Limpar sets the DataSource to null; that change is ignored instead of triggering a
@@ -634,7 +634,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// More than one selected row opens a modal batch form; one row goes to Alterar; no
         /// selection does nothing. The list is searched again when the form closes.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             var tramitacoes = ObterLinhas<TramitacaoModel>(ListaGridView);
@@ -655,7 +655,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Opens a modeless editor for one routing unless FormularioAberto is true for it. The
         /// title includes the routing's Sequencia, and closing the editor reruns Listar.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         private void Alterar(TramitacaoModel tramitacao)
         {
             if (FormularioAberto(Dados.TipoModulo.TramitacaoResposta, tramitacao))

@@ -11,7 +11,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NHibernate;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         #region AcoesIncluirToolButton
 
-        [Log]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             var entidade = new FeriadoModel
@@ -120,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         #region Listar
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Fixed holidays carry year 1753, so this ordering puts all of them, by month and day,

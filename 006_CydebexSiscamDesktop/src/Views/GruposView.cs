@@ -12,7 +12,7 @@ using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Criterion;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -66,7 +66,7 @@ namespace Cydebex.Siscam.Desktop.Views
             NomeTextBox.Clear();
         }
 
-        [Method(Tag = TipoModulo.GruposView, Operation = TipoOperacao.Incluir)]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             // Saves a new group named from the text box, which the designer marks as required with
@@ -125,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views
             form.Show(ParentForm);
         }
 
-        [Method(Tag = TipoModulo.AtribuicoesView)]
+        [ExcecaoAspect]
         protected virtual void AcoesAtribuicoesToolButtonClick(object sender, EventArgs e)
         {
             var grupo = GruposViewSource.Current as GrupoModel;

@@ -10,14 +10,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Autofac;
-using PostSharp.Aspects;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Servicos.Eventos;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Windows.Forms.Aspects;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -47,7 +45,7 @@ namespace Cydebex.Siscam.Desktop.Views
 		/// <summary>
 		/// Evento chamado ao clicar no botão “Importar”.
 		/// </summary>
-		[LogException(LogExceptionBehavior.Process | LogExceptionBehavior.ReThrow)]
+		[ExcecaoAspect]
 		public void ImportarButtonClick(object sender, EventArgs e)
 		{
 			// Short-circuit: the confirmation is only asked when the chosen file exists; a missing
@@ -221,7 +219,7 @@ namespace Cydebex.Siscam.Desktop.Views
 		/// <summary>
 		/// Evento chamado ao clicar no botão “...” (Lote).
 		/// </summary>
-		[LogException(LogExceptionBehavior.Process | LogExceptionBehavior.ReThrow)]
+		[ExcecaoAspect]
 		private void LoteButtonClick(object sender, EventArgs e)
 		{
 			using (var dialog = new OpenFileDialog())

@@ -5,6 +5,7 @@
  * confirmation field, then stores the password from GerarSenha, clears the forced-change flag and
  * saves. When Excecao returns true the exception is dropped; otherwise it is rethrown.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
@@ -119,6 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
+        [TransacaoAspect]
         protected virtual void SalvarButtonClick(object sender, EventArgs e)
         {
             try

@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Controls.Arvore;
 using Cydebex.Siscam.Desktop.Helpers;
@@ -199,7 +199,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             var query = Consultar<ModeloModel>();
@@ -245,7 +245,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Sair(true);
         }
 
-        [MetodoServico(true)]
+        [TransacaoAspect]
         protected virtual bool Incluir(IEnumerable<ArquivoService> lista)
         {
             foreach (var arquivo in lista)
@@ -269,7 +269,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var lista = ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, false);
@@ -284,7 +284,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             var modelo = ModelosViewSource.Current as ModeloViewModel;
@@ -318,7 +318,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [MetodoServico(true)]
+        [TransacaoAspect]
         protected virtual bool IncluirNovo(ToolStripMenuItem menuItem)
         {
             // The menu item's Tag holds the file extension: ".docx" for the Word item and ".odt"
@@ -347,7 +347,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
         
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirNovoDocumentoMenuItemClick(object sender, EventArgs e)
         {
             if (!IncluirNovo(sender as ToolStripMenuItem))
@@ -364,7 +364,7 @@ namespace Cydebex.Siscam.Desktop.Views
             form.ShowDialog(ParentForm);
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         private void ListaGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             var dataGridView = (DataGridView)sender;

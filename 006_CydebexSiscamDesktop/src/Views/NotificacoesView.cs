@@ -8,7 +8,7 @@
  * offset that Paginar applies to _criterios. Marking as read, deleting and closing an opened
  * document all end by calling Listar again, so the grid always shows a fresh query.
  */
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -639,7 +639,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// <summary>
         /// Excluded from the PostSharp Log aspect.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentoToolButtonClick(object sender, EventArgs e)
         {
             ExibirDocumento();
@@ -902,7 +902,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Excluded from the PostSharp Log aspect; a double click on any cell opens that row's
         /// document.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         private void ListaGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             ExibirDocumento();

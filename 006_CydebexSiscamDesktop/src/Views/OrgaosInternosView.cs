@@ -4,6 +4,7 @@
  * service locator to the binding source and then fills it through Listar. After a successful
  * delete the rows are read again from the session.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -53,6 +54,7 @@ namespace Cydebex.Siscam.Desktop.Views
             ObservacoesTextBox.Clear();
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             // The typed name fills both Nome and Apelido, and a new department always starts

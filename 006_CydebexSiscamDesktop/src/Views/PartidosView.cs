@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.CustomAspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
 
@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         #region Incluir
 
-        [Transaction]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             var partido = new PartidoModel
@@ -97,7 +97,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         #region Listar
 
-        [Transaction]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Rows are sorted by Sigla, then by Descricao when Siglas are equal, and ToList turns

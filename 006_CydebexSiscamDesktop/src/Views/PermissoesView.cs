@@ -8,6 +8,7 @@
  * the grid; if they differ, each affected user with an email gets an HTML table of their merged
  * rights.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -211,6 +212,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// grid has no permission for VinculoPai.Pai, one is saved first with the same checkbox
         /// flags, then the child's.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir(ModuloViewModel modulo)
         {
             if (!modulo.Dados.Filho)
@@ -290,6 +292,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Only items marked Excluir are processed. Deleting a top-level module also deletes the
         /// permissions of its child modules found in lista.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Excluir(IEnumerable<PermissaoModel> linhas, IEnumerable<PermissaoViewModel> lista)
         {
             foreach (var permissao in linhas)
@@ -341,6 +344,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Saves one permission per module in lista, which holds the modules not yet granted. All
         /// of them get the same three flags from the checkboxes.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirTudo(IEnumerable<Siscam.Desktop.Models.ModuloViewModel> lista)
         {
             foreach (var item in lista)

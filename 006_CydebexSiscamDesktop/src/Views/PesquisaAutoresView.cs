@@ -20,7 +20,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
-using PostSharp.Aspects;
 
 namespace Cydebex.Siscam.Desktop.Views
 {

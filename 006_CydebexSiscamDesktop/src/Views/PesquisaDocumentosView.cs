@@ -17,7 +17,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Locacao;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
@@ -639,7 +639,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// passes the copy with PaginacaoSource to Paginacao, whose result is shown as the total.
         /// Page rows arrive through Paginar when PaginacaoSource changes.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             Preencher();
@@ -687,7 +687,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// <summary>
         /// Runs on each page move from the navigator and on each new page list.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             Paginar();
@@ -880,7 +880,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 };
         }
 
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         private void TipoDocumentoListaSourceChanged(object sender, EventArgs e)
         {
             _vinculo = TipoDocumentoListaSource.Current as Vinculo;
@@ -1005,7 +1005,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Returns the favourites list when favourites mode is checked, otherwise the rows selected
         /// in the result grid.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         public IEnumerable<DocumentoModel> ObterDocumentos()
         {
             return !AcoesFavoritoToolButton.Checked
@@ -1016,7 +1016,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// <summary>
         /// Search button handler; the same button is the parent form's AcceptButton.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void PesquisarButtonClick(object sender, EventArgs e)
         {
             Listar();
@@ -1170,7 +1170,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// are more items than MaxDropDownItems. The width never becomes narrower than the combo.
         /// Every item must be a Vinculo.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         private void DocumentoComboBoxDropDown(object sender, EventArgs e)
         {
             var cb = (ComboBox) sender;
@@ -1195,7 +1195,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// and TipoAutor 0 is always excluded. The origin list is rebuilt the same way as in
         /// Carregar.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void ListarTodosAutoresCheckBoxChanged(object sender, EventArgs e)
         {
             var autores = this.Consultar<AutorModel>();
@@ -1269,7 +1269,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Adds the selected result rows to favourites, skips documents whose Id is already there,
         /// and updates the count.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var documentosSelecionados = this.ObterLinhas<DocumentoModel>(ListaGridView, true);
@@ -1285,7 +1285,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// <summary>
         /// Removes the documents selected in the favourites grid, matched by Id.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void AcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             var documentosSelecionados = this.ObterLinhas<DocumentoModel>(DocumentoFavoritoGridView, true);
@@ -1303,7 +1303,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// and Ordenar build a fresh _criterios with no first-result or maximum set, and List loads
         /// all of it. Duplicates by Id are skipped.
         /// </summary>
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirTudoMenuItemClick(object sender, EventArgs e)
         {
             Preencher();

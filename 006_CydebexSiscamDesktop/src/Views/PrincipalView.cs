@@ -1,5 +1,6 @@
 #region
 
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -637,6 +638,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
+        [TransacaoAspect]
         protected virtual void AlterarBrasao(string caminho)
         {
             try

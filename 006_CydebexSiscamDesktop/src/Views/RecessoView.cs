@@ -4,6 +4,7 @@
  * by start date. Adding checks the two date boxes and saves a RecessoModel. Deleting removes the
  * selected rows. Both reload the grid when they succeed.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 using NHibernate;
@@ -40,6 +41,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Builds a period from the two dates and saves it. The click handler clears the fields and
         /// reloads the grid only when this returns true.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir(DateTime dataInicial, DateTime dataFinal)
         {
             // gera entidade de negócio

@@ -5,6 +5,7 @@
  * from their sources and saves a new rule unless one already exists for the same type and result.
  * The three fields hold the current selection between these steps.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,6 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             _situacaoDocumento = SituacaoDocumentoSource.Current as TipoModel;

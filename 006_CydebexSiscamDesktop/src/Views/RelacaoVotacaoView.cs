@@ -18,7 +18,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
 using NHibernate.Util;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
 using Cydebex.Siscam.Desktop.Models;
@@ -753,7 +753,7 @@ namespace Cydebex.Siscam.Desktop.Views
             ExibirOrdenadores();
         }
 
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void PesquisarButtonClick(object sender, EventArgs e)
         {
             Listar();
@@ -828,7 +828,7 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             if (((BindingSource)sender).DataSource == null)
@@ -1204,7 +1204,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Alterar(itemSelecionado.Dados);
         }
 
-        [Log(AttributeExclude = true)]
+        [ExcecaoAspect]
         private void Alterar(VotacaoModel votacao)
         {
             ModuloPropriedades = SessaoModuloPropriedades.Construir(votacao.Sessao);

@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -88,7 +88,7 @@ namespace Cydebex.Siscam.Desktop.Views
         #endregion
 
         #region protected
-        [Log]
+        [TransacaoAspect]
         protected virtual bool Incluir(string descricao)
         {
             TipoModel model;
@@ -120,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views
         }
         #endregion
         #region CarregarTabela
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             if (_tipoPorAutor == null)
@@ -139,7 +139,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             if (_tipoPorAutor == null)
@@ -158,7 +158,7 @@ namespace Cydebex.Siscam.Desktop.Views
             DescricaoListaSource.DataSource = _tipoLista[_tipo].Except(lista.Select(s => s.Tipo), _comparador).ToList();
         }
 
-        [Log]
+        [TransacaoAspect]
         protected virtual bool Excluir()
         {
             // Takes the selected grid rows as SubTipoPorAutorModel and deletes each one.
@@ -179,7 +179,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
             var item = TipoAutorListaSource.Current as TipoAutorDescricao;
@@ -201,7 +201,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void ObjetivoListaSourceChanged(object sender, EventArgs e)
         {
             // Runs for both DataSourceChanged and PositionChanged. Current is null when the list

@@ -6,6 +6,7 @@
  * Ordem back through the repository. Listar then rebinds the grid sorted by Ordem, so the grid
  * shows the stored order.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -118,7 +119,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             var subTipoDocumento = new SubTipoDocumentoModel { TipoDocumento = _tipoDocumento };
@@ -134,7 +135,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             if (!Incluir())
@@ -149,7 +150,7 @@ namespace Cydebex.Siscam.Desktop.Views
             DescricaoTextBox.Clear();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Sorting by Ordem makes the grid order match the stored order that the reorder
@@ -157,7 +158,7 @@ namespace Cydebex.Siscam.Desktop.Views
             SubTipoDocumentoViewSource.DataSource = _repositorio.PeloTipoDocumento(_tipoDocumento).OrderBy(ob => ob.Ordem).ToList();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             if (ExcluirEntidades<SubTipoDocumentoModel>(ListaGridView))
@@ -206,7 +207,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Stores each row's zero-based grid index as its Ordem, e.g. moving Z up in X, Y, Z gives
         /// X=0, Z=1, Y=2; rows bound to no subtype are skipped.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             foreach (var linha in ObterLinhas(ListaGridView, false))
@@ -223,7 +224,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Numbers the shown subtypes from 1 by description, A to Z when alfabetica is true and Z
         /// to A otherwise, e.g. B, A, C ascending gives A=1, B=2, C=3.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem(bool alfabetica)
         {
             var linhas = ObterLinhas(ListaGridView, false);
@@ -235,7 +236,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesOrdemCrescenteToolButtonClick(object sender, EventArgs e)
         {
             CorrigirOrdem(true);
@@ -243,14 +244,14 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesOrdemDecrescenteToolButtonClick(object sender, EventArgs e)
         {
             CorrigirOrdem(false);
             Listar();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesJuntarToolButtonClick(object sender, EventArgs e)
         {
             // The first selected subtype keeps everything; the others are emptied and deleted.

@@ -6,6 +6,7 @@
  * description or saves a new one, then saves the link if it is absent. _tipo, _tipoAutor and the
  * per-category cache are shared by every step and must be set before Listar runs.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -120,6 +121,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         #region Protected Virtual Methods
 
+        [TransacaoAspect]
         protected virtual bool Incluir(string descricao)
         {
             TipoModel entity;

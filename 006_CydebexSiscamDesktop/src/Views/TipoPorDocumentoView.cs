@@ -6,6 +6,7 @@
  * and reloads the documents, and picking a document sets _tipoDocumento and calls Listar. Listar
  * fills the grid and the description combo, and it needs _tipo to already be a key in _tipoLista.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -106,6 +107,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir(string descricao)
         {
             TipoModel tipo;

@@ -6,6 +6,7 @@
  * box and the selected kind and passes it to Salvar. Deleting hands the grid to ExcluirEntidades
  * and reloads the list when that succeeds.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -48,6 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views
             NumeracaoListaSource.DataSource = Dados.Descricoes.TiposNumeracaoLista;
             Listar();
         }
+        [TransacaoAspect]
         protected virtual bool Incluir(TipoNumeracaoDescricao descricao)
         {
             var tipo = new TipoNumeracaoModel { Descricao = DescricaoTextBox.Text, TipoNumeracao = descricao.Tipo };

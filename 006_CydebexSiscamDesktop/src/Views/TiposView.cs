@@ -15,7 +15,7 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Extensions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Desktop.Aspectos;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Services;
 
@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// true whenever it completes, so the caller's clear-and-relist runs only when no exception
         /// escaped.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             var novoTipo = new TipoModel
@@ -163,7 +163,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return true;
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Clearing and relisting happen only after a successful insert, so a failed save
@@ -180,7 +180,7 @@ namespace Cydebex.Siscam.Desktop.Views
             DescricaoTextBox.Clear();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Loads all entries of the current category, then asks the PlanoClassificacaoModel
@@ -202,7 +202,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void TiposListaSourceChanged(object sender, EventArgs e)
         {
             // Current is cast directly, so the source must hold TipoDescricao items; Carregar()
@@ -244,7 +244,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// ObterLinhas returns with false. Rows A, B, C after moving C to the top become C=0, A=1,
         /// B=2. Rows not bound to a TipoModel are skipped and keep their stored order.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             foreach (var row in ObterLinhas(ListaGridView, false))
@@ -265,7 +265,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// ascending, and Gama=1, Beta=2, Alfa=3 descending. OrderBy is stable, so equal
         /// descriptions keep their grid order.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem(bool alfabetica)
         {
             int ordem;
@@ -280,7 +280,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesOrdemCrescenteToolButtonClick(object sender, EventArgs e)
         {
             // The grid rows are not rearranged by CorrigirOrdem(bool), so Listar reloads them from
@@ -289,14 +289,14 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesOrdemDecrescenteToolButtonClick(object sender, EventArgs e)
         {
             CorrigirOrdem(false);
             Listar();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesJuntarToolButtonClick(object sender, EventArgs e)
         {
             // The selected rows as TipoModel, in the order ObterLinhas returns them. That order

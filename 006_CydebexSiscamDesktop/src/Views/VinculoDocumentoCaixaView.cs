@@ -5,6 +5,7 @@
  * then creates or reuses each document's box link and saves it. The menu path registers a new box
  * instead.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using Cydebex.Siscam.Desktop.Controls;
@@ -100,7 +101,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return caixa;
         }
 
-        [LogMethod]
+        [TransacaoAspect]
         protected virtual bool Vincular(CaixaModel caixa)
         {
             foreach (var documento in _documentos)
@@ -126,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
 
-        [LogMethod]
+        [ExcecaoAspect]
         protected virtual void VincularSplitLoteButtonClick(object sender, EventArgs e)
         {
             var caixa = Validar();
@@ -147,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return sucesso;
         }
 
-        [LogMethod]
+        [ExcecaoAspect]
         protected virtual void GerarMenuItemClick(object sender, EventArgs e)
         {
             var form = ObterForm<CadastrarView>(TipoModulo.Caixas, "Caixas - Cadastro");

@@ -17,7 +17,7 @@ using NHibernate.Linq;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Servicos;
@@ -121,7 +121,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			}
 			VincularSplitButton.Click += VincularSplitButtonFilhoClick;
 		}
-		[TransactionAspect]
+		[TransacaoAspect]
 		protected virtual Boolean VincularPai()
 		{
 			Int32 numero;
@@ -188,7 +188,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			if (!VincularPai()) return;
 			Sair(true);
 		}
-		[TransactionAspect]
+		[TransacaoAspect]
 		protected virtual Boolean VincularFilho()
 		{
 			Int32 numero;
@@ -310,13 +310,13 @@ namespace Cydebex.Siscam.Desktop.Views
 		/// <summary>
 		/// Links the dialog's document as Pai with the Documento produced by Gerar.
 		/// </summary>
-		[TransactionAspect]
+		[TransacaoAspect]
 		protected virtual Boolean GerarDocumento()
 		{
 			Vincular(_documento, Documento);
 			return false;
 		}
-		[ExceptionAspect]
+		[ExcecaoAspect]
 		protected virtual void GerarMenuItemClick(Object sender, EventArgs e)
 		{
 			// The new form works in its own session, so every entity placed in the new document is

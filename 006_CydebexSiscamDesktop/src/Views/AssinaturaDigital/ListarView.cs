@@ -15,7 +15,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
-using PostSharp.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
@@ -78,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			Listar();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void Listar()
 		{
 			// Keeps only this author's files whose TipoArquivo is Certificado. ToList runs the
@@ -87,9 +87,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 				select new ArquivoViewModel(s)).ToList();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
-		[return: Return]
-		protected virtual bool IncluirComputador([Required] IEnumerable<ArquivoService> lista)
+		[TransacaoAspect]
+		protected virtual bool IncluirComputador(IEnumerable<ArquivoService> lista)
 		{
 			foreach (ArquivoService s in lista)
 			{
@@ -108,7 +107,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			return false;
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirComputadorMenuItemClick(object sender, EventArgs e)
 		{
 			// A null result adds nothing and skips the refresh.
@@ -119,7 +118,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			ICollection<ArquivoAutorModel> linhas = this.ObterLinhas<ArquivoAutorModel>(ListaGridView);
@@ -133,8 +132,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			Listar();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
-		[return: Return]
+		[TransacaoAspect]
 		private bool ExcluirEntidades(IEnumerable<ArquivoAutorModel> entidades)
 		{
 			foreach (ArquivoAutorModel entidade in entidades)
@@ -145,7 +143,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			return false;
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void AcoesExportarToolButtonClick(object sender, EventArgs e)
 		{
 			List<ArquivoAutorModel> lista = this.ObterLinhas<ArquivoAutorModel>(ListaGridView);
@@ -198,7 +196,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void AlterarSenhaToolStripButtonClick(object sender, EventArgs e)
 		{
 			if (!(ArquivosViewSource.Current is ArquivoViewModel arquivo) || !arquivo.Dados.DaMesmaExtensao(".pfx"))
@@ -241,7 +239,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void ArquivosViewSourceChanged(object sender, EventArgs e)
 		{
 			// With no current item the button keeps its previous visibility.

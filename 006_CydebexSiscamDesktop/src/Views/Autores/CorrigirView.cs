@@ -8,6 +8,7 @@
  * through Limpar. The type filter relies on ListarAutores having filled _autoresLista before the
  * type source's position changes.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -252,6 +253,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
         /// </summary>
         /// <param name="autores">coleção de autores a serem excluídos</param>
         /// <returns>indica se há algo na lista para ser trocado</returns>
+        [TransacaoAspect]
         protected virtual bool ExcluirAutores(IEnumerable<AutorModel> autores)
         {
             try
@@ -275,6 +277,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
         /// <param name="autor">autor que receberá a alteração</param>
         /// <param name="mensagem">mensagem de log</param>
         /// <returns>indica se algo foi trocado</returns>
+        [TransacaoAspect]
         protected virtual bool MudarAutorias(IEnumerable<AutorModel> autores, AutorModel autor, out string mensagem)
         {
             try

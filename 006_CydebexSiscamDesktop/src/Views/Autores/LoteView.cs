@@ -9,7 +9,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.ServiceLocation;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -53,7 +53,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             this.ParentForm.Size = Size.Empty;
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual Boolean Aplicar()
         {
             // Index 2 yields false here. Index 0 also yields false, but the SelectedIndex > 0

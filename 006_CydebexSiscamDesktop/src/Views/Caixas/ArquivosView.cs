@@ -8,6 +8,7 @@
  */
 #region
 
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -72,6 +73,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// count: with three rows listed it gets Ordem 3. The returned bool tells the click handler
         /// whether to call Listar.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirNovo(ToolStripMenuItem menuItem)
         {
             var caminho = ArquivoModelService.CriarArquivoTemporario(menuItem.Tag.ToString());
@@ -140,6 +142,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// Orders continue from the current row count. With two rows and three selected files, the
         /// new entries get 2, 3 and 4. Each entry's description is the selected file's name.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirComputador(IEnumerable<ArquivoService> lista)
         {
             var ordem = ArquivosViewSource.Count;
@@ -251,6 +254,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// Each row's Index becomes its entry's Ordem, and every entry is saved. This keeps the
         /// stored orders running 0 to n-1 in display order.
         /// </summary>
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             foreach (var linha in ObterLinhas(ListaGridView, false))

@@ -9,6 +9,7 @@
  */
 #region Usings
 
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -225,6 +226,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// Virtual so that subclasses can change the save step; IncluirClick shows the balloon and
         /// closes or clears only when this returns true.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             Preencher();
@@ -247,6 +249,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// <summary>
         /// Same contract as Incluir: AlterarClick closes the view only on a true result.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();

@@ -5,6 +5,7 @@
  * changes the list ends in Listar, which rebuilds the bound list from the repository: adding from
  * the search dialog, deleting rows, or closing an opened record form.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -67,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// Swaps the binding source's whole list for new view models, so each refresh rebuilds the
         /// grid rather than patching it.
         /// </summary>
-        [ExceptionAspect]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Recupera
@@ -85,7 +86,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// 00:00. Documents the repository already reports as linked to this box are skipped, so
         /// adding one again creates no second link.
         /// </summary>
-        [TransactionAspect]
+        [TransacaoAspect]
         protected virtual bool IncluirCaixaDocumento(IEnumerable<DocumentoModel> documentos)
         {
             var data = !DataTextBox.IsNullOrEmpty() ? DataTextBox.Date : DateTime.Now.Date;

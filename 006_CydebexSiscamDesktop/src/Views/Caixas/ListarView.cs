@@ -7,6 +7,7 @@
  * closes, the sort list, column positions and window state are written back to the user's
  * configuration. The report handlers reuse Preencher and Ordenar on the report's own session.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -200,7 +201,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             _orders.Add(new Ordernacao { Campo = "Numero", Coluna = numeroDataGridViewTextBoxColumn.Name, Ordem = SortOrder.Descending });
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // If the module's form is already open, nothing new is opened.
@@ -214,7 +215,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             f.Show(ParentForm);
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             // Nothing happens when there is no current row.
@@ -225,7 +226,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             Alterar(caixa);
         }
 
-        [Log]
+        [ExcecaoAspect]
         private void Alterar(CaixaViewModel caixa)
         {
             if (FormularioAberto(TipoModulo.Arquivamento, caixa.Dados))
@@ -251,7 +252,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                 Listar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // The order of steps matters. The count clone is taken before Ordenar adds ORDER BY
@@ -267,7 +268,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             ExibirOrdenadores();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Ordenar(ICriteria criterios)
         {
             // Each entry adds one ORDER BY term in list order, so earlier entries win. Entries
@@ -671,7 +672,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [Log(IgnorarParametros = true)]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             // Ignores a cleared paging source, e.g. when LimparButtonClick sets it to null, so
@@ -681,7 +682,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             Paginar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             var caixa = CaixaViewSource.Current as CaixaViewModel;

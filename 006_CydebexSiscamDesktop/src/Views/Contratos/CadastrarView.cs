@@ -10,6 +10,7 @@
  */
 #region
 
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -152,6 +153,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             return Consultar<AutorModel>().Where(w => w.TipoAutor == TipoAutor.Fornecedor).OrderBy(ob => ob.Nome).ToList().Select(s => new AutorViewModel(s)).ToList();
         }
 
+        [TransacaoAspect]
         protected override bool Incluir()
         {
             // Copies the screen into Contrato before saving, so the service sees the current
@@ -194,6 +196,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
         /// <summary>
         /// Same save and error mapping as Incluir, without touching the internal protocol.
         /// </summary>
+        [TransacaoAspect]
         protected override bool Alterar()
         {
             Preencher();

@@ -5,6 +5,7 @@
  * Preencher copies only the checked one into the model. After a save, a balloon describes the
  * item, and the view then either closes or calls Limpar for a fresh entry.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -93,6 +94,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques
         /// Always returns true here, so CadastrarButtonClick's early return can only be reached
         /// through an override.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             Preencher();

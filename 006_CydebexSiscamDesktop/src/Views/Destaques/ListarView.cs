@@ -7,6 +7,7 @@
  * and every DestaqueViewModel.
  */
 namespace Cydebex.Siscam.Desktop.Views.Destaques {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -183,6 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
         /// it 0, and the former first and second rows become 1 and 2. Every bound row is saved,
         /// including unchanged ones.
         /// </summary>
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem() {
 
             foreach (var r in this.ObterLinhas(ListaGridView, false)) {

@@ -12,8 +12,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Aspectos.Comuns;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Texto;
@@ -56,7 +55,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             });
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void PesquisarButtonClick(object sender, EventArgs e)
         {
             // Example: "Nota, Recibo" becomes "nota" and " recibo"; the leading space is trimmed
@@ -103,7 +102,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void AcoesVisualizarToolSplitButtonClick(object sender, EventArgs e)
         {
             foreach (var documentoModel in ObterLinhas<ArquivoModel>(ListaGridView))

@@ -15,6 +15,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     using Documentos;
     using Models;
     using Siscam.Texto;
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -238,6 +239,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento(IEnumerable<ArquivoDocumentoModel> lista)
         {
             // Here the order continues from the number of rows in the bound file list rather than

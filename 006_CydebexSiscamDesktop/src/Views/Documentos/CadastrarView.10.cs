@@ -8,6 +8,7 @@
  * attached-file list is removed before the save, put back afterwards, and the files are saved
  * separately.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,6 +25,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     /// </summary>
     public partial class CadastrarView : BaseView
     {
+        [TransacaoAspect]
         protected bool IncluirLote()
         {
             // Fills the model with false here, while Alterar and AlterarSessao pass true.
@@ -77,6 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
+        [TransacaoAspect]
         protected bool IncluirVinculoLote()
         {
             Preencher(false);
@@ -167,6 +170,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Sair(DialogResult.OK, true);
         }
 
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher(true);
@@ -248,6 +252,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Sair(DialogResult.OK, true);
         }
 
+        [TransacaoAspect]
         protected bool AlterarSessao()
         {
             Preencher(true);

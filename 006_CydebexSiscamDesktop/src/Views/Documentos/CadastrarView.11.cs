@@ -8,6 +8,7 @@
  * pending digital signatures for the authors captured before saving. Limpar replaces Documento
  * with a fresh model and returns every control to its default.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
@@ -455,6 +456,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected virtual ProtocoloInternoModel ProtocoloInterno { get; }
 
+        [TransacaoAspect]
         protected bool SalvarArquivos(IList<ArquivoDocumentoViewModel> arquivos)
         {
             // The authors still to sign are captured before any file is saved.

@@ -6,9 +6,6 @@
  * resets are guarded by the document type's flags, so the sources for features the type lacks are
  * left untouched.
  */
-using PostSharp;
-using PostSharp.Aspects;
-using PostSharp.Extensibility;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;

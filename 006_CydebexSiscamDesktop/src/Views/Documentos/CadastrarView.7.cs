@@ -20,7 +20,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     {
 		#region [Botões Vinculo 1 pai para 1 filho]
 
-		[BackgroundException, Popup]
+		[ExcecaoAspect]
 		protected void UmParaUmPaiToolButtonClick(object sender, EventArgs e)
 		{
             // The Tag must expose TipoVinculo, BotaoVinculado, Botao and Item; because it is
@@ -57,7 +57,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 		#region [Botões Vinculo 1 pai para 1 filho]
 
-		[BackgroundException, Popup]
+		[ExcecaoAspect]
 		protected void UmParaUmFilhoToolButtonClick(object sender, EventArgs e)
 		{
 		    dynamic tagBotao = ((ToolStripButton)sender).Tag;

@@ -11,6 +11,7 @@
  */
 #region
 
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -47,7 +48,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// internal protocol is received only after the save, so it can reference the saved
         /// Documento. The caller goes past the save only when this returns true.
         /// </summary>
-        [Transaction]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {            
             Preencher();            
@@ -124,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                    ?? new List<ArquivoDocumentoViewModel>();
         }
 
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirClick(object sender, EventArgs e)
         {
             try
@@ -219,7 +220,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Copies the controls into the entity without saving and closes with OK, leaving
         /// persistence to whoever opened the form.
         /// </summary>
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirAlterarMemoriaClick(object sender, EventArgs e)
         {
             Preencher();
@@ -230,7 +231,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Uses the same save pattern as Incluir, but for SessaoDocumento through
         /// SessaoDocumentoService, and no internal protocol is received.
         /// </summary>
-        [Transaction]
+        [TransacaoAspect]
         protected bool IncluirSessao()
         {
             Preencher();
@@ -258,7 +259,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// it only when IncluirSessao returns false, builds its message from DescricaoCompleta,
         /// prints no label and clears the form with LimparSessao.
         /// </summary>
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirSessaoClick(object sender, EventArgs e)
         {
             try
@@ -314,7 +315,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// AdicionarPai runs before the save, so the link to _documentoPai with
         /// _tipoDocumentoVinculo is stored together with the document.
         /// </summary>
-        [Transaction]
+        [TransacaoAspect]
         protected virtual bool IncluirVinculo()
         {
             Preencher();
@@ -342,7 +343,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirVinculoClick(object sender, EventArgs e)
         {
             try
@@ -442,7 +443,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Fills the entity and links it to the parent in memory only, then closes with OK, and
         /// nothing is saved here.
         /// </summary>
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirVinculoMemoriaClick(object sender, EventArgs e)
         {
             Preencher();

@@ -6,6 +6,7 @@
  * refreshes the list. Remove and open actions act on the grid's current row, then refresh the list
  * too.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -57,7 +58,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CAIX);
         }
 
-        [Transacao]
+        [TransacaoAspect]
         protected virtual Boolean IncluirCaixaDocumento(CaixaModel caixa)
         {
             // A blank date falls back to today with the time dropped, so a link added at 15:30
@@ -68,7 +69,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // A finished document takes no new links; the click just ends.
@@ -98,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Listar();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // The whole list is rebuilt from the repository each time, not merged, so every caller

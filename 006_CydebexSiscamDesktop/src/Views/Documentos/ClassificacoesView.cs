@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using PostSharp;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {

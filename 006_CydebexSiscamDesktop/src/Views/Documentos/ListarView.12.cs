@@ -19,7 +19,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Criterion;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
@@ -183,7 +183,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			caixa.Show(ParentForm);
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		private void AcoesCaixaClassificacaoToolButtonClick(object sender, EventArgs e)
 		{
 			var selecionados = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView);

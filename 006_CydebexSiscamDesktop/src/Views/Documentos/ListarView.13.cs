@@ -2,7 +2,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.draw;
 using iTextSharp.text.pdf.security;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -33,7 +33,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
     public partial class ListarView : BaseView
     {
-        [Log]
+        [ExcecaoAspect]
         private void ImprimirDocumentosComAssinaturasDigitaisToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var linhas = this.ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView);
@@ -266,7 +266,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return logo;
         }
 
-        [Log]
+        [ExcecaoAspect]
         private void AssinarNãoAssinadosToolStripMenuItemClick(object sender, EventArgs e)
         {
             var arquivos = this.ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView)
@@ -315,7 +315,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         }
 
-        [Log]
+        [ExcecaoAspect]
         private void adicionarAssinaturaToolStripMenuItem_Click(object sender, EventArgs e)
         {
 

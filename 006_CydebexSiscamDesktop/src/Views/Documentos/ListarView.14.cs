@@ -24,7 +24,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using NHibernate;
 using Newtonsoft.Json;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.ExceptionBase;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -198,7 +198,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return ok;
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesTramitacoesUltimaToolMenuItemClick(object sender, EventArgs e)
         {
             var lista = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView, true);
@@ -213,7 +213,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesMapaToolButtonClick(object sender, EventArgs e)
         {
             var lista = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView, true);
@@ -318,7 +318,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void DocumentosPreviewHandlerPreviewUnload(object sender, EventArgs e)
         {
             // Deletes the temporary copy recorded by CarregarVisualizacao and clears the Tag, so
@@ -332,7 +332,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesFichaMenuItemClick(object sender, EventArgs e)
         {
             var lista = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView,true);
@@ -342,7 +342,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 GerarRelatorio<DocumentoReport, List<DocumentoModel>>(Ficha, lista);
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesProtocoloExternoToolButtonClick(object sender, EventArgs e)
         {
             var b = (ToolStripButton)sender;
@@ -373,7 +373,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesProtocoloExternoToolButtonMensagemClick(object sender, EventArgs e)
         {
             var b = (ToolStripButton)sender;

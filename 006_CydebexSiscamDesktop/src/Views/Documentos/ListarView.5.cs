@@ -10,7 +10,6 @@
 using env = Cydebex.Integracao.Environment;
 using ctlmsg = Cydebex.Windows.Forms.ControlesComunsMessagens;
 using msg = Cydebex.Integracao.Lang.Messages;
-using PostSharp.Patterns.Diagnostics;
 using Cydebex.Integracao.Configuracao;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;

@@ -15,7 +15,7 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Internos;
 using NHibernate;
 using NHibernate.Criterion;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -317,7 +317,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// <summary>
         /// The priority-1 exclusion keeps the logging aspect off this frequently fired handler.
         /// </summary>
-        [Log(AttributePriority = 1, AttributeExclude = true)]
+        [ExcecaoAspect]
         protected void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             // Skips paging when the data source has been cleared, because Paginar reads Current.
@@ -339,7 +339,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             PaginacaoSource.PositionChanged += PaginacaoSourceChangedSessao;
         }
 
-        [Log(AttributePriority = 1, AttributeExclude = true)]
+        [ExcecaoAspect]
         protected void PaginacaoSourceChangedSessao(object sender, EventArgs e)
         {
             if (((BindingSource)sender).DataSource != null)

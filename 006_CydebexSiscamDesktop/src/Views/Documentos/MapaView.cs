@@ -6,6 +6,7 @@
  * pin's drag event and context menu then move, edit or delete the entity in its Tag through Salvar
  * and Excluir.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -119,6 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// coordinates and address. With two documents, two records are saved, and Tag and the
         /// tooltip end up holding the one made for the second.
         /// </summary>
+        [TransacaoAspect]
         public void IncluirPushPin(double latitude, double longitude, string endereco)
         {
             var pin = AddDraggablePin(latitude, longitude);
@@ -184,12 +186,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
+        [TransacaoAspect]
         private bool Alterar(DocumentoGeolocalizacaoModel entidade)
         {
             Salvar(entidade);
             return false;
         }
 
+        [TransacaoAspect]
         private bool Excluir(DocumentoGeolocalizacaoModel entidade)
         {
             Excluir<DocumentoGeolocalizacaoModel>(entidade);

@@ -16,8 +16,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NHibernate.Util;
-using PostSharp.Patterns.Diagnostics;
-using Cydebex.Siscam.Desktop.Aspectos;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
@@ -128,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// same phase (checked with sd as origin) is skipped and the loop continues, so partial
         /// copies are possible.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool IncluirSessaoDocumento(SessaoDocumentoModel sd, IEnumerable<SessaoDocumentoVinculoModel> vinculos)
         {
             var indice = SessaoDocumentoViewSource.Count;
@@ -158,7 +157,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirSessaoDocumento(object sender, EventArgs eventArgs)
         {
             // The Tag was set in Carregar to the session document the menu item stands for.
@@ -185,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Listar();
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Rebuilds the list from the repository each time, so it reflects saved Ordem and
@@ -203,7 +202,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// the later links down. The loop stops at the first document already linked in that phase,
         /// and the remaining documents are not added.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento(IEnumerable<DocumentoModel> documentos)
         {
 
@@ -280,7 +279,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// link's composition, phase and publish flag, without setting Origem. Unlike
         /// IncluirSessaoDocumento, it stops at the first link already present in the same phase.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento(IEnumerable<SessaoDocumentoModel> documentos)
         {
 
@@ -308,7 +307,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Opens the general document search with its flags set to documentosTramitando false
@@ -330,7 +329,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Listar();
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirDocumentoToolButtonClick(object sender, EventArgs e)
         {
             var form = ObterForm<PesquisaDocumentosView>(TipoModulo.MateriasParaSessoes, "Pesquisa de Documentos");
@@ -385,7 +384,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Sair(true);
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void IncluirFaseButtonClick(object sender, EventArgs e)
         {
 
@@ -428,7 +427,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// third row to the top renumbers the rows as 0, 1 and 2 in their new order. A row that is
         /// not bound to a SessaoDocumentoViewModel raises ArgumentNullException.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             foreach (var row in ObterLinhas(ListaGridView, false))

@@ -7,6 +7,7 @@
  * parameterless Carregar, which loads the link type and the vinculação options that link creation
  * and the grid rows both need.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -149,6 +150,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// <summary>
         /// Builds a link with Tipo 1 and the configured link type, then saves it.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool VincularDocumento(DocumentoModel documentoPai, DocumentoModel documentoFilho)
         {
             var vinculo = new DocumentoVinculoModel
@@ -195,6 +197,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Skips the current document itself and any document already linked to it, and saves a new
         /// link for every other one.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento(IEnumerable<DocumentoModel> documentos)
         {
             foreach (var documento in documentos)

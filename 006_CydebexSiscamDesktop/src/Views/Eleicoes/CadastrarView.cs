@@ -12,6 +12,7 @@ using NHibernate.Linq;
 
 namespace Cydebex.Siscam.Desktop.Views.Eleicoes
 {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -271,6 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
         /// </summary>
         private bool VerificaAnoAlterar(int ano) => _eleicao.Ano != ano && VerificaAnoIncluir(ano);
 
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             // Preencher may throw before Salvar is reached.
@@ -299,6 +301,7 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
             }
         }
 
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();

@@ -9,6 +9,7 @@
  * values; after every change ListarMembros or ListarSessoesLegislativas rebuilds the grid from
  * those collections.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -204,6 +205,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         /// <summary>
         /// Rotina para incluir os dados da legislatura.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             try
@@ -246,6 +248,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         /// <summary>
         /// Rotina para alterar os dados da legislatura.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             try

@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
@@ -379,7 +379,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             Alterar(legislatura);
         }
 
-        [Transacao]
+        [ExcecaoAspect]
         private void AcoesDocumentos2ToolButtonClick(object sender, EventArgs e)
         {
             var legislaturas = ObterLinhas<LegislaturaModel>(ListaGridView);

@@ -9,7 +9,7 @@
  * marked by Acao, and ListarLicitacaoParticipantes rebuilds the grid from that collection after
  * every change.
  */
-using PostSharp;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
@@ -265,6 +265,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 		/// is updated only after Salvar returns, because an exception from the save leaves the
 		/// lambda before that step.
 		/// </summary>
+		[TransacaoAspect]
 		protected override bool Incluir()
 		{
 			return base.Incluir<CadastrarView, bool>(() =>
@@ -311,6 +312,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 		/// Uses the same flow as Incluir for an existing record, with the same translation of
 		/// duplicate-number errors, but it has no protocol step.
 		/// </summary>
+		[TransacaoAspect]
 		protected override bool Alterar()
 		{
 			return base.Alterar<CadastrarView, bool>(() =>

@@ -22,7 +22,7 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 
 namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 {
@@ -31,8 +31,6 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
     /// loading, criteria building, author filtering, extra projections, paging and the include,
     /// alter and delete toolbar clicks.
     /// </summary>
-    [Cache]
-    [ModuloAplicacao(TipoModulo.ListarLicitacao)]
     internal class ListarView : Documentos.ListarView
     {
         #region | Visual Components |
@@ -653,7 +651,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
         /// Opens a single tender for editing from outside the toolbar; a document that is not a
         /// LicitacaoModel is ignored without notice.
         /// </summary>
-        [RequiresPermissao(TipoModulo.CadastrarLicitacao)]
+        [ExcecaoAspect]
         public override void Alterar(DocumentoModel documento)
         {
             // se o model for um LicitacaoModel

@@ -16,7 +16,6 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
     /// <summary>
     /// Visão de participante de uma licitação
     /// </summary>
-    [AplicarPermissoes]
 	public partial class ParticipanteView : BaseView
 	{
         /// <summary>

@@ -1,3 +1,4 @@
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -160,6 +161,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
             }
         }
         
+        [TransacaoAspect]
         private bool Receber(PacoteTransfer pacote)
         {
             var documentoService = ServiceLocator.Get<DocumentoService>();

@@ -6,6 +6,7 @@
  * optionally copies the protocol's files and data into that document, marks the protocol as
  * received and merges both into the session.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 
@@ -50,6 +51,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             _protocoloInterno = protocoloInterno;
         }
 
+        [TransacaoAspect]
         protected virtual bool VincularProtocolo(DocumentoModel documento)
         {
             // Each protocol file becomes a new document file through ParaArquivoDocumento and is

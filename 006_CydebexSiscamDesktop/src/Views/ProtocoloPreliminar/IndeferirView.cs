@@ -5,6 +5,7 @@
  * NHibernate session as one unit of work. Carregar must run before confirming, since
  * _protocoloInterno is null until then.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
@@ -50,7 +51,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>
         /// Confirma o Indeferimento do Protocolo
         /// </summary>
-        [TransactionalAspect]
+        [TransacaoAspect]
         protected virtual bool CancelarProtocolo()
         {
             var agora = DateTime.Now;

@@ -10,6 +10,7 @@
  */
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.Data.SqlTypes;
@@ -485,6 +486,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa o deferimento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Deferir(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;
@@ -505,6 +507,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa a finalização, geração do documento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Finalizar(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;

@@ -6,6 +6,7 @@
  * before its routings, and when linking to a parent document the link is saved last, after both
  * ends exist.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System.Windows.Forms;
 using NHibernate;
 using NHibernate.Criterion;
@@ -32,7 +33,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             Enviar.UsarAutor = true;
         }
 
-        [TransactionAspect]
+        [TransacaoAspect]
         protected override bool IncluirVinculo()
         {
             // Preencher throws when no sender can be found, and that happens here, before any
@@ -62,7 +63,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             return false;
         }
 
-        [TransactionAspect]
+        [TransacaoAspect]
         protected override bool Incluir()
         {
             Preencher(true);
@@ -77,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             return false;
         }
 
-        [TransactionAspect]
+        [TransacaoAspect]
         protected override bool Alterar()
         {
             Preencher(true);

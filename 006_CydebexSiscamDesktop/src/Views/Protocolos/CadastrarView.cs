@@ -8,6 +8,7 @@
  * DocumentoService, with before-save events added to the document when numbering must be
  * automatic.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Drawing;
@@ -190,6 +191,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// <summary>
         /// Links document and protocol both ways before saving so the save events see the pair.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento()
         {
             _documento.Protocolo = _protocolo;
@@ -260,6 +262,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// Fills the protocol from the fields and saves its document; a number of zero or less
         /// again adds the lock and automatic-numbering events in that order.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();

@@ -10,7 +10,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
@@ -368,7 +368,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// PostSharp's Log aspect traces the call; cancelling the dialog leaves the lists
         /// untouched.
         /// </summary>
-        [Log]
+        [ExcecaoAspect]
         protected virtual void IncluirRemetenteCorrespondenteMenuItemClick(object sender, System.EventArgs e)
         {
             var form = ObterNovoForm<Autores.Correspondentes.CadastrarView>(TipoModulo.Correspondentes, "Correspondentes - Cadastro");
@@ -387,7 +387,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// Same flow as the correspondent handler, but loads the registration form with
         /// Carregar(true).
         /// </summary>
-        [Log]
+        [ExcecaoAspect]
         protected virtual void IncluirRemetenteEntidadeMenuItemClick(object sender, System.EventArgs e)
         {
             var form = ObterNovoForm<Autores.Correspondentes.CadastrarView>(TipoModulo.Correspondentes, "Correspondentes - Cadastro");

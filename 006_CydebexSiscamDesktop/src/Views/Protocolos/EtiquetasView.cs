@@ -6,6 +6,7 @@
  * changes only the current label's code, and moving a row renumbers every row's Ordem from its
  * grid position and saves each label.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,6 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
             Listar();
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir(string descricao, IEnumerable<ArquivoService> arquivo) {
             var etiquetaTermica = CriarEtiqueta();
             etiquetaTermica.Codificacao = _codificacaoEtiquetaTermica;
@@ -67,6 +69,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
             Limpar();
         }
 
+        [TransacaoAspect]
         protected virtual bool Alterar(EtiquetaModel etiquetaTermica, IEnumerable<ArquivoService> arquivo) {
             etiquetaTermica.Codigo = arquivo.Select(s => File.ReadAllBytes(s.Caminho)).Join(Dados.Extensoes.ByteSeparatorArray);
             Salvar(etiquetaTermica);
@@ -110,6 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
             CorrigirOrdem();
         }
 
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem() {
             // Each row's index becomes its Ordem and every label is saved: moving the third row up
             // gives it 1 and the label it passed 2.

@@ -29,7 +29,7 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.PostSharp;
+using Cydebex.Siscam.Desktop.Aspects;
 using TramitacaoView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.CadastrarView;
 using TramitacoesView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView;
 
@@ -864,7 +864,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// Opens one new-protocol form at most; FormularioAberto returns true when one is already
         /// open. The list is refreshed when that form closes.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             if (FormularioAberto(TipoModulo.ProtocolosCadastro))
@@ -880,7 +880,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             t.Show(ParentForm);
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             // With more than one row selected and alter permission, a batch-edit dialog opens and
@@ -970,7 +970,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ProtocolosViewSource.Clear();
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentoToolButtonClick(object sender, EventArgs e)
         {
             // Opens the document of the current row in the document form for its type, with
@@ -1024,7 +1024,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             var bindingSource = sender as BindingSource;
@@ -1233,7 +1233,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// The button part of the reports split button prints the full record of the selected rows
         /// only. Nothing happens when no row is selected.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelatoriosToolSplitButtonClick(object sender, EventArgs e)
         {
             var protocolos = ObterLinhas<ProtocoloModel>(ListaGridView, true);
@@ -1248,7 +1248,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// one checked gives grouping by that item alone, and neither gives the plain list. All
         /// four layouts are filled by RelatorioDetalhado from the current filters.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoDetalhadaMenuItemClick(object sender, EventArgs e)
         {
             if (AcoesRelacaoAgruparPorDocumentoMenuItem.Checked && AcoesRelacaoAgruparPorAutorMenuItem.Checked)
@@ -1272,7 +1272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// <summary>
         /// The same layout choice as the detailed report, but filled by RelatorioResumido.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoResumidaMenuItemClick(object sender, EventArgs e)
         {
             if (AcoesRelacaoAgruparPorDocumentoMenuItem.Checked && AcoesRelacaoAgruparPorAutorMenuItem.Checked)
@@ -1293,7 +1293,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoTabuladaMenuItemClick(object sender, EventArgs e)
         {
             GerarRelatorio<ProtocoloTabuladoReport>(RelatorioTabulado);
@@ -1419,7 +1419,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// After the labels editor dialog closes, the drop-down is rebuilt so added, removed or
         /// reordered labels show up.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e)
         {
             var f = ObterForm<EtiquetasView>(TipoModulo.Etiquetas, "Etiquetas");
@@ -1676,7 +1676,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// Opens the links window for the current row's document. The window loads the document
         /// through its own session.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesVinculosToolButtonClick(object sender, EventArgs e)
         {
             var protocolo = ProtocolosViewSource.Current as ProtocoloViewModel;

@@ -4,6 +4,7 @@
  * Aplicar through DoWork, which visits every entry. On success the view exits with Sair(true). A
  * blank field leaves that property untouched on every entry.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
@@ -50,7 +51,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             _protocolos = protocolos;
         }
 
-        [ExceptionAspect]
+        [ExcecaoAspect]
         protected virtual bool Aplicar()
         {
             return DoWork("Aplicando...", _protocolos, (protocolo, i) =>

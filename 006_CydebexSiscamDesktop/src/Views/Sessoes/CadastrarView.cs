@@ -7,6 +7,7 @@
  * delegate before saving. The toolbar opens child forms and a Crystal report for the loaded
  * record.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Linq;
@@ -239,7 +240,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         /// <summary>
         /// Inclui um registro na lista
         /// </summary>
-        [RaiseException]
+        [TransacaoAspect]
         protected virtual Boolean Incluir()
         {
             // Preencher throws a validation exception on bad input, so nothing is saved unless
@@ -275,7 +276,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         /// <summary>
         /// Altera um item da lista
         /// </summary>
-        [RaiseException]
+        [TransacaoAspect]
         protected virtual Boolean Alterar()
         {
             // The description is captured before Preencher recomputes it, so a change in number,
@@ -487,7 +488,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // GerarRelatorio supplies the report instance and session to Ficha.
             this.GerarRelatorio<SessaoReport>(Ficha);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(Object sender, EventArgs e)
         {
             // The child list form has its own session, so the record is loaded into that session
@@ -498,7 +499,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao), Session.Get(TipoDocumentoSessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesFrequenciaToolButtonClick(Object sender, EventArgs e)
         {
             // Same pattern as the documents form: the record is reloaded into the child form's
@@ -508,7 +509,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesVotacaoToolButtonClick(Object sender, EventArgs e)
         {
             // The votes form receives the record loaded in its own session, titled with the
@@ -518,7 +519,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesTribunaToolButtonClick(Object sender, EventArgs e)
         {
             // The speaker-slot form follows the same pattern, with the record loaded through the

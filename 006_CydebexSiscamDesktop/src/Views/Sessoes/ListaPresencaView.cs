@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Linq;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
@@ -77,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			ImprimirAssinaturasCheckBox.Visible = false;
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
 		{
 			// After the first Listar the pool shown in the combo already leaves out picked
@@ -91,7 +91,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			// Removed authors go back to the combo pool on the next Listar.
@@ -102,7 +102,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirTodosMenuItemClick(object sender, EventArgs e)
 		{
 			// Adds everything still in the pool, which is only the authors not yet picked once
@@ -117,7 +117,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void Listar()
 		{
 			// Except uses the entity comparer, so with 5 councillors and 2 picked, the combo

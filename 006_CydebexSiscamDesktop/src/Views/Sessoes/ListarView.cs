@@ -12,7 +12,7 @@
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Transform;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -360,7 +360,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             Listar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // The filters are rebuilt from the controls on every search, so changes take effect
@@ -523,7 +523,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             // LimparButton sets the DataSource to null, which raises this event; returning here

@@ -10,7 +10,7 @@ using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Drawing;
 using System.Windows.Forms;
-using Cydebex.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Desktop.Views.Sessoes
@@ -56,8 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             ParentForm.Size = Size.Empty;
         }
 
-        [PropagateException]
-        [BusyIndicator]
+        [TransacaoAspect(Lento = true)]
         protected virtual Boolean Aplicar()
         {
             foreach (SessaoModel sessao in _sessoes)

@@ -3,6 +3,7 @@
  * by type, number and year, then asks for confirmation. MoverDocumentos then points each stored
  * document at that session, renames it and merges it into the NHibernate session.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -51,7 +52,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             TiposListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.Situacao);
         }
 
-        [AppAspect.ExceptionHandler.AppExceptionHandler]
+        [ExcecaoAspect]
         protected virtual void MoverButtonClick(object sender, EventArgs e)
         {
             var tipo = TiposListaSource.Current as TipoModel;
@@ -76,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             }
         }
 
-        [AppAspect.AplicarLogTransacao]
+        [TransacaoAspect]
         protected virtual bool MoverDocumentos(SessaoModel sessao)
         {
             foreach (var sessaoDocumento in _sessaoDocumentos)

@@ -5,6 +5,7 @@
  * the session's highest number, deleting removes the selected rows, and importing loads speakers
  * from an XML file through the configured panel before the grid is reloaded.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -131,6 +132,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             AssuntoTextBox.Clear();
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir(AutorModel autor)
         {
             // Next number is the session's highest plus one, or 1 when it has none; stored numbers

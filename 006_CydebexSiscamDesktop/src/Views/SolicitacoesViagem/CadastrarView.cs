@@ -7,6 +7,7 @@
  * the matching field. Every method that replaces SolViagem or Documento keeps both pointing at the
  * same model, and Incluir also marks a linked internal protocol as received.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Presenters;
@@ -160,6 +161,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
         /// Copies the form into SolViagem and saves it, updating the linked internal protocol only
         /// after a successful save; every path that doesn't throw returns false.
         /// </summary>
+        [TransacaoAspect]
         protected override bool Incluir()
         {
             Preencher();
@@ -205,6 +207,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
         /// Same fill, save and duplicate-number mapping as Incluir, without touching the internal
         /// protocol.
         /// </summary>
+        [TransacaoAspect]
         protected override bool Alterar()
         {
             Preencher();

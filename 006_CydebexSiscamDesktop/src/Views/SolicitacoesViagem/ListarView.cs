@@ -13,8 +13,6 @@ using System.Linq;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Campos.TipoApresentacao;
 using Cydebex.Siscam.Dados.Models;
-using PostSharp.Aspects;
-using PostSharp.Extensibility;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
 using System.Collections.Generic;

@@ -6,11 +6,10 @@
  * Links and templates open child views for the current row, and a change of current row recomputes
  * the templates button.
  */
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Diagnostics;
 using Cydebex.Diagnostics.Logging;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Models.Aspectos;
 using Cydebex.Siscam.Dados.Models;
 using System;
 using System.ComponentModel;
@@ -46,7 +45,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
       TipoDocumentoViewSource.ServiceLocator = ServiceLocator;
     }
 
-    [AjustarListagemAspecto]              
+    [ExcecaoAspect]
     protected virtual void Listar()
     {         
       // Each reload replaces the whole DataSource with a new list, so rows added, edited or

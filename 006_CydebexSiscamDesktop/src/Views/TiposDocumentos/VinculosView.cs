@@ -5,6 +5,7 @@
  * to link. Adding, deleting and moving rows go through Salvar or ExcluirEntidades, and moving rows
  * also renumbers Ordem so it matches the grid order.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,6 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
         /// Ordem takes the current row count, so the new link goes after the existing ones: with
         /// three links ordered 0 to 2, the new one gets 3.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir(TipoDocumentoModel filho)
         {
             var novo = new TipoDocumentoVinculoModel
@@ -137,6 +139,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
             }
         }
 
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             // Writes each row's grid index into Ordem and saves it, so the order becomes 0 to n-1

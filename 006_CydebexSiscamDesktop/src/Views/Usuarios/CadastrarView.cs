@@ -6,6 +6,7 @@
  * links that are kept. Preencher copies the fields into the model and validates them before each
  * save.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -270,8 +271,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             ListarAutorias(_usuario.Autores);
         }
 
-        [Show(Text = "USUÁRIO cadastrado com êxito!")]
-        [Log(Acao = TipoAcao.Incluir)]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             // Preencher runs first, so its ValidacaoExcecao stops the save before Salvar is
@@ -300,8 +300,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             Limpar();
         }
 
-        [Show(Text = "USUÁRIO alterado com êxito!")]
-        [Log(Acao = TipoAcao.Alterar)]
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();
@@ -342,8 +341,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             ForcarTrocaSenhaPanel.Visible = AlterarSenhaCheckBox.Checked;
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void GruposIncluirButtonClick(object sender, EventArgs e)
         {
             var formulario = ObterForm<GruposView>(TipoModulo.GruposConsultar, "Grupos - Cadastro");
@@ -354,8 +352,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Select(s => s.Grupo)).ToList();
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void GruposAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // The current item of GruposListaSource is the group selected in the combo.
@@ -376,8 +373,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Remover)]
+        [ExcecaoAspect]
         protected virtual void GruposAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             var grupoViewModel = GruposViewSource.Current as GrupoUsuarioVinculoViewModel;
@@ -409,8 +405,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Remover).Select(s => s.Grupo)).ToList();
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void AutoresAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var autor = autorControl1.Autor;
@@ -434,8 +429,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Remover)]
+        [ExcecaoAspect]
         protected virtual void AutoresAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             // Several rows may be handled at once, and each one is staged the same way as a group

@@ -7,6 +7,7 @@
  * actions open separate forms that load the user in their own session, and the report actions
  * reuse Preencher for the current filters.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -219,6 +220,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         /// from this screen. Any open user or permission form for a user is closed before that user
         /// is refreshed and deleted in this view's session.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Excluir(IEnumerable<UsuarioModel> lista)
         {
             try

@@ -5,6 +5,7 @@
  * grants the logged-in user before the chosen entity, and each grant saves the document with
  * access control on.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -96,7 +97,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
 		
 		#region Eventos
 		
-		[Loggable]
+		[ExcecaoAspect]
 		protected virtual void GruposAcoesIncluirToolButtonClick(object sender, EventArgs e)
 		{
 			var entidade = GruposListaSource.Current as EntidadeModel;
@@ -108,14 +109,14 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
 			IncluirEntidade(entidade);
 		}
 		
-		[Loggable]
+		[ExcecaoAspect]
 		protected virtual void GruposAcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			if (ExcluirEntidades<PermissaoDocumentoModel>(GruposListaGridView))
 				Listar(_documento);
 		}
 		
-		[Loggable]
+		[ExcecaoAspect]
 		protected virtual void UsuariosAcoesIncluirToolButtonClick(object sender, EventArgs e)
 		{
 			var entidade = UsuariosListaSource.Current as EntidadeModel;
@@ -125,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
 			IncluirEntidade(entidade);
 		}
 		
-		[Loggable]
+		[ExcecaoAspect]
 		protected virtual void UsuariosAcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			var primeiroUsuario = true;
@@ -177,7 +178,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
 			Listar(_documento);
 		}
 		
-		[Loggable]
+		[TransacaoAspect]
 		protected virtual bool AlterarPropriedadesDocumento()
 		{
 			// Runs on every grant, not only the first one, passing false and the configured

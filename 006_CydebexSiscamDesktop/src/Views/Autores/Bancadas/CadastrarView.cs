@@ -6,6 +6,7 @@
  * controls into the shared _composicao field before every save, and the two report callbacks use
  * its Id to build the record sheet and the list of authored documents.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -139,7 +140,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
 
         #region Eventos
 
-        [MetodoExecucao]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             Preencher();
@@ -165,7 +166,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
                 Limpar();
         }
 
-        [MetodoExecucao]
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();

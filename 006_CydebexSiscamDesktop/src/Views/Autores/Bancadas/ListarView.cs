@@ -12,7 +12,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
     using NHibernate;
     using NHibernate.Criterion;
     using NHibernate.Type;
-    using PostSharp.Aspects;
     using Cydebex.Linq.Expressions;
     using Cydebex.Siscam.Desktop.Controls;
     using Cydebex.Siscam.Desktop.Models;

@@ -10,7 +10,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Controllers;
 using Cydebex.Siscam.Desktop.Views.Documentos;
@@ -175,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
       /// Protected virtual with the PostSharp Log aspect. The OK handler treats the returned value
       /// as success.
       /// </summary>
-      [Log]
+      [TransacaoAspect]
       protected virtual Boolean Incluir()
       {
          Preencher();
@@ -205,7 +205,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          }
       }
 
-      [Log]
+      [TransacaoAspect]
       protected virtual Boolean Alterar()
       {
          Preencher();

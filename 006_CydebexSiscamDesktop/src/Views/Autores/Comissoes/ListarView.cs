@@ -17,7 +17,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NHibernate;
 using NHibernate.Criterion;
-using PostSharp.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;

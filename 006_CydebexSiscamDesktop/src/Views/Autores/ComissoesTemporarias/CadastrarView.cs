@@ -19,6 +19,7 @@ using System.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
 using System.Collections.Generic;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using Cydebex.Windows.Forms;
 
@@ -329,6 +330,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         /// Fills the model from the controls and saves it. The value returned decides whether
         /// IncluirClick goes on to notify and then close or clear.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             Preencher();
@@ -363,6 +365,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         /// Same fill-and-save sequence as Incluir, used for an existing committee; its result
         /// decides whether AlterarClick closes the screen.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();

@@ -15,7 +15,7 @@ using Autofac;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Transform;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       Listar();
     }
 
-    [Log]
+    [ExcecaoAspect]
     protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
     {
       // If the insert form is already open, the click does nothing.
@@ -92,7 +92,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       formulario.Show(ParentForm);
     }
 
-    [Log]
+    [ExcecaoAspect]
     protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
     {
       var selecionados = ObterLinhas<ComissaoTemporariaModel>(ListaGridView);
@@ -133,7 +133,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       if (excluiu) Listar();
     }
 
-    [Log]
+    [ExcecaoAspect]
     protected virtual void Listar()
     {
       _criterios = Preencher(Session);

@@ -8,6 +8,7 @@
  * and the grids are rebuilt from the collections after each change. The toolbar can also delete
  * the record or print a report sheet built from fresh NHibernate queries by Id.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -233,6 +234,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         /// Preencher may throw ValidacaoExcecao before base.Salvar runs, in which case nothing is
         /// saved and the exception's own Tratar handles it.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             try
@@ -271,6 +273,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         /// Follows the same fill-then-save sequence as Incluir, for the edit path wired in the
         /// second Carregar.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             try

@@ -11,8 +11,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
-using PostSharp.Patterns.Diagnostics.Custom;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Dados;
@@ -28,8 +27,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
     /// Every handler reads or changes the shared _funcionario, so all of them assume one of the
     /// Carregar overloads has already run.
     /// </summary>
-    [Log(AttributeExclude = true)]
-    [ExcluirCodeCoverage]
     public class CadastrarView : BaseView
     {
         /// <summary>
@@ -85,7 +82,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             CancelarButton.Click += CancelarClick;
         }
 
-        [ExcluirCodeCoverage]
         private void Inicializar()
         {
             // When the signature feature is off, the label and picture are hidden and the notes
@@ -256,7 +252,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2122:DoNotIndirectlyExposeMethodsWithLinkDemands")]
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Performance", "CA1811:AvoidUncalledPrivateCode")]
-        [ExcluirCodeCoverage]
         private System.Collections.Generic.IList<AutorModel> CarregarOrgaosInternos()
         {
             // Fetches every author of the internal-department kind. It is called at start and
@@ -269,6 +264,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         /// validation exception before Salvar runs. IncluirClick reads the returned flag to decide
         /// whether to notify.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             Preencher();
@@ -278,7 +274,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
 
         #region Controles
 
-        [ExcluirCodeCoverage]
         private void IncluirClick(object sender, EventArgs e)
         {
             if (!Incluir())
@@ -303,6 +298,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         /// Same fill-then-save sequence as Incluir. AlterarClick closes the view only when this
         /// returns true.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();
@@ -310,7 +306,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             return false;
         }
 
-        [ExcluirCodeCoverage]
         private void AlterarClick(object sender, EventArgs e)
         {
             if (!Alterar())
@@ -414,7 +409,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
 
         #endregion Metodos
 
-        [ExcluirCodeCoverage]
         protected virtual void IncluirOrgaoInternoButtonClick(object sender, EventArgs e)
         {
             // Opens the department registration dialog modally, then rebinds the list so a
@@ -425,7 +419,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             OrgaoInternoListaSource.DataSource = CarregarOrgaosInternos();
         }
 
-        [ExcluirCodeCoverage]
         private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             // The view closes only when ExcluirEntidade reports true. Otherwise it stays open on
@@ -439,7 +432,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         /// is not exactly 8 characters long, or a code with no match each raise a validation error
         /// tied to the box. The street number is not touched.
         /// </summary>
-        [ExcluirCodeCoverage]
         protected virtual void EnderecoResidencialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             if (EnderecoResidencialCepTextBox.IsNullOrEmpty())
@@ -466,7 +458,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         /// <summary>
         /// The same lookup as the residential handler, applied to the commercial tab's controls.
         /// </summary>
-        [ExcluirCodeCoverage]
         protected virtual void EnderecoComercialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             if (EnderecoComercialCepTextBox.IsNullOrEmpty())
@@ -490,7 +481,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             EnderecoComercialUfComboBox.SelectedItem = endereco.Uf;
         }
 
-        [ExcluirCodeCoverage]
         protected virtual void TelefonesIncluirTipoButtonClick(object sender, EventArgs e)
         {
             // ObterTipos supplies a new phone type list that replaces the binding, so types
@@ -503,7 +493,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         /// its ClipText must reach 10 characters with the 8-digit option or 11 with the 9-digit
         /// option. A phone type must also be selected.
         /// </summary>
-        [ExcluirCodeCoverage]
         protected virtual void TelefonesAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             if (TelefonesNumeroTextBox.IsNullOrEmpty())
@@ -542,7 +531,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         /// Stored phones are marked Excluir, so they stay in the collection for persistence but
         /// disappear from the grid.
         /// </summary>
-        [ExcluirCodeCoverage]
         protected virtual void TelefonesAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             foreach (var telefone in ObterLinhas<TelefoneModel>(TelefonesListaGridView, true))
@@ -557,7 +545,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             ListarTelefones();
         }
 
-        [ExcluirCodeCoverage]
         private void ListarTelefones()
         {
             // The grid shows a view model for every phone not marked Excluir, rebuilt from the
@@ -565,7 +552,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             TelefoneViewSource.DataSource = _funcionario.Telefones.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new TelefoneViewModel(s)).ToList();
         }
 
-        [ExcluirCodeCoverage]
         private void Telefones8DigitosRadioButtonChanged(object sender, EventArgs e)
         {
             if (Telefones8DigitosRadioButton.Checked)
@@ -576,7 +562,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             }
         }
 
-        [ExcluirCodeCoverage]
         private void Telefones9DigitosRadioButtonChanged(object sender, EventArgs e)
         {
             if (Telefones9DigitosRadioButton.Checked)
@@ -610,7 +595,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             }
         }
 
-        [ExcluirCodeCoverage]
         private void AssinaturaVisualizarMenuItemClick(object sender, EventArgs e)
         {
             // Viewing is offered only when a signature exists and is not pending removal.
@@ -622,13 +606,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             }
         }
 
-        [ExcluirCodeCoverage]
         private void AssinaturaAlterarMenuItemClick(object sender, EventArgs e)
         {
             AlterarAssinatura();
         }
 
-        [ExcluirCodeCoverage]
         private void AssinaturaExcluirMenuItemClick(object sender, EventArgs e)
         {
             // A signature added in this session is dropped from the field, while a stored one is
@@ -648,7 +630,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             }
         }
 
-        [ExcluirCodeCoverage]
         private void AssinaturaPictureBoxMouseClick(object sender, MouseEventArgs e)
         {
             // A left click picks a new image when there is no live signature and otherwise opens
@@ -668,7 +649,6 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             }
         }
 
-        [ExcluirCodeCoverage]
         private void AlterarAssinatura()
         {
             // Nothing changes when the picker returns null or an empty selection.

@@ -8,6 +8,7 @@
  * ObterLinhas returns as selected.
  */
 namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -100,7 +101,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             /// </summary>
             /// <param name="sender">Sender.</param>
             /// <param name="e">Parâmetros do evento.</param>
-            [LogException]
+            [ExcecaoAspect]
             protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e) {
                 // Only one new-registration form is allowed at a time. If one is already open,
                 // nothing else happens.
@@ -119,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             /// </summary>
             /// <param name="sender">Sender.</param>
             /// <param name="e">Parâmetros do evento.</param>
-            [LogException]
+            [ExcecaoAspect]
             protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e) {
                 var funcionarios = ObterLinhas<FuncionarioModel>(ListaGridView, true);
 
@@ -142,7 +143,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 Alterar(funcionario);
             }
 
-            [LogException]
+            [ExcecaoAspect]
             private void Alterar(FuncionarioModel funcionario) {
                 // If a registration form is already open for this same employee, no second form is
                 // created.
@@ -172,7 +173,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             /// <summary>
             /// Lista os documentos preenchendo o formulário.
             /// </summary>
-            [LogException]
+            [ExcecaoAspect]
             protected virtual void Listar() {
                 // The criteria is rebuilt from the current filter values, so changing a filter has
                 // no effect until the next search.
@@ -368,7 +369,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 GerarRelatorio<FuncionarioRelacaoDetalhadaReport, List<FuncionarioModel>>(Relacao, funcionarios);
             }
 
-            [LogException]
+            [ExcecaoAspect]
             private void AcoesCertificadosToolStripButton2Click(object sender, EventArgs e) {
                 var funcionarios = ObterLinhas<FuncionarioModel>(ListaGridView, true);
                 if (funcionarios.None()) return;
@@ -384,7 +385,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 form.Show(ParentForm);
             }
 
-            [LogException]
+            [ExcecaoAspect]
             private void FuncionarioViewSourceChanged(object sender, EventArgs e) {
                 var funcionario = FuncionarioViewSource.Current as FuncionarioViewModel;
 

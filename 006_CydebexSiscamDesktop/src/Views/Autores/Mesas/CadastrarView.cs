@@ -14,7 +14,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
@@ -188,7 +188,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			MembrosComposicao.Limpar();
 		}
 
-		[Log(AttributeExclude = true)]
+		[TransacaoAspect]
 		protected virtual bool Incluir()
 		{
 			Preencher();
@@ -217,7 +217,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			}
 		}
 
-		[Log(AttributeExclude = true)]
+		[TransacaoAspect]
 		protected virtual bool Alterar()
 		{
 			Preencher();

@@ -7,6 +7,7 @@
  * these methods, so Preencher depends on Carregar having set it, created Dados and padded
  * Enderecos to two entries.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using Cydebex.Siscam.Curiosidades;
 using Cydebex.Siscam.Curiosidades.Desktop;
@@ -191,6 +192,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 		/// Copies the controls into _politico and saves it; the false result makes IncluirClick
 		/// stop before notifying.
 		/// </summary>
+		[TransacaoAspect]
 		protected virtual bool Incluir()
 		{
 			Preencher();
@@ -219,6 +221,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 		/// <summary>
 		/// Same steps as Incluir; the result decides whether AlterarClick closes the window.
 		/// </summary>
+		[TransacaoAspect]
 		protected virtual bool Alterar()
 		{
 			Preencher();

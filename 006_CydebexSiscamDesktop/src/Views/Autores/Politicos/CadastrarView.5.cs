@@ -24,6 +24,7 @@ using Cydebex.Siscam.Desktop.Relatorios;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Desktop.Views.Autores.Documentos;
 using Cydebex.Siscam.Relatorios.Transfers;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Drawing;
 using System.IO;
@@ -94,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Efetua a pesquisa da CEP de endereço residencial
         /// </summary>
-        [LogControl("Pesquisar", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void EnderecoResidencialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             // An empty field raises a fill-in validation error pointing at the residential CEP
@@ -125,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Efetua a pesquisa da CEP de endereços comercial
         /// </summary>
-        [LogControl("Pesquisar", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void EnderecoComercialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             // Same steps as the residential lookup, applied to the office fields; a change to one
@@ -151,7 +152,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Listar documentos
         /// </summary>
-        [LogControl("Documentos", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             //Formulário
@@ -197,7 +198,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Visualizate da assinatura
         /// </summary>
-        [LogControl("Visualizar assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaVisualizarMenuItemClick(object sender, EventArgs e)
         {
             //Verifica se imagem é vázia
@@ -259,7 +260,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Alterar imagem da assinatura
         /// </summary>
-        [LogControl("Alterar assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaAlterarMenuItemClick(object sender, EventArgs e)
         {
             // The menu item and a left click on an empty picture box both go through
@@ -270,7 +271,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Excluir a imagem da assinatura
         /// </summary>
-        [LogControl("Excluir assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaExcluirMenuItemClick(object sender, EventArgs e)
         {
             // Does nothing when there is no signature.
@@ -290,7 +291,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Alterar a imagem da assinatura
         /// </summary>
-        [LogControl("Assinatura", TipoControleAuditoria.Click)]
+        [ExcecaoAspect]
         private void AssinaturaPictureBoxMouseClick(object sender, MouseEventArgs e)
         {
             // Only the left button acts. With no signature, or one marked Excluir, it opens file

@@ -7,7 +7,7 @@
  * and for batches expands the entry with ConstuirLote. Saving offers protocol labels, and on
  * success the entries are e-mailed and the window closes or is reset through Limpar.
  */
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
@@ -263,7 +263,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [TransacaoAspect]
         protected virtual Boolean Incluir(TramitacaoService service)
         {
             var documentos = _tramitacao.DocumentosVinculadosProtocolados(true);
@@ -274,7 +274,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             return false;
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual void IncluirClick(Object sender, EventArgs e)
         {
             _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
@@ -308,7 +308,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual Boolean IncluirMultiplos(TramitacaoService service, List<TramitacaoModel> tramitacoes)
         {
             var documentos = tramitacoes.SelectMany(s => s.DocumentosVinculadosProtocolados(true)).ToList();
@@ -330,7 +330,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             return valido;
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         private void IncluirMultiplosClick(Object sender, EventArgs e)
         {
             if (_destinatarios.None())
@@ -368,7 +368,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual Boolean IncluirLote(TramitacaoService service, List<TramitacaoModel> tramitacoes)
         {
             var documentos = tramitacoes.SelectMany(s => s.DocumentosVinculadosProtocolados(true)).ToList();
@@ -390,7 +390,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             return valido;
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual void IncluirLoteClick(Object sender, EventArgs e)
         {
             _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
@@ -409,7 +409,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual Boolean AlterarLote(TramitacaoService service, List<TramitacaoModel> tramites)
         {
             var documentos = tramites.SelectMany(s => s.DocumentosVinculadosProtocolados(true)).ToList();

@@ -8,6 +8,7 @@
  * chosen recipient. FoiAlterado compares the loaded routing with the controls so that closing the
  * form can offer to save.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -183,6 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// Collects the protocoled documents before saving, then prints their labels. Exceptions
         /// are shown rather than thrown.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar(TramitacaoService service)
         {
             try

@@ -7,6 +7,7 @@
  * from an NHibernate session. The linked sent (DE) and reply (DR) documents and their attachments
  * open from two split buttons that follow the current row.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -215,6 +216,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// moves up, the rows read 1, 2, 3… again in their new order, so Sequencia always matches
         /// what is shown.
         /// </summary>
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             try

@@ -8,6 +8,7 @@
  * change. Preencher copies the header fields into the model just before Salvar, and Ficha fills
  * the Crystal report from the saved list.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
@@ -172,6 +173,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             MomentoListaSource.DataSource = ObterTipos(Tipo.ListaFrequenciaMomento, "Momentos de Frequência");
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             try
@@ -205,6 +207,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
                 Limpar();
         }
 
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             try

@@ -7,6 +7,7 @@
  * current session or document and fills the signature subreports. CriarDocumentoFichaVotacao
  * reuses Relacao to export a PDF and file it as a new document linked to the vote's document.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -289,6 +290,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         /// with A=0, B=1, C=2, moving C up gives A, C, B. Then C gets 1 and B gets 2, so the next
         /// Listar shows the same order.
         /// </summary>
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             foreach (DataGridViewRow linha in ObterLinhas(ListaGridView, false))
@@ -449,6 +451,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             }
         }
 
+        [TransacaoAspect]
         private void AcoesGerarRelatorioVotacaoMenuItem_Click(object sender, EventArgs e)
         {
             var votacoes = ObterLinhas<VotacaoModel>(ListaGridView, true);

@@ -9,6 +9,7 @@
  * of every listing. OK copies the controls back into the model in Preencher and passes it to
  * Salvar.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -375,6 +376,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         /// Overridable save step for a new template; IncluirClick continues only when it returns
         /// true.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             Preencher();
@@ -403,6 +405,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         /// Overridable save step for an existing template; AlterarClick closes the view only when
         /// it returns true.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();
