@@ -44,11 +44,11 @@ namespace Cydebex.Siscam.Integracao.Painel
                     painelEletronico = new PainelEletronicoCydebex();
                     break;
 
-                case TipoPainelEletronico.Instal:
+                case TipoPainelEletronico.Install:
                     painelEletronico = new PainelEletronicoInstall();
                     break;
 
-                case TipoPainelEletronico.VPN:
+                case TipoPainelEletronico.Vpn:
                     painelEletronico = new PainelEletronicoVpn();
                     break;
 
@@ -162,7 +162,7 @@ namespace Cydebex.Siscam.Integracao.Painel
             
             if (retorno != null) return retorno;
 
-            retorno = session.QueryOver<AutorModel>().Where(w => w.TipoAutor == TipoAutor.Politico && w.Nome == nome).Take(1).SingleOrDefault();
+            retorno = session.QueryOver<AutorModel>().Where(w => w.TipoAutor == TipoAutor.Vereador && w.Nome == nome).Take(1).SingleOrDefault();
 
             if (retorno == null)
             {

@@ -322,7 +322,7 @@ namespace Cydebex.Siscam.Integracao.Painel
                         ListaFrequencia = listaFrequencia,
                         Autor = vereador,
                         UsarApelido = vereador.UsarApelido,
-                        Presenca = ObterTipo(session, Tipo.Presenca, frequencia.Tipo)
+                        Presenca = ObterTipo(session, Tipo.PresencaFrequencia, frequencia.Tipo)
                     };
 
                     // Entries are attached to the list's collection before the list is saved once;
@@ -372,10 +372,10 @@ namespace Cydebex.Siscam.Integracao.Painel
                 {
                     Sessao = sessao,
                     Documento = documento,
-                    Tipo = ObterTipo(session, Tipo.Votacao, votacaoTransfer.Tipo),
+                    Tipo = ObterTipo(session, Tipo.TipoVotacao, votacaoTransfer.Tipo),
                     Data = votacaoTransfer.Data,
-                    Fase = ObterTipo(session, Tipo.FaseVotacao, votacaoTransfer.Fase),
-                    Resultado = ObterTipo(session, Tipo.ResultadoVotaca, votacaoTransfer.Resultado),
+                    Fase = ObterTipo(session, Tipo.Fase, votacaoTransfer.Fase),
+                    Resultado = ObterTipo(session, Tipo.ResultadoVotacao, votacaoTransfer.Resultado),
                     Publicar =true
                 };
 

@@ -313,12 +313,12 @@ namespace Cydebex.Siscam.Integracao.Painel
 					if (string.IsNullOrEmpty(mt.Fase))
                         mt.Fase = "Não informado";
 
-					v.Fase = ObterTipo(session, Tipo.Proposicao, mt.Fase);
+					v.Fase = ObterTipo(session, Tipo.Fase, mt.Fase);
 
                     IRepositorio<VotacaoModel> rep = new NHibernateRepositorio<VotacaoModel>(session);
                     IRepositorio<VotoModel> repVoto = new NHibernateRepositorio<VotoModel>(session);
                     IRepositorio<RegraResultadoVotacaoModel> repRegra = new NHibernateRepositorio<RegraResultadoVotacaoModel>(session);
-                    IServicoVotacao sv = new VotacaoService(rep, repVoto, repRegra, new DocumentoService(new NHibernateRepositorio<DocumentoModel>(session)));
+                    VotacaoService sv = new VotacaoService(rep, repVoto, repRegra, new DocumentoService(new NHibernateRepositorio<DocumentoModel>(session)));
 
                     // The vote is saved through the service before its ballots are built, so each
                     // VotoModel below points to a vote that is already persisted.
@@ -388,7 +388,7 @@ namespace Cydebex.Siscam.Integracao.Painel
 
                                 case "P": // Presidente
                                 case "...":
-                                    voto.Voto = Cydebex.Siscam.Dados.TipoVoto.Presidente;
+                                    voto.Voto = Cydebex.Siscam.Dados.TipoVoto.NaoVota;
                                     break;
 
                                 default:
@@ -464,7 +464,7 @@ namespace Cydebex.Siscam.Integracao.Painel
                 {
                     Sessao = sess,
                     Publicar = true,
-                    Momento = ObterTipo(session, Cydebex.Siscam.Dados.Tipo.Chamada, momento),
+                    Momento = ObterTipo(session, Cydebex.Siscam.Dados.Tipo.MomentoFrequencia, momento),
                     Hora = SqlDateTime.MinValue.Value + hora.TimeOfDay
                 };
 
@@ -478,7 +478,7 @@ namespace Cydebex.Siscam.Integracao.Painel
                     {
                         ListaFrequencia = l,
                         Autor = vereador,
-                        Presenca = ObterTipo(session, Cydebex.Siscam.Dados.Tipo.Presenca, vt.Presenca),
+                        Presenca = ObterTipo(session, Cydebex.Siscam.Dados.Tipo.PresencaFrequencia, vt.Presenca),
                         UsarApelido = vereador.UsarApelido
                     };
 

@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Integracao.Painel
 						var votacao = materia.ParaVotacao(sessao, documento);
 						votacao.Tipo = ObterTipo(session, Tipo.TipoVotacao, "Nominal");
 						votacao.Resultado = ObterTipo(session, Tipo.ResultadoVotacao, materia.Status);
-						votacao.Fase = ObterTipo(session, Tipo.FaseVotacao, string.Empty);
+						votacao.Fase = ObterTipo(session, Tipo.Fase, string.Empty);
 						votacao.Data = sessao.Data;
 
 						int favor = 0;
@@ -164,15 +164,15 @@ namespace Cydebex.Siscam.Integracao.Painel
 							switch ((vereador.Voto + string.Empty).ToLower())
 							{
 								case "sim":
-									votoModel.Voto = TipoVoto.Sim;
+									votoModel.Voto = TipoVoto.Favor;
 									favor++;
 									break;
 								case "nao":
-									votoModel.Voto = TipoVoto.Nao;
+									votoModel.Voto = TipoVoto.Contra;
 									contra++;
 									break;
 								case "abs":
-									votoModel.Voto = TipoVoto.Absteve;
+									votoModel.Voto = TipoVoto.Abstencao;
 									abstencao++;
 									break;
 								default:
@@ -209,7 +209,7 @@ namespace Cydebex.Siscam.Integracao.Painel
 						Sessao = sessao,
 						Hora = subject.Sessao.Hora,
 						Publicar = true,
-						Momento = ObterTipo(session, Tipo.FrequenciaMomento, (sessao.Frequencias.Count + 1) + "ª Chamada")
+						Momento = ObterTipo(session, Tipo.MomentoFrequencia, (sessao.Frequencias.Count + 1) + "ª Chamada")
 					};
 
 					foreach (var vereador in subject.Vereadores)
@@ -218,7 +218,7 @@ namespace Cydebex.Siscam.Integracao.Painel
 						
 						var frequenciaModel = vereador.ParaFrequencia(frequencia);
 						frequenciaModel.Autor = autor;
-						frequenciaModel.Presenca = ObterTipo(session, Tipo.FrequenciaPresenca,
+						frequenciaModel.Presenca = ObterTipo(session, Tipo.PresencaFrequencia,
 							(vereador.Ponto + string.Empty).ToCapitalize());
 
 						frequencia.Frequencias.Add(frequenciaModel);

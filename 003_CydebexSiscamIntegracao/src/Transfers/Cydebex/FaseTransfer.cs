@@ -4,7 +4,6 @@
  * document links; both map each one to an item with the same parameters.
  */
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Models.Estatisticas;
 using System;
 using System.Collections.Generic;
 using System.Linq;

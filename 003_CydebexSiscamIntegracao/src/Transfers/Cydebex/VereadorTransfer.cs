@@ -5,7 +5,6 @@
  */
 using NHibernate.Type;
 using Cydebex.Siscam.Dados.Models;
-using Slash.Collections.Generic;
 using System;
 using System.Collections.Generic;
 using System.Web;

@@ -3,10 +3,7 @@
  * record. The constructor fills the item from a session document link, a position number and fixed
  * answer labels. ParaVotacao goes the other way.
  */
-using Cydebex.Siscam.Dados.Expressions;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Persistence;
-using Slash.Collections.Generic;
 using System;
 using System.Web;
 using System.Xml.Serialization;

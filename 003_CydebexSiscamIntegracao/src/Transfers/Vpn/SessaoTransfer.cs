@@ -4,7 +4,6 @@
  * SubjectTransfer fills the counts and the president and vice indices; the session constructor
  * does not.
  */
-using Slash.Collections.Generic;
 using System;
 using System.Web;
 using System.Xml.Serialization;

@@ -4,7 +4,6 @@
  * constructor fills only its own half and leaves the other list null, and the serializer omits a
  * null list.
  */
-using Slash.Collections.Generic;
 using System;
 using System.Collections.Generic;
 using System.Linq;

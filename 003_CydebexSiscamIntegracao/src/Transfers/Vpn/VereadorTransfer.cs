@@ -3,13 +3,12 @@
  * current board role. It also starts attendance and vote records for that member. The constructor
  * reads the politician model and leaves Voto and Ponto unset.
  */
-using Slash.Collections.Generic;
 using System;
 using System.Linq;
 using System.Web;
 using System.Xml.Serialization;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Expressions;
+using Cydebex.Siscam.Dados;
 
 namespace Cydebex.Siscam.Integracao.Transfers.Vpn
 {
