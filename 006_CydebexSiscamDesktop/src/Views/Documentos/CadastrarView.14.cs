@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		    {
 		        var repositorioDocumentoPlanoClassificacao = Repositorio<DocumentoPlanoClassificacaoModel>();
 
-                using (var unidadeTrabalho = scope.Get<UnidadeTrabalho>())
+                using (var unidadeTrabalho = scope.Get<Dados.UnidadeTrabalho>())
                 {
                     repositorioDocumentoPlanoClassificacao.ExcluirPeloDocumento(Documento);
                     unidadeTrabalho.Salvar();
@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		        return;
 		    }
 
-		    if (ConfirmarExclusao())
+		    if (ConfirmarExclusao(1))
 		    {
 		        Excluir();
 		        Sair(DialogResult.Retry, true);
@@ -82,9 +82,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 		    int numero, ano;
 		    char? letra;
-		    // Only the first entry of _tipoNorma is used as the type of the other law, both for
-		    // the self-check and for the lookup.
-		    var tipoAlterada = _tipoNorma.First();
+		    // Only the first document type of the selected link is used as the type of the other
+		    // law, both for the self-check and for the lookup.
+		    var tipoAlterada = _vinculo.Lista.First();
 
 		    DocumentoModel.ObterNumeracao(AlteracoesNumeroTextBox.Text, AlteracoesAnoTextBox.Text, out numero, out letra, out ano);
 
@@ -267,7 +267,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
             }
 
-            var form = ObterNovoForm<ListarView>(Dados.TipoModulo.TramitacaoDocumento, Documento.DescricaoCompleta + " - Tramitação");
+            var form = ObterNovoForm<Tramitacao.ListarView>(Dados.TipoModulo.TramitacaoDocumento, Documento.DescricaoCompleta + " - Tramitação");
             var session = form.Controle.Session;
 		    // The document is fetched through the routing dialog's own session before loading, so
 		    // that dialog works with its own instance.
