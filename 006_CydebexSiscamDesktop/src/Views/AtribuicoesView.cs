@@ -11,7 +11,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Services;
 using Cydebex.Siscam.Desktop.Aspects;
 using System.Windows.Forms;
 
@@ -45,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _documentoWidth2 = DocumentoComboBox.Width + SubTipoComboBox.Width + SubTipoComboBox.Left - DocumentoComboBox.Right;
             _entidade = entidade;
             // Only a GrupoModel uses the group module; any other entity uses the staff module.
-            var modulo = entidade is GrupoModel ? TipoModulo.GrupoAtribuicao : TipoModulo.ColaboradorAtribuicao;
+            var modulo = entidade is GrupoModel ? TipoModulo.GruposAtribuicao : TipoModulo.UsuariosAtribuicao;
             var permissao = Permissao.ObterPermissao(modulo);
             AtribuicoesListaSource.DataSource = Descricoes.AtribuicoesLista.ToList();
             AcoesIncluirToolButton.Enabled = permissao.Incluir;

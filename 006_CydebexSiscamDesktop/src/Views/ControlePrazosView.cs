@@ -26,7 +26,6 @@ using Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
 using CrystalDecisions.CrystalReports.Engine;
-using Cydebex.Windows.Forms;
 using Cydebex.Siscam.Desktop.Aspects;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -81,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Views
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
             // The selected objective is read in Preencher, where an Id not above zero adds no
             // filter.
-            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ObjetivoDocumento, "Todos");
+            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoObjetivo, "Todos");
             var descricoes = new List<TipoDocumentoModel>
             {
                 new TipoDocumentoModel
@@ -166,7 +165,7 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
             // Settings are keyed by the view id followed by a dot, and the same key is used when
             // saving them on close.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, String.Concat(ViewId, "."));
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, String.Concat(ViewId, "."));
             // On close, stores the current sort list, column positions and window state, replacing
             // what was loaded.
             ParentForm.FormClosing += (sender, args) =>
@@ -196,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     }
 
                     _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, String.Concat(ViewId, "."));
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, String.Concat(ViewId, "."));
                 };
 
             // POSIÇÃO
@@ -640,7 +639,7 @@ namespace Cydebex.Siscam.Desktop.Views
             var tramitacoes = ObterLinhas<TramitacaoModel>(ListaGridView);
             if (tramitacoes.Count > 1)
             {
-                var form = ObterForm<CadastrarView>(Dados.TipoModulo.TramitacaoResposta, "Tramitação em Lote");
+                var form = ObterForm<CadastrarView>(Dados.TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 form.Controle.Carregar(tramitacoes);
                 form.FormClosing += (o, args) => Listar();
                 form.ShowDialog(ParentForm);
@@ -658,10 +657,10 @@ namespace Cydebex.Siscam.Desktop.Views
         [ExcecaoAspect]
         private void Alterar(TramitacaoModel tramitacao)
         {
-            if (FormularioAberto(Dados.TipoModulo.TramitacaoResposta, tramitacao))
+            if (FormularioAberto(Dados.TipoModulo.DocumentosTramitacoesCadastro, tramitacao))
                 return;
 
-            var form = ObterForm<CadastrarView>(Dados.TipoModulo.TramitacaoResposta, string.Concat(ParentForm.Text, " - Sequência ", tramitacao.Sequencia, " - Alteração"));
+            var form = ObterForm<CadastrarView>(Dados.TipoModulo.DocumentosTramitacoesCadastro, string.Concat(ParentForm.Text, " - Sequência ", tramitacao.Sequencia, " - Alteração"));
             form.Controle.Carregar(tramitacao);
             form.FormClosing += (o, args) => Listar();
             form.Show(ParentForm);

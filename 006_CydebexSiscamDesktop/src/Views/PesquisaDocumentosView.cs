@@ -18,14 +18,11 @@ using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
 using Cydebex.Siscam.Desktop.Aspects;
-using Cydebex.Locacao;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Desktop.Services;
-using Cydebex.Siscam.Helpers;
 using System.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -799,7 +796,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (proprio.Flags.TemSituacao)
             {
-                SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDocumento, proprio, "Todas");
+                SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, proprio, "Todas");
 
                 if (!ListaGridView.Columns.Contains(situacaoDataGridViewTextBoxColumn))
                     ListaGridView.Columns.Insert(col, situacaoDataGridViewTextBoxColumn);
@@ -817,7 +814,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (proprio.Flags.TemRegime)
             {
-                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.RegimeDocumento, "Todas");
+                RegimesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Regime, "Todas");
 
                 if (!ListaGridView.Columns.Contains(regimeDataGridViewTextBoxColumn))
                     ListaGridView.Columns.Insert(col, regimeDataGridViewTextBoxColumn);
@@ -849,7 +846,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Classifications have a filter list but no grid column.
             if (proprio.Flags.TemClassificacoes)
-                ClassificacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.ClassificacaoDocumento, _tipoDocumento, "Todas");
+                ClassificacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Classificacao, _tipoDocumento, "Todas");
 
             ExibirOrdenadores();
         }

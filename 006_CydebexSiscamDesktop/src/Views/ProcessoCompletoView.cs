@@ -27,9 +27,7 @@ namespace Cydebex.Siscam.Desktop.Views
     using Dados.Models;
     using Relatorios;
     using Relatorios.Transfers;
-    using Service;
     using Texto;
-    using Windows.Forms;
 
     public class ProcessoCompletoView : BaseView
     {
@@ -363,7 +361,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 };
                 treeView1.Nodes.Add(documentoNode);
                 documento.VinculosFilho
-                    .Where(w => w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Vinculo || w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Ato)
+                    .Where(w => w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.SubDocumentoUmParaMuitos || w.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.SubDocumentoUmParaUm)
                     .ForEach(filho =>
                     {
                         PopulaTreeView(documentoNode, filho.Filho);
@@ -416,7 +414,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     // A file node is enabled only if its document is enabled, the user has
                     // SuperUser permission for the document's type, and the file is not blocked
                     // for the current user. Being checked also needs an allowed extension.
-                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.SuperUser, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
+                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
                     var arquivoNode = new TreeNodeArquivoDocumento(index, j, arquivo)
                     {
                         Enabled = enabled2,
@@ -455,7 +453,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 var j = 1;
                 foreach (var arquivo in documentoPrincipal.Arquivos.OrderBy(ob => ob.Ordem))
                 {
-                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.SuperUser, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
+                    var enabled2 = documentoNode.Enabled && Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documentoPrincipal.TipoDocumento) && !arquivo.EstaBloqueado(Usuario);
                     var arquivoNode = new TreeNodeArquivoDocumento(i, j, arquivo)
                     {
                         Enabled = enabled2,

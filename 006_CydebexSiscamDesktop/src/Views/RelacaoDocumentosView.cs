@@ -30,7 +30,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -182,7 +181,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             base.Carregar();
 
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Gestao,
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam,
                 Usuario,
                 ViewId + ".");
 
@@ -210,7 +209,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         ? EstadoJanela.Maximizado
                         : EstadoJanela.Normal;
 
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Gestao, Usuario, ViewId + ".");
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                 }
                 catch
                 {
@@ -230,7 +229,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Edit and delete buttons follow the user's document module permission; a missing
             // permission record disables both.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.RelacaoDocumentos);
             AcoesAlterarToolButton.Enabled = (permissao != null && permissao.Alterar);
             AcoesExcluirToolButton.Enabled = (permissao != null && permissao.Excluir);
 
@@ -328,7 +327,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             DocumentoCheckBoxComboBox.CheckAll();
 
-            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDocumento, "Todas");
+            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, "Todas");
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
             // Restores the saved sort list; an empty list or any parse failure falls back to a
@@ -585,7 +584,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 var subCriteria = DetachedCriteria.For<DocumentoAutorModel>();
                 subCriteria.Add(RestrictionsEx.Eq("Autor.Id", autor.Id));
-                if (iniciativa != AutorIniciativa.Todos)
+                if (iniciativa != AutorIniciativa.Nenhum)
                 {
                     subCriteria.Add(RestrictionsEx.Eq("Iniciativa", iniciativa));
                 }
@@ -598,13 +597,13 @@ namespace Cydebex.Siscam.Desktop.Views
                 subCriteria.CreateAlias("Autor", "aut");
                 subCriteria.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
                 subCriteria.SetProjection(Projections.Distinct(Projections.Property("Documento")));
-                if (iniciativa != AutorIniciativa.Todos)
+                if (iniciativa != AutorIniciativa.Nenhum)
                 {
                     subCriteria.Add(RestrictionsEx.Eq("Iniciativa", iniciativa));
                 }
                 criteria.Add(Subqueries.PropertyIn("Id", subCriteria));
             }
-            else if (iniciativa != AutorIniciativa.Todos)
+            else if (iniciativa != AutorIniciativa.Nenhum)
             {
                 var subCriteria = DetachedCriteria.For<DocumentoAutorModel>();
                 subCriteria.Add(RestrictionsEx.Eq("Iniciativa", iniciativa));
@@ -1116,7 +1115,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     }));
             AutorModel autor = null;
             var tipoAutor = TipoAutor.Todos;
-            var iniciativaAutor = AutorIniciativa.Todos;
+            var iniciativaAutor = AutorIniciativa.Nenhum;
             Invoke(new Action(
                     () =>
                     {
@@ -1142,7 +1141,7 @@ namespace Cydebex.Siscam.Desktop.Views
             else if (autor != null && autor.Id > 0)
             {
                 criteria.Add(RestrictionsEx.Eq("av.Autor.Id", autor.Id));
-                if (iniciativaAutor != AutorIniciativa.Todos)
+                if (iniciativaAutor != AutorIniciativa.Nenhum)
                 {
                     criteria.Add(RestrictionsEx.Eq("av.Iniciativa", iniciativaAutor));
                 }
@@ -1150,18 +1149,18 @@ namespace Cydebex.Siscam.Desktop.Views
             else if (tipoAutor != TipoAutor.Todos)
             {
                 criteria.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
-                if (iniciativaAutor != AutorIniciativa.Todos)
+                if (iniciativaAutor != AutorIniciativa.Nenhum)
                 {
                     criteria.Add(RestrictionsEx.Eq("av.Iniciativa", iniciativaAutor));
                 }
             }
-            else if (iniciativaAutor != AutorIniciativa.Todos)
+            else if (iniciativaAutor != AutorIniciativa.Nenhum)
             {
                 criteria.Add(RestrictionsEx.Eq("av.Iniciativa", iniciativaAutor));
             }
             else
             {
-                criteria.Add(Restrictions.In("av.Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.AutorPartido }));
+                criteria.Add(Restrictions.In("av.Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
             }
 
             DefinirPeriodoRelatorio(relatorio, DataInicialTextBox.NullDate, DataFinalTextBox.NullDate);
@@ -1604,11 +1603,11 @@ namespace Cydebex.Siscam.Desktop.Views
 
             return DoWork(string.Format("Excluindo {0} Documentos...", documentos.Count), documentos, (documento, i) =>
                 {
-                    FecharFormulario(TipoModulo.DocumentoMateria, documento);
-                    FecharFormulario(TipoModulo.DocumentoGeral, documento);
-                    FecharFormulario(TipoModulo.DocumentoComissao, documento);
-                    FecharFormulario(TipoModulo.ComunicacaoInterna, documento);
-                    FecharFormulario(TipoModulo.Oficio, documento);
+                    FecharFormulario(TipoModulo.DocumentosCadastro, documento);
+                    FecharFormulario(TipoModulo.ContratosCadastro, documento);
+                    FecharFormulario(TipoModulo.LicitacoesCadastro, documento);
+                    FecharFormulario(TipoModulo.SolicitacoesViagemCadastro, documento);
+                    FecharFormulario(TipoModulo.DocumentosAutoresCadastro, documento);
 
                     using (var uteTransacao = new UnidadeTrabalho(Session))
                     {

@@ -21,7 +21,7 @@ using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Siscam.Texto.DocumentoTexto;
+using static Cydebex.Siscam.Texto.DocumentoTexto;
 using TabControl = System.Windows.Forms.TabControl;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -270,7 +270,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 _reportDocument.ExportToDisk(ExportFormatType.PortableDocFormat, path);
 
-                var formulario = ObterNovoForm<EmailView>(TipoModulo.EmailRelatorios, "Enviar relatório por e-mail");
+                var formulario = ObterNovoForm<EmailView>(TipoModulo.Email, "Enviar relatório por e-mail");
 
                 formulario.Controle.Carregar("Relatório", ParentForm.Text,
                                              new Attachment(path, new ContentType("application/pdf")));

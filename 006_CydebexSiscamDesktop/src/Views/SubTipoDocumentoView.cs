@@ -86,7 +86,7 @@ namespace Cydebex.Siscam.Desktop.Views
             base.Carregar();
 
             var permissao = Permissao.ObterPermissao(TipoModulo.
-                TipoDocumento);
+                TiposDocumentosLista);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             AcoesJuntarToolButton.Enabled = permissao.Alterar;

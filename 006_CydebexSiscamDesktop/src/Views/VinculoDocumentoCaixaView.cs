@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Caixas);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
             }
 
             VincularSplitButton.Click += VincularSplitLoteButtonClick;
@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Caixas);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
             }
 
             VincularSplitButton.Click += VincularSplitLoteButtonClick;
@@ -151,7 +151,7 @@ namespace Cydebex.Siscam.Desktop.Views
         [ExcecaoAspect]
         protected virtual void GerarMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<CadastrarView>(TipoModulo.Caixas, "Caixas - Cadastro");
+            var form = ObterForm<CadastrarView>(TipoModulo.CaixasCadastro, "Caixas - Cadastro");
 
             form.Controle.Carregar(true);
             

@@ -21,7 +21,6 @@ using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Windows.Forms;
 using Extensions = Cydebex.Siscam.Dados.Extensions;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -322,7 +321,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			// The new form works in its own session, so every entity placed in the new document is
 			// taken through that session with Extensions.Get. The refresh reloads the dialog's
 			// document in this view's session before its fields are copied.
-			var frm = ObterNovoForm<CadastrarView>(TipoModulo.Documento, _tipoDocumento.Descricao + " - Cadastro");
+			var frm = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, _tipoDocumento.Descricao + " - Cadastro");
 			var session = frm.Controle.Session;
 			Session.Refresh(_documento);
 			var documento = new DocumentoModel

@@ -71,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             base.Carregar();
             // Per-user settings stored under ViewId plus "."; the only value read here is whether
             // advanced search was on.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>( TipoSistema.Actius, Usuario,ViewId + "." );
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>( TipoSistema.Siscam, Usuario,ViewId + "." );
 
             // Saves the advanced-search toggle when the form closes, so the next Carregar restores
             // the same layout.
@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 delegate
                 {
                     _consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
-                    ConfiguracaoService.Save( _consultaConfiguracao, TipoSistema.Actius, Usuario,ViewId + "." );
+                    ConfiguracaoService.Save( _consultaConfiguracao, TipoSistema.Siscam, Usuario,ViewId + "." );
                 };
             
             ListaGridView.RowTemplate.Resizable = UsuarioConfiguracao.AlterarAlturaGrid ? DataGridViewTriState.True : DataGridViewTriState.False;
@@ -90,7 +90,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
 
             // Delete is enabled only with delete permission; the grid is editable only with alter
             // permission and when the user's settings do not force read-only.
-            var permissao = Permissao.ObterPermissao( TipoModulo.AssinaturaDigital );
+            var permissao = Permissao.ObterPermissao( TipoModulo.PesquisarAssinaturaDigitalPendente );
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
             
@@ -115,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             // authors of those types.
             _tiposAutor =Consultar<TipoDocumentoAutorModel>( w=>tipoDocumentoIds.Contains( w.TipoDocumento.Id ) ).Select( s=>s.TipoAutor );
 
-            if ( Permissao.TemPermissao( TipoModulo.ListagemAssinaturaOutrosAutores ) && !Usuario.Administrador )
+            if ( Permissao.TemPermissao( TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao ) && !Usuario.Administrador )
             {
                 _autoresLista = Usuario.Autores.Select( s => new AutorViewModel( s.Autor ) ).ToList();
                 ListarTodosAutoresCheckBox.Visible = false;
@@ -124,11 +124,11 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             {
                 // Active authors with a non-Nulo type among _tiposAutor, ordered by name; ToList
                 // runs the query before the AutorViewModel projection happens in memory.
-                _autoresLista = Consultar<AutorModel>().Where( w => w.TipoAutor != TipoAutor.Nulo && _tiposAutor.Contains( w.TipoAutor )  && w.Ativo)
+                _autoresLista = Consultar<AutorModel>().Where( w => w.TipoAutor != TipoAutor.Todos && _tiposAutor.Contains( w.TipoAutor )  && w.Ativo)
                     .OrderBy( ob => ob.Nome ).ToList().Select( s => new AutorViewModel( s ) ).ToList();
             }
 
-            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Nulo } };
+            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos } };
             var descricoesComAutores = _autoresLista.GroupBy( gb => gb.TipoAutor ).Select( s => new TipoAutorDescricao { Tipo = s.First().TipoAutor } ).ToList();
             listaAutorDescricoes.AddRange( Descricoes.DescricoesAutorLista.Intersect( descricoesComAutores, _autorComparer ).ToList()  );
             TipoAutorListaSource.DataSource = listaAutorDescricoes;
@@ -169,7 +169,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
 
             // A status of Nulo means no status restriction.
             var status = (StatusAssinaturaDigitalDescricao)StatusListaSource.Current;
-            if ( status.Tipo != StatusAssinaturaDigital.Nulo )
+            if ( status.Tipo != StatusAssinaturaDigital.Nenhum )
             {
                 criteria.Add( Restrictions.Eq( "StatusAssinatura", status.Tipo ) );
             }
@@ -318,7 +318,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 {
                     criteria.Add( Restrictions.Eq( "Autor.Id",  autor.Dados.Id) );
                 }
-                else if ( Permissao.TemPermissao( TipoModulo.ListagemAssinaturaOutrosAutores ) && !Usuario.Administrador )
+                else if ( Permissao.TemPermissao( TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao ) && !Usuario.Administrador )
                 {
                     criteria.Add( Restrictions.In( "Autor.Id", _autoresLista.Select( s => s.Id ).ToList() ) );
                 }
@@ -444,12 +444,12 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 return;
             }
 
-            if ( FormularioAberto( TipoModulo.CadastrarDocumento, assinaturaDigital.Dados.Arquivo.Documento ) )
+            if ( FormularioAberto( TipoModulo.DocumentosCadastro, assinaturaDigital.Dados.Arquivo.Documento ) )
             {
                 return;
             }
 
-            var form = ObterForm<CadastrarView>( TipoModulo.CadastrarDocumento, assinaturaDigital.Dados.Arquivo.Documento.DescricaoCompleta, assinaturaDigital.Dados.Arquivo.Documento );
+            var form = ObterForm<CadastrarView>( TipoModulo.DocumentosCadastro, assinaturaDigital.Dados.Arquivo.Documento.DescricaoCompleta, assinaturaDigital.Dados.Arquivo.Documento );
             form.Controle.Carregar( assinaturaDigital.Dados.Arquivo.Documento );
             form.FormClosed +=
                    delegate
@@ -465,7 +465,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             var descricao = TipoAutorListaSource.Current as TipoAutorDescricao;
             if ( descricao != null )
             {
-                autorLista.AddRange( descricao.Tipo == TipoAutor.Nulo
+                autorLista.AddRange( descricao.Tipo == TipoAutor.Todos
                     ? _autoresLista.ToList()
                     : _autoresLista.Where( w => w.TipoAutor == descricao.Tipo ).ToList() );
             }
@@ -509,12 +509,12 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                 return;
             }
 
-            if ( FormularioAberto( TipoModulo.CadastrarArquivo, assianturaDigital.Dados.Arquivo ) )
+            if ( FormularioAberto( TipoModulo.DocumentosArquivos, assianturaDigital.Dados.Arquivo ) )
             {
                 return;
             }
 
-            var form = ObterForm<ArquivosView>( TipoModulo.CadastrarArquivo, assianturaDigital.Dados.Arquivo.Documento.DescricaoCompleta + " - Arquivos", assianturaDigital.Dados.Arquivo );
+            var form = ObterForm<ArquivosView>( TipoModulo.DocumentosArquivos, assianturaDigital.Dados.Arquivo.Documento.DescricaoCompleta + " - Arquivos", assianturaDigital.Dados.Arquivo );
             form.Controle.Carregar( assianturaDigital.Dados.Arquivo.Documento, null );
             form.FormClosed +=
                 delegate
@@ -569,10 +569,10 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             {
                 queryAutores = queryAutores.Where( w => w.Ativo  );
             }
-            _autoresLista = queryAutores.Where( w => w.TipoAutor != TipoAutor.Nulo && _tiposAutor.Contains( w.TipoAutor ) )
+            _autoresLista = queryAutores.Where( w => w.TipoAutor != TipoAutor.Todos && _tiposAutor.Contains( w.TipoAutor ) )
               .OrderBy( ob => ob.Nome ).ToList().Select( s => new AutorViewModel( s ) ).ToList();
 
-            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Nulo } };
+            var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos } };
             var descricoesComAutores = _autoresLista.GroupBy( gb => gb.TipoAutor ).Select( s => new TipoAutorDescricao { Tipo = s.First().TipoAutor } ).ToList();
             listaAutorDescricoes.AddRange( Descricoes.DescricoesAutorLista.Intersect( descricoesComAutores, _autorComparer ).ToList() );
 
@@ -584,7 +584,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             // When the current author's type is Nulo, the author list is refilled directly with
             // every loaded author; otherwise moving to the first type rebuilds it through
             // TipoAutorListaSourceChanged.
-            if ( autor != null && autor.TipoAutor == TipoAutor.Nulo )
+            if ( autor != null && autor.TipoAutor == TipoAutor.Todos )
             {
                 var listaAutores = new List<AutorViewModel> { new AutorViewModel() };
                 listaAutores.AddRange( _autoresLista );

@@ -15,7 +15,6 @@ using System.ComponentModel;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Attributes;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados.Models;
 using System.Windows.Forms;
@@ -102,7 +101,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             try
             {
                 _autoresLista =
-                    Consultar<AutorModel>().Where(w => w.TipoAutor != TipoAutor.Nenhum)
+                    Consultar<AutorModel>().Where(w => w.TipoAutor != TipoAutor.Todos)
                         .OrderBy(ob => ob.Nome)
                         .ToList()
                         .Select(s => new AutorViewModel(s))
@@ -111,7 +110,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 
                 var list = new List<TipoAutorDescricao>
                                {
-                                   new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Nenhum }
+                                   new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos }
                                };
                 // Builds one entry for each type that occurs among the loaded authors, so types
                 // with no authors never appear. The description lookup uses First, which throws
@@ -149,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             try
             {
                 // Search dialog for choosing the authors to be absorbed into the target.
-                var form = ObterForm<PesquisaAutoresView>(TipoModulo.Autores, "Pesquisar Autores");
+                var form = ObterForm<PesquisaAutoresView>(TipoModulo.PesquisaAutores, "Pesquisar Autores");
 
                 form.Controle.Carregar(true);
 
@@ -561,7 +560,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
                 return;
             }
             _tipoAutor = comboMensagemOrigem.Tipo;
-            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Nenhum
+            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos
                                               ? _autoresLista.ToList()
                                               : _autoresLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
         }

@@ -40,7 +40,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques
 
             VincularGerarDocumentosControle.Carregar(
                 VincularGerarDocumentosView.Modo.VincularComBotao,
-                TipoAtribuicao.DocumentoParaDestaque,
+                TipoAtribuicao.Destaque,
                 Usuario.Entidades(),
                 false,
                 false);

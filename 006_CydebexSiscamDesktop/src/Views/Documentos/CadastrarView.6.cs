@@ -21,22 +21,14 @@ using NHibernate.Linq;
 using NHibernate.Transform;
 using NHibernate.Util;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Forms;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Transfers.Api;
-using Cydebex.Siscam.Desktop.Atributos;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Dialogs;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
-using Cydebex.Siscam.Dados.Auditorias;
-using Cydebex.Siscam.Desktop.Services;
-using Cydebex.Siscam.Dados.VisaoModelos;
-using Cydebex.Siscam.Dados.Validacao;
 using System.Windows.Forms;
-using Cydebex.Siscam.Dados.Utils;
 using Cydebex.Siscam.Dados.Extensions;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
@@ -49,7 +41,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void AcoesIncluirSessaoDocumentoDo(Object sender, EventArgs eventArgs)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentoSeguimento);
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos);
             
             form.Controle.Carregar(SessaoDocumento);
             
@@ -66,7 +58,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                             // A link whose document and origin match a link
                                             // already marked for deletion is not re-added. Links
                                             // marked for deletion with no Origem never match.
-                                            if (SessaoDocumento.Documentos.Where(w => w.Acao == TipoAcao.Deletar).Any(a => a.Origem == null ? false : a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem.Id))
+                                            if (SessaoDocumento.Documentos.Where(w => w.Acao == TipoAcao.Excluir).Any(a => a.Origem == null ? false : a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem.Id))
                                                 return;
 
                                             SessaoDocumento.Documentos.Add(new SessaoDocumentoVinculoModel
@@ -189,7 +181,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Delete rights are read once for all file buttons, and a missing permission counts as
             // no delete right.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Arquivo, _tipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
             var temExcluir = permissao != null && permissao.Excluir;
 
@@ -205,7 +197,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = "ArquivoDocumento" + indice++,
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = arquivoDocumento,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Arquivo, _tipoDocumento) && !arquivoDocumento.EstaBloqueado(Usuario),
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento) && !arquivoDocumento.EstaBloqueado(Usuario),
                     Font = AcoesTool.Font
                 };
 
@@ -257,7 +249,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Name = "ArquivoDocumento" + indice,
                     Alignment = ToolStripItemAlignment.Right,
                     Tag = Documento,
-                    Enabled = Permissao.TemPermissao(TipoModulo.Arquivo, _tipoDocumento)
+                    Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento)
                 };
 
                 ferramentaCompilacao.Click += AcoesAbrirCompilacaoToolButtonClick;
@@ -299,7 +291,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 AcoesProtocoloExternoToolButton.Click -= AcoesProtocoloExternoToolButtonClick;
                 AcoesProtocoloExternoToolButton.Click -= AcoesProtocoloExternoToolButtonMensagemClick;
 
-                var documentoReferencia = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Api);
+                var documentoReferencia = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Envio);
                 if (documentoReferencia != null)
                 {
                     // With an Api reference, the protocol service is queried by that reference. A
@@ -338,7 +330,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.ToolTipText = String.Format("{0} - {1:G} - Cancelado{2}Motivo do cancelamento: {3}", documentoReferencia.Descricao, dataHora, Environment.NewLine, documentoInternoModel.MotivoCancelamento);
                                 AcoesProtocoloExternoToolButton.AccessibleDescription = String.Format("{0} - {1:G} - Cancelado{2}Motivo do cancelamento: {3}", documentoReferencia.Descricao, dataHora, Environment.NewLine, documentoInternoModel.MotivoCancelamento);
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                                AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                                AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                                 break;
                         }
                     }
@@ -353,7 +345,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                            AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                         }
                         else
                         {
@@ -362,13 +354,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeExcluido;
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                            AcoesProtocoloExternoToolButton.Tag = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                         }
                     }
                 }
                 else if (_documentoPai != null)
                 {
-                    var referencia = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.ApiPai);
+                    var referencia = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                     if (referencia != null)
                     {
                         AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoEnviar;
@@ -416,7 +408,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected virtual void AcoesAbrirArquivoToolButtonClick(Object sender, EventArgs e)
         {
-            var permissao = Permissao.ObterPermissao(TipoModulo.Arquivo, _tipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
             if (permissao == null) return;
 

@@ -13,7 +13,6 @@ using System.IO;
 using System.Linq;
 using NHibernate.Linq;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Controllers;
 using Cydebex.Siscam.Desktop.Views.Autores;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -21,14 +20,10 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Texto.Services;
-using Cydebex.Siscam.Windows.Forms;
 using Document = iTextSharp.text.Document;
 using Element = iTextSharp.text.Element;
 using Font = iTextSharp.text.Font;
 using Image = iTextSharp.text.Image;
-using Cydebex.Siscam.Desktop.Controllers.Documentos;
-using Cydebex.Siscam.Integracao.Aplicacao.DTOs;
-using Cydebex.Siscam.Desktop.Controllers.Documentos.Listar;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -285,13 +280,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 .Distinct(new EntidadeComparer<AutorModel>())
                 .OrderBy(ob => ob.Descricao).ToList();
 
-            autores.Insert(0, new AutorModel(TipoAutor.NaoEspecificado, "Não especificado"));
+            autores.Insert(0, new AutorModel(TipoAutor.Todos, "Não especificado"));
 
             var representacao = Usuario.Autores.Select(s => s.Autor).ToList();
 
             var funcionarios = Session.Query<FuncionarioModel>()
                 .Where(w => representacao.Contains(w)
-                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivo.Imagem))
+                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivoAutor.ImagemAssinatura))
                 .ToList()
                 .OrderBy(ob => ob.Nome);
 
@@ -334,13 +329,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 .Distinct(new EntidadeComparer<AutorModel>())
                 .OrderBy(ob => ob.Descricao).ToList();
 
-            autores.Insert(0, new AutorModel(TipoAutor.NaoEspecificado, "Não especificado"));
+            autores.Insert(0, new AutorModel(TipoAutor.Todos, "Não especificado"));
 
             var representacao = Usuario.Autores.Select(s => s.Autor).ToList();
 
             var funcionarios = Session.Query<FuncionarioModel>()
                 .Where(w => representacao.Contains(w)
-                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivo.Imagem))
+                            && w.Arquivos.Any(a => a.TipoArquivo == TipoArquivoAutor.ImagemAssinatura))
                 .ToList()
                 .OrderBy(ob => ob.Nome);
 

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Queries;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -55,7 +54,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             ComposicoesListaSource.DataSource = composicoes;
             // The "Manter valores" text is passed to Listar for the phase list. Aplicar ignores
             // any phase whose Id is 0 or below, so phases can be set but never cleared.
-            FasesListaSource.DataSource = TipoModel.Listar(Session, Tipo.FaseSessao, "Manter valores");
+            FasesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Fase, "Manter valores");
         }
 
         private void LoteControlLoad(object sender, EventArgs e)
@@ -119,7 +118,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Reloads the phases from ObterTipos. Rebinding resets the current phase to the first
             // entry.
-            FasesListaSource.DataSource = ObterTipos(Tipo.FaseSessao, "Fases");
+            FasesListaSource.DataSource = ObterTipos(Tipo.Fase, "Fases");
         }
 
         #region IDisposable

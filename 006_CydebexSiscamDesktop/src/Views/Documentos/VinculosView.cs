@@ -20,7 +20,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -114,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             base.Carregar();
             _tipoDocumentoVinculo = Session.Get<TipoDocumentoVinculoModel>(Configuracao2.TipoDocumentoVinculoNormal);
-            VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.Vinculacao, "Não especificado");
+            VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.VinculoDocumento, "Não especificado");
         }
 
         /// <summary>
@@ -222,8 +221,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void AcoesIncluirListaMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.DocumentoPesquisa, "Pesquisa de Documentos");
-            form.Controle.Carregar(TipoAtribuicao.Abertos, false, true);
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
+            form.Controle.Carregar(TipoAtribuicao.Vinculo, false, true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
                 return;

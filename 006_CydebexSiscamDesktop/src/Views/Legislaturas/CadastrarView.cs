@@ -136,7 +136,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             base.Carregar();
             // Edit mode: the OK and delete buttons follow the module permissions, and the action
             // toolbar that InitializeComponent hides is shown.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Legislaturas);
+            var permissao = Permissao.ObterPermissao(TipoModulo.LegislaturasLista);
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -527,10 +527,10 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             _tipoAutor = tipoAutor.Tipo;
             // TipoAutor.Nenhum lists every legislative author; any other type filters the cached
             // list.
-            AutoresListaSource.DataSource = _tipoAutor != TipoAutor.Nenhum ? _autoresLista.Where(w => w.TipoAutor == _tipoAutor) : _autoresLista.ToList();
+            AutoresListaSource.DataSource = _tipoAutor != TipoAutor.Todos ? _autoresLista.Where(w => w.TipoAutor == _tipoAutor) : _autoresLista.ToList();
             // The flag is false only for Prefeito, Outros, VicePrefeito and Vereador, so those are
             // the only types whose party, office and votes controls are enabled.
-            var mostrarPartidoPosse = _tipoAutor != TipoAutor.Prefeito && _tipoAutor != TipoAutor.Outros && _tipoAutor != TipoAutor.VicePrefeito && _tipoAutor != TipoAutor.Vereador;
+            var mostrarPartidoPosse = _tipoAutor != TipoAutor.Prefeito && _tipoAutor != TipoAutor.Vereador3I && _tipoAutor != TipoAutor.Candidato && _tipoAutor != TipoAutor.Vereador;
             PartidoComboBox.Enabled = !mostrarPartidoPosse;
             MembrosTipoPosseComboBox.Enabled = !mostrarPartidoPosse;
             MembrosVotosTextBox.Enabled = !mostrarPartidoPosse;
@@ -573,8 +573,8 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             {
                 case TipoAutor.Vereador:
                 case TipoAutor.Prefeito:
-                case TipoAutor.VicePrefeito:
-                case TipoAutor.Outros:
+                case TipoAutor.Candidato:
+                case TipoAutor.Vereador3I:
                     // Editable cells take the colors of the row's first cell, so they look like
                     // the rest of the row.
                     MembrosListaGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = MembrosListaGridView.Rows[e.RowIndex].Cells[0].Style.BackColor;
@@ -722,7 +722,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             {
                 // The documents view receives the term both as a form argument and through
                 // Carregar, and it is shown owned by this view's parent form.
-                var form = this.ObterNovoForm<RelacaoDocumentosView>(TipoModulo.Documentos, "Documentos da " + _legislatura.Descricao(), _legislatura);
+                var form = this.ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, "Documentos da " + _legislatura.Descricao(), _legislatura);
                 form.Controle.Carregar(_legislatura);
                 form.Show(ParentForm);
             }

@@ -9,10 +9,8 @@ using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.ViewBags.Siscam;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.Transactions;
 
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 {

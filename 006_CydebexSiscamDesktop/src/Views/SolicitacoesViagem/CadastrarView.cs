@@ -10,7 +10,6 @@
 using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Presenters;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados.Models;
 using System.Data.SqlTypes;
@@ -71,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
 
             // OK is enabled only when the user's document-module permission for this type allows
             // inclusion.
-            OkButton.Enabled = Permissao.ObterPermissao(Dados.TipoModulo.DOCUMENTO, _tipoDocumento).Incluir;
+            OkButton.Enabled = Permissao.ObterPermissao(Dados.TipoModulo.DocumentosLista, _tipoDocumento).Incluir;
 
             // The classifications list is bound only for document types flagged as having
             // classifications.
@@ -188,7 +187,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
                 // instant, even around midnight.
                 DateTime data = DateTime.Now;
 
-                _protocoloInterno.Status = Dados.StatusProcotoloInterno.EMTRAMITACAO;
+                _protocoloInterno.Status = Dados.StatusProcotoloInterno.Recebido;
                 _protocoloInterno.Documento = SolViagem;
                 _protocoloInterno.DataRecebimento = data.Date;
                 // The receipt time is placed on the SqlDateTime minimum date, the same way
@@ -294,7 +293,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
             AutoresTabPage.Text = "Solicitantes";
             autorControl1.TextoAutor = "Solicitante";
             AutorView.Required = true;
-            AutorView.Carregar(false, "Motorista", String.Empty, Dados.TipoAutor.FISICA);
+            AutorView.Carregar(false, "Motorista", String.Empty, Dados.TipoAutor.Correspondente);
         }
 
         /// <summary>

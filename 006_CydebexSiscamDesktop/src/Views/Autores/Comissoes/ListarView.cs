@@ -52,7 +52,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
             // then runs a search.
             ParentForm.AcceptButton = PesquisarButton;
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.ComissaoLista);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ComissoesPermanentesLista);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
 
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -61,7 +61,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
             // asks for a read-only grid.
             ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
 
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoAutor, "Todas");
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao, "Todas");
 
             AtivoComboBox.SelectedIndex = 0;
 
@@ -76,10 +76,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
 
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            if (FormularioAberto(TipoModulo.ComissaoCadastro))
+            if (FormularioAberto(TipoModulo.ComissoesPermanentesCadastro))
                 return;
 
-            var form = ObterNovoForm<CadastrarView>(TipoModulo.ComissaoCadastro, ParentForm.Text + " - Cadastro");
+            var form = ObterNovoForm<CadastrarView>(TipoModulo.ComissoesPermanentesCadastro, ParentForm.Text + " - Cadastro");
             form.Controle.Carregar();
             form.FormClosed += (o, args) => Listar(); 
             form.Show(ParentForm);
@@ -91,9 +91,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
             // Bulk editing needs more than one selected row and edit permission. With several rows
             // selected but no permission, the else branch edits only the first one.
             if (comissoes.Count() > 1 &&
-                Permissao.ObterPermissao(TipoModulo.ComissaoLista).Alterar)
+                Permissao.ObterPermissao(TipoModulo.ComissoesPermanentesLista).Alterar)
             {
-                var form = ObterForm<LoteView>(TipoModulo.LoteComissao, "Alterações em Lote");
+                var form = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
                 
                 form.Controle.Carregar(comissoes);
 
@@ -116,10 +116,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
         private void Alterar(ComissaoModel comissao)
         {
             // Stops a second edit window from opening for a committee that is already open.
-            if (FormularioAberto(TipoModulo.ComissaoCadastro, comissao))
+            if (FormularioAberto(TipoModulo.ComissoesPermanentesCadastro, comissao))
                 return;
 
-            var form = ObterForm<CadastrarView>(TipoModulo.ComissaoCadastro, ParentForm.Text + " - Cadastro", comissao);
+            var form = ObterForm<CadastrarView>(TipoModulo.ComissoesPermanentesCadastro, ParentForm.Text + " - Cadastro", comissao);
             form.Controle.Carregar(comissao);
             form.FormClosed += (o, args) => Listar();
             form.Show(ParentForm);
@@ -153,7 +153,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
         {
             var consulta = session.CreateCriteria<ComissaoModel>();
             // Always limits results to committee authors, whatever filters are set.
-            consulta.Add(Restrictions.Eq("TipoAutor", TipoAutor.Comissao));
+            consulta.Add(Restrictions.Eq("TipoAutor", TipoAutor.ComissaoPermanente));
 
             // Publication combo: index 1 gives Publicar = true, index 2 gives false, and index 0
             // adds nothing. The Ativo combo below follows the same mapping.
@@ -314,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
 
             // Only the first selected committee has its documents opened.
             var linha = linhas.First();
-            var form = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.Documento, "Documentos de " + linha.Descricao, linha);
+            var form = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, "Documentos de " + linha.Descricao, linha);
             form.Controle.Carregar(linha);
             form.Show(ParentForm);
         }

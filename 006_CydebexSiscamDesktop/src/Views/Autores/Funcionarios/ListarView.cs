@@ -22,13 +22,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
     using CrystalDecisions.CrystalReports.Engine;
     using NHibernate;
     using NHibernate.Criterion;
-    using Cydebex.Siscam.Desktop.Helper;
     using Cydebex.Siscam.Desktop.Models;
-    using Cydebex.Siscam.Dados.ViewModel;
     using Cydebex.Siscam.Relatorios;
     using Cydebex.Siscam.Relatorios.Transfers;
-    using Cydebex.Siscam.Desktop.Views.Autores.Arquivos;
-    using Cydebex.Siscam.Desktop.Views.Sistema;
 
     /// <summary>
     /// Classe de interface de usuário de <see cref="ListarView"/>.
@@ -72,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 // Pressing Enter anywhere in the parent form runs the search.
                 ParentForm.AcceptButton = PesquisarButton;
 
-                var permissao = Permissao.ObterPermissao(TipoModulo.Funcionario);
+                var permissao = Permissao.ObterPermissao(TipoModulo.FuncionariosLista);
                 AcoesIncluirToolButton.Enabled = permissao.Incluir;
                 AcoesExcluirToolButton.Enabled = permissao.Excluir;
                 // The grid becomes read-only if the user lacks change permission for employees or
@@ -85,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 OrgaoListaSource.DataSource = AutorModel.Listar(Session, TipoAutor.OrgaoInterno, true, "Todos");
                 // The certificate button follows the certificate module permission, not the
                 // employee permission.
-                AcoesCertificadosToolStripButton2.Enabled = Permissao.TemPermissao(TipoModulo.Certificado);
+                AcoesCertificadosToolStripButton2.Enabled = Permissao.TemPermissao(TipoModulo.FuncionariosCertificados);
 
                 // ### Começou a paginar ### //
                 PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
@@ -105,9 +101,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e) {
                 // Only one new-registration form is allowed at a time. If one is already open,
                 // nothing else happens.
-                if (FormularioAberto(TipoModulo.FuncionarioCadastro)) return;
+                if (FormularioAberto(TipoModulo.FuncionariosCadastro)) return;
 
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.FuncionarioCadastro, ParentForm.Text + " - Cadastro");
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.FuncionariosCadastro, ParentForm.Text + " - Cadastro");
                 form.Controle.Carregar();
                 // The result list is rebuilt whenever the registration form closes, whether or not
                 // anything was saved.
@@ -127,8 +123,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 // Batch editing opens only when more than one row is selected and the user can
                 // change employees. If several rows are selected without that permission, the code
                 // falls through and edits only the first one.
-                if (funcionarios.Count() > 1 && Permissao.ObterPermissao(TipoModulo.Funcionario).Alterar) {
-                    var form = ObterForm<LoteView>(TipoModulo.AlteracoesEmLoteGeral, "Alterações em Lote");
+                if (funcionarios.Count() > 1 && Permissao.ObterPermissao(TipoModulo.FuncionariosLista).Alterar) {
+                    var form = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
                     form.Controle.Carregar(funcionarios);
 
                     // The list is refreshed only when the batch dialog returns OK.
@@ -147,9 +143,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             private void Alterar(FuncionarioModel funcionario) {
                 // If a registration form is already open for this same employee, no second form is
                 // created.
-                if (FormularioAberto(TipoModulo.FuncionarioCadastro, funcionario)) return;
+                if (FormularioAberto(TipoModulo.FuncionariosCadastro, funcionario)) return;
 
-                var form = ObterForm<CadastrarView>(TipoModulo.FuncionarioCadastro, ParentForm.Text + " - Cadastro", funcionario);
+                var form = ObterForm<CadastrarView>(TipoModulo.FuncionariosCadastro, ParentForm.Text + " - Cadastro", funcionario);
                 form.Controle.Carregar(funcionario);
                 form.FormClosed += (o, args) => Listar();
                 form.Show(ParentForm);
@@ -196,7 +192,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
             private ICriteria Preencher(ISession session) {
                 var criterios = session.CreateCriteria<FuncionarioModel>();
                 // Only records whose TipoAutor is Pessoa are listed.
-                criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.Pessoa));
+                criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.Funcionario));
 
                 // Index 1 ("Publicadas") matches Publicar = true, index 2 ("Não publicadas")
                 // matches false, and index 0 adds no restriction. Reordering the combo items would
@@ -378,8 +374,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
 
                 // One certificate window is allowed per employee. If one is already open, the
                 // method stops.
-                if (FormularioAberto(TipoModulo.Certificado, funcionario)) return;
-                var form = ObterNovoForm<ArquivosView>(TipoModulo.Certificado, funcionario.Descricao + " - Certificados", funcionario);
+                if (FormularioAberto(TipoModulo.FuncionariosCertificados, funcionario)) return;
+                var form = ObterNovoForm<ArquivosView>(TipoModulo.FuncionariosCertificados, funcionario.Descricao + " - Certificados", funcionario);
                 // The second argument passed to Carregar is always null here.
                 form.Controle.Carregar(funcionario, null);
                 form.Show(ParentForm);

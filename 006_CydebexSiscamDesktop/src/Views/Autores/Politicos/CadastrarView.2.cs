@@ -9,9 +9,6 @@
  */
 using Cydebex.Siscam.Desktop.Aspects;
 using System;
-using Cydebex.Siscam.Curiosidades;
-using Cydebex.Siscam.Curiosidades.Desktop;
-using Cydebex.Siscam.Curiosidades.WinForms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -84,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 			EscolaridadeListaSource.DataSource = TipoModel.Listar(Session, Tipo.Escolaridade);
 			PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
-			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.MeioContato);
+			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.Telefone);
 			TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
 			UsarApelidoCheckBox.Checked = _politico.UsarApelido;
@@ -177,7 +174,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			// configured author document type.
 			if (Configuracao2.DocumentoAutores != null)
 			{
-				adderAcoes = Permissao.ObterPermissao(TipoModulo.Documentos, Configuracao2.DocumentoAutores);
+				adderAcoes = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
 				AcoesDocumentosToolButton.Visible = adderAcoes != null;
 			}
 

@@ -16,15 +16,10 @@ using Autofac;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Autores;
-using Cydebex.Siscam.Desktop.Views.Calendario.Sugestoes;
-using Cydebex.Siscam.Desktop.Views.Documentos.PastaDocumentos.VincularGerarDocumentos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Dados.Repositorios.Filtrosable;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Dados.Web.Api.Models;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 {
@@ -113,7 +108,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // Reloads the shared control in link mode for the folder assignment type, limited
                 // to the user's entities.
-                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.Pasta, Usuario.Entidades(), true, false);
+                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.Destinatarios, Usuario.Entidades(), true, false);
             }
         }
 
@@ -125,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // Unlike the link handler, this reloads the control in generate mode even when a
                 // document is already present.
-                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.GerarComBotao, TipoAtribuicao.Pasta, Usuario.Entidades(), true, true);
+                DestinatariosVincularGerarDocumentosControle.Carregar(VincularGerarDocumentosView.Modo.GerarComBotao, TipoAtribuicao.Destinatarios, Usuario.Entidades(), true, true);
             }
         }
 
@@ -137,7 +132,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // Passes the form's current _documento so the generated document is created under
                 // it.
-                DestinatariosVincularGerarDocumentosControle.Carregar(_documento, TipoAtribuicao.Pasta, Usuario.Entidades(), true);
+                DestinatariosVincularGerarDocumentosControle.Carregar(_documento, TipoAtribuicao.Destinatarios, Usuario.Entidades(), true);
             }
         }
 
@@ -148,7 +143,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// </summary>
         protected virtual void DestinatariosAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaAutoresView>(TipoModulo.Autor, "Pesquisar Autores");
+            var form = ObterForm<PesquisaAutoresView>(TipoModulo.PesquisaAutores, "Pesquisar Autores");
 
             form.Controle.Carregar();
 
@@ -212,7 +207,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 
         private void CalcularPrazosButtonClick(object sender, EventArgs e)
         {
-            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazo);
+            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazos);
             // In single mode the dialog receives both the send-date and deadline boxes. The
             // multiple-recipient handler below passes only its deadline box.
             form.Controle.Carregar(TramitacaoDataEnvioTextBox, TramitacaoDataPrazoTextBox);
@@ -221,7 +216,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 
         private void MultiplosCalculoPrazoButtonClick(object sender, EventArgs e)
         {
-            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazo);
+            var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazos);
             form.Controle.Carregar(DestinatariosDataPrazoTextBox);
             form.ShowDialog();
         }

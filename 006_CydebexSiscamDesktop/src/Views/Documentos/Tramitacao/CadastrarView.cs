@@ -17,8 +17,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using Autofac;
-using Cydebex.Extensions;
-using Cydebex.Reporting.Interfaces;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
@@ -26,11 +24,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Relatorios.Documentos;
-using Cydebex.Siscam.Relatorios.Documentos.Editora.Fields;
-using Cydebex.Siscam.Relatorios.Exceptions;
-using Cydebex.Siscam.Relatorios.Repositorios;
-using Cydebex.Windows.Forms.Extensions;
 using TipoAutor = Cydebex.Siscam.Dados.TipoAutor;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
@@ -234,7 +227,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         // `HoraEnvio` keeps only the current time of day, placed on `SqlDateTime.MinValue`'s date.
         // At 14:30:05 it becomes that minimum date at 14:30:05, so its date part is always the
         // same fixed value.
-        return new FluxoModel { Status = StatusFluxo.Enviada, HoraEnvio = SqlDateTime.MinValue.Value + DateTime.Now.TimeOfDay, RemetenteUsuario = Usuario };
+        return new FluxoModel { Status = StatusFluxo.Enviado, HoraEnvio = SqlDateTime.MinValue.Value + DateTime.Now.TimeOfDay, RemetenteUsuario = Usuario };
       }
 
       return new TramitacaoModel();
@@ -415,11 +408,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       base.Carregar();
       if (ParentForm != null) ParentForm.FormClosing += ParentFormClosing;
 
-      RemetenteAutorControl.TipoAutorPadrao = TipoAutor.Setor;
-      DestinatarioAutorControl.TipoAutorPadrao = TipoAutor.Setor;
+      RemetenteAutorControl.TipoAutorPadrao = TipoAutor.OrgaoInterno;
+      DestinatarioAutorControl.TipoAutorPadrao = TipoAutor.OrgaoInterno;
 
       // Somente permitir adicionar autores caso possua permissão.
-      var permissao = Permissao.ObterPermissao(TipoModulo.AutorCadastros);
+      var permissao = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
       // Without a permission entry, the author controls keep their designer setting for
       // `MostrarCadastro`.
       if (permissao != null)
@@ -432,7 +425,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       // the object passed in.
       _documento = Session.Get(documento);
 
-      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.CaixaEntrada, _documento.TipoDocumento, Usuario.Entidades());
+      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, _documento.TipoDocumento, Usuario.Entidades());
       EnvioApenasRespostaCheckBox.Visible = Configuracao2.TramitacaoUsarCaixaEntrada || _tramitarCaixaEntrada;
 
       _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
@@ -468,7 +461,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       // The "Não Especificado" entry is built without an Id and always comes first, ahead of the
       // stored result types.
       var resultados = new List<TipoModel> { new TipoModel { Descricao = "Não Especificado" } };
-      resultados.AddRange(TipoModel.Listar(Session, Tipo.ResultadoObjetivoTramitacao));
+      resultados.AddRange(TipoModel.Listar(Session, Tipo.TramitacaoResultado));
 
       // A lista de objetivos da aba 'Destinatários' sempre deve exibir todos os tipos de objetivo.
       DestinatariosObjetivoListaSource.DataSource = resultados;
@@ -512,7 +505,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       if (ParentForm != null) ParentForm.FormClosing += ParentFormClosing;
 
       // Somente permitir adicionar autores caso possua permissão.
-      var ppa = Permissao.ObterPermissao(TipoModulo.AutorCadastros);
+      var ppa = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
       if (ppa != null)
       {
         RemetenteAutorControl.MostrarCadastro = ppa.Incluir;
@@ -526,7 +519,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       }
       else
       {
-        permissao = Permissao.ObterPermissao(TipoModulo.TramitacaoCadastros, tramitacao.Documento.TipoDocumento);
+        permissao = Permissao.ObterPermissao(TipoModulo.DocumentosTramitacoesLista, tramitacao.Documento.TipoDocumento);
         if (permissao == null) return;
 
         OkButton.Enabled = permissao.Alterar;
@@ -542,7 +535,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       _tramitacao = Session.Get(tramitacao);
       _documento = _tramitacao.Documento;
 
-      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.CaixaEntrada, _documento.TipoDocumento, Usuario.Entidades());
+      _tramitarCaixaEntrada = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, _documento.TipoDocumento, Usuario.Entidades());
       EnvioApenasRespostaCheckBox.Visible = Configuracao2.TramitacaoUsarCaixaEntrada || _tramitarCaixaEntrada;
 
       var fluxo = _tramitacao as FluxoModel;
