@@ -11,7 +11,7 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Models;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using System.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -58,7 +58,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool Incluir(SubTipoDocumentoModel subTipo, TipoAtribuicao atribuicao)
         {
             var model = new AtribuicaoModel
@@ -72,7 +72,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var atribuicao = (TipoAtribuicaoDescricao)AtribuicoesListaSource.Current;
@@ -98,7 +98,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 Listar();
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Shows only assignments of the current entity and document type.
@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void TipoDocumentoListaSourcePositionChanged(object sender, EventArgs e)
         {
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;

@@ -10,6 +10,7 @@
  */
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.Data.SqlTypes;
@@ -484,6 +485,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa o deferimento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Deferir(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;
@@ -504,6 +506,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa a finalização, geração do documento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Finalizar(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;

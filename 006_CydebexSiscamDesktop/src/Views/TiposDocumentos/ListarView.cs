@@ -6,7 +6,7 @@
  * Links and templates open child views for the current row, and a change of current row recomputes
  * the templates button.
  */
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -44,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
       TipoDocumentoViewSource.ServiceLocator = ServiceLocator;
     }
 
-    [AjustarListagemAspecto]              
+    [ExcecaoAspect]
     protected virtual void Listar()
     {         
       // Each reload replaces the whole DataSource with a new list, so rows added, edited or

@@ -7,7 +7,7 @@
  * and for batches expands the entry with ConstuirLote. Saving offers protocol labels, and on
  * success the entries are e-mailed and the window closes or is reset through Limpar.
  */
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
@@ -261,7 +261,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [TransacaoAspect]
         protected virtual Boolean Incluir(TramitacaoService service)
         {
             var documentos = _tramitacao.DocumentosVinculadosProtocolados(true);
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             return false;
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual void IncluirClick(Object sender, EventArgs e)
         {
             _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
@@ -306,7 +306,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual Boolean IncluirMultiplos(TramitacaoService service, List<TramitacaoModel> tramitacoes)
         {
             var documentos = tramitacoes.SelectMany(s => s.DocumentosVinculadosProtocolados(true)).ToList();
@@ -328,7 +328,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             return valido;
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         private void IncluirMultiplosClick(Object sender, EventArgs e)
         {
             if (_destinatarios.None())
@@ -366,7 +366,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual Boolean IncluirLote(TramitacaoService service, List<TramitacaoModel> tramitacoes)
         {
             var documentos = tramitacoes.SelectMany(s => s.DocumentosVinculadosProtocolados(true)).ToList();
@@ -388,7 +388,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             return valido;
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual void IncluirLoteClick(Object sender, EventArgs e)
         {
             _tramitacao = Criar(_documento, UsuarioConfiguracao.PublicarCadastros);
@@ -407,7 +407,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
         }
 
-        [PostSharpLog]
+        [ExcecaoAspect]
         protected virtual Boolean AlterarLote(TramitacaoService service, List<TramitacaoModel> tramites)
         {
             var documentos = tramites.SelectMany(s => s.DocumentosVinculadosProtocolados(true)).ToList();
