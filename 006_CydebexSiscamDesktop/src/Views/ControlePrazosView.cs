@@ -693,7 +693,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 return;
 
             var form = ObterNovoForm<Documentos.CadastrarView>(tipoModulo, documento.DescricaoCompleta, documento);
-            form.Controle.Carregar(documento, loadFiles: false);
+            form.Controle.Carregar(documento);
             form.Show(ParentForm);
         }
 
@@ -736,7 +736,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             // Reports on the current filters; no id list is passed, unlike the split-button
             // handler below.
-            GerarRelatorio<TramitacaoReport, List<long>>(Relatorio);
+            GerarRelatorio<TramitacaoReport, List<long>>(Relatorio, null);
         }
 
         private void AcoesRelatoriosToolSplitButtonButtonClick(object sender, EventArgs e)

@@ -225,7 +225,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         break;
                     case TreeNodeArquivoDocumento arquivoDocumentoNode:
 
-                        var prev = new PreviewHandlerHost
+                        var prev = new Cydebex.Siscam.Desktop.Controls.PreviewHandlerHost
                         {
                             Dock = DockStyle.Fill,
                             CannotCreateClassText = "Não foi possível criar a classe",
@@ -558,7 +558,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // The pages are gathered in a temporary PDF first. The concatenator is disposed before
             // page numbering reads it.
-            var temporario = ArquivoService1.CriarArquivoTemporario(".pdf");
+            var temporario = ArquivoService.CriarArquivoTemporario(".pdf");
 
             using (var concatenador = ConcatenacaoDocumento.Criar(temporario))
             {
@@ -573,7 +573,7 @@ namespace Cydebex.Siscam.Desktop.Views
                             documentoReport.Section5.SectionFormat.EnableSuppress = true;
                             // Each document's report goes to its own temporary PDF, which is
                             // appended and then deleted in finally, even if the export fails.
-                            var tempFile = ArquivoService1.CriarArquivoTemporario(".pdf");
+                            var tempFile = ArquivoService.CriarArquivoTemporario(".pdf");
                             try
                             {
                                 documentoReport.ExportToDisk(ExportFormatType.PortableDocFormat, tempFile);
@@ -581,7 +581,7 @@ namespace Cydebex.Siscam.Desktop.Views
                             }
                             finally
                             {
-                                ArquivoService1.ExcluirSeguro(tempFile);
+                                ArquivoService.ExcluirSeguro(tempFile);
                             }
 
                             break;
@@ -601,7 +601,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             finally
             {
-                ArquivoService1.ExcluirSeguro(temporario);
+                ArquivoService.ExcluirSeguro(temporario);
             }
             // Opens the finished PDF with the shell's default handler for the file type.
             Process.Start(dialog.FileName);
@@ -658,9 +658,9 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void NextNodeButton_Click(object sender, EventArgs e)
         {
-            // GetNextNode returns the next sibling, so this moves between documents at the top
-            // level or between files inside one document, and stops at the last one.
-            var next = treeView1.SelectedNode.GetNextNode();
+            // GetNextNode walks the tree in order: a document's first file, then the next file,
+            // then the next document; it stops at the last node.
+            var next = TreeViewHelper.GetNextNode(treeView1.SelectedNode);
             if (next != null)
             {
                 treeView1.SelectedNode = next;
@@ -669,9 +669,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void PreviousNodeButton_Click(object sender, EventArgs e)
         {
-            // GetPreviousNode moves to the previous sibling at the same level and does nothing at
-            // the first one.
-            var next = treeView1.SelectedNode.GetPreviousNode();
+            // GetPreviousNode walks the same order backwards and does nothing at the first node.
+            var next = TreeViewHelper.GetPreviousNode(treeView1.SelectedNode);
             if (next != null)
             {
                 treeView1.SelectedNode = next;

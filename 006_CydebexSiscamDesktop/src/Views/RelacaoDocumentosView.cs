@@ -1024,7 +1024,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         public void RelatorioTabuladoArquivo(ISession session)
         {
-            var arquivo = ArquivoService1.CriarArquivoTemporario(RegistroConfiguracoes.ExtensaoRelatorioArquivo);
+            var arquivo = ArquivoService.CriarArquivoTemporario(RegistroConfiguracoes.ExtensaoRelatorioArquivo);
             using (var doc = DocumentoTexto.Criar(arquivo))
             {
                 ICriteria criterios = null;
@@ -1226,19 +1226,19 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             if (AcoesRelacaoAgruparPorDocumentoMenuItem.Checked && AcoesRelacaoAgruparPorAutorMenuItem.Checked)
             {
-                GerarRelatorio<DocumentoPorTipoAutorReport, List<long>>(RelatorioDetalhado);
+                GerarRelatorio<DocumentoPorTipoAutorReport, List<long>>(RelatorioDetalhado, null);
             }
             else if (AcoesRelacaoAgruparPorDocumentoMenuItem.Checked)
             {
-                GerarRelatorio<DocumentoPorTipoReport, List<long>>(RelatorioDetalhado);
+                GerarRelatorio<DocumentoPorTipoReport, List<long>>(RelatorioDetalhado, null);
             }
             else if (AcoesRelacaoAgruparPorAutorMenuItem.Checked)
             {
-                GerarRelatorio<DocumentoPorAutorReport, List<long>>(RelatorioDetalhado);
+                GerarRelatorio<DocumentoPorAutorReport, List<long>>(RelatorioDetalhado, null);
             }
             else
             {
-                GerarRelatorio<DocumentoReport, List<long>>(RelatorioDetalhado);
+                GerarRelatorio<DocumentoReport, List<long>>(RelatorioDetalhado, null);
             }
         }
 

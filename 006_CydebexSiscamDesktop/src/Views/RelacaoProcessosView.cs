@@ -1097,7 +1097,7 @@ namespace Cydebex.Siscam.Desktop.Views {
                 return;
             if (FormularioAberto(tipoModuloCadastro, documento))
                 return;
-            var formulario = ObterNovoForm<CadastrarView>(tipoModuloCadastro, documento.DescricaoCompleta, documento);
+            var formulario = ObterNovoForm<Documentos.CadastrarView>(tipoModuloCadastro, documento.DescricaoCompleta, documento);
             formulario.Controle.Carregar(documento);
             // When the form closes, the document is evicted from the session so the next Listar
             // loads fresh data instead of the cached entity; the list is then reloaded.

@@ -872,7 +872,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void AcoesRelacaoMenuItemClick(object sender, EventArgs e)
         {
-            GerarRelatorio<TramitacaoReport, List<long>>(Relatorio);
+            GerarRelatorio<TramitacaoReport, List<long>>(Relatorio, null);
         }
 
         private void AcoesRelatoriosToolSplitButtonButtonClick(object sender, EventArgs e)
@@ -1111,12 +1111,12 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void AcoesRelacaoAgruparPorDestinatarioMenuItem_Click(object sender, EventArgs e)
         {
-            GerarRelatorio<TramitacaoAgrupadaPorDestinatarioReport, List<long>>(Relatorio);
+            GerarRelatorio<TramitacaoAgrupadaPorDestinatarioReport, List<long>>(Relatorio, null);
         }
 
         private void AcoesRelacaoAgruparPorRemetenteMenuItem_Click(object sender, EventArgs e)
         {
-            GerarRelatorio<TramitacaoAgrupadaPorRemetenteReport, List<long>>(Relatorio);
+            GerarRelatorio<TramitacaoAgrupadaPorRemetenteReport, List<long>>(Relatorio, null);
         }
 
         #region Componentes

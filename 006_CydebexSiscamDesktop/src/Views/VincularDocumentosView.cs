@@ -15,6 +15,7 @@ namespace Cydebex.Siscam.Desktop.Views
     using System.Windows.Forms;
     using Dados;
     using Dados.Models;
+    using Dados.Repositorios;
     using Desktop.Controls;
     using NHibernate.Criterion;
 

@@ -203,13 +203,13 @@ namespace Cydebex.Siscam.Desktop.Views
             // Drops entries whose Id matches the configured session, meeting and public hearing
             // records. DocumentoSessao is dereferenced without a null check, so it must be
             // configured.
-            vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoSessao.Id);
+            vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
-            if (Configuracao.DocumentoReuniao != null)
-                vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoReuniao.Id);
+            if (Configuracao2.DocumentoReuniao != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
 
-            if (Configuracao.DocumentoAudienciaPublica != null)
-                vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoAudienciaPublica.Id);
+            if (Configuracao2.DocumentoAudienciaPublica != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoAudienciaPublica.Id);
 
             _vinculos = vinculos;
 
@@ -296,13 +296,13 @@ namespace Cydebex.Siscam.Desktop.Views
                                   .OrderBy<Vinculo, String>(ob => ob.Texto).ToList()
                 );
 
-            vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoSessao.Id);
+            vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
-            if (Configuracao.DocumentoReuniao != null)
-                vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoReuniao.Id);
+            if (Configuracao2.DocumentoReuniao != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
 
-            if (Configuracao.DocumentoAudienciaPublica != null)
-                vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoAudienciaPublica.Id);
+            if (Configuracao2.DocumentoAudienciaPublica != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoAudienciaPublica.Id);
 
             _vinculos = vinculos;
 
@@ -529,8 +529,8 @@ namespace Cydebex.Siscam.Desktop.Views
             if (protocolo != null)
             {
                 // With a protocol, the registration module depends on
-                // Configuracao.ProtocoloCadastrarEnviar.
-                var tipoModuloCadastro = Configuracao.ProtocoloCadastrarEnviar
+                // Configuracao2.ProtocoloCadastrarEnviar.
+                var tipoModuloCadastro = Configuracao2.ProtocoloCadastrarEnviar
                     ? TipoModulo.DocumentosEnvioCadastro
                     : TipoModulo.DocumentosCadastro;
                 form = this.ObterForm<CadastrarView>(tipoModuloCadastro, descricao);
@@ -571,7 +571,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (protocolo != null)
             {
-                var tipoModuloCadastro = Configuracao.ProtocoloCadastrarEnviar
+                var tipoModuloCadastro = Configuracao2.ProtocoloCadastrarEnviar
                     ? TipoModulo.DocumentosEnvioCadastro
                     : ObterTipoModuloCadastro(TipoDocumento);
                 form = this.ObterForm<CadastrarView>(tipoModuloCadastro, TipoDocumento.Descricao);
@@ -602,7 +602,7 @@ namespace Cydebex.Siscam.Desktop.Views
         }
 
         /// <summary>
-        /// Exceptions, including validation errors from Localizar, go to Excessao.TratarExcessao
+        /// Exceptions, including validation errors from Localizar, go to Excecao
         /// and are rethrown only when it returns false.
         /// </summary>
         protected virtual void GerarButtonClick(object sender, EventArgs e)
@@ -613,7 +613,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception ex)
             {
-                if (!Excessao.TratarExcessao(this, ex)) throw;
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -647,7 +647,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception ex)
             {
-                if (!Excessao.TratarExcessao(this, ex)) throw;
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -672,7 +672,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception ex)
             {
-                if (!Excessao.TratarExcessao(this, ex)) throw;
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -691,13 +691,13 @@ namespace Cydebex.Siscam.Desktop.Views
                 vinculos.AddRange(
                     TipoDocumentoModel.ListarVinculos(Session, _atribuicao, _entidades, false).OrderBy(ob => ob.Texto).ToList());
                 
-                vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoSessao.Id);
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
-                if (Configuracao.DocumentoReuniao != null)
-                    vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoReuniao.Id);
+                if (Configuracao2.DocumentoReuniao != null)
+                    vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
 
-                if (Configuracao.DocumentoAudienciaPublica != null)
-                    vinculos.RemoveAll(f => f.Id == Configuracao.DocumentoAudienciaPublica.Id);
+                if (Configuracao2.DocumentoAudienciaPublica != null)
+                    vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoAudienciaPublica.Id);
 
                 _vinculos = vinculos;
 
@@ -881,7 +881,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception ex)
             {
-                if (!Excessao.TratarExcessao(this, ex)) throw;
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -911,7 +911,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception ex)
             {
-                if (!Excessao.TratarExcessao(this, ex)) throw;
+                if (!Excecao(ex)) throw;
             }
         }
 

@@ -275,7 +275,7 @@ namespace Cydebex.Siscam.Desktop.Views
 		{
 			var vinculo = new DocumentoVinculoModel
 			{
-				Tipo = TipoVinculo.Simples,
+				Tipo = DocumentoVinculoModel.TipoVinculo.Simples,
 				Pai = pai,
 				Filho = filho,
 				TipoDocumentoVinculo = _tipoDocumentoVinculo
@@ -285,7 +285,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
 			vinculo = new DocumentoVinculoModel
 			{
-				Tipo = TipoVinculo.Simples,
+				Tipo = DocumentoVinculoModel.TipoVinculo.Simples,
 				Pai = filho,
 				Filho = pai,
 				TipoDocumentoVinculo = _tipoDocumentoVinculo

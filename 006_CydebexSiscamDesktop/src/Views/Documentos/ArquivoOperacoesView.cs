@@ -169,7 +169,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Selecionar de algum dispositivo periférico
 
-                string caminho = ArquivoService.Escanear(ParentForm);
+                string caminho = Servicos.ArquivoService.Escanear(ParentForm);
                 if (!string.IsNullOrEmpty(caminho) && File.Exists(caminho))
                 {
                     arquivos.Add(caminho);
@@ -179,7 +179,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Selecionar do computador
 
-                var selecionados = ArquivoService.Selecionar(ParentForm, TipoSelecao.Pdf, true, false);
+                var selecionados = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Pdf, true, false);
 
                 // A null result from the file picker calls Sair(true), whereas an empty result
                 // from the other sources only returns.
@@ -459,7 +459,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                Trate(exception);
+                if (!Excecao(exception)) throw;
             }
 
             return;
@@ -568,7 +568,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                Trate(exception);
+                if (!Excecao(exception)) throw;
             }
 
             return;

@@ -5,8 +5,8 @@
  * an ArquivoDocumentoModel whose Ordem continues from the number of files already present, saves
  * it, and then calls AcoesToolIconesChange. Dates are not saved here: they are kept in
  * Documento.Datas with a TipoAcao marker. The chosen classification plan is kept in
- * PlanoClassificacaoPanel.Tag. Most handlers catch every exception and show it through
- * ExcecaoView.
+ * PlanoClassificacaoPanel.Tag. Most handlers catch every exception and hand it to Excecao,
+ * which shows a validation error; any other error goes on.
  */
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -64,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -81,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var ordem = Consultar<ArquivoDocumentoModel>()
                     .Count(w => w.Documento == Documento);
                 // A null result means the selection was cancelled, and nothing is attached.
-                var lista = ArquivoService.Selecionar(this.ParentForm, TipoSelecao.Arquivos);
+                var lista = ArquivoService.Selecionar(this.ParentForm, TipoSelecao.Arquivos, true);
                 if (lista == null)
                     return;
                 foreach (var item in lista)
@@ -108,7 +108,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -159,7 +159,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -200,7 +200,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -361,7 +361,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -381,7 +381,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -395,7 +395,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -427,7 +427,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -446,7 +446,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -465,7 +465,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                ExcecaoView.Exibir(ParentForm, exception);
+                if (!Excecao(exception)) throw;
             }
         }
 

@@ -268,7 +268,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         #region Computador
         protected void ArquivosIncluirComputadorMenuItemClick(object sender, EventArgs e)
         {
-            var itens = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos);
+            var itens = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true);
 
             // A null result ends the handler with the model unchanged.
             if (itens == null) { return; }

@@ -17,7 +17,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using System.Linq.Dynamic;
 using NHibernate.Util;
 using Column = NHibernate.Mapping.Column;
 using System.Collections.Generic;
@@ -173,7 +172,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void ArquivosIncluirScannerMenuItemClick(object sender, EventArgs e)
         {
-            var c = ArquivoService.Escanear(ParentForm);
+            var c = Servicos.ArquivoService.Escanear(ParentForm);
             if (!string.IsNullOrEmpty(c) && System.IO.File.Exists(c))
             {
                 var a = new ArquivoDocumentoModel

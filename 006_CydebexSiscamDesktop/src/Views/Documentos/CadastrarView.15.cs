@@ -184,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Signatures and the subject and authorship descriptions are added after all data
             // sources are set, and then the title is fixed.
-            ImprimirAssinaturas(relatorio, Configuracao.RelatoriosAssinaturasDocumentos);
+            ImprimirAssinaturas(relatorio, Configuracao2.RelatoriosAssinaturasDocumentos);
 
             DefinirAutoriaAssunto(relatorio);
 

@@ -212,7 +212,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // An empty subject gets a template text with the $DOCUMENTO$ and
                 // $DESTINATARIONOME$ tokens.
-                if (AssuntoTextBox.IsNullOrEmpty())
+                if (AssuntoTextBox.IsNullOrEmptyOrWhiteSpace())
                     AssuntoTextBox.BaseText = "Encaminha $DOCUMENTO$ para $DESTINATARIONOME$.";
             }
             else

@@ -143,7 +143,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 AutorModel autor = e.Autor;
 
                 // SingleOrDefault throws if two authorships share the author's Id; the catch below
-                // routes that to PossivelBug.
+                // routes that to Excecao.
                 DocumentoAutorModel autoria = Documento.Autores.SingleOrDefault(s => s.Autor.Id == autor.Id);
 
                 // A new author is added marked Criacao. An existing entry, for example one earlier
@@ -178,9 +178,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception exception)
             {
-                // Any failure is reported through PossivelBug instead of escaping the event
-                // handler.
-                PossivelBug(exception);
+                // A validation error is shown through Excecao; any other error goes on to the
+                // program's error handler.
+                if (!Excecao(exception)) throw;
             }
         }
 

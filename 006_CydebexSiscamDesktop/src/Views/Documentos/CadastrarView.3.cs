@@ -274,7 +274,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Without archiving integration the archive-box button is shown or hidden by the
             // Arquivar assignment for this type and the user's entities; with integration only the
             // classification button is affected, and it is made visible but never hidden here.
-            if (!Configuracao.IntegracaoCydebexArquivamento)
+            if (!Configuracao2.IntegracaoCydebexArquivamento)
             {
                 AcoesCaixaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades());
             }

@@ -48,7 +48,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The send-for-signature column stays only when the configuration forwards signatures
             // automatically to the internal protocol and _memoria is false. In every other case it
             // is removed once.
-            if (!Configuracao.AssinaturaDigitalEncaminharAutomaticamenteProtocoloInterno || _memoria)
+            if (!Configuracao2.AssinaturaDigitalEncaminharAutomaticamenteProtocoloInterno || _memoria)
             {
                 if (ArquivosListaGridView.Columns.Contains(enviarParaAssinaturaDataGridViewImageColumn))
                 {
@@ -109,7 +109,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
 
             Flag1CheckBox.Visible = _tipoDocumento.Flags.TemFlag1;
-            Flag1CheckBox.Text = Configuracao.DiversosDocumentoFlag1Descricao;
+            Flag1CheckBox.Text = Configuracao2.DiversosDocumentoFlag1Descricao;
 
             // The BloquearFlag1 assignment leaves the flag visible but locks it. Its checked state
             // is set later from Documento.Flag1.
@@ -300,7 +300,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 MateriasPublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
 
-                if (!Configuracao.SessoesComposicaoAvancada)
+                if (!Configuracao2.SessoesComposicaoAvancada)
                 {
                     if (MateriasGridView.Columns.Contains(composicaoDataGridViewTextBoxColumn))
                     {
@@ -323,9 +323,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     OpcoesTabControl.Size += new System.Drawing.Size(0, 120);
                 }
 
-                NumeroPanel.Visible = !Configuracao.SessoesDocumentosNaoTemNumero;
-                AnoPanel.Visible = !Configuracao.SessoesDocumentosNaoTemNumero;
-                DataPanel.Visible = !Configuracao.SessoesDocumentosNaoTemNumero;
+                NumeroPanel.Visible = !Configuracao2.SessoesDocumentosNaoTemNumero;
+                AnoPanel.Visible = !Configuracao2.SessoesDocumentosNaoTemNumero;
+                DataPanel.Visible = !Configuracao2.SessoesDocumentosNaoTemNumero;
 
                 AssuntoPanel.Visible = false;
 
@@ -335,7 +335,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // Without advanced composition, one hidden menu item is created per composition.
                 // Each item is also indexed in _tiposComposicoes under its subtype Id, so
                 // compositions that share a subtype share one list.
-                if (!Configuracao.SessoesComposicaoAvancada)
+                if (!Configuracao2.SessoesComposicaoAvancada)
                 {
                     Consultar<TipoComposicaoSessaoModel>().ToList().ForEach(c =>
                     {
@@ -530,7 +530,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 CarregarPlanoClassificacao(Documento.SubTipo);
             }
-            else if (Configuracao.IntegracaoCydebexArquivamento && Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades()))
+            else if (Configuracao2.IntegracaoCydebexArquivamento && Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades()))
             {
                 PlanoClassificacaoPanel.Visible = true;
             }
@@ -566,7 +566,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // With no plan found, a new document under archiving integration still shows the
                 // panel with a placeholder text and a null Tag. Otherwise the panel is hidden and
                 // its Tag cleared.
-                if (Configuracao.IntegracaoCydebexArquivamento && !Documento.JahCadastrado())
+                if (Configuracao2.IntegracaoCydebexArquivamento && !Documento.JahCadastrado())
                 {
                     PlanoClassificacaoPanel.Visible = true;
                     PlanoClassificacaoPanel.Tag = null;

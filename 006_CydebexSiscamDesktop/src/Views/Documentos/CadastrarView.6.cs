@@ -41,7 +41,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void AcoesIncluirSessaoDocumentoDo(Object sender, EventArgs eventArgs)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos);
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             
             form.Controle.Carregar(SessaoDocumento);
             
@@ -190,7 +190,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // The button is enabled only when the user has file permission and the file is not
                 // locked for them. Name continues counting from indice, because only the prefix
                 // matters for removal.
-                var ferramentaArquivo = new ToolStripButtonEx(ArquivoService.ObterIcone(arquivoDocumento.Extensao, 32))
+                var ferramentaArquivo = new ToolStripButtonEx(Servicos.ArquivoService.ObterIcone(arquivoDocumento.Extensao, 32))
                 {
                     ToolTipText = arquivoDocumento.Descricao,
                     AccessibleDescription = "Arquivo " + arquivoDocumento.Descricao,

@@ -103,7 +103,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // within one call. Enabled requires module access and requires that the file is
                 // not blocked for this user.
                 var botao = new ToolStripButtonEx(
-                    ArquivoService.ObterIcone(arquivo.Extensao, 32))
+                    Servicos.ArquivoService.ObterIcone(arquivo.Extensao, 32))
                 {
                     ToolTipText = arquivo.Descricao,
                     AccessibleDescription = $"Arquivo {arquivo.Descricao}",

@@ -80,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 MessageBox.Show(e.Message, Resources.FormPrincipal_Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            catch (Exception e) { ManipuladorExcessao.Excecao(null, new ThreadExceptionEventArgs(e)); }
+            catch (Exception e) { if (!Excecao(e)) throw; }
             return false;
         }
 
@@ -440,7 +440,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // New attachments are numbered after the existing ones. With 3 already attached,
                 // two chosen files get `Ordem` 3 and 4.
                 var order = Consultar<ArquivoDocumentoModel>().Count(w => w.Documento == documento);
-                var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true, false);
+                var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true, false);
                 // A null result means the file picker was cancelled, so nothing is saved.
                 if (arquivos == null)
                 {
@@ -473,7 +473,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // global exception handler with this form as owner.
                 MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            catch (Exception ex) { ManipuladorExcessao.Excecao(FindForm(), new ThreadExceptionEventArgs(ex)); }
+            catch (Exception ex) { if (!Excecao(ex)) throw; }
         }
     }
 }

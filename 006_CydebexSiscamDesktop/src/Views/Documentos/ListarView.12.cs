@@ -44,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			// Counted before scanning, so the existing count is the zero-based order of the new
 			// file; with 2 attachments Ordem becomes 2 and Descricao "Arquivo 3".
 			var proximaOrdem = Consultar<ArquivoDocumentoModel>().Count(w => w.Documento == documento);
-			var caminho = ArquivoService.Escanear(ParentForm);
+			var caminho = Servicos.ArquivoService.Escanear(ParentForm);
 			// A cancelled scan or a path that no longer exists returns before anything is saved.
 			if (String.IsNullOrEmpty(caminho) || !File.Exists(caminho)) return;
 

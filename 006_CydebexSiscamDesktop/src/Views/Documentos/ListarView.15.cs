@@ -106,7 +106,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // The block runs only when the setting is enabled and the author id list
                         // is set; Split returns at least one element for any non-null string, so a
                         // set list passes the length test.
-                        Debug.Log(GetType(), "linhas.Count(subindo thread para enviar emails...): " + linhas.Count, TipoLog.Debug);
+                        System.Diagnostics.Debug.WriteLine(GetType().Name + ": " + "linhas.Count(subindo thread para enviar emails...): " + linhas.Count);
                         foreach (var arquivo in linhas) {
                             try {
                                 // semIniciarNada is an empty action passed as the second argument
@@ -127,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                     // arquivo because foreach declares a new variable per
                                     // iteration.
                                     var thread1 = new Thread(() => {
-                                        Debug.Log(GetType(), "Start Thread ENVIAR notificação dos documentos assinados... Id: " + arquivo.Documento.Id, TipoLog.Debug);
+                                        System.Diagnostics.Debug.WriteLine(GetType().Name + ": " + "Start Thread ENVIAR notificação dos documentos assinados... Id: " + arquivo.Documento.Id);
                                         EnviarNotificacaoDocumentoAssinadoEmail(arquivo.Documento,semIniciarNada);
                                     });
                                     thread1.Start();
@@ -136,7 +136,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 // Failures while querying or starting a thread land here; they are
                                 // logged and rethrown, which ends the loop and reaches the outer
                                 // handler.
-                                Debug.Log(GetType(), "NÃO Conseguiu ENVIAR notificação dos documentos assinados: " + ex.Message, TipoLog.Debug);
+                                System.Diagnostics.Debug.WriteLine(GetType().Name + ": " + "NÃO Conseguiu ENVIAR notificação dos documentos assinados: " + ex.Message);
                                 ex.RethrowWithPreservedStackTrace();
                             }
                         }
@@ -146,11 +146,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             catch (Exception ex)
             {
-                // Logs the exception, shows it to the user and rethrows with the original stack
-                // trace.
-                Debug.Log(GetType(), ex);
-                this.MostrarErro(ex);
-                ex.RethrowWithPreservedStackTrace();
+                // Logs the exception; a validation error is shown as a balloon, any other is
+                // rethrown with the original stack trace to the program's error handler.
+                Logger.Current.GravarLog(ex, GetType().Name, "EncaminharPrimeiroArquivoParaAssinatura");
+                if (!Excecao(ex)) ex.RethrowWithPreservedStackTrace();
             }
            
         }

@@ -46,7 +46,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         }
 
 
-        protected bool ArquivoEmLote(IList<DocumentoModel> linhas, IEnumerable<ArquivoService> lista)
+        protected bool ArquivoEmLote(IList<DocumentoModel> linhas, IEnumerable<Servicos.ArquivoService> lista)
         {
             // Pairs files and rows by position: the i-th file is attached to linhas[i], so the
             // caller must supply equally sized lists in matching order.
@@ -69,7 +69,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Matches each file to a row by its name, and through count reports how many files were
         /// actually attached; files whose names match no row are skipped silently.
         /// </summary>
-        protected bool ArquivoEmLote(IList<DocumentoModel> linhas, IEnumerable<ArquivoService> lista, out int count)
+        protected bool ArquivoEmLote(IList<DocumentoModel> linhas, IEnumerable<Servicos.ArquivoService> lista, out int count)
         {
             count = 0;
             // A lambda cannot capture an out parameter, so the closure counts into this local and
@@ -150,7 +150,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (linhas.Count > 1
                 && Sessao == null)
             {
-                var lista = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true, false);
+                var lista = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true, false);
                 if (lista == null) return;
                 // Files and rows are paired by position, so a count mismatch is rejected before
                 // anything is saved.

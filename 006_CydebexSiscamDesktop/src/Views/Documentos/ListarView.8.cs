@@ -170,7 +170,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             relatorio.Subreports["Valores"]?.SetDataSource(DocumentoValorTransfer.Vazio());
             relatorio.Subreports["Datas"]?.SetDataSource(DocumentoDataTransfer.Vazio());
 
-            ImprimirAssinaturas(relatorio, Configuracao.RelatoriosAssinaturasDocumentos);
+            ImprimirAssinaturas(relatorio, Configuracao2.RelatoriosAssinaturasDocumentos);
             DefinirAutoriaAssunto(relatorio);
             relatorio.SummaryInfo.ReportTitle = "Relatório de Documentos";
             // Passes the menu's checked state into the report formula, so the header toggle works
@@ -244,7 +244,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // The authorship separator comes from configuration and goes through UnescapeCrystal
             // before it is set as a formula value.
-            relatorio.SetFormulaValue("ConcatenadorAutoria", Configuracao.RelatoriosConcatenadorAutoriaTabulado1.UnescapeCrystal());
+            relatorio.SetFormulaValue("ConcatenadorAutoria", Configuracao2.RelatoriosConcatenadorAutoriaTabulado1.UnescapeCrystal());
 
             IList<DocumentoTransfer> transfers = DocumentoTransfer.Listar(criterios, false);
 
@@ -253,7 +253,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The subdocument query receives the ids of the documents just listed, so the
             // subreport rows match the main rows.
             relatorio.Subreports["SubDocumentos"].SetDataSource(SubDocumentoTransfer.ListarUmParaUm(session, transfers.Select(s => s.Id).ToList()));
-            ImprimirAssinaturas(relatorio, Configuracao.RelatoriosAssinaturasDocumentos);
+            ImprimirAssinaturas(relatorio, Configuracao2.RelatoriosAssinaturasDocumentos);
             DefinirAutoriaAssunto(relatorio);
             relatorio.SummaryInfo.ReportTitle = "Relatório de Documentos";
             relatorio.SetFormulaValue("ExibirCabecalho", AcoesExibirCabecalhoMenuItem.Checked);
@@ -373,7 +373,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Descricoes text and the configured suffix, separated by a space.
             IEnumerable<EtiquetaDocumentoTransfer> etiquetaAgrupadas =
                 EtiquetaDocumentoTransfer.ListarAgrupado
-                    (documentos.Where(w => w.TemProcesso).ToList(), TipoDocumento.Descricoes + " " + Configuracao.DiversosDocumentosSufixo);
+                    (documentos.Where(w => w.TemProcesso).ToList(), TipoDocumento.Descricoes + " " + Configuracao2.DiversosDocumentosSufixo);
 
             for (int i = 0; i < repetir; i++)
             {
@@ -552,7 +552,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 return;
             }
 
-            var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos);
+            var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true);
 
             // A null result from the file selection cancels the import.
             if (arquivos == null)

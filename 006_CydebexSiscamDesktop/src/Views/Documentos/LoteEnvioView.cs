@@ -233,7 +233,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			var vinculo = new DocumentoVinculoModel
 				{
 					Tipo = 1,
-					TipoDocumentoVinculo = Configuracao.TipoDocumentoVinculoNormal,
+					TipoDocumentoVinculo = Configuracao2.TipoDocumentoVinculoNormal,
 					Pai = envioDocumento,
 					Filho = anexoDocumento
 				};
@@ -315,7 +315,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			}
 			catch (Exception excecao)
 			{
-				GerenciadorExcecao.RetornarExcecao(this, excecao);
+				if (!Excecao(excecao)) throw;
 			}
 		}
 
@@ -370,7 +370,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			}
 			catch (Exception excecao)
 			{
-				GerenciadorExcecao.RetornarExcecao(this, excecao);
+				if (!Excecao(excecao)) throw;
 			}
 		}
 

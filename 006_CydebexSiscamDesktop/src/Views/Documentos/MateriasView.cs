@@ -59,7 +59,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // With advanced composition off, the composition column, label and picker are removed
             // or hidden, so no composition can be chosen here.
-            if (!Configuracoes.SessoesComposicaoAvancada)
+            if (!Configuracao2.SessoesComposicaoAvancada)
             {
                 ListaGridView.Columns.Remove(composicaoDataGridViewTextBoxColumn);
                 ComposicaoLabel.Visible = false;
@@ -308,11 +308,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            // Opens the general document search with its flags set to documentosTramitando false
-            // and somenteApoiados true; the chosen documents go to the DocumentoModel overload of
+            // Opens the general document search over the types that can be agenda items, with
+            // several rows selectable; the chosen documents go to the DocumentoModel overload of
             // IncluirDocumento.
             var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
-            form.Controle.Carregar(documentosTramitando: false, somenteApoiados: true);
+            form.Controle.Carregar(TipoAtribuicao.Materia, false, true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
             {

@@ -187,7 +187,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
                         Filho = documentoVinculo,
                         Pai = documento,
                         Tipo = 1,
-                        TipoDocumentoVinculo = Configuracao.TipoDocumentoVinculoNormal
+                        TipoDocumentoVinculo = Configuracao2.TipoDocumentoVinculoNormal
                     };
 
                     Repositorio<DocumentoVinculoModel>().Salvar(vinculo);             
@@ -222,7 +222,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
         private DocumentoModel CriarDocumento(PacoteDocumentoTransfer pacoteDocumento, bool forcarProtocolo = false)
         {
             //Obter tipo do documento
-            var tipoDocumento = Repositorio<TipoDocumentoModel>().Carregar(Configuracao.ServicosConfiguracao.GetTipoDocumentoDestinoOuPadrao(pacoteDocumento.IdTipoDocumento));
+            var tipoDocumento = Repositorio<TipoDocumentoModel>().Carregar(Configuracao2.ServicosConfiguracao.GetTipoDocumentoDestinoOuPadrao(pacoteDocumento.IdTipoDocumento));
 
             var documento = new DocumentoModel(tipoDocumento, DateTime.Now)
             {
@@ -245,7 +245,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
                     Tamanho = a.Tamanho
                 });
 
-            if (Configuracao.ServicosConfiguracao.DeveReferenciar(documento))
+            if (Configuracao2.ServicosConfiguracao.DeveReferenciar(documento))
             {
                 documento.Referencias.Add(new DocumentoReferenciaModel(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento) { Referencia = pacoteDocumento.Id, Descricao = pacoteDocumento.Descricao, Documento = documento });
             }
@@ -265,7 +265,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
             }
 
             //Se o tipo de documento for o padrão, forçar numeração automática e definir subtipo, número, data e ano
-            if (tipoDocumento.Id == Configuracao.ServicosConfiguracao.TipoDocumentoPadrao)
+            if (tipoDocumento.Id == Configuracao2.ServicosConfiguracao.TipoDocumentoPadrao)
             {
                 documento.SubTipo = GetSubTipoDocumento(tipoDocumento, pacoteDocumento.TipoDocumentoDescricao);
                 documento.NumeroAdicional = pacoteDocumento.Numero;
@@ -284,7 +284,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
                     documento.SubTipo = GetSubTipoDocumento(tipoDocumento, pacoteDocumento.SubTipoDescricao);
             }
 
-            documento.AdicionarAntesSalvarEvento(new RenomearDocumentoServiceEvento(Configuracao));
+            documento.AdicionarAntesSalvarEvento(new RenomearDocumentoServiceEvento(Configuracao2));
 
             return documento;
         }

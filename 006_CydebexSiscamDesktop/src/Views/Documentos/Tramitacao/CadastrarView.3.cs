@@ -98,7 +98,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception ex)
             {
-                this.ExibirErro(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -132,7 +132,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception ex)
             {
-                this.ExibirErro(ex);
+                if (!Excecao(ex)) throw;
             }
             return false;
         }
@@ -175,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception ex)
             {
-                this.ExibirErro(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -195,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception ex)
             {
-                this.ExibirErro(ex);
+                if (!Excecao(ex)) throw;
             }
             return false;
         }
@@ -223,7 +223,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception ex)
             {
-                this.ExibirErro(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 

@@ -491,6 +491,26 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
     }
 
     /// <summary>
+    /// Batch edit of existing routings: the form is prepared from the first routing's document,
+    /// `_documentos` holds each routing's document in the same order (so `AlterarLoteClick` pairs
+    /// them by index), every field group shows its "Alterar" checkbox and only ticked groups are
+    /// copied; saving goes to `AlterarLoteClick`.
+    /// </summary>
+    public void Carregar(IEnumerable<TramitacaoModel> tramitacoes)
+    {
+      _tramitacoes = tramitacoes.Select(s => Session.Get(s)).ToList();
+      _documentos = _tramitacoes.Select(s => s.Documento).ToList();
+      Carregar(_documentos.First());
+      MultiplosDestinatariosCheckBox.Visible = false;
+      _remetenteCheckBox.Visible = _destinatarioCheckBox.Visible = true;
+      EnvioAlterarCheckBox.Visible = RespostaAlterarCheckBox.Visible = true;
+      ManageCheckGroupBox(_remetenteCheckBox, RemetenteAutorControl);
+      ManageCheckGroupBox(_destinatarioCheckBox, DestinatarioAutorControl);
+      OkButton.Click -= IncluirClick;
+      OkButton.Click += AlterarLoteClick;
+    }
+
+    /// <summary>
     /// Loads an existing record for editing. An explicit `permissao` sets the buttons directly.
     /// Otherwise the routing permission for the document type is looked up, and when none exists
     /// the method stops there, so no field is filled and no save or close handler is attached.

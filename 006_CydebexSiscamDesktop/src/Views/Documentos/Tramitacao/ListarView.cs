@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception erro)
             {
-                Cydebex.Windows.Forms.MessageBox.ErroInternoDialog(erro, Text);
+                MessageBox.Show(ParentForm, erro.Mensagem(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -155,7 +155,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception erro)
             {
-                Cydebex.Windows.Forms.MessageBox.ErroInternoDialog(erro, Text);
+                MessageBox.Show(ParentForm, erro.Mensagem(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception erro)
             {
-                Cydebex.Windows.Forms.MessageBox.ErroInternoDialog(erro, Text);
+                MessageBox.Show(ParentForm, erro.Mensagem(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -189,7 +189,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception erro)
             {
-                Cydebex.Windows.Forms.MessageBox.ErroInternoDialog(erro, Text);
+                MessageBox.Show(ParentForm, erro.Mensagem(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -228,7 +228,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception erro)
             {
-                Cydebex.Windows.Forms.MessageBox.ErroInternoDialog(erro, Text);
+                MessageBox.Show(ParentForm, erro.Mensagem(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -319,7 +319,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception erro)
             {
-                Cydebex.Windows.Forms.MessageBox.ErroInternoDialog(erro, Text);
+                MessageBox.Show(ParentForm, erro.Mensagem(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -485,7 +485,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // The font is rebuilt from the parent form's family at the configured size, so the
                 // menu matches the user's font setting.
-                var toolStripMenuItem = new ToolStripMenuItem(ArquivoService.ObterIcone(arquivo.Extensao, 32)) { Text = arquivo.Descricao, Tag = arquivo, Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documento.TipoDocumento), Font = new System.Drawing.Font(ParentForm.Font.FontFamily, RegistroConfiguracoes.TamanhoFonte) };
+                var toolStripMenuItem = new ToolStripMenuItem(Servicos.ArquivoService.ObterIcone(arquivo.Extensao, 32)) { Text = arquivo.Descricao, Tag = arquivo, Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documento.TipoDocumento), Font = new System.Drawing.Font(ParentForm.Font.FontFamily, RegistroConfiguracoes.TamanhoFonte) };
                 toolStripMenuItem.Click += AcoesAbrirArquivoToolButtonClick;
                 splitButton.DropDownItems.Add(toolStripMenuItem);
             }
@@ -510,7 +510,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             catch (Exception erro)
             {
-                Cydebex.Windows.Forms.MessageBox.ErroInternoDialog(erro, Text);
+                MessageBox.Show(ParentForm, erro.Mensagem(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
