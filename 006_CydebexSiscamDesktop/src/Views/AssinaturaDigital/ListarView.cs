@@ -406,7 +406,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             var posicao = (int) PaginacaoSource.Current;
             _criterios.SetFirstResult( posicao ).SetMaxResults( RegistroConfiguracoes.PaginacaoRegistros );
 
-            AssinaturaDigitalViewSource.DataSource = _criterios.List<ArquivoAssinaturaDigitalModel>().Select( s=>new AssinaturaDigitalViewModel(s)).ToList();
+            AssinaturaDigitalViewSource.DataSource = _criterios.List<ArquivoAssinaturaDigitalModel>().Select( s=>new Models.AssinaturaDigitalViewModel(s)).ToList();
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
         /// </summary>
         protected virtual void AcoesDocumentoToolButtonClick( object sender, EventArgs e )
         {
-            var assinaturaDigital = AssinaturaDigitalViewSource.Current as AssinaturaDigitalViewModel;
+            var assinaturaDigital = AssinaturaDigitalViewSource.Current as Models.AssinaturaDigitalViewModel;
 
             if ( assinaturaDigital == null )
             {
@@ -503,7 +503,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
         /// </summary>
         private void AcoesArquivosToolButtonClick( object sender, EventArgs e )
         {
-            var assianturaDigital = AssinaturaDigitalViewSource.Current as AssinaturaDigitalViewModel ;
+            var assianturaDigital = AssinaturaDigitalViewSource.Current as Models.AssinaturaDigitalViewModel ;
             if ( assianturaDigital == null )
             {
                 return;
@@ -1184,7 +1184,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             this.situacaoDataGridViewTextBoxColumn.ReadOnly = true;
             this.situacaoDataGridViewTextBoxColumn.Width = 74;
             this.AssinaturaDigitalViewSource.AllowNew = false;
-            this.AssinaturaDigitalViewSource.DataSource = typeof( AssinaturaDigitalViewModel );
+            this.AssinaturaDigitalViewSource.DataSource = typeof( Models.AssinaturaDigitalViewModel );
             this.PaginacaoTool.AddNewItem = null;
             this.PaginacaoTool.BindingSource = this.PaginacaoSource;
             this.PaginacaoTool.CountItem = this.PaginacaoTotalPaginasToolLabel;
