@@ -208,6 +208,12 @@ namespace Cydebex
             return source == null || !source.Any();
         }
 
+        public static void Each<T>(this IEnumerable<T> source, Action<T> acao)
+        {
+            foreach (var item in source)
+                acao(item);
+        }
+
         public static IEnumerable<T> NotNull<T>(this IEnumerable<T> source)
         {
             return source.Where(w => w != null);

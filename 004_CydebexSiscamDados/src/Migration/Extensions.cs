@@ -141,8 +141,9 @@ namespace Cydebex.Siscam.Dados.Migration
                     // recorded, and the exception stops the loop.
                     if (migrations.Any())
                         using (var subConnection = new DbConnectionDecorator(connectionProvider.GetDbConnection())) {
+                            var esquemaCriado = false;
                             foreach (var migration in migrations)
-                                Up(configuration, migrationProvider, migration, dialect, subConnection);
+                                esquemaCriado |= Up(configuration, migrationProvider, migration, dialect, subConnection, esquemaCriado);
                         }
 
                     transaction.Commit();
@@ -150,9 +151,13 @@ namespace Cydebex.Siscam.Dados.Migration
             }
         }
 
-        private static void Up(Configuration configuration, IMigrationProvider migrationProvider, KeyValuePair<MigrationAttribute, Migration> keyValue, Dialect dialect, DbConnection connection)
+        /// <summary>
+        /// Returns true when this was CreateSchema building the schema. A schema built in the same
+        /// pass already holds what the dialect migrations add, so those are then only recorded.
+        /// </summary>
+        private static bool Up(Configuration configuration, IMigrationProvider migrationProvider, KeyValuePair<MigrationAttribute, Migration> keyValue, Dialect dialect, DbConnection connection, bool esquemaCriado)
         {
-            var shouldUp = keyValue.Value.ShouldUp(configuration, dialect, connection);
+            var shouldUp = !(esquemaCriado && keyValue.Key.Dialect != null) && keyValue.Value.ShouldUp(configuration, dialect, connection);
             // The history is built on the sub-connection rather than the main one, so its insert
             // goes through the connection whose transaction is begun below.
             var migrationHistory = migrationProvider.GetMigrationHistory(dialect, connection);
@@ -166,6 +171,7 @@ namespace Cydebex.Siscam.Dados.Migration
 
                     migrationHistory.InsertEntry(keyValue.Key.Id, keyValue.Key.ProductVersion);
                     transaction.Commit();
+                    return shouldUp && keyValue.Value is Migrations.CreateSchema;
                 } catch (Exception e) {
                     transaction.Rollback();
                     // Rolls back this migration's transaction, and the wrapped exception names the

@@ -1,0 +1,137 @@
+/*
+ * Second migration: the rows a new database needs before the program can start and be used. The
+ * ClienteNome setting, the administrator user (login admin, password admin, kept as the salted
+ * SHA-1 that UsuarioModel.Valido accepts), the main menus and one module with its menu entry for
+ * each screen the main menu opens. It runs only on a database without modules, so a database that
+ * already has them keeps its own.
+ */
+using System;
+using System.Data.Common;
+using NHibernate.Cfg;
+
+namespace Cydebex.Siscam.Dados.Migration.Migrations
+{
+    [MigrationAttribute("20190101000001_PrimeirosRegistros", "1.0.0.0")]
+    class PrimeirosRegistros : Migration
+    {
+        private const string ClienteNome = "Câmara Municipal";
+        private const string AdministradorNome = "Administrador";
+        private const string AdministradorLogin = "admin";
+        private const string AdministradorSenha = "admin";
+
+        /// <summary>
+        /// Main menus, in the order they appear.
+        /// </summary>
+        private static readonly string[] Menus = { "Documentos", "Protocolo", "Sessões", "Autores", "Tabelas", "Sistema" };
+
+        /// <summary>
+        /// Menu, module name and module of each main-menu entry.
+        /// </summary>
+        private static readonly object[][] Modulos =
+        {
+            new object[] { "Documentos", "Pesquisa de Documentos", TipoModulo.PesquisaDocumentos },
+            new object[] { "Documentos", "Relação de Documentos", TipoModulo.RelacaoDocumentos },
+            new object[] { "Documentos", "Relação de Processos", TipoModulo.RelacaoProcessos },
+            new object[] { "Documentos", "Relação de Tramitações", TipoModulo.RelacaoTramitacoes },
+            new object[] { "Documentos", "Controle de Prazos", TipoModulo.ControlePrazos },
+            new object[] { "Documentos", "Calcular Prazos", TipoModulo.CalcularPrazos },
+            new object[] { "Documentos", "Processo Completo", TipoModulo.ProcessoCompleto },
+            new object[] { "Documentos", "Pacotes", TipoModulo.PacotesLista },
+            new object[] { "Documentos", "Assinaturas Digitais Pendentes", TipoModulo.PesquisarAssinaturaDigitalPendente },
+            new object[] { "Documentos", "Contagem de Arquivos", TipoModulo.ContagemArquivos },
+            new object[] { "Documentos", "Caixas", TipoModulo.CaixasLista },
+            new object[] { "Documentos", "Destaques", TipoModulo.DestaquesLista },
+            new object[] { "Protocolo", "Protocolos", TipoModulo.ProtocolosLista },
+            new object[] { "Protocolo", "Protocolo Interno", TipoModulo.ProtocoloInterno },
+            new object[] { "Protocolo", "Protocolo Preliminar", TipoModulo.ProtocoloPreliminar },
+            new object[] { "Protocolo", "Protocolo Externo", TipoModulo.ProtocoloExternoLista },
+            new object[] { "Protocolo", "Etiquetas Térmicas", TipoModulo.EtiquetasTermicas },
+            new object[] { "Sessões", "Sessões", TipoModulo.SessoesLista },
+            new object[] { "Sessões", "Reuniões", TipoModulo.ReunioesLista },
+            new object[] { "Sessões", "Audiências Públicas", TipoModulo.AudienciasPublicasLista },
+            new object[] { "Sessões", "Lista de Presença", TipoModulo.SessoesListaPresenca },
+            new object[] { "Sessões", "Eleições", TipoModulo.EleicoesLista },
+            new object[] { "Sessões", "Regras de Resultado de Votação", TipoModulo.RegraSituacaoVotacao },
+            new object[] { "Sessões", "Tipos de Composição", TipoModulo.TiposComposicoesListar },
+            new object[] { "Autores", "Vereadores", TipoModulo.VereadoresLista },
+            new object[] { "Autores", "Prefeitos", TipoModulo.PrefeitosLista },
+            new object[] { "Autores", "Candidatos", TipoModulo.CandidatosLista },
+            new object[] { "Autores", "Vereadores da 3ª Idade", TipoModulo.Vereadores3ILista },
+            new object[] { "Autores", "Funcionários", TipoModulo.FuncionariosLista },
+            new object[] { "Autores", "Correspondentes", TipoModulo.CorrespondentesLista },
+            new object[] { "Autores", "Fornecedores", TipoModulo.FornecedoresLista },
+            new object[] { "Autores", "Bancadas", TipoModulo.BancadasLista },
+            new object[] { "Autores", "Mesas Diretoras", TipoModulo.MesasLista },
+            new object[] { "Autores", "Comissões Permanentes", TipoModulo.ComissoesPermanentesLista },
+            new object[] { "Autores", "Comissões Temporárias", TipoModulo.ComissoesTemporariasLista },
+            new object[] { "Autores", "Órgãos Internos", TipoModulo.OrgaosInternos },
+            new object[] { "Autores", "Legislaturas", TipoModulo.LegislaturasLista },
+            new object[] { "Autores", "Partidos", TipoModulo.Partidos },
+            new object[] { "Autores", "Pesquisa de Autores", TipoModulo.PesquisaAutores },
+            new object[] { "Autores", "Corrigir Autores", TipoModulo.CorrigirAutores },
+            new object[] { "Tabelas", "Tipos", TipoModulo.Tipos },
+            new object[] { "Tabelas", "Tipos de Numeração", TipoModulo.TiposNumeracoes },
+            new object[] { "Tabelas", "Tipos por Autor", TipoModulo.TiposPorAutor },
+            new object[] { "Tabelas", "Tipos por Documento", TipoModulo.TiposPorDocumento },
+            new object[] { "Tabelas", "Resultados de Tramitação", TipoModulo.ResultadoTramitacao },
+            new object[] { "Tabelas", "Regras de Tramitação", TipoModulo.TramitacaoRegra },
+            new object[] { "Tabelas", "Recessos", TipoModulo.Recessos },
+            new object[] { "Tabelas", "Feriados", TipoModulo.Feriados },
+            new object[] { "Tabelas", "Tipos de Documentos", TipoModulo.TiposDocumentosLista },
+            new object[] { "Tabelas", "Vínculos de Tipos de Documentos", TipoModulo.TiposDocumentosVinculos },
+            new object[] { "Tabelas", "Templates de Documentos", TipoModulo.TemplatesDocumentosLista },
+            new object[] { "Tabelas", "Modelos", TipoModulo.Modelos },
+            new object[] { "Tabelas", "Variáveis", TipoModulo.VariaveisLista },
+            new object[] { "Sistema", "Configurações", TipoModulo.Configuracoes },
+            new object[] { "Sistema", "Usuários", TipoModulo.UsuariosLista },
+            new object[] { "Sistema", "Grupos", TipoModulo.Grupos },
+            new object[] { "Sistema", "Permissões", TipoModulo.Permissoes },
+            new object[] { "Sistema", "Atribuições", TipoModulo.Atribuicoes },
+            new object[] { "Sistema", "Auditoria", TipoModulo.Auditorias },
+            new object[] { "Sistema", "Novidades", TipoModulo.Novidades },
+            new object[] { "Sistema", "Mensagens de Aviso", TipoModulo.MensagemAviso },
+            new object[] { "Sistema", "Notificações", TipoModulo.Notificacao },
+            new object[] { "Sistema", "Favoritos", TipoModulo.Favoritos },
+            new object[] { "Sistema", "Editor de Relatórios", TipoModulo.ReportDesigner },
+            new object[] { "Sistema", "Importar Documentos", TipoModulo.ImportarDocumentos },
+        };
+
+        public override void Up(Configuration configuration, DbConnection connection)
+        {
+            if (Convert.ToInt64(connection.ExecuteScalar("select count(*) from Modulo")) > 0)
+                return;
+
+            Executar(connection, "insert into Configuracao (Versao, Tipo, Chave, Valor) values (1, @p0, @p1, @p2)",
+                (int)TipoSistema.Siscam, "ClienteNome", ClienteNome);
+
+            Executar(connection, "insert into Entidade (Versao, TipoEntidade, Nome) values (1, @p0, @p1)",
+                (int)TipoEntidade.Usuario, AdministradorNome);
+            Executar(connection, "insert into Usuario (Id, Login, Senha, Ativo, Administrador, ForcarTrocaSenha) " +
+                                 "select Id, @p0, @p1, @p2, @p2, @p3 from Entidade where TipoEntidade = @p4 and Nome = @p5",
+                AdministradorLogin, ("PASSWORD_SALT" + AdministradorSenha).ToSha1(), true, false, (int)TipoEntidade.Usuario, AdministradorNome);
+
+            for (var i = 0; i < Menus.Length; i++)
+                Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p1, @p2, @p3)",
+                    (int)Tipo.Menu, Menus[i], i + 1, true);
+
+            foreach (var modulo in Modulos)
+            {
+                Executar(connection, "insert into Modulo (Versao, Nome, Tipo, Filho, Ativo) values (1, @p0, @p1, @p2, @p3)",
+                    modulo[1], (int)(TipoModulo)modulo[2], false, true);
+                Executar(connection, "insert into ModuloMenu (Versao, Menu, Modulo, Oculto) " +
+                                     "select 1, t.Id, m.Id, @p0 from Tipo t, Modulo m where t.Tipo = @p1 and t.Descricao = @p2 and m.Tipo = @p3",
+                    false, (int)Tipo.Menu, modulo[0], (int)(TipoModulo)modulo[2]);
+            }
+        }
+
+        private static void Executar(DbConnection connection, string sql, params object[] valores)
+        {
+            using (var command = connection.CreateCommand(sql))
+            {
+                for (var i = 0; i < valores.Length; i++)
+                    command.AddParameter("@p" + i, valores[i]);
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+}
