@@ -335,17 +335,26 @@ namespace Cydebex
             return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>);
         }
 
+        /// <summary>
+        /// Dicionários genéricos, declarados pela classe ou pela interface.
+        /// </summary>
         public static bool IsDictionary(this Type type)
         {
-            return type.IsGenericType && typeof(IDictionary).IsAssignableFrom(type);
+            return type.IsGenericType && Implementa(type, typeof(IDictionary<,>));
         }
 
         /// <summary>
-        /// Coleções genéricas (listas); texto e vetores não contam.
+        /// Coleções genéricas (listas), declaradas pela classe ou pela interface; texto e vetores
+        /// não contam.
         /// </summary>
         public static bool IsEnumerable(this Type type)
         {
-            return type.IsGenericType && typeof(IList).IsAssignableFrom(type);
+            return type.IsGenericType && Implementa(type, typeof(IEnumerable<>));
+        }
+
+        static bool Implementa(Type type, Type generico)
+        {
+            return new[] { type }.Concat(type.GetInterfaces()).Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == generico);
         }
 
         #endregion

@@ -42,8 +42,12 @@ namespace Cydebex.Siscam.Dados.Migration
             var databaseMetadata = new DatabaseMetadata(connection, dialect);
             var tableMapping = GetTableMapping(configuration, dialect, tableName);
 
+            // MySQL names each database a schema; without it the lookup would also see the tables
+            // of every other database the user can read.
+            var schema = tableMapping.Schema ?? (dialect is MySQLDialect ? connection.Database : null);
+
             // Returns null when the database has no such table, which HasTable turns into false.
-            return databaseMetadata.GetTableMetadata(tableMapping.Name, tableMapping.Schema, tableMapping.Catalog, tableMapping.IsQuoted);
+            return databaseMetadata.GetTableMetadata(tableMapping.Name, schema, tableMapping.Catalog, tableMapping.IsQuoted);
         }
 
         protected Table GetTableMapping(Configuration configuration, Dialect dialect, String tableName)

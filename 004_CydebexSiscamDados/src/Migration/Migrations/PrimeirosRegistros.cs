@@ -1,9 +1,9 @@
 /*
  * Second migration: the rows a new database needs before the program can start and be used. The
- * ClienteNome setting, the administrator user (login admin, password admin, kept as the salted
- * SHA-1 that UsuarioModel.Valido accepts), the main menus and one module with its menu entry for
- * each screen the main menu opens. It runs only on a database without modules, so a database that
- * already has them keeps its own.
+ * ClienteNome setting, the administrator user (login admin, password admin, kept as
+ * Configuracao2.GerarSenha keeps it while SenhasCriptografadas is off), the main menus and one
+ * module with its menu entry for each screen the main menu opens. It runs only on a database
+ * without modules, so a database that already has them keeps its own.
  */
 using System;
 using System.Data.Common;
@@ -108,7 +108,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
                 (int)TipoEntidade.Usuario, AdministradorNome);
             Executar(connection, "insert into Usuario (Id, Login, Senha, Ativo, Administrador, ForcarTrocaSenha) " +
                                  "select Id, @p0, @p1, @p2, @p2, @p3 from Entidade where TipoEntidade = @p4 and Nome = @p5",
-                AdministradorLogin, ("PASSWORD_SALT" + AdministradorSenha).ToSha1(), true, false, (int)TipoEntidade.Usuario, AdministradorNome);
+                AdministradorLogin, AdministradorSenha, true, false, (int)TipoEntidade.Usuario, AdministradorNome);
 
             for (var i = 0; i < Menus.Length; i++)
                 Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p1, @p2, @p3)",
