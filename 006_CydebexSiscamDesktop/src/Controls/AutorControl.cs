@@ -13,7 +13,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Descriptions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Windows.Forms.DropDownControls.ComboTreeBox;
 
 namespace Cydebex.Siscam.Desktop.Controls
 {
@@ -78,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             FornecedoresCorrespondenteToolStripMenuItem.Tag = TipoAutor.Fornecedor;
             FornecedoresEntidadeToolStripMenuItem.Tag = TipoAutor.Fornecedor;
             OrgaosInternosToolStripMenuItem.Tag = TipoAutor.OrgaoInterno;
-            MesasDiretorasToolStripMenuItem.Tag = TipoAutor.MesaDiretora;
+            MesasDiretorasToolStripMenuItem.Tag = TipoAutor.Mesa;
             ComissoesPermanentesToolStripMenuItem.Tag = TipoAutor.ComissaoPermanente;
             ComissoesTemporariasToolStripMenuItem.Tag = TipoAutor.ComissaoTemporaria;
             PrefeitosToolStripMenuItem.Tag = TipoAutor.Prefeito;
@@ -602,7 +601,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private void CorrespondentesCorrespondenteToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.Correspondentes,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Correspondentes - Correspondente - Cadastro");
             f.Controle.Carregar(false, true);
 
@@ -614,7 +613,7 @@ namespace Cydebex.Siscam.Desktop.Controls
 
         private void FornecedoresCorrespondenteToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.Correspondentes,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Fornecedores - Correspondente - Cadastro");
 
             // The supplier variant sets the author type on the form's control before Carregar is
@@ -634,7 +633,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private void CorrespondentesEntidadeToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondenteProtocolo,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Correspondentes - Entidade - Cadastro");
             f.Controle.Carregar(true, true);
 
@@ -646,7 +645,7 @@ namespace Cydebex.Siscam.Desktop.Controls
 
         private void FornecedoresEntidadesToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondenteProtocolo,
+            var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Fornecedores - Entidade - Cadastro");
 
             f.Controle.Carregar(true, true);
@@ -727,7 +726,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                     // Setting key is the view id plus the control name, so two pickers on one
                     // screen keep separate values. Any failure while reading is swallowed and
                     // leaves the checkbox unchanged.
-                    var config = _view.ServiceLocator.Get<ConfiguracaoService>().Get<AutorControlConfiguracao>(TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                    var config = _view.ServiceLocator.Get<ConfiguracaoService>().Get<AutorControlConfiguracao>(TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
 
                     if (config != null)
                     {
@@ -826,12 +825,12 @@ namespace Cydebex.Siscam.Desktop.Controls
             var configServ = _view?.ServiceLocator?.Get<ConfiguracaoService>();
             if (configServ != null)
             {
-                var config = configServ.Get<AutorControlConfiguracao>(TipoSistema.Desktop, _view.Usuario, true);
+                var config = configServ.Get<AutorControlConfiguracao>(TipoSistema.Siscam, _view.Usuario, true);
                 if (config != null)
                 {
                     config.ListarTodos = ListarTodosCheckBox.Checked;
 
-                    configServ.Save(config, TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                    configServ.Save(config, TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
                 }
             }
 

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net.Mail;
 using System.Threading;
 using System.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -39,7 +38,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             _novidadeRepositorio = novidadeRepositorio;
         }
 
-        [Log]
         public Thread EnviarEmail(MailMessage message)
         {
             // The send runs off the calling thread, and the thread is returned without being
@@ -66,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                         // This line is reached only after Send returns, so the audit trail records
                         // only mail that was handed off; the detail text is From - To - Subject.
-                        scope.Get<AuditoriaService>().Auditar(TipoAcao.EnviouEmail, string.Format("{0} - {1} - {2}", message.From, message.To, message.Subject), "E-mail");
+                        scope.Get<AuditoriaService>().Auditar(TipoAcao.Email, string.Format("{0} - {1} - {2}", message.From, message.To, message.Subject), "E-mail");
                     }
                 }
                 catch (Exception ex)
@@ -83,7 +81,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             return thread;
         }
 
-        [Log]
         public Thread EnviarEmail(IEnumerable<MailMessage> messages)
         {
             var thread = new Thread(p =>
@@ -126,7 +123,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             return thread;
         }
 
-        [Log]
         public void EnviarEmail(TramitacaoModel tramitacao)
         {
             try
@@ -191,16 +187,16 @@ namespace Cydebex.Siscam.Desktop.Servicos
                                     case StatusFluxo.Finalizado:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteFinalizado;
                                         break;
-                                    case StatusFluxo.Respondido:
+                                    case StatusFluxo.Resposta:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteRespondido;
                                         break;
                                     case StatusFluxo.Recebido:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteRecebido;
                                         break;
-                                    case StatusFluxo.AssinaturaSolicitada:
+                                    case StatusFluxo.AssinarEnviado:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteAssinaEnviado;
                                         break;
-                                    case StatusFluxo.AssinaturaConcluida:
+                                    case StatusFluxo.AssinarResposta:
                                         podeEnviarNotificacao = remetente.NotificarRemetenteAssinaRespost;
                                         break;
                                     default:
@@ -262,16 +258,16 @@ namespace Cydebex.Siscam.Desktop.Servicos
                                     case StatusFluxo.Finalizado:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteFinalizado;
                                         break;
-                                    case StatusFluxo.Respondido:
+                                    case StatusFluxo.Resposta:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteRespondido;
                                         break;
                                     case StatusFluxo.Recebido:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteRecebido;
                                         break;
-                                    case StatusFluxo.AssinaturaSolicitada:
+                                    case StatusFluxo.AssinarEnviado:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteAssinaEnviado;
                                         break;
-                                    case StatusFluxo.AssinaturaConcluida:
+                                    case StatusFluxo.AssinarResposta:
                                         podeEnviarNotificacao = destinatario.NotificarRemetenteAssinaRespost;
                                         break;
                                     default:
@@ -355,7 +351,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
             return texto;
         }
 
-        [Log]
         public void EnviarEmail(IEnumerable<TramitacaoModel> tramitacoes)
         {
             // Steps run one after another, and each call catches and shows its own errors, so one

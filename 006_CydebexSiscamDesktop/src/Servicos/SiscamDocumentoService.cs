@@ -7,7 +7,6 @@
  * with one copy count. The thermal text path may also fill in the client's short name on the
  * shared configuration object.
  */
-using PostSharp.Patterns.Diagnostics;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
@@ -72,11 +71,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
             // HTML, any other value falls back to UTF-8.
             switch (etiquetaHtml.Codificacao)
             {
-                case CodificacaoEtiquetaTermica.IsoLatin:
+                case CodificacaoEtiquetaTermica.Iso88591:
                     origem = Encoding.GetEncoding("iso-8859-1");
                     break;
 
-                case CodificacaoEtiquetaTermica.MicrosoftDos:
+                case CodificacaoEtiquetaTermica.Cp850:
                     origem = Encoding.GetEncoding(850);
                     break;
 
@@ -150,11 +149,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
             Encoding encoding;
             switch (etiquetaTermica.Codificacao)
             {
-                case CodificacaoEtiquetaTermica.IsoLatin:
+                case CodificacaoEtiquetaTermica.Iso88591:
                     encoding = Encoding.GetEncoding("iso-8859-1");
                     break;
 
-                case CodificacaoEtiquetaTermica.MicrosoftDos:
+                case CodificacaoEtiquetaTermica.Cp850:
                     encoding = Encoding.GetEncoding(850);
                     break;
 
@@ -324,11 +323,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 Encoding destino;
                 switch (etiquetaTermica.Codificacao)
                 {
-                    case CodificacaoEtiquetaTermica.IsoLatin:
+                    case CodificacaoEtiquetaTermica.Iso88591:
                         destino = Encoding.GetEncoding("iso-8859-1");
                         break;
 
-                    case CodificacaoEtiquetaTermica.MicrosoftDos:
+                    case CodificacaoEtiquetaTermica.Cp850:
                         destino = Encoding.GetEncoding(850);
                         break;
 
@@ -613,11 +612,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
             Encoding destino;
             switch (etiquetaHtml.Codificacao)
             {
-                case CodificacaoEtiquetaTermica.IsoLatin:
+                case CodificacaoEtiquetaTermica.Iso88591:
                     destino = Encoding.GetEncoding("iso-8859-1");
                     break;
 
-                case CodificacaoEtiquetaTermica.MicrosoftDos:
+                case CodificacaoEtiquetaTermica.Cp850:
                     destino = Encoding.GetEncoding(850);
                     break;
 
@@ -672,9 +671,8 @@ namespace Cydebex.Siscam.Desktop.Servicos
         /// <summary>
         /// Builds the stamp text from the configuration, the document and the user. Only a
         /// non-empty result is drawn onto the document, in black Courier New at 10 points with the
-        /// last argument set to 40. The Log attribute has PostSharp log the call.
+        /// last argument set to 40.
         /// </summary>
-        [Log]
         public virtual void CarimbarProtocolo(DocumentoModel documento, DocumentoTexto doc)
         {
             var textoCarimbo = Texto.Extensions.MontarCarimbo(_configuracao, documento, _usuario);

@@ -11,8 +11,7 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Services;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using System.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -45,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _documentoWidth2 = DocumentoComboBox.Width + SubTipoComboBox.Width + SubTipoComboBox.Left - DocumentoComboBox.Right;
             _entidade = entidade;
             // Only a GrupoModel uses the group module; any other entity uses the staff module.
-            var modulo = entidade is GrupoModel ? TipoModulo.GrupoAtribuicao : TipoModulo.ColaboradorAtribuicao;
+            var modulo = entidade is GrupoModel ? TipoModulo.GruposAtribuicao : TipoModulo.UsuariosAtribuicao;
             var permissao = Permissao.ObterPermissao(modulo);
             AtribuicoesListaSource.DataSource = Descricoes.AtribuicoesLista.ToList();
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
@@ -59,7 +58,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool Incluir(SubTipoDocumentoModel subTipo, TipoAtribuicao atribuicao)
         {
             var model = new AtribuicaoModel
@@ -73,7 +72,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var atribuicao = (TipoAtribuicaoDescricao)AtribuicoesListaSource.Current;
@@ -99,7 +98,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 Listar();
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Shows only assignments of the current entity and document type.
@@ -114,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [StackTraceErrorBoundary]
+        [ExcecaoAspect]
         protected virtual void TipoDocumentoListaSourcePositionChanged(object sender, EventArgs e)
         {
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;

@@ -11,6 +11,7 @@ namespace Cydebex.Siscam.Desktop.Views
 {
     #region
 
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -18,10 +19,8 @@ namespace Cydebex.Siscam.Desktop.Views
     using System.Linq;
     using System.Windows.Forms;
 
-    using Attributes;
 
     using Controls;
-    using Controls.Transfers;
 
     using Dados;
     using Dados.Models;
@@ -37,7 +36,6 @@ namespace Cydebex.Siscam.Desktop.Views
 
     using Properties;
 
-    using Transfers;
 
     #endregion
 
@@ -81,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // Without the audit permission, the user combo is fixed to the logged-in user's Id and
             // its panel is hidden. Preencher then always filters by that user, and the user cannot
             // change it from the screen.
-            if (!Permissao.TemPermissao(TipoModulo.Adicionar_Auditoria))
+            if (!Permissao.TemPermissao(TipoModulo.Auditorias))
             {
                 this.UsuarioComboBox.SelectedValue = Usuario.Id;
                 this.UsuarioPanel.Visible = false;
@@ -110,7 +108,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             ICriteria criterios = session.CreateCriteria<AuditoriaModel>();
             var acao = ((TipoAcaoDescricao) this.AcaoListaSource.Current).Tipo;
-            if (acao != TipoAcao.Todos)
+            if (acao != TipoAcao.Nenhuma)
             {
                 criterios.Add(Restrictions.Eq("Acao", acao));
             }
@@ -174,7 +172,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// through, carries the order. The value Paginacao returns is shown in the record-count
         /// label. Any exception is traced and shown instead of being thrown.
         /// </summary>
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
 
         protected virtual void Listar()
         {
@@ -259,7 +257,7 @@ namespace Cydebex.Siscam.Desktop.Views
             relatorio.SummaryInfo.ReportTitle = "Relatório de Auditoria";
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesFichaToolButtonClick(object sender, EventArgs e)
         {
             try
@@ -278,7 +276,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoMenuItemClick(object sender, EventArgs e)
         {
             try
@@ -307,7 +305,7 @@ namespace Cydebex.Siscam.Desktop.Views
             ModuloComboBox.SelectedIndex = 0;
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesContagemUsuarioMenuItemClick(object sender, EventArgs e)
         {
             try
@@ -339,7 +337,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         }
 
-        [MenuHandler(TipoModulo.Adicionar_Auditoria)]
+        [ExcecaoAspect]
         protected virtual void AcoesContagemGrupoMenuItemClick(object sender, EventArgs e)
         {
             try

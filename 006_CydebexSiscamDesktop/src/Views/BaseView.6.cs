@@ -8,6 +8,7 @@
  * or create. The last two report the result through GerarMensagemConfirmacaoCadastro in a tray
  * balloon.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -155,6 +156,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// document and saves it. Every failure throws. The success path sets referenciaEnvio and
         /// returns false.
         /// </summary>
+        [TransacaoAspect]
         protected bool ProtocoloExterno(DocumentoModel documentoPai, DocumentoModel documento, DocumentoReferenciaModel referencia, out DocumentoReferenciaModel referenciaEnvio)
         {
             var tipoDocumentoOrigem = Configuracao2.ServicosConfiguracao.GetTipoDocumentoOrigem(documento.TipoDocumento.Id);
@@ -221,7 +223,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // The response is dynamic. Numero, Ano and Id are resolved only at runtime when the
             // reference is built below.
             var retorno = servicosHttpClient.Post<dynamic>("ProtocoloInterno/Protocolar", content);
-            var referenciaProtocoloExterno = new DocumentoReferenciaModel(DocumentoReferenciaTipo.Numero, DocumentoReferenciaTipoReferencia.DocumentoExterno)
+            var referenciaProtocoloExterno = new DocumentoReferenciaModel(DocumentoReferenciaTipo.Envio, DocumentoReferenciaTipoReferencia.Documento)
             {
                 Descricao = string.Format("Protocolo Externo Nº {0}/{1}", retorno.Numero, retorno.Ano),
                 Documento = documento,

@@ -26,8 +26,7 @@ using Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
 using CrystalDecisions.CrystalReports.Engine;
-using Cydebex.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -81,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Views
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
             // The selected objective is read in Preencher, where an Id not above zero adds no
             // filter.
-            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ObjetivoDocumento, "Todos");
+            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoObjetivo, "Todos");
             var descricoes = new List<TipoDocumentoModel>
             {
                 new TipoDocumentoModel
@@ -166,7 +165,7 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
             // Settings are keyed by the view id followed by a dot, and the same key is used when
             // saving them on close.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, String.Concat(ViewId, "."));
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, String.Concat(ViewId, "."));
             // On close, stores the current sort list, column positions and window state, replacing
             // what was loaded.
             ParentForm.FormClosing += (sender, args) =>
@@ -196,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     }
 
                     _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, String.Concat(ViewId, "."));
+                    ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, String.Concat(ViewId, "."));
                 };
 
             // POSIÇÃO
@@ -413,7 +412,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// <summary>
         /// Runs a search in this order: filters, count, sort, then the header glyphs.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Kept in _criterios for Paginar, which pages through these same criteria.
@@ -463,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// tiebreaker so paging over equal values stays stable. With relatorio true, no aliases are
         /// created here, so the caller's criteria must already carry the ones the sorts use.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected void Ordenar(ICriteria criterios, bool relatorio = false)
         {
             if (relatorio == false)
@@ -582,7 +581,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void PesquisarButtonClick(object sender, EventArgs e)
         {
             Listar();
@@ -617,7 +616,7 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             // Limpar sets the DataSource to null; that change is ignored instead of triggering a
@@ -634,13 +633,13 @@ namespace Cydebex.Siscam.Desktop.Views
         /// More than one selected row opens a modal batch form; one row goes to Alterar; no
         /// selection does nothing. The list is searched again when the form closes.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             var tramitacoes = ObterLinhas<TramitacaoModel>(ListaGridView);
             if (tramitacoes.Count > 1)
             {
-                var form = ObterForm<CadastrarView>(Dados.TipoModulo.TramitacaoResposta, "Tramitação em Lote");
+                var form = ObterForm<CadastrarView>(Dados.TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 form.Controle.Carregar(tramitacoes);
                 form.FormClosing += (o, args) => Listar();
                 form.ShowDialog(ParentForm);
@@ -655,13 +654,13 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Opens a modeless editor for one routing unless FormularioAberto is true for it. The
         /// title includes the routing's Sequencia, and closing the editor reruns Listar.
         /// </summary>
-        [Log(AttributeExclude = false)]
+        [ExcecaoAspect]
         private void Alterar(TramitacaoModel tramitacao)
         {
-            if (FormularioAberto(Dados.TipoModulo.TramitacaoResposta, tramitacao))
+            if (FormularioAberto(Dados.TipoModulo.DocumentosTramitacoesCadastro, tramitacao))
                 return;
 
-            var form = ObterForm<CadastrarView>(Dados.TipoModulo.TramitacaoResposta, string.Concat(ParentForm.Text, " - Sequência ", tramitacao.Sequencia, " - Alteração"));
+            var form = ObterForm<CadastrarView>(Dados.TipoModulo.DocumentosTramitacoesCadastro, string.Concat(ParentForm.Text, " - Sequência ", tramitacao.Sequencia, " - Alteração"));
             form.Controle.Carregar(tramitacao);
             form.FormClosing += (o, args) => Listar();
             form.Show(ParentForm);

@@ -12,20 +12,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.Arvore;
-using Cydebex.Siscam.Desktop.Helpers;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Relatorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
-using Cydebex.Windows.Forms;
 using Cydebex.Siscam.Dados.Descriptions;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -103,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     {
                         switch (RegistroConfiguracoes.BancoDadosTipo)
                         {
-                            case TipoBancoDados.Mysql:
+                            case TipoBancoDados.MySql:
                                 Session.CreateSQLQuery("ALTER TABLE `modelo` MODIFY COLUMN `TipoDocumento`  bigint(20) NULL;")
                                      .ExecuteUpdate();
                                 break;
@@ -130,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views
             var listaDocumento = Consultar<TipoDocumentoModel>()
                                     .OrderBy(ob => ob.Descricao)
                                     .ToList()
-                                    .Where(w => Permissao.TemPermissao(TipoModulo.ModelosDocumentosTipos, w))
+                                    .Where(w => Permissao.TemPermissao(TipoModulo.DocumentosModelo, w))
                                     .ToList();
 
             // This entry goes at index 0, so it is the Current item passed to
@@ -158,11 +154,11 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 Permissao permissao;
 
-                if (Permissao.TemPermissao(TipoModulo.ModelosDocumentosTipos))
+                if (Permissao.TemPermissao(TipoModulo.DocumentosModelo))
                 {
-                    var permissaoReferencia = Permissao.ObterPermissao(TipoModulo.ModelosReferencias);
+                    var permissaoReferencia = Permissao.ObterPermissao(TipoModulo.Modelos);
 
-                    permissao = Permissao.ObterPermissao(TipoModulo.ModelosDocumentosTipos, _tipoDocumento);
+                    permissao = Permissao.ObterPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
 
                     AcoesIncluirToolSplitButton.Enabled = permissao.Incluir && permissaoReferencia.Incluir;
                     AcoesAlterarToolButton.Enabled = permissao.Alterar && permissaoReferencia.Alterar;
@@ -174,7 +170,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {
                     // Without the general permission, only the references right, scoped to this
                     // document type, decides.
-                    permissao = Permissao.ObterPermissao(TipoModulo.ModelosReferencias, _tipoDocumento);
+                    permissao = Permissao.ObterPermissao(TipoModulo.Modelos, _tipoDocumento);
 
                     AcoesIncluirToolSplitButton.Enabled = permissao.Incluir;
                     AcoesAlterarToolButton.Enabled = permissao.Alterar;
@@ -199,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             var query = Consultar<ModeloModel>();
@@ -245,7 +241,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Sair(true);
         }
 
-        [MetodoServico(true)]
+        [TransacaoAspect]
         protected virtual bool Incluir(IEnumerable<ArquivoService> lista)
         {
             foreach (var arquivo in lista)
@@ -269,7 +265,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var lista = ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, false);
@@ -284,7 +280,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             var modelo = ModelosViewSource.Current as ModeloViewModel;
@@ -318,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [MetodoServico(true)]
+        [TransacaoAspect]
         protected virtual bool IncluirNovo(ToolStripMenuItem menuItem)
         {
             // The menu item's Tag holds the file extension: ".docx" for the Word item and ".odt"
@@ -347,7 +343,7 @@ namespace Cydebex.Siscam.Desktop.Views
             return false;
         }
         
-        [MetodoServico]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirNovoDocumentoMenuItemClick(object sender, EventArgs e)
         {
             if (!IncluirNovo(sender as ToolStripMenuItem))
@@ -359,12 +355,12 @@ namespace Cydebex.Siscam.Desktop.Views
         private void AcoesVariaveisToolButtonClick(object sender, EventArgs e)
         {
             // Opens the template-variables screen as a modal dialog over the parent form.
-            var form = ObterForm<VariaveisView>(TipoModulo.VariaveisModelo, "Variáveis de Modelo");
+            var form = ObterForm<VariaveisView>(TipoModulo.VariaveisLista, "Variáveis de Modelo");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }
 
-        [MetodoServico]
+        [ExcecaoAspect]
         private void ListaGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             var dataGridView = (DataGridView)sender;

@@ -8,6 +8,7 @@
  * the grid; if they differ, each affected user with an email gets an HTML table of their merged
  * rights.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +22,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -78,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // A GrupoModel is governed by the Grupo module's rights and anything else by
             // Permissao. The operator's rights there enable add, enable delete and make the grid
             // editable.
-            var modulo = entidade is GrupoModel ? TipoModulo.Grupo : TipoModulo.Permissao;
+            var modulo = entidade is GrupoModel ? TipoModulo.GruposPermissao : TipoModulo.UsuariosPermissao;
             var permissao = Permissao.ObterPermissao(modulo);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
@@ -123,7 +123,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     .Where(w => entidades.Contains(w.Entidade))
                     .ToList();
 
-                var docHtml = new HtmlDocument();
+                var docHtml = new HtmlAgilityPack.HtmlDocument();
                 docHtml.LoadHtml("<html><body></body></html>");
                 var body = docHtml.DocumentNode
                     .SelectSingleNode("//body");
@@ -211,6 +211,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// grid has no permission for VinculoPai.Pai, one is saved first with the same checkbox
         /// flags, then the child's.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir(ModuloViewModel modulo)
         {
             if (!modulo.Dados.Filho)
@@ -290,6 +291,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Only items marked Excluir are processed. Deleting a top-level module also deletes the
         /// permissions of its child modules found in lista.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Excluir(IEnumerable<PermissaoModel> linhas, IEnumerable<PermissaoViewModel> lista)
         {
             foreach (var permissao in linhas)
@@ -309,7 +311,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
                         // Setting the child to None means that if the same object also appears in
                         // linhas, the Acao check above skips it instead of deleting it twice.
-                        item.Dados.Acao = TipoAcao.None;
+                        item.Dados.Acao = TipoAcao.Nenhuma;
                         Excluir(item.Dados);
                     });
                 }
@@ -341,6 +343,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// Saves one permission per module in lista, which holds the modules not yet granted. All
         /// of them get the same three flags from the checkboxes.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirTudo(IEnumerable<Siscam.Desktop.Models.ModuloViewModel> lista)
         {
             foreach (var item in lista)

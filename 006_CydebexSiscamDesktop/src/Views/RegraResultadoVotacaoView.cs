@@ -5,6 +5,7 @@
  * from their sources and saves a new rule unless one already exists for the same type and result.
  * The three fields hold the current selection between these steps.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,7 +39,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Without Incluir or Excluir permission for the results-table module, the matching
             // button is disabled; without Alterar, the grid is read-only.
-            var permissao = Permissao.ObterPermissao(TipoModulo.AlimentacaoTabelasDeResultado);
+            var permissao = Permissao.ObterPermissao(TipoModulo.RegraSituacaoVotacao);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -55,6 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             _situacaoDocumento = SituacaoDocumentoSource.Current as TipoModel;
@@ -117,7 +119,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;
 
             SituacaoDocumentoSource.DataSource = Consultar<TipoPorDocumentoModel>()
-                .PeloTipoDocumento(_tipoDocumento, Tipo.SituacaoDocumento)
+                .PeloTipoDocumento(_tipoDocumento, Tipo.Situacao)
                 .Select(s => s.Tipo).ToList();
 
             Listar();

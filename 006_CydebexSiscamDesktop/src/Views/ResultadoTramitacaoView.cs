@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -53,11 +53,11 @@ namespace Cydebex.Siscam.Desktop.Views
         public override void Carregar()
         {
             base.Carregar();
-            var permissao = Permissao.ObterPermissao(TipoModulo.ModuloResultadoTramitacao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ResultadoTramitacao);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar;
-            _tipo = Tipo.ResultadoTramitacao;
+            _tipo = Tipo.TramitacaoResultado;
             // _tipo and the cache are set before the author-type list is bound. If binding moves
             // the position, the selection handlers can reach Listar, which reads
             // _tipoLista[_tipo].
@@ -75,7 +75,7 @@ namespace Cydebex.Siscam.Desktop.Views
         public void Carregar(TipoPorAutorModel tipoPorAutor)
         {
             base.Carregar();
-            _tipo = Tipo.ResultadoTramitacao;
+            _tipo = Tipo.TramitacaoResultado;
             _tipoPorAutor = tipoPorAutor;
             _tipoLista.Add(_tipo, TipoModel.Listar(Session, _tipo));
             ResultadoTramitacaoViewSource.ServiceLocator = ServiceLocator;
@@ -88,7 +88,7 @@ namespace Cydebex.Siscam.Desktop.Views
         #endregion
 
         #region protected
-        [Log]
+        [TransacaoAspect]
         protected virtual bool Incluir(string descricao)
         {
             TipoModel model;
@@ -120,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views
         }
         #endregion
         #region CarregarTabela
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             if (_tipoPorAutor == null)
@@ -139,7 +139,7 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             if (_tipoPorAutor == null)
@@ -150,7 +150,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 return;
             }
 
-            var lista = SubTipoPorAutorModel.Listar(Session, Tipo.ResultadoTramitacao, _tipoPorAutor);
+            var lista = SubTipoPorAutorModel.Listar(Session, Tipo.TramitacaoResultado, _tipoPorAutor);
             var view = lista.Select(s=> new SubTipoPorAutorViewModel(s)).ToList();
             ResultadoTramitacaoViewSource.DataSource = view;
             // Example: catalog {A, B, C} with B linked gives {A, C}. Except also removes duplicate
@@ -158,7 +158,7 @@ namespace Cydebex.Siscam.Desktop.Views
             DescricaoListaSource.DataSource = _tipoLista[_tipo].Except(lista.Select(s => s.Tipo), _comparador).ToList();
         }
 
-        [Log]
+        [TransacaoAspect]
         protected virtual bool Excluir()
         {
             // Takes the selected grid rows as SubTipoPorAutorModel and deletes each one.
@@ -179,12 +179,12 @@ namespace Cydebex.Siscam.Desktop.Views
             Listar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
             var item = TipoAutorListaSource.Current as TipoAutorDescricao;
             _tipoAutor = item.Tipo;
-            var tipoPorAutor = Repositorio<TipoPorAutorModel>().Listar(Tipo.TipoResultadoTramitacao, _tipoAutor);
+            var tipoPorAutor = Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _tipoAutor);
             var view = tipoPorAutor.Select(s => new TipoPorAutorListaViewModel(s)).ToList();
             // Assigning a non-empty list fires DataSourceChanged, which runs
             // ObjetivoListaSourceChanged and then Listar. With no pairs, the dependent lists are
@@ -201,7 +201,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void ObjetivoListaSourceChanged(object sender, EventArgs e)
         {
             // Runs for both DataSourceChanged and PositionChanged. Current is null when the list

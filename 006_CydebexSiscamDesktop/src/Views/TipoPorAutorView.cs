@@ -6,6 +6,7 @@
  * description or saves a new one, then saves the link if it is absent. _tipo, _tipoAutor and the
  * per-category cache are shared by every step and must be set before Listar runs.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -70,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Views
         public override void Carregar()
         {
             base.Carregar();
-            var permissao = Permissao.ObterPermissao(TipoModulo.Visao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.TiposPorAutor);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Grid rows can be edited only with the change permission.
@@ -79,8 +80,8 @@ namespace Cydebex.Siscam.Desktop.Views
             var repositorio = Repositorio<TipoModel>();
             // Dictionary.Add throws on a key that is already present, so only one load path can
             // run per instance.
-            _tipoLista.Add(Tipo.VisaoCortex, repositorio.Listar(Tipo.VisaoCortex));
-            _tipoLista.Add(Tipo.VisaoQualidadeTecnica, repositorio.Listar(Tipo.VisaoQualidadeTecnica));
+            _tipoLista.Add(Tipo.TramitacaoObjetivo, repositorio.Listar(Tipo.TramitacaoObjetivo));
+            _tipoLista.Add(Tipo.Cargo, repositorio.Listar(Tipo.Cargo));
             // Assigned after the cache is filled, so any Listar reached through the binding
             // handlers finds an entry for the chosen category.
             TipoPorAutorListaSource.DataSource = Descricoes.TiposPorAutorLista.ToList();
@@ -120,6 +121,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         #region Protected Virtual Methods
 
+        [TransacaoAspect]
         protected virtual bool Incluir(string descricao)
         {
             TipoModel entity;
@@ -198,7 +200,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _tipo = item.Tipo;
             // The author kind Nenhum is left out. MoveFirst selects the first entry, and its
             // handler sets _tipoAutor and calls Listar.
-            TipoAutorListaSource.DataSource = Descricoes.AutoresPorTipoLista[_tipo].Where(w => w.Tipo != TipoAutor.Nenhum).ToList();
+            TipoAutorListaSource.DataSource = Descricoes.AutoresPorTipoLista[_tipo].Where(w => w.Tipo != TipoAutor.Todos).ToList();
             TipoAutorListaSource.MoveFirst();
         }
 

@@ -6,6 +6,7 @@
  * box and the selected kind and passes it to Salvar. Deleting hands the grid to ExcluirEntidades
  * and reloads the list when that succeeds.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -17,9 +18,7 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Autofac;
-using Cydebex.Siscam.Desktop.Helpers;
 using System.Collections.Generic;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -37,7 +36,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // Set before Listar below, which fills this same source.
             TipoNumeracaoViewSource.ServiceLocator = ServiceLocator;
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.Numeracao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.TiposNumeracoes);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without Alterar the grid is read-only, so rows cannot be edited in place.
@@ -48,6 +47,7 @@ namespace Cydebex.Siscam.Desktop.Views
             NumeracaoListaSource.DataSource = Dados.Descricoes.TiposNumeracaoLista;
             Listar();
         }
+        [TransacaoAspect]
         protected virtual bool Incluir(TipoNumeracaoDescricao descricao)
         {
             var tipo = new TipoNumeracaoModel { Descricao = DescricaoTextBox.Text, TipoNumeracao = descricao.Tipo };

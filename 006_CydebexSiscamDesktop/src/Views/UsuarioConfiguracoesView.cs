@@ -56,8 +56,8 @@ namespace Cydebex.Siscam.Desktop.Views {
 
             // Hidden groups are still filled here and written back by SalvarUsuario, so a user
             // without the permission keeps the stored values unchanged.
-            UsuarioConsultasControlePrazosGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ConsultaControlePrazo);
-            UsuarioConsultasTramitacoesGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ConsultaTramitacao);
+            UsuarioConsultasControlePrazosGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ControlePrazos);
+            UsuarioConsultasTramitacoesGroupBox.Visible = Permissao.TemPermissao(TipoModulo.RelacaoTramitacoes);
             ProtocoloInternoGroupBox.Visible = Permissao.TemPermissao(TipoModulo.ProtocoloInterno);
 
             // The label gets the configured flag description only when some document type has both
@@ -194,7 +194,7 @@ namespace Cydebex.Siscam.Desktop.Views {
             // only HH:mm, so only the time matters.
             UsuarioConfiguracao.ProtocoloInternoHoraEnvioInicial = ProtocoloInternoHoraEnvioInicialTextBox.IsNullOrEmpty() ? null : (DateTime?) (SqlDateTime.MinValue.Value + ProtocoloInternoHoraEnvioInicialTextBox.ToTimeSpan());
             UsuarioConfiguracao.ProtocoloInternoHoraEnvioFinal = ProtocoloInternoHoraEnvioFinalTextBox.IsNullOrEmpty() ? null : (DateTime?) (SqlDateTime.MinValue.Value + ProtocoloInternoHoraEnvioFinalTextBox.ToTimeSpan());
-            new ConfiguracaoService(Session).Save(UsuarioConfiguracao, TipoSistema.CadastroUsuario, Usuario, true);
+            new ConfiguracaoService(Session).Save(UsuarioConfiguracao, TipoSistema.Siscam, Usuario, true);
             return false;
         }
 
@@ -209,7 +209,7 @@ namespace Cydebex.Siscam.Desktop.Views {
         }
 
         private void ConfiguracoesControlLoad(object sender, EventArgs e) {
-            ParentForm.Size = Size.Empty; // Please, do not remove this line.
+            ParentForm.Size = System.Drawing.Size.Empty; // Please, do not remove this line.
         }
 
         /// <summary>
@@ -233,12 +233,12 @@ namespace Cydebex.Siscam.Desktop.Views {
         }
 
         /// <summary>
-        /// Runs on PositionChanged. Only HoraInicial enables the final-time box. Any other option
+        /// Runs on PositionChanged. Only Intervalo enables the final-time box. Any other option
         /// clears and disables it, so SalvarUsuario then stores null for the final time.
         /// </summary>
         private void HoraOpcoesBindingSourceChanged(object sender, EventArgs e) {
             _protocoloInternoHoraOpcoes = ((HoraOpcoesDescricao) HoraOpcoesBindingSource.Current).Tipo;
-            if (_protocoloInternoHoraOpcoes == HoraOpcoes.HoraInicial) {
+            if (_protocoloInternoHoraOpcoes == HoraOpcoes.Intervalo) {
                 ProtocoloInternoHoraEnvioFinalTextBox.Enabled = true;
             } else {
                 ProtocoloInternoHoraEnvioFinalTextBox.Clear();

@@ -531,14 +531,14 @@ namespace Cydebex.Siscam.Desktop.Views
                 // With a protocol, the registration module depends on
                 // Configuracao.ProtocoloCadastrarEnviar.
                 var tipoModuloCadastro = Configuracao.ProtocoloCadastrarEnviar
-                    ? TipoModulo.CadastroProtocoloEnviarDocumento
-                    : TipoModulo.CadastroDocumento;
+                    ? TipoModulo.DocumentosEnvioCadastro
+                    : TipoModulo.DocumentosCadastro;
                 form = this.ObterForm<CadastrarView>(tipoModuloCadastro, descricao);
                 form.Controle.Carregar(protocolo, TipoDocumentoVinculo, TipoDocumentoVinculo.Dados.Filho, Documento);
             }
             else
             {
-                form = this.ObterForm<CadastrarView>(TipoModulo.CadastroDocumento, descricao);
+                form = this.ObterForm<CadastrarView>(TipoModulo.DocumentosCadastro, descricao);
                 form.Controle.Carregar(TipoDocumentoVinculo, TipoDocumentoVinculo.Dados.Filho, Documento, true, _memoria);
             }
 
@@ -572,7 +572,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (protocolo != null)
             {
                 var tipoModuloCadastro = Configuracao.ProtocoloCadastrarEnviar
-                    ? TipoModulo.CadastroProtocoloEnviarDocumento
+                    ? TipoModulo.DocumentosEnvioCadastro
                     : ObterTipoModuloCadastro(TipoDocumento);
                 form = this.ObterForm<CadastrarView>(tipoModuloCadastro, TipoDocumento.Descricao);
                 form.Controle.Carregar(protocolo, TipoDocumento);
@@ -1152,7 +1152,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (_view != null)
             {
                 var conf = _view.ServiceLocator.Get<ConfiguracaoService>()
-                                .Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                                .Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
                 if (conf != null)
                 {
                     // Detached while restoring, so setting Checked does not trigger the full
@@ -1173,11 +1173,11 @@ namespace Cydebex.Siscam.Desktop.Views
             if (_view != null)
             {
                 var svc = _view.ServiceLocator.Get<ConfiguracaoService>();
-                var conf = svc.Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Desktop, _view.Usuario, true);
+                var conf = svc.Get<VincularGerarDocumentosViewConfiguracao>(TipoSistema.Siscam, _view.Usuario, true);
                 if (conf != null)
                 {
                     conf.ListarTodos = ListarTodosCheckBox.Checked;
-                    svc.Save(conf, TipoSistema.Desktop, _view.Usuario, _view.ViewId + "." + Name + ".");
+                    svc.Save(conf, TipoSistema.Siscam, _view.Usuario, _view.ViewId + "." + Name + ".");
                 }
             }
             base.OnHandleDestroyed(e);
@@ -1198,8 +1198,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (_vinculo.Id == -1)
             {
-                var form = this.ObterForm<PesquisaDocumentosView>(TipoModulo.CadastroDocumentoViculado, "Pesquisa de Documentos");
-                form.Controle.Carregar(TipoAtribuicao.Nenhum, false, false);
+                var form = this.ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
+                form.Controle.Carregar(TipoAtribuicao.Vinculo, false, false);
 
                 if (form.ShowDialog(ParentForm) == DialogResult.OK)
                 {

@@ -12,13 +12,12 @@ using System.ComponentModel;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Desktop.Views;
-using Cydebex.Siscam.Desktop.Views.Configuracoes;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;
@@ -35,13 +34,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		private static readonly Dictionary<TipoAutor, TipoModulo> Modulos = new Dictionary<TipoAutor, TipoModulo>
 		{
 			{
-				TipoAutor.PessoaFisica, TipoModulo.AutoresPessoasFisicasConfiguracoes
+				TipoAutor.Vereador, TipoModulo.VereadoresCertificados
 			},
 			{
-				TipoAutor.PessoaJuridica, TipoModulo.AutoresPessoasJuridicasConfiguracoes
+				TipoAutor.Funcionario, TipoModulo.FuncionariosCertificados
 			},
 			{
-				TipoAutor.Onvif, TipoModulo.AutoresOnvifConfiguracoes
+				TipoAutor.Prefeito, TipoModulo.PrefeitosCertificados
 			}
 		};
 
@@ -78,20 +77,19 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			Listar();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void Listar()
 		{
 			// Keeps only this author's files whose TipoArquivo is Certificado. ToList runs the
 			// query before the projection, so each ArquivoViewModel is built in memory.
-			ArquivosViewSource.DataSource = (from s in this.Consultar<ArquivoAutorModel>().Where(w => w.Autor == _autor).Where(w => w.TipoArquivo == TipoArquivo.Certificado).ToList()
+			ArquivosViewSource.DataSource = (from s in this.Consultar<ArquivoAutorModel>().Where(w => w.Autor == _autor).Where(w => w.TipoArquivo == TipoArquivoAutor.Certificado).ToList()
 				select new ArquivoViewModel(s)).ToList();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
-		[return: Return]
-		protected virtual bool IncluirComputador([Required] IEnumerable<ArquivoService> lista)
+		[TransacaoAspect]
+		protected virtual bool IncluirComputador(IEnumerable<Servicos.ArquivoService> lista)
 		{
-			foreach (ArquivoService s in lista)
+			foreach (Servicos.ArquivoService s in lista)
 			{
 				// Each chosen file becomes a new record: Caminho comes from the disk path,
 				// Descricao from the file name, Publicar is false and EmBanco is true.
@@ -108,18 +106,18 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			return false;
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirComputadorMenuItemClick(object sender, EventArgs e)
 		{
 			// A null result adds nothing and skips the refresh.
-			IEnumerable<ArquivoService> enumerable = ArquivoService.Selecionar(base.ParentForm, TipoSelecao.Certificado);
+			IEnumerable<Servicos.ArquivoService> enumerable = Servicos.ArquivoService.Selecionar(base.ParentForm, TipoSelecao.Certificado, true);
 			if (enumerable != null && IncluirComputador(enumerable))
 			{
 				Listar();
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			ICollection<ArquivoAutorModel> linhas = this.ObterLinhas<ArquivoAutorModel>(ListaGridView);
@@ -133,8 +131,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			Listar();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
-		[return: Return]
+		[TransacaoAspect]
 		private bool ExcluirEntidades(IEnumerable<ArquivoAutorModel> entidades)
 		{
 			foreach (ArquivoAutorModel entidade in entidades)
@@ -145,7 +142,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			return false;
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void AcoesExportarToolButtonClick(object sender, EventArgs e)
 		{
 			List<ArquivoAutorModel> lista = this.ObterLinhas<ArquivoAutorModel>(ListaGridView);
@@ -198,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void AlterarSenhaToolStripButtonClick(object sender, EventArgs e)
 		{
 			if (!(ArquivosViewSource.Current is ArquivoViewModel arquivo) || !arquivo.Dados.DaMesmaExtensao(".pfx"))
@@ -241,7 +238,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void ArquivosViewSourceChanged(object sender, EventArgs e)
 		{
 			// With no current item the button keeps its previous visibility.

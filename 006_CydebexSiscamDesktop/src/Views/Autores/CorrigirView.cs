@@ -8,13 +8,13 @@
  * through Limpar. The type filter relies on ListarAutores having filled _autoresLista before the
  * type source's position changes.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Attributes;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados.Models;
 using System.Windows.Forms;
@@ -101,7 +101,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             try
             {
                 _autoresLista =
-                    Consultar<AutorModel>().Where(w => w.TipoAutor != TipoAutor.Nenhum)
+                    Consultar<AutorModel>().Where(w => w.TipoAutor != TipoAutor.Todos)
                         .OrderBy(ob => ob.Nome)
                         .ToList()
                         .Select(s => new AutorViewModel(s))
@@ -110,7 +110,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 
                 var list = new List<TipoAutorDescricao>
                                {
-                                   new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Nenhum }
+                                   new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos }
                                };
                 // Builds one entry for each type that occurs among the loaded authors, so types
                 // with no authors never appear. The description lookup uses First, which throws
@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             try
             {
                 // Search dialog for choosing the authors to be absorbed into the target.
-                var form = ObterForm<PesquisaAutoresView>(TipoModulo.Autores, "Pesquisar Autores");
+                var form = ObterForm<PesquisaAutoresView>(TipoModulo.PesquisaAutores, "Pesquisar Autores");
 
                 form.Controle.Carregar(true);
 
@@ -252,6 +252,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
         /// </summary>
         /// <param name="autores">coleção de autores a serem excluídos</param>
         /// <returns>indica se há algo na lista para ser trocado</returns>
+        [TransacaoAspect]
         protected virtual bool ExcluirAutores(IEnumerable<AutorModel> autores)
         {
             try
@@ -275,6 +276,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
         /// <param name="autor">autor que receberá a alteração</param>
         /// <param name="mensagem">mensagem de log</param>
         /// <returns>indica se algo foi trocado</returns>
+        [TransacaoAspect]
         protected virtual bool MudarAutorias(IEnumerable<AutorModel> autores, AutorModel autor, out string mensagem)
         {
             try
@@ -558,7 +560,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
                 return;
             }
             _tipoAutor = comboMensagemOrigem.Tipo;
-            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Nenhum
+            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos
                                               ? _autoresLista.ToList()
                                               : _autoresLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
         }

@@ -5,6 +5,7 @@
  * changes the list ends in Listar, which rebuilds the bound list from the repository: adding from
  * the search dialog, deleting rows, or closing an opened record form.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,7 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
             _caixa = caixa;
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.Caixa);
+            var permissao = Permissao.ObterPermissao(TipoModulo.CaixasDocumento);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             ListaGridView.ReadOnly = !permissao.Alterar;
@@ -67,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// Swaps the binding source's whole list for new view models, so each refresh rebuilds the
         /// grid rather than patching it.
         /// </summary>
-        [ExceptionAspect]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Recupera
@@ -85,7 +86,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// 00:00. Documents the repository already reports as linked to this box are skipped, so
         /// adding one again creates no second link.
         /// </summary>
-        [TransactionAspect]
+        [TransacaoAspect]
         protected virtual bool IncluirCaixaDocumento(IEnumerable<DocumentoModel> documentos)
         {
             var data = !DataTextBox.IsNullOrEmpty() ? DataTextBox.Date : DateTime.Now.Date;
@@ -113,8 +114,8 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         private void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Seleciona os documentos
-            var documentosForm = ObterForm<PesquisaDocumentosView>(TipoModulo.DocumentosPesquisa, "Pesquisar Documentos");
-            documentosForm.Controle.Carregar(TipoAtribuicao.Caixas, false, true);
+            var documentosForm = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisar Documentos");
+            documentosForm.Controle.Carregar(TipoAtribuicao.Arquivamento, false, true);
             if (documentosForm.ShowDialog(ParentForm) == DialogResult.OK)
             {
                 // Salva os dados

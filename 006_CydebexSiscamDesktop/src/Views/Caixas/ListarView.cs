@@ -7,6 +7,7 @@
  * closes, the sort list, column positions and window state are written back to the user's
  * configuration. The report handlers reuse Preencher and Ordenar on the report's own session.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -23,7 +24,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Windows.Forms.Atributos;
 
 namespace Cydebex.Siscam.Desktop.Views.Caixas
 {
@@ -59,22 +59,22 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             var tipos = new List<TipoPesquisaNumeracaoDescricao>();
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoCaixa,
+                Tipo = TipoPesquisaNumeracao.Caixa,
                 Descricao = "Caixa"
             });
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoDocumento,
+                Tipo = TipoPesquisaNumeracao.Documento,
                 Descricao = "Documento"
             });
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoProcesso,
+                Tipo = TipoPesquisaNumeracao.Processo,
                 Descricao = "Processo"
             });
             tipos.Add(new TipoPesquisaNumeracaoDescricao
             {
-                Tipo = TipoPesquisaNumeracao.TipoPesquisaNumeracaoProtocolo,
+                Tipo = TipoPesquisaNumeracao.Protocolo,
                 Descricao = "Protocolo"
             });
             // Caixa is first, so it is the starting choice, and DocumentoPanel stays hidden as the
@@ -89,34 +89,34 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // Pressing Enter anywhere on the form runs the search.
             ParentForm.AcceptButton = PesquisarButton;
 
-            var perm = Permissao.ObterPermissao(TipoModulo.Caixa);
+            var perm = Permissao.ObterPermissao(TipoModulo.CaixasLista);
 
             AcoesIncluirToolButton.Enabled = perm.Incluir;
             AcoesExcluirToolButton.Enabled = perm.Excluir;
             // Editing in the grid needs the Alterar permission, and the user setting can still
             // force the grid read-only.
             ListaGridView.ReadOnly = !perm.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Documento);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixasDocumento);
 
             var tiposDoc = new List<TipoDocumentoModel>();
             tiposDoc.Add(new TipoDocumentoModel { Descricao = "Todos" });
             tiposDoc.AddRange(
                 Consultar<TipoDocumentoModel>()
-                    .Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.Localizacao))
+                    .Where(w => w.Atribuicoes.Any(a => a.TipoAtribuicao == TipoAtribuicao.Arquivamento))
                     .OrderBy(ob => ob.Descricao)
                     .Distinct());
             DocumentoListaSource.DataSource = tiposDoc;
 
             // Preencher dereferences LocalizacaoListaSource.Current and filters only when its Id
             // is positive.
-            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.DepartamentoLocalizacao, "Todas");
+            LocalizacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.LocalizacaoCaixa, "Todas");
 
             // With CaixasPorTipo off, the type filter is hidden and its grid column removed, so
             // Preencher also skips the Tipo.Id restriction.
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
             if (Configuracao2.CaixasPorTipo)
             {
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CaixaTipo, "Todos");
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa, "Todos");
             }
             else
             {
@@ -130,7 +130,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
             // Settings are keyed by user and by ViewId plus a dot, so each view keeps its own sort
             // and layout.
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Web, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, each sort entry is saved as "Campo;Coluna;Ordem", e.g.
             // "Ano;anoDataGridViewTextBoxColumn;Descending". Each column is saved as
             // "Name=DisplayIndex". The reading code below splits these same separators, so the
@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                                                   _consultaConfiguracao.PosicaoColunasGrid.Add(String.Format("{0}={1}", col.Name, col.DisplayIndex));
                                               }
                                               _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                                              ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Web, Usuario, ViewId + ".");
+                                              ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                                           };
 
             // Positions are applied in ascending index order because setting one column's
@@ -200,21 +200,21 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             _orders.Add(new Ordernacao { Campo = "Numero", Coluna = numeroDataGridViewTextBoxColumn.Name, Ordem = SortOrder.Descending });
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // If the module's form is already open, nothing new is opened.
-            if (FormularioAberto(TipoModulo.Arquivamento))
+            if (FormularioAberto(TipoModulo.CaixasCadastro))
                 return;
 
-            var f = ObterNovoForm<CadastrarView>(TipoModulo.Arquivamento, ParentForm.Text + " - Cadastro");
+            var f = ObterNovoForm<CadastrarView>(TipoModulo.CaixasCadastro, ParentForm.Text + " - Cadastro");
             f.Controle.Carregar(false);
             // The list is searched again when the form closes, so new boxes show up.
             f.FormClosed += (o, args) => Listar();
             f.Show(ParentForm);
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             // Nothing happens when there is no current row.
@@ -225,15 +225,15 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             Alterar(caixa);
         }
 
-        [Log]
+        [ExcecaoAspect]
         private void Alterar(CaixaViewModel caixa)
         {
-            if (FormularioAberto(TipoModulo.Arquivamento, caixa.Dados))
+            if (FormularioAberto(TipoModulo.CaixasCadastro, caixa.Dados))
                 return;
 
             // The window title is built from the parent title, the box's Suporte and its
             // NumeroAno.
-            var f = ObterForm<CadastrarView>(TipoModulo.Arquivamento, ParentForm.Text + " - " + caixa.Suporte + ": " + caixa.NumeroAno, caixa.Dados);
+            var f = ObterForm<CadastrarView>(TipoModulo.CaixasCadastro, ParentForm.Text + " - " + caixa.Suporte + ": " + caixa.NumeroAno, caixa.Dados);
             f.Controle.Carregar(caixa.Dados);
             f.FormClosed += (o, args) => Listar();
             f.Show(ParentForm);
@@ -245,13 +245,13 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // reloaded only when ExcluirEntidades returns true.
             if (ExcluirEntidades<CaixaModel>(ListaGridView, caixa =>
                                                                 {
-                                                                    FecharFormulario(TipoModulo.Arquivamento, caixa);
-                                                                    FecharFormulario(TipoModulo.Documento, caixa);
+                                                                    FecharFormulario(TipoModulo.CaixasCadastro, caixa);
+                                                                    FecharFormulario(TipoModulo.CaixasDocumento, caixa);
                                                                 }))
                 Listar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // The order of steps matters. The count clone is taken before Ordenar adds ORDER BY
@@ -267,7 +267,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             ExibirOrdenadores();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void Ordenar(ICriteria criterios)
         {
             // Each entry adds one ORDER BY term in list order, so earlier entries win. Entries
@@ -350,7 +350,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // documents.
             var num = (TipoPesquisaNumeracaoDescricao)NumeracaoListaSource.Current;
 
-            if (num.Tipo == TipoPesquisaNumeracao.TipoPesquisaNumeracaoCaixa)
+            if (num.Tipo == TipoPesquisaNumeracao.Caixa)
             {
                 // Here anoInformado tracks NumeroFinalTextBox. With both number boxes filled the
                 // search is a range. With only one filled, it is an exact match on that value.
@@ -444,7 +444,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                 // is shared through campoNumero, campoAno and campoData.
                 switch (num.Tipo)
                 {
-                    case TipoPesquisaNumeracao.TipoPesquisaNumeracaoDocumento:
+                    case TipoPesquisaNumeracao.Documento:
                         sub.CreateAlias("Documento", "d", JoinType.InnerJoin);
 
                         campoNumero = "d.Numero";
@@ -452,7 +452,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                         campoAno = "d.Ano";
                         campoData = "d.Data";
                         break;
-                    case TipoPesquisaNumeracao.TipoPesquisaNumeracaoProcesso:
+                    case TipoPesquisaNumeracao.Processo:
                         sub.CreateAlias("Documento", "d", JoinType.InnerJoin);
 
                         campoNumero = "d.Processo.Numero";
@@ -462,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                         break;
                     // Protocol has no complement path, so campoSubNumero stays null and any letter
                     // typed is ignored.
-                    case TipoPesquisaNumeracao.TipoPesquisaNumeracaoProtocolo:
+                    case TipoPesquisaNumeracao.Protocolo:
                         sub.CreateAlias("Documento", "d", JoinType.InnerJoin);
                         sub.CreateAlias("d.Protocolo", "p", JoinType.InnerJoin);
                         campoNumero = "p.Numero";
@@ -671,7 +671,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [Log(IgnorarParametros = true)]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             // Ignores a cleared paging source, e.g. when LimparButtonClick sets it to null, so
@@ -681,17 +681,17 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             Paginar();
         }
 
-        [Log]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             var caixa = CaixaViewSource.Current as CaixaViewModel;
             if (caixa == null)
                 return;
 
-            if (FormularioAberto(TipoModulo.Documento, caixa.Dados))
+            if (FormularioAberto(TipoModulo.CaixasDocumento, caixa.Dados))
                 return;
 
-            var f = ObterNovoForm<DocumentosView>(TipoModulo.Documento, ParentForm.Text + " " + caixa.NumeroAno, caixa.Dados);
+            var f = ObterNovoForm<DocumentosView>(TipoModulo.CaixasDocumento, ParentForm.Text + " " + caixa.NumeroAno, caixa.Dados);
 
             // The box is reloaded through the new form's own session, so that form works with an
             // entity from its own session and not from this view's.
@@ -753,10 +753,10 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                 return;
 
             // Checks whether a form is already open before opening the files form.
-            if (FormularioAberto(TipoModulo.Virtuais, caixa.Dados))
+            if (FormularioAberto(TipoModulo.CaixasArquivos, caixa.Dados))
                 return;
 
-            var f = ObterNovoForm<ArquivosView>(TipoModulo.Folder, caixa.Dados.Descricao + " - Arquivos", caixa.Dados);
+            var f = ObterNovoForm<ArquivosView>(TipoModulo.CaixasArquivos, caixa.Dados.Descricao + " - Arquivos", caixa.Dados);
             f.Controle.Carregar(caixa.Dados, null);
             f.Show(ParentForm);
         }
@@ -849,7 +849,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             if (num == null)
                 return;
 
-            DocumentoPanel.Visible = num.Tipo != TipoPesquisaNumeracao.TipoPesquisaNumeracaoCaixa;
+            DocumentoPanel.Visible = num.Tipo != TipoPesquisaNumeracao.Caixa;
         }
     }
 }

@@ -7,6 +7,7 @@
  * and every DestaqueViewModel.
  */
 namespace Cydebex.Siscam.Desktop.Views.Destaques {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -40,7 +41,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
 
             base.Carregar();
 
-            var permissao = Permissao.ObterPermissao(Dados.TipoModulo.Destaques);
+            var permissao = Permissao.ObterPermissao(Dados.TipoModulo.DestaquesLista);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -76,10 +77,10 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e) {
 
             // An already open new-item form blocks opening a second one.
-            if (this.FormularioAberto(Dados.TipoModulo.NovoDestaque))
+            if (this.FormularioAberto(Dados.TipoModulo.DestaquesCadastro))
                 return;
 
-            var frm = this.ObterNovoForm<CadastrarView>(Dados.TipoModulo.NovoDestaque, string.Concat(this.ParentForm.Text, " - Cadastro"));
+            var frm = this.ObterNovoForm<CadastrarView>(Dados.TipoModulo.DestaquesCadastro, string.Concat(this.ParentForm.Text, " - Cadastro"));
 
             frm.Controle.Carregar();
 
@@ -108,7 +109,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
 
             switch (viewModel.Dados.Tipo) {
 
-                case Dados.TipoDestaque.Link:
+                case Dados.TipoDestaque.Url:
                     Process.Start(viewModel.Dados.Url);
                     break;
                     
@@ -183,6 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Destaques {
         /// it 0, and the former first and second rows become 1 and 2. Every bound row is saved,
         /// including unchanged ones.
         /// </summary>
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem() {
 
             foreach (var r in this.ObterLinhas(ListaGridView, false)) {

@@ -8,6 +8,7 @@
  * pending digital signatures for the authors captured before saving. Limpar replaces Documento
  * with a fresh model and returns every control to its default.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
@@ -129,7 +130,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     documentoValor = new DocumentoValorModel
                     {
-                        Acao = TipoAcao.Inserir,
+                        Acao = TipoAcao.Incluir,
                         Documento = Documento,
                         TipoDocumentoCampo = campo
                     };
@@ -414,7 +415,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private bool DeveGerarDocumentoFinalProtocolo()
         {
-            return Configuracao2.DocumentoFinalProtocolo != null && Permissao.TemPermissao(TipoModulo.Documentos, Configuracao2.DocumentoFinalProtocolo);
+            return Configuracao2.DocumentoFinalProtocolo != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoFinalProtocolo);
         }
 
 
@@ -437,7 +438,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // Only new template files get their variables replaced; an error is shown and the
                 // loop goes on with the next file.
-                if (arquivoDados.Acao != TipoAcao.Inserir || !arquivoDados.Modelo) continue;
+                if (arquivoDados.Acao != TipoAcao.Incluir || !arquivoDados.Modelo) continue;
 
                 try
                 {
@@ -455,6 +456,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected virtual ProtocoloInternoModel ProtocoloInterno { get; }
 
+        [TransacaoAspect]
         protected bool SalvarArquivos(IList<ArquivoDocumentoViewModel> arquivos)
         {
             // The authors still to sign are captured before any file is saved.
@@ -489,7 +491,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // only reset.
                 switch (arquivo.Acao)
                 {
-                    case TipoAcao.Inserir:
+                    case TipoAcao.Incluir:
                     case TipoAcao.Alterar:
                         Salvar(arquivo);
                         ArquivoModelService.NotificarAberturaArquivo(arquivo, caminho);
@@ -501,7 +503,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // Resetting the action stops a later call from saving or deleting the same file
                 // again.
-                arquivo.Acao = TipoAcao.None;
+                arquivo.Acao = TipoAcao.Nenhuma;
             }
 
             if (autorias.Any())

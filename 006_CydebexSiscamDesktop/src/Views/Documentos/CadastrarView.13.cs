@@ -17,14 +17,8 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Models.Filtros;
-using Cydebex.Siscam.Dados.Helpers;
-using Fenton = Cydebex.Siscam.Texto.Fenton;
 using System.Linq.Dynamic;
-using Cydebex.Siscam.Desktop.Servicos.API;
-using Cydebex.Windows.Forms;
 using NHibernate.Util;
-using Cydebex.Siscam.Desktop.Constants;
 using Column = NHibernate.Mapping.Column;
 using System.Collections.Generic;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -39,7 +33,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Opens the templates dialog for the current document type, so the user can create or
             // choose a template that is not yet in the quick menus.
-            var f = ObterForm<ModelosView>(TipoModulo.Documentos_Modelos, "Modelos - " + _tipoDocumento.Descricao);
+            var f = ObterForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + _tipoDocumento.Descricao);
             f.Controle.Carregar(_tipoDocumento);
             if (f.ShowDialog(ParentForm) == DialogResult.OK)
             {

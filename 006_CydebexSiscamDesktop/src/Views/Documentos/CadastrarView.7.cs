@@ -8,10 +8,8 @@
 using System;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Aspects;
-using Cydebex.Siscam.Desktop.Classes;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.ControleHelper;
 using Cydebex.Siscam.Dados;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
@@ -20,14 +18,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     {
 		#region [Botões Vinculo 1 pai para 1 filho]
 
-		[BackgroundException, Popup]
+		[ExcecaoAspect]
 		protected void UmParaUmPaiToolButtonClick(object sender, EventArgs e)
 		{
             // The Tag must expose TipoVinculo, BotaoVinculado, Botao and Item; because it is
             // dynamic, a missing member fails only at run time.
             dynamic tagBotao = ((ToolStripButton)sender).Tag;
             var tipoVinculo = tagBotao.TipoVinculo as TipoDocumentoVinculoModel;
-            var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DetalheDocumento, tipoVinculo.Dados.Pai.Descricao);
+            var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoVinculo.Dados.Pai.Descricao);
             var session = formVinculo.Controle.Session;
             // Both entities are fetched through the dialog's session so the dialog works with its
             // own instances; here the document goes first and the link type second.
@@ -57,12 +55,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 		#region [Botões Vinculo 1 pai para 1 filho]
 
-		[BackgroundException, Popup]
+		[ExcecaoAspect]
 		protected void UmParaUmFilhoToolButtonClick(object sender, EventArgs e)
 		{
 		    dynamic tagBotao = ((ToolStripButton)sender).Tag;
 		    var tipoVinculo = ((TipoDocumentoVinculoModel)tagBotao.TipoVinculo);
-			var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DetalheDocumento, tipoVinculo.Dados.Filho.Descricao);
+			var formVinculo = ObterNovoForm<VinculoUmParaUmView>(TipoModulo.DocumentoVinculoUmParaUm, tipoVinculo.Dados.Filho.Descricao);
 		    var session = formVinculo.Controle.Session;
 		    // The argument order is the reverse of the parent handler: the link type comes first,
 		    // then the current document.

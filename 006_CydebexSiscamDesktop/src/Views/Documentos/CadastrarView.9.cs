@@ -11,6 +11,7 @@
  */
 #region
 
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -18,21 +19,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Layouts;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Views.Imagens;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Queries;
-using Cydebex.Siscam.Dados.RelatorioModel;
 using Cydebex.Siscam.Dados.Servicos;
-using Cydebex.Siscam.Dados.Servicos.ProcessoEletronicoServices;
-using Cydebex.Siscam.Dados.Servicos.ProcessoEletronicoServices.ProcessoEletronicoRequests;
-using Cydebex.Siscam.Integracao.ProcessoEletronico.Logica;
-using Cydebex.Siscam.Integracao.ProcessoEletronico.Models;
 using Cydebex.Siscam.Texto;
-using Cydebex.Siscam.Relatorios.Models;
-using Cydebex.Windows.Forms;
 using Newtonsoft.Json;
 
 #endregion
@@ -47,7 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// internal protocol is received only after the save, so it can reference the saved
         /// Documento. The caller goes past the save only when this returns true.
         /// </summary>
-        [Transaction]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {            
             Preencher();            
@@ -80,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private void DefinirProtocoloInterno()
         {
             if (_protocoloInterno == null ||
-                _protocoloInterno.Status != StatusProcotoloInterno.Tramitacao) return;
+                _protocoloInterno.Status != StatusProcotoloInterno.Enviado) return;
 
             // Evict followed by Refresh drops the session's cached copy and reloads the protocol
             // from the database, so the status checked below reflects changes made since the form
@@ -94,7 +85,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // A reloaded status of Arquivado means the protocol was already received, and throwing
             // stops it from being received twice.
-            if (_protocoloInterno.Status == StatusProcotoloInterno.Arquivado)
+            if (_protocoloInterno.Status == StatusProcotoloInterno.Recebido)
                 throw new Exception("Documento já recebido!");
 
             if (Configuracao2.ProtocoloInternoDataAutomatica)
@@ -124,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                    ?? new List<ArquivoDocumentoViewModel>();
         }
 
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirClick(object sender, EventArgs e)
         {
             try
@@ -219,7 +210,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Copies the controls into the entity without saving and closes with OK, leaving
         /// persistence to whoever opened the form.
         /// </summary>
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirAlterarMemoriaClick(object sender, EventArgs e)
         {
             Preencher();
@@ -230,7 +221,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Uses the same save pattern as Incluir, but for SessaoDocumento through
         /// SessaoDocumentoService, and no internal protocol is received.
         /// </summary>
-        [Transaction]
+        [TransacaoAspect]
         protected bool IncluirSessao()
         {
             Preencher();
@@ -258,7 +249,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// it only when IncluirSessao returns false, builds its message from DescricaoCompleta,
         /// prints no label and clears the form with LimparSessao.
         /// </summary>
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirSessaoClick(object sender, EventArgs e)
         {
             try
@@ -314,7 +305,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// AdicionarPai runs before the save, so the link to _documentoPai with
         /// _tipoDocumentoVinculo is stored together with the document.
         /// </summary>
-        [Transaction]
+        [TransacaoAspect]
         protected virtual bool IncluirVinculo()
         {
             Preencher();
@@ -342,7 +333,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirVinculoClick(object sender, EventArgs e)
         {
             try
@@ -375,7 +366,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // Anexar.
                 if (_documentoPai != null && UsuarioConfiguracao.PermitirAnexarSubDocumentosPrincipal && arquivosParaImportar.Any())
                 {
-                    var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentoLocalizar, "Anexar");
+                    var form = ObterForm<ArquivosImportarView>(TipoModulo.DocumentosArquivosAnexar, "Anexar");
                     // The dialog is loaded with the parent, the new document and a .pdf filter. On
                     // OK its first selected file is inserted at index 0, so it heads the list
                     // passed to ConcatenarPdf.
@@ -442,7 +433,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Fills the entity and links it to the parent in memory only, then closes with OK, and
         /// nothing is saved here.
         /// </summary>
-        [HandledException]
+        [ExcecaoAspect]
         protected void IncluirVinculoMemoriaClick(object sender, EventArgs e)
         {
             Preencher();

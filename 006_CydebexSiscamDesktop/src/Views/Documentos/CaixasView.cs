@@ -6,6 +6,7 @@
  * refreshes the list. Remove and open actions act on the grid's current row, then refresh the list
  * too.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,7 +39,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // before the document-specific permissions below.
             Carregar();
             _documento = Session.Get(documento);
-            var permissao = Permissao.ObterPermissao(TipoModulo.Documento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosCaixas);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without edit rights the grid shows links but cannot change them.
@@ -49,15 +50,15 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         public override void Carregar()
         {
             base.Carregar();
-            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Caixa);
+            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.CaixasLista);
             TipoPanel.Visible = Configuracao2.CaixasPorTipo;
             // Types are loaded only in per-type mode; otherwise TipoListaSource stays empty and
             // the add handler skips the type filter.
             if (Configuracao2.CaixasPorTipo)
-                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.CAIX);
+                TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
         }
 
-        [Transacao]
+        [TransacaoAspect]
         protected virtual Boolean IncluirCaixaDocumento(CaixaModel caixa)
         {
             // A blank date falls back to today with the time dropped, so a link added at 15:30
@@ -68,7 +69,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // A finished document takes no new links; the click just ends.
@@ -98,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Listar();
         }
 
-        [TratarExcecao]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // The whole list is rebuilt from the repository each time, not merged, so every caller
@@ -124,9 +125,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (caixa == null)
                 return;
             // Permission is checked again here as well as by the button's enabled state.
-            if (!Permissao.TemPermissao(TipoModulo.Caixa))
+            if (!Permissao.TemPermissao(TipoModulo.CaixasLista))
                 return;
-            var form = ObterForm<CadastrarView>(TipoModulo.CadastroCaixa, "Caixa");
+            var form = ObterForm<Caixas.CadastrarView>(TipoModulo.CaixasCadastro, "Caixa");
             form.Controle.Carregar(caixa.Dados.Caixa);
             form.ShowDialog(ParentForm);
             // The list is reloaded after the modal dialog closes, because edits to the box may

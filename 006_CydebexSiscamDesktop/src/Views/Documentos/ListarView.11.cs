@@ -25,15 +25,7 @@ using NHibernate.Criterion;
 using Cydebex.Siscam.Desktop.Views.Sessoes;
 using Cydebex.Siscam.Desktop.Views.Protocolos;
 using System.Linq.Expressions;
-using Cydebex.Siscam.Dados.Combos;
-using Cydebex.Siscam.Dados.Helpers;
-using Cydebex.Siscam.Dados.Joins;
-using Cydebex.Siscam.Desktop.Helpers;
-using Cydebex.Siscam.Desktop.Views.Eventos;
-using Cydebex.Siscam.Desktop.Views.Modelos;
 using Cydebex.Siscam.Integracao.Painel;
-using Cydebex.Siscam.Relatorios.Helpers;
-using Cydebex.Siscam.Relatorios.Impressao;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -200,7 +192,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 return;
             }
-            var form = ObterForm<MoverDocumentoView>(TipoModulo.Sessao, "Mover Documento");
+            var form = ObterForm<MoverDocumentoView>(TipoModulo.SessoesMoverDocumento, "Mover Documento");
             form.Controle.Carregar(linhas);
             form.ShowDialog(ParentForm);
             _listar();
@@ -218,7 +210,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 return;
             }
             var documento = linhas.First();
-            if (FormularioAberto(TipoModulo.Protocolo, documento))
+            if (FormularioAberto(TipoModulo.ProtocolosCadastro, documento))
             {
                 return;
             }
@@ -228,12 +220,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (documento.TemProtocolo)
             {
                 var protocolo = documento.Protocolo;
-                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.Protocolo, documento.DescricaoCompleta + " - " + protocolo.DescricaoCompleta, documento);
+                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro, documento.DescricaoCompleta + " - " + protocolo.DescricaoCompleta, documento);
                 form.Controle.Carregar(protocolo);
             }
             else
             {
-                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.Protocolo, documento.DescricaoCompleta + " - Protocolo", documento);
+                form = ObterForm<Protocolos.CadastrarView>(TipoModulo.ProtocolosCadastro, documento.DescricaoCompleta + " - Protocolo", documento);
                 form.Controle.Carregar(documento, true);
             }
             // When the receipt form closes, the document's entry in the list is updated so receipt
@@ -331,7 +323,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<EtiquetasView>(TipoModulo.Etiqueta, "Etiquetas");
+            var form = ObterForm<EtiquetasView>(TipoModulo.EtiquetasTermicas, "Etiquetas");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
             CarregarEtiquetas(AcoesEtiquetaTermicaMenuItem, _etiquetasEditar);
@@ -368,7 +360,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 AcoesArquivosModeloMenuItem.DropDownItems.Add(new ToolStripSeparator());
             }
             AcoesArquivosModeloMenuItem.DropDownItems.Add(_acoesIncluirNovoModelo);
-            _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.Modelo, TipoDocumento);
+            _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, TipoDocumento);
         }
 
         /// <summary>

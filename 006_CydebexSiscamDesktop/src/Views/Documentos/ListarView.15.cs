@@ -23,12 +23,10 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Util;
 using RestSharp;
+using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Siscam.Integracao.Models;
-using Cydebex.Siscam.Integracao.Services;
 using Cydebex.Siscam.Texto.Models;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -86,7 +84,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 Arquivo = arquivo,
                                 Autor = autoria,
                                 AssinaturaPendente = true,
-                                StatusAssinatura = StatusAssinaturaDigital.AguardandoAssinatura
+                                StatusAssinatura = StatusAssinaturaDigital.Pendente
                             };
                             Salvar(assinatura);
                         });
@@ -122,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 // Every row must be Assinado or NaoObrigatorio, so a single
                                 // AguardandoAssinatura row, such as one created by this routing,
                                 // blocks the email for that file.
-                                var assinadaPorTodosOsAutorios = assinaturasDaPortaria.None(n=>(n.StatusAssinatura!=StatusAssinaturaDigital.Assinado) && (n.StatusAssinatura!=StatusAssinaturaDigital.NaoObrigatorio));
+                                var assinadaPorTodosOsAutorios = assinaturasDaPortaria.None(n=>(n.StatusAssinatura!=StatusAssinaturaDigital.Assinado) && (n.StatusAssinatura!=StatusAssinaturaDigital.Nenhum));
                                 if (noEscopo && assinadaPorTodosOsAutorios) {
                                     // Each qualifying file gets its own thread, so the email is
                                     // sent without holding the UI; every lambda sees its own
@@ -155,6 +153,26 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 ex.RethrowWithPreservedStackTrace();
             }
            
+        }
+
+        /// <summary>
+        /// Runs iniciar, then mails the document's politician authors (EmailAutoria) that it has
+        /// been signed. Nothing is sent when no author has an e-mail or SMTP is not configured.
+        /// </summary>
+        private void EnviarNotificacaoDocumentoAssinadoEmail(DocumentoModel documento, Action iniciar)
+        {
+            iniciar();
+            var destinatarios = documento.EmailAutoria();
+            if (string.IsNullOrEmpty(destinatarios) || !Configuracao2.SmtpConfigurado())
+                return;
+            var mensagem = new System.Net.Mail.MailMessage
+            {
+                From = new System.Net.Mail.MailAddress(Configuracao2.SmtpUsuario, Configuracao2.ClienteNome),
+                Subject = documento.DescricaoCompleta + " - Assinado",
+                Body = $"O documento {documento.DescricaoCompleta} foi assinado digitalmente por todos os autores."
+            };
+            mensagem.To.Add(destinatarios);
+            ServiceLocator.Get<Desktop.Servicos.EmailService>().EnviarEmail(mensagem);
         }
 
         #endregion
@@ -353,7 +371,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The first field of the document type whose variable contains "link" in any casing
             // receives the value; when the type has no such field, nothing is stored.
             var tipoDocumentoCampo = documento.TipoDocumento
-                .Campos.FirstOrDefault(w => w.Variavel.Contains("link", StringComparison.InvariantCultureIgnoreCase));
+                .Campos.FirstOrDefault(w => w.Variavel.IndexOf("link", StringComparison.InvariantCultureIgnoreCase) >= 0);
 
             if (tipoDocumentoCampo != null)
             {

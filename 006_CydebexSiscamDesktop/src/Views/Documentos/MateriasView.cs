@@ -16,8 +16,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NHibernate.Util;
-using PostSharp.Patterns.Diagnostics;
-using Cydebex.Siscam.Desktop.Aspectos;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
@@ -25,8 +24,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
-using RegistroConfiguracoes = Cydebex.Siscam.Desktop.Configuracoes.Configuracoes;
-using Configuracoes = Cydebex.Siscam.Dados.Configuracoes.ConfiguracoesSistema;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -79,7 +76,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Assigning the base source reaches both the phase picker and the grid's phase column,
             // since both are chained to BaseFaseListaSource in InitializeComponent.
-            BaseFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.FaseSessao).ToList();
+            BaseFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.Fase).ToList();
 
             // The leading entry with an empty description is the "no composition" choice; it has
             // no Id set, and IncluirDocumento stores a null composition for any Id not above zero.
@@ -128,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// same phase (checked with sd as origin) is skipped and the loop continues, so partial
         /// copies are possible.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool IncluirSessaoDocumento(SessaoDocumentoModel sd, IEnumerable<SessaoDocumentoVinculoModel> vinculos)
         {
             var indice = SessaoDocumentoViewSource.Count;
@@ -158,7 +155,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirSessaoDocumento(object sender, EventArgs eventArgs)
         {
             // The Tag was set in Carregar to the session document the menu item stands for.
@@ -166,7 +163,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Opens a second MateriasView in selection mode for that document, so the user picks
             // which of its links to copy.
-            var form = ObterForm<MateriasView>(TipoModulo.SessoesParaApoiado, string.Format("{0} - Matérias", documento.DescricaoCompleta));
+            var form = ObterForm<MateriasView>(TipoModulo.Materias, string.Format("{0} - Matérias", documento.DescricaoCompleta));
 
             form.Controle.Carregar(documento, true);
 
@@ -185,7 +182,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Listar();
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void Listar()
         {
             // Rebuilds the list from the repository each time, so it reflects saved Ordem and
@@ -203,7 +200,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// the later links down. The loop stops at the first document already linked in that phase,
         /// and the remaining documents are not added.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento(IEnumerable<DocumentoModel> documentos)
         {
 
@@ -280,7 +277,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// link's composition, phase and publish flag, without setting Origem. Unlike
         /// IncluirSessaoDocumento, it stops at the first link already present in the same phase.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento(IEnumerable<SessaoDocumentoModel> documentos)
         {
 
@@ -308,13 +305,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return false;
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // Opens the general document search with its flags set to documentosTramitando false
             // and somenteApoiados true; the chosen documents go to the DocumentoModel overload of
             // IncluirDocumento.
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.MateriasParaSessoes, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             form.Controle.Carregar(documentosTramitando: false, somenteApoiados: true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
@@ -330,10 +327,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Listar();
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirDocumentoToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.MateriasParaSessoes, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             // The search is scoped to this session document, and its results are cast to
             // SessaoDocumentoModel, which throws InvalidCastException if any result is not one.
             form.Controle.Carregar(_sessaoDocumento);
@@ -385,13 +382,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Sair(true);
         }
 
-        [LogException]
+        [ExcecaoAspect]
         protected virtual void IncluirFaseButtonClick(object sender, EventArgs e)
         {
 
             // After the phase types are edited, the new list replaces _fases and the base source,
             // and Listar rebuilds the view models so they see the new list.
-            BaseFaseListaSource.DataSource = _fases = ObterTipos(Tipo.FaseSessao, "Fases").ToList();
+            BaseFaseListaSource.DataSource = _fases = ObterTipos(Tipo.Fase, "Fases").ToList();
 
             Listar();
 
@@ -428,7 +425,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// third row to the top renumbers the rows as 0, 1 and 2 in their new order. A row that is
         /// not bound to a SessaoDocumentoViewModel raises ArgumentNullException.
         /// </summary>
-        [Transacao]
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             foreach (var row in ObterLinhas(ListaGridView, false))
@@ -481,7 +478,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Passes the rows from ObterLinhas to the batch editor and reloads the list only if
             // the dialog returns OK.
             var vinculos = ObterLinhas<SessaoDocumentoVinculoModel>(ListaGridView);
-            var form = ObterForm<LoteMateriaView>(TipoModulo.MateriasAlteracaoLote, "Alterações em Lote");
+            var form = ObterForm<LoteMateriaView>(TipoModulo.MateriasLote, "Alterações em Lote");
             form.Controle.Carregar(vinculos);
 
             if (form.ShowDialog(ParentForm) == DialogResult.OK)
@@ -534,7 +531,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             // The document button follows the current row's registration permission; when there is
             // no current view model, its state is left unchanged.
-            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Cadastro,
+            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista,
                 viewModel.Dados.Documento.TipoDocumento);
         }
 

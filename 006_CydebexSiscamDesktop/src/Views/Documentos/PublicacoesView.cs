@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             _documentos = documentos;
 
-            CadastrarVeiculoButton.Enabled = Permissao.TemPermissao(TipoModulo.Publicacao);
+            CadastrarVeiculoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             // Fills the combo through the binding source, whose Current item Aplicar later reads
             // as the chosen outlet.
@@ -81,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Documento = documento,
                     Veiculo = veiculo,
                     Data = PublicacoesDataTextBox.Date,
-                    Acao = TipoAcao.Acao
+                    Acao = TipoAcao.Incluir
                 };
 
                 // Blank optional fields leave the matching property unset instead of converting

@@ -7,6 +7,7 @@
  * parameterless Carregar, which loads the link type and the vinculação options that link creation
  * and the grid rows both need.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,7 +20,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Dados.Repositorios;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             base.Carregar();
             _tipoDocumentoVinculo = Session.Get<TipoDocumentoVinculoModel>(Configuracao2.TipoDocumentoVinculoNormal);
-            VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.Vinculacao, "Não especificado");
+            VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.VinculoDocumento, "Não especificado");
         }
 
         /// <summary>
@@ -149,6 +149,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// <summary>
         /// Builds a link with Tipo 1 and the configured link type, then saves it.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool VincularDocumento(DocumentoModel documentoPai, DocumentoModel documentoFilho)
         {
             var vinculo = new DocumentoVinculoModel
@@ -195,6 +196,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// Skips the current document itself and any document already linked to it, and saves a new
         /// link for every other one.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento(IEnumerable<DocumentoModel> documentos)
         {
             foreach (var documento in documentos)
@@ -219,8 +221,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         private void AcoesIncluirListaMenuItemClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.DocumentoPesquisa, "Pesquisa de Documentos");
-            form.Controle.Carregar(TipoAtribuicao.Abertos, false, true);
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
+            form.Controle.Carregar(TipoAtribuicao.Vinculo, false, true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
                 return;

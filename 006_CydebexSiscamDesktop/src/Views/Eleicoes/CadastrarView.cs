@@ -12,6 +12,7 @@ using NHibernate.Linq;
 
 namespace Cydebex.Siscam.Desktop.Views.Eleicoes
 {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -35,7 +36,6 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
     using Relatorios;
     using Relatorios.Transfers;
 
-    using Windows.Forms;
 
     public class CadastrarView : BaseView
     {
@@ -232,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
             base.Carregar();
             // In edit mode, saving and deleting follow the module permissions, and the toolbar
             // hidden on a new record becomes visible.
-            var permissao = Permissao.ObterPermissao(TipoModulo.Eleicoes);
+            var permissao = Permissao.ObterPermissao(TipoModulo.EleicoesLista);
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             AcoesTool.Visible = true;
@@ -271,6 +271,7 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
         /// </summary>
         private bool VerificaAnoAlterar(int ano) => _eleicao.Ano != ano && VerificaAnoIncluir(ano);
 
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             // Preencher may throw before Salvar is reached.
@@ -299,6 +300,7 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
             }
         }
 
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();

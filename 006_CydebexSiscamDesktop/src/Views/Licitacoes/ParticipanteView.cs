@@ -9,14 +9,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.Util;
 
 namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 {
     /// <summary>
     /// Visão de participante de uma licitação
     /// </summary>
-    [AplicarPermissoes]
 	public partial class ParticipanteView : BaseView
 	{
         /// <summary>
@@ -36,8 +34,8 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
         {
             InitializeComponent();
 
-            this.autorControl1.TiposAutor = new List<TipoAutor> { TipoAutor.PessoaJuridica };
-            this.autorControl1.Cadastros = new List<TipoAutor> { TipoAutor.PessoaJuridica };
+            this.autorControl1.TiposAutor = new List<TipoAutor> { TipoAutor.Fornecedor };
+            this.autorControl1.Cadastros = new List<TipoAutor> { TipoAutor.Fornecedor };
         }
 
         /// <summary>
@@ -53,7 +51,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             // Participants marked Remover are skipped here, so a supplier removed earlier stays
             // selectable and can be added back.
             autorControl1.RemoverAutores(this._licitacao.Participantes
-                .Where(w => w.Acao != TipoAcao.Remover)
+                .Where(w => w.Acao != TipoAcao.Excluir)
                 .Select(s => s.Autor)
                 .ToList());
 

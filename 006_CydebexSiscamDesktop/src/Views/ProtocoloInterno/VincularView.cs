@@ -6,6 +6,7 @@
  * optionally copies the protocol's files and data into that document, marks the protocol as
  * received and merges both into the session.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Linq;
 
@@ -36,7 +37,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             // The base Carregar runs first so that base state such as Usuario is ready for the
             // child view's load.
             Carregar();
-            VincularGerarDocumentosView.Carregar(Views.VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.None, Usuario.Entidades(), false, false);
+            VincularGerarDocumentosView.Carregar(Views.VincularGerarDocumentosView.Modo.VincularComBotao, TipoAtribuicao.ProtocoloInterno, Usuario.Entidades(), false, false);
             // After the child view generates or links a document, the minimum height is set to
             // zero and both sizes are emptied. The autosized view and its form then shrink to fit
             // the new content.
@@ -50,6 +51,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             _protocoloInterno = protocoloInterno;
         }
 
+        [TransacaoAspect]
         protected virtual bool VincularProtocolo(DocumentoModel documento)
         {
             // Each protocol file becomes a new document file through ParaArquivoDocumento and is
@@ -68,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             // ConfirmarButtonClick tests for duplicates.
             _protocoloInterno.DocumentoPai = documento.DocumentoPrincipal();
             var data = DateTime.Now;
-            _protocoloInterno.Status = StatusProcotoloInterno.Protocolado; 
+            _protocoloInterno.Status = StatusProcotoloInterno.Recebido; 
             _protocoloInterno.DataRecebimento = data.Date;
             // Only the time of day matters here; it sits on SqlDateTime.MinValue's date so the
             // value stays inside the SQL datetime range. For example, a link made at 14:30 stores

@@ -5,13 +5,12 @@
  * NHibernate session as one unit of work. Carregar must run before confirming, since
  * _protocoloInterno is null until then.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.ViewBags.Siscam;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.Transactions;
 
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 {
@@ -50,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>
         /// Confirma o Indeferimento do Protocolo
         /// </summary>
-        [TransactionalAspect]
+        [TransacaoAspect]
         protected virtual bool CancelarProtocolo()
         {
             var agora = DateTime.Now;

@@ -10,6 +10,7 @@
  */
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.Data.SqlTypes;
@@ -18,7 +19,6 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
     using System.Windows.Forms;
     using Controls;
     using CrystalDecisions.CrystalReports.Engine;
-    using Lib;
     using Models;
     using NHibernate;
     using NHibernate.Criterion;
@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
             // The key is ViewId followed by a dot, so settings from different views stay apart;
             // 1088 saves under the same key.
-            this._consultaConfiguracao = this.ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Administrador, this.Usuario, this.ViewId + ".");
+            this._consultaConfiguracao = this.ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, this.Usuario, this.ViewId + ".");
 
             // Saves the advanced-search toggle and whether the window is maximized, so both are
             // restored the next time this view loads. ParentForm must already be set when Carregar
@@ -87,8 +87,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             this.ParentForm.FormClosing += (sender, args) =>
             {
                 this._consultaConfiguracao.ConsultaAvancada = this.PesquisaAvancadaCheckBox.Checked;
-                this._consultaConfiguracao.EstadoJanela = this.ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizada : EstadoJanela.Normal;
-                this.ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Administrador, this.Usuario, this.ViewId + ".");
+                this._consultaConfiguracao.EstadoJanela = this.ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
+                this.ConfiguracaoService.Save(this._consultaConfiguracao, TipoSistema.Siscam, this.Usuario, this.ViewId + ".");
             };
 
             // Users can resize grid rows only if their configuration allows it.
@@ -185,12 +185,12 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             var status = StatusListaSource.Current as StatusProtocoloInternoDescricao;
             // status is used without a null check, so StatusListaSource must have a current item
             // whenever this runs.
-            var showButtons = status.Tipo == StatusProcotoloInterno.AguardandoRecebimento;
+            var showButtons = status.Tipo == StatusProcotoloInterno.Enviado;
             // Approve/finalize and reject are enabled only while listing protocols awaiting
             // receipt; this replaces the permission-based value set in Carregar.
             this.AcoesDeferirFinalizarToolButton.Enabled = showButtons;
             this.AcoesCancelarToolButton.Enabled = showButtons;
-            if (status.Tipo != StatusProcotoloInterno.Todos)
+            if (status.Tipo != StatusProcotoloInterno.Nenhum)
             {
                 criteria.Add(Restrictions.Eq("Status", status.Tipo));
             }
@@ -407,7 +407,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // For example, page 3 with 20 rows per page gives an offset of 40.
             var position = (int)this.PaginacaoSource.Current;
             this._criterios.SetFirstResult(position)
-                .SetMaxResults(this.RegistroConfiguracoes.PaginacaoRegistros);
+                .SetMaxResults(RegistroConfiguracoes.PaginacaoRegistros);
 
             // Each page change runs the stored criteria again and wraps every row in a view model
             // for the grid.
@@ -462,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // check below uses the stored value and not the one cached in the session.
             this.Session.Evict(model.Dados);
             this.Session.Refresh(model.Dados);
-            if (model.Dados.Status != StatusProcotoloInterno.AguardandoRecebimento)
+            if (model.Dados.Status != StatusProcotoloInterno.Enviado)
             {
                 // If the protocol has already left the awaiting state, the message shows its
                 // status and the list is reloaded to reflect it.
@@ -485,11 +485,12 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa o deferimento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Deferir(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;
             // Moves the protocol to DistribuicaoPendente and records who received it and when.
-            protocolo.Status = StatusProcotoloInterno.DistribuicaoPendente;
+            protocolo.Status = StatusProcotoloInterno.Deferido;
             protocolo.DataRecebimento = now.Date;
             // Stores the time of day on SqlDateTime.MinValue (1753-01-01). For example, 14:30:05
             // is stored as 1753-01-01 14:30:05.
@@ -505,6 +506,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa a finalização, geração do documento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Finalizar(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;
@@ -530,14 +532,14 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             }
 
             // Does nothing while FormularioAberto reports true for the SessoesPlenarias module.
-            if (this.FormularioAberto(TipoModulo.SessoesPlenarias))
+            if (this.FormularioAberto(TipoModulo.ProtocoloPreliminarIndeferir))
             {
                 return;
             }
 
             // Opens the rejection form without blocking, owned by the parent form, and reloads the
             // list once it closes.
-            var form = this.ObterForm<IndeferirView>(Dados.TipoModulo.ProtocolosPreliminaresIndeferir, this.ParentForm.Text + " - Indeferir");
+            var form = this.ObterForm<IndeferirView>(Dados.TipoModulo.ProtocoloPreliminarIndeferir, this.ParentForm.Text + " - Indeferir");
             ((IndeferirView)form.Controle).Carregar(viewModel.Dados);
             form.FormClosed += (o, args) =>
             {
@@ -642,7 +644,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // elsewhere is not changed twice.
             this.Session.Evict(model.Dados);
             this.Session.Refresh(model.Dados);
-            if (model.Dados.Status != StatusProcotoloInterno.AguardandoRecebimento)
+            if (model.Dados.Status != StatusProcotoloInterno.Enviado)
             {
                 MessageBox.Show(this.ParentForm, "Documento já " + model.Dados.Status + "!", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Listar();
@@ -662,7 +664,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         {
             var image = ck ? Resources.IconePesquisaSimples : Resources.IconePesquisaAvancada;
             // With a font size below 10, the icon is shrunk to 24×24.
-            this.PesquisaAvancadaCheckBox.Image = this.RegistroConfiguracoes.TamanhoFonte < 10f ? image.Resize(new Size(24, 24), true) : image;
+            this.PesquisaAvancadaCheckBox.Image = RegistroConfiguracoes.TamanhoFonte < 10f ? image.Resize(new Size(24, 24), true) : image;
 
             this.NumeroAnoInicialLabel.Text = ck ? "Número / Ano Inicial" : "Número / Ano";
             this.NumeroAnoFinalPanel.Visible = ck;

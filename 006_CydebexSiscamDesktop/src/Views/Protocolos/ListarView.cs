@@ -29,7 +29,7 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.PostSharp;
+using Cydebex.Siscam.Desktop.Aspects;
 using TramitacaoView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.CadastrarView;
 using TramitacoesView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView;
 
@@ -314,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 AcoesPesquisarContextMenu.Items.Add(_comPlanoClassificacao);
                 AcoesPesquisarContextMenu.Items.Add(_semPlanoClassificacao);
             }
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Protoc, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             // On close, the current sort list, column display indexes, advanced-search state and
             // maximized or normal window state are written back. Any error while saving is
             // swallowed, so closing always proceeds.
@@ -338,7 +338,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                         }
                         _consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
                         _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ? EstadoJanela.Maximizado : EstadoJanela.Normal;
-                        ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Protoc, Usuario, ViewId + ".");
+                        ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                     }
                     catch
                     {
@@ -375,7 +375,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // Permissions are looked up for the protocols module within the current numbering
             // scope. The grid becomes read-only when the user cannot alter or prefers a read-only
             // grid.
-            var p = Permissao.ObterPermissao(TipoModulo.Protocolos, _tipoNumeracao);
+            var p = Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao);
             AcoesIncluirToolButton.Enabled = p.Incluir;
             AcoesExcluirToolButton.Enabled = p.Excluir;
             ListaGridView.ReadOnly = !p.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -390,7 +390,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // Offered document types are those assigned for protocol use to one of the user's
             // entities, further limited to the current numbering type when there is one, then
             // sorted by description.
-            var atribuicoes = this.Consultar<AtribuicaoModel>().Where(w => w.TipoAtribuicao == TipoAtribuicao.DocumentoProtocolo && Usuario.Entidades().Contains(w.Entidade));
+            var atribuicoes = this.Consultar<AtribuicaoModel>().Where(w => w.TipoAtribuicao == TipoAtribuicao.Protocolo && Usuario.Entidades().Contains(w.Entidade));
             if (_tipoNumeracao != null)
             {
                 atribuicoes = atribuicoes.Where(w => w.TipoDocumento.TipoNumeracaoProtocolo == _tipoNumeracao);
@@ -416,14 +416,14 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ReiniciarNumeracao(null);
             // The list starts with a "Todas" entry. Preencher filters by status only when the
             // current item's Id is greater than zero.
-            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoProtocolo, "Todas");
+            SituacoesListaSource.DataSource = TipoModel.Listar(Session, Tipo.Situacao, "Todas");
             ProtocolosViewSource.ServiceLocator = ServiceLocator;
             // The first data-source change of the paging source goes to
             // PaginacaoSourceChangedInit, which loads the first page and then switches to the
             // regular handlers.
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
-            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Documentos);
-            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ArquivosProtocolos);
+            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ProtocolosDocumento);
+            AcoesArquivosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.ProtocolosArquivos);
             CarregarEtiquetas();
             // Saved sort entries are parsed back into _orders. If none are saved, or parsing
             // fails, the default year/number order is used.
@@ -776,16 +776,16 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 var autores = DetachedCriteria.For<DocumentoAutorModel>();
                 autores.Add(RestrictionsEx.Eq("Autor.Id", autor.Id));
-                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Sim }));
+                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 autores.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Documento.Id", autores));
             }
-            else if (tipoAutor != TipoAutor.Nenhum)
+            else if (tipoAutor != TipoAutor.Todos)
             {
                 var autores = DetachedCriteria.For<DocumentoAutorModel>();
                 autores.CreateAlias("Autor", "aut");
                 autores.Add(RestrictionsEx.Eq("aut.TipoAutor", tipoAutor));
-                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Nenhum, AutorIniciativa.Sim }));
+                autores.Add(Restrictions.In("Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.CoAutor }));
                 autores.SetProjection(Projections.Distinct(Projections.Property("Documento")));
                 criterios.Add(Subqueries.PropertyIn("Documento.Id", autores));
             }
@@ -864,7 +864,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// Opens one new-protocol form at most; FormularioAberto returns true when one is already
         /// open. The list is refreshed when that form closes.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             if (FormularioAberto(TipoModulo.ProtocolosCadastro))
@@ -880,16 +880,16 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             t.Show(ParentForm);
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
         {
             // With more than one row selected and alter permission, a batch-edit dialog opens and
             // the list refreshes only if the dialog returns OK. Otherwise the first selected row
             // opens in its own edit form, unless that protocol is already open.
             var protocolos = ObterLinhas<ProtocoloModel>(ListaGridView, true);
-            if (protocolos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.Protocolos, _tipoNumeracao).Alterar)
+            if (protocolos.Count() > 1 && Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao).Alterar)
             {
-                var f = ObterForm<LoteView>(TipoModulo.AlteracoesLote, "Alterações em Lote");
+                var f = ObterForm<LoteView>(TipoModulo.ProtocolosLote, "Alterações em Lote");
                 f.Controle.Carregar(protocolos);
                 if (f.ShowDialog(ParentForm) != DialogResult.OK)
                 {
@@ -930,7 +930,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             {
                 protocolo.Documento.Protocolo = null;
                 FecharFormulario(TipoModulo.ProtocolosCadastro, protocolo);
-                FecharFormulario(TipoModulo.DocumentoCadastro, protocolo);
+                FecharFormulario(TipoModulo.DocumentosCadastro, protocolo);
             }))
             {
                 Listar();
@@ -970,7 +970,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ProtocolosViewSource.Clear();
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentoToolButtonClick(object sender, EventArgs e)
         {
             // Opens the document of the current row in the document form for its type, with
@@ -987,7 +987,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 return;
             }
             var t = ObterNovoForm<Documentos.CadastrarView>(tipo, protocolo.Dados.Documento.DescricaoCompleta, protocolo.Dados);
-            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.Documentos, _tipoNumeracao), false);
+            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ProtocolosDocumento, _tipoNumeracao), false);
             t.FormClosed += (o, args) =>
             {
                 Session.Evict(protocolo.Dados.Documento);
@@ -1024,7 +1024,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             PaginacaoSource.PositionChanged += PaginacaoSourceChanged;
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             var bindingSource = sender as BindingSource;
@@ -1233,7 +1233,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// The button part of the reports split button prints the full record of the selected rows
         /// only. Nothing happens when no row is selected.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelatoriosToolSplitButtonClick(object sender, EventArgs e)
         {
             var protocolos = ObterLinhas<ProtocoloModel>(ListaGridView, true);
@@ -1248,7 +1248,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// one checked gives grouping by that item alone, and neither gives the plain list. All
         /// four layouts are filled by RelatorioDetalhado from the current filters.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoDetalhadaMenuItemClick(object sender, EventArgs e)
         {
             if (AcoesRelacaoAgruparPorDocumentoMenuItem.Checked && AcoesRelacaoAgruparPorAutorMenuItem.Checked)
@@ -1272,7 +1272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// <summary>
         /// The same layout choice as the detailed report, but filled by RelatorioResumido.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoResumidaMenuItemClick(object sender, EventArgs e)
         {
             if (AcoesRelacaoAgruparPorDocumentoMenuItem.Checked && AcoesRelacaoAgruparPorAutorMenuItem.Checked)
@@ -1293,7 +1293,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
         }
 
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesRelacaoTabuladaMenuItemClick(object sender, EventArgs e)
         {
             GerarRelatorio<ProtocoloTabuladoReport>(RelatorioTabulado);
@@ -1419,10 +1419,10 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// After the labels editor dialog closes, the drop-down is rebuilt so added, removed or
         /// reordered labels show up.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesEtiquetaEditarMenuItemClick(object sender, EventArgs e)
         {
-            var f = ObterForm<EtiquetasView>(TipoModulo.Etiquetas, "Etiquetas");
+            var f = ObterForm<EtiquetasView>(TipoModulo.EtiquetasTermicas, "Etiquetas");
             f.Controle.Carregar();
             f.ShowDialog(ParentForm);
             CarregarEtiquetas();
@@ -1444,7 +1444,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 return;
             }
             var t = ObterNovoForm<Documentos.ArquivosView>(TipoModulo.DocumentosArquivos, protocolo.Dados.DescricaoCompleta + " - Arquivos", protocolo.Dados);
-            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ArquivosProtocolos, _tipoNumeracao));
+            t.Controle.Carregar(protocolo.Dados.Documento, Permissao.ObterPermissao(TipoModulo.ProtocolosArquivos, _tipoNumeracao));
             t.Show(ParentForm);
         }
 
@@ -1461,18 +1461,18 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
             if (protocolos.Count() > 1)
             {
-                var t = ObterForm<TramitacaoView>(TipoModulo.TramitacoesCadastroLote, "Tramitação em Lote");
+                var t = ObterForm<TramitacaoView>(TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 t.Controle.Carregar(protocolos.Select(s => s.Documento));
                 t.ShowDialog(ParentForm);
             }
             else
             {
                 var documento = protocolos.First().Documento;
-                if (FormularioAberto(TipoModulo.TramitacoesListar, documento))
+                if (FormularioAberto(TipoModulo.DocumentosTramitacoesLista, documento))
                 {
                     return;
                 }
-                var t = ObterNovoForm<TramitacoesView>(TipoModulo.TramitacoesListar, documento.DescricaoCompleta + " - Tramitações", documento);
+                var t = ObterNovoForm<TramitacoesView>(TipoModulo.DocumentosTramitacoesLista, documento.DescricaoCompleta + " - Tramitações", documento);
                 var s = t.Controle.Session;
                 // The routing view receives the document through its own session, so it does not
                 // share this view's instance.
@@ -1653,8 +1653,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
 
             AcoesTramitacoesToolButton.Visible = protocolo.Dados.Documento.TipoDocumento.Flags.TemTramitacoes;
-            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Tramitacoes, protocolo.Dados.Documento.TipoDocumento);
-            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.VinculosDocumento, protocolo.Dados.Documento.TipoDocumento, Usuario.Entidades());
+            AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, protocolo.Dados.Documento.TipoDocumento);
+            AcoesVinculosToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Vinculo, protocolo.Dados.Documento.TipoDocumento, Usuario.Entidades());
         }
 
         /// <summary>
@@ -1676,7 +1676,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// Opens the links window for the current row's document. The window loads the document
         /// through its own session.
         /// </summary>
-        [TelemetryAspect]
+        [ExcecaoAspect]
         protected virtual void AcoesVinculosToolButtonClick(object sender, EventArgs e)
         {
             var protocolo = ProtocolosViewSource.Current as ProtocoloViewModel;

@@ -4,6 +4,7 @@
  * Aplicar through DoWork, which visits every entry. On success the view exits with Sair(true). A
  * blank field leaves that property untouched on every entry.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
@@ -11,7 +12,6 @@ using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Protocolos
 {
@@ -40,7 +40,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ParentForm.CancelButton = CancelarButton;
             ParentForm.AcceptButton = AplicarButton;
 
-            ParentForm.Size = Size.Empty;
+            ParentForm.Size = System.Drawing.Size.Empty;
         }
         #endregion
 
@@ -50,7 +50,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             _protocolos = protocolos;
         }
 
-        [ExceptionAspect]
+        [ExcecaoAspect]
         protected virtual bool Aplicar()
         {
             return DoWork("Aplicando...", _protocolos, (protocolo, i) =>

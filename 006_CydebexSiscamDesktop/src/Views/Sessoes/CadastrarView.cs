@@ -7,6 +7,7 @@
  * delegate before saving. The toolbar opens child forms and a Crystal report for the loaded
  * record.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Linq;
@@ -21,7 +22,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Sessoes
 {
@@ -71,14 +71,14 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // leave TipoDocumentoSessao as it was.
             switch (this.Modulo)
             {
-                case TipoModulo.Sessao:
-                    TipoDocumentoSessao = Configuracao.DocumentoSessao;
+                case TipoModulo.SessoesCadastro:
+                    TipoDocumentoSessao = Configuracao2.DocumentoSessao;
                     break;
-                case TipoModulo.Reuniao:
-                    TipoDocumentoSessao = Configuracao.DocumentoReuniao;
+                case TipoModulo.ReunioesCadastro:
+                    TipoDocumentoSessao = Configuracao2.DocumentoReuniao;
                     break;
-                case TipoModulo.AudienciaPublica:
-                    TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
+                case TipoModulo.AudienciasPublicasCadastro:
+                    TipoDocumentoSessao = Configuracao2.DocumentoAudienciaPublica;
                     break;
             }
 
@@ -96,7 +96,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // With Ativo set, the three-argument Listar overload is called with true; otherwise
             // the two-argument overload lists the types.
             TiposListaSource.DataSource = Ativo ? TipoModel.Listar(Session, ModuloPropriedades.Tipo, true) : TipoModel.Listar(Session, ModuloPropriedades.Tipo);
-            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoSessao);
+            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
 
             var sessaoLegislativaModels =
@@ -141,14 +141,14 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             switch (this.Modulo)
             {
-                case TipoModulo.Sessao:
-                    TipoDocumentoSessao = Configuracao.DocumentoSessao;
+                case TipoModulo.SessoesCadastro:
+                    TipoDocumentoSessao = Configuracao2.DocumentoSessao;
                     break;
-                case TipoModulo.Reuniao:
-                    TipoDocumentoSessao = Configuracao.DocumentoReuniao;
+                case TipoModulo.ReunioesCadastro:
+                    TipoDocumentoSessao = Configuracao2.DocumentoReuniao;
                     break;
-                case TipoModulo.AudienciaPublica:
-                    TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
+                case TipoModulo.AudienciasPublicasCadastro:
+                    TipoDocumentoSessao = Configuracao2.DocumentoAudienciaPublica;
                     break;
             }
 
@@ -186,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.SessaoDocumento, Configuracao.DocumentoSessao);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoSessao);
             AcoesFrequenciaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.FrequenciaLista);
             AcoesVotacaoToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.VotacoesLista);
             AcoesTribunaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.Tribuna);
@@ -203,7 +203,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // The Ativo flag is ignored here, so the two-argument Listar overload always fills the
             // type list.
             TiposListaSource.DataSource = TipoModel.Listar(Session, ModuloPropriedades.Tipo);
-            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.TipoSessao);
+            IncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             OkButton.Text = @"&Salvar";
             OkButton.Click += AlterarClick;
@@ -233,13 +233,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         {
             // Opens the type maintenance screen and rebinds the combo to the list it returns, so
             // types added there can be picked at once.
-            TiposListaSource.DataSource = Ativo ? ObterTipos((TipoModulo)ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao, Ativo) : ObterTipos((TipoModulo)ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao);
+            TiposListaSource.DataSource = Ativo ? ObterTipos(ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao, Ativo) : ObterTipos(ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao);
         }
 
         /// <summary>
         /// Inclui um registro na lista
         /// </summary>
-        [RaiseException]
+        [TransacaoAspect]
         protected virtual Boolean Incluir()
         {
             // Preencher throws a validation exception on bad input, so nothing is saved unless
@@ -275,7 +275,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         /// <summary>
         /// Altera um item da lista
         /// </summary>
-        [RaiseException]
+        [TransacaoAspect]
         protected virtual Boolean Alterar()
         {
             // The description is captured before Preencher recomputes it, so a change in number,
@@ -289,7 +289,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
                 // configured suffix and saved before the session itself.
                 foreach (var documento in _sessao.Documentos)
                 {
-                    documento.Renomear(Configuracao.DiversosDocumentosSufixo);
+                    documento.Renomear(Configuracao2.DiversosDocumentosSufixo);
                     Salvar((SessaoDocumentoModel)documento);
                 }
             }
@@ -487,18 +487,18 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // GerarRelatorio supplies the report instance and session to Ficha.
             this.GerarRelatorio<SessaoReport>(Ficha);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(Object sender, EventArgs e)
         {
             // The child list form has its own session, so the record is loaded into that session
             // before being passed on. The document type is still loaded through this view's
             // session.
-            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.SessaoDocumento, TipoDocumentoSessao.Descricao);
+            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.DocumentosLista, TipoDocumentoSessao.Descricao);
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(_sessao), Session.Get(TipoDocumentoSessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesFrequenciaToolButtonClick(Object sender, EventArgs e)
         {
             // Same pattern as the documents form: the record is reloaded into the child form's
@@ -508,7 +508,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesVotacaoToolButtonClick(Object sender, EventArgs e)
         {
             // The votes form receives the record loaded in its own session, titled with the
@@ -518,7 +518,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesTribunaToolButtonClick(Object sender, EventArgs e)
         {
             // The speaker-slot form follows the same pattern, with the record loaded through the

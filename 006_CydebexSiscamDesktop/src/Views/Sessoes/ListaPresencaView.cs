@@ -16,8 +16,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Linq;
-using PostSharp.Patterns.Diagnostics;
-using Cydebex.Linq;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -25,7 +24,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Relatorios.Transfers;
 using Cydebex.Siscam.Relatorios;
-using Cydebex.Windows.Forms;
 using Extensions = Cydebex.Siscam.Desktop.Extensions;
 
 namespace Cydebex.Siscam.Desktop.Views.Sessoes
@@ -49,12 +47,12 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
 			ModuloPropriedades = SessaoModuloPropriedades.Construir(sessao);
 			
-			MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ModuloPresenca);
+			MomentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MomentoFrequencia);
 
 			_sessao = sessao;
 
 			var vereadores = Consultar<AutorModel>()
-				.Where(w => w.Legislativo && w.TipoAutor == TipoAutorAutor.Vereador && w.Ativo)
+				.Where(w => w.Legislativo && w.TipoAutor == TipoAutor.Vereador && w.Ativo)
 				.OrderBy(ob => ob.Nome);
 
 			_autores = vereadores.ToList();
@@ -77,7 +75,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			ImprimirAssinaturasCheckBox.Visible = false;
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
 		{
 			// After the first Listar the pool shown in the combo already leaves out picked
@@ -91,7 +89,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			// Removed authors go back to the combo pool on the next Listar.
@@ -102,7 +100,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirTodosMenuItemClick(object sender, EventArgs e)
 		{
 			// Adds everything still in the pool, which is only the authors not yet picked once
@@ -117,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void Listar()
 		{
 			// Except uses the entity comparer, so with 5 councillors and 2 picked, the combo
@@ -182,7 +180,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 		{
 			// Replaces the moment choices with what ObterTipos returns, so the combo rebinds to
 			// that list.
-			MomentoListaSource.DataSource = ObterTipos(Tipo.ModuloPresenca, "Momentos de Frequencia");
+			MomentoListaSource.DataSource = ObterTipos(Tipo.MomentoFrequencia, "Momentos de Frequencia");
 		}
 
 		protected override void Dispose(bool disposing)

@@ -5,6 +5,7 @@
  * the session's highest number, deleting removes the selected rows, and importing loads speakers
  * from an XML file through the configured panel before the grid is reloaded.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -67,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             _sessao = sessao;
             
-            var permissao = Permissao.ObterPermissao(TipoModulo.Sessao);
+            var permissao = Permissao.ObterPermissao(TipoModulo.SessoesTribunaLivre);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without edit permission, grid cells cannot be edited, though rows can still be
@@ -82,7 +83,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             var authorTypeGroup = _autoresLista.GroupBy(gb => gb.TipoAutor)
 				.Select(s => new TipoAutorDescricao(s.Key))
 				.ToList();
-			authorTypeGroup.Add(new TipoAutorDescricao(TipoAutor.Nenhum));
+			authorTypeGroup.Add(new TipoAutorDescricao(TipoAutor.Todos));
 
 			// Intersect yields items of DescricoesAutorLista in that list's order, so types
 			// without active authors are dropped and the display order stays fixed.
@@ -131,6 +132,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             AssuntoTextBox.Clear();
         }
 
+        [TransacaoAspect]
         protected virtual bool Incluir(AutorModel autor)
         {
             // Next number is the session's highest plus one, or 1 when it has none; stored numbers
@@ -197,7 +199,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 	        if (grupoTipo == null) return;
 	        
 	        _tipoAutor = grupoTipo.Tipo;
-            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Nenhum
+            AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos
 				? _autoresLista.ToList()
 				: _autoresLista.Where(w => w.TipoAutor == _tipoAutor).ToList();
         }

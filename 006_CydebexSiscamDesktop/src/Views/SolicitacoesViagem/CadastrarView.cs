@@ -7,9 +7,9 @@
  * the matching field. Every method that replaces SolViagem or Documento keeps both pointing at the
  * same model, and Incluir also marks a linked internal protocol as received.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Presenters;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Dados.Models;
 using System.Data.SqlTypes;
@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
 
             // OK is enabled only when the user's document-module permission for this type allows
             // inclusion.
-            OkButton.Enabled = Permissao.ObterPermissao(Dados.TipoModulo.DOCUMENTO, _tipoDocumento).Incluir;
+            OkButton.Enabled = Permissao.ObterPermissao(Dados.TipoModulo.DocumentosLista, _tipoDocumento).Incluir;
 
             // The classifications list is bound only for document types flagged as having
             // classifications.
@@ -160,6 +160,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
         /// Copies the form into SolViagem and saves it, updating the linked internal protocol only
         /// after a successful save; every path that doesn't throw returns false.
         /// </summary>
+        [TransacaoAspect]
         protected override bool Incluir()
         {
             Preencher();
@@ -186,7 +187,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
                 // instant, even around midnight.
                 DateTime data = DateTime.Now;
 
-                _protocoloInterno.Status = Dados.StatusProcotoloInterno.EMTRAMITACAO;
+                _protocoloInterno.Status = Dados.StatusProcotoloInterno.Recebido;
                 _protocoloInterno.Documento = SolViagem;
                 _protocoloInterno.DataRecebimento = data.Date;
                 // The receipt time is placed on the SqlDateTime minimum date, the same way
@@ -205,6 +206,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
         /// Same fill, save and duplicate-number mapping as Incluir, without touching the internal
         /// protocol.
         /// </summary>
+        [TransacaoAspect]
         protected override bool Alterar()
         {
             Preencher();
@@ -291,7 +293,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
             AutoresTabPage.Text = "Solicitantes";
             autorControl1.TextoAutor = "Solicitante";
             AutorView.Required = true;
-            AutorView.Carregar(false, "Motorista", String.Empty, Dados.TipoAutor.FISICA);
+            AutorView.Carregar(false, "Motorista", String.Empty, Dados.TipoAutor.Correspondente);
         }
 
         /// <summary>

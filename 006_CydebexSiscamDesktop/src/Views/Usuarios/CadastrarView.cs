@@ -6,6 +6,7 @@
  * links that are kept. Preencher copies the fields into the model and validates them before each
  * save.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +15,6 @@ using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Siscam.Desktop.Repositories;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -129,12 +129,12 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             {
                 // The author was already linked and perhaps marked Remover, so choosing it again
                 // sets the flag back to Nulo instead of adding a second link.
-                vinculoAtor.Acao = TipoAcao.Nulo;
+                vinculoAtor.Acao = TipoAcao.Nenhuma;
             }
             vinculoAtor.UsarApelido = autor.UsarApelido;
 
             // Links marked Remover are left out of the grid but stay on the model.
-            ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover));
+            ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir));
             // Takes the author out of autorControl1's choices so it cannot be added twice.
             autorControl1.RemoverAutor(autor,true);
         }
@@ -145,7 +145,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
 
             // The "..." button that opens the group form works only for users allowed to consult
             // groups.
-            GruposIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.GruposConsultar);
+            GruposIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.Grupos);
         }
 
         public override void Carregar()
@@ -184,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             AcoesTool.Visible = true;
             Inicializar();
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.AcaoUsuario);
+            var permissao = Permissao.ObterPermissao(TipoModulo.UsuariosLista);
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
@@ -270,8 +270,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             ListarAutorias(_usuario.Autores);
         }
 
-        [Show(Text = "USUÁRIO cadastrado com êxito!")]
-        [Log(Acao = TipoAcao.Incluir)]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             // Preencher runs first, so its ValidacaoExcecao stops the save before Salvar is
@@ -300,8 +299,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             Limpar();
         }
 
-        [Show(Text = "USUÁRIO alterado com êxito!")]
-        [Log(Acao = TipoAcao.Alterar)]
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();
@@ -342,11 +340,10 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             ForcarTrocaSenhaPanel.Visible = AlterarSenhaCheckBox.Checked;
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void GruposIncluirButtonClick(object sender, EventArgs e)
         {
-            var formulario = ObterForm<GruposView>(TipoModulo.GruposConsultar, "Grupos - Cadastro");
+            var formulario = ObterForm<GruposView>(TipoModulo.Grupos, "Grupos - Cadastro");
             formulario.Controle.Carregar();
             formulario.ShowDialog(ParentForm);
             // The list is reloaded after the dialog, since groups may have been added there.
@@ -354,8 +351,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Select(s => s.Grupo)).ToList();
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void GruposAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // The current item of GruposListaSource is the group selected in the combo.
@@ -370,14 +366,13 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    grupoUsuario.Acao = TipoAcao.Nulo;
+                    grupoUsuario.Acao = TipoAcao.Nenhuma;
                 }
                 ListarGrupos();
             }
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Remover)]
+        [ExcecaoAspect]
         protected virtual void GruposAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             var grupoViewModel = GruposViewSource.Current as GrupoUsuarioVinculoViewModel;
@@ -391,7 +386,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    grupoViewModel.Dados.Acao = TipoAcao.Remover;
+                    grupoViewModel.Dados.Acao = TipoAcao.Excluir;
                 }
                 ListarGrupos();
             }
@@ -404,13 +399,12 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         private void ListarGrupos()
         {
             GruposViewSource.DataSource =
-                _usuario.Grupos.Where(w => w.Acao != TipoAcao.Remover).Select(s => new GrupoUsuarioVinculoViewModel(s)).
+                _usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new GrupoUsuarioVinculoViewModel(s)).
                     ToList();
-            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Remover).Select(s => s.Grupo)).ToList();
+            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => s.Grupo)).ToList();
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void AutoresAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var autor = autorControl1.Autor;
@@ -428,14 +422,13 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    vinculoAtor.Acao = TipoAcao.Nulo;
+                    vinculoAtor.Acao = TipoAcao.Nenhuma;
                 }
-                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover).ToList());
+                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir).ToList());
             }
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Remover)]
+        [ExcecaoAspect]
         protected virtual void AutoresAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             // Several rows may be handled at once, and each one is staged the same way as a group
@@ -449,14 +442,14 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    vinculoAtor.Acao = TipoAcao.Remover;
+                    vinculoAtor.Acao = TipoAcao.Excluir;
                 }
             }
             // The removed authors are given back to autorControl1 so they can be chosen again.
             autorControl1.AdicionarAutores(vinculoAtores.Select(s => s.Autor).ToList());
             if (vinculoAtores.Any())
             {
-                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover));
+                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir));
             }
         }
 

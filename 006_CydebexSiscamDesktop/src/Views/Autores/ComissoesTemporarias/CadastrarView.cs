@@ -8,7 +8,6 @@
  * documents actions all work on that same _comissao.
  */
 using System.Windows.Forms;
-using Cydebex.Siscam.Desktop.Helpers;
 using NHibernate;
 using Cydebex.Siscam.Dados;
 using NHibernate.Criterion;
@@ -19,8 +18,8 @@ using System.Linq;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
 using System.Collections.Generic;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
 {
@@ -178,11 +177,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         public override void Carregar()
         {
             base.Carregar();
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
-            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao);
+            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
-            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
-            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MotivoEncerramentoComissao);
+            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = new ComissaoTemporariaModel
             {
@@ -191,7 +190,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
                 Publicar = UsuarioConfiguracao.PublicarCadastros
             };
             // Members may only be of these three author types; edit mode passes the same list.
-            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Parlamentar, TipoAutor.PresidenteComissao, TipoAutor.SecretarioComissao });
+            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Vereador, TipoAutor.Funcionario, TipoAutor.Correspondente });
 
             PublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
 
@@ -211,19 +210,19 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         {
             base.Carregar();
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.CadastroComissaoTemporaria);
+            var permissao = Permissao.ObterPermissao(TipoModulo.ComissoesTemporariasLista);
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
-            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoSituacao);
-            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao);
+            IncluirSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
-            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.ComissaoMotivoEncerramento);
-            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Configurar);
+            MotivoEncerramentoListaSource.DataSource = TipoModel.Listar(Session, Tipo.MotivoEncerramentoComissao);
+            MotivoEncerramentoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
             _comissao = comissao;
-            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Parlamentar, TipoAutor.PresidenteComissao, TipoAutor.SecretarioComissao });
+            MembrosComposicao.Carregar(_comissao, DataCriacaoTextBox, DataEncerramentoTextBox, new List<TipoAutor> { TipoAutor.Vereador, TipoAutor.Funcionario, TipoAutor.Correspondente });
 
             SiglaTextBox.Text = _comissao.Apelido;
             NomeTextBox.Text = _comissao.Nome;
@@ -329,6 +328,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         /// Fills the model from the controls and saves it. The value returned decides whether
         /// IncluirClick goes on to notify and then close or clear.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             Preencher();
@@ -363,6 +363,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         /// Same fill-and-save sequence as Incluir, used for an existing committee; its result
         /// decides whether AlterarClick closes the screen.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();
@@ -388,12 +389,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
         /// </summary>
         private void IncluirSituacaoButtonClick(object sender, EventArgs e)
         {
-            SituacaoListaSource.DataSource = ObterTipos(Tipo.ComissaoSituacao, "Comissões - Situações");
+            SituacaoListaSource.DataSource = ObterTipos(Tipo.SituacaoComissao, "Comissões - Situações");
         }
 
         private void MotivoEncerramentoButtonClick(object sender, EventArgs e)
         {
-            MotivoEncerramentoListaSource.DataSource = ObterTipos(Tipo.ComissaoMotivoEncerramento, "Comissões - Motivos de Encerramento");
+            MotivoEncerramentoListaSource.DataSource = ObterTipos(Tipo.MotivoEncerramentoComissao, "Comissões - Motivos de Encerramento");
         }
 
         /// <summary>

@@ -15,15 +15,13 @@ using Autofac;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Transform;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Relacoes.Filtros;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.Dados.Utilitarios;
 using Cydebex.Siscam.Integracao;
 
 namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
@@ -62,14 +60,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       // Pressing Enter anywhere on the form runs a search.
       ParentForm.AcceptButton = PesquisarButton;
 
-      var permissao = Permissao.ObterPermissao(TipoModulo.DefinirComissoesTemporarias);
+      var permissao = Permissao.ObterPermissao(TipoModulo.ComissoesTemporariasLista);
       AcoesIncluirToolButton.Enabled = permissao.Incluir;
       AcoesExcluirToolButton.Enabled = permissao.Excluir;
       // The grid is editable only when the module grants Alterar and the user's configuration does
       // not force a read-only grid.
       ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
 
-      SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoDeAutor, "Todas");
+      SituacaoListaSource.DataSource = TipoModel.Listar(Session, Tipo.SituacaoComissao, "Todas");
       AtivoComboBox.SelectedIndex = 0;
       ComissaoViewSource.ServiceLocator = ServiceLocator;
 
@@ -79,20 +77,20 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       Listar();
     }
 
-    [Log]
+    [ExcecaoAspect]
     protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
     {
       // If the insert form is already open, the click does nothing.
-      if (FormularioAberto(TipoModulo.DefinirComissoesTemporarias2)) return;
+      if (FormularioAberto(TipoModulo.ComissoesTemporariasCadastro)) return;
 
-      var formulario = ObterNovoForm<CadastrarView>(TipoModulo.DefinirComissoesTemporarias2, ParentForm.Text + " - Cadastro");
+      var formulario = ObterNovoForm<CadastrarView>(TipoModulo.ComissoesTemporariasCadastro, ParentForm.Text + " - Cadastro");
       formulario.Controle.Carregar();
       // Refreshes the list after the form closes so a new committee shows up.
       formulario.FormClosed += delegate { Listar(); };
       formulario.Show(ParentForm);
     }
 
-    [Log]
+    [ExcecaoAspect]
     protected virtual void AcoesAlterarToolButtonClick(object sender, EventArgs e)
     {
       var selecionados = ObterLinhas<ComissaoTemporariaModel>(ListaGridView);
@@ -101,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       // returns OK. One row opens the single edit form, and no selection does nothing.
       if (selecionados.Count() > 1)
       {
-        var formularioLote = ObterForm<LoteView>(TipoModulo.DefinirComissoesTemporarias, "Alterações em Lote");
+        var formularioLote = ObterForm<LoteView>(TipoModulo.AutoresLote, "Alterações em Lote");
         formularioLote.Controle.Carregar(selecionados);
 
         if (formularioLote.ShowDialog(ParentForm) == DialogResult.OK)
@@ -118,9 +116,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
     {
       // The guard is per committee, so two different committees can be edited at once but the same
       // one cannot.
-      if (FormularioAberto(TipoModulo.DefinirComissoesTemporarias2, comissao)) return;
+      if (FormularioAberto(TipoModulo.ComissoesTemporariasCadastro, comissao)) return;
 
-      var formulario = ObterForm<CadastrarView>(TipoModulo.DefinirComissoesTemporarias2, ParentForm.Text + " - Alteração", comissao);
+      var formulario = ObterForm<CadastrarView>(TipoModulo.ComissoesTemporariasCadastro, ParentForm.Text + " - Alteração", comissao);
       formulario.Controle.Carregar(comissao);
       formulario.FormClosed += delegate { Listar(); };
       formulario.Show(ParentForm);
@@ -133,7 +131,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       if (excluiu) Listar();
     }
 
-    [Log]
+    [ExcecaoAspect]
     protected virtual void Listar()
     {
       _criterios = Preencher(Session);
@@ -153,7 +151,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
     {
       ICriteria criterios = session.CreateCriteria<ComissaoTemporariaModel>();
       // Every search is limited to authors of type Comissao, whatever the filters say.
-      criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.Comissao));
+      criterios.Add(Restrictions.Eq("TipoAutor", TipoAutor.ComissaoTemporaria));
 
       // The index maps to a value: 0 "Todas" adds no filter, 1 "Publicadas" filters Publicar =
       // true, and 2 "Não publicadas" filters false. The Ativo combo below follows the same scheme.
@@ -316,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
 
       // Only the first selected committee's documents are opened.
       var deputado =  selecionados.First();
-      var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.DefinirDocumentos, "Documentos de " + deputado.Descricao, deputado);
+      var formulario = ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, "Documentos de " + deputado.Descricao, deputado);
       formulario.Controle.Carregar(deputado);
       formulario.Show(ParentForm);
     }

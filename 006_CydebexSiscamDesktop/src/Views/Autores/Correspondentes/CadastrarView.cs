@@ -8,6 +8,7 @@
  * and the grids are rebuilt from the collections after each change. The toolbar can also delete
  * the record or print a report sheet built from fresh NHibernate queries by Id.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -118,9 +119,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             // A fresh model takes its Publicar default from the user's configuration, and
             // PublicarCheckBox is set to the same value below.
             this.Correspondente = new CorrespondenteModel { TipoAutor = TipoAutor, Entidade = _entidade, Publicar = UsuarioConfiguracao.PublicarCadastros };
-            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoCorrespondente);
+            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Correspondente);
             this.IncluirTipoCorrespondenteButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
-            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoTelefone);
+            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Telefone);
             this.TelefonesIncluirTipoButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
 
             if (!_finalizar)
@@ -192,9 +193,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
                 this.CorrespondenteNomePanel.Visible = false;
             }
 
-            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoCorrespondente);
+            this.TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Correspondente);
             this.IncluirTipoCorrespondente2Button.Enabled = this.IncluirTipoCorrespondenteButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
-            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.TipoTelefone);
+            this.TipoTelefoneListaSource.DataSource = TipoModel.Listar(this.Session, Dados.Tipo.Telefone);
             this.TelefonesIncluirTipoButton.Enabled = this.Permissao.TemPermissao(TipoModulo.Tipos);
             
             _nomeTextBox.Text = Correspondente.Nome;
@@ -233,6 +234,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         /// Preencher may throw ValidacaoExcecao before base.Salvar runs, in which case nothing is
         /// saved and the exception's own Tratar handles it.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             try
@@ -271,6 +273,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         /// Follows the same fill-then-save sequence as Incluir, for the edit path wired in the
         /// second Carregar.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             try
@@ -402,12 +405,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         /// </summary>
         private void IncluirTipoCorrespondenteButtonClick(object sender, EventArgs e)
         {
-            this.TipoCorrespondenteListaSource.DataSource = this.ObterTipos(Dados.Tipo.TipoCorrespondente, "Correspondentes");
+            this.TipoCorrespondenteListaSource.DataSource = this.ObterTipos(Dados.Tipo.Correspondente, "Correspondentes");
         }
 
         private void TelefonesIncluirTipoButtonClick(object sender, EventArgs e)
         {
-            this.TipoTelefoneListaSource.DataSource = this.ObterTipos(Dados.Tipo.TipoTelefone, "Telefones");
+            this.TipoTelefoneListaSource.DataSource = this.ObterTipos(Dados.Tipo.Telefone, "Telefones");
         }
 
         /// <summary>
@@ -504,7 +507,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             try
             {
                 var formulario = this.ObterForm<ContatoView>(this.Modulo + 1, this.ParentForm.Text + " - Contato");
-                formulario.Controle.Carregar(Correspondente, Correspondente.Contatos.Any(a => a.Tipo == TipoContato.Principal));
+                formulario.Controle.Carregar(Correspondente, Correspondente.Contatos.Any(a => a.Tipo == TipoContato.Titular));
 
                 // The cargo and tratamento lists are reloaded whether or not the dialog returns
                 // OK, and only an OK result adds the returned contact.

@@ -7,10 +7,8 @@
  * these methods, so Preencher depends on Carregar having set it, created Dados and padded
  * Enderecos to two entries.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
-using Cydebex.Siscam.Curiosidades;
-using Cydebex.Siscam.Curiosidades.Desktop;
-using Cydebex.Siscam.Curiosidades.WinForms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -22,7 +20,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 	/// Form for one legislator record, filled by Carregar and written back by Preencher; the click
 	/// handlers act only when the overridable Incluir or Alterar returns true.
 	/// </summary>
-	public class CadastrarView : BaseView
+	public partial class CadastrarView : BaseView
 	{
 		public void Carregar(PoliticoModel politico)
 		{
@@ -83,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 			EscolaridadeListaSource.DataSource = TipoModel.Listar(Session, Tipo.Escolaridade);
 			PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
-			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.MeioContato);
+			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.Telefone);
 			TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
 			UsarApelidoCheckBox.Checked = _politico.UsarApelido;
@@ -176,7 +174,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			// configured author document type.
 			if (Configuracao2.DocumentoAutores != null)
 			{
-				adderAcoes = Permissao.ObterPermissao(TipoModulo.Documentos, Configuracao2.DocumentoAutores);
+				adderAcoes = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
 				AcoesDocumentosToolButton.Visible = adderAcoes != null;
 			}
 
@@ -191,6 +189,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 		/// Copies the controls into _politico and saves it; the false result makes IncluirClick
 		/// stop before notifying.
 		/// </summary>
+		[TransacaoAspect]
 		protected virtual bool Incluir()
 		{
 			Preencher();
@@ -219,6 +218,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 		/// <summary>
 		/// Same steps as Incluir; the result decides whether AlterarClick closes the window.
 		/// </summary>
+		[TransacaoAspect]
 		protected virtual bool Alterar()
 		{
 			Preencher();

@@ -109,7 +109,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             {
                 // Only single selection is allowed. A null result and an empty list both leave the
                 // path box unchanged.
-                var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplo: false);
+                var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplos: false);
                 if (arquivos == null) return;
                 var arquivo = arquivos.FirstOrDefault();
                 if (arquivo == null) return;
@@ -211,7 +211,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                     // Multiple selection is allowed but only the first file is used. Unlike the
                     // include handler, this path is stored directly with no temporary copy, and
                     // Descricao takes the original file name.
-                    var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplo: true);
+                    var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, multiplos: true);
                     if (arquivos == null) return;
                     var arquivo = arquivos.FirstOrDefault();
                     if (arquivo == null) return;
@@ -296,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             criteria.CreateAlias("Discussao", "di", JoinType.LeftOuterJoin);
             criteria.CreateAlias("Votacao", "vo", JoinType.LeftOuterJoin);
             criteria.Add(Restrictions.Eq("av.Autor.Id", id));
-            criteria.Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Principal));
+            criteria.Add(Restrictions.Eq("av.Iniciativa", AutorIniciativa.Autor));
             criteria.AddOrder(Order.Desc("Ano"));
             criteria.AddOrder(Order.Desc("Numero"));
             criteria.AddOrder(Order.Desc("Data"));
@@ -317,11 +317,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             var adicional2 = relatorio.DataDefinition.FormulaFields["Adicional2"];
             switch (Modulo)
             {
-                case TipoModulo.Prefeito:
+                case TipoModulo.PrefeitosCadastro:
                     adicional1.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais1Descricao + "\"";
                     adicional2.Text = "\"" + Configuracao2.PrefeitosCampoAdicionais2Descricao + "\"";
                     break;
-                case TipoModulo.Vereador:
+                case TipoModulo.VereadoresCadastro:
                     adicional1.Text = "\"" + Configuracao2.VereadoresCampoAdicionais1Descricao + "\"";
                     adicional2.Text = "\"" + Configuracao2.VereadoresCampoAdicionais2Descricao + "\"";
                     break;

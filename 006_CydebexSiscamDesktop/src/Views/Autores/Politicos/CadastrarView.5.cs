@@ -15,15 +15,12 @@ using NHibernate;
 using NHibernate.Criterion;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Base;
-using Cydebex.Siscam.Dados.MetadataRelatorio;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Desktop.Era;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Relatorios;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Desktop.Views.Autores.Documentos;
 using Cydebex.Siscam.Relatorios.Transfers;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Drawing;
 using System.IO;
@@ -60,7 +57,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Only author links belonging to this politician count, and only those whose
             // initiative is PropostoPor or AprovadoPor.
             criteria.Add(Restrictions.Eq("av.Autor.Id", _politico.Id));
-            criteria.Add(Restrictions.In("av.Iniciativa", new []{AutorIniciativa.PropostoPor, AutorIniciativa.AprovadoPor}));
+            criteria.Add(Restrictions.In("av.Iniciativa", new []{AutorIniciativa.Autor, AutorIniciativa.CoAutor}));
             // The newest documents come first: by year, then by number within the year, then by
             // date when year and number are equal.
             criteria.AddOrder(NHibernate.Criterion.Order.Desc("Ano"));
@@ -94,7 +91,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Efetua a pesquisa da CEP de endereço residencial
         /// </summary>
-        [LogControl("Pesquisar", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void EnderecoResidencialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             // An empty field raises a fill-in validation error pointing at the residential CEP
@@ -125,7 +122,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Efetua a pesquisa da CEP de endereços comercial
         /// </summary>
-        [LogControl("Pesquisar", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void EnderecoComercialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             // Same steps as the residential lookup, applied to the office fields; a change to one
@@ -151,13 +148,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Listar documentos
         /// </summary>
-        [LogControl("Documentos", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             //Formulário
-            var form = ObterNovoForm<ListarView>(TipoModulo.AutorPoliticoDocumentos, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
+            var form = ObterNovoForm<Documentos.ListarView>(TipoModulo.DocumentosAutoresLista, ParentForm.Text + " - Documentos - " + _politico.Descricao, _politico);
             //Tipo do documento
-            form.Controle.Modulo = TipoModulo.AutorPolitico;
+            form.Controle.Modulo = TipoModulo.DocumentosLista;
             //Sessão do banco
             var session = form.Controle.Session;
             //Carrega os dados
@@ -179,7 +176,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 
                     // If the stored bytes cannot be decoded as an image, the picture box is
                     // cleared and no error is raised.
-                    AssinaturaPictureBox.Image = new Bitmap(new MemoryStream(_imagemAssinatura.ReadAllBytes()));
+                    AssinaturaPictureBox.Image = new Bitmap(new MemoryStream(ArquivoModelService.ReadAllBytes(_imagemAssinatura)));
                 }
                 catch
                 {
@@ -188,7 +185,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 // The loaded image is marked Nenhum so that a save without edits does not write it
                 // back. Call this before any edit, because running it later would drop a pending
                 // Alterar.
-                _imagemAssinatura.Acao = TipoAcao.Nenhum;
+                _imagemAssinatura.Acao = TipoAcao.Nenhuma;
             }
             else
                 AssinaturaPictureBox.Image = null;
@@ -197,14 +194,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Visualizate da assinatura
         /// </summary>
-        [LogControl("Visualizar assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaVisualizarMenuItemClick(object sender, EventArgs e)
         {
             //Verifica se imagem é vázia
             if (_imagemAssinatura == null || _imagemAssinatura.Acao == TipoAcao.Excluir)
                 return;
             //Abre os dados do membro
-            var formulario = ObterForm<FotoView>(TipoModulo.AutorPoliticoAssinatura, "Assinatura");
+            var formulario = ObterForm<FotoView>(TipoModulo.PoliticoAssinatura, "Assinatura");
             //Carrega a foto
             formulario.Controle.Carregar(_imagemAssinatura);
             //Exibe o formulário
@@ -218,7 +215,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         {
             // If the user cancels, the result is null or empty, and the method then returns
             // without touching the current signature.
-            var imagens = ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
+            var imagens = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
             //Verifica se o usuário selecionou alguma imagem
             if (imagens == null)
                 return;
@@ -237,7 +234,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                         Nome = "Assinatura",
                         Publicar = true,
                         Autor = _politico,
-                        TipoArquivo = TipoArquivoAutor.Assinatura,
+                        TipoArquivo = TipoArquivoAutor.ImagemAssinatura,
                         EmBanco = true
                     };
                 // Added to the politician's file collection so the new signature is saved along
@@ -259,7 +256,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Alterar imagem da assinatura
         /// </summary>
-        [LogControl("Alterar assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaAlterarMenuItemClick(object sender, EventArgs e)
         {
             // The menu item and a left click on an empty picture box both go through
@@ -270,7 +267,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Excluir a imagem da assinatura
         /// </summary>
-        [LogControl("Excluir assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaExcluirMenuItemClick(object sender, EventArgs e)
         {
             // Does nothing when there is no signature.
@@ -290,7 +287,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Alterar a imagem da assinatura
         /// </summary>
-        [LogControl("Assinatura", TipoControleAuditoria.Click)]
+        [ExcecaoAspect]
         private void AssinaturaPictureBoxMouseClick(object sender, MouseEventArgs e)
         {
             // Only the left button acts. With no signature, or one marked Excluir, it opens file
@@ -304,7 +301,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 else
                 {
                     //Abre os dados do membro
-                    var formulario = ObterForm<FotoView>(TipoModulo.AutorPoliticoAssinatura, "Assinatura");
+                    var formulario = ObterForm<FotoView>(TipoModulo.PoliticoAssinatura, "Assinatura");
                     //Carrega a foto
                     formulario.Controle.Carregar(_imagemAssinatura);
                     //Exibe o formulário

@@ -8,6 +8,7 @@
  * chosen recipient. FoiAlterado compares the loaded routing with the controls so that closing the
  * form can offer to save.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +20,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using DocumentoModel = Cydebex.Siscam.Dados.Models.DocumentoModel;
-using ProcessoModel = Cydebex.Siscam.Dados.Models.ProcessoModel;
 using TramitacaoModel = Cydebex.Siscam.Dados.Models.TramitacaoModel;
 using AutorModel = Cydebex.Siscam.Dados.Models.AutorModel;
 using TipoModel = Cydebex.Siscam.Dados.Models.TipoModel;
@@ -183,6 +183,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// Collects the protocoled documents before saving, then prints their labels. Exceptions
         /// are shown rather than thrown.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar(TramitacaoService service)
         {
             try
@@ -258,10 +259,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// </summary>
         void TramitacaoIncluirObjetivoButtonClick(object sender, EventArgs e)
         {
-            if (_objetivoTramitacaoTipoAutor == TipoAutor.Nenhum)
+            if (_objetivoTramitacaoTipoAutor == TipoAutor.Todos)
                 return;
-            var form = this.ObterForm<TipoPorAutorView>(TipoModulo.ObjetivoTramitacao, "Objetivos de Tramitação");
-            form.Controle.Carregar(Tipo.ObjetivoTramitacao, _objetivoTramitacaoTipoAutor);
+            var form = this.ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, "Objetivos de Tramitação");
+            form.Controle.Carregar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor);
             form.ShowDialog(ParentForm);
             // The "Não Especificado" placeholder is always the first entry, so the user can leave
             // the objective unset.
@@ -270,7 +271,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                     new TipoPorAutorListaViewModel { Descricao = "Não Especificado" }
                                 };
             objetivos.AddRange(
-                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.ObjetivoTramitacao, _objetivoTramitacaoTipoAutor)
+                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor)
                     .Select(s => new TipoPorAutorListaViewModel(s)).ToList());
             ObjetivoListaSource.DataSource = objetivos;
         }
@@ -295,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                      new TipoModel {Descricao = "Não Especificado"}
                                  };
             resultados.AddRange(
-                SubTipoPorAutorModel.Listar(Session, Tipo.ResultadoTramitacao, objetivo.Dados)
+                SubTipoPorAutorModel.Listar(Session, Tipo.TramitacaoResultado, objetivo.Dados)
                 .Select(s => s.Tipo).ToList());
             ResultadoListaSource.DataSource = resultados;
         }
@@ -326,7 +327,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                     new TipoPorAutorListaViewModel { Descricao = "Não Especificado" }
                                 };
             objetivos.AddRange(
-                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.ObjetivoTramitacao, _objetivoTramitacaoTipoAutor)
+                this.Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _objetivoTramitacaoTipoAutor)
                     .Select(s => new TipoPorAutorListaViewModel(s)).ToList());
             ObjetivoListaSource.DataSource = objetivos;
         }
@@ -344,7 +345,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                                  };
             if (objetivo != null && objetivo.Id > 0)
                 resultados.AddRange(
-                    SubTipoPorAutorModel.Listar(Session, Tipo.ResultadoTramitacao, objetivo.Dados)
+                    SubTipoPorAutorModel.Listar(Session, Tipo.TramitacaoResultado, objetivo.Dados)
                         .Select(s => s.Tipo).ToList());
             ResultadoListaSource.DataSource = resultados;
         }

@@ -7,6 +7,7 @@
  * from an NHibernate session. The linked sent (DE) and reply (DR) documents and their attachments
  * open from two split buttons that follow the current row.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,10 +23,6 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Windows.Forms;
-using Cydebex.Drawing;
-using Cydebex.Text;
-using Cydebex.Threading;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 {
@@ -94,7 +91,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             base.Carregar();
             // The Status column is kept only when the user's entities hold the PermitirPrazo
             // attribution for this document type.
-            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.PermitirPrazo, documento.TipoDocumento, Usuario.Entidades())) ListaGridView.Columns.Remove(Status);
+            if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Tramitacao, documento.TipoDocumento, Usuario.Entidades())) ListaGridView.Columns.Remove(Status);
             // The grid is built with both column sets, and one is removed here. With separate
             // columns, the combined Objetivo/Complemento and Resultado/Complemento columns go;
             // otherwise the four separate ones go.
@@ -112,7 +109,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             }
             AcoesRelatoriosToolSplitButton.Font = Font;
             _documento = documento;
-            var permissao = Permissao.ObterPermissao(TipoModulo.Tramitacao, _documento.TipoDocumento);
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosTramitacoesLista, _documento.TipoDocumento);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Grid editing follows the Alterar button's Enabled state as it stands at this point,
@@ -149,7 +146,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             try
             {
                 if (DocumentoFinalizado(_documento)) return;
-                var form = ObterNovoForm<CadastrarView>(TipoModulo.Tramite, ParentForm.Text + " - Cadastro");
+                var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, ParentForm.Text + " - Cadastro");
                 form.Controle.Carregar(_documento, _remetente);
                 // The list reloads when the form closes, so a saved step and its new _remetente
                 // appear without a manual refresh.
@@ -170,7 +167,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                 if (tramitacao == null) return;
                 // The window title carries the step number, for example "... - Sequência 2 -
                 // Alteração", so the edit windows of different steps can be told apart.
-                var form = ObterForm<CadastrarView>(TipoModulo.Tramite, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
+                var form = ObterForm<CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
                 form.Controle.Carregar(tramitacao.Dados);
                 form.FormClosed += (o, args) => Listar();
                 form.Show(ParentForm);
@@ -215,6 +212,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// moves up, the rows read 1, 2, 3… again in their new order, so Sequencia always matches
         /// what is shown.
         /// </summary>
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             try
@@ -411,7 +409,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             relatorio.SetDataSource(correspondentes.OrderBy(ob => ob.Nome));
             // The Titular subreport receives the phone contacts of every recipient, matched by
             // Destinatario Id.
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, ids, TipoContato.Telefone));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, ids, TipoContato.Titular));
         }
 
         /// <summary>
@@ -421,7 +419,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         private void RelacaoEnvelope(CrystalDecisions.CrystalReports.Engine.ReportClass relatorio, ISession session, IList<TramitacaoModel> tramitacoes)
         {
             relatorio.SetDataSource(CorrespondenteTransfer.Listar(session, tramitacoes));
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Telefone));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Titular));
         }
 
         private void AcoesEtiqueta2ColunasMenuItemClick(object sender, EventArgs e)
@@ -487,7 +485,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             {
                 // The font is rebuilt from the parent form's family at the configured size, so the
                 // menu matches the user's font setting.
-                var toolStripMenuItem = new ToolStripMenuItem(ArquivoService.ObterIcone(arquivo.Extensao, 32)) { Text = arquivo.Descricao, Tag = arquivo, Enabled = Permissao.TemPermissao(TipoModulo.Anexo, documento.TipoDocumento), Font = new System.Drawing.Font(ParentForm.Font.FontFamily, RegistroConfiguracoes.TamanhoFonte) };
+                var toolStripMenuItem = new ToolStripMenuItem(ArquivoService.ObterIcone(arquivo.Extensao, 32)) { Text = arquivo.Descricao, Tag = arquivo, Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, documento.TipoDocumento), Font = new System.Drawing.Font(ParentForm.Font.FontFamily, RegistroConfiguracoes.TamanhoFonte) };
                 toolStripMenuItem.Click += AcoesAbrirArquivoToolButtonClick;
                 splitButton.DropDownItems.Add(toolStripMenuItem);
             }
@@ -500,7 +498,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                 // The handler relies on the menu item's Tag holding the ArquivoDocumentoModel set
                 // in CarregarArquivos.
                 var arquivo = (ArquivoDocumentoModel)((ToolStripMenuItem)sender).Tag;
-                var permissao = Permissao.ObterPermissao(TipoModulo.Anexo, arquivo.Documento.TipoDocumento);
+                var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, arquivo.Documento.TipoDocumento);
                 if (permissao == null) return;
                 // When the file must be fetched, Abrir receives true for read-only whenever the
                 // user lacks Alterar, and the local path it returns is stored on the file record.
@@ -544,7 +542,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             // as Alterar, reloading the list when it closes.
             var tramitacao = ObterLinhas<TramitacaoViewModel>(ListaGridView, true).FirstOrDefault();
             if (tramitacao == null) return;
-            var form = ObterForm<CadastrarView>(TipoModulo.Tramite, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
+            var form = ObterForm<CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, ParentForm.Text + " - Sequência " + tramitacao.Sequencia + " - Alteração");
             form.Controle.Carregar(tramitacao.Dados);
             form.FormClosed += (o, args) => Listar();
             form.Show(ParentForm);
