@@ -24,7 +24,10 @@ namespace Cydebex.Siscam.Tests.Dados
             {
                 Assert.True(session.Query<UsuarioModel>().Single(w => w.Login == BancoDadosFixture.Administrador[0]).Administrador);
                 Assert.Single(session.Query<ConfiguracaoModel>().Where(w => w.Chave == "ClienteNome"));
-                Assert.Contains(session.Query<ModuloMenuModel>(), w => w.Modulo.Tipo == TipoModulo.Configuracoes && w.Menu.Descricao == "Sistema");
+                // The administrator's main menu, read as PrincipalView reads it.
+                var menu = session.Query<ModuloModel>().Where(w => !w.Filho).ToList().Where(w => w.MenuVinculo != null).ToList();
+                Assert.Contains(menu, w => w.Tipo == TipoModulo.Configuracoes && w.MenuVinculo.Menu.Descricao == "Sistema");
+                Assert.Contains(menu, w => w.Tipo == TipoModulo.DocumentosLista && w.EhDocumento() && w.Descricao() == "Documentos");
 
                 var historico = session.CreateSQLQuery("select count(*) from __nhmigrationshistory").UniqueResult<long>();
                 var modulos = session.Query<ModuloModel>().Count();

@@ -1,9 +1,10 @@
 /*
  * Second migration: the rows a new database needs before the program can start and be used. The
  * ClienteNome setting, the administrator user (login admin, password admin, kept as
- * Configuracao2.GerarSenha keeps it while SenhasCriptografadas is off), the main menus and one
- * module with its menu entry for each screen the main menu opens. It runs only on a database
- * without modules, so a database that already has them keeps its own.
+ * Configuracao2.GerarSenha keeps it while SenhasCriptografadas is off), the main menus, one module
+ * with its menu entry for each screen the main menu opens, and one yearly numbered document type
+ * for each of the four document list modules, which open only with a type. It runs only on a
+ * database without modules, so a database that already has them keeps its own.
  */
 using System;
 using System.Data.Common;
@@ -29,6 +30,10 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
         /// </summary>
         private static readonly object[][] Modulos =
         {
+            new object[] { "Documentos", "Documentos", TipoModulo.DocumentosLista },
+            new object[] { "Documentos", "Contratos", TipoModulo.ContratosLista },
+            new object[] { "Documentos", "Licitações", TipoModulo.LicitacoesLista },
+            new object[] { "Documentos", "Solicitações de Viagem", TipoModulo.SolicitacoesViagemLista },
             new object[] { "Documentos", "Pesquisa de Documentos", TipoModulo.PesquisaDocumentos },
             new object[] { "Documentos", "Relação de Documentos", TipoModulo.RelacaoDocumentos },
             new object[] { "Documentos", "Relação de Processos", TipoModulo.RelacaoProcessos },
@@ -96,6 +101,17 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             new object[] { "Sistema", "Importar Documentos", TipoModulo.ImportarDocumentos },
         };
 
+        /// <summary>
+        /// Document type, its plural and the list module that opens it; each is numbered yearly.
+        /// </summary>
+        private static readonly object[][] TiposDocumentos =
+        {
+            new object[] { "Documento", "Documentos", TipoModulo.DocumentosLista },
+            new object[] { "Contrato", "Contratos", TipoModulo.ContratosLista },
+            new object[] { "Licitação", "Licitações", TipoModulo.LicitacoesLista },
+            new object[] { "Solicitação de Viagem", "Solicitações de Viagem", TipoModulo.SolicitacoesViagemLista },
+        };
+
         public override void Up(Configuration configuration, DbConnection connection)
         {
             if (Convert.ToInt64(connection.ExecuteScalar("select count(*) from Modulo")) > 0)
@@ -121,6 +137,24 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
                 Executar(connection, "insert into ModuloMenu (Versao, Menu, Modulo, Oculto) " +
                                      "select 1, t.Id, m.Id, @p0 from Tipo t, Modulo m where t.Tipo = @p1 and t.Descricao = @p2 and m.Tipo = @p3",
                     false, (int)Tipo.Menu, modulo[0], (int)(TipoModulo)modulo[2]);
+            }
+
+            Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p1, 1, @p2)",
+                (int)Tipo.Numeracao, "Anual", true);
+            Executar(connection, "insert into TipoNumeracao (Id, TipoNumeracao) select Id, @p0 from Tipo where Tipo = @p1 and Descricao = @p2",
+                (int)TipoNumeracao.Anual, (int)Tipo.Numeracao, "Anual");
+
+            for (var i = 0; i < TiposDocumentos.Length; i++)
+            {
+                var tipoDocumento = TiposDocumentos[i];
+                Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p2, @p3, @p4)",
+                    (int)Tipo.Documento, tipoDocumento[0], tipoDocumento[1], i + 1, true);
+                Executar(connection, "insert into TipoDocumento (Id, TipoNumeracao, TipoNumeracaoProcesso, TipoNumeracaoProtocolo) " +
+                                     "select d.Id, n.Id, n.Id, n.Id from Tipo d, Tipo n where d.Tipo = @p0 and d.Descricao = @p1 and n.Tipo = @p2 and n.Descricao = @p3",
+                    (int)Tipo.Documento, tipoDocumento[0], (int)Tipo.Numeracao, "Anual");
+                Executar(connection, "insert into ModuloTipoDocumento (Versao, TipoDocumento, Modulo) " +
+                                     "select 1, d.Id, m.Id from Tipo d, Modulo m where d.Tipo = @p0 and d.Descricao = @p1 and m.Tipo = @p2",
+                    (int)Tipo.Documento, tipoDocumento[0], (int)(TipoModulo)tipoDocumento[2]);
             }
         }
 
