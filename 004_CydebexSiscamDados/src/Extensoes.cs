@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Dados
                 .Future<Facet<T>>();
         }
 
-        public static string GetEnumDescription<T>(T value)
+        public static string GetEnumDescription<T>(this T value)
         {
             DescriptionAttribute[] attributes = value
                 .GetType()
