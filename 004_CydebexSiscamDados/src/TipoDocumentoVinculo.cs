@@ -1,5 +1,6 @@
 /*
- * Link cardinality: normal, one-to-one, or sub-document one-to-one or one-to-many.
+ * Link cardinality: normal, one-to-one, or sub-document one-to-one or one-to-many; a link that
+ * requires creating the relation is also stored in reverse.
  */
 namespace Cydebex.Siscam.Dados
 {
@@ -9,6 +10,6 @@ public enum TipoDocumentoVinculo
     UmParaUm,
     SubDocumentoUmParaUm,
     SubDocumentoUmParaMuitos,
-    Mutuo
+    ExigeCriacaoRelacao
 }    
 }

@@ -1,6 +1,6 @@
 /*
- * Vote codes run from Nenhum = -1 to NaoVotou = 6. Description attributes give accented text for
- * the last three.
+ * Vote codes run from Nenhum = -1 to SessaoNaoRealizada = 8. Description attributes give accented
+ * text for Abstencao, NaoVota and NaoVotou.
  */
 using System.ComponentModel;
 
@@ -16,6 +16,8 @@ namespace Cydebex.Siscam.Dados {
 		[Description("Não vota")]
 		NaoVota = 5,
 		[Description("Não votou")]
-		NaoVotou = 6
+		NaoVotou = 6,
+		AusenteJustificada = 7,
+		SessaoNaoRealizada = 8
 	}
 }

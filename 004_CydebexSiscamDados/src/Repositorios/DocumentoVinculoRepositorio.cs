@@ -19,7 +19,7 @@ namespace Cydebex.Siscam.Dados.Repositorios
         {
             var documentoVinculoModel = entidade;
             base.Salvar(documentoVinculoModel);
-            if (entidade.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.Mutuo)
+            if (entidade.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.ExigeCriacaoRelacao)
             {
                 // The reverse link copies Tipo and TipoDocumentoVinculo and swaps the ends, so
                 // saving a mutual link A→B also stores B→A.
