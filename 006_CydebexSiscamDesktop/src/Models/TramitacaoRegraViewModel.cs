@@ -235,7 +235,6 @@ namespace Cydebex.Siscam.Desktop.Models
         }
         public event PropertyChangedEventHandler PropertyChanged;
 
-        [NotifyPropertyChangedInvocator]
         protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             // Copies the handler to a local first, so an unsubscribe between the null check and

@@ -18,7 +18,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     {
 		#region [Botões Vinculo 1 pai para 1 filho]
 
-		[BackgroundException, Popup]
+		[ExcecaoAspect]
 		protected void UmParaUmPaiToolButtonClick(object sender, EventArgs e)
 		{
             // The Tag must expose TipoVinculo, BotaoVinculado, Botao and Item; because it is
@@ -55,7 +55,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 		#region [Botões Vinculo 1 pai para 1 filho]
 
-		[BackgroundException, Popup]
+		[ExcecaoAspect]
 		protected void UmParaUmFilhoToolButtonClick(object sender, EventArgs e)
 		{
 		    dynamic tagBotao = ((ToolStripButton)sender).Tag;

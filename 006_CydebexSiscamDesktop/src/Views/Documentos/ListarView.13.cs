@@ -2,7 +2,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.draw;
 using iTextSharp.text.pdf.security;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -29,7 +29,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
     public partial class ListarView : BaseView
     {
-        [Log]
+        [ExcecaoAspect]
         private void ImprimirDocumentosComAssinaturasDigitaisToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var linhas = this.ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView);
@@ -263,7 +263,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return logo;
         }
 
-        [Log]
+        [ExcecaoAspect]
         private void AssinarNãoAssinadosToolStripMenuItemClick(object sender, EventArgs e)
         {
             var arquivos = this.ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView)
@@ -312,7 +312,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         }
 
-        [Log]
+        [ExcecaoAspect]
         private void adicionarAssinaturaToolStripMenuItem_Click(object sender, EventArgs e)
         {
 

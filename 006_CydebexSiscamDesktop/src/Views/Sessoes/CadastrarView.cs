@@ -7,6 +7,7 @@
  * delegate before saving. The toolbar opens child forms and a Crystal report for the loaded
  * record.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Linq;
@@ -71,13 +72,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             switch (this.Modulo)
             {
                 case TipoModulo.SessoesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoSessao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoSessao;
                     break;
                 case TipoModulo.ReunioesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoReuniao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoReuniao;
                     break;
                 case TipoModulo.AudienciasPublicasCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
+                    TipoDocumentoSessao = Configuracao2.DocumentoAudienciaPublica;
                     break;
             }
 
@@ -141,13 +142,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             switch (this.Modulo)
             {
                 case TipoModulo.SessoesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoSessao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoSessao;
                     break;
                 case TipoModulo.ReunioesCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoReuniao;
+                    TipoDocumentoSessao = Configuracao2.DocumentoReuniao;
                     break;
                 case TipoModulo.AudienciasPublicasCadastro:
-                    TipoDocumentoSessao = Configuracao.DocumentoAudienciaPublica;
+                    TipoDocumentoSessao = Configuracao2.DocumentoAudienciaPublica;
                     break;
             }
 
@@ -185,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoSessao);
+            AcoesDocumentosToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoSessao);
             AcoesFrequenciaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.FrequenciaLista);
             AcoesVotacaoToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.VotacoesLista);
             AcoesTribunaToolButton.Enabled = Permissao.TemPermissao(ModuloPropriedades.Tribuna);
@@ -232,13 +233,13 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         {
             // Opens the type maintenance screen and rebinds the combo to the list it returns, so
             // types added there can be picked at once.
-            TiposListaSource.DataSource = Ativo ? ObterTipos((TipoModulo)ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao, Ativo) : ObterTipos((TipoModulo)ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao);
+            TiposListaSource.DataSource = Ativo ? ObterTipos(ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao, Ativo) : ObterTipos(ModuloPropriedades.Tipo, "Tipos de " + ModuloPropriedades.Descricao);
         }
 
         /// <summary>
         /// Inclui um registro na lista
         /// </summary>
-        [RaiseException]
+        [TransacaoAspect]
         protected virtual Boolean Incluir()
         {
             // Preencher throws a validation exception on bad input, so nothing is saved unless
@@ -274,7 +275,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         /// <summary>
         /// Altera um item da lista
         /// </summary>
-        [RaiseException]
+        [TransacaoAspect]
         protected virtual Boolean Alterar()
         {
             // The description is captured before Preencher recomputes it, so a change in number,
@@ -288,7 +289,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
                 // configured suffix and saved before the session itself.
                 foreach (var documento in _sessao.Documentos)
                 {
-                    documento.Renomear(Configuracao.DiversosDocumentosSufixo);
+                    documento.Renomear(Configuracao2.DiversosDocumentosSufixo);
                     Salvar((SessaoDocumentoModel)documento);
                 }
             }
@@ -486,7 +487,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             // GerarRelatorio supplies the report instance and session to Ficha.
             this.GerarRelatorio<SessaoReport>(Ficha);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(Object sender, EventArgs e)
         {
             // The child list form has its own session, so the record is loaded into that session
@@ -497,7 +498,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao), Session.Get(TipoDocumentoSessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesFrequenciaToolButtonClick(Object sender, EventArgs e)
         {
             // Same pattern as the documents form: the record is reloaded into the child form's
@@ -507,7 +508,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesVotacaoToolButtonClick(Object sender, EventArgs e)
         {
             // The votes form receives the record loaded in its own session, titled with the
@@ -517,7 +518,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
             form.Controle.Carregar(session.Get(_sessao));
             form.ShowDialog(ParentForm);
         }
-        [RaiseException]
+        [ExcecaoAspect]
         protected virtual void AcoesTribunaToolButtonClick(Object sender, EventArgs e)
         {
             // The speaker-slot form follows the same pattern, with the record loaded through the

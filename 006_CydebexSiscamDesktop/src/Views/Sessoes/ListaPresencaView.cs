@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using NHibernate;
 using NHibernate.Linq;
-using PostSharp.Patterns.Diagnostics;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Dados;
@@ -75,7 +75,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			ImprimirAssinaturasCheckBox.Visible = false;
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
 		{
 			// After the first Listar the pool shown in the combo already leaves out picked
@@ -89,7 +89,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			// Removed authors go back to the combo pool on the next Listar.
@@ -100,7 +100,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirTodosMenuItemClick(object sender, EventArgs e)
 		{
 			// Adds everything still in the pool, which is only the authors not yet picked once
@@ -115,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 			Listar();
 		}
 
-		[Log]
+		[ExcecaoAspect]
 		protected virtual void Listar()
 		{
 			// Except uses the entity comparer, so with 5 councillors and 2 picked, the combo

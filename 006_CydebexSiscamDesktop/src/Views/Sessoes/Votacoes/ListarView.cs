@@ -7,6 +7,7 @@
  * current session or document and fills the signature subreports. CriarDocumentoFichaVotacao
  * reuses Relacao to export a PDF and file it as a new document linked to the vote's document.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -89,7 +90,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Generating the vote document needs a configured document type and Documento-module
             // permission for that type.
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao2.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoVotacao);
 			// The grid stays read-only when the user lacks edit permission or has chosen read-only
 			// grids.
 			ListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
@@ -127,7 +128,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesAlterarToolButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao.DocumentoVotacao);
+            AcoesGerarRelatorioVotacaoMenuItem.Enabled = Configuracao2.DocumentoVotacao != null && Permissao.TemPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoVotacao);
             ListaGridView.ReadOnly = !permissao.Alterar;
             _listar = ListarDocumento;
             _listar();
@@ -289,6 +290,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         /// with A=0, B=1, C=2, moving C up gives A, C, B. Then C gets 1 and B gets 2, so the next
         /// Listar shows the same order.
         /// </summary>
+        [TransacaoAspect]
         protected virtual void CorrigirOrdem()
         {
             foreach (DataGridViewRow linha in ObterLinhas(ListaGridView, false))
@@ -370,7 +372,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             else
             {
                 // One signature per ';'-separated entry in the configured text.
-                var assinaturasTransfer = Configuracao.RelatoriosAssinaturasFechamentoListaPresenca.Split(';').Select(s => new AssinaturasFechamentoTransfer(s)).ToList();
+                var assinaturasTransfer = Configuracao2.RelatoriosAssinaturasFechamentoListaPresenca.Split(';').Select(s => new AssinaturasFechamentoTransfer(s)).ToList();
                 // A single signature goes alone in the centered subreport.
                 if (assinaturasTransfer.Count == 1)
                 {
@@ -399,7 +401,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         protected virtual void AcoesRelacaoResumidaMenuItemClick(object sender, EventArgs e)
         {
             // No ids are passed, so the summary covers the whole session or document.
-            GerarRelatorio<VotacaoReport, List<long>>(RelacaoResumida);
+            GerarRelatorio<VotacaoReport, List<long>>(RelacaoResumida, null);
         }
 
         protected virtual void AcoesRelatoriosToolSplitButtonClick(object sender, EventArgs e)
@@ -415,7 +417,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         protected virtual void AcoesRelacaoDetalhadaMenuItemClick(object sender, EventArgs e)
         {
             // Detailed report of every vote in the current session or document.
-            GerarRelatorio<VotacaoReport, List<long>>(RelacaoDetalhada);
+            GerarRelatorio<VotacaoReport, List<long>>(RelacaoDetalhada, null);
         }
 
         private void AcoesImportarXmlToolButtonClick(object sender, EventArgs e)
@@ -428,7 +430,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
                 // Builds the panel client from the configured type and settings. Only the two
                 // types tested below can import. For any other type, the list still reloads and
                 // the success message still appears.
-                var innerPainel = PainelEletronico.Criar(Configuracao.PainelEletronicoTipo, Configuracao.PainelEletronicoConfiguracoes);
+                var innerPainel = PainelEletronico.Criar(Configuracao2.PainelEletronicoTipo, Configuracao2.PainelEletronicoConfiguracoes);
                 var installV1 = innerPainel as PainelEletronicoInstall;
                 if (installV1 != null)
                 {
@@ -449,6 +451,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             }
         }
 
+        [TransacaoAspect]
         private void AcoesGerarRelatorioVotacaoMenuItem_Click(object sender, EventArgs e)
         {
             var votacoes = ObterLinhas<VotacaoModel>(ListaGridView, true);
@@ -464,12 +467,12 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         protected override void CriarDocumentoFichaVotacao(VotacaoModel votacao)
         {
             // Without a configured vote document type, it shows a notice and creates nothing.
-            if (Configuracao.DocumentoVotacao == null)
+            if (Configuracao2.DocumentoVotacao == null)
             {
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Documento de Votação não configurado");
                 return;
             }
-            var tipoDocumentoFilho = Session.Get(Configuracao.DocumentoVotacao);
+            var tipoDocumentoFilho = Session.Get(Configuracao2.DocumentoVotacao);
             // The vote must have a document; its type is the parent in the link lookup.
             var tipoDocumentoPai = votacao.Documento.TipoDocumento;
             // Looks for the parent type's link to the configured child type. SingleOrDefault
