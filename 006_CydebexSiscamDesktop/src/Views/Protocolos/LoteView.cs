@@ -40,7 +40,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ParentForm.CancelButton = CancelarButton;
             ParentForm.AcceptButton = AplicarButton;
 
-            ParentForm.Size = Size.Empty;
+            ParentForm.Size = System.Drawing.Size.Empty;
         }
         #endregion
 
