@@ -22,11 +22,8 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Models.Servicos;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Relatorios.Transfers;
-using Cydebex.Siscam.Relatorios.WebRelatorios;
-using Cydebex.Windows.Forms;
 using PageMargins = CrystalDecisions.Shared.PageMargins;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -307,7 +304,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected IList<SubTipoDocumentoModel> ObterSubTipos(TipoDocumentoModel tipoDocumento)
         {
-            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTipoDocumento, tipoDocumento.Descricao + " - Tipos");
+            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTiposDocumento, tipoDocumento.Descricao + " - Tipos");
             frm.Controle.Carregar(tipoDocumento);
             frm.ShowDialog(ParentForm);
             return SubTipoDocumentoModel.Listar(Session, tipoDocumento);
@@ -315,7 +312,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         protected IList<SubTipoDocumentoModel> ObterSubTipos(TipoDocumentoModel tipoDocumento, string texto)
         {
-            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTipoDocumento, tipoDocumento.Descricao + " - Tipos");
+            var frm = ObterForm<SubTipoDocumentoView>(TipoModulo.SubTiposDocumento, tipoDocumento.Descricao + " - Tipos");
             frm.Controle.Carregar(tipoDocumento);
             frm.ShowDialog(ParentForm);
             return SubTipoDocumentoModel.Listar(Session, tipoDocumento, texto);
@@ -327,7 +324,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected IList<TipoModel> ObterSubTiposPorDocumento(Tipo tipo, TipoDocumentoModel tipoDocumento, string titulo)
         {
-            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TipoPorDocumento, titulo + " - " + tipoDocumento.Descricao);
+            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TiposPorDocumento, titulo + " - " + tipoDocumento.Descricao);
             frm.Controle.Carregar(tipo, tipoDocumento);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoDocumento);
@@ -335,7 +332,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         protected IList<TipoModel> ObterSubTiposPorDocumento(Tipo tipo, TipoDocumentoModel tipoDocumento, string titulo, string texto)
         {
-            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TipoPorDocumento, titulo + " - " + tipoDocumento.Descricao);
+            var frm = ObterForm<TipoPorDocumentoView>(TipoModulo.TiposPorDocumento, titulo + " - " + tipoDocumento.Descricao);
             frm.Controle.Carregar(tipo, tipoDocumento);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoDocumento, texto);
@@ -346,7 +343,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected IList<TipoModel> ObterTiposPorAutor(Tipo tipo, TipoAutor tipoAutor, string titulo)
         {
-            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TipoPorAutor, titulo);
+            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, titulo);
             frm.Controle.Carregar(tipo, tipoAutor);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoAutor);
@@ -354,7 +351,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         protected IList<TipoModel> ObterTiposPorAutor(Tipo tipo, TipoAutor tipoAutor, string titulo, string texto)
         {
-            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TipoPorAutor, titulo);
+            var frm = ObterForm<TipoPorAutorView>(TipoModulo.TiposPorAutor, titulo);
             frm.Controle.Carregar(tipo, tipoAutor);
             frm.ShowDialog(ParentForm);
             return TipoModel.Listar(Session, tipo, tipoAutor, texto);
@@ -589,7 +586,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             using (var transaction = Session.BeginTransaction())
             {
-                AuditoriaService.Auditar(TipoAcao.ImpressaoRelatorio, relatorio.SummaryInfo.ReportTitle, "Relatórios - " + ParentForm.Text);
+                AuditoriaService.Auditar(TipoAcao.Relatorio, relatorio.SummaryInfo.ReportTitle, "Relatórios - " + ParentForm.Text);
                 transaction.Commit();
             }
         }

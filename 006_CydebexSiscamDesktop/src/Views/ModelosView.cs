@@ -14,18 +14,14 @@ using System.Linq;
 using System.Windows.Forms;
 using PostSharp.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Controls.Arvore;
-using Cydebex.Siscam.Desktop.Helpers;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Relatorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Texto;
-using Cydebex.Windows.Forms;
 using Cydebex.Siscam.Dados.Descriptions;
 
 namespace Cydebex.Siscam.Desktop.Views
@@ -103,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     {
                         switch (RegistroConfiguracoes.BancoDadosTipo)
                         {
-                            case TipoBancoDados.Mysql:
+                            case TipoBancoDados.MySql:
                                 Session.CreateSQLQuery("ALTER TABLE `modelo` MODIFY COLUMN `TipoDocumento`  bigint(20) NULL;")
                                      .ExecuteUpdate();
                                 break;
@@ -130,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Views
             var listaDocumento = Consultar<TipoDocumentoModel>()
                                     .OrderBy(ob => ob.Descricao)
                                     .ToList()
-                                    .Where(w => Permissao.TemPermissao(TipoModulo.ModelosDocumentosTipos, w))
+                                    .Where(w => Permissao.TemPermissao(TipoModulo.DocumentosModelo, w))
                                     .ToList();
 
             // This entry goes at index 0, so it is the Current item passed to
@@ -158,11 +154,11 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 Permissao permissao;
 
-                if (Permissao.TemPermissao(TipoModulo.ModelosDocumentosTipos))
+                if (Permissao.TemPermissao(TipoModulo.DocumentosModelo))
                 {
-                    var permissaoReferencia = Permissao.ObterPermissao(TipoModulo.ModelosReferencias);
+                    var permissaoReferencia = Permissao.ObterPermissao(TipoModulo.Modelos);
 
-                    permissao = Permissao.ObterPermissao(TipoModulo.ModelosDocumentosTipos, _tipoDocumento);
+                    permissao = Permissao.ObterPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
 
                     AcoesIncluirToolSplitButton.Enabled = permissao.Incluir && permissaoReferencia.Incluir;
                     AcoesAlterarToolButton.Enabled = permissao.Alterar && permissaoReferencia.Alterar;
@@ -174,7 +170,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {
                     // Without the general permission, only the references right, scoped to this
                     // document type, decides.
-                    permissao = Permissao.ObterPermissao(TipoModulo.ModelosReferencias, _tipoDocumento);
+                    permissao = Permissao.ObterPermissao(TipoModulo.Modelos, _tipoDocumento);
 
                     AcoesIncluirToolSplitButton.Enabled = permissao.Incluir;
                     AcoesAlterarToolButton.Enabled = permissao.Alterar;
@@ -359,7 +355,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private void AcoesVariaveisToolButtonClick(object sender, EventArgs e)
         {
             // Opens the template-variables screen as a modal dialog over the parent form.
-            var form = ObterForm<VariaveisView>(TipoModulo.VariaveisModelo, "Variáveis de Modelo");
+            var form = ObterForm<VariaveisView>(TipoModulo.VariaveisLista, "Variáveis de Modelo");
             form.Controle.Carregar();
             form.ShowDialog(ParentForm);
         }

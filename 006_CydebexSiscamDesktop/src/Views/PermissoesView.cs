@@ -21,7 +21,6 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Windows.Forms;
 
 namespace Cydebex.Siscam.Desktop.Views
 {
@@ -78,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // A GrupoModel is governed by the Grupo module's rights and anything else by
             // Permissao. The operator's rights there enable add, enable delete and make the grid
             // editable.
-            var modulo = entidade is GrupoModel ? TipoModulo.Grupo : TipoModulo.Permissao;
+            var modulo = entidade is GrupoModel ? TipoModulo.GruposPermissao : TipoModulo.UsuariosPermissao;
             var permissao = Permissao.ObterPermissao(modulo);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
@@ -309,7 +308,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
                         // Setting the child to None means that if the same object also appears in
                         // linhas, the Acao check above skips it instead of deleting it twice.
-                        item.Dados.Acao = TipoAcao.None;
+                        item.Dados.Acao = TipoAcao.Nenhuma;
                         Excluir(item.Dados);
                     });
                 }

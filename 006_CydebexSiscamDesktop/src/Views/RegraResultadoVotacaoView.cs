@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             // Without Incluir or Excluir permission for the results-table module, the matching
             // button is disabled; without Alterar, the grid is read-only.
-            var permissao = Permissao.ObterPermissao(TipoModulo.AlimentacaoTabelasDeResultado);
+            var permissao = Permissao.ObterPermissao(TipoModulo.RegraSituacaoVotacao);
 
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
@@ -117,7 +117,7 @@ namespace Cydebex.Siscam.Desktop.Views
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;
 
             SituacaoDocumentoSource.DataSource = Consultar<TipoPorDocumentoModel>()
-                .PeloTipoDocumento(_tipoDocumento, Tipo.SituacaoDocumento)
+                .PeloTipoDocumento(_tipoDocumento, Tipo.Situacao)
                 .Select(s => s.Tipo).ToList();
 
             Listar();

@@ -14,7 +14,6 @@ namespace Cydebex.Siscam.Desktop.Views
     using System.Linq;
     using System.Linq.Expressions;
     using System.Windows.Forms;
-    using Cydebex.Siscam.Dados.Concrete;
     using Cydebex.Siscam.Dados.Models;
     using Cydebex.Siscam.Dados.Servicos;
     using CrystalDecisions.CrystalReports.Engine;
@@ -93,11 +92,11 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 PesquisarUltimasMenuItem.Checked = true;
             }
-            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.Objetivo, "Todos");
-            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ResultadoTramitacao, "Todos");
+            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoObjetivo, "Todos");
+            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoResultado, "Todos");
             StatusComboBox.DataSource = Dados.Descriptions.StatusFluxoDescricao.Lista;
             _documentos = documentos;
-            _permissao = Permissao.ObterPermissao(TipoModulo.Tramitacao);
+            _permissao = Permissao.ObterPermissao(TipoModulo.RelacaoTramitacoes);
             AcoesExcluirToolButton.Enabled = _permissao?.Excluir ?? false;
             ListaGridView.ReadOnly = !AcoesAlterarToolButton.Enabled;
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
@@ -110,11 +109,11 @@ namespace Cydebex.Siscam.Desktop.Views
         public override void Carregar()
         {
             base.Carregar();
-            _permissao = Permissao.ObterPermissao(TipoModulo.Tramitacao);
+            _permissao = Permissao.ObterPermissao(TipoModulo.RelacaoTramitacoes);
             AcoesExcluirToolButton.Enabled = _permissao?.Excluir ?? false;
             ListaGridView.ReadOnly = !AcoesAlterarToolButton.Enabled;
-            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.Objetivo, "Todos");
-            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.ResultadoTramitacao, "Todos");
+            ObjetivoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoObjetivo, "Todos");
+            ResultadoListaSource.DataSource = TipoModel.ListarPelaDescricao(Session, Tipo.TramitacaoResultado, "Todos");
             StatusComboBox.DataSource = Dados.Descriptions.StatusFluxoDescricao.Lista;
 
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
@@ -185,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
-            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Desktop, Usuario, ViewId + ".");
+            _consultaConfiguracao = ConfiguracaoService.Get<ConsultaConfiguracao>(TipoSistema.Siscam, Usuario, ViewId + ".");
             ParentForm.FormClosing += (sender, args) =>
                                       {
                                           _consultaConfiguracao.OrdenacaoColunasGrid.Clear();
@@ -207,10 +206,10 @@ namespace Cydebex.Siscam.Desktop.Views
                                               }
                                           }
                                           _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized
-                                                                                    ? EstadoJanela.Maximizada
-                                                                                    : EstadoJanela.Normalizada;
+                                                                                    ? EstadoJanela.Maximizado
+                                                                                    : EstadoJanela.Normal;
 
-                                          ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Desktop, Usuario, ViewId + ".");
+                                          ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
                                       };
 
             var configuracaoLista = _consultaConfiguracao.PosicaoColunasGrid.Select(s => s.Split('=')).
@@ -456,7 +455,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 criterios.Add(Restrictions.Eq("Remetente.Id", autorRemetente.Id));
             }
-            else if (tipoAutorRemetente != TipoAutor.Nenhum)
+            else if (tipoAutorRemetente != TipoAutor.Todos)
             {
                 criterios.CreateAlias("Remetente", "rem");
                 criterios.Add(Restrictions.Eq("rem.TipoAutor", tipoAutorRemetente));
@@ -468,7 +467,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 criterios.Add(Restrictions.Eq("Destinatario.Id", autorDestinatario.Id));
             }
-            else if (tipoAutorDestinatario != TipoAutor.Nenhum)
+            else if (tipoAutorDestinatario != TipoAutor.Todos)
             {
                 criterios.CreateAlias("Destinatario", "dst");
                 criterios.Add(Restrictions.Eq("dst.TipoAutor", tipoAutorDestinatario));
@@ -789,7 +788,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (tramitacoes.Count() > 1)
             {
-                var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.TramitacaoCadastro, "Tramitação em Lote");
+                var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, "Tramitação em Lote");
                 form.Controle.Carregar(tramitacoes);
                 form.ShowDialog(ParentForm);
                 _listar();
@@ -805,11 +804,11 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void Alterar(TramitacaoModel tramitacao)
         {
-            if (FormularioAberto(TipoModulo.TramitacaoCadastro, tramitacao))
+            if (FormularioAberto(TipoModulo.DocumentosTramitacoesCadastro, tramitacao))
             {
                 return;
             }
-            var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.TramitacaoCadastro, $"{ParentForm.Text} - Sequência {tramitacao.Sequencia} - Alteração");
+            var form = ObterForm<Documentos.Tramitacao.CadastrarView>(TipoModulo.DocumentosTramitacoesCadastro, $"{ParentForm.Text} - Sequência {tramitacao.Sequencia} - Alteração");
             form.Controle.Carregar(tramitacao, _permissao);
             form.FormClosing += (o, args) => _listar();
             form.Show(ParentForm);
@@ -931,13 +930,13 @@ namespace Cydebex.Siscam.Desktop.Views
             var idsAutores = tramitacoes.Select(s => s.Destinatario.Id).ToList();
 
             relatorio.SetDataSource(saltados.OrderBy(ob => ob.Nome));
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, idsAutores, TipoContato.Comercial));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, idsAutores, TipoContato.Titular));
         }
 
         private void RelacaoEnvelope(ReportClass relatorio, ISession session, IEnumerable<TramitacaoModel> tramitacoes)
         {
             relatorio.SetDataSource(CorrespondenteTransfer.Listar(session, tramitacoes));
-            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Comercial));
+            relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Listar(session, tramitacoes.Select(s => s.Destinatario.Id).ToList(), TipoContato.Titular));
         }
 
         private void AcoesEtiqueta2ColunasMenuItemClick(object sender, EventArgs e)

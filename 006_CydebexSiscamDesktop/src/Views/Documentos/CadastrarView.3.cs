@@ -15,7 +15,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop.Controls;
-using Cydebex.Siscam.Desktop.Helpers;
 using Cydebex.Siscam.Desktop.Models;
 using TabPage = System.Windows.Forms.TabPage;
 
@@ -63,7 +62,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     Documento.Classificacoes = Repositorio<ClassificacaoModel>().Listar(Documento);
                     // The null-conditional call skips marking when the repository returns null.
-                    Documento.Classificacoes?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Classificacoes?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
 
                 if (_tipoDocumento.Flags.TemPublicacoes)
@@ -73,7 +72,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             .Where(w => w.Documento.Id == Documento.Id)
                             .ToList();
 
-                    Documento.Publicacoes?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Publicacoes?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
 
                 if (_tipoDocumento.Flags.TemAlteracoes)
@@ -83,13 +82,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             .Where(w => w.Pai.Id == Documento.Id)
                             .ToList();
 
-                    Documento.Altera?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Altera?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
 
                 if (_tipoDocumento.Flags.TemAutorias)
                 {
                     Documento.Autores = Repositorio<DocumentoAutorModel>().Listar(Documento);
-                    Documento.Autores?.ForEach(a => a.Acao = TipoAcao.Constante);
+                    Documento.Autores?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
                 }
             }
             else
@@ -107,7 +106,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Consultar<SessaoDocumentoVinculoModel>()
                         .Where(w => w.SessaoDocumento.Id == SessaoDocumento.Id)
                         .ToList();
-                SessaoDocumento.Documentos?.ForEach(a => a.Acao = TipoAcao.Constante);
+                SessaoDocumento.Documentos?.ForEach(a => a.Acao = TipoAcao.Nenhuma);
 
                 _sessao = SessaoDocumento.Sessao;
 
@@ -157,7 +156,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Only the presence of a system setting with this key is checked, not its value; any
             // such row turns on archive-box blocking.
             _bloquearDocumentoArquivado = (Consultar<ConfiguracaoModel>()
-                                                .Where(w => w.Tipo == TipoConfiguracao.Sistema)
+                                                .Where(w => w.Tipo == TipoSistema.Siscam)
                                                 .Any(a => a.Chave == "BloquearDocumentoArquivado"));
             if (_bloquearDocumentoArquivado)
             {
@@ -277,9 +276,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // classification button is affected, and it is made visible but never hidden here.
             if (!Configuracao.IntegracaoCydebexArquivamento)
             {
-                AcoesCaixaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivar, _tipoDocumento, Usuario.Entidades());
+                AcoesCaixaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades());
             }
-            else if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivar, _tipoDocumento, Usuario.Entidades()))
+            else if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades()))
             {
                 AcoesCaixaClassificacaoToolButton.Visible = true;
             }

@@ -15,16 +15,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     using Controls;
     using Dados.Models;
     using Dados.Repositorios;
-    using Dados.Repositorios.Relatorios;
-    using Permissoes;
-    using PlanoClassificacao;
     using Relatorios;
-    using Sicam;
-    using Sicam.Eventos;
     using Cydebex.Siscam.Dados;
-    using Cydebex.Windows.Forms;
     using NHibernate;
-    using Dados.Repositorios.Texto;
     using Texto;
     using Sessoes.Votacoes;
     using Usuarios;
@@ -60,7 +53,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         protected void SubUmParaMuitosToolButtonClick(object sender, EventArgs e)
         {
             var tipoDocumentoVinculo = (TipoDocumentoVinculoModel)((ToolStripButton)sender).Tag;
-            var form = ObterNovoForm<ListarView>(TipoModulo.Documento, tipoDocumentoVinculo.Descricao);
+            var form = ObterNovoForm<ListarView>(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Descricao);
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(Documento), session.Get(tipoDocumentoVinculo));
             form.Closed += (o, args) => AcoesToolIconesChange();
@@ -95,7 +88,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesVotacaoToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<Sessoes.Votacoes.ListarView>(Dados.TipoModulo.Votacao, Documento.DescricaoCompleta + " - Votações");
+            var form = ObterNovoForm<Sessoes.Votacoes.ListarView>(Dados.TipoModulo.SessoesVotacoesLista, Documento.DescricaoCompleta + " - Votações");
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(Documento));
             form.ShowDialog(ParentForm);
@@ -103,7 +96,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void AcoesPermissoesDocumentoToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterNovoForm<PermissoesDocumentoView>(TipoModulo.PermissaoDocumento, "Permissões - " + Documento.DescricaoCompleta);
+            var form = ObterNovoForm<PermissoesDocumentoView>(TipoModulo.PermissoesDocumento, "Permissões - " + Documento.DescricaoCompleta);
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(Documento));
             form.ShowDialog(ParentForm);

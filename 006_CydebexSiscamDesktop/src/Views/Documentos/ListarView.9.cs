@@ -33,7 +33,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			{
 				// Number and complement are joined, then left-padded with zeros to five
 				// characters, so "12" plus "A" becomes "0012A".
-				var codigo = (arquivo.Documento.Numero + arquivo.Documento.Complemento).PadLeft(5, '0');
+				var codigo = (arquivo.Documento.Numero + arquivo.Documento.Complemento.ToString()).PadLeft(5, '0');
 				var ordem = arquivo.Ordem;
 				// The name is the two-digit order, then the code, year and extension: order 3 with
 				// code "0012A" gives "03" + "0012A" + year + extension.
@@ -127,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 				ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Somente será possível preencher as publicações após selecionar mais de um documento!");
 				return;
 			}
-			var form = ObterForm<PublicacoesView>(TipoModulo.PreencherPublicacoes, "Preencher publicações em Lote");
+			var form = ObterForm<PublicacoesView>(TipoModulo.PublicacoesLote, "Preencher publicações em Lote");
 			form.Controle.Carregar(TipoDocumento, selecionados);
 			if (form.ShowDialog(ParentForm) != DialogResult.OK)
 			{
@@ -151,7 +151,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 				ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Somente será possível preencher as classificações após selecionar mais de um documento!");
 				return;
 			}
-			var form = ObterForm<ClassificacoesView>(TipoModulo.PreencherClassificacoes, "Preencher classificações em Lote");
+			var form = ObterForm<ClassificacoesView>(TipoModulo.ClassificacoesLote, "Preencher classificações em Lote");
 			form.Controle.Carregar(TipoDocumento, selecionados);
 			if (form.ShowDialog(ParentForm) != DialogResult.OK)
 			{

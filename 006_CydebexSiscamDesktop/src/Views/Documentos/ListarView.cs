@@ -17,22 +17,13 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Cydebex.Linq;
-using Cydebex.Linq.Expressions;
-using Cydebex.Siscam.Desktop.Impressao;
 using Cydebex.Siscam.Desktop.Models;
-using Cydebex.Siscam.Desktop.Services;
 using Cydebex.Siscam.Dados.Especificacoes;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Modulo = Cydebex.Siscam.Dados.TipoModulo;
 using VinculoTipo = Cydebex.Siscam.Dados.TipoDocumentoVinculo;
-using Cydebex.Siscam.Integracao.StceTce.Saida;
 using Cydebex.Siscam.Dados;
-using Cydebex.Siscam.Dados.Extensoes;
-using Cydebex.Siscam.Informacoes.Extrato;
-using Cydebex.Siscam.Desktop.Views.Documentos.Pesquisas;
-using Cydebex.Siscam.Dados.Engenharia;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -70,6 +61,34 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected string AssuntoDescricao = "Assunto";
         protected string AutoriaDescricao = "Autoria";
+
+        /// <summary>
+        /// Context set by the Carregar overloads: the session of session mode and the link of link
+        /// mode; both stay null in the type-only mode.
+        /// </summary>
+        protected SessaoModel Sessao;
+        protected TipoDocumentoVinculoModel TipoDocumentoVinculo;
+        /// <summary>
+        /// Query of the last search; each page is read from it with a new first row.
+        /// </summary>
+        protected NHibernate.ICriteria Criterios;
+        protected ConfiguracaoDocumentoViewModel DocumentoConfiguracao;
+        /// <summary>
+        /// Situations offered in the grid; null when the type has no situation.
+        /// </summary>
+        protected IList<TipoModel> Situacoes;
+        /// <summary>
+        /// Last one-to-one link found by CarregarAcoes, and whether this type is its parent side.
+        /// </summary>
+        protected TipoDocumentoVinculoModel TipoDocumentoVinculoUmParaUm;
+        protected bool TipoDocumentoVinculoUmParaUmPai;
+        protected bool OmitirPesquisa;
+        protected ToolStripMenuItem EtiquetaProcessoMenuItem;
+        private readonly IDocumentoTextoConsultaEstrategia _consultaAvancada;
+        private ConsultaConfiguracao _consultaConfiguracao;
+        private bool _bloquearDocumentoArquivado;
+        private bool _inicializando;
+        private bool _temEtiquetaFolha;
         
 
         public ListarView(IServiceLocator serviceLocator) : base(serviceLocator)
@@ -266,7 +285,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void CarregarAcoes()
         {
-            foreach (var tipoDocumentoVinculo in Consultar<TipoDocumentoVinculoModel>().Where(w => w.Tipo == TipoModulo.Documento)
+            foreach (var tipoDocumentoVinculo in Consultar<TipoDocumentoVinculoModel>().Where(w => w.Tipo == Tipo.TipoDocumentoVinculo)
                 .Where(w => w.Dados.Pai == TipoDocumento || w.Dados.Filho == TipoDocumento)
                 .OrderBy(ob => ob.Ordem).ThenBy(ob => ob.Id).ToList())
             {
@@ -313,7 +332,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // Ordem/Id order is the one kept for the column setup below.
                         TipoDocumentoVinculoUmParaUm = tipoDocumentoVinculo;
                         break;
-                    case VinculoTipo.SubUmParaUm:
+                    case VinculoTipo.SubDocumentoUmParaUm:
                         button.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleDescription = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleRole = AccessibleRole.Default;
@@ -324,7 +343,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // child type, not the child's own module as the one-to-one case does.
                         button.Enabled = Permissao.TemPermissao(TipoModulo.Tipos, tipoDocumentoVinculo.Dados.Filho);
                         break;
-                    case VinculoTipo.SubUmParaMuitos:
+                    case VinculoTipo.SubDocumentoUmParaMuitos:
                         button.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleDescription = tipoDocumentoVinculo.Dados.Filho.Descricao;
                         button.AccessibleRole = AccessibleRole.Default;
@@ -375,7 +394,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             OmitirPesquisa = TipoDocumento.Flags.OmitirPesquisa;
 
-            AcoesMateriasExportarPainelMenuItem.Visible = Configuracao2.PainelEletronicoTipo != PainelEletronicoTipo.Normal;
+            AcoesMateriasExportarPainelMenuItem.Visible = Configuracao2.PainelEletronicoTipo != TipoPainelEletronico.Nenhum;
 
             AcoesMateriasToolSplitButton.Visible = true;
 
@@ -500,17 +519,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // The favourites grid is read-only if editing is not allowed or the user's own setting
             // asks for read-only grids, either one being enough.
             DocumentoFavoritoListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
-            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Caixa);
-            AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentoArquivo, TipoDocumento);
+            AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosCaixas);
+            AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             // Exporting files follows the files split button, so both share the DocumentoArquivo
             // permission.
             OperacoesExportarArquivosMenuItem.Enabled = AcoesArquivosToolSplitButton.Enabled;
-            AcoesTramitacoesToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.Tramitacao, TipoDocumento);
+            AcoesTramitacoesToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, TipoDocumento);
             AcoesMateriasToolButton.Enabled = permissao.Alterar;
             OperacoesMoverDocumentoMenuItem.Enabled = permissao.Alterar;
             // When no file-module permission comes back, the three file-adding menu items keep
             // whatever state they already had.
-            permissao = Permissao.ObterPermissao(TipoModulo.DocumentoArquivo, TipoDocumento);
+            permissao = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
             if (permissao != null)
             {
                 AcoesArquivosModeloMenuItem.Enabled = permissao.Incluir;

@@ -17,7 +17,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NHibernate.Util;
 using PostSharp.Patterns.Diagnostics;
-using Cydebex.Siscam.Desktop.Aspectos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
@@ -25,8 +24,6 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
-using RegistroConfiguracoes = Cydebex.Siscam.Desktop.Configuracoes.Configuracoes;
-using Configuracoes = Cydebex.Siscam.Dados.Configuracoes.ConfiguracoesSistema;
 
 namespace Cydebex.Siscam.Desktop.Views.Documentos
 {
@@ -79,7 +76,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Assigning the base source reaches both the phase picker and the grid's phase column,
             // since both are chained to BaseFaseListaSource in InitializeComponent.
-            BaseFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.FaseSessao).ToList();
+            BaseFaseListaSource.DataSource = _fases = TipoModel.Listar(Session, Tipo.Fase).ToList();
 
             // The leading entry with an empty description is the "no composition" choice; it has
             // no Id set, and IncluirDocumento stores a null composition for any Id not above zero.
@@ -166,7 +163,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Opens a second MateriasView in selection mode for that document, so the user picks
             // which of its links to copy.
-            var form = ObterForm<MateriasView>(TipoModulo.SessoesParaApoiado, string.Format("{0} - Matérias", documento.DescricaoCompleta));
+            var form = ObterForm<MateriasView>(TipoModulo.Materias, string.Format("{0} - Matérias", documento.DescricaoCompleta));
 
             form.Controle.Carregar(documento, true);
 
@@ -314,7 +311,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Opens the general document search with its flags set to documentosTramitando false
             // and somenteApoiados true; the chosen documents go to the DocumentoModel overload of
             // IncluirDocumento.
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.MateriasParaSessoes, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             form.Controle.Carregar(documentosTramitando: false, somenteApoiados: true);
 
             if (form.ShowDialog(ParentForm) != DialogResult.OK)
@@ -333,7 +330,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         [LogException]
         protected virtual void AcoesIncluirDocumentoToolButtonClick(object sender, EventArgs e)
         {
-            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.MateriasParaSessoes, "Pesquisa de Documentos");
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
             // The search is scoped to this session document, and its results are cast to
             // SessaoDocumentoModel, which throws InvalidCastException if any result is not one.
             form.Controle.Carregar(_sessaoDocumento);
@@ -391,7 +388,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // After the phase types are edited, the new list replaces _fases and the base source,
             // and Listar rebuilds the view models so they see the new list.
-            BaseFaseListaSource.DataSource = _fases = ObterTipos(Tipo.FaseSessao, "Fases").ToList();
+            BaseFaseListaSource.DataSource = _fases = ObterTipos(Tipo.Fase, "Fases").ToList();
 
             Listar();
 
@@ -481,7 +478,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Passes the rows from ObterLinhas to the batch editor and reloads the list only if
             // the dialog returns OK.
             var vinculos = ObterLinhas<SessaoDocumentoVinculoModel>(ListaGridView);
-            var form = ObterForm<LoteMateriaView>(TipoModulo.MateriasAlteracaoLote, "Alterações em Lote");
+            var form = ObterForm<LoteMateriaView>(TipoModulo.MateriasLote, "Alterações em Lote");
             form.Controle.Carregar(vinculos);
 
             if (form.ShowDialog(ParentForm) == DialogResult.OK)
@@ -534,7 +531,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             // The document button follows the current row's registration permission; when there is
             // no current view model, its state is left unchanged.
-            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.Cadastro,
+            AcoesDocumentoToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosLista,
                 viewModel.Dados.Documento.TipoDocumento);
         }
 

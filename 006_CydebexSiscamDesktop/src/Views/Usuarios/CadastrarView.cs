@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
-using Cydebex.Siscam.Desktop.Repositories;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -129,12 +128,12 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             {
                 // The author was already linked and perhaps marked Remover, so choosing it again
                 // sets the flag back to Nulo instead of adding a second link.
-                vinculoAtor.Acao = TipoAcao.Nulo;
+                vinculoAtor.Acao = TipoAcao.Nenhuma;
             }
             vinculoAtor.UsarApelido = autor.UsarApelido;
 
             // Links marked Remover are left out of the grid but stay on the model.
-            ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover));
+            ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir));
             // Takes the author out of autorControl1's choices so it cannot be added twice.
             autorControl1.RemoverAutor(autor,true);
         }
@@ -145,7 +144,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
 
             // The "..." button that opens the group form works only for users allowed to consult
             // groups.
-            GruposIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.GruposConsultar);
+            GruposIncluirButton.Enabled = Permissao.TemPermissao(TipoModulo.Grupos);
         }
 
         public override void Carregar()
@@ -184,7 +183,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             AcoesTool.Visible = true;
             Inicializar();
 
-            var permissao = Permissao.ObterPermissao(TipoModulo.AcaoUsuario);
+            var permissao = Permissao.ObterPermissao(TipoModulo.UsuariosLista);
             OkButton.Enabled = permissao.Alterar;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
 
@@ -346,7 +345,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         [Log(Acao = TipoAcao.Incluir)]
         protected virtual void GruposIncluirButtonClick(object sender, EventArgs e)
         {
-            var formulario = ObterForm<GruposView>(TipoModulo.GruposConsultar, "Grupos - Cadastro");
+            var formulario = ObterForm<GruposView>(TipoModulo.Grupos, "Grupos - Cadastro");
             formulario.Controle.Carregar();
             formulario.ShowDialog(ParentForm);
             // The list is reloaded after the dialog, since groups may have been added there.
@@ -370,7 +369,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    grupoUsuario.Acao = TipoAcao.Nulo;
+                    grupoUsuario.Acao = TipoAcao.Nenhuma;
                 }
                 ListarGrupos();
             }
@@ -391,7 +390,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    grupoViewModel.Dados.Acao = TipoAcao.Remover;
+                    grupoViewModel.Dados.Acao = TipoAcao.Excluir;
                 }
                 ListarGrupos();
             }
@@ -404,9 +403,9 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
         private void ListarGrupos()
         {
             GruposViewSource.DataSource =
-                _usuario.Grupos.Where(w => w.Acao != TipoAcao.Remover).Select(s => new GrupoUsuarioVinculoViewModel(s)).
+                _usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new GrupoUsuarioVinculoViewModel(s)).
                     ToList();
-            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Remover).Select(s => s.Grupo)).ToList();
+            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => s.Grupo)).ToList();
         }
 
         [Validate]
@@ -428,9 +427,9 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    vinculoAtor.Acao = TipoAcao.Nulo;
+                    vinculoAtor.Acao = TipoAcao.Nenhuma;
                 }
-                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover).ToList());
+                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir).ToList());
             }
         }
 
@@ -449,14 +448,14 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
                 }
                 else
                 {
-                    vinculoAtor.Acao = TipoAcao.Remover;
+                    vinculoAtor.Acao = TipoAcao.Excluir;
                 }
             }
             // The removed authors are given back to autorControl1 so they can be chosen again.
             autorControl1.AdicionarAutores(vinculoAtores.Select(s => s.Autor).ToList());
             if (vinculoAtores.Any())
             {
-                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Remover));
+                ListarAutorias(_usuario.Autores.Where(w => w.Acao != TipoAcao.Excluir));
             }
         }
 

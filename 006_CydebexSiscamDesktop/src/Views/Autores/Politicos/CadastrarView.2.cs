@@ -8,9 +8,6 @@
  * Enderecos to two entries.
  */
 using System;
-using Cydebex.Siscam.Curiosidades;
-using Cydebex.Siscam.Curiosidades.Desktop;
-using Cydebex.Siscam.Curiosidades.WinForms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -22,7 +19,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 	/// Form for one legislator record, filled by Carregar and written back by Preencher; the click
 	/// handlers act only when the overridable Incluir or Alterar returns true.
 	/// </summary>
-	public class CadastrarView : BaseView
+	public partial class CadastrarView : BaseView
 	{
 		public void Carregar(PoliticoModel politico)
 		{
@@ -83,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			PessoaisIncluirEstadoCivilButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 			EscolaridadeListaSource.DataSource = TipoModel.Listar(Session, Tipo.Escolaridade);
 			PessoaisIncluirEscolaridadeButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
-			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.MeioContato);
+			TelefoneListaSource.DataSource = TipoModel.Listar(Session, Tipo.Telefone);
 			TelefonesIncluirTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 
 			UsarApelidoCheckBox.Checked = _politico.UsarApelido;
@@ -176,7 +173,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			// configured author document type.
 			if (Configuracao2.DocumentoAutores != null)
 			{
-				adderAcoes = Permissao.ObterPermissao(TipoModulo.Documentos, Configuracao2.DocumentoAutores);
+				adderAcoes = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
 				AcoesDocumentosToolButton.Visible = adderAcoes != null;
 			}
 
