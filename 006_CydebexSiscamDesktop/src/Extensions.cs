@@ -30,6 +30,23 @@ namespace Cydebex.Siscam.Desktop
     public static class Extensions
     {
         /// <summary>
+        /// Binds every request for a Crystal Reports assembly (CrystalDecisions.*, any version) to
+        /// the CrystalDecisions assembly the program ships, as a binding redirect would.
+        /// </summary>
+        public static void AddCrystalDecisionsBindingRedirect(this AppDomain dominio)
+        {
+            dominio.AssemblyResolve += (sender, args) =>
+            {
+                var nome = new System.Reflection.AssemblyName(args.Name).Name;
+                if (!nome.StartsWith("CrystalDecisions") || nome == "CrystalDecisions")
+                {
+                    return null;
+                }
+                return System.Reflection.Assembly.Load("CrystalDecisions");
+            };
+        }
+
+        /// <summary>
         /// Repeated calls do not pile up labels: labels from an earlier call are found by their
         /// non-default AccessibleRole and removed first, then one mirror label is added per
         /// right-aligned item.

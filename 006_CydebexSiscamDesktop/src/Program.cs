@@ -401,7 +401,7 @@ namespace Cydebex.Siscam.Desktop
             {
                 AppDomain.CurrentDomain.AddCrystalDecisionsBindingRedirect();
 
-                if (Environment.OSVersion.Version.Major >= 6)
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
                 {
                     SetProcessDPIAware();
                 }
@@ -432,7 +432,7 @@ namespace Cydebex.Siscam.Desktop
                     }
                 }
 
-                ArquivoService1.CaminhoTemp = RegistroConfiguracoes.CaminhoTemp;
+                Cydebex.ArquivoService.CaminhoTemp = RegistroConfiguracoes.CaminhoTemp;
 
                 VerificarSeFinalizouCorretamente();
                 Application.ThreadException += ApplicationThreadException;
@@ -498,7 +498,7 @@ namespace Cydebex.Siscam.Desktop
                         TipoNumeracaoProtocoloPorLegislaturaEspecificacao.Legislaturas.AddRange(legislaturas);
                     }
 
-                    using (var session = serviceLocator.Get<ISession>())
+                    using (var session = serviceLocator.Get<NHibernate.ISession>())
                     {
                         var configuracoes = Configuracoes = serviceLocator.Get<Configuracao2>();
 
@@ -590,7 +590,7 @@ namespace Cydebex.Siscam.Desktop
             }
         }
 
-        private static bool VerificarVersao(ISession session)
+        private static bool VerificarVersao(NHibernate.ISession session)
         {
             Version versao = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
             if (string.IsNullOrEmpty(Configuracoes.Versao))
@@ -664,7 +664,7 @@ namespace Cydebex.Siscam.Desktop
             thread.Start();
         }
 
-        private static bool VerificarLicenca(ISession session, IServiceLocator serviceLocator)
+        private static bool VerificarLicenca(NHibernate.ISession session, IServiceLocator serviceLocator)
         {
             try
             {
@@ -806,7 +806,7 @@ namespace Cydebex.Siscam.Desktop
             builder.RegisterType<VotacaoService>();
             builder.RegisterType<WordInteropInstanciaAberta>();
             builder.RegisterType<SiscamDocumentoService>();
-            builder.RegisterType<EmailService>();
+            builder.RegisterType<Servicos.EmailService>();
             builder.RegisterType<NotificacaoService>();
             builder.RegisterType<AuditoriaService>();
             builder.RegisterType<QuorumAutomaticoServiceEvento>();
@@ -855,7 +855,7 @@ namespace Cydebex.Siscam.Desktop
 
             builder.Register(c =>
             {
-                var service = new ArquivoModelService(c.Resolve<ArquivoService1>());
+                var service = new ArquivoModelService(c.Resolve<Cydebex.ArquivoService>());
 
                 service.AddAoAbrirObservador(c.Resolve<IArquivoServiceAoAbrirObservador>());
                 service.AddAoExcluirObservador(c.Resolve<IArquivoServiceAoExcluirObservador>());
@@ -923,7 +923,7 @@ namespace Cydebex.Siscam.Desktop
             }
         }
 
-        private static bool ChecarLicenca(ISession session)
+        private static bool ChecarLicenca(NHibernate.ISession session)
         {
             _splashForm.Log("Verificando licença...");
             try

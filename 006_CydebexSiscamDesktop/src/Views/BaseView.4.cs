@@ -19,6 +19,8 @@ using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Texto.Models.Variaveis;
 using DocumentoModel = Cydebex.Siscam.Dados.Models.DocumentoModel;
 using FrequenciaModel = Cydebex.Siscam.Texto.Models.Variaveis.FrequenciaModel;
+using ComposicaoModel = Cydebex.Siscam.Texto.Models.Variaveis.ComposicaoModel;
+using SessaoDocumentoModel = Cydebex.Siscam.Dados.Models.SessaoDocumentoModel;
 
 namespace Cydebex.Siscam.Desktop.Views
 {

@@ -111,8 +111,6 @@ namespace Cydebex.Siscam.Desktop.Views
 			}
 		}
 
-		protected Configuracao2 Configuracao2 { get; set; }
-
 		/// <summary>
 		/// Loads the votes whose ids were given, feeds them to the report as its main data, and
 		/// returns their ids in the order the report shows them.

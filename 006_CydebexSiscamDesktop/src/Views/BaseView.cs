@@ -509,6 +509,18 @@ using Cydebex.Siscam.Texto;
         }
 
         /// <summary>
+        /// Handles an exception caught by a screen: a validation error is shown as a balloon on its
+        /// control and true is returned, so the caller drops it; any other error gives false, and
+        /// the caller rethrows it to the program's error handler.
+        /// </summary>
+        protected Boolean Excecao(Exception excecao) {
+            var vex = excecao as ValidacaoExcecao;
+            if (vex == null) return false;
+            ValidacaoErro(vex);
+            return true;
+        }
+
+        /// <summary>
         /// Returns true only if action completes. Validation exceptions become a 2-second balloon
         /// on their control, and any other exception becomes a message box.
         /// </summary>

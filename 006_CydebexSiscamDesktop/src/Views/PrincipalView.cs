@@ -597,13 +597,23 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             try
             {
-                ParentForm.Text += ApplicationDeployment.CurrentDeployment.CurrentVersion?.ToString();
+                ParentForm.Text += VersaoImplantacao();
             }
             catch
             {
                 ParentForm.Text += Assembly.GetExecutingAssembly().GetName().Version?.ToString();
             }
             BeginInvoke(new Action(Login));
+        }
+
+        /// <summary>
+        /// Kept apart so that where System.Deployment lacks ApplicationDeployment (Mono) only this
+        /// call fails, inside the caller's try.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string VersaoImplantacao()
+        {
+            return ApplicationDeployment.CurrentDeployment.CurrentVersion?.ToString();
         }
 
         private void Novidades(bool validar = true)

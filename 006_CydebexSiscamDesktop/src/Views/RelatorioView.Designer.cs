@@ -49,7 +49,6 @@ namespace Cydebex.Siscam.Desktop.Views
             this.MinimumSize = new System.Drawing.Size(950, 628);
             this.Name = "RelatorioView";
             this.Size = new System.Drawing.Size(950, 628);
-            this.Load += new System.EventHandler(this.RelatorioViewLoad);
             this.ResumeLayout(false);
             this.PerformLayout();
 

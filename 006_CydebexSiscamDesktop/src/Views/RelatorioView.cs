@@ -137,6 +137,8 @@ namespace Cydebex.Siscam.Desktop.Views
         private void RemoveClickEvent(ToolStripButton b)
         {
             FieldInfo f1 = typeof(Control).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
+            // Mono keeps the key under another name; the viewer's export button is hidden anyway.
+            if (f1 == null) return;
             object obj = f1.GetValue(b);
             PropertyInfo pi = b.GetType().GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
             EventHandlerList list = (EventHandlerList)pi.GetValue(b, null);
@@ -173,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
                         // The extension returned here, not the filter index, chooses the branch
                         // below.
-                        var extension = ArquivoService1.ObterExtensaoSegura(path);
+                        var extension = Cydebex.ArquivoService.ObterExtensaoSegura(path);
 
                         Cursor.Current = Cursors.WaitCursor;
 
@@ -196,7 +198,7 @@ namespace Cydebex.Siscam.Desktop.Views
                                     // Conversor.Converter then writes the chosen path. The
                                     // temporary file is deleted even if the export or the
                                     // conversion throws.
-                                    var tempFile = ArquivoService1.CriarArquivoTemporario(".doc");
+                                    var tempFile = Cydebex.ArquivoService.CriarArquivoTemporario(".doc");
                                     try
                                     {
                                         _reportDocument.ExportToDisk(ExportFormatType.WordForWindows, tempFile);
@@ -215,7 +217,7 @@ namespace Cydebex.Siscam.Desktop.Views
                                     // format to a temporary .doc, and the conversion to the chosen
                                     // .docx path happens in Conversor.Converter.
                                     var tempFile =
-                                        ArquivoService1.CriarArquivoTemporario(".doc");
+                                        Cydebex.ArquivoService.CriarArquivoTemporario(".doc");
                                     try
                                     {
                                         _reportDocument.ExportToDisk(ExportFormatType.WordForWindows, tempFile);
@@ -264,7 +266,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         protected virtual void SendToMail(object sender, EventArgs e)
         {
-            var path = ArquivoService1.CriarArquivoTemporario(".pdf");
+            var path = Cydebex.ArquivoService.CriarArquivoTemporario(".pdf");
 
             try
             {

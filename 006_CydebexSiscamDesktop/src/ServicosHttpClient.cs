@@ -9,7 +9,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Cydebex.Siscam.Dados;
 
-namespace Cydebex.Siscam.Desktop.Servicos
+namespace Cydebex.Siscam.Desktop
 {
     public class ServicosHttpClient : HttpClient
     {

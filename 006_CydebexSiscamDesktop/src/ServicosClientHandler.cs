@@ -11,7 +11,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Cydebex.Siscam.Dados;
 
-namespace Cydebex.Siscam.Desktop.Servicos
+namespace Cydebex.Siscam.Desktop
 {
     public class ServicosClientHandler : DelegatingHandler
     {
