@@ -209,7 +209,7 @@ namespace Cydebex.Siscam.Desktop.Views {
         }
 
         private void ConfiguracoesControlLoad(object sender, EventArgs e) {
-            ParentForm.Size = Size.Empty; // Please, do not remove this line.
+            ParentForm.Size = System.Drawing.Size.Empty; // Please, do not remove this line.
         }
 
         /// <summary>
@@ -233,12 +233,12 @@ namespace Cydebex.Siscam.Desktop.Views {
         }
 
         /// <summary>
-        /// Runs on PositionChanged. Only HoraInicial enables the final-time box. Any other option
+        /// Runs on PositionChanged. Only Intervalo enables the final-time box. Any other option
         /// clears and disables it, so SalvarUsuario then stores null for the final time.
         /// </summary>
         private void HoraOpcoesBindingSourceChanged(object sender, EventArgs e) {
             _protocoloInternoHoraOpcoes = ((HoraOpcoesDescricao) HoraOpcoesBindingSource.Current).Tipo;
-            if (_protocoloInternoHoraOpcoes == HoraOpcoes.HoraInicial) {
+            if (_protocoloInternoHoraOpcoes == HoraOpcoes.Intervalo) {
                 ProtocoloInternoHoraEnvioFinalTextBox.Enabled = true;
             } else {
                 ProtocoloInternoHoraEnvioFinalTextBox.Clear();

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Properties;
@@ -77,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			Listar();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void Listar()
 		{
 			// Keeps only this author's files whose TipoArquivo is Certificado. ToList runs the
@@ -86,11 +86,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 				select new ArquivoViewModel(s)).ToList();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
-		[return: Return]
-		protected virtual bool IncluirComputador([Required] IEnumerable<ArquivoService> lista)
+		[TransacaoAspect]
+		protected virtual bool IncluirComputador(IEnumerable<Servicos.ArquivoService> lista)
 		{
-			foreach (ArquivoService s in lista)
+			foreach (Servicos.ArquivoService s in lista)
 			{
 				// Each chosen file becomes a new record: Caminho comes from the disk path,
 				// Descricao from the file name, Publicar is false and EmBanco is true.
@@ -107,18 +106,18 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			return false;
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void AcoesIncluirComputadorMenuItemClick(object sender, EventArgs e)
 		{
 			// A null result adds nothing and skips the refresh.
-			IEnumerable<ArquivoService> enumerable = ArquivoService.Selecionar(base.ParentForm, TipoSelecao.Certificado);
+			IEnumerable<Servicos.ArquivoService> enumerable = Servicos.ArquivoService.Selecionar(base.ParentForm, TipoSelecao.Certificado, true);
 			if (enumerable != null && IncluirComputador(enumerable))
 			{
 				Listar();
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
 		{
 			ICollection<ArquivoAutorModel> linhas = this.ObterLinhas<ArquivoAutorModel>(ListaGridView);
@@ -132,8 +131,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			Listar();
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
-		[return: Return]
+		[TransacaoAspect]
 		private bool ExcluirEntidades(IEnumerable<ArquivoAutorModel> entidades)
 		{
 			foreach (ArquivoAutorModel entidade in entidades)
@@ -144,7 +142,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			return false;
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		protected virtual void AcoesExportarToolButtonClick(object sender, EventArgs e)
 		{
 			List<ArquivoAutorModel> lista = this.ObterLinhas<ArquivoAutorModel>(ListaGridView);
@@ -197,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void AlterarSenhaToolStripButtonClick(object sender, EventArgs e)
 		{
 			if (!(ArquivosViewSource.Current is ArquivoViewModel arquivo) || !arquivo.Dados.DaMesmaExtensao(".pfx"))
@@ -240,7 +238,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 			}
 		}
 
-		[ExceptionHandler(ExceptionHandlerFlow.Auto)]
+		[ExcecaoAspect]
 		private void ArquivosViewSourceChanged(object sender, EventArgs e)
 		{
 			// With no current item the button keeps its previous visibility.

@@ -24,7 +24,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using NHibernate;
 using Newtonsoft.Json;
-using PostSharp.Aspects;
+using Cydebex.Siscam.Desktop.Aspects;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -176,7 +176,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             return ok;
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesTramitacoesUltimaToolMenuItemClick(object sender, EventArgs e)
         {
             var lista = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView, true);
@@ -191,7 +191,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesMapaToolButtonClick(object sender, EventArgs e)
         {
             var lista = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView, true);
@@ -296,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void DocumentosPreviewHandlerPreviewUnload(object sender, EventArgs e)
         {
             // Deletes the temporary copy recorded by CarregarVisualizacao and clears the Tag, so
@@ -310,7 +310,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesFichaMenuItemClick(object sender, EventArgs e)
         {
             var lista = ObterLinhas<DocumentoModel>(DocumentoFavoritoListaGridView,true);
@@ -320,7 +320,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 GerarRelatorio<DocumentoReport, List<DocumentoModel>>(Ficha, lista);
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesProtocoloExternoToolButtonClick(object sender, EventArgs e)
         {
             var b = (ToolStripButton)sender;
@@ -351,7 +351,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
         }
 
-        [RunOnUIThread]
+        [ExcecaoAspect]
         private void AcoesProtocoloExternoToolButtonMensagemClick(object sender, EventArgs e)
         {
             var b = (ToolStripButton)sender;

@@ -20,6 +20,7 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Servicos;
 using Cydebex.Siscam.Desktop.Views.Autores.Documentos;
 using Cydebex.Siscam.Relatorios.Transfers;
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Drawing;
 using System.IO;
@@ -90,7 +91,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Efetua a pesquisa da CEP de endereço residencial
         /// </summary>
-        [LogControl("Pesquisar", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void EnderecoResidencialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             // An empty field raises a fill-in validation error pointing at the residential CEP
@@ -121,7 +122,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Efetua a pesquisa da CEP de endereços comercial
         /// </summary>
-        [LogControl("Pesquisar", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void EnderecoComercialPesquisarCepButtonClick(object sender, EventArgs e)
         {
             // Same steps as the residential lookup, applied to the office fields; a change to one
@@ -147,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Listar documentos
         /// </summary>
-        [LogControl("Documentos", TipoControleAuditoria.Button)]
+        [ExcecaoAspect]
         protected virtual void AcoesDocumentosToolButtonClick(object sender, EventArgs e)
         {
             //Formulário
@@ -193,7 +194,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Visualizate da assinatura
         /// </summary>
-        [LogControl("Visualizar assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaVisualizarMenuItemClick(object sender, EventArgs e)
         {
             //Verifica se imagem é vázia
@@ -214,7 +215,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         {
             // If the user cancels, the result is null or empty, and the method then returns
             // without touching the current signature.
-            var imagens = ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
+            var imagens = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Imagens, false, true);
             //Verifica se o usuário selecionou alguma imagem
             if (imagens == null)
                 return;
@@ -255,7 +256,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Alterar imagem da assinatura
         /// </summary>
-        [LogControl("Alterar assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaAlterarMenuItemClick(object sender, EventArgs e)
         {
             // The menu item and a left click on an empty picture box both go through
@@ -266,7 +267,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Excluir a imagem da assinatura
         /// </summary>
-        [LogControl("Excluir assinatura", TipoControleAuditoria.Menu)]
+        [ExcecaoAspect]
         private void AssinaturaExcluirMenuItemClick(object sender, EventArgs e)
         {
             // Does nothing when there is no signature.
@@ -286,7 +287,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Alterar a imagem da assinatura
         /// </summary>
-        [LogControl("Assinatura", TipoControleAuditoria.Click)]
+        [ExcecaoAspect]
         private void AssinaturaPictureBoxMouseClick(object sender, MouseEventArgs e)
         {
             // Only the left button acts. With no signature, or one marked Excluir, it opens file
