@@ -30,6 +30,35 @@ namespace Cydebex.Siscam.Desktop
     public static class Extensions
     {
         /// <summary>
+        /// One picture with the given ones stacked top to bottom, as wide as the widest.
+        /// </summary>
+        public static Bitmap VerticalCombine(this IEnumerable<Bitmap> imagens)
+        {
+            var lista = imagens.ToList();
+            var combinada = new Bitmap(lista.Max(m => m.Width), lista.Sum(m => m.Height));
+            using (var graphics = Graphics.FromImage(combinada))
+            {
+                var topo = 0;
+                foreach (var imagem in lista)
+                {
+                    graphics.DrawImage(imagem, 0, topo, imagem.Width, imagem.Height);
+                    topo += imagem.Height;
+                }
+            }
+            return combinada;
+        }
+
+        /// <summary>
+        /// Groups by the value of the property named propriedade, read by reflection, in the order
+        /// the values first appear.
+        /// </summary>
+        public static IEnumerable<IGrouping<object, T>> GroupBy<T>(this IEnumerable<T> itens, string propriedade)
+        {
+            var propriedadeInfo = typeof(T).GetProperty(propriedade);
+            return itens.GroupBy(i => propriedadeInfo.GetValue(i, null));
+        }
+
+        /// <summary>
         /// Binds every request for a Crystal Reports assembly (CrystalDecisions.*, any version) to
         /// the CrystalDecisions assembly the program ships, as a binding redirect would.
         /// </summary>

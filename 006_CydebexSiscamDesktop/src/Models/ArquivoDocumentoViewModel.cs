@@ -77,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Models
         public Bitmap Icone
         {
             // A bitmap is requested on every read of the property; nothing is cached here.
-            get { return ArquivoService.ObterIcone(Dados.Extensao, 24); }
+            get { return Servicos.ArquivoService.ObterIcone(Dados.Extensao, 24); }
         }
 
         [DisplayName("Descrição")]
@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Desktop.Models
 
         public string Tipo
         {
-            get { return ArquivoService.ObterTipo(Dados.Extensao); }
+            get { return Servicos.ArquivoService.ObterTipo(Dados.Extensao); }
         }
 
         public string Tamanho

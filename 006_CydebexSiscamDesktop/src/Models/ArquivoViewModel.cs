@@ -34,7 +34,7 @@ namespace Cydebex.Siscam.Desktop.Models
         }
 
         [DisplayName("Ícone")]
-        public Bitmap Icone => ArquivoService.ObterIcone(Dados.Extensao, 24);
+        public Bitmap Icone => Servicos.ArquivoService.ObterIcone(Dados.Extensao, 24);
 
         public int Versao => Dados.Versao;
 
@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Desktop.Models
             set => Dados.Descricao = value;
         }
 
-        public string Tipo => ArquivoService.ObterTipo(Dados.Extensao);
+        public string Tipo => Servicos.ArquivoService.ObterTipo(Dados.Extensao);
 
         /// <summary>
         /// Size from the model divided by 1024, with the unit appended.

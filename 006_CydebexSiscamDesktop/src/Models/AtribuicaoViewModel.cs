@@ -33,9 +33,9 @@ namespace Cydebex.Siscam.Desktop.Models
         [DisplayName("Atribuição")]
         public string Atribuicao
         {
-            // The text comes from the GetEnumDescription extension applied to the stored
+            // The text comes from GetEnumDescription applied to the stored
             // assignment kind.
-            get { return Dados.TipoAtribuicao.GetEnumDescription(); }
+            get { return Cydebex.Siscam.Dados.Extensoes.GetEnumDescription(Dados.TipoAtribuicao); }
         }
     }
 }

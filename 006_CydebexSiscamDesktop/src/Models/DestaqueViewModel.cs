@@ -46,7 +46,7 @@ namespace Cydebex.Siscam.Desktop.Models
                 {
                     case TipoDestaque.Documento: return (Resources.IconeDocumentoVinculo);
                     case TipoDestaque.Url: return (Resources.IconeUrl);
-                    case TipoDestaque.Arquivo: return (ArquivoService.ObterIcone(Dados.Arquivo.Extensao, 24));
+                    case TipoDestaque.Arquivo: return (Servicos.ArquivoService.ObterIcone(Dados.Arquivo.Extensao, 24));
                     default: return (Resources.FormatoUnk);
                 }
             }

@@ -41,7 +41,7 @@ namespace Cydebex.Siscam.Desktop.Models
         public string Numero
         {
             // Joins the number and the complement with no separator.
-            get { return (Dados.Numero + Dados.Complemento); }
+            get { return (Dados.Numero + Dados.Complemento.ToString()); }
         }
 
         public int Ano

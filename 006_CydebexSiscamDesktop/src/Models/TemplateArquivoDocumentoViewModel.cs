@@ -28,7 +28,7 @@ namespace Cydebex.Siscam.Desktop.Models
 
 
         [DisplayName("Ícone")]
-        public Bitmap Icone => ArquivoService.ObterIcone(Dados.Arquivo.Extensao, 24);
+        public Bitmap Icone => Servicos.ArquivoService.ObterIcone(Dados.Arquivo.Extensao, 24);
 
         [DisplayName("Descrição")]
         public string Descricao
@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Desktop.Models
             get { return Dados.Arquivo.Descricao; }
             set { Dados.Arquivo.Descricao = value; }
         }
-        public string Tipo => ArquivoService.ObterTipo(Dados.Arquivo.Extensao);
+        public string Tipo => Servicos.ArquivoService.ObterTipo(Dados.Arquivo.Extensao);
         /// <summary>
         /// Divides Tamanho by 1024 and appends " KB", so 2048 shows as "2 KB".
         /// </summary>

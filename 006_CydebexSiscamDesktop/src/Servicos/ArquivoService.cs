@@ -93,7 +93,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
         public static bool IsDocFile(string filePath)
         {
             var result = false;
-            using (var stream = Cydebex.Siscam.Dados.Servicos.ArquivoService.AbrirStreamLeitura(filePath))
+            using (var stream = Cydebex.ArquivoService.AbrirStreamLeitura(filePath))
             {
                 // grava o OLE de 8 bytes em um array
                 var headerOle = new byte[8];
@@ -922,7 +922,9 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 // NewPage follows every image, so each scanned image gets its own page. A
                 // conversion or add failure is only written to the console, and that image is left
                 // out of the PDF.
-                var imagem = iTextSharp.text.Image.GetInstance(bitmap, GetBetterImageFormat(bitmap));
+                var bytes = new MemoryStream();
+                bitmap.Save(bytes, GetBetterImageFormat(bitmap));
+                var imagem = iTextSharp.text.Image.GetInstance(bytes.ToArray());
                 doc.AddImage(imagem);
                 doc.NewPage();
             }

@@ -22,7 +22,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
         internal static ImportadorDocumentosService Instanciar(string arquivo)
         {
-            switch (ArquivoService.ObterExtensaoSegura(arquivo))
+            switch (Cydebex.ArquivoService.ObterExtensaoSegura(arquivo))
             {
                 case ".txt":
                     return new ImportadorDocumentosTxtService(arquivo);

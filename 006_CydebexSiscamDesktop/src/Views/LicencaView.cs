@@ -60,7 +60,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     throw new ValidacaoExcecao("A licença informada já expirou!", DataTextBox);
                 }
                 var licenca = new LicencaModel(Configuracao2.ClienteNome, data) { Serial = serial };
-                if (licenca.Serial != LicencaModel.GerarLicenca(TipoSistema.Desktop, Configuracao2.ClienteNome, data).Serial)
+                if (licenca.Serial != LicencaModel.GerarLicenca(TipoSistema.Siscam, Configuracao2.ClienteNome, data).Serial)
                 {
                     throw new ValidacaoExcecao("Número de série inválido!", SerialTextBox);
                 }
@@ -68,8 +68,8 @@ namespace Cydebex.Siscam.Desktop.Views
                 Configuracao2.AtualizarLicenca(licenca);
                 using (var uow = new UnidadeTrabalho(Session))
                 {
-                    ConfiguracaoService.Save(TipoSistema.Desktop, "Licenca", Configuracao2.Licenca);
-                    ConfiguracaoService.Save(TipoSistema.Desktop, "DataLicenca", Configuracao2.DataLicenca);
+                    ConfiguracaoService.Save(TipoSistema.Siscam, "Licenca", Configuracao2.Licenca);
+                    ConfiguracaoService.Save(TipoSistema.Siscam, "DataLicenca", Configuracao2.DataLicenca);
                     uow.Salvar();
                 }
                 Sair(DialogResult.OK);
