@@ -1,8 +1,8 @@
 /*
- * Compile-only stand-in for the Bing Maps WPF control (Microsoft.Maps.MapControl.WPF), which is not
- * served and needs WPF, absent under Mono: the members the map screen and DraggablePin use. The map
- * is a canvas of pins with a centre and a zoom level; a point of the viewport is turned into a
- * location by the Web Mercator projection the real control uses (256-pixel tiles). It draws no map.
+ * Compile-only stand-in for the Bing Maps WPF control (Microsoft.Maps.MapControl.WPF), with the
+ * members the map screen and its draggable pin use. WPF does not run under Mono, so nothing here
+ * is shown; the map keeps its centre, zoom and pins, and converts a point of its view to a
+ * location with the Web Mercator projection the map tiles use.
  */
 using System;
 using System.Windows;
@@ -27,10 +27,6 @@ namespace Microsoft.Maps.MapControl.WPF
         public double Longitude { get; set; }
     }
 
-    public class MapEventArgs : EventArgs
-    {
-    }
-
     public abstract class CredentialsProvider
     {
     }
@@ -42,7 +38,18 @@ namespace Microsoft.Maps.MapControl.WPF
             ApplicationId = applicationId;
         }
 
-        public string ApplicationId { get; set; }
+        public string ApplicationId { get; private set; }
+    }
+
+    public enum AnimationLevel
+    {
+        None,
+        UserInput,
+        Full
+    }
+
+    public class MapEventArgs : EventArgs
+    {
     }
 
     public class Pushpin : ContentControl
@@ -50,32 +57,42 @@ namespace Microsoft.Maps.MapControl.WPF
         public Location Location { get; set; }
     }
 
-    public class Map : Canvas
+    public class Map : Control
     {
-        public Location Center { get; set; } = new Location();
-
-        public double ZoomLevel { get; set; } = 1;
-
-        public CredentialsProvider CredentialsProvider { get; set; }
+        public Map()
+        {
+            Center = new Location();
+            ZoomLevel = 1;
+            Children = new UIElementCollection(this, this);
+        }
 
         public event EventHandler<MapEventArgs> ViewChangeOnFrame;
 
-        public Location ViewportPointToLocation(Point ponto)
-        {
-            var escala = 256 * Math.Pow(2, ZoomLevel);
-            var seno = Math.Sin(Center.Latitude * Math.PI / 180);
-            var xCentro = (Center.Longitude + 180) / 360 * escala;
-            var yCentro = (0.5 - Math.Log((1 + seno) / (1 - seno)) / (4 * Math.PI)) * escala;
-            var x = xCentro + ponto.X - ActualWidth / 2;
-            var y = yCentro + ponto.Y - ActualHeight / 2;
-            var longitude = x / escala * 360 - 180;
-            var latitude = 90 - 360 * Math.Atan(Math.Exp((y / escala - 0.5) * 2 * Math.PI)) / Math.PI;
-            return new Location(latitude, longitude);
-        }
+        public CredentialsProvider CredentialsProvider { get; set; }
 
-        protected virtual void OnViewChangeOnFrame(MapEventArgs e)
+        public AnimationLevel AnimationLevel { get; set; }
+
+        public Location Center { get; set; }
+
+        public double ZoomLevel { get; set; }
+
+        public UIElementCollection Children { get; private set; }
+
+        /// <summary>
+        /// The location under a point of the map's view: the view's middle is Center, and one
+        /// tile of 256 pixels spans the world at zoom 0, twice as many at each level up.
+        /// </summary>
+        public Location ViewportPointToLocation(Point viewportPoint)
         {
-            ViewChangeOnFrame?.Invoke(this, e);
+            var tamanhoMundo = 256 * Math.Pow(2, ZoomLevel);
+            var seno = Math.Sin(Center.Latitude * Math.PI / 180);
+            var centroX = (Center.Longitude + 180) / 360 * tamanhoMundo;
+            var centroY = (0.5 - Math.Log((1 + seno) / (1 - seno)) / (4 * Math.PI)) * tamanhoMundo;
+            var x = centroX + viewportPoint.X - ActualWidth / 2;
+            var y = centroY + viewportPoint.Y - ActualHeight / 2;
+            var longitude = x / tamanhoMundo * 360 - 180;
+            var latitude = 90 - 360 * Math.Atan(Math.Exp((y / tamanhoMundo - 0.5) * 2 * Math.PI)) / Math.PI;
+            return new Location(latitude, longitude);
         }
     }
 }
