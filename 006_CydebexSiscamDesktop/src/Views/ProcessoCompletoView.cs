@@ -660,7 +660,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             // GetNextNode walks the tree in order: a document's first file, then the next file,
             // then the next document; it stops at the last node.
-            var next = TreeViewHelper.GetNextNode(treeView1.SelectedNode);
+            var next = treeView1.SelectedNode.GetNextNode();
             if (next != null)
             {
                 treeView1.SelectedNode = next;
@@ -670,7 +670,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private void PreviousNodeButton_Click(object sender, EventArgs e)
         {
             // GetPreviousNode walks the same order backwards and does nothing at the first node.
-            var next = TreeViewHelper.GetPreviousNode(treeView1.SelectedNode);
+            var next = treeView1.SelectedNode.GetPreviousNode();
             if (next != null)
             {
                 treeView1.SelectedNode = next;
