@@ -98,8 +98,9 @@ namespace Cydebex.Siscam.Texto.Services
 
 				// Abre o documento concatenado para adicionar a assinatura e o QRCode
 				using (PdfReader readerPrim = new PdfReader(arquivoPrim))
+				using (FileStream saida = File.Open(pdf, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
 				// Coloca a assinatura e o QRCode
-				using (PdfStamper assinador = new PdfStamper(readerPrim, File.Open(pdf, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite)))
+				using (PdfStamper assinador = new PdfStamper(readerPrim, saida))
 				{
 					// Fonte da assinatura
 					BaseFont assinaturaFonte = BaseFont.CreateFont("Helvetica", BaseFont.CP1252, false);

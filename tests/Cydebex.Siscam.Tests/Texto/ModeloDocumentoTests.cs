@@ -1,0 +1,42 @@
+using System.IO;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Texto;
+using Cydebex.Siscam.Texto.Eventos;
+using Xunit;
+
+namespace Cydebex.Siscam.Tests.Texto
+{
+    public class ModeloDocumentoTests : PastaTemporaria
+    {
+        private class ClienteConfiguracao : IClienteConfiguracao
+        {
+            public bool VariaveisCaixaAltaBaixa => true;
+        }
+
+        [Fact]
+        public void TrocarVariaveis_PreencheModeloDocx_ELeDeVoltaEEmPdf()
+        {
+            var modelo = Arquivo("modelo.docx");
+            using (var texto = DocumentoTexto.Criar(modelo))
+            {
+                texto.Escrever(new DocumentoTextoCabecalho("$TIPO$ Nº $NUMERACAO$", 14));
+                texto.Escrever(new DocumentoTextoItem { Valor = "Assunto: $MAI_ASSUNTO$ em $DATAEXTENSO$." });
+                texto.Salvar();
+            }
+            var documento = Arquivos.Documento();
+            documento.Arquivos.Add(new ArquivoDocumentoModel { Modelo = true, Caminho = modelo, Documento = documento });
+
+            new TrocarVariaveisDocumentoEvento(new Configuracao2(), new ClienteConfiguracao(), new UsuarioModel()).Executar(documento);
+
+            var lido = DocumentoTexto.Extrair(modelo);
+            Assert.Contains("Requerimento Nº 12/2024", lido);
+            Assert.Contains("Assunto: PAVIMENTAÇÃO DA RUA DAS FLORES em 23 de março de 2024.", lido);
+            Assert.DoesNotContain("$", lido);
+
+            var pdf = Arquivo("modelo.pdf");
+            DocumentoTexto.Conversor.Converter(modelo, pdf);
+            Assert.Contains("Requerimento Nº 12/2024 Assunto: PAVIMENTAÇÃO DA RUA DAS FLORES", FilterReader.ExtractText(pdf));
+        }
+    }
+}
