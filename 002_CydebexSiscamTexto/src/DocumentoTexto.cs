@@ -448,8 +448,9 @@ namespace Cydebex.Siscam.Texto
         /// <summary>
         /// Renders text running vertically. The text is measured on a screen Graphics, and the
         /// bitmap is made altura wide and as tall as the measured text width. The string is drawn
-        /// with DirectionVertical, centred across the width. Text measuring 240x18 with altura 0
-        /// gives an 18x240 bitmap drawn at x = 9. The caller owns the returned bitmap.
+        /// turned a quarter clockwise, centred across the width, on a transparent background.
+        /// Text measuring 240x18 with altura 0 gives an 18x240 bitmap drawn at x = 9. The caller
+        /// owns the returned bitmap.
         /// </summary>
         protected Bitmap GerarBitmap(String texto, Font font,
             Color color, Int32 altura)
@@ -461,13 +462,11 @@ namespace Cydebex.Siscam.Texto
             if (altura == 0)
                 altura = (int)textSize.Height;
 
-            var bitmap = new Bitmap(altura, (int)textSize.Width, PixelFormat.Format32bppRgb);
-
-            bitmap.MakeTransparent();
+            var bitmap = new Bitmap(altura, (int)textSize.Width, PixelFormat.Format32bppArgb);
 
             using (g = Graphics.FromImage(bitmap))
             {
-                var stringFormat = new StringFormat(StringFormatFlags.DirectionVertical)
+                var stringFormat = new StringFormat
                 {
                     LineAlignment = StringAlignment.Center
                 };
@@ -476,8 +475,13 @@ namespace Cydebex.Siscam.Texto
 
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-                g.DrawString(texto, font, new SolidBrush(color),
-                    bitmap.Width >> 1, 0, stringFormat);
+                // A quarter turn clockwise about the top centre makes the text run down the
+                // bitmap, as StringFormatFlags.DirectionVertical draws it; libgdiplus (Mono)
+                // ignores that flag.
+                g.TranslateTransform(bitmap.Width >> 1, 0);
+                g.RotateTransform(90);
+
+                g.DrawString(texto, font, new SolidBrush(color), 0, 0, stringFormat);
             }
 
             return bitmap;

@@ -27,7 +27,8 @@ namespace Cydebex.Siscam.Tests.Texto
             var documento = Arquivos.Documento();
             documento.Arquivos.Add(new ArquivoDocumentoModel { Modelo = true, Caminho = modelo, Documento = documento });
 
-            new TrocarVariaveisDocumentoEvento(new Configuracao2(), new ClienteConfiguracao(), new UsuarioModel()).Executar(documento);
+            var configuracao = new Configuracao2 { DiversosCarimboProtocolo = true, DiversosTextoAdicionalCarimbo = "RECEBIDO" };
+            new TrocarVariaveisDocumentoEvento(configuracao, new ClienteConfiguracao(), new UsuarioModel()).Executar(documento);
 
             var lido = DocumentoTexto.Extrair(modelo);
             Assert.Contains("Requerimento Nº 12/2024", lido);
@@ -37,6 +38,8 @@ namespace Cydebex.Siscam.Tests.Texto
             var pdf = Arquivo("modelo.pdf");
             DocumentoTexto.Conversor.Converter(modelo, pdf);
             Assert.Contains("Requerimento Nº 12/2024 Assunto: PAVIMENTAÇÃO DA RUA DAS FLORES", FilterReader.ExtractText(pdf));
+            using (var convertido = UglyToad.PdfPig.PdfDocument.Open(pdf))
+                Assert.Single(convertido.GetPage(1).GetImages());
         }
     }
 }
