@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PostSharp.Aspects;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Protocolos;
 using Cydebex.Siscam.Dados;

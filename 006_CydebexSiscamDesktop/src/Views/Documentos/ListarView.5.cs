@@ -7,7 +7,6 @@
  * entities through their own Session via Get, and several handlers refresh the list or toolbar
  * once the child form closes.
  */
-using PostSharp.Patterns.Diagnostics;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;

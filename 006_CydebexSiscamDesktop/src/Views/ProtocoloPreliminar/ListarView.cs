@@ -10,6 +10,7 @@
  */
 namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 {
+    using Cydebex.Siscam.Desktop.Aspects;
     using System;
     using System.Collections.Generic;
     using System.Data.SqlTypes;
@@ -406,7 +407,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // For example, page 3 with 20 rows per page gives an offset of 40.
             var position = (int)this.PaginacaoSource.Current;
             this._criterios.SetFirstResult(position)
-                .SetMaxResults(this.RegistroConfiguracoes.PaginacaoRegistros);
+                .SetMaxResults(RegistroConfiguracoes.PaginacaoRegistros);
 
             // Each page change runs the stored criteria again and wraps every row in a view model
             // for the grid.
@@ -484,6 +485,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa o deferimento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Deferir(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;
@@ -504,6 +506,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         /// <summary>Executa a finalização, geração do documento.</summary>
         /// <param name="protocolo">Instância do protocolo interno.</param>
         /// <returns>Retorna false.</returns>
+        [TransacaoAspect]
         protected virtual bool Finalizar(ProtocoloInternoModel protocolo)
         {
             var now = DateTime.Now;
@@ -661,7 +664,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
         {
             var image = ck ? Resources.IconePesquisaSimples : Resources.IconePesquisaAvancada;
             // With a font size below 10, the icon is shrunk to 24×24.
-            this.PesquisaAvancadaCheckBox.Image = this.RegistroConfiguracoes.TamanhoFonte < 10f ? image.Resize(new Size(24, 24), true) : image;
+            this.PesquisaAvancadaCheckBox.Image = RegistroConfiguracoes.TamanhoFonte < 10f ? image.Resize(new Size(24, 24), true) : image;
 
             this.NumeroAnoInicialLabel.Text = ck ? "Número / Ano Inicial" : "Número / Ano";
             this.NumeroAnoFinalPanel.Visible = ck;

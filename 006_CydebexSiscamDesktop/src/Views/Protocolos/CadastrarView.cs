@@ -8,6 +8,7 @@
  * DocumentoService, with before-save events added to the document when numbering must be
  * automatic.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Data.SqlTypes;
 using System.Drawing;
@@ -189,6 +190,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// <summary>
         /// Links document and protocol both ways before saving so the save events see the pair.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool IncluirDocumento()
         {
             _documento.Protocolo = _protocolo;
@@ -249,7 +251,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 {
                     // Proposes the next number from the generated document: number 41 with
                     // complement "B" becomes "42B"; left blank when automatic numbering was used.
-                    NumeroTextBox.Text = (VincularGerarDocumentosControle.Documento.Numero + 1) + VincularGerarDocumentosControle.Documento.Complemento;
+                    NumeroTextBox.Text = (VincularGerarDocumentosControle.Documento.Numero + 1) + VincularGerarDocumentosControle.Documento.Complemento.ToString();
                 }
                 VincularGerarDocumentosControle.Limpar();
             }
@@ -259,6 +261,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// Fills the protocol from the fields and saves its document; a number of zero or less
         /// again adds the lock and automatic-numbering events in that order.
         /// </summary>
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();

@@ -6,6 +6,7 @@
  * links that are kept. Preencher copies the fields into the model and validates them before each
  * save.
  */
+using Cydebex.Siscam.Desktop.Aspects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -269,8 +270,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             ListarAutorias(_usuario.Autores);
         }
 
-        [Show(Text = "USUÁRIO cadastrado com êxito!")]
-        [Log(Acao = TipoAcao.Incluir)]
+        [TransacaoAspect]
         protected virtual bool Incluir()
         {
             // Preencher runs first, so its ValidacaoExcecao stops the save before Salvar is
@@ -299,8 +299,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             Limpar();
         }
 
-        [Show(Text = "USUÁRIO alterado com êxito!")]
-        [Log(Acao = TipoAcao.Alterar)]
+        [TransacaoAspect]
         protected virtual bool Alterar()
         {
             Preencher();
@@ -341,8 +340,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             ForcarTrocaSenhaPanel.Visible = AlterarSenhaCheckBox.Checked;
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void GruposIncluirButtonClick(object sender, EventArgs e)
         {
             var formulario = ObterForm<GruposView>(TipoModulo.Grupos, "Grupos - Cadastro");
@@ -353,8 +351,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Select(s => s.Grupo)).ToList();
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void GruposAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             // The current item of GruposListaSource is the group selected in the combo.
@@ -375,8 +372,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Remover)]
+        [ExcecaoAspect]
         protected virtual void GruposAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             var grupoViewModel = GruposViewSource.Current as GrupoUsuarioVinculoViewModel;
@@ -408,8 +404,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => s.Grupo)).ToList();
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Incluir)]
+        [ExcecaoAspect]
         protected virtual void AutoresAcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
             var autor = autorControl1.Autor;
@@ -433,8 +428,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
         }
 
-        [Validate]
-        [Log(Acao = TipoAcao.Remover)]
+        [ExcecaoAspect]
         protected virtual void AutoresAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             // Several rows may be handled at once, and each one is staged the same way as a group
