@@ -136,6 +136,31 @@ namespace Cydebex.Siscam.Tests.Texto
         }
 
         [Fact]
+        public void Assinar_ComServidorDeCarimboDeTempoComPolitica_AssinaturaLevaOCarimbo()
+        {
+            using (var servidor = new ServidorCarimboTempo())
+            {
+                var configuracao = Configuracao();
+                configuracao.AssinaturaDigitalTsaServer = servidor.Endereco;
+                configuracao.AssinaturaDigitalTsaPolicy = ServidorCarimboTempo.Politica;
+                var servico = new SignService(_certificados, configuracao, new SignServicePrepareSignPadrao(), new SignServiceBeforeSignPadrao());
+                var pdf = Pdf();
+
+                string chave;
+                Assert.True(Assinar(servico, pdf, out chave));
+
+                using (var reader = new PdfReader(pdf))
+                {
+                    var assinatura = reader.AcroFields.VerifySignature(reader.AcroFields.GetSignatureNames().Single());
+                    Assert.True(assinatura.Verify());
+                    Assert.NotNull(assinatura.TimeStampToken);
+                    Assert.Equal(ServidorCarimboTempo.Politica, assinatura.TimeStampToken.TimeStampInfo.Policy);
+                    Assert.True(assinatura.VerifyTimestampImprint());
+                }
+            }
+        }
+
+        [Fact]
         public void CarregarCertificado_SenhaErrada_Recusa()
         {
             Assert.Throws<CryptographicException>(() => _certificados.Load(_certificado, "errada"));
