@@ -447,6 +447,12 @@ namespace Aspose.Words
         private static readonly object Trava = new object();
         private static readonly string Perfil = Path.Combine(Path.GetTempPath(), "aspose-words-lo-" + Process.GetCurrentProcess().Id);
 
+        static LibreOffice()
+        {
+            // The profile folder lives as long as this process.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Pacotes.ExcluirPasta(Perfil);
+        }
+
         /// <summary>
         /// filtro is the --convert-to value ("pdf", "docx:MS Word 2007 XML" …); returns the path
         /// of the converted file in pasta.

@@ -1,7 +1,8 @@
 /*
  * Helpers of the Texto tests: a temporary folder per test class, a document of the data layer
  * with its type, number and subject (in memory, as a form holds it before saving), and a
- * self-signed A1 certificate made with BouncyCastle and kept as a PFX file.
+ * self-signed A1 certificate made with BouncyCastle and kept as a PFX file. The test assembly runs
+ * its tests one at a time (see below).
  */
 using System;
 using System.IO;
@@ -15,6 +16,11 @@ using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
+
+// Mono 6.8 sometimes fails to load an assembly that two test threads load at the same moment
+// (BouncyCastle.Cryptography, for the iText port and the certificates here), and the type that
+// needed it then stays unloadable for the whole run: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Cydebex.Siscam.Tests.Texto
 {
