@@ -26,8 +26,7 @@ namespace Aspose.Words
 
     public enum ImportFormatMode
     {
-        UseDestinationStyles,
-        KeepSourceFormatting
+        UseDestinationStyles
     }
 
     public abstract class DocumentBase : CompositeNode
@@ -299,11 +298,6 @@ namespace Aspose.Words
         public int Replace(string pattern, string replacement, Replacing.FindReplaceOptions options)
         {
             return new Replacing.Substituicao(_documento, pattern, replacement, options).Executar();
-        }
-
-        public string Text
-        {
-            get { return _documento.GetText(); }
         }
     }
 

@@ -111,11 +111,6 @@ namespace Aspose.Words
             }
         }
 
-        public Node FirstChild
-        {
-            get { return Filhos.FirstOrDefault(); }
-        }
-
         public Node LastChild
         {
             get { return Filhos.LastOrDefault(); }
@@ -242,11 +237,6 @@ namespace Aspose.Words
         internal SectionCollection(IEnumerable<Section> secoes)
         {
             _secoes = secoes.ToList();
-        }
-
-        public int Count
-        {
-            get { return _secoes.Count; }
         }
 
         public Section this[int index]
@@ -392,11 +382,6 @@ namespace Aspose.Words
         internal HeaderFooterCollection(IEnumerable<HeaderFooter> itens)
         {
             _itens = itens.ToList();
-        }
-
-        public int Count
-        {
-            get { return _itens.Count; }
         }
 
         public IEnumerator<HeaderFooter> GetEnumerator()

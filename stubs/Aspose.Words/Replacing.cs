@@ -2,8 +2,8 @@
  * Replacement for Aspose.Words (not served): find and replace over the body, headers and footers.
  * A match may run across several runs of a paragraph: the runs are split at its ends, so the
  * match covers whole runs, the first of which is handed to the callback as MatchNode and then
- * receives the replacement while the others are removed. Matching ignores case unless MatchCase
- * is set, as in Aspose.
+ * receives the replacement while the others are removed. Matching ignores case, as Aspose does
+ * by default.
  */
 using System;
 using System.Collections.Generic;
@@ -15,9 +15,7 @@ namespace Aspose.Words.Replacing
 {
     public enum ReplaceAction
     {
-        Replace,
-        Skip,
-        Stop
+        Replace
     }
 
     public interface IReplacingCallback
@@ -44,8 +42,6 @@ namespace Aspose.Words.Replacing
     public class FindReplaceOptions
     {
         public IReplacingCallback ReplacingCallback { get; set; }
-
-        public bool MatchCase { get; set; }
     }
 
     internal class Substituicao
@@ -54,7 +50,6 @@ namespace Aspose.Words.Replacing
         private readonly string _padrao;
         private readonly string _substituto;
         private readonly FindReplaceOptions _opcoes;
-        private bool _parar;
 
         internal Substituicao(Document documento, string padrao, string substituto, FindReplaceOptions opcoes)
         {
@@ -75,8 +70,6 @@ namespace Aspose.Words.Replacing
                 foreach (var paragrafo in historia.Descendants<W.Paragraph>().ToList())
                 {
                     total += NoParagrafo(paragrafo);
-                    if (_parar)
-                        return total;
                 }
             }
             return total;
@@ -109,14 +102,13 @@ namespace Aspose.Words.Replacing
 
         private int NoParagrafo(W.Paragraph paragrafo)
         {
-            var comparacao = _opcoes.MatchCase ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
             var total = 0;
             var inicio = 0;
 
             while (true)
             {
                 var texto = string.Concat(Folhas(paragrafo).Select(f => Texto.DaFolha(f.Elemento)));
-                var posicao = inicio <= texto.Length ? texto.IndexOf(_padrao, inicio, comparacao) : -1;
+                var posicao = inicio <= texto.Length ? texto.IndexOf(_padrao, inicio, StringComparison.OrdinalIgnoreCase) : -1;
                 if (posicao < 0)
                     return total;
                 var fim = posicao + _padrao.Length;
@@ -138,19 +130,8 @@ namespace Aspose.Words.Replacing
 
                 var primeiro = runs[0];
                 var args = new ReplacingArgs(new Run(_documento, primeiro), _substituto);
-                var acao = _opcoes.ReplacingCallback != null ? _opcoes.ReplacingCallback.Replacing(args) : ReplaceAction.Replace;
-                if (acao == ReplaceAction.Stop)
-                {
-                    _parar = true;
-                    return total;
-                }
-
-                if (acao == ReplaceAction.Skip)
-                {
-                    paragrafo = primeiro.Ancestors<W.Paragraph>().First();
-                    inicio = Fim(paragrafo, runs.Last());
-                    continue;
-                }
+                if (_opcoes.ReplacingCallback != null)
+                    _opcoes.ReplacingCallback.Replacing(args);
 
                 foreach (var filho in primeiro.ChildElements.Where(e => !(e is W.RunProperties)).ToList())
                     filho.Remove();

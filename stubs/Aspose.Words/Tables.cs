@@ -212,11 +212,6 @@ namespace Aspose.Words.Tables
             get { return _celula.Elemento.Elements<W.Paragraph>().Select(p => new Paragraph(_celula.Document, p)).ToList(); }
         }
 
-        public int Count
-        {
-            get { return Itens.Count; }
-        }
-
         public void Add(Paragraph paragraph)
         {
             _celula.AppendChild(paragraph);

@@ -38,11 +38,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly List<Document> _documentos = new List<Document>();
 
-        public int Count
-        {
-            get { return _documentos.Count; }
-        }
-
         public Document Open(ref object FileName)
         {
             var documento = new Document(this, FileName + string.Empty);
@@ -58,8 +53,6 @@ namespace Microsoft.Office.Interop.Word
 
     public interface _Document
     {
-        string FullName { get; }
-
         Window ActiveWindow { get; }
 
         void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
@@ -76,7 +69,7 @@ namespace Microsoft.Office.Interop.Word
             ActiveWindow = new Window();
         }
 
-        public string FullName { get; private set; }
+        internal string FullName { get; private set; }
 
         public Window ActiveWindow { get; private set; }
 

@@ -41,7 +41,7 @@ namespace iTextSharp.awt.geom
         /// <summary>
         /// The six values in the order m00, m10, m01, m11, m02, m12.
         /// </summary>
-        public void GetMatrix(double[] matrix)
+        internal void GetMatrix(double[] matrix)
         {
             matrix[0] = _m00;
             matrix[1] = _m10;

@@ -96,7 +96,6 @@ namespace iTextSharp.text.pdf.parser
     {
         public const int I1 = 0;
         public const int I2 = 1;
-        public const int I3 = 2;
 
         private readonly float[] _valores;
 
@@ -112,19 +111,15 @@ namespace iTextSharp.text.pdf.parser
     }
 
     /// <summary>
-    /// 3x3 matrix [a b 0 / c d 0 / e f 1] stored row by row, indexed by the I11 … I33 constants.
+    /// 3x3 matrix [a b 0 / c d 0 / e f 1] stored row by row, indexed by the I11, I22, I31 and I32
+    /// constants.
     /// </summary>
     public class Matrix
     {
         public const int I11 = 0;
-        public const int I12 = 1;
-        public const int I13 = 2;
-        public const int I21 = 3;
         public const int I22 = 4;
-        public const int I23 = 5;
         public const int I31 = 6;
         public const int I32 = 7;
-        public const int I33 = 8;
 
         private readonly float[] _valores;
 

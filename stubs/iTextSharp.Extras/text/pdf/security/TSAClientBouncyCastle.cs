@@ -11,9 +11,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using iTextSharp.text.error_messages;
-using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Math;
-using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Tsp;
 using PdfPkcs7 = iTextSharp.text.pdf.PdfPkcs7;
 
@@ -21,8 +19,6 @@ namespace iTextSharp.text.pdf.security
 {
     public interface ITSAClient : iTextSharp.text.pdf.ITsaClient
     {
-        IDigest GetMessageDigest();
-
         byte[] GetTimeStampToken(byte[] imprint);
     }
 
@@ -57,11 +53,6 @@ namespace iTextSharp.text.pdf.security
         public virtual int GetTokenSizeEstimate()
         {
             return tokenSizeEstimate;
-        }
-
-        public virtual IDigest GetMessageDigest()
-        {
-            return DigestUtilities.GetDigest(digestAlgorithm);
         }
 
         byte[] iTextSharp.text.pdf.ITsaClient.GetTimeStampToken(PdfPkcs7 caller, byte[] imprint)
