@@ -4,6 +4,7 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Texto;
 using Cydebex.Siscam.Texto.Eventos;
 using Xunit;
+using Variaveis = Cydebex.Siscam.Texto.Models.Variaveis;
 
 namespace Cydebex.Siscam.Tests.Texto
 {
@@ -40,6 +41,27 @@ namespace Cydebex.Siscam.Tests.Texto
             Assert.Contains("Requerimento Nº 12/2024 Assunto: PAVIMENTAÇÃO DA RUA DAS FLORES", FilterReader.ExtractText(pdf));
             using (var convertido = UglyToad.PdfPig.PdfDocument.Open(pdf))
                 Assert.Single(convertido.GetPage(1).GetImages());
+        }
+
+        [Fact]
+        public void SobrescreverTexto_ItensDeTextoComMarcacao_EscritosNoLugarDaVariavel()
+        {
+            var modelo = Arquivo("ata.docx");
+            using (var texto = DocumentoTexto.Criar(modelo))
+            {
+                texto.Escrever(new DocumentoTextoItem { Valor = "Pauta: $MATERIAS$ Encerramento." });
+                texto.Salvar();
+            }
+
+            using (var texto = DocumentoTexto.Carregar(modelo))
+            {
+                var itens = texto.TrocarVariaveis("[b]$TIPO$[/b] nº $NUMERACAO$[br]$ASSUNTO$", new Variaveis.DocumentoModel(Arquivos.Documento()));
+                texto.SobrescreverTexto("$MATERIAS$", itens);
+                texto.Salvar();
+            }
+
+            Assert.Equal("Pauta: Requerimento nº 12/2024\rPavimentação da Rua das Flores Encerramento.",
+                DocumentoTexto.Extrair(modelo).Trim());
         }
     }
 }
