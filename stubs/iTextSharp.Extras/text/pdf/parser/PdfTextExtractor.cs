@@ -6,6 +6,7 @@
  * the strategy's text.
  */
 using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace iTextSharp.text.pdf.parser
 {
@@ -27,16 +28,12 @@ namespace iTextSharp.text.pdf.parser
 
     public static class PdfTextExtractor
     {
-        public static string GetTextFromPage(PdfReader reader, int pageNumber, ITextExtractionStrategy strategy)
-        {
-            ProcessContent(reader, pageNumber, strategy);
-            return strategy.GetResultantText();
-        }
-
         /// <summary>
-        /// Feeds one page (numbered from 1) to the listener.
+        /// The file's bytes, read once per reader, as callers extract page after page.
         /// </summary>
-        public static void ProcessContent(PdfReader reader, int pageNumber, IRenderListener listener)
+        private static readonly ConditionalWeakTable<PdfReader, byte[]> Conteudos = new ConditionalWeakTable<PdfReader, byte[]>();
+
+        private static byte[] Ler(PdfReader reader)
         {
             var arquivo = reader.SafeFile;
             arquivo.ReOpen();
@@ -49,8 +46,21 @@ namespace iTextSharp.text.pdf.parser
             {
                 arquivo.Close();
             }
+            return bytes;
+        }
 
-            using (var documento = UglyToad.PdfPig.PdfDocument.Open(bytes))
+        public static string GetTextFromPage(PdfReader reader, int pageNumber, ITextExtractionStrategy strategy)
+        {
+            ProcessContent(reader, pageNumber, strategy);
+            return strategy.GetResultantText();
+        }
+
+        /// <summary>
+        /// Feeds one page (numbered from 1) to the listener.
+        /// </summary>
+        public static void ProcessContent(PdfReader reader, int pageNumber, IRenderListener listener)
+        {
+            using (var documento = UglyToad.PdfPig.PdfDocument.Open(Conteudos.GetValue(reader, Ler)))
             {
                 var pagina = documento.GetPage(pageNumber);
 
