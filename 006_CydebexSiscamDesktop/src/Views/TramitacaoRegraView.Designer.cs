@@ -56,7 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views
             this.DiasDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.IncluirFeriadosDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.IncluirRecessosDataGridViewCheckBoxColumn = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.LinhasViewSource = new System.Windows.Forms.BindingSource();
+            this.LinhasViewSource = new Cydebex.Siscam.Desktop.Controls.FonteDados();
             this.RegraPanel.SuspendLayout();
             this.AcoesTool.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ListaGridView)).BeginInit();
@@ -235,7 +235,6 @@ namespace Cydebex.Siscam.Desktop.Views
             this.ListaGridView.MultiSelect = false;
             this.ListaGridView.Name = "ListaGridView";
             this.ListaGridView.TabIndex = 1;
-            this.ListaGridView.RowValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.ListaGridViewRowValidated);
             // 
             // TipoDocumentoModelDataGridViewTextBoxColumn
             // 
@@ -356,6 +355,6 @@ namespace Cydebex.Siscam.Desktop.Views
         private System.Windows.Forms.DataGridViewTextBoxColumn DiasDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewCheckBoxColumn IncluirFeriadosDataGridViewCheckBoxColumn;
         private System.Windows.Forms.DataGridViewCheckBoxColumn IncluirRecessosDataGridViewCheckBoxColumn;
-        private System.Windows.Forms.BindingSource LinhasViewSource;
+        private Cydebex.Siscam.Desktop.Controls.FonteDados LinhasViewSource;
     }
 }

@@ -5,8 +5,8 @@
  * through TramitacaoRegraService to suggest the next steps. All lists and selections live in a
  * TramitacaoRegraViewModel: choosing an objective loads its results, choosing a recipient type
  * filters the recipients and loads that type's objectives. Incluir saves a new rule from the
- * selections; the deadline cells of the grid are edited in place and saved when the row is left;
- * Excluir deletes the chosen rule.
+ * selections; the deadline cells of the grid are edited in place (the grid's FonteDados saves the
+ * edited rule); Excluir deletes the chosen rule.
  */
 using System;
 using System.ComponentModel;
@@ -60,6 +60,7 @@ namespace Cydebex.Siscam.Desktop.Views
             TipoDocumentoComboBox.DataSource = _regras.TipoDocumentoModelLista;
             ObjetivoComboBox.DataSource = _regras.ObjetivoLista;
             DestinatarioTipoAutorComboBox.DataSource = _regras.DestinatarioTipoAutorLista;
+            LinhasViewSource.ServiceLocator = ServiceLocator;
             LinhasViewSource.DataSource = _regras.Linhas;
             TipoPrazoContagemDataGridViewComboBoxColumn.DataSource = Enum.GetValues(typeof(TipoPrazoContagem));
 
@@ -143,19 +144,6 @@ namespace Cydebex.Siscam.Desktop.Views
             var linha = LinhasViewSource.Current as TramitacaoRegraLinhaViewModel;
             if (linha != null && ExcluirEntidade(linha.Dados))
                 _regras.RemoverRegra(linha);
-        }
-
-        /// <summary>
-        /// A deadline edited in the grid is saved when its row is left.
-        /// </summary>
-        private void ListaGridViewRowValidated(object sender, DataGridViewCellEventArgs e)
-        {
-            if (ListaGridView.ReadOnly || e.RowIndex < 0 || e.RowIndex >= ListaGridView.RowCount)
-                return;
-
-            var linha = ListaGridView.Rows[e.RowIndex].DataBoundItem as TramitacaoRegraLinhaViewModel;
-            if (linha != null && Session.IsDirty())
-                TentarTransacao(() => Salvar(linha.Dados));
         }
     }
 }

@@ -211,19 +211,6 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             e.Handled = true;
         }
 
-        /// <summary>
-        /// Edits of Publicar and Descricao in the grid are saved as soon as the row is left.
-        /// </summary>
-        private void ListaGridViewRowValidated(object sender, DataGridViewCellEventArgs e)
-        {
-            if (ListaGridView.ReadOnly || e.RowIndex < 0 || e.RowIndex >= ListaGridView.RowCount)
-                return;
-
-            var arquivo = ListaGridView.Rows[e.RowIndex].DataBoundItem as ArquivoDocumentoViewModel;
-            if (arquivo != null && Session.IsDirty())
-                TentarTransacao(() => Salvar(arquivo.Dados));
-        }
-
         private void ListaGridViewCellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || ListaGridView.Columns[e.ColumnIndex].DataPropertyName != "Assinaturas")
