@@ -80,6 +80,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 	    protected void TiposListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while the designer initialises the source, before Carregar.
+            if (Documento == null) return;
             var tipo = TiposListaSource.Current as SubTipoDocumentoModel;
 
             // Authorship and classification are loaded before the session check, so they follow
@@ -126,6 +128,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 	    protected void NormasListaSourceChanged(object sender, EventArgs e)
 	    {
 	        _vinculo = NormasListaSource.Current as Vinculo;
+	        // Mono raises PositionChanged while the empty source is initialised, with no current link.
+	        if (_vinculo == null) return;
 
 	        // The year panel is shown only when the first type in the selected link's list does
 	        // not set OmitirAno.
@@ -217,8 +221,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // This reads Control's non-public static key for the Click event, then the component's
             // protected Events list. It returns whatever delegate is stored under that key, which
             // combines all attached Click handlers.
+            // Mono keeps Control's Click key as ClickEvent.
             FieldInfo eventClick = typeof(Control).GetField("EventClick",
-                BindingFlags.Static | BindingFlags.NonPublic);
+                BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic);
             object obj = eventClick.GetValue(b);
 
             PropertyInfo eventsProperty = b.GetType().GetProperty("Events",
@@ -231,8 +236,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         protected void RemoveClickEvent(Component b)
         {
+            // Mono keeps Control's Click key as ClickEvent.
             FieldInfo eventClick = typeof(Control).GetField("EventClick",
-                BindingFlags.Static | BindingFlags.NonPublic);
+                BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic);
             object obj = eventClick.GetValue(b);
 
             PropertyInfo eventsProperty = b.GetType().GetProperty("Events",

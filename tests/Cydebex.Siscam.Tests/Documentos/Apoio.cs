@@ -1,0 +1,46 @@
+/*
+ * Shared steps of the document and routing screen tests: the administrator logged in on a test
+ * scope as the program does after LoginView and PrincipalView (the user bound into the scope and
+ * handed to PermissaoService.Login); a document type saved as the type editor saves it (yearly
+ * numbering, its list module and the module's link); and a suffix that keeps each test's names
+ * apart in the shared database.
+ */
+using System;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Tests.Dados;
+
+namespace Cydebex.Siscam.Tests.Documentos
+{
+    public static class Apoio
+    {
+        public static UsuarioModel Entrar(IServiceLocator sl)
+        {
+            var usuario = sl.Get<IRepositorio<UsuarioModel>>().CarregarPeloLogin(BancoDadosFixture.Administrador[0]);
+            sl.Bind(l => usuario, ServiceLocatorReuse.Singleton);
+            sl.Get<PermissaoService>().Login(usuario);
+            return usuario;
+        }
+
+        public static string Sufixo()
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        public static TipoDocumentoModel NovoTipoDocumento(IServiceLocator sl, string descricao)
+        {
+            var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+            sl.Get<IRepositorio<TipoNumeracaoModel>>().Salvar(anual);
+            var tipo = new TipoDocumentoModel { Descricao = descricao, Descricoes = descricao + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+            sl.Get<IRepositorio<TipoDocumentoModel>>().Salvar(tipo);
+            var modulo = new ModuloModel { Nome = tipo.Descricoes, Tipo = TipoModulo.DocumentosLista, Filho = false, Ativo = true };
+            sl.Get<IRepositorio<ModuloModel>>().Salvar(modulo);
+            tipo.ModuloVinculo = new ModuloTipoDocumentoModel { TipoDocumento = tipo, Modulo = modulo };
+            sl.Get<IRepositorio<ModuloTipoDocumentoModel>>().Salvar(tipo.ModuloVinculo);
+            modulo.TipoDocumentoVinculo = tipo.ModuloVinculo;
+            return tipo;
+        }
+    }
+}

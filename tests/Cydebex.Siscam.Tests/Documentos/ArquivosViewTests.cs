@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views.Documentos;
+using Cydebex.Siscam.Tests.Desktop;
+using NHibernate.Linq;
+using Xunit;
+
+namespace Cydebex.Siscam.Tests.Documentos
+{
+    [Collection(ProgramaFixture.Colecao)]
+    public class ArquivosViewTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public ArquivosViewTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        /// <summary>
+        /// A document of a new type, numbered 7/2024, with one stored file per given extension
+        /// (named "Arquivo .ext", in that order).
+        /// </summary>
+        private DocumentoModel CriarDocumento(string sufixo, params string[] extensoes)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                var documento = new DocumentoModel(tipo, 7, new DateTime(2024, 4, 2)) { Assunto = "Assunto " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                for (var i = 0; i < extensoes.Length; i++)
+                {
+                    var caminho = Path.Combine(Path.GetTempPath(), "arquivo-" + sufixo + "-" + i + extensoes[i]);
+                    File.WriteAllText(caminho, "conteúdo " + i);
+                    sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(new ArquivoDocumentoModel { Caminho = caminho, Descricao = "Arquivo " + extensoes[i], Documento = documento, Ordem = i, Publicar = true });
+                }
+                uow.Salvar();
+                return documento;
+            }
+        }
+
+        [Fact]
+        public void ImportarArquivos_PorNumeroDoTipo_NumeroVazioRecusadoDevolveOPdfEscolhido()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumento(sufixo, ".txt", ".pdf");
+            ValidacaoExcecao recusa = null;
+            var documentosAchados = 0;
+            var arquivosOferecidos = 0;
+            List<ArquivoDocumentoModel> escolhidos = null;
+            DialogResult resultado = DialogResult.None;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Formulario<ArquivosImportarView> importar = null;
+                ProgramaFixture.Executar(() =>
+                {
+                    importar = new Formulario<ArquivosImportarView>(sl, TipoModulo.DocumentosArquivosImportar) { Text = "Importar Arquivos do Documento" };
+                    importar.Controle.Carregar(documento.TipoDocumento, ".pdf;.tif");
+                    return importar;
+                }, formulario =>
+                {
+                    var numero = ProgramaFixture.Controle<RegexMaskedTextBox>(formulario, "NumeroTextBox");
+                    var pesquisar = ProgramaFixture.Controle<Button>(formulario, "PesquisarButton");
+                    recusa = Assert.Throws<ValidacaoExcecao>(() => pesquisar.PerformClick());
+
+                    numero.Text = "7";
+                    ProgramaFixture.Controle<RegexMaskedTextBox>(formulario, "AnoTextBox").Text = "2024";
+                    pesquisar.PerformClick();
+                    documentosAchados = ProgramaFixture.Controle<DataGridView>(formulario, "DocumentosGridView").Rows.Count;
+                    var arquivos = ProgramaFixture.Controle<DataGridView>(formulario, "ArquivosGridView");
+                    arquivosOferecidos = arquivos.Rows.Count;
+                    arquivos.Rows[0].Selected = true;
+                    ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick();
+                    resultado = formulario.DialogResult;
+                    escolhidos = importar.Controle.ObterArquivos().ToList();
+                    return true;
+                });
+            }
+
+            Assert.Equal("NumeroTextBox", recusa.Controle.Name);
+            Assert.Equal(1, documentosAchados);
+            Assert.Equal(1, arquivosOferecidos);
+            Assert.Equal(DialogResult.OK, resultado);
+            Assert.Equal("Arquivo .pdf", Assert.Single(escolhidos).Descricao);
+        }
+
+        [Fact]
+        public void ArquivosDoDocumento_ExcluirOPrimeiro_OsOutrosSobemNaOrdem()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumento(sufixo, ".txt", ".pdf", ".odt");
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ArquivosView>(sl, TipoModulo.DocumentosArquivos) { Text = documento.DescricaoCompleta + " - Arquivos" };
+                    formulario.Controle.Carregar(documento);
+                    return formulario;
+                }, formulario =>
+                {
+                    var grade = ProgramaFixture.Controle<DataGridView>(formulario, "ListaGridView");
+                    var acoes = ProgramaFixture.Controle<ToolStrip>(formulario, "AcoesTool");
+                    switch (passo++)
+                    {
+                        case 0:
+                            Assert.Equal(0, grade.CurrentRow.Index);
+                            // Clicked from the message loop, so the confirmation it opens is answered at
+                            // the next steps.
+                            formulario.BeginInvoke(new Action(() => acoes.Items["AcoesExcluirToolButton"].PerformClick()));
+                            return false;
+                        case 1:
+                            var confirmar = Application.OpenForms.OfType<DeleteForm>().Single();
+                            ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var arquivos = session.Query<ArquivoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).OrderBy(o => o.Ordem).ToList();
+                Assert.Equal(new[] { "Arquivo .pdf", "Arquivo .odt" }, arquivos.Select(s => s.Descricao));
+                Assert.Equal(new[] { 0, 1 }, arquivos.Select(s => s.Ordem));
+            }
+        }
+    }
+}
