@@ -736,6 +736,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void DocumentoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while the designer initialises the still empty source.
+            if (DocumentoListaSource.Current == null) return;
             bool omitirAno;
             switch (_modo)
             {

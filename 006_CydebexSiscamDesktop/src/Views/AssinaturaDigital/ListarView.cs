@@ -479,6 +479,8 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
         private void StatusListaSourceChanged( object sender, EventArgs e )
         {
             var descricao = (StatusAssinaturaDigitalDescricao) StatusListaSource.Current;
+            // Mono raises PositionChanged while the designer initialises the still empty source.
+            if (descricao == null) return;
 
             AcoesDocumentoToolButton.Enabled = descricao.Tipo == ( StatusAssinaturaDigital.Pendente );
             processoDataGridViewTextBoxColumn.Visible = descricao.Tipo == StatusAssinaturaDigital.Pendente;

@@ -223,6 +223,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 
         private void ResultadoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while the designer initialises the sources, before Carregar.
+            if (_documento == null) return;
             // Changing the selected result reloads the list of rules that can be chosen for the
             // next step.
             CarregarRegras();
