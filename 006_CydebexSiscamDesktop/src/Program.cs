@@ -57,6 +57,8 @@ using AssinaturaDigital = Cydebex.Siscam.Desktop.Views.AssinaturaDigital;
 using Pacotes = Cydebex.Siscam.Desktop.Views.Pacotes;
 using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Cydebex.Siscam.Tests")]
+
 namespace Cydebex.Siscam.Desktop
 {
     static class Program
@@ -394,6 +396,48 @@ namespace Cydebex.Siscam.Desktop
             }).Keyed<BaseView>(TipoModulo.FornecedoresContato);
         }
 
+        /// <summary>
+        /// Registers the program's services, screens, repositories and listeners (all but the
+        /// database session, which TentarConexao registers once connected).
+        /// </summary>
+        internal static void Registrar(ContainerBuilder builder)
+        {
+            builder.RegisterType<PermissaoService>().SingleInstance();
+            builder.RegisterType<AutofacServiceLocator>().As<IServiceLocator>();
+            builder.RegisterType<ServiceLocatorInterceptor>();
+            RegistrarConfiguracoes2(builder);
+            RegistrarServicosArquivos(builder);
+            builder.Register(c => new NotifyIcon
+            {
+                Icon = Properties.Resources.Icone32x32,
+                Visible = true
+            }).SingleInstance();
+
+
+            InicializarControles(builder);
+            RegistrarRepositoriosServicos(builder);
+            RegistrarSincronizadorDadosArquivos(builder);
+
+            builder.RegisterType<ServicosClientHandler>().SingleInstance();
+            builder.RegisterType<ServicosHttpClient>();
+            builder.RegisterType<WindowsDomainContextAccessor>().As<IDomainContextAccessor>().InstancePerLifetimeScope();
+
+            builder.RegisterType<DocumentTextoConsultaListener>().AsImplementedInterfaces();
+            builder.RegisterType<SincronizacaoModelListener>().AsImplementedInterfaces();
+            builder.RegisterType<ArquivoDocumentoModelVersionamentoListener>().AsImplementedInterfaces();
+            builder.RegisterType<ArquivoModelListener>().AsImplementedInterfaces();
+            builder.RegisterType<TransformarModeloParaPdfListener>().AsImplementedInterfaces();
+
+            builder.RegisterType<ExtracaoTextoListener>().AsImplementedInterfaces();
+            builder.RegisterType<AuditoriaModelListener>().AsImplementedInterfaces();
+            builder.RegisterType<NovidadeListener>().AsImplementedInterfaces();
+            builder.RegisterType<SequenciaAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+            builder.RegisterType<NumeracaoAutomaticaCaixaListener>().AsImplementedInterfaces();
+            builder.RegisterType<NumeracaoAutomaticaSessaoListener>().AsImplementedInterfaces();
+            builder.RegisterType<ProtocoloInternoTramitacaoAutomaticaListener>().AsImplementedInterfaces();
+            builder.RegisterType<ReplicacaoAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+        }
+
         [STAThread]
         static void Main(string[] argumentos)
         {
@@ -446,40 +490,7 @@ namespace Cydebex.Siscam.Desktop
                 {
                     return;
                 }
-                builder.RegisterType<PermissaoService>().SingleInstance();
-                builder.RegisterType<AutofacServiceLocator>().As<IServiceLocator>();
-                builder.RegisterType<ServiceLocatorInterceptor>();
-                RegistrarConfiguracoes2(builder);
-                RegistrarServicosArquivos(builder);
-                builder.Register(c => new NotifyIcon
-                {
-                    Icon = Properties.Resources.Icone32x32,
-                    Visible = true
-                }).SingleInstance();
-
-
-                InicializarControles(builder);
-                RegistrarRepositoriosServicos(builder);
-                RegistrarSincronizadorDadosArquivos(builder);
-
-                builder.RegisterType<ServicosClientHandler>().SingleInstance();
-                builder.RegisterType<ServicosHttpClient>();
-                builder.RegisterType<WindowsDomainContextAccessor>().As<IDomainContextAccessor>().InstancePerLifetimeScope();
-
-                builder.RegisterType<DocumentTextoConsultaListener>().AsImplementedInterfaces();
-                builder.RegisterType<SincronizacaoModelListener>().AsImplementedInterfaces();
-                builder.RegisterType<ArquivoDocumentoModelVersionamentoListener>().AsImplementedInterfaces();
-                builder.RegisterType<ArquivoModelListener>().AsImplementedInterfaces();
-                builder.RegisterType<TransformarModeloParaPdfListener>().AsImplementedInterfaces();
-
-                builder.RegisterType<ExtracaoTextoListener>().AsImplementedInterfaces();
-                builder.RegisterType<AuditoriaModelListener>().AsImplementedInterfaces();
-                builder.RegisterType<NovidadeListener>().AsImplementedInterfaces();
-                builder.RegisterType<SequenciaAutomaticaTramitacaoListener>().AsImplementedInterfaces();
-                builder.RegisterType<NumeracaoAutomaticaCaixaListener>().AsImplementedInterfaces();
-                builder.RegisterType<NumeracaoAutomaticaSessaoListener>().AsImplementedInterfaces();
-                builder.RegisterType<ProtocoloInternoTramitacaoAutomaticaListener>().AsImplementedInterfaces();
-                builder.RegisterType<ReplicacaoAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+                Registrar(builder);
 
                 using (var container = builder.Build())
                 {
