@@ -86,19 +86,19 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void InitializeComponent()
         {
-            DataInicialLabel = new Label { AutoSize = true, Location = new Point(12, 15), Text = "Data inicial" };
-            DataInicialTextBox = new DateTextBox { Location = new Point(130, 12), Size = new Size(90, 20), Required = true, TabIndex = 0 };
-            DiasLabel = new Label { AutoSize = true, Location = new Point(12, 43), Text = "Dias" };
-            DiasNumeric = new NumericUpDown { Location = new Point(130, 40), Size = new Size(90, 20), Maximum = 3650, TabIndex = 1 };
-            ContagemLabel = new Label { AutoSize = true, Location = new Point(12, 71), Text = "Contagem" };
-            ContagemComboBox = new ComboBox { Location = new Point(130, 68), Size = new Size(150, 21), DropDownStyle = ComboBoxStyle.DropDownList, TabIndex = 2 };
-            IncluirFeriadosCheckBox = new CheckBox { AutoSize = true, Location = new Point(130, 96), Text = "Incluir feriados", Checked = true, TabIndex = 3 };
-            IncluirRecessosCheckBox = new CheckBox { AutoSize = true, Location = new Point(130, 119), Text = "Incluir recessos", Checked = true, TabIndex = 4 };
-            CalcularButton = new Button { Location = new Point(130, 144), Size = new Size(90, 25), Text = "Calcular", TabIndex = 5 };
-            PrazoLabel = new Label { AutoSize = true, Location = new Point(12, 181), Text = "Prazo" };
-            PrazoTextBox = new DateTextBox { Location = new Point(130, 178), Size = new Size(90, 20), ReadOnly = true, TabStop = false };
-            OkButton = new Button { Location = new Point(142, 212), Size = new Size(75, 25), Text = "OK", TabIndex = 6 };
-            CancelarButton = new Button { Location = new Point(223, 212), Size = new Size(75, 25), Text = "Cancelar", TabIndex = 7 };
+            DataInicialLabel = new Label { Name = "DataInicialLabel", AutoSize = true, Location = new Point(12, 15), Text = "Data inicial" };
+            DataInicialTextBox = new DateTextBox { Name = "DataInicialTextBox", Location = new Point(130, 12), Size = new Size(90, 20), Required = true, TabIndex = 0 };
+            DiasLabel = new Label { Name = "DiasLabel", AutoSize = true, Location = new Point(12, 43), Text = "Dias" };
+            DiasNumeric = new NumericUpDown { Name = "DiasNumeric", Location = new Point(130, 40), Size = new Size(90, 20), Maximum = 3650, TabIndex = 1 };
+            ContagemLabel = new Label { Name = "ContagemLabel", AutoSize = true, Location = new Point(12, 71), Text = "Contagem" };
+            ContagemComboBox = new ComboBox { Name = "ContagemComboBox", Location = new Point(130, 68), Size = new Size(150, 21), DropDownStyle = ComboBoxStyle.DropDownList, TabIndex = 2 };
+            IncluirFeriadosCheckBox = new CheckBox { Name = "IncluirFeriadosCheckBox", AutoSize = true, Location = new Point(130, 96), Text = "Incluir feriados", Checked = true, TabIndex = 3 };
+            IncluirRecessosCheckBox = new CheckBox { Name = "IncluirRecessosCheckBox", AutoSize = true, Location = new Point(130, 119), Text = "Incluir recessos", Checked = true, TabIndex = 4 };
+            CalcularButton = new Button { Name = "CalcularButton", Location = new Point(130, 144), Size = new Size(90, 25), Text = "Calcular", TabIndex = 5 };
+            PrazoLabel = new Label { Name = "PrazoLabel", AutoSize = true, Location = new Point(12, 181), Text = "Prazo" };
+            PrazoTextBox = new DateTextBox { Name = "PrazoTextBox", Location = new Point(130, 178), Size = new Size(90, 20), ReadOnly = true, TabStop = false };
+            OkButton = new Button { Name = "OkButton", Location = new Point(142, 212), Size = new Size(75, 25), Text = "OK", TabIndex = 6 };
+            CancelarButton = new Button { Name = "CancelarButton", Location = new Point(223, 212), Size = new Size(75, 25), Text = "Cancelar", TabIndex = 7 };
             CalcularButton.Click += CalcularButtonClick;
             OkButton.Click += OkButtonClick;
             CancelarButton.Click += CancelarClick;

@@ -89,20 +89,20 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void InitializeComponent()
         {
-            PaginasTabControl = new TabControl { Location = new Point(8, 8), Size = new Size(404, 210) };
-            BancoDadosTabPage = new TabPage("Banco de dados");
-            GeralTabPage = new TabPage("Geral");
-            BancoDadosTipoComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            BancoDadosHostTextBox = new TextBox();
-            BancoDadosDBTextBox = new TextBox();
-            BancoDadosUsuarioTextBox = new TextBox();
-            BancoDadosSenhaTextBox = new TextBox { UseSystemPasswordChar = true };
-            BancoDadosParametrosTextBox = new TextBox();
-            TamanhoFonteNumeric = new NumericUpDown { DecimalPlaces = 2, Minimum = 6, Maximum = 24, Increment = 0.25m };
-            PaginacaoRegistrosNumeric = new NumericUpDown { Minimum = 1, Maximum = 10000 };
-            CaminhoTempTextBox = new TextBox();
-            SalvarButton = new Button { Location = new Point(256, 226), Size = new Size(75, 25), Text = "Salvar" };
-            CancelarButton = new Button { Location = new Point(337, 226), Size = new Size(75, 25), Text = "Cancelar" };
+            PaginasTabControl = new TabControl { Name = "PaginasTabControl", Location = new Point(8, 8), Size = new Size(404, 210) };
+            BancoDadosTabPage = new TabPage("Banco de dados") { Name = "BancoDadosTabPage" };
+            GeralTabPage = new TabPage("Geral") { Name = "GeralTabPage" };
+            BancoDadosTipoComboBox = new ComboBox { Name = "BancoDadosTipoComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
+            BancoDadosHostTextBox = new TextBox() { Name = "BancoDadosHostTextBox" };
+            BancoDadosDBTextBox = new TextBox() { Name = "BancoDadosDBTextBox" };
+            BancoDadosUsuarioTextBox = new TextBox() { Name = "BancoDadosUsuarioTextBox" };
+            BancoDadosSenhaTextBox = new TextBox { Name = "BancoDadosSenhaTextBox", UseSystemPasswordChar = true };
+            BancoDadosParametrosTextBox = new TextBox() { Name = "BancoDadosParametrosTextBox" };
+            TamanhoFonteNumeric = new NumericUpDown { Name = "TamanhoFonteNumeric", DecimalPlaces = 2, Minimum = 6, Maximum = 24, Increment = 0.25m };
+            PaginacaoRegistrosNumeric = new NumericUpDown { Name = "PaginacaoRegistrosNumeric", Minimum = 1, Maximum = 10000 };
+            CaminhoTempTextBox = new TextBox() { Name = "CaminhoTempTextBox" };
+            SalvarButton = new Button { Name = "SalvarButton", Location = new Point(256, 226), Size = new Size(75, 25), Text = "Salvar" };
+            CancelarButton = new Button { Name = "CancelarButton", Location = new Point(337, 226), Size = new Size(75, 25), Text = "Cancelar" };
             SalvarButton.Click += SalvarButtonClick;
             CancelarButton.Click += CancelarClick;
 

@@ -86,15 +86,15 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void InitializeComponent()
         {
-            MensagemLabel = new Label { AutoSize = false, Location = new Point(12, 12), Size = new Size(396, 36) };
-            ClienteLabel = new Label { AutoSize = true, Location = new Point(12, 58), Text = "Cliente" };
-            ClienteTextBox = new TextBox { Location = new Point(120, 55), Size = new Size(288, 20), ReadOnly = true, TabStop = false };
-            SerialLabel = new Label { AutoSize = true, Location = new Point(12, 86), Text = "Número de série" };
-            SerialTextBox = new TextBoxEx(false) { Location = new Point(120, 83), Size = new Size(288, 20), Required = true, TabIndex = 0 };
-            DataLabel = new Label { AutoSize = true, Location = new Point(12, 114), Text = "Válida até" };
-            DataTextBox = new DateTextBox { Location = new Point(120, 111), Size = new Size(90, 20), Required = true, TabIndex = 1 };
-            OkButton = new Button { Location = new Point(252, 146), Size = new Size(75, 25), Text = "OK", TabIndex = 2 };
-            CancelarButton = new Button { Location = new Point(333, 146), Size = new Size(75, 25), Text = "Cancelar", TabIndex = 3 };
+            MensagemLabel = new Label { Name = "MensagemLabel", AutoSize = false, Location = new Point(12, 12), Size = new Size(396, 36) };
+            ClienteLabel = new Label { Name = "ClienteLabel", AutoSize = true, Location = new Point(12, 58), Text = "Cliente" };
+            ClienteTextBox = new TextBox { Name = "ClienteTextBox", Location = new Point(120, 55), Size = new Size(288, 20), ReadOnly = true, TabStop = false };
+            SerialLabel = new Label { Name = "SerialLabel", AutoSize = true, Location = new Point(12, 86), Text = "Número de série" };
+            SerialTextBox = new TextBoxEx(false) { Name = "SerialTextBox", Location = new Point(120, 83), Size = new Size(288, 20), Required = true, TabIndex = 0 };
+            DataLabel = new Label { Name = "DataLabel", AutoSize = true, Location = new Point(12, 114), Text = "Válida até" };
+            DataTextBox = new DateTextBox { Name = "DataTextBox", Location = new Point(120, 111), Size = new Size(90, 20), Required = true, TabIndex = 1 };
+            OkButton = new Button { Name = "OkButton", Location = new Point(252, 146), Size = new Size(75, 25), Text = "OK", TabIndex = 2 };
+            CancelarButton = new Button { Name = "CancelarButton", Location = new Point(333, 146), Size = new Size(75, 25), Text = "Cancelar", TabIndex = 3 };
             OkButton.Click += OkButtonClick;
             CancelarButton.Click += CancelarClick;
 

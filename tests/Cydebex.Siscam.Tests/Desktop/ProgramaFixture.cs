@@ -1,0 +1,109 @@
+/*
+ * The program's own container for the screen tests (xunit collection "Programa"): the test database
+ * of BancoDadosFixture (schema and first rows), the session registered as Program.TentarConexao
+ * registers it, then all that Program.Registrar registers (services, screens by TipoModulo key,
+ * repositories, listeners). NovoEscopo gives a service locator over a new scope, as the program
+ * gives each window one; Executar runs a window in its own message loop on an STA thread and calls a
+ * step at every tick until the step says it is done, so modal windows the program opens (login) can
+ * be answered as a user would.
+ */
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Autofac;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Listeners;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Servicos;
+using Cydebex.Siscam.Tests.Dados;
+using NHibernate;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Cydebex.Siscam.Tests.Desktop
+{
+    [CollectionDefinition(ProgramaFixture.Colecao)]
+    public class ProgramaColecao : ICollectionFixture<ProgramaFixture>
+    {
+    }
+
+    public class ProgramaFixture : IDisposable
+    {
+        public const string Colecao = "Programa";
+
+        public BancoDadosFixture Banco { get; }
+
+        public IContainer Container { get; }
+
+        public ProgramaFixture()
+        {
+            Banco = new BancoDadosFixture();
+            var builder = new ContainerBuilder();
+            builder.Register(ctx =>
+            {
+                var session = Banco.SessionFactory.OpenSession(ctx.Resolve<ServiceLocatorInterceptor>());
+                session.FlushMode = FlushMode.Commit;
+                return session;
+            }).InstancePerLifetimeScope();
+            builder.Register(ctx => Banco.SessionFactory.OpenStatelessSession()).InstancePerLifetimeScope();
+            Program.Registrar(builder);
+            Container = builder.Build();
+        }
+
+        public IServiceLocator NovoEscopo()
+        {
+            return new AutofacServiceLocator(Container.BeginLifetimeScope());
+        }
+
+        /// <summary>
+        /// Builds the window on a new STA thread, runs it, and calls passo every 200 ms (also while a
+        /// modal window it opened is up) until passo returns true, then closes it. Gives up after a
+        /// minute. An exception of passo is rethrown here.
+        /// </summary>
+        public static void Executar(Func<Form> criar, Func<Form, bool> passo)
+        {
+            Exception erro = null;
+            var thread = new Thread(() =>
+            {
+                var formulario = criar();
+                var inicio = DateTime.Now;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (sender, args) =>
+                {
+                    bool fim;
+                    try
+                    {
+                        fim = passo(formulario) || DateTime.Now - inicio > TimeSpan.FromMinutes(1);
+                    }
+                    catch (Exception ex)
+                    {
+                        erro = ex;
+                        fim = true;
+                    }
+                    if (!fim) return;
+                    timer.Stop();
+                    foreach (var aberto in Application.OpenForms.Cast<Form>().Where(f => f != formulario).ToList()) aberto.Close();
+                    formulario.Close();
+                };
+                timer.Start();
+                Application.Run(formulario);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (erro != null) throw erro;
+        }
+
+        public static T Controle<T>(Control raiz, string nome) where T : Control
+        {
+            return (T)raiz.Controls.Find(nome, true).Single();
+        }
+
+        public void Dispose()
+        {
+            Container.Dispose();
+            Banco.Dispose();
+        }
+    }
+}
