@@ -57,8 +57,6 @@ using AssinaturaDigital = Cydebex.Siscam.Desktop.Views.AssinaturaDigital;
 using Pacotes = Cydebex.Siscam.Desktop.Views.Pacotes;
 using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Cydebex.Siscam.Tests")]
-
 namespace Cydebex.Siscam.Desktop
 {
     static class Program
