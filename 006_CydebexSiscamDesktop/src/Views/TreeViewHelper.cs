@@ -11,7 +11,7 @@ namespace Cydebex.Siscam.Desktop.Views
     /// Helpers referentes ao componente, TreeView, nativo do WinForms.
     /// Foi criado para ser possível navegar na árvore separando navegação entre níveis.
     /// </summary>
-    public class TreeViewHelper
+    public static class TreeViewHelper
     {
 
         /// <summary>
@@ -20,7 +20,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         /// <param name="currentNode">Nó atual</param>
         /// <returns></returns>
-        public static TreeNode GetNextNode(TreeNode currentNode)
+        public static TreeNode GetNextNode(this TreeNode currentNode)
         {
             if (currentNode == null)
                 return null;
@@ -51,7 +51,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         /// <param name="currentNode">Nó atual</param>
         /// <returns></returns>
-        public static TreeNode GetPreviousNode(TreeNode currentNode)
+        public static TreeNode GetPreviousNode(this TreeNode currentNode)
         {
             if (currentNode == null)
                 return null;
