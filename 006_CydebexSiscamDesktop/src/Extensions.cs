@@ -49,6 +49,20 @@ namespace Cydebex.Siscam.Desktop
         }
 
         /// <summary>
+        /// The parts one after the other with the separator between each two.
+        /// </summary>
+        public static byte[] Join(this IEnumerable<byte[]> partes, byte[] separador)
+        {
+            var resultado = new List<byte>();
+            foreach (var parte in partes)
+            {
+                if (resultado.Count > 0) resultado.AddRange(separador);
+                resultado.AddRange(parte);
+            }
+            return resultado.ToArray();
+        }
+
+        /// <summary>
         /// Groups by the value of the property named propriedade, read by reflection, in the order
         /// the values first appear.
         /// </summary>
