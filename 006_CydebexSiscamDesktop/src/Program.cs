@@ -298,7 +298,6 @@ namespace Cydebex.Siscam.Desktop
             { TipoModulo.ReportDesigner, typeof (ReportDesignerView)},
             {TipoModulo.ClassificacoesLote, typeof (Documentos.ClassificacoesView)},
             {TipoModulo.PesquisarAssinaturaDigitalPendente, typeof (AssinaturaDigital.ListarView) },
-            { TipoModulo.Mapa, typeof (Documentos.MapaView)},
             {TipoModulo.TemplatesDocumentosLista, typeof (TiposDocumentos.TemplatesDocumento.ListarView)},
             {TipoModulo.TemplatesDocumentosCadastro, typeof (TiposDocumentos.TemplatesDocumento.CadastrarView)},
             {TipoModulo.ProcessoCompleto, typeof (ProcessoCompletoView)},
@@ -319,6 +318,8 @@ namespace Cydebex.Siscam.Desktop
             {
                 builder.RegisterType(modulo.Value).Keyed<BaseView>(modulo.Key);
             }
+            // The map screen holds WPF controls, which Mono lacks: it is built only when opened.
+            builder.Register<BaseView>(ctx => new Documentos.MapaView(ctx.Resolve<IServiceLocator>())).Keyed<BaseView>(TipoModulo.Mapa);
 
             builder.Register(ctx => new Formulario<PrincipalView>(ctx.Resolve<IServiceLocator>(), TipoModulo.Principal)
             {

@@ -106,6 +106,8 @@ namespace Cydebex.Siscam.Desktop.Views
             SuspendLayout();
             Controls.AddRange(new Control[] { DataInicialLabel, DataInicialTextBox, DiasLabel, DiasNumeric, ContagemLabel, ContagemComboBox, IncluirFeriadosCheckBox, IncluirRecessosCheckBox, CalcularButton, PrazoLabel, PrazoTextBox, OkButton, CancelarButton });
             Name = "CalcularPrazosView";
+            AutoSize = true;
+            MinimumSize = new Size(310, 0);
             Size = new Size(310, 249);
             ResumeLayout(false);
             PerformLayout();

@@ -121,6 +121,8 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginasTabControl.TabPages.Add(GeralTabPage);
             Controls.AddRange(new Control[] { PaginasTabControl, SalvarButton, CancelarButton });
             Name = "ConfiguracoesView";
+            AutoSize = true;
+            MinimumSize = new Size(420, 0);
             Size = new Size(420, 259);
             ResumeLayout(false);
         }

@@ -101,6 +101,8 @@ namespace Cydebex.Siscam.Desktop.Views
             SuspendLayout();
             Controls.AddRange(new Control[] { MensagemLabel, ClienteLabel, ClienteTextBox, SerialLabel, SerialTextBox, DataLabel, DataTextBox, OkButton, CancelarButton });
             Name = "LicencaView";
+            AutoSize = true;
+            MinimumSize = new Size(420, 0);
             Size = new Size(420, 183);
             ResumeLayout(false);
             PerformLayout();
