@@ -2,10 +2,11 @@
  * The program's own container for the screen tests (xunit collection "Programa"): the test database
  * of BancoDadosFixture (schema and first rows), the session registered as Program.TentarConexao
  * registers it, then all that Program.Registrar registers (services, screens by TipoModulo key,
- * repositories, listeners), and the stored files in a temporary folder as Main's Arquivos setting does. NovoEscopo gives a service locator over a new scope, as the program
- * gives each window one; Executar runs a window in its own message loop on an STA thread and calls a
- * step at every tick until the step says it is done, so modal windows the program opens (login) can
- * be answered as a user would.
+ * repositories, listeners); stored files go to a temporary folder, as Main's Arquivos setting does.
+ * NovoEscopo gives a service locator over a new scope, as the program gives each window one;
+ * Executar runs a window in its own message loop on an STA thread and calls a step at every tick
+ * until the step says it is done, so modal windows the program opens (login) can be answered as a
+ * user would.
  */
 using System;
 using System.IO;
