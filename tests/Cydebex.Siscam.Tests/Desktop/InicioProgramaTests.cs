@@ -61,7 +61,7 @@ namespace Cydebex.Siscam.Tests.Desktop
                 });
             }
 
-            Assert.Equal(new[] { DialogResult.None, DialogResult.None }, resultados);
+            Assert.Equal(new List<DialogResult> { DialogResult.None, DialogResult.None }, resultados);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
             {
                 Assert.False(new ConfiguracaoService(session).Get<Configuracao2>(TipoSistema.Siscam).DataLicenca > DateTime.Now);
@@ -95,8 +95,7 @@ namespace Cydebex.Siscam.Tests.Desktop
                             entrar.PerformClick();
                             return false;
                         case 1:
-                            UsuarioModel logado;
-                            logadoComSenhaErrada = formulario.DialogResult == DialogResult.OK || sl.TryGet(out logado);
+                            logadoComSenhaErrada = formulario.DialogResult == DialogResult.OK || !formulario.Visible;
                             senha.Text = BancoDadosFixture.Administrador[1];
                             entrar.PerformClick();
                             return false;
