@@ -49,6 +49,24 @@ namespace Cydebex.Siscam.Desktop
         }
 
         /// <summary>
+        /// The items of primeira whose key is not among the keys of segunda (the two sequences may
+        /// hold different types that share a key).
+        /// </summary>
+        public static IEnumerable<T> Except<T, T2, TKey>(this IEnumerable<T> primeira, IEnumerable<T2> segunda, Func<T, TKey> chave, Func<T2, TKey> chaveSegunda)
+        {
+            var chaves = new HashSet<TKey>(segunda.Select(chaveSegunda));
+            return primeira.Where(w => !chaves.Contains(chave(w)));
+        }
+
+        /// <summary>
+        /// Runs acao with valor when valor is not null.
+        /// </summary>
+        public static void IfNotNullThen<T>(this T valor, Action<T> acao) where T : class
+        {
+            if (valor != null) acao(valor);
+        }
+
+        /// <summary>
         /// The parts one after the other with the separator between each two.
         /// </summary>
         public static byte[] Join(this IEnumerable<byte[]> partes, byte[] separador)
