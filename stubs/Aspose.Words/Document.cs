@@ -26,8 +26,7 @@ namespace Aspose.Words
 
     public enum ImportFormatMode
     {
-        UseDestinationStyles,
-        KeepSourceFormatting
+        UseDestinationStyles
     }
 
     public abstract class DocumentBase : CompositeNode
@@ -300,11 +299,6 @@ namespace Aspose.Words
         {
             return new Replacing.Substituicao(_documento, pattern, replacement, options).Executar();
         }
-
-        public string Text
-        {
-            get { return _documento.GetText(); }
-        }
     }
 
     /// <summary>
@@ -446,6 +440,12 @@ namespace Aspose.Words
     {
         private static readonly object Trava = new object();
         private static readonly string Perfil = Path.Combine(Path.GetTempPath(), "aspose-words-lo-" + Process.GetCurrentProcess().Id);
+
+        static LibreOffice()
+        {
+            // The profile folder lives as long as this process.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => Pacotes.ExcluirPasta(Perfil);
+        }
 
         /// <summary>
         /// filtro is the --convert-to value ("pdf", "docx:MS Word 2007 XML" …); returns the path
