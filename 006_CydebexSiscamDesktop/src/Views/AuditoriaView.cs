@@ -186,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception exception)
             {
-                exception.Trace().Show().TratarErro();
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception exception)
             {
-                exception.Trace().Show().TratarErro();
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -287,7 +287,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception exception)
             {
-                exception.Trace().Show().TratarErro();
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -314,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception exception)
             {
-                exception.Trace().Show().TratarErro();
+                if (!Excecao(exception)) throw;
             }
         }
 
@@ -346,7 +346,7 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             catch (Exception exception)
             {
-                exception.Trace().Show().TratarErro();
+                if (!Excecao(exception)) throw;
             }
         }
         /// <summary>

@@ -4,7 +4,7 @@
  * two outer date boxes, builds the author choices and loads the role types. Add, remove and
  * reorder change _composicao.Membros or each entry's Acao and Ordem. ListarMembros then rebuilds
  * the grid from that list, hiding entries marked Excluir and sorting by Ordem. Exceptions in the
- * handlers go to AdicionarMensagemEx instead of propagating.
+ * handlers go to Excecao: a validation error becomes a balloon, any other goes on.
  */
 using System;
 using System.Collections.Generic;
@@ -199,7 +199,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			}
 			catch (Exception ex)
 			{
-				AdicionarMensagemEx(ex);
+				if (!Excecao(ex)) throw;
 			}
 		}
 
@@ -222,7 +222,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			}
 			catch (Exception ex)
 			{
-				AdicionarMensagemEx(ex);
+				if (!Excecao(ex)) throw;
 			}
 		}
 
@@ -279,7 +279,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			}
 			catch (Exception ex)
 			{
-				AdicionarMensagemEx(ex);
+				if (!Excecao(ex)) throw;
 			}
 		}
 
@@ -304,7 +304,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			}
 			catch (Exception ex)
 			{
-				AdicionarMensagemEx(ex);
+				if (!Excecao(ex)) throw;
 			}
 		}
 

@@ -131,9 +131,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             }
             catch (Exception ex)
             {
-                // Load errors are shown to the user and do not propagate. Sources assigned before
+                // A validation error is shown as a balloon; any other goes on to the program. Sources assigned before
                 // the failure keep their data.
-                AlertarErro(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -163,7 +163,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             }
             catch (Exception ex)
             {
-                AlertarErro(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -243,7 +243,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
             }
             catch (Exception ex)
             {
-                AlertarErro(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 

@@ -31,7 +31,7 @@ using Cydebex.Siscam.Relatorios.Transfers;
 namespace Cydebex.Siscam.Desktop.Views.Legislaturas
 {
     /// <summary>
-    /// Repositorio, Consultar, Session, Salvar, Sair, UsuarioConfiguracao and TratarException are
+    /// Repositorio, Consultar, Session, Salvar, Sair, UsuarioConfiguracao and Excecao are
     /// called unqualified, so they come from BaseView.
     /// </summary>
     public class CadastrarView : BaseView
@@ -210,7 +210,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         {
             try
             {
-                // Preencher throws on a duplicate number; TratarException then decides whether the
+                // Preencher throws on a duplicate number; Excecao then decides whether the
                 // exception is handled here or rethrown.
                 Preencher();
                 Salvar(_legislatura);
@@ -218,7 +218,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
                 return false;
             }
@@ -259,7 +259,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
                 return false;
             }
@@ -419,7 +419,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -447,7 +447,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -507,7 +507,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -656,7 +656,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -684,7 +684,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -728,7 +728,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex)) throw;
+                if (!Excecao(ex)) throw;
             }
         }
 

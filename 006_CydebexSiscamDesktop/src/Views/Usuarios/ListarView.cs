@@ -191,7 +191,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             catch (Exception e)
             {
-                this.MostrarExcecao("Erro ao tentar listar os usuários.", e);
+                if (!Excecao(e)) throw;
             }
         }
 
@@ -211,7 +211,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             catch (Exception ex)
             {
-                this.MostrarExcecao("Erro ao tentar abrir o formulário de cadastro de usuários", ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -239,7 +239,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             catch (Exception ex)
             {
-                this.MostrarExcecao("Erro ao tentar excluir os registros.", ex);
+                if (!Excecao(ex)) throw;
             }
 
             return false;
@@ -275,7 +275,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             catch (Exception ex)
             {
-                this.MostrarExcecao("Erro ao tentar abrir o formulário de alteração de usuários", ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -307,7 +307,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             catch (Exception ex)
             {
-                this.MostrarExcecao("Erro ao tentar abrir o formulário de cadastro.", ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -332,7 +332,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             catch (Exception ex)
             {
-                this.MostrarExcecao("Erro ao tentar abrir o formulário de cadastro de usuários", ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -357,7 +357,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             catch (Exception ex)
             {
-                this.MostrarExcecao("Erro ao tentar abrir o formulário de cadastro de usuários", ex);
+                if (!Excecao(ex)) throw;
             }
         }
 

@@ -246,7 +246,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             }
             catch (ValidacaoExcecao excecao)
             {
-                excecao.Tratar();
+                Excecao(excecao);
                 return true;
             }
         }
@@ -285,7 +285,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             }
             catch (ValidacaoExcecao excecao)
             {
-                excecao.Tratar();
+                Excecao(excecao);
                 return true;
             }
         }
@@ -459,7 +459,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             }
             catch (ValidacaoExcecao excecao)
             {
-                excecao.Tratar();
+                Excecao(excecao);
             }
         }
 
@@ -487,7 +487,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             }
             catch (ValidacaoExcecao excecao)
             {
-                excecao.Tratar();
+                Excecao(excecao);
             }
         }
 
@@ -527,7 +527,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             }
             catch (ValidacaoExcecao excecao)
             {
-                excecao.Tratar();
+                Excecao(excecao);
             }
         }
 
@@ -554,7 +554,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             }
             catch (ValidacaoExcecao excecao)
             {
-                excecao.Tratar();
+                Excecao(excecao);
             }
         }
 
@@ -644,7 +644,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             }
             catch (ValidacaoExcecao excecao)
             {
-                excecao.Tratar();
+                Excecao(excecao);
             }
         }
 

@@ -54,7 +54,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Documentos
             }
             catch (Exception ex)
             {
-                ex.Tratar();
+                if (!Excecao(ex)) throw;
             }         
         }
 

@@ -168,9 +168,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                // When ExibetoolTip returns true the exception counts as shown and stops here;
+                // When Excecao returns true the exception counts as shown and stops here;
                 // otherwise throw rethrows it with its original stack.
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
@@ -205,7 +205,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
@@ -231,7 +231,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
@@ -252,7 +252,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
@@ -636,14 +636,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
 
         /// <summary>
         /// Creates the panel integration for the configured panel type and settings and sends the
-        /// records through the view's Session. Returns false when ExibetoolTip has shown the error,
+        /// records through the view's Session. Returns false when Excecao has shown the error,
         /// and rethrows otherwise.
         /// </summary>
         protected bool ExportarVereadores(IEnumerable<PoliticoModel> vereadores)
@@ -655,7 +655,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return false;
+                if (Excecao(ex)) return false;
                 throw;
             }
         }
@@ -727,7 +727,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
@@ -742,7 +742,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
@@ -797,7 +797,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
@@ -900,7 +900,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
 
             }
@@ -926,7 +926,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
             catch (Exception ex)
             {
-                if (ExibetoolTip(ex)) return;
+                if (Excecao(ex)) return;
                 throw;
             }
         }
