@@ -242,7 +242,7 @@ namespace Cydebex.Siscam.Desktop.Views
         }
 
         [TransacaoAspect]
-        protected virtual bool Incluir(IEnumerable<ArquivoService> lista)
+        protected virtual bool Incluir(IEnumerable<Servicos.ArquivoService> lista)
         {
             foreach (var arquivo in lista)
             {
@@ -268,7 +268,7 @@ namespace Cydebex.Siscam.Desktop.Views
         [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            var lista = ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, false);
+            var lista = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, false);
 
             // A null list from the file picker ends the action without saving anything.
             if (lista == null)

@@ -81,7 +81,7 @@ namespace Cydebex.Siscam.Desktop.Views
             catch (Exception ex)
             {
                 // trata a exceção
-                PublicadorExcecao.Excecao(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 
@@ -106,7 +106,7 @@ namespace Cydebex.Siscam.Desktop.Views
             catch (Exception ex)
             {
                 // trata a exceção
-                PublicadorExcecao.Excecao(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 

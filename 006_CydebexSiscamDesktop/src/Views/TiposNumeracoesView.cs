@@ -296,7 +296,7 @@ namespace Cydebex.Siscam.Desktop.Views
             this.PerformLayout();
 
         }
-        private IContainer components;
+        private System.ComponentModel.IContainer components;
         private ToolStrip AcoesTool;
         private ToolStripButton AcoesIncluirToolButton;
         private ToolStripButton AcoesExcluirToolButton;

@@ -116,7 +116,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // When no permission is passed, the one for the Caixas module is used.
             permissao = permissao ?? Permissao.ObterPermissao(TipoModulo.CaixasArquivos);
 
-            AcoesAlterarToolButton.Visible = !Configuracao.ArmazenamentoVersionamento;
+            AcoesAlterarToolButton.Visible = !Configuracao2.ArmazenamentoVersionamento;
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without the Alterar permission, the grid is read-only and opened files are marked
@@ -143,7 +143,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         /// new entries get 2, 3 and 4. Each entry's description is the selected file's name.
         /// </summary>
         [TransacaoAspect]
-        protected virtual bool IncluirComputador(IEnumerable<ArquivoService> lista)
+        protected virtual bool IncluirComputador(IEnumerable<Servicos.ArquivoService> lista)
         {
             var ordem = ArquivosViewSource.Count;
 
@@ -166,7 +166,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
         protected virtual void AcoesIncluirComputadorMenuItemClick(object sender, EventArgs e)
         {
-            var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true, false);
+            var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Arquivos, true, false);
             // With a null selection, nothing is added and the list is left as it was.
             if (arquivos == null)
                 return;

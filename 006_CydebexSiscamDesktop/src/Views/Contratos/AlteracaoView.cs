@@ -91,7 +91,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
             }
             catch (Exception ex)
             {
-                ExceptionHelper.CommonHandle(ex);
+                if (!Excecao(ex)) throw;
             }
         }
 

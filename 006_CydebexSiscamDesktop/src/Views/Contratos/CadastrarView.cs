@@ -65,7 +65,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
 
             // The chained assignment makes Contrato and Documento the same new instance, so base
             // code filling Documento also fills the contract.
-            Contrato = Documento = new ContratoModel { TipoDocumento = _tipoDocumento };
+            Documento = Contrato = new ContratoModel { TipoDocumento = _tipoDocumento };
 
             Inicializar();
 
@@ -235,7 +235,7 @@ namespace Cydebex.Siscam.Desktop.Views.Contratos
 
             // The fresh model keeps the document type from Carregar and the user's default publish
             // flag, matching the state of a new registration.
-            Contrato = Documento = new ContratoModel { TipoDocumento = _tipoDocumento, Publicar = UsuarioConfiguracao.PublicarCadastros };
+            Documento = Contrato = new ContratoModel { TipoDocumento = _tipoDocumento, Publicar = UsuarioConfiguracao.PublicarCadastros };
 
             ValorTotalTextBox.Clear();
             VigenciaInicialTextBox.Clear();

@@ -257,7 +257,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 		#region Event Methods
 
 		/// <summary>
-		/// Inserts a new record inside the base Incluir wrapper. Preencher may throw
+		/// Inserts a new record; the aspect wraps it in the transaction. Preencher may throw
 		/// ValidacaoExcecao before anything is saved. A duplicate process number or a duplicate
 		/// document number raised by LicitacaoService is turned into a ValidacaoExcecao tied to the
 		/// matching text box, so the message points at the field to correct. The internal protocol
@@ -267,7 +267,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 		[TransacaoAspect]
 		protected override bool Incluir()
 		{
-			return base.Incluir<CadastrarView, bool>(() =>
+			return new Func<bool>(() =>
 			{
 				this.Preencher();
 
@@ -304,7 +304,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
                 }
 
 				return false;
-			});
+			})();
 		}
 
 		/// <summary>
@@ -314,7 +314,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 		[TransacaoAspect]
 		protected override bool Alterar()
 		{
-			return base.Alterar<CadastrarView, bool>(() =>
+			return new Func<bool>(() =>
 			{
 				this.Preencher();
 
@@ -332,7 +332,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
 				}
 
 				return false;
-			});
+			})();
 		}
 
         /// <summary>

@@ -14,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Practices.ServiceLocation;
 using NHibernate;
 using NHibernate.Criterion;
 using Cydebex.Siscam.Desktop.Controls;

@@ -157,7 +157,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
             AcoesExcluirToolButton.Enabled = p.Excluir;
 
             Flag1CheckBox.Visible = _tipoDocumento.Flags.TemFlag1;
-            Flag1CheckBox.Text = Configuracao.DiversosDocumentoFlag1Descricao;
+            Flag1CheckBox.Text = Configuracao2.DiversosDocumentoFlag1Descricao;
 
             IdentificacaoPanel.Visible = _tipoDocumento.Flags.TemIdentificacao;
             TipoPanel.Visible = _tipoDocumento.Flags.TemSubTipo;
@@ -775,7 +775,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         /// </summary>
         protected void ArquivosIncluirComputadorMenuItemClick(object sender, EventArgs e)
         {
-            var arquivos = ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, true);
+            var arquivos = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, true);
             if (arquivos == null)
                 return;
             foreach (var a in arquivos)
