@@ -116,6 +116,8 @@ namespace Cydebex.Siscam.Desktop.Views
         [ExcecaoAspect]
         protected virtual void TipoDocumentoListaSourcePositionChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (TipoDocumentoListaSource.Position < 0) return;
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;
             if (_tipoDocumento.Flags.TemSubTipo)
             {
