@@ -1,0 +1,59 @@
+/*
+ * Opens one screen of the program as the main menu does, for the screen tests of Usuarios and
+ * Autores: a new service scope of the program's container with a user logged in as LoginView logs
+ * one in (bound to the scope, rights loaded by PermissaoService.Login), the view taken by its
+ * TipoModulo key into a Formulario, Carregar, then the steps run one after another on the window's
+ * message loop (a step returns false to be called again at the next tick).
+ */
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Dados;
+using Cydebex.Siscam.Tests.Desktop;
+using NHibernate;
+using NHibernate.Linq;
+
+namespace Cydebex.Siscam.Tests.Usuarios
+{
+    internal static class Tela
+    {
+        public static UsuarioModel Entrar(IServiceLocator sl, string login = null)
+        {
+            login = login ?? BancoDadosFixture.Administrador[0];
+            var usuario = sl.Get<ISession>().Query<UsuarioModel>().Single(w => w.Login == login);
+            sl.Bind(l => usuario, ServiceLocatorReuse.Singleton);
+            sl.Get<PermissaoService>().Login(usuario);
+            return usuario;
+        }
+
+        public static void Executar<T>(IServiceLocator sl, TipoModulo modulo, Action<T> carregar, params Func<Formulario<T>, bool>[] passos) where T : BaseView
+        {
+            var indice = 0;
+            ProgramaFixture.Executar(() =>
+            {
+                var formulario = new Formulario<T>(sl, modulo);
+                carregar(formulario.Controle);
+                return formulario;
+            }, formulario => passos[indice]((Formulario<T>)formulario) && ++indice == passos.Length);
+        }
+
+        public static T Controle<T>(Control raiz, string nome) where T : Control
+        {
+            return ProgramaFixture.Controle<T>(raiz, nome);
+        }
+
+        public static void Clicar(Control raiz, string ferramenta)
+        {
+            var item = raiz.Controls.Find(ferramenta.Split('.')[0], true).OfType<ToolStrip>().Single()
+                .Items.Find(ferramenta.Split('.')[1], true).Single();
+            var dividido = item as ToolStripSplitButton;
+            if (dividido != null) dividido.PerformButtonClick();
+            else item.PerformClick();
+        }
+    }
+}

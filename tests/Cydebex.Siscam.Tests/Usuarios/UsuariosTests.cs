@@ -1,0 +1,256 @@
+/*
+ * Jobs of the users, groups, permissions and duties screens, each opened by its TipoModulo key from
+ * the program's container with the administrator logged in, on data the test enters; plus the
+ * harmless mistake of an empty required field.
+ */
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Desktop;
+using NHibernate;
+using NHibernate.Linq;
+using Xunit;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop.Models;
+using CadastrarUsuarioView = Cydebex.Siscam.Desktop.Views.Usuarios.CadastrarView;
+
+namespace Cydebex.Siscam.Tests.Usuarios
+{
+    [Collection(ProgramaFixture.Colecao)]
+    public class UsuariosTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public UsuariosTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        private T Ler<T>(Func<ISession, T> consulta)
+        {
+            using (var session = _programa.Banco.SessionFactory.OpenSession()) return consulta(session);
+        }
+
+        private static string Nome(string prefixo) => prefixo + " " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+
+        private void Gravar(params object[] entidades)
+        {
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                var session = sl.Get<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    foreach (var entidade in entidades) session.Save(entidade);
+                    transacao.Commit();
+                }
+            }
+        }
+
+        private GrupoModel NovoGrupo(string nome)
+        {
+            var grupo = new GrupoModel { Nome = nome };
+            Gravar(grupo);
+            return grupo;
+        }
+
+        [Fact]
+        public void Grupos_Incluir_GravaEListaOGrupo()
+        {
+            var nome = Nome("GRUPO");
+            var listado = false;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<GruposView>(sl, TipoModulo.Grupos, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton");
+                        return true;
+                    },
+                    f =>
+                    {
+                        listado = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Any(r => ((GrupoModel)r.DataBoundItem).Nome == nome);
+                        return true;
+                    });
+            }
+
+            Assert.True(listado);
+            Assert.True(Ler(s => s.Query<GrupoModel>().Any(w => w.Nome == nome)));
+        }
+
+        [Fact]
+        public void Grupos_NomeVazio_AvisaENaoGrava()
+        {
+            Exception erro = null;
+            var antes = Ler(s => s.Query<GrupoModel>().Count());
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<GruposView>(sl, TipoModulo.Grupos, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = "   ";
+                        erro = Record.Exception(() => Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton"));
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            Assert.Equal(antes, Ler(s => s.Query<GrupoModel>().Count()));
+        }
+
+        [Fact]
+        public void Usuarios_Cadastrar_GravaLoginSenhaEmailEGrupo()
+        {
+            var grupo = NovoGrupo(Nome("GRUPO"));
+            var login = Nome("u").Replace(" ", "").ToLower();
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<CadastrarUsuarioView>(sl, TipoModulo.UsuariosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = "Usuária de Teste";
+                        Tela.Controle<TextBox>(f, "LoginTextBox").Text = login;
+                        Tela.Controle<TextBox>(f, "SenhaTextBox").Text = "segredo";
+                        Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "segredo";
+                        Tela.Controle<TextBox>(f, "EmailTextBox").Text = login + "@camara.local";
+                        Tela.Controle<ComboBox>(f, "GruposGrupoComboBox").SelectedValue = grupo.Id;
+                        Tela.Clicar(f, "GruposAcoesTool.GruposAcoesIncluirToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var gravado = Ler(s => s.Query<UsuarioModel>().Where(w => w.Login == login)
+                .Select(u => new { u.Email, u.Senha, Grupos = u.Grupos.Select(g => g.Grupo.Id).ToList() }).ToList().Single());
+            Assert.Equal(login + "@camara.local", gravado.Email);
+            Assert.Equal(new[] { grupo.Id }, gravado.Grupos);
+            Assert.NotEqual(string.Empty, gravado.Senha);
+        }
+
+        [Fact]
+        public void Permissoes_IncluirModuloParaGrupo_GravaEAvisaOsUsuariosPorEmail()
+        {
+            var grupo = NovoGrupo(Nome("GRUPO"));
+            var login = Nome("p").Replace(" ", "").ToLower();
+            var usuario = new UsuarioModel { Nome = "Com Email", Login = login, Senha = "x", Email = login + "@camara.local", Ativo = true };
+            Gravar(usuario, new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo });
+
+            using (var caixa = new CaixaSmtp())
+            using (var sl = _programa.NovoEscopo())
+            {
+                var configuracao = sl.Get<Configuracao2>();
+                var anterior = new { configuracao.SmtpServidor, configuracao.SmtpPorta, configuracao.SmtpUsuario, configuracao.DiversosPermissaoUsuarioEmail };
+                configuracao.SmtpServidor = "127.0.0.1";
+                configuracao.SmtpPorta = caixa.Porta;
+                configuracao.SmtpUsuario = "camara@camara.local";
+                configuracao.DiversosPermissaoUsuarioEmail = true;
+                try
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<PermissoesView>(sl, TipoModulo.Permissoes, v => v.Carregar(v.Session.Get<GrupoModel>(grupo.Id)),
+                        f =>
+                        {
+                            var modulos = (BindingSource)Tela.Controle<ComboBox>(f, "TipoComboBox").DataSource;
+                            modulos.Position = modulos.Cast<ModuloViewModel>().ToList().FindIndex(m => m.Dados.Tipo == TipoModulo.Partidos);
+                            Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton");
+                            return true;
+                        },
+                        f =>
+                        {
+                            f.Close();
+                            return true;
+                        });
+
+                    var mensagens = caixa.Esperar();
+                    Assert.Single(mensagens);
+                    Assert.Contains(login + "@camara.local", mensagens[0]);
+                }
+                finally
+                {
+                    configuracao.SmtpServidor = anterior.SmtpServidor;
+                    configuracao.SmtpPorta = anterior.SmtpPorta;
+                    configuracao.SmtpUsuario = anterior.SmtpUsuario;
+                    configuracao.DiversosPermissaoUsuarioEmail = anterior.DiversosPermissaoUsuarioEmail;
+                }
+            }
+
+            Assert.True(Ler(s => s.Query<PermissaoModel>().Any(w => w.Entidade.Id == grupo.Id && w.Modulo.Tipo == TipoModulo.Partidos)));
+        }
+
+        [Theory]
+        [InlineData(TipoModulo.Atribuicoes)]
+        [InlineData(TipoModulo.UsuariosAtribuicao)]
+        [InlineData(TipoModulo.GruposAtribuicao)]
+        public void Atribuicoes_IncluirAtribuicaoPorTipoDeDocumento_Grava(TipoModulo modulo)
+        {
+            var grupo = NovoGrupo(Nome("GRUPO"));
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<AtribuicoesView>(sl, modulo, v => v.Carregar(v.Session.Get<GrupoModel>(grupo.Id)),
+                    f =>
+                    {
+                        Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton");
+                        return true;
+                    });
+            }
+
+            Assert.True(Ler(s => s.Query<AtribuicaoModel>().Any(w => w.Entidade.Id == grupo.Id && w.TipoDocumento != null)));
+        }
+
+        [Fact]
+        public void Favoritos_IncluirEntrada_GravaEAJanelaPrincipalMostra()
+        {
+            var descricao = string.Empty;
+            var noMenu = false;
+            using (var sl = _programa.NovoEscopo())
+            {
+                var usuario = Tela.Entrar(sl);
+                var principal = new PrincipalView(sl) { Usuario = usuario };
+                Tela.Executar<FavoritosView>(sl, TipoModulo.Favoritos, v => v.Carregar(principal),
+                    f =>
+                    {
+                        descricao = ((ModuloMenuModel)Tela.Controle<ComboBox>(f, "ModuloMenuComboBox").SelectedItem).Descricao;
+                        Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton");
+                        var favoritos = (ToolStripMenuItem)Tela.Controle<MenuStrip>(principal, "PrincipalMenu").Items["FAVORITOS"];
+                        noMenu = favoritos.DropDownItems.Cast<ToolStripItem>().Any(i => i.Text == descricao);
+                        return true;
+                    });
+                Assert.True(noMenu);
+                Assert.True(Ler(s => s.Query<ModuloMenuFavoritoModel>().Any(w => w.Usuario.Id == usuario.Id)));
+            }
+        }
+
+        [Fact]
+        public void MensagemAviso_Salvar_GravaAMensagemNaConfiguracao_VaziaAvisa()
+        {
+            var mensagem = Nome("Arquivos com dados pessoais: marque como protegido");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<MensagemAvisoView>(sl, TipoModulo.MensagemAviso, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "MensagemTextBox").Text = string.Empty;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        Assert.True(f.Visible);
+                        Tela.Controle<TextBox>(f, "MensagemTextBox").Text = mensagem;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(mensagem, Ler(s => new ConfiguracaoService(s).Get<Configuracao2>(TipoSistema.Siscam).MensagemProtegerArquivos));
+        }
+    }
+}
