@@ -843,6 +843,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void HoraOpcoesBindingSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (HoraOpcoesBindingSource.Position < 0) return;
             _horaOpcoes = ((HoraOpcoesDescricao)HoraOpcoesBindingSource.Current).Tipo;
             if (_horaOpcoes == HoraOpcoes.Ate)
             {

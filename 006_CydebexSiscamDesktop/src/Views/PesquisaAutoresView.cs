@@ -382,6 +382,8 @@ namespace Cydebex.Siscam.Desktop.Views
 		/// </summary>
 		private void TipoAutorListaSourceChanged(object sender, EventArgs e)
 		{
+			// Mono raises PositionChanged while a new list has no position yet (-1).
+			if (TipoAutorListaSource.Position < 0) return;
 			var tipoAutor = ((TipoAutorDescricao)TipoAutorListaSource.Current).Tipo;
 			Reiniciar(tipoAutor);
 		}

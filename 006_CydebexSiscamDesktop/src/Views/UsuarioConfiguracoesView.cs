@@ -237,6 +237,8 @@ namespace Cydebex.Siscam.Desktop.Views {
         /// clears and disables it, so SalvarUsuario then stores null for the final time.
         /// </summary>
         private void HoraOpcoesBindingSourceChanged(object sender, EventArgs e) {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (HoraOpcoesBindingSource.Position < 0) return;
             _protocoloInternoHoraOpcoes = ((HoraOpcoesDescricao) HoraOpcoesBindingSource.Current).Tipo;
             if (_protocoloInternoHoraOpcoes == HoraOpcoes.Intervalo) {
                 ProtocoloInternoHoraEnvioFinalTextBox.Enabled = true;

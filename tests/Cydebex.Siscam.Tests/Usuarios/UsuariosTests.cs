@@ -252,5 +252,26 @@ namespace Cydebex.Siscam.Tests.Usuarios
 
             Assert.Equal(mensagem, Ler(s => new ConfiguracaoService(s).Get<Configuracao2>(TipoSistema.Siscam).MensagemProtegerArquivos));
         }
+
+        [Fact]
+        public void Perfil_Salvar_GravaAPreferenciaDoUsuario()
+        {
+            bool? gravado = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                var usuario = Tela.Entrar(sl);
+                var antes = sl.Get<ConfiguracaoService>().Get<BaseView.UsrConfiguracao>(TipoSistema.Siscam, usuario).FecharJanelaCadastrar;
+                Tela.Executar<UsuarioConfiguracoesView>(sl, TipoModulo.UsuarioConfiguracoes, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<CheckBox>(f, "DiversosFecharJanelaCadastrarCheckBox").Checked = !antes;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+                gravado = Ler(s => new ConfiguracaoService(s).Get<BaseView.UsrConfiguracao>(TipoSistema.Siscam, s.Get<UsuarioModel>(usuario.Id)).FecharJanelaCadastrar) != antes;
+            }
+
+            Assert.True(gravado);
+        }
     }
 }

@@ -241,6 +241,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 		[ExcecaoAspect]
 		private void ArquivosViewSourceChanged(object sender, EventArgs e)
 		{
+			// Mono raises PositionChanged while a new list has no position yet (-1).
+			if (ArquivosViewSource.Position < 0) return;
 			// With no current item the button keeps its previous visibility.
 			if (ArquivosViewSource.Current is ArquivoViewModel arquivoViewModel)
 			{

@@ -551,6 +551,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 
         private void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (TipoAutorListaSource.Position < 0) return;
             // Null when the type source is empty, and in that case the author combo is cleared
             // too.
             var comboMensagemOrigem = TipoAutorListaSource.Current as TipoAutorDescricao;

@@ -517,6 +517,8 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         /// </summary>
         private void AutoresTiposListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (AutoresTiposListaSource.Position < 0) return;
             // With no type selected, for instance while the type list is empty, the author combo
             // is cleared.
             if (!(AutoresTiposListaSource.Current is TipoAutorDescricao tipoAutor))

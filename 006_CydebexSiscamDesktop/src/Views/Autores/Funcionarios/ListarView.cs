@@ -383,6 +383,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
 
             [ExcecaoAspect]
             private void FuncionarioViewSourceChanged(object sender, EventArgs e) {
+                // Mono raises PositionChanged while a new list has no position yet (-1).
+                if (FuncionarioViewSource.Position < 0) return;
                 var funcionario = FuncionarioViewSource.Current as FuncionarioViewModel;
 
                 // The icon stays unchanged when there is no current row, for example when the view

@@ -913,6 +913,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// </summary>
         private void PoliticoViewSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (PoliticoViewSource.Position < 0) return;
             try
             {
                 var autor = PoliticoViewSource.Current as PoliticoViewModel;
