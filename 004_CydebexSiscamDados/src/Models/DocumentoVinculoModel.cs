@@ -19,6 +19,7 @@ namespace Cydebex.Siscam.Dados.Models
         /// </summary>
         public static class TipoVinculo
         {
+            public const int Simples = 1;
             public const int Aguardar = 2;
         }
 

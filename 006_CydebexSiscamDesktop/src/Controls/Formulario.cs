@@ -29,7 +29,9 @@ namespace Cydebex.Siscam.Desktop.Controls
         {
             //Força o construtor estático de monitoramento de temas ser 
             //chamado para que seja capaz de detectar o tema antes de 
-            //detectar os "handles"
+            //detectar os "handles". Under Mono a menu shown and disposed here is still
+            //tracked by the next modal loop, which then fails on it, so it runs on Windows only.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             using (var test = new ContextMenuStrip())
             {
                 test.Items.Add(new ToolStripMenuItem());

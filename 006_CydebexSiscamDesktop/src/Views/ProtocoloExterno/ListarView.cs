@@ -156,7 +156,7 @@ public partial class ListarView : BaseView
         }
         catch(Exception excecao)
         {
-            excecao.Grite();
+            if (!Excecao(excecao)) throw;
         }
     }
 

@@ -67,7 +67,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             }
             catch (Exception excecao)
             {
-                Message.ShowError(excecao);
+                if (!Excecao(excecao)) throw;
             }
         }
 
@@ -99,7 +99,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             }
             catch (Exception excecao)
             {
-                Message.ShowError(excecao);
+                if (!Excecao(excecao)) throw;
             }
         }
 
@@ -120,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             }
             catch (Exception excecao)
             {
-                Message.ShowError(excecao);
+                if (!Excecao(excecao)) throw;
             }
         }
     }

@@ -116,7 +116,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
                 }
                 Sair(true);
             }
-            catch(Exception exception) { Sair(exception); }
+            catch(Exception exception) { if (!Excecao(exception)) throw; }
         }
 
         protected override void Dispose(bool disposing)

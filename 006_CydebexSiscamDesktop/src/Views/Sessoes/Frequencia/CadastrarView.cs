@@ -186,7 +186,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             }
             catch (Exception erro)
             {
-                return ExibirMensagemErro(erro);
+                throw;
             }
         }
 
@@ -218,7 +218,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             }
             catch (Exception erro)
             {
-                return ExibirMensagemErro(erro);
+                throw;
             }
         }
 
@@ -321,7 +321,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             }
             catch (Exception erro)
             {
-                ExibirMensagemErro(erro);
+                if (!Excecao(erro)) throw;
             }
         }
 
@@ -372,7 +372,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia
             }
             catch (Exception erro)
             {
-                ExibirMensagemErro(erro);
+                if (!Excecao(erro)) throw;
             }
         }
 
