@@ -142,6 +142,9 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
     
     private void TipoDocumentoViewSourceChanged( object sender, EventArgs e )
     {
+      // Mono moves the position while a new list is being bound, when Current throws.
+      if( TipoDocumentoViewSource.Position < 0 || TipoDocumentoViewSource.Position >= TipoDocumentoViewSource.Count )
+        return;
       var registro = TipoDocumentoViewSource.Current as TipoDocumentoViewModel;
       if( registro == null )
         return;          
