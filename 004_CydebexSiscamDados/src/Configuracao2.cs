@@ -634,7 +634,8 @@ namespace Cydebex.Siscam.Dados
             {
                 Host = SmtpServidor,
                 Port = SmtpPorta,
-                UseDefaultCredentials = true,
+                // Mono's SmtpClient refuses default credentials; the ones set below are used anyway.
+                UseDefaultCredentials = Environment.OSVersion.Platform == PlatformID.Win32NT,
                 DeliveryMethod = SmtpDeliveryMethod.Network,
                 EnableSsl = SmtpUsarSsl,
                 Credentials = new NetworkCredential(SmtpUsuario, SmtpSenha),

@@ -157,7 +157,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.True(Ler(s => s.Query<PermissaoModel>().Any(w => w.Entidade.Id == grupo.Id && w.Modulo.Tipo == TipoModulo.Partidos)));
         }
 
-        [Fact(Skip = "Under Mono Configuracao2.ClienteSmtp (004) sets UseDefaultCredentials, which throws 'Default credentials are not supported': no e-mail is sent until that line goes (request to dados in requests/vautores.md)")]
+        [Fact]
         public void Permissoes_IncluirModuloParaGrupo_GravaEAvisaOsUsuariosPorEmail()
         {
             var grupo = NovoGrupo(Nome("GRUPO"));
