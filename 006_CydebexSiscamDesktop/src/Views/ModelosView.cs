@@ -310,6 +310,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void TipoDocumentoListaSourcePositionChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when there is no current item.
+            if (TipoDocumentoListaSource.Position < 0 || TipoDocumentoListaSource.Position >= TipoDocumentoListaSource.Count) return;
             CarregarTipoDocumento((TipoDocumentoModel)TipoDocumentoListaSource.Current);
             Listar();
         }

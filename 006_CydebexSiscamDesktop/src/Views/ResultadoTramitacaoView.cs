@@ -182,6 +182,8 @@ namespace Cydebex.Siscam.Desktop.Views
         [ExcecaoAspect]
         protected virtual void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when there is no current item.
+            if (TipoAutorListaSource.Position < 0 || TipoAutorListaSource.Position >= TipoAutorListaSource.Count) return;
             var item = TipoAutorListaSource.Current as TipoAutorDescricao;
             _tipoAutor = item.Tipo;
             var tipoPorAutor = Repositorio<TipoPorAutorModel>().Listar(Tipo.TramitacaoObjetivo, _tipoAutor);
@@ -206,6 +208,8 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             // Runs for both DataSourceChanged and PositionChanged. Current is null when the list
             // is empty.
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (ObjetivoListaSource.Count > 0 && (ObjetivoListaSource.Position < 0 || ObjetivoListaSource.Position >= ObjetivoListaSource.Count)) return;
             var item = ObjetivoListaSource.Current as TipoPorAutorListaViewModel;
             if (item == null)
             {

@@ -196,6 +196,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void TipoPorAutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when there is no current item.
+            if (TipoPorAutorListaSource.Position < 0 || TipoPorAutorListaSource.Position >= TipoPorAutorListaSource.Count) return;
             var item = (TipoPorAutorDescricao) TipoPorAutorListaSource.Current;
             _tipo = item.Tipo;
             // The author kind Nenhum is left out. MoveFirst selects the first entry, and its
@@ -206,6 +208,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when there is no current item.
+            if (TipoAutorListaSource.Position < 0 || TipoAutorListaSource.Position >= TipoAutorListaSource.Count) return;
             var item = (TipoAutorDescricao) TipoAutorListaSource.Current;
             _tipoAutor = item.Tipo;
             Listar();

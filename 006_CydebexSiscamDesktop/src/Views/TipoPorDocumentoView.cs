@@ -207,6 +207,10 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void TipoDocumentoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises these events while the designer binds the empty lists, before Carregar
+            // has cached the category's descriptions, and moves the position while a new list is
+            // being bound, when there is no current item.
+            if (!_tipoLista.ContainsKey(_tipo) || TipoDocumentoListaSource.Count > 0 && (TipoDocumentoListaSource.Position < 0 || TipoDocumentoListaSource.Position >= TipoDocumentoListaSource.Count)) return;
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;
             Listar();
         }
@@ -215,6 +219,8 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             // The category list is bound to TipoPorDocumentoDescricao items, so a direct cast is
             // used.
+            // Mono moves the position while a new list is being bound, when there is no current item.
+            if (TipoListaSource.Position < 0 || TipoListaSource.Position >= TipoListaSource.Count) return;
             var item = (TipoPorDocumentoDescricao)TipoListaSource.Current;
             _tipo = item.Tipo;             
             // Replacing the data source raises DataSourceChanged, which runs

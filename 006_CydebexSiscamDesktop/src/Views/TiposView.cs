@@ -206,6 +206,8 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             // Current is cast directly, so the source must hold TipoDescricao items; Carregar()
             // guarantees this by filling it from Descricoes.TiposLista.
+            // Mono moves the position while a new list is being bound, when there is no current item.
+            if (TiposListaSource.Position < 0 || TiposListaSource.Position >= TiposListaSource.Count) return;
             var tipo = (TipoDescricao) TiposListaSource.Current;
             _tipo = tipo.Tipo;
             Listar();
