@@ -31,7 +31,7 @@ using Cydebex.Siscam.Relatorios.Transfers;
 namespace Cydebex.Siscam.Desktop.Views.Legislaturas
 {
     /// <summary>
-    /// Repositorio, Consultar, Session, Salvar, Sair, UsuarioConfiguracao and TratarException are
+    /// Repositorio, Consultar, Session, Salvar, Sair, UsuarioConfiguracao and Excecao are
     /// called unqualified, so they come from BaseView.
     /// </summary>
     public class CadastrarView : BaseView
@@ -210,7 +210,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         {
             try
             {
-                // Preencher throws on a duplicate number; TratarException then decides whether the
+                // Preencher throws on a duplicate number; Excecao then decides whether the
                 // exception is handled here or rethrown.
                 Preencher();
                 Salvar(_legislatura);
@@ -218,7 +218,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
                 return false;
             }
@@ -259,7 +259,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
                 return false;
             }
@@ -419,7 +419,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -447,7 +447,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -507,7 +507,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -517,6 +517,8 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         /// </summary>
         private void AutoresTiposListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (AutoresTiposListaSource.Position < 0) return;
             // With no type selected, for instance while the type list is empty, the author combo
             // is cleared.
             if (!(AutoresTiposListaSource.Current is TipoAutorDescricao tipoAutor))
@@ -656,7 +658,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -684,7 +686,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex))
+                if (!Excecao(ex))
                     throw;
             }
         }
@@ -728,7 +730,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             }
             catch (Exception ex)
             {
-                if (!TratarException(ex)) throw;
+                if (!Excecao(ex)) throw;
             }
         }
 
