@@ -174,6 +174,8 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             // Null when the current item isn't a TipoDocumentoModel; the grid is reloaded for that
             // value anyway.
+            // Mono moves the position while a list is being bound, when there is no current item.
+            if (TipoDocumentoListaSource.Position < 0 || TipoDocumentoListaSource.Position >= TipoDocumentoListaSource.Count) return;
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;
             Listar();
         }

@@ -431,7 +431,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         private void AcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             // The host form closes only when ExcluirEntidade reports success.
-            if (ExcluirEntidade(_tipoDocumento, true)) ParentForm.Close();
+            if (ExcluirEntidade(_templateDocumento, true)) ParentForm.Close();
         }
 
         /// <summary>

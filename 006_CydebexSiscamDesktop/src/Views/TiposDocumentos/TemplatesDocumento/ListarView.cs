@@ -128,6 +128,8 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 		{
 				// Picking another type in the combo box switches the list to that type's
 				// templates.
+				// Mono moves the position while a list is being bound, when there is no current item.
+				if (TipoDocumentoListaSource.Position < 0 || TipoDocumentoListaSource.Position >= TipoDocumentoListaSource.Count) return;
 				_tipodocumento = (TipoDocumentoModel)TipoDocumentoListaSource.Current;
 				Listar();
 		}
