@@ -298,7 +298,6 @@ namespace Cydebex.Siscam.Desktop
             { TipoModulo.ReportDesigner, typeof (ReportDesignerView)},
             {TipoModulo.ClassificacoesLote, typeof (Documentos.ClassificacoesView)},
             {TipoModulo.PesquisarAssinaturaDigitalPendente, typeof (AssinaturaDigital.ListarView) },
-            { TipoModulo.Mapa, typeof (Documentos.MapaView)},
             {TipoModulo.TemplatesDocumentosLista, typeof (TiposDocumentos.TemplatesDocumento.ListarView)},
             {TipoModulo.TemplatesDocumentosCadastro, typeof (TiposDocumentos.TemplatesDocumento.CadastrarView)},
             {TipoModulo.ProcessoCompleto, typeof (ProcessoCompletoView)},
@@ -319,6 +318,8 @@ namespace Cydebex.Siscam.Desktop
             {
                 builder.RegisterType(modulo.Value).Keyed<BaseView>(modulo.Key);
             }
+            // The map screen holds WPF controls, which Mono lacks: it is built only when opened.
+            builder.Register<BaseView>(ctx => new Documentos.MapaView(ctx.Resolve<IServiceLocator>())).Keyed<BaseView>(TipoModulo.Mapa);
 
             builder.Register(ctx => new Formulario<PrincipalView>(ctx.Resolve<IServiceLocator>(), TipoModulo.Principal)
             {
@@ -394,6 +395,48 @@ namespace Cydebex.Siscam.Desktop
             }).Keyed<BaseView>(TipoModulo.FornecedoresContato);
         }
 
+        /// <summary>
+        /// Registers the program's services, screens, repositories and listeners (all but the
+        /// database session, which TentarConexao registers once connected).
+        /// </summary>
+        internal static void Registrar(ContainerBuilder builder)
+        {
+            builder.RegisterType<PermissaoService>().SingleInstance();
+            builder.RegisterType<AutofacServiceLocator>().As<IServiceLocator>();
+            builder.RegisterType<ServiceLocatorInterceptor>();
+            RegistrarConfiguracoes2(builder);
+            RegistrarServicosArquivos(builder);
+            builder.Register(c => new NotifyIcon
+            {
+                Icon = Properties.Resources.Icone32x32,
+                Visible = true
+            }).SingleInstance();
+
+
+            InicializarControles(builder);
+            RegistrarRepositoriosServicos(builder);
+            RegistrarSincronizadorDadosArquivos(builder);
+
+            builder.RegisterType<ServicosClientHandler>().SingleInstance();
+            builder.RegisterType<ServicosHttpClient>();
+            builder.RegisterType<WindowsDomainContextAccessor>().As<IDomainContextAccessor>().InstancePerLifetimeScope();
+
+            builder.RegisterType<DocumentTextoConsultaListener>().AsImplementedInterfaces();
+            builder.RegisterType<SincronizacaoModelListener>().AsImplementedInterfaces();
+            builder.RegisterType<ArquivoDocumentoModelVersionamentoListener>().AsImplementedInterfaces();
+            builder.RegisterType<ArquivoModelListener>().AsImplementedInterfaces();
+            builder.RegisterType<TransformarModeloParaPdfListener>().AsImplementedInterfaces();
+
+            builder.RegisterType<ExtracaoTextoListener>().AsImplementedInterfaces();
+            builder.RegisterType<AuditoriaModelListener>().AsImplementedInterfaces();
+            builder.RegisterType<NovidadeListener>().AsImplementedInterfaces();
+            builder.RegisterType<SequenciaAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+            builder.RegisterType<NumeracaoAutomaticaCaixaListener>().AsImplementedInterfaces();
+            builder.RegisterType<NumeracaoAutomaticaSessaoListener>().AsImplementedInterfaces();
+            builder.RegisterType<ProtocoloInternoTramitacaoAutomaticaListener>().AsImplementedInterfaces();
+            builder.RegisterType<ReplicacaoAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+        }
+
         [STAThread]
         static void Main(string[] argumentos)
         {
@@ -446,40 +489,7 @@ namespace Cydebex.Siscam.Desktop
                 {
                     return;
                 }
-                builder.RegisterType<PermissaoService>().SingleInstance();
-                builder.RegisterType<AutofacServiceLocator>().As<IServiceLocator>();
-                builder.RegisterType<ServiceLocatorInterceptor>();
-                RegistrarConfiguracoes2(builder);
-                RegistrarServicosArquivos(builder);
-                builder.Register(c => new NotifyIcon
-                {
-                    Icon = Properties.Resources.Icone32x32,
-                    Visible = true
-                }).SingleInstance();
-
-
-                InicializarControles(builder);
-                RegistrarRepositoriosServicos(builder);
-                RegistrarSincronizadorDadosArquivos(builder);
-
-                builder.RegisterType<ServicosClientHandler>().SingleInstance();
-                builder.RegisterType<ServicosHttpClient>();
-                builder.RegisterType<WindowsDomainContextAccessor>().As<IDomainContextAccessor>().InstancePerLifetimeScope();
-
-                builder.RegisterType<DocumentTextoConsultaListener>().AsImplementedInterfaces();
-                builder.RegisterType<SincronizacaoModelListener>().AsImplementedInterfaces();
-                builder.RegisterType<ArquivoDocumentoModelVersionamentoListener>().AsImplementedInterfaces();
-                builder.RegisterType<ArquivoModelListener>().AsImplementedInterfaces();
-                builder.RegisterType<TransformarModeloParaPdfListener>().AsImplementedInterfaces();
-
-                builder.RegisterType<ExtracaoTextoListener>().AsImplementedInterfaces();
-                builder.RegisterType<AuditoriaModelListener>().AsImplementedInterfaces();
-                builder.RegisterType<NovidadeListener>().AsImplementedInterfaces();
-                builder.RegisterType<SequenciaAutomaticaTramitacaoListener>().AsImplementedInterfaces();
-                builder.RegisterType<NumeracaoAutomaticaCaixaListener>().AsImplementedInterfaces();
-                builder.RegisterType<NumeracaoAutomaticaSessaoListener>().AsImplementedInterfaces();
-                builder.RegisterType<ProtocoloInternoTramitacaoAutomaticaListener>().AsImplementedInterfaces();
-                builder.RegisterType<ReplicacaoAutomaticaTramitacaoListener>().AsImplementedInterfaces();
+                Registrar(builder);
 
                 using (var container = builder.Build())
                 {

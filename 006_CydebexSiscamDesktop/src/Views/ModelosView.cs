@@ -242,7 +242,7 @@ namespace Cydebex.Siscam.Desktop.Views
         }
 
         [TransacaoAspect]
-        protected virtual bool Incluir(IEnumerable<ArquivoService> lista)
+        protected virtual bool Incluir(IEnumerable<Servicos.ArquivoService> lista)
         {
             foreach (var arquivo in lista)
             {
@@ -268,7 +268,7 @@ namespace Cydebex.Siscam.Desktop.Views
         [ExcecaoAspect]
         protected virtual void AcoesIncluirToolButtonClick(object sender, EventArgs e)
         {
-            var lista = ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, false);
+            var lista = Servicos.ArquivoService.Selecionar(ParentForm, TipoSelecao.Modelos, true, false);
 
             // A null list from the file picker ends the action without saving anything.
             if (lista == null)
@@ -310,6 +310,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void TipoDocumentoListaSourcePositionChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when there is no current item.
+            if (TipoDocumentoListaSource.Position < 0 || TipoDocumentoListaSource.Position >= TipoDocumentoListaSource.Count) return;
             CarregarTipoDocumento((TipoDocumentoModel)TipoDocumentoListaSource.Current);
             Listar();
         }
