@@ -1,14 +1,24 @@
 #!/usr/bin/env bash
-# Starts the program: MariaDB (database "siscam" created when needed), then the Desktop exe under
-# Mono, on the current display or, when there is none, under Xvfb.
+# Starts the program: MariaDB (database "siscam" created when needed), the local stand-ins for the
+# outside services it calls (CEP lookup, the chamber's protocol services, the city hall's process
+# service), then the Desktop exe under Mono, on the current display or, when there is none, under Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
 .ci/database
-dotnet build 006_CydebexSiscamDesktop/Cydebex.Siscam.Desktop.csproj
+for p in 006_CydebexSiscamDesktop/Cydebex.Siscam.Desktop.csproj stubs/CepServico/CepServico.csproj \
+         stubs/ServicosProtocolo/ServicosProtocolo.csproj stubs/Integracao1Doc/Integracao1Doc.csproj; do
+  dotnet build "$p"
+done
 export MONO_IOMAP=all
+servicos=()
+for s in CepServico ServicosProtocolo Integracao1Doc; do
+  mono "stubs/$s/bin/Debug/$s.exe" >/dev/null 2>&1 &
+  servicos+=($!)
+done
+trap 'kill "${servicos[@]}" 2>/dev/null || true' EXIT
 exe=006_CydebexSiscamDesktop/bin/Debug/Cydebex.Siscam.Desktop.exe
 if [ -n "${DISPLAY:-}" ]; then
-  exec mono "$exe"
+  mono "$exe"
 else
-  exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe"
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe"
 fi

@@ -29,21 +29,21 @@ namespace Cydebex.Siscam.Desktop
         {
             if (!_autenticado)
             {
-                await Autenticar(cancellationToken);
+                await Autenticar(cancellationToken).ConfigureAwait(false);
             }
-            var resposta = await base.SendAsync(request, cancellationToken);
+            var resposta = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
             if (resposta.StatusCode == HttpStatusCode.Unauthorized && request.Content == null)
             {
                 _autenticado = false;
-                await Autenticar(cancellationToken);
-                resposta = await base.SendAsync(Copiar(request), cancellationToken);
+                await Autenticar(cancellationToken).ConfigureAwait(false);
+                resposta = await base.SendAsync(Copiar(request), cancellationToken).ConfigureAwait(false);
             }
             return resposta;
         }
 
         private async Task Autenticar(CancellationToken cancellationToken)
         {
-            await _login.WaitAsync(cancellationToken);
+            await _login.WaitAsync(cancellationToken).ConfigureAwait(false);
             try
             {
                 if (_autenticado)
@@ -58,7 +58,7 @@ namespace Cydebex.Siscam.Desktop
                         {"Password", _configuracao.Password},
                     })
                 };
-                var resposta = await base.SendAsync(login, cancellationToken);
+                var resposta = await base.SendAsync(login, cancellationToken).ConfigureAwait(false);
                 resposta.EnsureSuccessStatusCode();
                 _autenticado = true;
             }

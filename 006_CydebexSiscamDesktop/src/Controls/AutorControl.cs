@@ -268,7 +268,8 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private EventHandler GetClickEvent(ToolStripItem item)
         {
-            object eventClickField = typeof(ToolStripItem).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static).GetValue(item);
+            // Mono keeps the key under the name ClickEvent.
+            object eventClickField = (typeof(ToolStripItem).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(ToolStripItem).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(item);
 
             return (EventHandler)((EventHandlerList)item.GetType().GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item, null))[eventClickField];
         }
@@ -279,7 +280,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private void RemoveClickEvent(Button b)
         {
-            object eventClickField = typeof(Control).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static).GetValue(b);
+            object eventClickField = (typeof(Control).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(b);
 
             var events = (EventHandlerList)b.GetType().GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(b, null);
             events.RemoveHandler(eventClickField, events[eventClickField]);

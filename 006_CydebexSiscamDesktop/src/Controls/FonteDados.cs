@@ -46,6 +46,15 @@ namespace Cydebex.Siscam.Desktop.Controls
         {
             ListChanged += ListaAlterada;
         }
+
+        /// <summary>
+        /// Null while the position is outside the list: Mono raises the position events while a
+        /// data source is being set, before the position is valid, where .NET gives null.
+        /// </summary>
+        public new object Current
+        {
+            get { return Position >= 0 && Position < Count ? base.Current : null; }
+        }
         
         private void ListaAlterada(object sender, ListChangedEventArgs e)
         {
