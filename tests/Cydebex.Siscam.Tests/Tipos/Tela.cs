@@ -1,0 +1,113 @@
+/*
+ * What the screen tests of the type tables, boxes and document kinds share: a scope logged in as
+ * the administrator (as LoginView leaves it: the user bound in the scope, the permissions loaded;
+ * the coat of arms bound as Main binds it; dates in pt-BR, as the program reads and writes them),
+ * the toolbar items of a screen by name, a window of the program opened by its module key, the
+ * answer to its Yes/No question, and data written before a test.
+ */
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Dados;
+using Cydebex.Siscam.Tests.Desktop;
+using NHibernate;
+using NHibernate.Linq;
+
+namespace Cydebex.Siscam.Tests.Tipos
+{
+    public static class Tela
+    {
+        public static IServiceLocator Entrar(ProgramaFixture programa)
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
+            var sl = programa.NovoEscopo();
+            sl.Bind(locator => new Brasao(locator.Get<Configuracao2>().Brasao, locator.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
+            var usuario = sl.Get<ISession>().Query<UsuarioModel>().Single(w => w.Login == BancoDadosFixture.Administrador[0]);
+            sl.Bind(locator => usuario, ServiceLocatorReuse.Singleton);
+            sl.Get<PermissaoService>().Login(usuario);
+            return sl;
+        }
+
+        public static Formulario<T> Abrir<T>(IServiceLocator sl, TipoModulo modulo) where T : BaseView
+        {
+            return new Formulario<T>(sl, modulo) { Text = modulo.ToString() };
+        }
+
+        public static ToolStripItem Item(Control raiz, string nome)
+        {
+            return Todos(raiz).OfType<ToolStrip>().SelectMany(s => Itens(s.Items)).First(f => f.Name == nome);
+        }
+
+        public static T Controle<T>(Control raiz, string nome) where T : Control
+        {
+            return ProgramaFixture.Controle<T>(raiz, nome);
+        }
+
+        public static Formulario<T> Aberto<T>() where T : BaseView
+        {
+            return Application.OpenForms.OfType<Formulario<T>>().LastOrDefault();
+        }
+
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Itens(ToolStripItemCollection itens)
+        {
+            foreach (ToolStripItem item in itens)
+            {
+                yield return item;
+                var menu = item as ToolStripDropDownItem;
+                if (menu == null) continue;
+                foreach (var filho in Itens(menu.DropDownItems)) yield return filho;
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Todos(Control raiz)
+        {
+            foreach (Control c in raiz.Controls)
+            {
+                yield return c;
+                foreach (var f in Todos(c)) yield return f;
+            }
+        }
+
+        /// <summary>
+        /// Answers the program's open message box (a Yes/No question) with the button of the given
+        /// text; false while none is open.
+        /// </summary>
+        public static bool Responder(string botao)
+        {
+            var caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            if (caixa == null) return false;
+            Todos(caixa).OfType<Button>().First(b => b.Text.Replace("&", "") == botao).PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the data a test starts from in one transaction, on a session of the program's
+        /// container, logged in (the data-layer listeners audit who wrote).
+        /// </summary>
+        public static void Gravar(ProgramaFixture programa, Action<ISession> acao)
+        {
+            using (var sl = Entrar(programa))
+            {
+                var session = sl.Get<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    acao(session);
+                    session.Flush();
+                    transacao.Commit();
+                }
+            }
+        }
+
+        public static ISession Sessao(ProgramaFixture programa)
+        {
+            return programa.Banco.SessionFactory.OpenSession();
+        }
+    }
+}

@@ -1,0 +1,82 @@
+/*
+ * Lookup tables (TiposView): entries added, ordered and merged through the program's container.
+ */
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Desktop;
+using NHibernate.Linq;
+using Xunit;
+
+namespace Cydebex.Siscam.Tests.Tipos
+{
+    [Collection(ProgramaFixture.Colecao)]
+    public class TiposTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public TiposTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        [Fact]
+        public void Tipos_IncluirOrdenarEJuntar_FicaUmaEntradaNoLugarDeDuas()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string[] ordenados = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<TiposView>(sl, TipoModulo.Tipos);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                    var descricao = Tela.Controle<TextBox>(formulario, "DescricaoTextBox");
+                    switch (passo++)
+                    {
+                        case 0:
+                            var categoria = Tela.Controle<ComboBox>(formulario, "TipoComboBox");
+                            categoria.SelectedIndex = categoria.Items.Cast<TipoDescricao>().ToList().FindIndex(f => f.Tipo == Tipo.Regime);
+                            descricao.Text = "Urgente " + marca;
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            descricao.Text = "Especial " + marca;
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            Tela.Item(formulario, "AcoesOrdemCrescenteToolButton").PerformClick();
+                            ordenados = Linhas(grade).Select(s => s.Descricao).Where(w => w.EndsWith(marca)).ToArray();
+                            foreach (DataGridViewRow linha in grade.Rows)
+                                linha.Selected = ((TipoModel)linha.DataBoundItem).Descricao.EndsWith(marca);
+                            // The question the merge asks is modal: it is opened outside this step,
+                            // so the next steps run while it is up and answer it.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesJuntarToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            // Waits for the question and answers it.
+                            if (!Tela.Responder("Yes")) passo--;
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal(new[] { "Especial " + marca, "Urgente " + marca }, ordenados);
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Single(session.Query<TipoModel>().Where(w => w.Tipo == Tipo.Regime && w.Descricao.EndsWith(marca)).ToList());
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<TipoModel> Linhas(DataGridView grade)
+        {
+            return grade.Rows.Cast<DataGridViewRow>().Select(s => (TipoModel)s.DataBoundItem).OrderBy(ob => ob.Ordem);
+        }
+    }
+}
