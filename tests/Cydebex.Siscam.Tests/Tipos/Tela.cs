@@ -50,6 +50,20 @@ namespace Cydebex.Siscam.Tests.Tipos
             return ProgramaFixture.Controle<T>(raiz, nome);
         }
 
+        /// <summary>
+        /// A control a view keeps in a field (of its class or of a class it derives from), named or
+        /// not.
+        /// </summary>
+        public static T Campo<T>(object view, string nome)
+        {
+            for (var tipo = view.GetType(); tipo != null; tipo = tipo.BaseType)
+            {
+                var campo = tipo.GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
+                if (campo != null) return (T)campo.GetValue(view);
+            }
+            throw new ArgumentException(nome);
+        }
+
         public static Formulario<T> Aberto<T>() where T : BaseView
         {
             return Application.OpenForms.OfType<Formulario<T>>().LastOrDefault();

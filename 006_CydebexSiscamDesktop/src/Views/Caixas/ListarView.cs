@@ -845,6 +845,8 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
         {
             // The document-type filter is shown only when the number is searched through linked
             // documents, matching the subquery branch in Preencher.
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (NumeracaoListaSource.Count > 0 && (NumeracaoListaSource.Position < 0 || NumeracaoListaSource.Position >= NumeracaoListaSource.Count)) return;
             var num = NumeracaoListaSource.Current as TipoPesquisaNumeracaoDescricao;
             if (num == null)
                 return;
