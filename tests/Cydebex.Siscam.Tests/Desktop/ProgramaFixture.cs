@@ -6,18 +6,22 @@
  * NovoEscopo gives a service locator over a new scope, as the program gives each window one;
  * Executar runs a window in its own message loop on an STA thread and calls a step at every tick
  * until the step says it is done, so modal windows the program opens (login) can be answered as a
- * user would.
+ * user would; FecharMensagem answers the program's message boxes (modal under Mono) and gives their
+ * text, Entrar answers the login window as the administrator.
  */
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Autofac;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Listeners;
 using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Servicos;
+using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Dados;
 using NHibernate;
 using Xunit;
@@ -69,36 +73,81 @@ namespace Cydebex.Siscam.Tests.Desktop
         /// </summary>
         public static void Executar(Func<Form> criar, Func<Form, bool> passo)
         {
+            Executar(criar, passo, TimeSpan.FromMinutes(1));
+        }
+
+        /// <summary>
+        /// As above, giving up after limite.
+        /// </summary>
+        public static void Executar(Func<Form> criar, Func<Form, bool> passo, TimeSpan limite)
+        {
             Exception erro = null;
             var thread = new Thread(() =>
             {
                 var formulario = criar();
                 var inicio = DateTime.Now;
                 var timer = new Timer { Interval = 200 };
-                timer.Tick += (sender, args) =>
+                // Mono does not raise a timer's Tick again while its handler runs, so while a step
+                // waits in a modal window it opened (a message box), a second timer calls it.
+                var vigia = new Timer { Interval = 200 };
+                var emPasso = 0;
+                EventHandler tick = (sender, args) =>
                 {
+                    if (sender == vigia && emPasso == 0) return;
                     bool fim;
+                    emPasso++;
                     try
                     {
-                        fim = passo(formulario) || DateTime.Now - inicio > TimeSpan.FromMinutes(1);
+                        fim = passo(formulario) || DateTime.Now - inicio > limite;
                     }
                     catch (Exception ex)
                     {
                         erro = ex;
                         fim = true;
                     }
-                    if (!fim) return;
+                    emPasso--;
+                    if (!fim || !timer.Enabled) return;
                     timer.Stop();
+                    vigia.Stop();
                     foreach (var aberto in Application.OpenForms.Cast<Form>().Where(f => f != formulario).ToList()) aberto.Close();
                     formulario.Close();
                 };
+                timer.Tick += tick;
+                vigia.Tick += tick;
                 timer.Start();
+                vigia.Start();
                 Application.Run(formulario);
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
             if (erro != null) throw erro;
+        }
+
+        /// <summary>
+        /// The message box the program has open (MessageBox.Show, modal): closes it and gives its
+        /// text; null when none is open. Mono keeps the text in the box's msgbox_text field.
+        /// </summary>
+        public static string FecharMensagem()
+        {
+            var caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            if (caixa == null) return null;
+            var texto = (string)caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(caixa);
+            caixa.Close();
+            return texto;
+        }
+
+        /// <summary>
+        /// The login window the main window opens: logs the administrator in; false when none is open.
+        /// </summary>
+        public static bool Entrar()
+        {
+            var login = Application.OpenForms.OfType<Formulario<LoginView>>().FirstOrDefault();
+            if (login == null) return false;
+            Controle<TextBox>(login, "UsuarioTextBox").Text = BancoDadosFixture.Administrador[0];
+            Controle<TextBox>(login, "SenhaTextBox").Text = BancoDadosFixture.Administrador[1];
+            Controle<Button>(login, "EntrarButton").PerformClick();
+            return true;
         }
 
         public static T Controle<T>(Control raiz, string nome) where T : Control
