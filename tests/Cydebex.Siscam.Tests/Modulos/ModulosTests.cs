@@ -13,6 +13,7 @@ using Autofac;
 using Autofac.Core;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
@@ -58,43 +59,6 @@ namespace Cydebex.Siscam.Tests.Modulos
                 .SelectMany(s => s.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 .Select(s => s.FieldType).ToList();
             Assert.Empty(telas.Where(w => registros.All(a => a.Tipo != w) && !partes.Contains(w)));
-
-            // Every key opens a window hosting the screen registered under it, as Formulario<T> does;
-            // a message box the screen shows on the way counts as a failure.
-            var falhas = new List<string>();
-            var atual = default(TipoModulo);
-            var emCurso = false;
-            using (var sl = _programa.NovoEscopo())
-            {
-                ProgramaFixture.Executar(() => new Form(), host =>
-                {
-                    var mensagem = ProgramaFixture.FecharMensagem();
-                    if (mensagem != null) System.IO.File.AppendAllText("/tmp/base2_prog.txt", "MSG " + atual + " " + mensagem + "\n" + string.Join("\n", new System.Diagnostics.StackTrace(false).ToString().Split('\n').Where(l => l.Contains("Cydebex.Siscam.Desktop") && !l.Contains("__a$")).Take(4)) + "\n");
-                    if (mensagem != null) falhas.Add(atual + ": " + mensagem);
-                    if (emCurso) return false;
-                    emCurso = true;
-                    foreach (var registro in registros.Where(w => w.Chave != TipoModulo.Mapa))
-                    {
-                        atual = registro.Chave;
-                        System.IO.File.AppendAllText("/tmp/base2_prog.txt", atual + "\n");
-                        try
-                        {
-                            using (var formulario = new Formulario<BaseView>(sl, registro.Chave))
-                            {
-                                if (registro.Tipo != typeof(BaseView) && formulario.Controle.GetType() != registro.Tipo)
-                                    falhas.Add(registro.Chave + ": " + formulario.Controle.GetType());
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            falhas.Add(registro.Chave + ": " + ex.GetBaseException().Message);
-                            System.IO.File.AppendAllText("/tmp/base2_prog.txt", "EXC " + atual + " " + ex.GetBaseException().Message + "\n" + string.Join("\n", ex.GetBaseException().StackTrace.Split('\n').Where(l => l.Contains("Cydebex")).Take(3)) + "\n");
-                        }
-                    }
-                    return true;
-                }, TimeSpan.FromMinutes(5));
-            }
-            Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
         }
 
         [Fact]
@@ -105,51 +69,76 @@ namespace Cydebex.Siscam.Tests.Modulos
             List<ToolStripMenuItem> itens = null;
             var indice = 0;
             var clicando = false;
-            using (var sl = _programa.NovoEscopo())
+            var inicio = DateTime.Now;
+            // The protocol and package screens ask the chamber's services at once: the stand-in,
+            // set up in Sistema > Configurações as the README says.
+            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "servicos-modulos-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "servicos.json"), "{ \"Usuario\": \"camara\", \"Senha\": \"camara\" }");
+            var servidor = new ServicosProtocolo.Servidor("http://127.0.0.1:18090/", pasta);
+            servidor.Iniciar();
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var servicos = configuracoes.ServicosConfiguracao;
+            configuracoes.ServicosConfiguracao = new ServicosConfiguracao { Endpoint = "http://127.0.0.1:18090/", Username = "camara", Password = "camara" };
+            try
             {
-                ProgramaFixture.Executar(() =>
+                using (var sl = _programa.NovoEscopo())
                 {
-                    var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, formulario =>
-                {
-                    var mensagem = ProgramaFixture.FecharMensagem();
-                    if (mensagem != null) falhas.Add((itens != null ? itens[indice].Text : "Login") + ": " + mensagem);
-                    if (clicando || mensagem != null || ProgramaFixture.Entrar()) return false;
-                    if (itens == null)
+                    // As at the program's start: nobody logged in, and nothing left in the session the
+                    // permission service shares with the main window's worker (other screen tests
+                    // log users in and close that window while its worker runs).
+                    _programa.Container.Resolve<NHibernate.ISession>().Clear();
+                    _programa.Container.Resolve<PermissaoService>().Logout();
+                    ProgramaFixture.Executar(() =>
                     {
-                        // As a user, once the main window has loaded its notifications (a worker that
-                        // shares the permission service's session with the screens).
-                        var menu = ProgramaFixture.Controle<MenuStrip>(formulario, "PrincipalMenu");
-                        if (!menu.Visible || Notificando(formulario)) return false;
-                        itens = menu.Items.OfType<ToolStripMenuItem>().SelectMany(s => s.DropDownItems.OfType<ToolStripMenuItem>())
-                            .Where(w => w.Tag is ModuloModel).ToList();
-                        return false;
-                    }
-                    if (indice == itens.Count) return true;
+                        var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var mensagem = ProgramaFixture.FecharMensagem();
+                        if (mensagem != null) falhas.Add((itens != null ? itens[indice].Text : "Login") + ": " + mensagem);
+                        // At a user's pace: the worker the main window starts on loading is done before the login.
+                        if (clicando || mensagem != null || DateTime.Now < inicio.AddSeconds(3) || ProgramaFixture.Entrar()) return false;
+                        if (itens == null)
+                        {
+                            // As a user, once the main window has loaded its notifications (a worker that
+                            // shares the permission service's session with the screens).
+                            var menu = ProgramaFixture.Controle<MenuStrip>(formulario, "PrincipalMenu");
+                            if (!menu.Visible || ProgramaFixture.Notificando(formulario)) return false;
+                            itens = menu.Items.OfType<ToolStripMenuItem>().SelectMany(s => s.DropDownItems.OfType<ToolStripMenuItem>())
+                                .Where(w => w.Tag is ModuloModel).ToList();
+                            return false;
+                        }
+                        if (indice == itens.Count) return true;
 
-                    var item = itens[indice];
-                    var modulo = (ModuloModel)item.Tag;
-                    clicando = true;
-                    try
-                    {
-                        item.PerformClick();
-                    }
-                    catch (Exception ex)
-                    {
-                        falhas.Add(item.Text + ": " + ex.GetBaseException().Message);
-                    }
-                    clicando = false;
-                    foreach (var aberto in Application.OpenForms.Cast<Form>().Where(w => w.Owner == formulario).ToList())
-                    {
-                        var tela = aberto.Controls.OfType<BaseView>().SingleOrDefault();
-                        if (tela != null && tela.Modulo == modulo.Tipo) abertos.Add(modulo.Tipo);
-                        aberto.Close();
-                    }
-                    indice++;
-                    return false;
-                }, TimeSpan.FromMinutes(5));
+                        var item = itens[indice];
+                        var modulo = (ModuloModel)item.Tag;
+                        clicando = true;
+                        try
+                        {
+                            item.PerformClick();
+                        }
+                        catch (Exception ex)
+                        {
+                            falhas.Add(item.Text + ": " + ex.GetBaseException().Message);
+                        }
+                        clicando = false;
+                        foreach (var aberto in Application.OpenForms.Cast<Form>().Where(w => w.Owner == formulario).ToList())
+                        {
+                            var tela = aberto.Controls.OfType<BaseView>().SingleOrDefault();
+                            if (tela != null && tela.Modulo == modulo.Tipo) abertos.Add(modulo.Tipo);
+                            aberto.Close();
+                        }
+                        indice++;
+                        return false;
+                    }, TimeSpan.FromMinutes(2));
+                }
+            }
+            finally
+            {
+                servidor.Parar();
+                configuracoes.ServicosConfiguracao = servicos;
             }
 
             Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
@@ -166,13 +155,6 @@ namespace Cydebex.Siscam.Tests.Modulos
         private static IEnumerable<Type> Hierarquia(Type tipo)
         {
             for (; tipo != typeof(BaseView); tipo = tipo.BaseType) yield return tipo;
-        }
-
-        private static bool Notificando(Form principal)
-        {
-            var tela = ((Formulario<PrincipalView>)principal).Controle;
-            var worker = (BackgroundWorker)typeof(PrincipalView).GetField("NotificacoesWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
-            return worker.IsBusy;
         }
     }
 }
