@@ -2,8 +2,9 @@
  * The aspects as they are woven into the program's screens (the PostSharp stand-in over
  * AspectInjector), each through a real view of the program's container: TransacaoAspect commits
  * what a method changed (updates, written only at its flush and commit) and shows the wait cursor
- * when Lento; a save the database refuses is rolled back and its message shown; ExcecaoAspect
- * shows a ValidacaoExcecao as a balloon on its control and nothing is written.
+ * when Lento; ExcecaoAspect shows a ValidacaoExcecao as a balloon on its control and nothing is
+ * written; an error inside a save gets the transaction's message, then ExcecaoAspect's error box
+ * on the click that called it. (The rollback of a refused save: Controles/CamposTests.)
  */
 using System;
 using System.Collections;
@@ -119,52 +120,6 @@ namespace Cydebex.Siscam.Tests.Aspectos
         }
 
         [Fact]
-        public void Transacao_PesquisaAchaDuasDescricoes_DesfazEMostraAMensagem()
-        {
-            var marca = Marca();
-            var parecidos = new[] { "Parecer " + marca + " favorável", "Parecer " + marca + " contrário" }
-                .Select(d => new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = d, Descricoes = d }).ToList();
-            Tela.Gravar(_programa, session => parecidos.ForEach(t => session.Save(t)));
-            string mensagem = null;
-            Exception erro = null;
-            var passo = 0;
-            using (var sl = Tela.Entrar(_programa))
-            {
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = Tela.Abrir<TipoPorAutorView>(sl, TipoModulo.TiposPorAutor);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, formulario =>
-                {
-                    switch (passo++)
-                    {
-                        case 0:
-                            // The typed text is looked up by part: two descriptions hold it, and
-                            // the lookup throws inside the save.
-                            Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = marca;
-                            erro = Record.Exception(() => Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick());
-                            return true;
-                        default:
-                            // Called while the aspect's message box is up.
-                            mensagem = ProgramaFixture.FecharMensagem();
-                            if (mensagem == null) passo--;
-                            return false;
-                    }
-                });
-            }
-
-            // The aspect tells the user and still lets the error through.
-            Assert.IsType<InvalidOperationException>(erro);
-            Assert.Equal(erro.Message, mensagem);
-            using (var session = Tela.Sessao(_programa))
-            {
-                Assert.False(session.Query<TipoModel>().Any(w => w.Descricao == marca));
-                Assert.False(session.Query<TipoPorAutorModel>().Any(w => w.Tipo.Descricao.Contains(marca)));
-            }
-        }
-
-        [Fact]
         public void Excecao_DescricaoVazia_BalaoNoCampoENadaGravado()
         {
             var tipo = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Parecer " + Marca() };
@@ -207,6 +162,69 @@ namespace Cydebex.Siscam.Tests.Aspectos
             Assert.Equal("Aviso: Digite uma nova DESCRIÇÃO ou escolha na lista", balao);
             Assert.True(focado);
             Assert.Null(mensagem);
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.False(session.Query<SubTipoPorAutorModel>().Any(w => w.TipoPorAutor.Id == objetivo.Id));
+            }
+        }
+    
+
+        [Fact]
+        public void TransacaoEExcecao_ErroDentroDoSalvar_MensagemDaTransacaoECaixaDeErro()
+        {
+            var marca = Marca();
+            var tipo = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Parecer " + marca };
+            tipo.Descricoes = tipo.Descricao;
+            var objetivo = new TipoPorAutorModel { Tipo = tipo, TipoAutor = TipoAutor.Prefeito };
+            var parecidos = new[] { "Deferido " + marca + " em parte", "Deferido " + marca + " no todo" }
+                .Select(d => new TipoModel { Tipo = Tipo.TramitacaoResultado, Descricao = d, Descricoes = d }).ToList();
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(tipo);
+                session.Save(objetivo);
+                parecidos.ForEach(t => session.Save(t));
+            });
+            Exception erro = null;
+            var caixas = new List<string>();
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ResultadoTramitacaoView>(sl, TipoModulo.ResultadoTramitacao);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            var autor = Tela.Controle<ComboBox>(formulario, "TipoAutorComboBox");
+                            autor.SelectedIndex = autor.Items.Cast<TipoAutorDescricao>().ToList().FindIndex(f => f.Tipo == TipoAutor.Prefeito);
+                            var objetivos = Tela.Controle<ComboBox>(formulario, "ObjetivoComboBox");
+                            objetivos.SelectedIndex = objetivos.Items.Cast<TipoPorAutorListaViewModel>().ToList().FindIndex(f => f.Dados.Id == objetivo.Id);
+                            // Two outcomes hold the typed text: the lookup inside the save throws.
+                            Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = marca;
+                            erro = Record.Exception(() => Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick());
+                            return true;
+                        default:
+                            // Called while a message box is up: its caption and text.
+                            var caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                            if (caixa == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            caixas.Add(caixa.Text + ": " + ProgramaFixture.FecharMensagem());
+                            return false;
+                    }
+                });
+            }
+
+            // The save's TransacaoAspect shows the message, the click's ExcecaoAspect then its
+            // error box, and the error still goes on.
+            Assert.IsType<InvalidOperationException>(erro);
+            Assert.Equal(new[] { ": " + erro.Message, "Erro: " + erro.Message }, caixas);
             using (var session = Tela.Sessao(_programa))
             {
                 Assert.False(session.Query<SubTipoPorAutorModel>().Any(w => w.TipoPorAutor.Id == objetivo.Id));
