@@ -115,7 +115,6 @@ namespace Cydebex.Siscam.Tests.Desktop
         {
             var menu = new List<string>();
             var entrou = false;
-            var inicio = DateTime.Now;
             using (var sl = _programa.NovoEscopo())
             {
                 ProgramaFixture.Executar(() =>
@@ -128,7 +127,7 @@ namespace Cydebex.Siscam.Tests.Desktop
                     var login = Application.OpenForms.OfType<Formulario<LoginView>>().FirstOrDefault();
                     // At a user's pace: the worker the main window starts on loading is done before
                     // the login, and the one the login starts before the window closes.
-                    if (DateTime.Now < inicio.AddSeconds(3)) return false;
+                    if (ProgramaFixture.Notificando(formulario)) return false;
                     if (login != null && !entrou)
                     {
                         ProgramaFixture.Controle<TextBox>(login, "UsuarioTextBox").Text = BancoDadosFixture.Administrador[0];
@@ -138,7 +137,7 @@ namespace Cydebex.Siscam.Tests.Desktop
                         return false;
                     }
                     var principal = ProgramaFixture.Controle<MenuStrip>(formulario, "PrincipalMenu");
-                    if (!principal.Items.ContainsKey("DOCUMENTOS") || ProgramaFixture.Notificando(formulario)) return false;
+                    if (!principal.Items.ContainsKey("DOCUMENTOS")) return false;
                     foreach (var item in principal.Items.OfType<ToolStripMenuItem>())
                         menu.AddRange(item.DropDownItems.OfType<ToolStripMenuItem>().Select(s => item.Name + "/" + s.Text));
                     return true;
