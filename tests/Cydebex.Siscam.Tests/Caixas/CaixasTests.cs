@@ -86,7 +86,7 @@ namespace Cydebex.Siscam.Tests.Caixas
             }
         }
 
-        [Fact(Skip = "Waits for VincularGerarDocumentosView (embedded in the featured-item form): Mono guard in DocumentoListaSourceChanged and the null check of Configuracao2.DocumentoSessao (requests/vtipos.md)")]
+        [Fact]
         public void Destaque_CadastrarLinkPelaLista_GravaEListaDeNovo()
         {
             var titulo = "Portal " + Guid.NewGuid().ToString("N").Substring(0, 6);

@@ -121,7 +121,7 @@ namespace Cydebex.Siscam.Tests.Desktop
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
-            if (erro != null) throw erro;
+            if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
         }
 
         /// <summary>
