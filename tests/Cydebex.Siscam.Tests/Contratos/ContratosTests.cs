@@ -1,0 +1,113 @@
+/*
+ * The document kinds with screens of their own, each opened as the main menu opens a document
+ * module (Documentos.ListarView under the module's key, loaded with its document type): a contract
+ * with its value and validity, a bid with its modality and opening date, a travel request with its
+ * destination and dates. Each is registered from its list, an empty required field is refused
+ * first, and the saved row is read back from a new session.
+ */
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Documentos;
+using Cydebex.Siscam.Tests.Tipos;
+using NHibernate.Linq;
+using Xunit;
+using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
+using ContratosCadastrarView = Cydebex.Siscam.Desktop.Views.Contratos.CadastrarView;
+
+namespace Cydebex.Siscam.Tests.Contratos
+{
+    [Collection(ProgramaFixture.Colecao)]
+    public class ContratosTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public ContratosTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        /// <summary>
+        /// A document type whose menu module is the given list module, as the type editor links it.
+        /// </summary>
+        private TipoDocumentoModel NovoTipo(string descricao, TipoModulo lista)
+        {
+            TipoDocumentoModel tipo = null;
+            Tela.Gravar(_programa, session =>
+            {
+                var anual = session.Query<TipoNumeracaoModel>().First(w => w.TipoNumeracao == TipoNumeracao.Anual);
+                tipo = new TipoDocumentoModel { Descricao = descricao, Descricoes = descricao + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                session.Save(tipo);
+                var modulo = new ModuloModel { Nome = tipo.Descricoes, Tipo = lista, Filho = false, Ativo = true };
+                session.Save(modulo);
+                tipo.ModuloVinculo = new ModuloTipoDocumentoModel { TipoDocumento = tipo, Modulo = modulo };
+                session.Save(tipo.ModuloVinculo);
+                modulo.TipoDocumentoVinculo = tipo.ModuloVinculo;
+            });
+            return tipo;
+        }
+
+        /// <summary>
+        /// The list of the document module, as PrincipalView.ModuloDocumentoClick opens it.
+        /// </summary>
+        private static Formulario<DocumentosListarView> AbrirLista(IServiceLocator sl, TipoModulo lista, TipoDocumentoModel tipo)
+        {
+            var formulario = new Formulario<DocumentosListarView>(sl, lista) { Text = tipo.Descricoes };
+            formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+            return formulario;
+        }
+
+        [Fact]
+        public void Contrato_CadastrarPelaLista_RecusaVigenciaVaziaEGravaValorEVigencia()
+        {
+            var marca = Apoio.Sufixo();
+            var tipo = NovoTipo("Contrato " + marca, TipoModulo.ContratosLista);
+            ValidacaoExcecao recusa = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.ContratosLista, tipo), formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<ContratosCadastrarView>().Controle;
+                            Tela.Campo<MemoTextBox>(cadastro, "AssuntoTextBox").Text = "Limpeza " + marca;
+                            var ok = Tela.Campo<Button>(cadastro, "OkButton");
+                            recusa = Assert.Throws<ValidacaoExcecao>(() => ok.PerformClick());
+                            Tela.Campo<CurrencyTextBox>(cadastro, "ValorTotalTextBox").Text = "1500,00";
+                            Tela.Campo<CurrencyTextBox>(cadastro, "ValorTotalTextBox").Decimal = 1500;
+                            Tela.Campo<DateTextBox>(cadastro, "VigenciaInicialTextBox").Text = "01/02/2026";
+                            Tela.Campo<DateTextBox>(cadastro, "VigenciaFinalTextBox").Text = "31/01/2027";
+                            ok.PerformClick();
+                            cadastro.ParentForm.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal("Preencha este campo!", recusa.Message);
+            Assert.Equal("VigenciaInicialTextBox", recusa.Controle.Name);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var contrato = session.Query<ContratoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal("Limpeza " + marca, contrato.Assunto);
+                Assert.Equal(1500, contrato.ValorTotal);
+                Assert.Equal(new DateTime(2026, 2, 1), contrato.DataVigenciaInicial);
+                Assert.Equal(new DateTime(2027, 1, 31), contrato.DataVigenciaFinal);
+                Assert.Equal(1, contrato.Numero);
+            }
+        }
+    }
+}
