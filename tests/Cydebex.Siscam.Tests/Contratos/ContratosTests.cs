@@ -2,7 +2,7 @@
  * The document kinds with screens of their own, each opened as the main menu opens a document
  * module (Documentos.ListarView under the module's key, loaded with its document type): a contract
  * with its value and validity, a bid with its modality and opening date, a travel request with its
- * destination and dates. Each is registered from its list, an empty required field is refused
+ * driver, destination and departure. Each is registered from its list, an empty required field is refused
  * first, and the saved row is read back from a new session.
  */
 using System;
@@ -20,6 +20,9 @@ using NHibernate.Linq;
 using Xunit;
 using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using ContratosCadastrarView = Cydebex.Siscam.Desktop.Views.Contratos.CadastrarView;
+using LicitacoesCadastrarView = Cydebex.Siscam.Desktop.Views.Licitacoes.CadastrarView;
+using ViagensCadastrarView = Cydebex.Siscam.Desktop.Views.SolicitacoesViagem.CadastrarView;
+using AutorView = Cydebex.Siscam.Desktop.Views.AutorView;
 
 namespace Cydebex.Siscam.Tests.Contratos
 {
@@ -107,6 +110,109 @@ namespace Cydebex.Siscam.Tests.Contratos
                 Assert.Equal(new DateTime(2026, 2, 1), contrato.DataVigenciaInicial);
                 Assert.Equal(new DateTime(2027, 1, 31), contrato.DataVigenciaFinal);
                 Assert.Equal(1, contrato.Numero);
+            }
+        }
+
+        [Fact]
+        public void Licitacao_CadastrarPelaLista_RecusaAberturaVaziaEGravaTipoEAbertura()
+        {
+            var marca = Apoio.Sufixo();
+            var tipo = NovoTipo("Pregão " + marca, TipoModulo.LicitacoesLista);
+            var licitacaoTipo = new TipoModel { Tipo = Tipo.LicitacaoTipo, Descricao = "Menor preço " + marca, Descricoes = "Menor preço " + marca };
+            Tela.Gravar(_programa, session => session.Save(licitacaoTipo));
+            ValidacaoExcecao recusa = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.LicitacoesLista, tipo), formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<LicitacoesCadastrarView>().Controle;
+                            Tela.Campo<MemoTextBox>(cadastro, "AssuntoTextBox").Text = "Material de escritório " + marca;
+                            var tipos = Tela.Campo<ComboBox>(cadastro, "TipoLicitacaoComboBox");
+                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == licitacaoTipo.Id);
+                            var ok = Tela.Campo<Button>(cadastro, "OkButton");
+                            recusa = Assert.Throws<ValidacaoExcecao>(() => ok.PerformClick());
+                            Tela.Campo<DateTextBox>(cadastro, "DataAberturaTextBox").Text = "15/03/2026";
+                            Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraAberturaTextBox").Text = "14:30";
+                            Tela.Campo<CurrencyTextBox>(cadastro, "ValorEstimadoTextBox").Text = "80000,00";
+                            Tela.Campo<CurrencyTextBox>(cadastro, "ValorEstimadoTextBox").Decimal = 80000;
+                            ok.PerformClick();
+                            cadastro.ParentForm.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal("Preencha este campo!", recusa.Message);
+            Assert.Equal("DataAberturaTextBox", recusa.Controle.Name);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var licitacao = session.Query<LicitacaoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal("Material de escritório " + marca, licitacao.Assunto);
+                Assert.Equal(licitacaoTipo.Id, licitacao.LicitacaoTipo.Id);
+                Assert.Equal(new DateTime(2026, 3, 15), licitacao.DataAbertura);
+                Assert.Equal(new TimeSpan(14, 30, 0), licitacao.HoraAbertura.TimeOfDay);
+                Assert.Equal(80000, licitacao.ValorEstimado);
+            }
+        }
+
+        [Fact]
+        public void SolicitacaoViagem_CadastrarPelaLista_RecusaSaidaVaziaEGravaMotoristaDestinoESaida()
+        {
+            var marca = Apoio.Sufixo();
+            var tipo = NovoTipo("Viagem " + marca, TipoModulo.SolicitacoesViagemLista);
+            var motorista = new AutorModel { Ativo = true, TipoAutor = TipoAutor.Correspondente, Nome = "Motorista " + marca, Apelido = "Motorista " + marca, Publicar = true };
+            Tela.Gravar(_programa, session => session.Save(motorista));
+            ValidacaoExcecao recusa = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.SolicitacoesViagemLista, tipo), formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<ViagensCadastrarView>().Controle;
+                            Tela.Campo<MemoTextBox>(cadastro, "AssuntoTextBox").Text = "Curso em Brasília " + marca;
+                            Tela.Campo<TextBox>(cadastro, "LocalDestinoTextBox").Text = "Interlegis";
+                            Tela.Campo<TextBox>(cadastro, "CidadeUfDestinoTextBox").Text = "Brasília";
+                            var motoristas = Tela.Controle<ComboBox>(Tela.Campo<AutorView>(cadastro, "AutorView"), "AutorComboBox");
+                            motoristas.SelectedIndex = motoristas.Items.Cast<object>().ToList().FindIndex(f => motoristas.GetItemText(f) == motorista.Nome);
+                            var ok = Tela.Campo<Button>(cadastro, "OkButton");
+                            recusa = Assert.Throws<ValidacaoExcecao>(() => ok.PerformClick());
+                            Tela.Campo<DateTextBox>(cadastro, "DataSaidaTextBox").Text = "10/04/2026";
+                            Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraSaidaTextBox").Text = "06:15";
+                            ok.PerformClick();
+                            cadastro.ParentForm.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal("Preencha este campo!", recusa.Message);
+            Assert.Equal("DataSaidaTextBox", recusa.Controle.Name);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var viagem = session.Query<SolicitacaoViagemModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal("Curso em Brasília " + marca, viagem.Assunto);
+                Assert.Equal(motorista.Id, viagem.Motorista.Id);
+                Assert.Equal("Interlegis", viagem.LocalDestino);
+                Assert.Equal("Brasília", viagem.CidadeDestino);
+                Assert.Equal(new DateTime(2026, 4, 10), viagem.DataSaida);
+                Assert.Equal(new TimeSpan(6, 15, 0), viagem.HoraSaida.TimeOfDay);
             }
         }
     }
