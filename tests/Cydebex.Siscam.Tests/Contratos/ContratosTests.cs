@@ -2,8 +2,8 @@
  * The document kinds with screens of their own, each opened as the main menu opens a document
  * module (Documentos.ListarView under the module's key, loaded with its document type): a contract
  * with its value and validity, a bid with its modality and opening date, a travel request with its
- * driver, destination and departure. Each is registered from its list, an empty required field is refused
- * first, and the saved row is read back from a new session.
+ * driver, destination and departure. Each is registered from its list, an empty required field is
+ * refused first, and the saved row is read back from a new session.
  */
 using System;
 using System.Linq;
@@ -23,6 +23,7 @@ using ContratosCadastrarView = Cydebex.Siscam.Desktop.Views.Contratos.CadastrarV
 using LicitacoesCadastrarView = Cydebex.Siscam.Desktop.Views.Licitacoes.CadastrarView;
 using ViagensCadastrarView = Cydebex.Siscam.Desktop.Views.SolicitacoesViagem.CadastrarView;
 using AutorView = Cydebex.Siscam.Desktop.Views.AutorView;
+using AlteracaoView = Cydebex.Siscam.Desktop.Views.Contratos.AlteracaoView;
 
 namespace Cydebex.Siscam.Tests.Contratos
 {
@@ -44,7 +45,9 @@ namespace Cydebex.Siscam.Tests.Contratos
             TipoDocumentoModel tipo = null;
             Tela.Gravar(_programa, session =>
             {
-                var anual = session.Query<TipoNumeracaoModel>().First(w => w.TipoNumeracao == TipoNumeracao.Anual);
+                // A numbering of its own: numbers and processes are unique per numbering.
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
                 tipo = new TipoDocumentoModel { Descricao = descricao, Descricoes = descricao + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
                 session.Save(tipo);
                 var modulo = new ModuloModel { Nome = tipo.Descricoes, Tipo = lista, Filho = false, Ativo = true };
@@ -213,6 +216,94 @@ namespace Cydebex.Siscam.Tests.Contratos
                 Assert.Equal("Brasília", viagem.CidadeDestino);
                 Assert.Equal(new DateTime(2026, 4, 10), viagem.DataSaida);
                 Assert.Equal(new TimeSpan(6, 15, 0), viagem.HoraSaida.TimeOfDay);
+            }
+        }
+
+        /// <summary>
+        /// A contract with an addendum document linked to it is opened from its list; an amendment
+        /// without its date stays in the amendment window, then with it the amendment is saved with
+        /// the contract.
+        /// </summary>
+        [Fact]
+        public void Contrato_AlteracaoPeloCadastro_RecusaDataVaziaEGravaAAlteracao()
+        {
+            var marca = Apoio.Sufixo();
+            var tipo = NovoTipo("Contrato " + marca, TipoModulo.ContratosLista);
+            var tipoAditivo = NovoTipo("Aditivo " + marca, TipoModulo.DocumentosLista);
+            var alteracaoTipo = new TipoModel { Tipo = Tipo.AlteracaoContratoTipo, Descricao = "Prorrogação " + marca, Descricoes = "Prorrogação " + marca };
+            ContratoModel contrato = null;
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(alteracaoTipo);
+                session.Get<TipoDocumentoModel>(tipo.Id).Flags.TemAlteracoes = true;
+                var regra = new TipoDocumentoVinculoModel { Descricao = "Aditivo " + marca, Descricoes = "Aditivo " + marca, TipoVinculo = TipoDocumentoVinculo.Normal, Dados = new TipoDocumentoVinculoDadosModel { Pai = session.Get<TipoDocumentoModel>(tipo.Id), Filho = session.Get<TipoDocumentoModel>(tipoAditivo.Id) } };
+                regra.Dados.TipoDocumentoVinculo = regra;
+                session.Save(regra);
+                contrato = new ContratoModel { TipoDocumento = session.Get<TipoDocumentoModel>(tipo.Id), Numero = 1, Ano = 2026, Data = new DateTime(2026, 2, 1), Assunto = "Limpeza " + marca, DataVigenciaInicial = new DateTime(2026, 2, 1), DataVigenciaFinal = new DateTime(2027, 1, 31) };
+                contrato.Renomear();
+                session.Save(contrato);
+                var aditivo = new DocumentoModel(session.Get<TipoDocumentoModel>(tipoAditivo.Id), 1, new DateTime(2026, 12, 1)) { Assunto = "Prorroga " + marca };
+                aditivo.Renomear();
+                session.Save(aditivo);
+                session.Save(new DocumentoVinculoModel { Pai = contrato, Filho = aditivo, TipoDocumentoVinculo = regra });
+            });
+            var aberta = false;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.ContratosLista, tipo), formulario =>
+                {
+                    var cadastro = Tela.Aberto<ContratosCadastrarView>();
+                    var alteracao = Tela.Aberto<AlteracaoView>();
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Controle<Button>(formulario, "PesquisarSplitButton").PerformClick();
+                            var grade = Tela.Controle<DataGridView>(formulario, "DocumentoFavoritoListaGridView");
+                            grade.Rows[0].Selected = true;
+                            Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            // The amendment window is modal: it is opened outside this step.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(cadastro, "AlteracoesAcoesIncluirToolButton").PerformClick()));
+                            return false;
+                        case 2:
+                            if (alteracao == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var tipos = Tela.Controle<ComboBox>(alteracao, "TipoComboBox");
+                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == alteracaoTipo.Id);
+                            Tela.Controle<DateTextBox>(alteracao, "VigenciaInicialTextBox").Text = "01/02/2027";
+                            Tela.Controle<DateTextBox>(alteracao, "VigenciaFinalTextBox").Text = "31/01/2028";
+                            Tela.Controle<TextBoxEx>(alteracao, "ResumoTextBox").Text = "Prorrogação por um ano";
+                            Tela.Controle<Button>(alteracao, "SalvarButton").PerformClick();
+                            return false;
+                        case 3:
+                            aberta = alteracao != null && alteracao.Visible;
+                            Tela.Controle<DateTextBox>(alteracao, "DataTextBox").Text = "01/12/2026";
+                            Tela.Controle<Button>(alteracao, "SalvarButton").PerformClick();
+                            return false;
+                        case 4:
+                            Tela.Controle<Button>(cadastro, "OkButton").PerformClick();
+                            cadastro.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.True(aberta);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var alteracao = session.Query<ContratoAlteracaoModel>().Single(w => w.Contrato.Id == contrato.Id);
+                Assert.Equal(alteracaoTipo.Id, alteracao.TipoAlteracao.Id);
+                Assert.Equal("Prorroga " + marca, alteracao.Documento.Assunto);
+                Assert.Equal(new DateTime(2026, 12, 1), alteracao.DataAlteracao);
+                Assert.Equal(new DateTime(2028, 1, 31), alteracao.DataVigenciaFinal);
+                Assert.Equal("Prorrogação por um ano", alteracao.Resumo);
             }
         }
     }
