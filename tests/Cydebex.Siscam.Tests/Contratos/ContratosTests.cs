@@ -24,6 +24,7 @@ using LicitacoesCadastrarView = Cydebex.Siscam.Desktop.Views.Licitacoes.Cadastra
 using ViagensCadastrarView = Cydebex.Siscam.Desktop.Views.SolicitacoesViagem.CadastrarView;
 using AutorView = Cydebex.Siscam.Desktop.Views.AutorView;
 using AlteracaoView = Cydebex.Siscam.Desktop.Views.Contratos.AlteracaoView;
+using ParticipanteView = Cydebex.Siscam.Desktop.Views.Licitacoes.ParticipanteView;
 
 namespace Cydebex.Siscam.Tests.Contratos
 {
@@ -304,6 +305,94 @@ namespace Cydebex.Siscam.Tests.Contratos
                 Assert.Equal(new DateTime(2026, 12, 1), alteracao.DataAlteracao);
                 Assert.Equal(new DateTime(2028, 1, 31), alteracao.DataVigenciaFinal);
                 Assert.Equal("Prorrogação por um ano", alteracao.Resumo);
+            }
+        }
+
+        /// <summary>
+        /// A participant without a supplier is refused with the program's message; a supplier
+        /// picked in the participant window is saved with the bid.
+        /// </summary>
+        [Fact]
+        public void Licitacao_IncluirParticipante_RecusaSemFornecedorEGravaOFornecedor()
+        {
+            var marca = Apoio.Sufixo();
+            var tipo = NovoTipo("Convite " + marca, TipoModulo.LicitacoesLista);
+            var licitacaoTipo = new TipoModel { Tipo = Tipo.LicitacaoTipo, Descricao = "Técnica " + marca, Descricoes = "Técnica " + marca };
+            var fornecedor = new AutorModel { Ativo = true, TipoAutor = TipoAutor.Fornecedor, Nome = "Papelaria " + marca, Apelido = "Papelaria " + marca, Publicar = true };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(licitacaoTipo);
+                session.Save(fornecedor);
+            });
+            Exception recusa = null, primeira = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.LicitacoesLista, tipo), formulario =>
+                {
+                    var cadastro = Tela.Aberto<LicitacoesCadastrarView>();
+                    var participante = Tela.Aberto<ParticipanteView>();
+                    // The participant window is modal: it is opened outside the step, and what
+                    // the program throws when it closes is kept.
+                    Action incluir = () => formulario.BeginInvoke((Action)(() =>
+                    {
+                        try { Tela.Campo<ToolStripButton>(cadastro.Controle, "AutoresAcoesIncluirToolButton").PerformClick(); }
+                        catch (Exception ex) { recusa = ex; }
+                    }));
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text = "Mobiliário " + marca;
+                            var tipos = Tela.Campo<ComboBox>(cadastro.Controle, "TipoLicitacaoComboBox");
+                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == licitacaoTipo.Id);
+                            Tela.Campo<DateTextBox>(cadastro.Controle, "DataAberturaTextBox").Text = "20/05/2026";
+                            Tela.Campo<MaskedTextBoxEx>(cadastro.Controle, "HoraAberturaTextBox").Text = "09:00";
+                            incluir();
+                            return false;
+                        case 2:
+                        case 4:
+                            if (participante == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            // The first supplier comes chosen: the first time the box is emptied.
+                            var fornecedores = Tela.Controle<DropDownSearchBoxEx>(participante, "AutorDropDownSearchBox");
+                            fornecedores.SelectedNode = passo == 3 ? null : fornecedores.AllNodes.First(f => f.Tag is AutorModel && ((AutorModel)f.Tag).Id == fornecedor.Id);
+                            Tela.Controle<CheckBox>(participante, "VencedorCheckBox").Checked = true;
+                            try { Tela.Controle<Button>(participante, "SalvarButton").PerformClick(); }
+                            catch (Exception ex)
+                            {
+                                recusa = ex;
+                                participante.Close();
+                            }
+                            return false;
+                        case 3:
+                            primeira = recusa;
+                            recusa = null;
+                            incluir();
+                            return false;
+                        case 5:
+                            Tela.Controle<Button>(cadastro, "OkButton").PerformClick();
+                            cadastro.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal("Nenhum autor exclusivo", Assert.IsType<ValidacaoExcecao>(primeira).Message);
+            Assert.Null(recusa);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var licitacao = session.Query<LicitacaoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                var participante = Assert.Single(licitacao.Participantes);
+                Assert.Equal(fornecedor.Id, participante.Autor.Id);
+                Assert.True(participante.Vencedor);
             }
         }
     }
