@@ -13,6 +13,7 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Documentos;
 using Cydebex.Siscam.Tests.Tipos;
@@ -394,6 +395,53 @@ namespace Cydebex.Siscam.Tests.Contratos
                 Assert.Equal(fornecedor.Id, participante.Autor.Id);
                 Assert.True(participante.Vencedor);
             }
+        }
+
+        /// <summary>
+        /// A contract of the type registered today (the list searches the current year), with its
+        /// validity.
+        /// </summary>
+        private static void NovoContrato(NHibernate.ISession session, TipoDocumentoModel tipo, int numero, DateTime inicio, DateTime fim)
+        {
+            var contrato = new ContratoModel { TipoDocumento = session.Get<TipoDocumentoModel>(tipo.Id), Numero = numero, Ano = DateTime.Today.Year, Data = DateTime.Today, Assunto = "Contrato " + numero, DataVigenciaInicial = inicio, DataVigenciaFinal = fim };
+            contrato.Renomear();
+            session.Save(contrato);
+        }
+
+        /// <summary>
+        /// The contract list's own searches: "Vencidos" lists only the contracts whose validity
+        /// ended, "Vigentes" only those in force today.
+        /// </summary>
+        [Fact]
+        public void Contratos_PesquisarVencidosEVigentes_ListaSoOsDaVigencia()
+        {
+            var tipo = NovoTipo("Contrato " + Apoio.Sufixo(), TipoModulo.ContratosLista);
+            var hoje = DateTime.Today;
+            Tela.Gravar(_programa, session =>
+            {
+                NovoContrato(session, tipo, 1, hoje.AddYears(-2), hoje.AddDays(-1));
+                NovoContrato(session, tipo, 2, hoje.AddMonths(-1), hoje.AddMonths(11));
+            });
+            string[] vencidos = null, vigentes = null;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.ContratosLista, tipo), formulario =>
+                {
+                    var opcoes = Tela.Campo<ContextMenuStrip>(formulario.Controls[0], "AcoesPesquisarContextMenu");
+                    var grade = Tela.Controle<DataGridView>(formulario, "DocumentoFavoritoListaGridView");
+                    Func<string[]> listados = () => grade.Rows.Cast<DataGridViewRow>().Select(s => ((DocumentoViewModel)s.DataBoundItem).Dados.Assunto).ToArray();
+                    opcoes.Items["ToolStripMenuItemVencidos"].PerformClick();
+                    Tela.Controle<Button>(formulario, "PesquisarSplitButton").PerformClick();
+                    vencidos = listados();
+                    opcoes.Items["ToolStripMenuItemVigentes"].PerformClick();
+                    Tela.Controle<Button>(formulario, "PesquisarSplitButton").PerformClick();
+                    vigentes = listados();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { "Contrato 1" }, vencidos);
+            Assert.Equal(new[] { "Contrato 2" }, vigentes);
         }
     }
 }
