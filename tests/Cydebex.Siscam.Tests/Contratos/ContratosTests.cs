@@ -170,13 +170,14 @@ namespace Cydebex.Siscam.Tests.Contratos
         }
 
         [Fact]
-        public void SolicitacaoViagem_CadastrarPelaLista_RecusaSaidaVaziaEGravaMotoristaDestinoESaida()
+        public void SolicitacaoViagem_CadastrarPelaLista_RecusaSaidaVaziaGravaEListaDeNovo()
         {
             var marca = Apoio.Sufixo();
             var tipo = NovoTipo("Viagem " + marca, TipoModulo.SolicitacoesViagemLista);
             var motorista = new AutorModel { Ativo = true, TipoAutor = TipoAutor.Correspondente, Nome = "Motorista " + marca, Apelido = "Motorista " + marca, Publicar = true };
             Tela.Gravar(_programa, session => session.Save(motorista));
             ValidacaoExcecao recusa = null;
+            string[] listados = null;
             var passo = 0;
             using (var sl = Tela.Entrar(_programa))
             {
@@ -202,6 +203,9 @@ namespace Cydebex.Siscam.Tests.Contratos
                             cadastro.ParentForm.Close();
                             return false;
                         default:
+                            // Closing the form lists the type's requests again.
+                            listados = Tela.Controle<DataGridView>(formulario, "DocumentoFavoritoListaGridView").Rows.Cast<DataGridViewRow>()
+                                .Select(s => ((DocumentoViewModel)s.DataBoundItem).Dados.Assunto).ToArray();
                             return true;
                     }
                 });
@@ -209,6 +213,7 @@ namespace Cydebex.Siscam.Tests.Contratos
 
             Assert.Equal("Preencha este campo!", recusa.Message);
             Assert.Equal("DataSaidaTextBox", recusa.Controle.Name);
+            Assert.Equal(new[] { "Curso em Brasília " + marca }, listados);
             using (var session = Tela.Sessao(_programa))
             {
                 var viagem = session.Query<SolicitacaoViagemModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
@@ -442,6 +447,45 @@ namespace Cydebex.Siscam.Tests.Contratos
 
             Assert.Equal(new[] { "Contrato 1" }, vencidos);
             Assert.Equal(new[] { "Contrato 2" }, vigentes);
+        }
+
+        /// <summary>
+        /// The bid list's own filter: a modality chosen lists only the bids of that modality.
+        /// </summary>
+        [Fact]
+        public void Licitacoes_PesquisarPorModalidade_ListaSoAsDaModalidade()
+        {
+            var marca = Apoio.Sufixo();
+            var tipo = NovoTipo("Licitação " + marca, TipoModulo.LicitacoesLista);
+            var menorPreco = new TipoModel { Tipo = Tipo.LicitacaoTipo, Descricao = "Menor preço " + marca, Descricoes = "Menor preço " + marca };
+            var tecnica = new TipoModel { Tipo = Tipo.LicitacaoTipo, Descricao = "Técnica " + marca, Descricoes = "Técnica " + marca };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(menorPreco);
+                session.Save(tecnica);
+                var numero = 0;
+                foreach (var modalidade in new[] { menorPreco, tecnica })
+                {
+                    var licitacao = new LicitacaoModel { TipoDocumento = session.Get<TipoDocumentoModel>(tipo.Id), Numero = ++numero, Ano = DateTime.Today.Year, Data = DateTime.Today, Assunto = modalidade.Descricao, LicitacaoTipo = modalidade, DataAbertura = DateTime.Today, HoraAbertura = System.Data.SqlTypes.SqlDateTime.MinValue.Value.AddHours(9) };
+                    licitacao.Renomear();
+                    session.Save(licitacao);
+                }
+            });
+            string[] listados = null;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.LicitacoesLista, tipo), formulario =>
+                {
+                    var modalidades = Tela.Controle<ComboBox>(formulario, "TipoLicitacaoComboBox");
+                    modalidades.SelectedIndex = modalidades.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == tecnica.Id);
+                    Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                    listados = Tela.Controle<DataGridView>(formulario, "DocumentoFavoritoListaGridView").Rows.Cast<DataGridViewRow>()
+                        .Select(s => ((DocumentoViewModel)s.DataBoundItem).Dados.Assunto).ToArray();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { tecnica.Descricao }, listados);
         }
     }
 }
