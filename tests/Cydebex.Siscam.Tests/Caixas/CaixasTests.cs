@@ -19,6 +19,8 @@ using CaixasListarView = Cydebex.Siscam.Desktop.Views.Caixas.ListarView;
 using CaixasCadastrarView = Cydebex.Siscam.Desktop.Views.Caixas.CadastrarView;
 using DestaquesListarView = Cydebex.Siscam.Desktop.Views.Destaques.ListarView;
 using DestaquesCadastrarView = Cydebex.Siscam.Desktop.Views.Destaques.CadastrarView;
+using CaixasDocumentosView = Cydebex.Siscam.Desktop.Views.Caixas.DocumentosView;
+using PesquisaDocumentosView = Cydebex.Siscam.Desktop.Views.PesquisaDocumentosView;
 
 namespace Cydebex.Siscam.Tests.Caixas
 {
@@ -132,6 +134,102 @@ namespace Cydebex.Siscam.Tests.Caixas
                 Assert.Equal(TipoDestaque.Url, destaque.Tipo);
                 Assert.Equal("http://127.0.0.1/transparencia", destaque.Url);
                 Assert.Equal(esfera.Id, destaque.Esfera.Id);
+            }
+        }
+
+        /// <summary>
+        /// From the box list, the box's documents window files a document found in the document
+        /// search (with the filing date typed) and lists it; the same document filed again is
+        /// not filed twice.
+        /// </summary>
+        [Fact]
+        public void Caixa_ArquivarDocumentoPelaPesquisa_GravaUmaVezEListaNaCaixa()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = 2200 + new Random().Next(700);
+            CaixaModel caixa = null;
+            DocumentoModel documento = null;
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Atas " + marca };
+                session.Save(caixa);
+                // A document type the administrator may file (an Arquivamento attribution), as the
+                // attributions screen gives it.
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Ata " + marca, Descricoes = "Atas " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                session.Save(tipo);
+                var administrador = session.Query<UsuarioModel>().Single(w => w.Login == Dados.BancoDadosFixture.Administrador[0]);
+                session.Save(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = administrador });
+                documento = new DocumentoModel(tipo, 1, new DateTime(ano, 3, 1)) { Assunto = "Ata " + marca };
+                documento.Renomear();
+                session.Save(documento);
+            });
+            string[] listados = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var documentos = Tela.Aberto<CaixasDocumentosView>();
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesDocumentosToolButton").PerformClick();
+                            return false;
+                        case 1:
+                        case 3:
+                            Tela.Controle<DateTextBox>(documentos, "DataTextBox").Text = "10/03/" + ano;
+                            // The search window is modal: it is opened outside this step.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(documentos, "AcoesIncluirToolButton").PerformClick()));
+                            return false;
+                        case 2:
+                        case 4:
+                            if (pesquisa == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            Tela.Controle<TextBox>(pesquisa, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<TextBox>(pesquisa, "AssuntoTextBox").Text = "Ata " + marca;
+                            Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                            var encontrados = Tela.Controle<DataGridView>(pesquisa, "ListaGridView").Rows;
+                            // Nothing found: the search window is closed, so the step ends.
+                            if (encontrados.Count == 0)
+                            {
+                                Tela.Controle<Button>(pesquisa, "CancelarButton").PerformClick();
+                                return false;
+                            }
+                            encontrados[0].Selected = true;
+                            Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                            return false;
+                        case 5:
+                            listados = Tela.Controle<DataGridView>(documentos, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                                .Select(s => ((CaixaDocumentoViewModel)s.DataBoundItem).Dados.Documento.Assunto).ToArray();
+                            documentos.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal(new[] { "Ata " + marca }, listados);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var arquivado = session.Query<CaixaDocumentoModel>().Single(w => w.Caixa.Id == caixa.Id);
+                Assert.Equal(documento.Id, arquivado.Documento.Id);
+                Assert.Equal(new DateTime(ano, 3, 10), arquivado.Data);
             }
         }
     }
