@@ -1,7 +1,8 @@
 /*
  * Archive boxes and featured items through the program's container: a box registered from the box
- * list gets the next number of its year and a number in use is refused; a featured link is
- * registered from the featured list and listed.
+ * list gets the next number of its year and a number in use is refused; a document is filed in a
+ * box once; new files are added to a box and one deleted; a featured link is registered from the
+ * featured list and listed.
  */
 using System;
 using System.Linq;
@@ -20,6 +21,7 @@ using CaixasCadastrarView = Cydebex.Siscam.Desktop.Views.Caixas.CadastrarView;
 using DestaquesListarView = Cydebex.Siscam.Desktop.Views.Destaques.ListarView;
 using DestaquesCadastrarView = Cydebex.Siscam.Desktop.Views.Destaques.CadastrarView;
 using CaixasDocumentosView = Cydebex.Siscam.Desktop.Views.Caixas.DocumentosView;
+using CaixasArquivosView = Cydebex.Siscam.Desktop.Views.Caixas.ArquivosView;
 using PesquisaDocumentosView = Cydebex.Siscam.Desktop.Views.PesquisaDocumentosView;
 
 namespace Cydebex.Siscam.Tests.Caixas
@@ -230,6 +232,81 @@ namespace Cydebex.Siscam.Tests.Caixas
                 var arquivado = session.Query<CaixaDocumentoModel>().Single(w => w.Caixa.Id == caixa.Id);
                 Assert.Equal(documento.Id, arquivado.Documento.Id);
                 Assert.Equal(new DateTime(ano, 3, 10), arquivado.Data);
+            }
+        }
+
+        /// <summary>
+        /// From the box list, the box's files window adds a new Word and a new LibreOffice file;
+        /// deleting the first (the question answered) leaves the other first in order.
+        /// </summary>
+        [Fact]
+        public void Caixa_ArquivosNovosEExclusao_GuardaOsArquivosNaOrdem()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = 2200 + new Random().Next(700);
+            CaixaModel caixa = null;
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Contratos " + marca };
+                session.Save(caixa);
+            });
+            var listados = 0;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var arquivos = Tela.Aberto<CaixasArquivosView>();
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesCaixasToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            Tela.Item(arquivos, "AcoesIncluirNovoWord2007MenuItem").PerformClick();
+                            Tela.Item(arquivos, "AcoesIncluirNovoLibreOfficeMenuItem").PerformClick();
+                            var grade = Tela.Controle<DataGridView>(arquivos, "ListaGridView");
+                            listados = grade.Rows.Count;
+                            grade.ClearSelection();
+                            grade.Rows[0].Selected = true;
+                            // The question the deletion asks is modal: it is opened outside this
+                            // step, so the next steps run while it is up and answer it.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(arquivos, "AcoesExcluirToolButton").PerformClick()));
+                            return false;
+                        case 2:
+                            // Waits for the program's deletion question and answers Sim.
+                            var pergunta = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                            if (pergunta == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            Tela.Controle<Button>(pergunta, "SimButton").PerformClick();
+                            return false;
+                        case 3:
+                            arquivos.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal(2, listados);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var restante = session.Query<ArquivoCaixaModel>().Single(w => w.Caixa.Id == caixa.Id);
+                Assert.Equal(".odt", restante.Extensao);
+                Assert.Equal(0, restante.Ordem);
             }
         }
     }
