@@ -673,7 +673,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void ValidarAno(int anoInicial, int anoFinal)
         {
-            if (DataInicialTextBox.Visible || DataFinalTextBox.Visible)
+            // Before the form is shown no box is visible; only a legislature has filled the dates then.
+            if (DataInicialTextBox.Visible || DataFinalTextBox.Visible || DataInicialTextBox.IsNullOrEmpty())
                 return;
 
             if (anoInicial > 0)
@@ -1716,6 +1717,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void MenuComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Mono raises it when DataSource is set, before ValueMember makes the value a key.
+            if (!(MenuComboBox.SelectedValue is long)) return;
             var key = (long)MenuComboBox.SelectedValue;
             DocumentoCheckBoxComboBox.Clear();
 

@@ -11,6 +11,7 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Tests.Dados;
 
 namespace Cydebex.Siscam.Tests.Documentos
@@ -21,6 +22,8 @@ namespace Cydebex.Siscam.Tests.Documentos
         {
             // Dates in pt-BR, as the program reads and writes them.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
+            // The coat of arms the reports print, bound as Main binds it.
+            sl.Bind(locator => new Brasao(locator.Get<Configuracao2>().Brasao, locator.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
             var usuario = sl.Get<IRepositorio<UsuarioModel>>().CarregarPeloLogin(BancoDadosFixture.Administrador[0]);
             sl.Bind(l => usuario, ServiceLocatorReuse.Singleton);
             sl.Get<PermissaoService>().Login(usuario);
