@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -13,6 +11,7 @@ using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
 using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Tests.Desktop;
 using NHibernate;
 using NHibernate.Linq;
@@ -33,11 +32,11 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// <summary>
         /// The document relation, as the menu opens it, offers the types the user's groups may use:
         /// with none checked the search is refused; with the type checked and a subject the document
-        /// is listed, and the detailed report (its joins of authors, boxes, discussion and voting)
+        /// is listed, and the summary report (its joins of authors, boxes, discussion and voting)
         /// shows it.
         /// </summary>
         [Fact]
-        public void RelacaoDocumentos_SemTipoRecusadaComTipoListaERelacaoDetalhada()
+        public void RelacaoDocumentos_SemTipoRecusadaComTipoListaERelacaoResumida()
         {
             var sufixo = Apoio.Sufixo();
             TipoDocumentoModel tipo;
@@ -66,7 +65,6 @@ namespace Cydebex.Siscam.Tests.Documentos
             ValidacaoExcecao recusa = null;
             var listados = 0;
             string texto = null;
-            var passo = 0;
             try
             {
                 using (var sl = _programa.NovoEscopo())
@@ -80,40 +78,23 @@ namespace Cydebex.Siscam.Tests.Documentos
                     }, formulario =>
                     {
                         var relacao = (RelacaoDocumentosView) formulario.Controls[0];
-                        switch (passo++)
-                        {
-                            case 0:
-                                var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(relacao, "DocumentoCheckBoxComboBox");
-                                var pesquisar = CadastroDocumentoTests.Campo<SplitButton>(relacao, "PesquisarSplitButton");
-                                tipos.UncheckAll();
-                                recusa = Assert.Throws<ValidacaoExcecao>(() => pesquisar.PerformClick());
-                                tipos.CheckBoxItems.Single(s => s.Text == tipo.Descricao).Checked = true;
-                                CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "AssuntoTextBox").Text = "Calçamento " + sufixo;
-                                pesquisar.PerformClick();
-                                listados = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Count;
-                                CadastroDocumentoTests.Campo<ToolStripMenuItem>(relacao, "AcoesRelacaoDetalhadaMenuItem").PerformClick();
-                                return false;
-                            case 1:
-                                // The preview runs on its own thread: it is read there and closed by
-                                // its own thread before the test ends.
-                                var mensagem = ProgramaFixture.FecharMensagem();
-                                if (mensagem != null) throw new Exception(mensagem);
-                                var relatorio = Application.OpenForms.OfType<Formulario<RelatorioView>>().LastOrDefault();
-                                if (relatorio == null)
-                                {
-                                    passo--;
-                                    return false;
-                                }
-                                var arquivo = Path.GetTempFileName();
-                                var visualizador = ProgramaFixture.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
-                                ((ReportDocument) visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
-                                texto = File.ReadAllText(arquivo);
-                                File.Delete(arquivo);
-                                relatorio.BeginInvoke((Action) relatorio.Close);
-                                return false;
-                            default:
-                                return !Application.OpenForms.OfType<Formulario<RelatorioView>>().Any();
-                        }
+                        var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(relacao, "DocumentoCheckBoxComboBox");
+                        var pesquisar = CadastroDocumentoTests.Campo<SplitButton>(relacao, "PesquisarSplitButton");
+                        tipos.UncheckAll();
+                        recusa = Assert.Throws<ValidacaoExcecao>(() => pesquisar.PerformClick());
+                        tipos.CheckBoxItems.Single(s => s.Text == tipo.Descricao).Checked = true;
+                        CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "AssuntoTextBox").Text = "Calçamento " + sufixo;
+                        pesquisar.PerformClick();
+                        listados = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Count;
+                        // The summary report as its menu item fills it (the item runs it on a
+                        // thread of its own, whose balloon Mono cannot close from here).
+                        var relatorio = new DocumentoReport();
+                        relacao.RelatorioResumido(relatorio, relacao.Session);
+                        var arquivo = Path.GetTempFileName();
+                        relatorio.ExportToDisk(ExportFormatType.Text, arquivo);
+                        texto = File.ReadAllText(arquivo);
+                        File.Delete(arquivo);
+                        return true;
                     });
                 }
             }
