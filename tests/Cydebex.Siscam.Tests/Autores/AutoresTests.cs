@@ -15,6 +15,9 @@ using Cydebex.Siscam.Tests.Usuarios;
 using NHibernate;
 using NHibernate.Linq;
 using Xunit;
+using Cydebex.Siscam.Desktop.Controls;
+using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
+using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
 using Politicos = Cydebex.Siscam.Desktop.Views.Autores.Politicos;
 
 namespace Cydebex.Siscam.Tests.Autores
@@ -51,6 +54,28 @@ namespace Cydebex.Siscam.Tests.Autores
                 }
             }
             return partido;
+        }
+
+
+        private void Gravar(params object[] entidades)
+        {
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                var session = sl.Get<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    foreach (var entidade in entidades) session.Save(entidade);
+                    transacao.Commit();
+                }
+            }
+        }
+
+        private PoliticoModel NovoVereador(PartidoModel partido)
+        {
+            var vereador = new PoliticoModel(TipoAutor.Vereador, Nome("VEREADOR")) { Partido = partido };
+            Gravar(vereador);
+            return vereador;
         }
 
         [Fact]
@@ -136,6 +161,98 @@ namespace Cydebex.Siscam.Tests.Autores
 
             Assert.IsType<ValidacaoExcecao>(erro);
             Assert.Equal(antes, Ler(s => s.Query<PoliticoModel>().Count()));
+        }
+
+        [Fact]
+        public void Legislaturas_Cadastrar_GravaMembroComPartidoESessaoLegislativa_MembroSemDataAvisa()
+        {
+            var partido = NovoPartido();
+            var vereador = NovoVereador(partido);
+            var numero = 1000 + new Random().Next(1000000);
+            var semData = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Legislaturas.CadastrarView>(sl, TipoModulo.LegislaturasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        var tipos = (BindingSource)Tela.Controle<ComboBox>(f, "MembrosTipoAutorComboBox").DataSource;
+                        tipos.Position = tipos.Cast<TipoAutorDescricao>().ToList().FindIndex(t => t.Tipo == TipoAutor.Vereador);
+                        Tela.Controle<ComboBox>(f, "MembrosAutorComboBox").SelectedValue = vereador.Id;
+                        Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                        // No dates yet: the member is refused with the balloon, nothing listed.
+                        Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+                        semData = Tela.Controle<DataGridView>(f, "MembrosListaGridView").Rows.Count;
+
+                        Tela.Controle<TextBox>(f, "NumeroTextBox").Text = numero.ToString();
+                        Tela.Controle<DateTextBox>(f, "DataPosseTextBox").Date = new DateTime(2025, 1, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2028, 12, 31);
+                        Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+                        Tela.Controle<TextBox>(f, "SessoesLegislativasNumeroTextBox").Text = "1";
+                        Tela.Clicar(f, "SessoesLegislativasAcoesTool.SessoesLegislativasIncluirToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(0, semData);
+            var gravada = Ler(s => s.Query<LegislaturaModel>().Where(w => w.Numero == numero).ToList()
+                .Select(l => new
+                {
+                    Membros = l.Membros.Select(m => new { Autor = m.Autor.Id, Partido = m.Partido.Id, m.DataPosse }).ToList(),
+                    Sessoes = l.SessoesLegislativas.Select(x => x.Numero).ToList()
+                }).Single());
+            var membro = Assert.Single(gravada.Membros);
+            Assert.Equal(vereador.Id, membro.Autor);
+            Assert.Equal(partido.Id, membro.Partido);
+            Assert.Equal(new DateTime(2025, 1, 1), membro.DataPosse);
+            Assert.Equal(new[] { 1 }, gravada.Sessoes);
+        }
+
+        [Fact]
+        public void ComissoesPermanentes_Cadastrar_GravaComMembroECargo_SemDatasAvisaENaoGrava()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var situacao = new TipoModel { Tipo = Tipo.SituacaoComissao, Descricao = Nome("EM FUNCIONAMENTO"), Descricoes = "EM FUNCIONAMENTO", Ativo = true };
+            var cargo = new TipoModel { Tipo = Tipo.Cargo, Descricao = Nome("PRESIDENTE"), Descricoes = "PRESIDENTE", Ativo = true };
+            Gravar(situacao, cargo, new TipoPorAutorModel(TipoAutor.ComissaoPermanente, cargo));
+            var nome = Nome("COMISSAO DE JUSTICA");
+            Exception erro = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Comissoes.CadastrarView>(sl, TipoModulo.ComissoesPermanentesCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "SiglaTextBox").Text = "CJR";
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "SituacaoComboBox").SelectedValue = situacao.Id;
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+
+                        Tela.Controle<DateTextBox>(f, "DataCriacaoTextBox").Date = new DateTime(2025, 2, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2026, 12, 31);
+                        Tela.Controle<ComboBox>(f, "MembrosAutorComboBox").SelectedValue = vereador.Id;
+                        Tela.Controle<ComboBox>(f, "MembrosCargoComboBox").SelectedValue = cargo.Id;
+                        Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            var gravada = Ler(s => s.Query<ComissaoModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new
+                {
+                    c.TipoAutor, Situacao = c.Situacao.Id, c.DataEncerramento,
+                    Membros = c.Membros.Select(m => new { Autor = m.Autor.Id, Cargo = m.Cargo.Id, m.DataInicio }).ToList()
+                }).Single());
+            Assert.Equal(TipoAutor.ComissaoPermanente, gravada.TipoAutor);
+            Assert.Equal(situacao.Id, gravada.Situacao);
+            Assert.Equal(new DateTime(2026, 12, 31), gravada.DataEncerramento);
+            var membro = Assert.Single(gravada.Membros);
+            Assert.Equal(vereador.Id, membro.Autor);
+            Assert.Equal(cargo.Id, membro.Cargo);
+            Assert.Equal(new DateTime(2025, 2, 1), membro.DataInicio);
         }
     }
 }

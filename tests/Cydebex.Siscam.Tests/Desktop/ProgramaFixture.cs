@@ -84,7 +84,17 @@ namespace Cydebex.Siscam.Tests.Desktop
             Exception erro = null;
             var thread = new Thread(() =>
             {
-                var formulario = criar();
+                Form formulario;
+                try
+                {
+                    formulario = criar();
+                }
+                catch (Exception ex)
+                {
+                    // A window that cannot be built or loaded fails the test.
+                    erro = ex;
+                    return;
+                }
                 var inicio = DateTime.Now;
                 var timer = new Timer { Interval = 200 };
                 // Mono does not raise a timer's Tick again while its handler runs, so while a step
@@ -121,7 +131,7 @@ namespace Cydebex.Siscam.Tests.Desktop
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
-            if (erro != null) throw erro;
+            if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
         }
 
         /// <summary>
