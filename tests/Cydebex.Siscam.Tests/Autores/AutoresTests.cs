@@ -17,6 +17,7 @@ using NHibernate.Linq;
 using Xunit;
 using Cydebex.Siscam.Desktop.Controls;
 using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
+using Correspondentes = Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
 using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
 using Politicos = Cydebex.Siscam.Desktop.Views.Autores.Politicos;
 
@@ -253,6 +254,94 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(vereador.Id, membro.Autor);
             Assert.Equal(cargo.Id, membro.Cargo);
             Assert.Equal(new DateTime(2025, 2, 1), membro.DataInicio);
+        }
+
+        [Fact]
+        public void Correspondentes_CadastrarEntidade_GravaTelefoneEContatoDaJanelaDeContato()
+        {
+            var tipo = new TipoModel { Tipo = Tipo.Correspondente, Descricao = Nome("ASSOCIACAO"), Descricoes = "ASSOCIACAO", Ativo = true };
+            var telefone = new TipoModel { Tipo = Tipo.Telefone, Descricao = Nome("COMERCIAL"), Descricoes = "COMERCIAL", Ativo = true };
+            Gravar(tipo, telefone);
+            var nome = Nome("ASSOCIACAO DE MORADORES");
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Correspondentes.CadastrarView>(sl, TipoModulo.CorrespondentesCadastro, v => v.Carregar(true),
+                    f =>
+                    {
+                        if (fase == 1)
+                        {
+                            // The contact window, modal over the form.
+                            var contato = Application.OpenForms.OfType<Formulario<Correspondentes.ContatoView>>().FirstOrDefault();
+                            if (contato == null) return false;
+                            fase = 2;
+                            Tela.Controle<TextBox>(contato, "NomeTextBox").Text = "MARIA DA SILVA";
+                            Tela.Controle<TextBox>(contato, "EmailTextBox").Text = "maria@associacao.local";
+                            Tela.Controle<Button>(contato, "SalvarButton").PerformClick();
+                            return false;
+                        }
+                        if (fase != 0) return false;
+                        fase = 1;
+                        Tela.Controle<TextBox>(f, "EntidadeNomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "TipoCorrespondenteComboBox").SelectedValue = tipo.Id;
+                        Tela.Controle<ComboBox>(f, "TelefonesTipoComboBox").SelectedValue = telefone.Id;
+                        Tela.Controle<TextBox>(f, "TelefonesNumeroTextBox").Text = "1155551234";
+                        Tela.Clicar(f, "TelefonesAcoesTool.EnderecoTelefonesAcoesIncluirToolButton");
+                        Tela.Clicar(f, "ContatosAcoesTool.ContatosAcoesIncluirContatoToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(2, fase);
+            var gravado = Ler(s => s.Query<CorrespondenteModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new
+                {
+                    c.TipoAutor, c.Entidade, Tipo = c.TipoCorrespondente.Id,
+                    Telefones = c.Telefones.Select(t => t.Numero).ToList(),
+                    Contatos = c.Contatos.Select(t => t.Nome + " " + t.Email).ToList()
+                }).Single());
+            Assert.Equal(TipoAutor.Correspondente, gravado.TipoAutor);
+            Assert.True(gravado.Entidade);
+            Assert.Equal(tipo.Id, gravado.Tipo);
+            Assert.Equal(new[] { "1155551234" }, gravado.Telefones);
+            Assert.Equal(new[] { "MARIA DA SILVA maria@associacao.local" }, gravado.Contatos);
+        }
+
+        [Fact]
+        public void Fornecedores_PessoaSemCargo_AvisaSemMensagemDeExitoENaoGrava()
+        {
+            var tipo = new TipoModel { Tipo = Tipo.Correspondente, Descricao = Nome("FORNECEDOR"), Descricoes = "FORNECEDOR", Ativo = true };
+            Gravar(tipo);
+            var nome = Nome("JOSE FORNECEDOR");
+            Exception erro = null;
+            var aberto = false;
+            var nomeNaTela = string.Empty;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Correspondentes.CadastrarView>(sl, TipoModulo.FornecedoresCadastro, v => v.Carregar(false),
+                    f =>
+                    {
+                        // No position (cargo) is linked to suppliers: the person is refused.
+                        Tela.Controle<TextBox>(f, "CorrespondenteNomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "TipoCorrespondente2ComboBox").SelectedValue = tipo.Id;
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        return true;
+                    },
+                    f =>
+                    {
+                        aberto = f.Visible;
+                        nomeNaTela = Tela.Controle<TextBox>(f, "CorrespondenteNomeTextBox").Text;
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            Assert.True(aberto);
+            Assert.Equal(nome, nomeNaTela);
+            Assert.False(Ler(s => s.Query<CorrespondenteModel>().Any(w => w.Nome == nome)));
         }
     }
 }
