@@ -211,6 +211,34 @@ namespace Cydebex.Siscam.Tests.Autores
         }
 
         [Fact]
+        public void Legislaturas_SemDataDePosse_AvisaSemMensagemDeExitoENaoGrava()
+        {
+            var numero = 1000 + new Random().Next(1000000);
+            Exception erro = null;
+            var numeroNaTela = string.Empty;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Legislaturas.CadastrarView>(sl, TipoModulo.LegislaturasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NumeroTextBox").Text = numero.ToString();
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        return true;
+                    },
+                    f =>
+                    {
+                        numeroNaTela = Tela.Controle<TextBox>(f, "NumeroTextBox").Text;
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            Assert.Equal(numero.ToString(), numeroNaTela);
+            Assert.False(Ler(s => s.Query<LegislaturaModel>().Any(w => w.Numero == numero)));
+        }
+
+        [Fact]
         public void ComissoesPermanentes_Cadastrar_GravaComMembroECargo_SemDatasAvisaENaoGrava()
         {
             var vereador = NovoVereador(NovoPartido());

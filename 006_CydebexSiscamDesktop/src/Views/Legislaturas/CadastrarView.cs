@@ -210,17 +210,16 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         {
             try
             {
-                // Preencher throws on a duplicate number; Excecao then decides whether the
-                // exception is handled here or rethrown.
+                // Preencher throws on a duplicate number or an empty required date.
                 Preencher();
                 Salvar(_legislatura);
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (!Excecao(ex))
-                    throw;
-                return false;
+                // Validation errors too go to the transaction aspect, which rolls back and shows
+                // them, so no success is reported.
+                throw;
             }
         }
 
@@ -257,11 +256,11 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
                 Salvar(_legislatura);
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (!Excecao(ex))
-                    throw;
-                return false;
+                // Validation errors too go to the transaction aspect, which rolls back and shows
+                // them, so no success is reported.
+                throw;
             }
         }
 
