@@ -145,6 +145,81 @@ namespace Cydebex.Siscam.Tests.Autores
         }
 
         [Fact]
+        public void Prefeitos_Cadastrar_GravaMudancaPartidariaDependenteAssessorETelefone()
+        {
+            var partido = NovoPartido();
+            var parentesco = new TipoModel { Tipo = Tipo.Parentesco, Descricao = Nome("FILHA"), Descricoes = "FILHA", Ativo = true };
+            var telefone = new TipoModel { Tipo = Tipo.Telefone, Descricao = Nome("CELULAR"), Descricoes = "CELULAR", Ativo = true };
+            Gravar(parentesco, telefone);
+            var nome = Nome("CARLOS PREFEITO");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.PrefeitosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                        Tela.Controle<ComboBox>(f, "MudancasPartidoComboBox").SelectedValue = partido.Id;
+                        Tela.Controle<DateTextBox>(f, "MudancasDataFiliacaoTextBox").Date = new DateTime(2019, 3, 15);
+                        Tela.Clicar(f, "MudancasAcoesTool.MudancasAcoesIncluirToolButton");
+                        Tela.Controle<TextBox>(f, "DependentesNomeTextBox").Text = "JULIA";
+                        Tela.Controle<ComboBox>(f, "DependentesParentescoComboBox").SelectedValue = parentesco.Id;
+                        Tela.Clicar(f, "DependentesAcoesTool.DependentesAcoesIncluirToolButton");
+                        Tela.Controle<TextBox>(f, "AssessoresNomeTextBox").Text = "PEDRO ASSESSOR";
+                        Tela.Clicar(f, "AssessoresAcoesTool.AssessoresAcoesIncluirToolButton");
+                        Tela.Controle<ComboBox>(f, "TelefonesTipoComboBox").SelectedValue = telefone.Id;
+                        Tela.Controle<MaskedTextBox>(f, "TelefonesNumeroTextBox").Text = "1933334444";
+                        Tela.Clicar(f, "TelefonesAcoesTool.EnderecoTelefonesAcoesIncluirToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var gravado = Ler(s => s.Query<PoliticoModel>().Where(w => w.Nome == nome).ToList().Select(p => new
+            {
+                p.TipoAutor,
+                Mudancas = p.MudancasPartidarias.Select(m => new { Partido = m.Partido.Id, m.DataFiliacao }).ToList(),
+                Dependentes = p.Dependentes.Select(d => d.Nome + " " + d.Parentesco.Id).ToList(),
+                Assessores = p.Assessores.Select(a => a.Nome).ToList(),
+                Telefones = p.Telefones.Select(t => t.Tipo.Id).ToList()
+            }).Single());
+            Assert.Equal(TipoAutor.Prefeito, gravado.TipoAutor);
+            var mudanca = Assert.Single(gravado.Mudancas);
+            Assert.Equal(partido.Id, mudanca.Partido);
+            Assert.Equal(new DateTime(2019, 3, 15), mudanca.DataFiliacao);
+            Assert.Equal(new[] { "JULIA " + parentesco.Id }, gravado.Dependentes);
+            Assert.Equal(new[] { "PEDRO ASSESSOR" }, gravado.Assessores);
+            Assert.Equal(new[] { telefone.Id }, gravado.Telefones);
+        }
+
+        [Fact]
+        public void Vereadores_Alterar_GravaONomeEMostraOMandato()
+        {
+            var partido = NovoPartido();
+            var vereador = NovoVereador(partido);
+            var legislatura = new LegislaturaModel(1000 + new Random().Next(1000000), new DateTime(2021, 1, 1), new DateTime(2024, 12, 31));
+            Gravar(legislatura, new LegislaturaAutorModel(legislatura, vereador, legislatura.DataPosse, legislatura.DataEncerramento) { Partido = partido });
+            var nome = Nome("NOVO NOME");
+            var mandatos = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        mandatos = Tela.Controle<DataGridView>(f, "LegislaturasDataGridView").Rows.Count;
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(1, mandatos);
+            Assert.Equal(nome, Ler(s => s.Get<PoliticoModel>(vereador.Id).Nome));
+        }
+
+        [Fact]
         public void Vereadores_NomeVazio_AvisaENaoGrava()
         {
             Exception erro = null;
