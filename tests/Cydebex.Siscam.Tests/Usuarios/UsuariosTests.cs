@@ -390,5 +390,30 @@ namespace Cydebex.Siscam.Tests.Usuarios
 
             Assert.True(apagada());
         }
+
+        [Fact]
+        public void Auditoria_PesquisarPorDescricao_ListaOGrupoGravado()
+        {
+            var nome = Nome("GRUPO AUDITADO");
+            NovoGrupo(nome);
+            var listados = new string[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<AuditoriaView>(sl, TipoModulo.Auditorias, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "DescricaoTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((AuditoriaViewModel)r.DataBoundItem).Dados)
+                            .Select(a => a.Modulo + ": " + a.Descricao).ToArray();
+                        return true;
+                    });
+            }
+
+            var auditoria = Assert.Single(listados);
+            Assert.Contains(nome, auditoria);
+        }
     }
 }
