@@ -16,7 +16,9 @@ using NHibernate;
 using NHibernate.Linq;
 using Xunit;
 using Cydebex.Siscam.Desktop.Controls;
+using Bancadas = Cydebex.Siscam.Desktop.Views.Autores.Bancadas;
 using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
+using Mesas = Cydebex.Siscam.Desktop.Views.Autores.Mesas;
 using Correspondentes = Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
 using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
 using Politicos = Cydebex.Siscam.Desktop.Views.Autores.Politicos;
@@ -445,6 +447,77 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.True(aberto);
             Assert.Equal(nome, nomeNaTela);
             Assert.False(Ler(s => s.Query<CorrespondenteModel>().Any(w => w.Nome == nome)));
+        }
+
+        private TipoModel NovoCargo(TipoAutor tipoAutor)
+        {
+            var cargo = new TipoModel { Tipo = Tipo.Cargo, Descricao = Nome("LIDER"), Descricoes = "LIDER", Ativo = true };
+            Gravar(cargo, new TipoPorAutorModel(tipoAutor, cargo));
+            return cargo;
+        }
+
+        private static void IncluirMembro(Control f, AutorModel autor, TipoModel cargo)
+        {
+            Tela.Controle<ComboBox>(f, "MembrosAutorComboBox").SelectedValue = autor.Id;
+            Tela.Controle<ComboBox>(f, "MembrosCargoComboBox").SelectedValue = cargo.Id;
+            Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+        }
+
+        [Fact]
+        public void Bancadas_Cadastrar_GravaComMembro_NomeVazioAvisaENaoGrava()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var cargo = NovoCargo(TipoAutor.Bancada);
+            var nome = Nome("BANCADA FEMININA");
+            Exception erro = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Bancadas.CadastrarView>(sl, TipoModulo.BancadasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<DateTextBox>(f, "DataCriacaoTextBox").Date = new DateTime(2025, 1, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2028, 12, 31);
+                        IncluirMembro(f, vereador, cargo);
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            var gravada = Ler(s => s.Query<ComposicaoModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new { c.TipoAutor, Membros = c.Membros.Select(m => m.Autor.Id + "/" + m.Cargo.Id).ToList() }).Single());
+            Assert.Equal(TipoAutor.Bancada, gravada.TipoAutor);
+            Assert.Equal(new[] { vereador.Id + "/" + cargo.Id }, gravada.Membros);
+        }
+
+        [Fact]
+        public void Mesas_Cadastrar_GravaComMembroENomeDoPeriodo()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var cargo = NovoCargo(TipoAutor.Mesa);
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Mesas.CadastrarView>(sl, TipoModulo.MesasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<DateTextBox>(f, "DataEleicaoTextBox").Date = new DateTime(2024, 12, 15);
+                        Tela.Controle<DateTextBox>(f, "DataPosseTextBox").Date = new DateTime(2025, 1, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2026, 12, 31);
+                        IncluirMembro(f, vereador, cargo);
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var mesa = Ler(s => s.Query<ComposicaoAutorModel>().Where(w => w.Autor.Id == vereador.Id && w.Cargo.Id == cargo.Id)
+                .Select(m => new { m.Composicao.TipoAutor, m.Composicao.Nome, m.DataInicio }).Single());
+            Assert.Equal(TipoAutor.Mesa, mesa.TipoAutor);
+            Assert.Equal("Mesa Diretora 2025/2026", mesa.Nome);
+            Assert.Equal(new DateTime(2025, 1, 1), mesa.DataInicio);
         }
     }
 }
