@@ -18,6 +18,7 @@ using Xunit;
 using Cydebex.Siscam.Desktop.Controls;
 using Bancadas = Cydebex.Siscam.Desktop.Views.Autores.Bancadas;
 using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
+using ComissoesTemporarias = Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias;
 using Mesas = Cydebex.Siscam.Desktop.Views.Autores.Mesas;
 using Correspondentes = Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
 using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
@@ -518,6 +519,42 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(TipoAutor.Mesa, mesa.TipoAutor);
             Assert.Equal("Mesa Diretora 2025/2026", mesa.Nome);
             Assert.Equal(new DateTime(2025, 1, 1), mesa.DataInicio);
+        }
+
+        [Fact]
+        public void ComissoesTemporarias_Cadastrar_GravaComPrazoMembroESemEncerramento()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var cargo = NovoCargo(TipoAutor.ComissaoTemporaria);
+            var situacao = new TipoModel { Tipo = Tipo.SituacaoComissao, Descricao = Nome("INSTALADA"), Descricoes = "INSTALADA", Ativo = true };
+            var motivo = new TipoModel { Tipo = Tipo.MotivoEncerramentoComissao, Descricao = Nome("PRAZO"), Descricoes = "PRAZO", Ativo = true };
+            Gravar(situacao, motivo);
+            var nome = Nome("CPI DO TRANSPORTE");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ComissoesTemporarias.CadastrarView>(sl, TipoModulo.ComissoesTemporariasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "SiglaTextBox").Text = "CPI";
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "SituacaoComboBox").SelectedValue = situacao.Id;
+                        Tela.Controle<ComboBox>(f, "MotivoEncerramentoComboBox").SelectedValue = motivo.Id;
+                        Tela.Controle<DateTextBox>(f, "DataCriacaoTextBox").Date = new DateTime(2025, 3, 1);
+                        Tela.Controle<DateTextBox>(f, "DataPrazoTextBox").Date = new DateTime(2025, 9, 1);
+                        IncluirMembro(f, vereador, cargo);
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var gravada = Ler(s => s.Query<ComissaoTemporariaModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new { c.TipoAutor, c.DataPrazo, c.DataEncerramento, Motivo = c.MotivoEncerramento.Id, Membros = c.Membros.Select(m => m.Autor.Id).ToList() }).Single());
+            Assert.Equal(TipoAutor.ComissaoTemporaria, gravada.TipoAutor);
+            Assert.Equal(new DateTime(2025, 9, 1), gravada.DataPrazo);
+            Assert.Null(gravada.DataEncerramento);
+            Assert.Equal(motivo.Id, gravada.Motivo);
+            Assert.Equal(new[] { vereador.Id }, gravada.Membros);
         }
     }
 }
