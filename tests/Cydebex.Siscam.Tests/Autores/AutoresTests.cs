@@ -21,6 +21,7 @@ using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
 using ComissoesTemporarias = Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias;
 using Mesas = Cydebex.Siscam.Desktop.Views.Autores.Mesas;
 using Correspondentes = Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
+using Funcionarios = Cydebex.Siscam.Desktop.Views.Autores.Funcionarios;
 using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
 using Politicos = Cydebex.Siscam.Desktop.Views.Autores.Politicos;
 
@@ -197,7 +198,7 @@ namespace Cydebex.Siscam.Tests.Autores
         }
 
         [Fact]
-        public void Vereadores_Alterar_GravaONomeEMostraOMandato()
+        public void Vereadores_Alterar_GravaONomeMantemOPartidoEMostraOMandato()
         {
             var partido = NovoPartido();
             var vereador = NovoVereador(partido);
@@ -219,7 +220,9 @@ namespace Cydebex.Siscam.Tests.Autores
             }
 
             Assert.Equal(1, mandatos);
-            Assert.Equal(nome, Ler(s => s.Get<PoliticoModel>(vereador.Id).Nome));
+            var gravado = Ler(s => s.Query<PoliticoModel>().Where(w => w.Id == vereador.Id).Select(p => new { p.Nome, Partido = p.Partido.Id }).Single());
+            Assert.Equal(nome, gravado.Nome);
+            Assert.Equal(partido.Id, gravado.Partido);
         }
 
         [Fact]
@@ -555,6 +558,46 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Null(gravada.DataEncerramento);
             Assert.Equal(motivo.Id, gravada.Motivo);
             Assert.Equal(new[] { vereador.Id }, gravada.Membros);
+        }
+
+        [Fact]
+        public void Funcionarios_CadastrarEAlterar_GravaComOrgaoInterno()
+        {
+            var orgao = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA GERAL"));
+            Gravar(orgao);
+            var nome = Nome("ANTONIO SERVIDOR");
+            var novoNome = Nome("ANTONIO S. SERVIDOR");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Funcionarios.CadastrarView>(sl, TipoModulo.FuncionariosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "OrgaoInternoComboBox").SelectedValue = orgao.Id;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+            var cadastrado = Ler(s => s.Query<FuncionarioModel>().Where(w => w.Nome == nome).Select(x => new { x.Id, Orgao = x.OrgaoInterno.Id }).Single());
+            Assert.Equal(orgao.Id, cadastrado.Orgao);
+            var id = cadastrado.Id;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Funcionarios.CadastrarView>(sl, TipoModulo.FuncionariosCadastro, v => v.Carregar(v.Session.Get<FuncionarioModel>(id)),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = novoNome;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var gravado = Ler(s => s.Query<FuncionarioModel>().Where(w => w.Id == id).Select(x => new { x.Nome, x.TipoAutor, Orgao = x.OrgaoInterno.Id }).Single());
+            Assert.Equal(novoNome, gravado.Nome);
+            Assert.Equal(TipoAutor.Funcionario, gravado.TipoAutor);
+            Assert.Equal(orgao.Id, gravado.Orgao);
         }
     }
 }
