@@ -415,5 +415,29 @@ namespace Cydebex.Siscam.Tests.Usuarios
             var auditoria = Assert.Single(listados);
             Assert.Contains(nome, auditoria);
         }
+
+        [Fact]
+        public void Usuarios_SenhasDiferentes_AvisaENaoGrava()
+        {
+            var login = Nome("d").Replace(" ", "").ToLower();
+            Exception erro = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<CadastrarUsuarioView>(sl, TipoModulo.UsuariosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = "Usuário Distraído";
+                        Tela.Controle<TextBox>(f, "LoginTextBox").Text = login;
+                        Tela.Controle<TextBox>(f, "SenhaTextBox").Text = "segredo";
+                        Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "segredo2";
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        return true;
+                    });
+            }
+
+            Assert.Equal("Campos SENHA e CONFIRMAR SENHA diferentes!", Assert.IsType<ValidacaoExcecao>(erro).Message);
+            Assert.False(Ler(s => s.Query<UsuarioModel>().Any(w => w.Login == login)));
+        }
     }
 }
