@@ -16,6 +16,7 @@ using NHibernate;
 using NHibernate.Linq;
 using Xunit;
 using Cydebex.Siscam.Desktop.Controls;
+using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
 using Bancadas = Cydebex.Siscam.Desktop.Views.Autores.Bancadas;
 using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
 using ComissoesTemporarias = Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias;
@@ -78,7 +79,7 @@ namespace Cydebex.Siscam.Tests.Autores
 
         private PoliticoModel NovoVereador(PartidoModel partido)
         {
-            var vereador = new PoliticoModel(TipoAutor.Vereador, Nome("VEREADOR")) { Partido = partido };
+            var vereador = new PoliticoModel(TipoAutor.Vereador, Nome("VEREADOR")) { Partido = partido, Ativo = true };
             Gravar(vereador);
             return vereador;
         }
@@ -598,6 +599,33 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(novoNome, gravado.Nome);
             Assert.Equal(TipoAutor.Funcionario, gravado.TipoAutor);
             Assert.Equal(orgao.Id, gravado.Orgao);
+        }
+
+        [Fact]
+        public void AutoresLote_Desativar_GravaEmCadaAutor()
+        {
+            var partido = NovoPartido();
+            var vereadores = new[] { NovoVereador(partido), NovoVereador(partido) };
+            var ids = vereadores.Select(v => v.Id).ToList();
+            Func<bool> desativados = () => !Ler(s => s.Query<AutorModel>().Any(w => ids.Contains(w.Id) && w.Ativo));
+            Assert.False(desativados());
+            var clicado = false;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<LoteAutoresView>(sl, TipoModulo.AutoresLote, v => v.Carregar(ids.Select(id => v.Session.Get<AutorModel>(id)).ToList()),
+                    f =>
+                    {
+                        if (clicado) return desativados();
+                        clicado = true;
+                        Tela.Controle<ComboBox>(f, "AtivarComboBox").SelectedIndex = 2;
+                        // The batch runs under a modal progress window: clicked outside the step.
+                        f.BeginInvoke((Action)(() => Tela.Controle<Button>(f, "AplicarButton").PerformClick()));
+                        return false;
+                    });
+            }
+
+            Assert.True(desativados());
         }
     }
 }
