@@ -627,5 +627,27 @@ namespace Cydebex.Siscam.Tests.Autores
 
             Assert.True(desativados());
         }
+
+        [Fact]
+        public void Vereadores_PesquisarPorNome_ListaSoOVereador()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var listados = new long[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((IEntidade)r.DataBoundItem.GetType().GetField("Dados").GetValue(r.DataBoundItem)).Id).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { vereador.Id }, listados);
+        }
     }
 }
