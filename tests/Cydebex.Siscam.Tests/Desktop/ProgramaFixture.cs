@@ -94,7 +94,17 @@ namespace Cydebex.Siscam.Tests.Desktop
                     controle.CreateControl();
                     postagens.SetValue(null, controle);
                 }
-                var formulario = criar();
+                Form formulario;
+                try
+                {
+                    formulario = criar();
+                }
+                catch (Exception ex)
+                {
+                    // A window that cannot be built or loaded fails the test.
+                    erro = ex;
+                    return;
+                }
                 var inicio = DateTime.Now;
                 var timer = new Timer { Interval = 200 };
                 // Mono does not raise a timer's Tick again while its handler runs, so while a step
