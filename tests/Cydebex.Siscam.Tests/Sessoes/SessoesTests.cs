@@ -13,11 +13,16 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Documentos;
 using NHibernate.Linq;
 using Xunit;
 using SessoesListarView = Cydebex.Siscam.Desktop.Views.Sessoes.ListarView;
 using SessoesCadastrarView = Cydebex.Siscam.Desktop.Views.Sessoes.CadastrarView;
 using Frequencia = Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia;
+using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
 
 namespace Cydebex.Siscam.Tests.Sessoes
 {
@@ -91,7 +96,19 @@ namespace Cydebex.Siscam.Tests.Sessoes
                         Tela.Controle<TextBox>(formulario, "AnoFinalTextBox").Text = sessao.Ano.ToString();
                         Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
                     }
-                    else if (passos[passo](formulario) == false) return false;
+                    else
+                    {
+                        // The index moves on before the step runs: a step that opens a dialog
+                        // waits in it while the next step (called by the fixture's second timer)
+                        // answers it.
+                        var atual = passo++;
+                        if (passos[atual](formulario) == false)
+                        {
+                            if (passo == atual + 1) passo = atual;
+                            return false;
+                        }
+                        return passo == passos.Length;
+                    }
                     return ++passo == passos.Length;
                 });
             }
@@ -101,6 +118,96 @@ namespace Cydebex.Siscam.Tests.Sessoes
         {
             combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
             return (T)combo.SelectedItem;
+        }
+
+        /// <summary>
+        /// A document of a new type that the administrator may take as a matter to vote (the
+        /// type's Materia attribution to the user), numbered 1 of the session's year.
+        /// </summary>
+        private DocumentoModel NovaMateria(int ano)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Projeto " + Marca());
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Materia, TipoDocumento = tipo, Entidade = usuario });
+                var documento = new DocumentoModel(tipo, 1, new DateTime(ano, 1, 5)) { Assunto = "Matéria " + tipo.Descricao };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+                return documento;
+            }
+        }
+
+        [Fact]
+        public void Votacao_CadastrarPelaSessao_GravaAMateriaEOVotoNominal()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            var tipo = NovoTipo(Tipo.TipoVotacao);
+            var fase = NovoTipo(Tipo.Fase);
+            var resultado = NovoTipo(Tipo.ResultadoVotacao);
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Tela.Item(Tela.Aberto<Votacoes.ListarView>(), "AcoesIncluirToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    // The document search opens as a dialog, answered by the next step.
+                    ((ToolStripSplitButton)Tela.Item(Tela.Aberto<Votacoes.CadastrarView>(), "MateriasAcoesIncluirSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    if (pesquisa == null) return false;
+                    Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == materia.TipoDocumento.Descricao);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    var grade = Tela.Controle<DataGridView>(pesquisa, "ListaGridView");
+                    Assert.Equal(1, grade.Rows.Count);
+                    grade.Rows[0].Selected = true;
+                    Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var cadastro = Tela.Aberto<Votacoes.CadastrarView>().Controle;
+                    if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
+                    Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "VotosAutorComboBox"), w => w.Id == vereador.Id);
+                    Escolher<TipoVotoDescricao>(Tela.Campo<ComboBox>(cadastro, "VotosVotoComboBox"), w => w.Tipo == TipoVoto.Contra);
+                    ((ToolStripSplitButton)Tela.Item(cadastro, "VotosAcoesIncluirToolSplitButton")).PerformButtonClick();
+                    // The nominal vote fills the tally.
+                    Assert.Equal("1", Tela.Campo<TextBox>(cadastro, "ContraTextBox").Text);
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    cadastro.ParentForm.Close();
+                    return true;
+                },
+                f => Tela.Controle<DataGridView>(Tela.Aberto<Votacoes.ListarView>(), "ListaGridView").Rows.Count == 1);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var votacao = session.Query<VotacaoModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(materia.Id, votacao.Documento.Id);
+                Assert.Equal(resultado.Id, votacao.Resultado.Id);
+                Assert.Equal(1, votacao.Contra);
+                Assert.Null(votacao.Favor);
+                var voto = votacao.Votos.Single();
+                Assert.Equal(vereador.Id, voto.Autor.Id);
+                Assert.Equal(TipoVoto.Contra, voto.Voto);
+            }
         }
 
         [Fact]
