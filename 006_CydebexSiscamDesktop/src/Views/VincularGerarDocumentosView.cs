@@ -203,7 +203,8 @@ namespace Cydebex.Siscam.Desktop.Views
             // Drops entries whose Id matches the configured session, meeting and public hearing
             // records. DocumentoSessao is dereferenced without a null check, so it must be
             // configured.
-            vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
+            if (Configuracao2.DocumentoSessao != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
             if (Configuracao2.DocumentoReuniao != null)
                 vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
@@ -296,7 +297,8 @@ namespace Cydebex.Siscam.Desktop.Views
                                   .OrderBy<Vinculo, String>(ob => ob.Texto).ToList()
                 );
 
-            vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
+            if (Configuracao2.DocumentoSessao != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
             if (Configuracao2.DocumentoReuniao != null)
                 vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
@@ -736,7 +738,9 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void DocumentoListaSourceChanged(object sender, EventArgs e)
         {
-            // Mono raises PositionChanged while the designer initialises the still empty source.
+            // Mono raises PositionChanged while the designer initialises the still empty source,
+            // and moves the position while a new list is being bound, when Current throws.
+            if (DocumentoListaSource.Count > 0 && (DocumentoListaSource.Position < 0 || DocumentoListaSource.Position >= DocumentoListaSource.Count)) return;
             if (DocumentoListaSource.Current == null) return;
             bool omitirAno;
             switch (_modo)
