@@ -20,6 +20,7 @@ using Xunit;
 using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
+using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
 
 namespace Cydebex.Siscam.Tests.Protocolos
 {
@@ -109,6 +110,68 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 Assert.Equal(31, documento.Protocolo.Numero);
                 Assert.Equal(ano, documento.Protocolo.Ano);
                 Assert.Equal(new TimeSpan(10, 20, 0), documento.Protocolo.Hora.TimeOfDay);
+            }
+        }
+    
+        [Fact]
+        public void ProtocoloInterno_ReceberPelaLista_GeraODocumentoEMarcaRecebido()
+        {
+            ProtocoloInternoModel enviado;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + Apoio.Sufixo());
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.ProtocoloInterno, TipoDocumento = tipo, Entidade = usuario });
+                var agora = DateTime.Now;
+                enviado = new ProtocoloInternoModel
+                {
+                    Tipo = TipoProtocoloInternoDados.Interno, Status = StatusProcotoloInterno.Enviado, TipoDocumento = tipo, Numero = 5, Ano = agora.Year,
+                    DataDocumento = agora.Date, DataEnvio = agora.Date, HoraEnvio = agora, UsuarioEnvio = usuario, Assunto = "Pedido interno " + tipo.Descricao
+                };
+                sl.Get<IRepositorio<ProtocoloInternoModel>>().Salvar(enviado);
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ProtocoloInterno.ListarView>(sl, TipoModulo.ProtocoloInterno);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    switch (passo)
+                    {
+                        case 0:
+                            passo++;
+                            Tela.Controle<TextBox>(formulario, "AssuntoTextBox").Text = enviado.Assunto;
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                            Assert.Equal(1, grade.Rows.Count);
+                            grade.Rows[0].Selected = true;
+                            Tela.Item(formulario, "AcoesReceberToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            passo++;
+                            var cadastro = Tela.Aberto<ProtocoloInterno.CadastrarView>().Controle;
+                            Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                            return false;
+                        default:
+                            return passo++ > 3;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var recebido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Recebido, recebido.Status);
+                Assert.Equal(enviado.Assunto, recebido.Documento.Assunto);
+                Assert.Equal(enviado.TipoDocumento.Id, recebido.Documento.TipoDocumento.Id);
             }
         }
     }
