@@ -308,5 +308,34 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
             Assert.True(listada);
         }
+    
+        [Fact]
+        public void Sessao_UrlDoVideoInvalida_AvisaENaoGrava()
+        {
+            var tipo = NovoTipo(Tipo.TipoSessao);
+            var ano = 2200 + new Random().Next(700);
+            ValidacaoExcecao recusa = null;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<SessoesCadastrarView>(sl, TipoModulo.SessoesCadastro);
+                    formulario.Controle.Ativo = true;
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Tela.Controle<TextBox>(formulario, "AnoTextBox").Text = ano.ToString();
+                    Tela.Controle<TextBox>(formulario, "URLVideoTextBox").Text = "video/1";
+                    recusa = Assert.Throws<ValidacaoExcecao>(() => Tela.Controle<Button>(formulario, "OkButton").PerformClick());
+                    return true;
+                });
+            }
+
+            Assert.Equal("URL não é válida!", recusa.Message);
+            using (var session = Tela.Sessao(_programa))
+                Assert.False(session.Query<SessaoModel>().Any(w => w.Ano == ano));
+        }
     }
 }
