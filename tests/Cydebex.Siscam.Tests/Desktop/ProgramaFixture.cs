@@ -129,9 +129,7 @@ namespace Cydebex.Siscam.Tests.Desktop
                     if (!fim || !timer.Enabled) return;
                     timer.Stop();
                     vigia.Stop();
-                    // Only this thread's windows: a report's "Gerando relatório..." balloon of an
-                    // ended thread of its own stays listed in OpenForms.
-                    foreach (var aberto in Application.OpenForms.Cast<Form>().Where(f => f != formulario && !f.InvokeRequired).ToList()) aberto.Close();
+                    foreach (var aberto in Application.OpenForms.Cast<Form>().Where(f => f != formulario).ToList()) aberto.Close();
                     formulario.Close();
                 };
                 timer.Tick += tick;

@@ -69,6 +69,7 @@ namespace Cydebex.Siscam.Tests.Modulos
             List<ToolStripMenuItem> itens = null;
             var indice = 0;
             var clicando = false;
+            var inicio = DateTime.Now;
             // The protocol and package screens ask the chamber's services at once: the stand-in,
             // set up in Sistema > Configurações as the README says.
             var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "servicos-modulos-" + Guid.NewGuid().ToString("N"));
@@ -98,7 +99,7 @@ namespace Cydebex.Siscam.Tests.Modulos
                         var mensagem = ProgramaFixture.FecharMensagem();
                         if (mensagem != null) falhas.Add((itens != null ? itens[indice].Text : "Login") + ": " + mensagem);
                         // At a user's pace: the worker the main window starts on loading is done before the login.
-                        if (clicando || mensagem != null || ProgramaFixture.Notificando(formulario) || ProgramaFixture.Entrar()) return false;
+                        if (clicando || mensagem != null || DateTime.Now < inicio.AddSeconds(3) || ProgramaFixture.Entrar()) return false;
                         if (itens == null)
                         {
                             // As a user, once the main window has loaded its notifications (a worker that

@@ -98,7 +98,7 @@ namespace Cydebex.Siscam.Tests.Tipos
             Tela.Gravar(_programa, session =>
             {
                 var anual = session.Query<TipoNumeracaoModel>().First();
-                session.Save(new TipoDocumentoModel { Descricao = pai, Descricoes = pai + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual });
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, new TipoDocumentoModel { Descricao = pai, Descricoes = pai + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual });
             });
             var passo = 0;
             using (var sl = Tela.Entrar(_programa))
