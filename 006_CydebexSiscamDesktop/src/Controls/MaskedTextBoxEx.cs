@@ -54,8 +54,7 @@ namespace Cydebex.Siscam.Desktop.Controls {
                 // assignment don't hit the required check.
                 var req = Required;
                 Required = false;
-                // Mono's MaskedTextBox throws on null where .NET clears the box.
-                base.Text = value ?? string.Empty;
+                base.Text = value;
                 Required = req;
             }
             

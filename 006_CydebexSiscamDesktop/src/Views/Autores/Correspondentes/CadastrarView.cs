@@ -232,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
         /// <summary>
         /// Preencher may throw ValidacaoExcecao before base.Salvar runs, in which case nothing is
-        /// saved and the transaction aspect shows it.
+        /// saved and the exception's own Tratar handles it.
         /// </summary>
         [TransacaoAspect]
         protected virtual bool Incluir()
@@ -244,11 +244,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
                 return false;
             }
-            catch (ValidacaoExcecao)
+            catch (ValidacaoExcecao excecao)
             {
-                // Rethrown, so the transaction aspect rolls back and shows the balloon instead of
-                // reporting a save.
-                throw;
+                Excecao(excecao);
+                return true;
             }
         }
 
@@ -284,11 +283,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
                 return false;
             }
-            catch (ValidacaoExcecao)
+            catch (ValidacaoExcecao excecao)
             {
-                // Rethrown, so the transaction aspect rolls back and shows the balloon instead of
-                // reporting a save.
-                throw;
+                Excecao(excecao);
+                return true;
             }
         }
 
