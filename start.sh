@@ -10,6 +10,8 @@ for p in 006_CydebexSiscamDesktop/Cydebex.Siscam.Desktop.csproj stubs/CepServico
   dotnet build "$p"
 done
 export MONO_IOMAP=all
+# The program reads and writes dates and numbers in the Brazilian format (dd/MM/yyyy masks).
+export LANG=pt_BR.UTF-8
 servicos=()
 for s in CepServico ServicosProtocolo Integracao1Doc; do
   mono "stubs/$s/bin/Debug/$s.exe" >/dev/null 2>&1 &

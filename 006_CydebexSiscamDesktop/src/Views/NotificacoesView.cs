@@ -680,6 +680,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (TipoAutorListaSource.Position < 0) return;
             var autores = new List<AutorViewModel>
                 {
                    new AutorViewModel()
@@ -701,6 +703,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void StatusListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (StatusListaSource.Position < 0) return;
             AcoesDocumentoToolButton.Enabled = true;
 
             var tipos = new List<TipoPesquisaNumeracaoDescricao>

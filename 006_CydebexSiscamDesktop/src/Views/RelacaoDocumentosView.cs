@@ -673,7 +673,9 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void ValidarAno(int anoInicial, int anoFinal)
         {
-            if (DataInicialTextBox.Visible || DataFinalTextBox.Visible)
+            // Visible is false for every box until the window is shown (Carregar runs before):
+            // with no term in the boxes there is nothing to check against.
+            if (DataInicialTextBox.IsNullOrEmpty() || DataInicialTextBox.Visible || DataFinalTextBox.Visible)
                 return;
 
             if (anoInicial > 0)
@@ -1716,6 +1718,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void MenuComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Mono raises SelectedIndexChanged while the list is bound, before ValueMember is set.
+            if (!(MenuComboBox.SelectedValue is long)) return;
             var key = (long)MenuComboBox.SelectedValue;
             DocumentoCheckBoxComboBox.Clear();
 

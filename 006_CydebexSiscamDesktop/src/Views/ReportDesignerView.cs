@@ -32,12 +32,12 @@ namespace Cydebex.Siscam.Desktop.Views
                 AcoesFonteFamiliaComboBox.Items.Add(familia.Name);
             }
 
-            // Setting the index programmatically raises SelectedIndexChanged, just as a user's
-            // choice would, so the handlers below run here too.
-            AcoesFonteFamiliaComboBox.SelectedIndex = 0;
-
             // Index 0 is the "8" entry of the size list built in InitializeComponent.
             AcoesFonteTamanhoComboBox.SelectedIndex = 0;
+
+            // Setting the index programmatically raises SelectedIndexChanged, just as a user's
+            // choice would, so the handlers below run here too (the family's needs the size).
+            AcoesFonteFamiliaComboBox.SelectedIndex = 0;
         }
 
         /// <summary>

@@ -461,6 +461,8 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
 
         private void TipoAutorListaSourceChanged( object sender, EventArgs e )
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (TipoAutorListaSource.Position < 0) return;
             var autorLista = new List<AutorViewModel> {new AutorViewModel()};
             var descricao = TipoAutorListaSource.Current as TipoAutorDescricao;
             if ( descricao != null )
@@ -478,9 +480,10 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
         /// </summary>
         private void StatusListaSourceChanged( object sender, EventArgs e )
         {
+            // Mono raises PositionChanged while the designer initialises the still empty source,
+            // and while a new list has no position yet (-1).
+            if (StatusListaSource.Position < 0) return;
             var descricao = (StatusAssinaturaDigitalDescricao) StatusListaSource.Current;
-            // Mono raises PositionChanged while the designer initialises the still empty source.
-            if (descricao == null) return;
 
             AcoesDocumentoToolButton.Enabled = descricao.Tipo == ( StatusAssinaturaDigital.Pendente );
             processoDataGridViewTextBoxColumn.Visible = descricao.Tipo == StatusAssinaturaDigital.Pendente;

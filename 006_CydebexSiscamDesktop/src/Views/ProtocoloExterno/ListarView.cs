@@ -237,6 +237,8 @@ public partial class ListarView : BaseView
     /// </summary>
     private void StatusListaSourceChanged(object sender, EventArgs e)
     {
+        // Mono raises PositionChanged while a new list has no position yet (-1).
+        if (StatusListaSource.Position < 0) return;
         this.Listar();
     }
 }

@@ -111,8 +111,6 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 
 			ParentForm.AcceptButton = PesquisarButton;
 
-			StatusListaSource.DataSource = Descricoes.StatusProtocoloInternoLista;
-
 			// Module permissions enable Receber and Excluir and make the grid read-only; Preencher
 			// later sets Receber's Enabled from the status alone, which replaces the value set
 			// here.
@@ -137,6 +135,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				index++;
 			}
 			DocumentoComboBoxCheckBox.CheckAll();
+			// Set once the document types are checked: the status change lists at once.
+			StatusListaSource.DataSource = Descricoes.StatusProtocoloInternoLista;
 
 			var ids = tiposDocumento.Select(s => s.Id).ToList();
 			_tiposAutor = Consultar<TipoDocumentoAutorModel>(w => ids.Contains(w.TipoDocumento.Id)).Select(s => s.TipoAutor);
@@ -720,6 +720,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		
 		private void TipoAutorListaSourceChanged(object sender, EventArgs e)
 		{
+			// Mono raises PositionChanged while a new list has no position yet (-1).
+			if (TipoAutorListaSource.Position < 0) return;
 			var autores = new List<AutorViewModel> {new AutorViewModel()};
 			if (TipoAutorListaSource.Current is TipoAutorDescricao tipoAutor)
 				autores.AddRange(tipoAutor.Tipo == TipoAutor.Todos ? _autoresLista.ToList() : _autoresLista.Where(w => w.TipoAutor == tipoAutor.Tipo).ToList());
@@ -771,6 +773,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		/// </summary>
 		private void StatusListaSourceChanged(object sender, EventArgs e)
 		{
+			// Mono raises PositionChanged while a new list has no position yet (-1).
+			if (StatusListaSource.Position < 0) return;
 			var status = (StatusProtocoloInternoDescricao)StatusListaSource.Current;
 			AcoesDocumentoToolButton.Enabled = status.Tipo == StatusProcotoloInterno.Recebido;
 			usuarioRecebimentoDataGridViewTextBoxColumn.Visible = status.Tipo != StatusProcotoloInterno.Enviado;
@@ -916,6 +920,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		/// </summary>
 		private void HoraOpcoesBindingSourceChanged(object sender, EventArgs e)
 		{
+			// Mono raises PositionChanged while a new list has no position yet (-1).
+			if (HoraOpcoesBindingSource.Position < 0) return;
 			_horaOpcoes = ((HoraOpcoesDescricao)HoraOpcoesBindingSource.Current).Tipo;
 			if (_horaOpcoes == HoraOpcoes.Intervalo)
 			{

@@ -550,6 +550,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
         private void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (TipoAutorListaSource.Position < 0) return;
             // The blank first entry lets the user choose no specific author. If there is no
             // current type, only the blank entry is offered.
             var viewModels = new List<AutorViewModel> { new AutorViewModel() };
@@ -620,6 +622,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
         private void StatusListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (StatusListaSource.Position < 0) return;
             // Every change of status position runs a new listing.
             this.Listar();
         }

@@ -100,6 +100,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos {
         }
 
         private void TipoEtiquetaListaSourceChanged(object sender, EventArgs e) {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (CodificacaoListaSource.Position < 0) return;
             _codificacaoEtiquetaTermica = ((TipoEtiquetaTermicaDescricao) CodificacaoListaSource.Current).Tipo;
         }
 
