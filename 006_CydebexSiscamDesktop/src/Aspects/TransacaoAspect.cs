@@ -67,7 +67,6 @@ namespace Cydebex.Siscam.Desktop.Aspects {
 			args.ReturnValue	= false;
 			args.FlowBehavior	= FlowBehavior.RethrowException;
 
-			_session.Flush();
 			_transacao.Rollback();
 		
 			ValidacaoExcecao validacao	= args.Exception as ValidacaoExcecao;

@@ -48,9 +48,10 @@ namespace Cydebex.Siscam.Desktop.Controls
             // The module type selects which view the locator returns.
             Controle = serviceLocator.Get<BaseView>(tipoModulo) as T;
             _fixo = Controle.FixedSize;
-            // The view's size is cleared before it is added, and AutoSize lets the form grow to
+            // The view's size is brought down to its minimum before it is added (Mono keeps an
+            // empty size as the view's own, below its minimum), and AutoSize lets the form grow to
             // fit it.
-            Controle.Size = System.Drawing.Size.Empty;
+            Controle.Size = Controle.MinimumSize;
             Controle.Modulo = tipoModulo;
             Font = new System.Drawing.Font(Font.FontFamily, RegistroConfiguracoes.TamanhoFonte);
 
@@ -66,7 +67,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         {
             _fixo = controle.FixedSize;
             Controle = controle;
-            Controle.Size = System.Drawing.Size.Empty;
+            Controle.Size = Controle.MinimumSize;
             Font = new System.Drawing.Font(Font.FontFamily, RegistroConfiguracoes.TamanhoFonte);
             
             SuspendLayout();

@@ -54,7 +54,8 @@ namespace Cydebex.Siscam.Desktop.Controls {
                 // assignment don't hit the required check.
                 var req = Required;
                 Required = false;
-                base.Text = value;
+                // Mono's MaskedTextBox throws on null where .NET clears the box.
+                base.Text = value ?? string.Empty;
                 Required = req;
             }
             

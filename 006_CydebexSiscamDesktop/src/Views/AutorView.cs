@@ -314,7 +314,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
-            var tipoAutorBase = TipoAutorListaSource.Current as TipoAutorDescricao;
+            // Mono moves the position outside the list while it is emptied, when Current throws.
+            var tipoAutorBase = TipoAutorListaSource.Position >= 0 && TipoAutorListaSource.Position < TipoAutorListaSource.Count ? TipoAutorListaSource.Current as TipoAutorDescricao : null;
 
             if (tipoAutorBase == null)
             {

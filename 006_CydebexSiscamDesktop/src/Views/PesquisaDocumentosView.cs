@@ -880,6 +880,8 @@ namespace Cydebex.Siscam.Desktop.Views
         [ExcecaoAspect]
         private void TipoDocumentoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (TipoDocumentoListaSource.Count > 0 && (TipoDocumentoListaSource.Position < 0 || TipoDocumentoListaSource.Position >= TipoDocumentoListaSource.Count)) return;
             _vinculo = TipoDocumentoListaSource.Current as Vinculo;
             if (_vinculo == null)
             {
@@ -1030,6 +1032,8 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (TipoAutorListaSource.Count > 0 && (TipoAutorListaSource.Position < 0 || TipoAutorListaSource.Position >= TipoAutorListaSource.Count)) return;
             var list = new List<AutorViewModel> { new AutorViewModel() };
             var descricao = TipoAutorListaSource.Current as TipoAutorDescricao;
             if (descricao != null)

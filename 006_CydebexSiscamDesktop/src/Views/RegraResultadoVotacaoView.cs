@@ -116,6 +116,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void TipoDocumentoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (TipoDocumentoListaSource.Count > 0 && (TipoDocumentoListaSource.Position < 0 || TipoDocumentoListaSource.Position >= TipoDocumentoListaSource.Count)) return;
             _tipoDocumento = TipoDocumentoListaSource.Current as TipoDocumentoModel;
 
             SituacaoDocumentoSource.DataSource = Consultar<TipoPorDocumentoModel>()

@@ -179,8 +179,9 @@ namespace Cydebex.Siscam.Desktop.Views
 
         private void DocumentoListaSourceChanged(object sender, EventArgs e)
         {
-            // Mono raises PositionChanged while the designer initialises the still empty source.
-            if (DocumentoListaSource.Current == null) return;
+            // Mono raises PositionChanged while the designer initialises the still empty source,
+            // and while a new list has no position yet.
+            if (DocumentoListaSource.Position < 0 || DocumentoListaSource.Current == null) return;
             _vinculo = (Vinculo)DocumentoListaSource.Current;
 
             // Any Indice of zero or below, including the placeholder, counts as no choice, so

@@ -201,9 +201,9 @@ namespace Cydebex.Siscam.Desktop.Views
             );
 
             // Drops entries whose Id matches the configured session, meeting and public hearing
-            // records. DocumentoSessao is dereferenced without a null check, so it must be
-            // configured.
-            vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
+            // records, each when configured.
+            if (Configuracao2.DocumentoSessao != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
             if (Configuracao2.DocumentoReuniao != null)
                 vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
@@ -296,7 +296,8 @@ namespace Cydebex.Siscam.Desktop.Views
                                   .OrderBy<Vinculo, String>(ob => ob.Texto).ToList()
                 );
 
-            vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
+            if (Configuracao2.DocumentoSessao != null)
+                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
             if (Configuracao2.DocumentoReuniao != null)
                 vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
@@ -691,7 +692,8 @@ namespace Cydebex.Siscam.Desktop.Views
                 vinculos.AddRange(
                     TipoDocumentoModel.ListarVinculos(Session, _atribuicao, _entidades, false).OrderBy(ob => ob.Texto).ToList());
                 
-                vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
+                if (Configuracao2.DocumentoSessao != null)
+                    vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoSessao.Id);
 
                 if (Configuracao2.DocumentoReuniao != null)
                     vinculos.RemoveAll(f => f.Id == Configuracao2.DocumentoReuniao.Id);
@@ -736,8 +738,9 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void DocumentoListaSourceChanged(object sender, EventArgs e)
         {
-            // Mono raises PositionChanged while the designer initialises the still empty source.
-            if (DocumentoListaSource.Current == null) return;
+            // Mono raises PositionChanged while the designer initialises the still empty source,
+            // and while a new list is being bound, when Current throws.
+            if (DocumentoListaSource.Position < 0 || DocumentoListaSource.Position >= DocumentoListaSource.Count || DocumentoListaSource.Current == null) return;
             bool omitirAno;
             switch (_modo)
             {

@@ -15,6 +15,15 @@ using Cydebex.Siscam.Tests.Usuarios;
 using NHibernate;
 using NHibernate.Linq;
 using Xunit;
+using Cydebex.Siscam.Desktop.Controls;
+using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
+using Bancadas = Cydebex.Siscam.Desktop.Views.Autores.Bancadas;
+using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
+using ComissoesTemporarias = Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias;
+using Mesas = Cydebex.Siscam.Desktop.Views.Autores.Mesas;
+using Correspondentes = Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
+using Funcionarios = Cydebex.Siscam.Desktop.Views.Autores.Funcionarios;
+using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
 using Politicos = Cydebex.Siscam.Desktop.Views.Autores.Politicos;
 
 namespace Cydebex.Siscam.Tests.Autores
@@ -51,6 +60,28 @@ namespace Cydebex.Siscam.Tests.Autores
                 }
             }
             return partido;
+        }
+
+
+        private void Gravar(params object[] entidades)
+        {
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                var session = sl.Get<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    foreach (var entidade in entidades) session.Save(entidade);
+                    transacao.Commit();
+                }
+            }
+        }
+
+        private PoliticoModel NovoVereador(PartidoModel partido)
+        {
+            var vereador = new PoliticoModel(TipoAutor.Vereador, Nome("VEREADOR")) { Partido = partido, Ativo = true };
+            Gravar(vereador);
+            return vereador;
         }
 
         [Fact]
@@ -119,6 +150,83 @@ namespace Cydebex.Siscam.Tests.Autores
         }
 
         [Fact]
+        public void Prefeitos_Cadastrar_GravaMudancaPartidariaDependenteAssessorETelefone()
+        {
+            var partido = NovoPartido();
+            var parentesco = new TipoModel { Tipo = Tipo.Parentesco, Descricao = Nome("FILHA"), Descricoes = "FILHA", Ativo = true };
+            var telefone = new TipoModel { Tipo = Tipo.Telefone, Descricao = Nome("CELULAR"), Descricoes = "CELULAR", Ativo = true };
+            Gravar(parentesco, telefone);
+            var nome = Nome("CARLOS PREFEITO");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.PrefeitosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                        Tela.Controle<ComboBox>(f, "MudancasPartidoComboBox").SelectedValue = partido.Id;
+                        Tela.Controle<DateTextBox>(f, "MudancasDataFiliacaoTextBox").Date = new DateTime(2019, 3, 15);
+                        Tela.Clicar(f, "MudancasAcoesTool.MudancasAcoesIncluirToolButton");
+                        Tela.Controle<TextBox>(f, "DependentesNomeTextBox").Text = "JULIA";
+                        Tela.Controle<ComboBox>(f, "DependentesParentescoComboBox").SelectedValue = parentesco.Id;
+                        Tela.Clicar(f, "DependentesAcoesTool.DependentesAcoesIncluirToolButton");
+                        Tela.Controle<TextBox>(f, "AssessoresNomeTextBox").Text = "PEDRO ASSESSOR";
+                        Tela.Clicar(f, "AssessoresAcoesTool.AssessoresAcoesIncluirToolButton");
+                        Tela.Controle<ComboBox>(f, "TelefonesTipoComboBox").SelectedValue = telefone.Id;
+                        Tela.Controle<MaskedTextBox>(f, "TelefonesNumeroTextBox").Text = "1933334444";
+                        Tela.Clicar(f, "TelefonesAcoesTool.EnderecoTelefonesAcoesIncluirToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var gravado = Ler(s => s.Query<PoliticoModel>().Where(w => w.Nome == nome).ToList().Select(p => new
+            {
+                p.TipoAutor,
+                Mudancas = p.MudancasPartidarias.Select(m => new { Partido = m.Partido.Id, m.DataFiliacao }).ToList(),
+                Dependentes = p.Dependentes.Select(d => d.Nome + " " + d.Parentesco.Id).ToList(),
+                Assessores = p.Assessores.Select(a => a.Nome).ToList(),
+                Telefones = p.Telefones.Select(t => t.Tipo.Id).ToList()
+            }).Single());
+            Assert.Equal(TipoAutor.Prefeito, gravado.TipoAutor);
+            var mudanca = Assert.Single(gravado.Mudancas);
+            Assert.Equal(partido.Id, mudanca.Partido);
+            Assert.Equal(new DateTime(2019, 3, 15), mudanca.DataFiliacao);
+            Assert.Equal(new[] { "JULIA " + parentesco.Id }, gravado.Dependentes);
+            Assert.Equal(new[] { "PEDRO ASSESSOR" }, gravado.Assessores);
+            Assert.Equal(new[] { telefone.Id }, gravado.Telefones);
+        }
+
+        [Fact]
+        public void Vereadores_Alterar_GravaONomeMantemOPartidoEMostraOMandato()
+        {
+            var partido = NovoPartido();
+            var vereador = NovoVereador(partido);
+            var legislatura = new LegislaturaModel(1000 + new Random().Next(1000000), new DateTime(2021, 1, 1), new DateTime(2024, 12, 31));
+            Gravar(legislatura, new LegislaturaAutorModel(legislatura, vereador, legislatura.DataPosse, legislatura.DataEncerramento) { Partido = partido });
+            var nome = Nome("NOVO NOME");
+            var mandatos = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        mandatos = Tela.Controle<DataGridView>(f, "LegislaturasDataGridView").Rows.Count;
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(1, mandatos);
+            var gravado = Ler(s => s.Query<PoliticoModel>().Where(w => w.Id == vereador.Id).Select(p => new { p.Nome, Partido = p.Partido.Id }).Single());
+            Assert.Equal(nome, gravado.Nome);
+            Assert.Equal(partido.Id, gravado.Partido);
+        }
+
+        [Fact]
         public void Vereadores_NomeVazio_AvisaENaoGrava()
         {
             Exception erro = null;
@@ -136,6 +244,410 @@ namespace Cydebex.Siscam.Tests.Autores
 
             Assert.IsType<ValidacaoExcecao>(erro);
             Assert.Equal(antes, Ler(s => s.Query<PoliticoModel>().Count()));
+        }
+
+        [Fact]
+        public void Legislaturas_Cadastrar_GravaMembroComPartidoESessaoLegislativa_MembroSemDataAvisa()
+        {
+            var partido = NovoPartido();
+            var vereador = NovoVereador(partido);
+            var numero = 1000 + new Random().Next(1000000);
+            var semData = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Legislaturas.CadastrarView>(sl, TipoModulo.LegislaturasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        var tipos = (BindingSource)Tela.Controle<ComboBox>(f, "MembrosTipoAutorComboBox").DataSource;
+                        tipos.Position = tipos.Cast<TipoAutorDescricao>().ToList().FindIndex(t => t.Tipo == TipoAutor.Vereador);
+                        Tela.Controle<ComboBox>(f, "MembrosAutorComboBox").SelectedValue = vereador.Id;
+                        Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                        // No dates yet: the member is refused with the balloon, nothing listed.
+                        Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+                        semData = Tela.Controle<DataGridView>(f, "MembrosListaGridView").Rows.Count;
+
+                        Tela.Controle<TextBox>(f, "NumeroTextBox").Text = numero.ToString();
+                        Tela.Controle<DateTextBox>(f, "DataPosseTextBox").Date = new DateTime(2025, 1, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2028, 12, 31);
+                        Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+                        Tela.Controle<TextBox>(f, "SessoesLegislativasNumeroTextBox").Text = "1";
+                        Tela.Clicar(f, "SessoesLegislativasAcoesTool.SessoesLegislativasIncluirToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(0, semData);
+            var gravada = Ler(s => s.Query<LegislaturaModel>().Where(w => w.Numero == numero).ToList()
+                .Select(l => new
+                {
+                    Membros = l.Membros.Select(m => new { Autor = m.Autor.Id, Partido = m.Partido.Id, m.DataPosse }).ToList(),
+                    Sessoes = l.SessoesLegislativas.Select(x => x.Numero).ToList()
+                }).Single());
+            var membro = Assert.Single(gravada.Membros);
+            Assert.Equal(vereador.Id, membro.Autor);
+            Assert.Equal(partido.Id, membro.Partido);
+            Assert.Equal(new DateTime(2025, 1, 1), membro.DataPosse);
+            Assert.Equal(new[] { 1 }, gravada.Sessoes);
+        }
+
+        [Fact]
+        public void Legislaturas_SemDataDePosse_AvisaSemMensagemDeExitoENaoGrava()
+        {
+            var numero = 1000 + new Random().Next(1000000);
+            Exception erro = null;
+            var numeroNaTela = string.Empty;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Legislaturas.CadastrarView>(sl, TipoModulo.LegislaturasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NumeroTextBox").Text = numero.ToString();
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        return true;
+                    },
+                    f =>
+                    {
+                        numeroNaTela = Tela.Controle<TextBox>(f, "NumeroTextBox").Text;
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            Assert.Equal(numero.ToString(), numeroNaTela);
+            Assert.False(Ler(s => s.Query<LegislaturaModel>().Any(w => w.Numero == numero)));
+        }
+
+        [Fact]
+        public void ComissoesPermanentes_Cadastrar_GravaComMembroECargo_SemDatasAvisaENaoGrava()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var situacao = new TipoModel { Tipo = Tipo.SituacaoComissao, Descricao = Nome("EM FUNCIONAMENTO"), Descricoes = "EM FUNCIONAMENTO", Ativo = true };
+            var cargo = new TipoModel { Tipo = Tipo.Cargo, Descricao = Nome("PRESIDENTE"), Descricoes = "PRESIDENTE", Ativo = true };
+            Gravar(situacao, cargo, new TipoPorAutorModel(TipoAutor.ComissaoPermanente, cargo));
+            var nome = Nome("COMISSAO DE JUSTICA");
+            Exception erro = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Comissoes.CadastrarView>(sl, TipoModulo.ComissoesPermanentesCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "SiglaTextBox").Text = "CJR";
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "SituacaoComboBox").SelectedValue = situacao.Id;
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+
+                        Tela.Controle<DateTextBox>(f, "DataCriacaoTextBox").Date = new DateTime(2025, 2, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2026, 12, 31);
+                        Tela.Controle<ComboBox>(f, "MembrosAutorComboBox").SelectedValue = vereador.Id;
+                        Tela.Controle<ComboBox>(f, "MembrosCargoComboBox").SelectedValue = cargo.Id;
+                        Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            var gravada = Ler(s => s.Query<ComissaoModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new
+                {
+                    c.TipoAutor, Situacao = c.Situacao.Id, c.DataEncerramento,
+                    Membros = c.Membros.Select(m => new { Autor = m.Autor.Id, Cargo = m.Cargo.Id, m.DataInicio }).ToList()
+                }).Single());
+            Assert.Equal(TipoAutor.ComissaoPermanente, gravada.TipoAutor);
+            Assert.Equal(situacao.Id, gravada.Situacao);
+            Assert.Equal(new DateTime(2026, 12, 31), gravada.DataEncerramento);
+            var membro = Assert.Single(gravada.Membros);
+            Assert.Equal(vereador.Id, membro.Autor);
+            Assert.Equal(cargo.Id, membro.Cargo);
+            Assert.Equal(new DateTime(2025, 2, 1), membro.DataInicio);
+        }
+
+        [Fact]
+        public void Correspondentes_CadastrarEntidade_GravaTelefoneEContatoDaJanelaDeContato()
+        {
+            var tipo = new TipoModel { Tipo = Tipo.Correspondente, Descricao = Nome("ASSOCIACAO"), Descricoes = "ASSOCIACAO", Ativo = true };
+            var telefone = new TipoModel { Tipo = Tipo.Telefone, Descricao = Nome("COMERCIAL"), Descricoes = "COMERCIAL", Ativo = true };
+            Gravar(tipo, telefone);
+            var nome = Nome("ASSOCIACAO DE MORADORES");
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Correspondentes.CadastrarView>(sl, TipoModulo.CorrespondentesCadastro, v => v.Carregar(true),
+                    f =>
+                    {
+                        if (fase == 1)
+                        {
+                            // The contact window, modal over the form.
+                            var contato = Application.OpenForms.OfType<Formulario<Correspondentes.ContatoView>>().FirstOrDefault();
+                            if (contato == null) return false;
+                            fase = 2;
+                            Tela.Controle<TextBox>(contato, "NomeTextBox").Text = "MARIA DA SILVA";
+                            Tela.Controle<TextBox>(contato, "EmailTextBox").Text = "maria@associacao.local";
+                            Tela.Controle<Button>(contato, "SalvarButton").PerformClick();
+                            return false;
+                        }
+                        if (fase != 0) return false;
+                        fase = 1;
+                        Tela.Controle<TextBox>(f, "EntidadeNomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "TipoCorrespondenteComboBox").SelectedValue = tipo.Id;
+                        Tela.Controle<ComboBox>(f, "TelefonesTipoComboBox").SelectedValue = telefone.Id;
+                        Tela.Controle<TextBox>(f, "TelefonesNumeroTextBox").Text = "1155551234";
+                        Tela.Clicar(f, "TelefonesAcoesTool.EnderecoTelefonesAcoesIncluirToolButton");
+                        Tela.Clicar(f, "ContatosAcoesTool.ContatosAcoesIncluirContatoToolButton");
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(2, fase);
+            var gravado = Ler(s => s.Query<CorrespondenteModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new
+                {
+                    c.TipoAutor, c.Entidade, Tipo = c.TipoCorrespondente.Id,
+                    Telefones = c.Telefones.Select(t => t.Numero).ToList(),
+                    Contatos = c.Contatos.Select(t => t.Nome + " " + t.Email).ToList()
+                }).Single());
+            Assert.Equal(TipoAutor.Correspondente, gravado.TipoAutor);
+            Assert.True(gravado.Entidade);
+            Assert.Equal(tipo.Id, gravado.Tipo);
+            Assert.Equal(new[] { "1155551234" }, gravado.Telefones);
+            Assert.Equal(new[] { "MARIA DA SILVA maria@associacao.local" }, gravado.Contatos);
+        }
+
+        [Fact]
+        public void Fornecedores_PessoaSemCargo_AvisaSemMensagemDeExitoENaoGrava()
+        {
+            var tipo = new TipoModel { Tipo = Tipo.Correspondente, Descricao = Nome("FORNECEDOR"), Descricoes = "FORNECEDOR", Ativo = true };
+            Gravar(tipo);
+            var nome = Nome("JOSE FORNECEDOR");
+            Exception erro = null;
+            var aberto = false;
+            var nomeNaTela = string.Empty;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Correspondentes.CadastrarView>(sl, TipoModulo.FornecedoresCadastro, v => v.Carregar(false),
+                    f =>
+                    {
+                        // No position (cargo) is linked to suppliers: the person is refused.
+                        Tela.Controle<TextBox>(f, "CorrespondenteNomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "TipoCorrespondente2ComboBox").SelectedValue = tipo.Id;
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        return true;
+                    },
+                    f =>
+                    {
+                        aberto = f.Visible;
+                        nomeNaTela = Tela.Controle<TextBox>(f, "CorrespondenteNomeTextBox").Text;
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            Assert.True(aberto);
+            Assert.Equal(nome, nomeNaTela);
+            Assert.False(Ler(s => s.Query<CorrespondenteModel>().Any(w => w.Nome == nome)));
+        }
+
+        private TipoModel NovoCargo(TipoAutor tipoAutor)
+        {
+            var cargo = new TipoModel { Tipo = Tipo.Cargo, Descricao = Nome("LIDER"), Descricoes = "LIDER", Ativo = true };
+            Gravar(cargo, new TipoPorAutorModel(tipoAutor, cargo));
+            return cargo;
+        }
+
+        private static void IncluirMembro(Control f, AutorModel autor, TipoModel cargo)
+        {
+            Tela.Controle<ComboBox>(f, "MembrosAutorComboBox").SelectedValue = autor.Id;
+            Tela.Controle<ComboBox>(f, "MembrosCargoComboBox").SelectedValue = cargo.Id;
+            Tela.Clicar(f, "MembrosAcoesTool.MembrosAcoesIncluirToolButton");
+        }
+
+        [Fact]
+        public void Bancadas_Cadastrar_GravaComMembro_NomeVazioAvisaENaoGrava()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var cargo = NovoCargo(TipoAutor.Bancada);
+            var nome = Nome("BANCADA FEMININA");
+            Exception erro = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Bancadas.CadastrarView>(sl, TipoModulo.BancadasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<DateTextBox>(f, "DataCriacaoTextBox").Date = new DateTime(2025, 1, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2028, 12, 31);
+                        IncluirMembro(f, vereador, cargo);
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.IsType<ValidacaoExcecao>(erro);
+            var gravada = Ler(s => s.Query<ComposicaoModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new { c.TipoAutor, Membros = c.Membros.Select(m => m.Autor.Id + "/" + m.Cargo.Id).ToList() }).Single());
+            Assert.Equal(TipoAutor.Bancada, gravada.TipoAutor);
+            Assert.Equal(new[] { vereador.Id + "/" + cargo.Id }, gravada.Membros);
+        }
+
+        [Fact]
+        public void Mesas_Cadastrar_GravaComMembroENomeDoPeriodo()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var cargo = NovoCargo(TipoAutor.Mesa);
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Mesas.CadastrarView>(sl, TipoModulo.MesasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<DateTextBox>(f, "DataEleicaoTextBox").Date = new DateTime(2024, 12, 15);
+                        Tela.Controle<DateTextBox>(f, "DataPosseTextBox").Date = new DateTime(2025, 1, 1);
+                        Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2026, 12, 31);
+                        IncluirMembro(f, vereador, cargo);
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var mesa = Ler(s => s.Query<ComposicaoAutorModel>().Where(w => w.Autor.Id == vereador.Id && w.Cargo.Id == cargo.Id)
+                .Select(m => new { m.Composicao.TipoAutor, m.Composicao.Nome, m.DataInicio }).Single());
+            Assert.Equal(TipoAutor.Mesa, mesa.TipoAutor);
+            Assert.Equal("Mesa Diretora 2025/2026", mesa.Nome);
+            Assert.Equal(new DateTime(2025, 1, 1), mesa.DataInicio);
+        }
+
+        [Fact]
+        public void ComissoesTemporarias_Cadastrar_GravaComPrazoMembroESemEncerramento()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var cargo = NovoCargo(TipoAutor.ComissaoTemporaria);
+            var situacao = new TipoModel { Tipo = Tipo.SituacaoComissao, Descricao = Nome("INSTALADA"), Descricoes = "INSTALADA", Ativo = true };
+            var motivo = new TipoModel { Tipo = Tipo.MotivoEncerramentoComissao, Descricao = Nome("PRAZO"), Descricoes = "PRAZO", Ativo = true };
+            Gravar(situacao, motivo);
+            var nome = Nome("CPI DO TRANSPORTE");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ComissoesTemporarias.CadastrarView>(sl, TipoModulo.ComissoesTemporariasCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "SiglaTextBox").Text = "CPI";
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "SituacaoComboBox").SelectedValue = situacao.Id;
+                        Tela.Controle<ComboBox>(f, "MotivoEncerramentoComboBox").SelectedValue = motivo.Id;
+                        Tela.Controle<DateTextBox>(f, "DataCriacaoTextBox").Date = new DateTime(2025, 3, 1);
+                        Tela.Controle<DateTextBox>(f, "DataPrazoTextBox").Date = new DateTime(2025, 9, 1);
+                        IncluirMembro(f, vereador, cargo);
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var gravada = Ler(s => s.Query<ComissaoTemporariaModel>().Where(w => w.Nome == nome).ToList()
+                .Select(c => new { c.TipoAutor, c.DataPrazo, c.DataEncerramento, Motivo = c.MotivoEncerramento.Id, Membros = c.Membros.Select(m => m.Autor.Id).ToList() }).Single());
+            Assert.Equal(TipoAutor.ComissaoTemporaria, gravada.TipoAutor);
+            Assert.Equal(new DateTime(2025, 9, 1), gravada.DataPrazo);
+            Assert.Null(gravada.DataEncerramento);
+            Assert.Equal(motivo.Id, gravada.Motivo);
+            Assert.Equal(new[] { vereador.Id }, gravada.Membros);
+        }
+
+        [Fact]
+        public void Funcionarios_CadastrarEAlterar_GravaComOrgaoInterno()
+        {
+            var orgao = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA GERAL"));
+            Gravar(orgao);
+            var nome = Nome("ANTONIO SERVIDOR");
+            var novoNome = Nome("ANTONIO S. SERVIDOR");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Funcionarios.CadastrarView>(sl, TipoModulo.FuncionariosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "OrgaoInternoComboBox").SelectedValue = orgao.Id;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+            var cadastrado = Ler(s => s.Query<FuncionarioModel>().Where(w => w.Nome == nome).Select(x => new { x.Id, Orgao = x.OrgaoInterno.Id }).Single());
+            Assert.Equal(orgao.Id, cadastrado.Orgao);
+            var id = cadastrado.Id;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Funcionarios.CadastrarView>(sl, TipoModulo.FuncionariosCadastro, v => v.Carregar(v.Session.Get<FuncionarioModel>(id)),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = novoNome;
+                        Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            var gravado = Ler(s => s.Query<FuncionarioModel>().Where(w => w.Id == id).Select(x => new { x.Nome, x.TipoAutor, Orgao = x.OrgaoInterno.Id }).Single());
+            Assert.Equal(novoNome, gravado.Nome);
+            Assert.Equal(TipoAutor.Funcionario, gravado.TipoAutor);
+            Assert.Equal(orgao.Id, gravado.Orgao);
+        }
+
+        [Fact]
+        public void AutoresLote_Desativar_GravaEmCadaAutor()
+        {
+            var partido = NovoPartido();
+            var vereadores = new[] { NovoVereador(partido), NovoVereador(partido) };
+            var ids = vereadores.Select(v => v.Id).ToList();
+            Func<bool> desativados = () => !Ler(s => s.Query<AutorModel>().Any(w => ids.Contains(w.Id) && w.Ativo));
+            Assert.False(desativados());
+            var clicado = false;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<LoteAutoresView>(sl, TipoModulo.AutoresLote, v => v.Carregar(ids.Select(id => v.Session.Get<AutorModel>(id)).ToList()),
+                    f =>
+                    {
+                        if (clicado) return desativados();
+                        clicado = true;
+                        Tela.Controle<ComboBox>(f, "AtivarComboBox").SelectedIndex = 2;
+                        // The batch runs under a modal progress window: clicked outside the step.
+                        f.BeginInvoke((Action)(() => Tela.Controle<Button>(f, "AplicarButton").PerformClick()));
+                        return false;
+                    });
+            }
+
+            Assert.True(desativados());
+        }
+
+        [Fact]
+        public void Vereadores_PesquisarPorNome_ListaSoOVereador()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var listados = new long[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((IEntidade)r.DataBoundItem.GetType().GetField("Dados").GetValue(r.DataBoundItem)).Id).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { vereador.Id }, listados);
         }
     }
 }

@@ -1,6 +1,7 @@
 /*
  * Archive boxes and featured items through the program's container: a box registered from the box
- * list gets the next number of its year and a number in use is refused; a featured link is
+ * list gets the next number of its year and a number in use is refused; a document is filed in a
+ * box once; new files are added to a box and one deleted; a featured link and a featured file are
  * registered from the featured list and listed.
  */
 using System;
@@ -19,6 +20,9 @@ using CaixasListarView = Cydebex.Siscam.Desktop.Views.Caixas.ListarView;
 using CaixasCadastrarView = Cydebex.Siscam.Desktop.Views.Caixas.CadastrarView;
 using DestaquesListarView = Cydebex.Siscam.Desktop.Views.Destaques.ListarView;
 using DestaquesCadastrarView = Cydebex.Siscam.Desktop.Views.Destaques.CadastrarView;
+using CaixasDocumentosView = Cydebex.Siscam.Desktop.Views.Caixas.DocumentosView;
+using CaixasArquivosView = Cydebex.Siscam.Desktop.Views.Caixas.ArquivosView;
+using PesquisaDocumentosView = Cydebex.Siscam.Desktop.Views.PesquisaDocumentosView;
 
 namespace Cydebex.Siscam.Tests.Caixas
 {
@@ -86,7 +90,7 @@ namespace Cydebex.Siscam.Tests.Caixas
             }
         }
 
-        [Fact(Skip = "Waits for VincularGerarDocumentosView (embedded in the featured-item form): Mono guard in DocumentoListaSourceChanged and the null check of Configuracao2.DocumentoSessao (requests/vtipos.md)")]
+        [Fact]
         public void Destaque_CadastrarLinkPelaLista_GravaEListaDeNovo()
         {
             var titulo = "Portal " + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -132,6 +136,177 @@ namespace Cydebex.Siscam.Tests.Caixas
                 Assert.Equal(TipoDestaque.Url, destaque.Tipo);
                 Assert.Equal("http://127.0.0.1/transparencia", destaque.Url);
                 Assert.Equal(esfera.Id, destaque.Esfera.Id);
+            }
+        }
+
+        /// <summary>
+        /// From the box list, the box's documents window files a document found in the document
+        /// search (with the filing date typed) and lists it; the same document filed again is
+        /// not filed twice.
+        /// </summary>
+        [Fact]
+        public void Caixa_ArquivarDocumentoPelaPesquisa_GravaUmaVezEListaNaCaixa()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = 2200 + new Random().Next(700);
+            CaixaModel caixa = null;
+            DocumentoModel documento = null;
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Atas " + marca };
+                session.Save(caixa);
+                // A document type the administrator may file (an Arquivamento attribution), as the
+                // attributions screen gives it.
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Ata " + marca, Descricoes = "Atas " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                var administrador = session.Query<UsuarioModel>().Single(w => w.Login == Dados.BancoDadosFixture.Administrador[0]);
+                session.Save(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = administrador });
+                documento = new DocumentoModel(tipo, 1, new DateTime(ano, 3, 1)) { Assunto = "Ata " + marca };
+                documento.Renomear();
+                session.Save(documento);
+            });
+            string[] listados = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var documentos = Tela.Aberto<CaixasDocumentosView>();
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesDocumentosToolButton").PerformClick();
+                            return false;
+                        case 1:
+                        case 3:
+                            Tela.Controle<DateTextBox>(documentos, "DataTextBox").Text = "10/03/" + ano;
+                            // The search window is modal: it is opened outside this step.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(documentos, "AcoesIncluirToolButton").PerformClick()));
+                            return false;
+                        case 2:
+                        case 4:
+                            if (pesquisa == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            Tela.Controle<TextBox>(pesquisa, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<TextBox>(pesquisa, "AssuntoTextBox").Text = "Ata " + marca;
+                            Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                            var encontrados = Tela.Controle<DataGridView>(pesquisa, "ListaGridView").Rows;
+                            // Nothing found: the search window is closed, so the step ends.
+                            if (encontrados.Count == 0)
+                            {
+                                Tela.Controle<Button>(pesquisa, "CancelarButton").PerformClick();
+                                return false;
+                            }
+                            encontrados[0].Selected = true;
+                            Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                            return false;
+                        case 5:
+                            listados = Tela.Controle<DataGridView>(documentos, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                                .Select(s => ((CaixaDocumentoViewModel)s.DataBoundItem).Dados.Documento.Assunto).ToArray();
+                            documentos.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal(new[] { "Ata " + marca }, listados);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var arquivado = session.Query<CaixaDocumentoModel>().Single(w => w.Caixa.Id == caixa.Id);
+                Assert.Equal(documento.Id, arquivado.Documento.Id);
+                Assert.Equal(new DateTime(ano, 3, 10), arquivado.Data);
+            }
+        }
+
+        /// <summary>
+        /// From the box list, the box's files window adds a new Word and a new LibreOffice file;
+        /// deleting the first (the question answered) leaves the other first in order.
+        /// </summary>
+        [Fact]
+        public void Caixa_ArquivosNovosEExclusao_GuardaOsArquivosNaOrdem()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = 2200 + new Random().Next(700);
+            CaixaModel caixa = null;
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Contratos " + marca };
+                session.Save(caixa);
+            });
+            var listados = 0;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var arquivos = Tela.Aberto<CaixasArquivosView>();
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesCaixasToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            Tela.Item(arquivos, "AcoesIncluirNovoWord2007MenuItem").PerformClick();
+                            Tela.Item(arquivos, "AcoesIncluirNovoLibreOfficeMenuItem").PerformClick();
+                            var grade = Tela.Controle<DataGridView>(arquivos, "ListaGridView");
+                            listados = grade.Rows.Count;
+                            grade.ClearSelection();
+                            grade.Rows[0].Selected = true;
+                            // The question the deletion asks is modal: it is opened outside this
+                            // step, so the next steps run while it is up and answer it.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(arquivos, "AcoesExcluirToolButton").PerformClick()));
+                            return false;
+                        case 2:
+                            // Waits for the program's deletion question and answers Sim.
+                            var pergunta = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                            if (pergunta == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            Tela.Controle<Button>(pergunta, "SimButton").PerformClick();
+                            return false;
+                        case 3:
+                            arquivos.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal(2, listados);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var restante = session.Query<ArquivoCaixaModel>().Single(w => w.Caixa.Id == caixa.Id);
+                Assert.Equal(".odt", restante.Extensao);
+                Assert.Equal(0, restante.Ordem);
             }
         }
     }

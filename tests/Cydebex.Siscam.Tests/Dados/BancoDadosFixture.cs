@@ -92,6 +92,20 @@ namespace Cydebex.Siscam.Tests.Dados
             Container = builder.Build();
         }
 
+        /// <summary>
+        /// Saves a document type as the type editor (TiposDocumentos.CadastrarView) saves it: with its
+        /// list module and the module's link, which the screens listing every type expect.
+        /// </summary>
+        public static void SalvarTipoDocumento(ISession session, TipoDocumentoModel tipo)
+        {
+            session.Save(tipo);
+            var modulo = new ModuloModel { Nome = tipo.Descricoes, Tipo = TipoModulo.DocumentosLista, Filho = false, Ativo = true };
+            session.Save(modulo);
+            tipo.ModuloVinculo = new ModuloTipoDocumentoModel { TipoDocumento = tipo, Modulo = modulo };
+            session.Save(tipo.ModuloVinculo);
+            modulo.TipoDocumentoVinculo = tipo.ModuloVinculo;
+        }
+
         public ILifetimeScope NovoEscopo()
         {
             return Container.BeginLifetimeScope();

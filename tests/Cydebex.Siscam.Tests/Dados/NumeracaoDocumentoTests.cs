@@ -32,7 +32,7 @@ namespace Cydebex.Siscam.Tests.Dados
                     Descricao = "Indicação " + Guid.NewGuid().ToString("N").Substring(0, 8), Descricoes = "Indicações",
                     TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual
                 };
-                escopo.Resolve<IRepositorio<TipoDocumentoModel>>().Salvar(tipo);
+                BancoDadosFixture.SalvarTipoDocumento(escopo.Resolve<NHibernate.ISession>(), tipo);
 
                 var servico = escopo.Resolve<DocumentoService>();
                 var numeracao = escopo.Resolve<NumeracaoAutomaticaServiceEvento>();

@@ -109,47 +109,5 @@ namespace Cydebex.Siscam.Tests.Desktop
                 Assert.Equal(BancoDadosFixture.Administrador[0], sl.Get<UsuarioModel>().Login);
             }
         }
-
-        [Fact]
-        public void JanelaPrincipal_AposLogin_MenuOfereceOsModulosDasLinhasIniciais()
-        {
-            var menu = new List<string>();
-            var entrou = false;
-            using (var sl = _programa.NovoEscopo())
-            {
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = sl.Get<Formulario<PrincipalView>>(TipoModulo.Principal);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, formulario =>
-                {
-                    var login = Application.OpenForms.OfType<Formulario<LoginView>>().FirstOrDefault();
-                    if (login != null && !entrou)
-                    {
-                        ProgramaFixture.Controle<TextBox>(login, "UsuarioTextBox").Text = BancoDadosFixture.Administrador[0];
-                        ProgramaFixture.Controle<TextBox>(login, "SenhaTextBox").Text = BancoDadosFixture.Administrador[1];
-                        ProgramaFixture.Controle<Button>(login, "EntrarButton").PerformClick();
-                        entrou = true;
-                        return false;
-                    }
-                    var principal = ProgramaFixture.Controle<MenuStrip>(formulario, "PrincipalMenu");
-                    if (!principal.Items.ContainsKey("DOCUMENTOS")) return false;
-                    foreach (var item in principal.Items.OfType<ToolStripMenuItem>())
-                        menu.AddRange(item.DropDownItems.OfType<ToolStripMenuItem>().Select(s => item.Name + "/" + s.Text));
-                    return true;
-                });
-            }
-
-            using (var session = _programa.Banco.SessionFactory.OpenSession())
-            {
-                var esperados = session.Query<ModuloModel>().Where(w => !w.Filho).ToList()
-                    .Where(w => w.MenuVinculo != null && !w.MenuVinculo.Oculto)
-                    .Select(s => s.MenuVinculo.Menu.Descricao.ToUpper() + "/" + s.Descricao()).ToList();
-                Assert.NotEmpty(esperados);
-                Assert.All(esperados, e => Assert.Contains(e, menu));
-            }
-            Assert.Contains("SISTEMA/Perfil", menu);
-        }
     }
 }

@@ -84,7 +84,27 @@ namespace Cydebex.Siscam.Tests.Desktop
             Exception erro = null;
             var thread = new Thread(() =>
             {
-                var formulario = criar();
+                // Mono posts the completions of every WindowsFormsSynchronizationContext (a
+                // BackgroundWorker's among them) to one control, made on the first thread that
+                // used one: each window thread here gets its own, as the program's one UI thread has.
+                var postagens = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+                if (postagens != null)
+                {
+                    var controle = new Control();
+                    controle.CreateControl();
+                    postagens.SetValue(null, controle);
+                }
+                Form formulario;
+                try
+                {
+                    formulario = criar();
+                }
+                catch (Exception ex)
+                {
+                    // A window that cannot be built or loaded fails the test.
+                    erro = ex;
+                    return;
+                }
                 var inicio = DateTime.Now;
                 var timer = new Timer { Interval = 200 };
                 // Mono does not raise a timer's Tick again while its handler runs, so while a step
@@ -121,7 +141,7 @@ namespace Cydebex.Siscam.Tests.Desktop
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
-            if (erro != null) throw erro;
+            if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
         }
 
         /// <summary>
@@ -135,6 +155,17 @@ namespace Cydebex.Siscam.Tests.Desktop
             var texto = (string)caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(caixa);
             caixa.Close();
             return texto;
+        }
+
+        /// <summary>
+        /// Whether the main window's notification worker runs: it shares the sessions of the main
+        /// window and of the permission service, so a step waits for it as a user's pace does.
+        /// </summary>
+        public static bool Notificando(Form principal)
+        {
+            var tela = ((Formulario<PrincipalView>)principal).Controle;
+            var worker = (System.ComponentModel.BackgroundWorker)typeof(PrincipalView).GetField("NotificacoesWorker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tela);
+            return worker.IsBusy;
         }
 
         /// <summary>

@@ -1,15 +1,17 @@
 /*
  * Shared steps of the document and routing screen tests: the administrator logged in on a test
  * scope as the program does after LoginView and PrincipalView (the user bound into the scope and
- * handed to PermissaoService.Login); a document type saved as the type editor saves it (yearly
+ * handed to PermissaoService.Login, dates in pt-BR); a document type saved as the type editor saves it (yearly
  * numbering, its list module and the module's link); and a suffix that keeps each test's names
  * apart in the shared database.
  */
 using System;
+using System.Globalization;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Tests.Dados;
 
 namespace Cydebex.Siscam.Tests.Documentos
@@ -18,6 +20,10 @@ namespace Cydebex.Siscam.Tests.Documentos
     {
         public static UsuarioModel Entrar(IServiceLocator sl)
         {
+            // Dates in pt-BR, as the program reads and writes them.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
+            // The coat of arms the reports print, bound as Main binds it.
+            sl.Bind(locator => new Brasao(locator.Get<Configuracao2>().Brasao, locator.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
             var usuario = sl.Get<IRepositorio<UsuarioModel>>().CarregarPeloLogin(BancoDadosFixture.Administrador[0]);
             sl.Bind(l => usuario, ServiceLocatorReuse.Singleton);
             sl.Get<PermissaoService>().Login(usuario);

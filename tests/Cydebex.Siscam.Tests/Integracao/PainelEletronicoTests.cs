@@ -107,12 +107,12 @@ namespace Cydebex.Siscam.Tests.Integracao
                 var numeracao = new TipoNumeracaoModel { Descricao = "Anual " + marca, Descricoes = "Anuais", TipoNumeracao = TipoNumeracao.Anual };
                 session.Save(numeracao);
                 var tipoMateria = new TipoDocumentoModel { Descricao = "Projeto " + marca, Descricoes = "Projetos", Sigla = "PL", TipoNumeracao = numeracao, TipoNumeracaoProcesso = numeracao, TipoNumeracaoProtocolo = numeracao };
-                session.Save(tipoMateria);
+                BancoDadosFixture.SalvarTipoDocumento(session, tipoMateria);
                 pauta.Materia = new DocumentoModel(tipoMateria, 12, new DateTime(2025, 2, 1)) { Assunto = "Dispõe sobre a praça " + marca };
                 session.Save(pauta.Materia);
 
                 var tipoPauta = new TipoDocumentoModel { Descricao = "Pauta " + marca, Descricoes = "Pautas", TipoNumeracao = numeracao, TipoNumeracaoProcesso = numeracao, TipoNumeracaoProtocolo = numeracao };
-                session.Save(tipoPauta);
+                BancoDadosFixture.SalvarTipoDocumento(session, tipoPauta);
                 var subTipo = new SubTipoDocumentoModel { Descricao = "Ordem do Dia", Descricoes = "Ordens do Dia", TipoDocumento = tipoPauta };
                 session.Save(subTipo);
                 pauta.SessaoDocumento = new SessaoDocumentoModel(tipoPauta, pauta.Sessao) { SubTipo = subTipo };

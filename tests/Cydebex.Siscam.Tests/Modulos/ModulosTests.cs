@@ -1,6 +1,7 @@
 /*
  * Module keys (TipoModulo) as the program joins them to its screens: one screen registered under each
- * key, and every screen of the program registered.
+ * key, every screen of the program registered, and every module of the first rows opened from the main
+ * menu as a user opens it (ModuloClick / ModuloDocumentoClick → ObterNovoForm → Formulario<T>).
  */
 using System;
 using System.Collections.Generic;
@@ -12,6 +13,7 @@ using Autofac;
 using Autofac.Core;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
@@ -57,6 +59,97 @@ namespace Cydebex.Siscam.Tests.Modulos
                 .SelectMany(s => s.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 .Select(s => s.FieldType).ToList();
             Assert.Empty(telas.Where(w => registros.All(a => a.Tipo != w) && !partes.Contains(w)));
+        }
+
+        [Fact]
+        public void MenuPrincipal_CadaModuloDasLinhasIniciaisAbreSuaTela()
+        {
+            var falhas = new List<string>();
+            var abertos = new List<TipoModulo>();
+            List<ToolStripMenuItem> itens = null;
+            var indice = 0;
+            var clicando = false;
+            var inicio = DateTime.Now;
+            // The protocol and package screens ask the chamber's services at once: the stand-in,
+            // set up in Sistema > Configurações as the README says.
+            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "servicos-modulos-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(pasta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "servicos.json"), "{ \"Usuario\": \"camara\", \"Senha\": \"camara\" }");
+            var servidor = new ServicosProtocolo.Servidor("http://127.0.0.1:18090/", pasta);
+            servidor.Iniciar();
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var servicos = configuracoes.ServicosConfiguracao;
+            configuracoes.ServicosConfiguracao = new ServicosConfiguracao { Endpoint = "http://127.0.0.1:18090/", Username = "camara", Password = "camara" };
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    // As at the program's start: nobody logged in, and nothing left in the session the
+                    // permission service shares with the main window's worker (other screen tests
+                    // log users in and close that window while its worker runs).
+                    _programa.Container.Resolve<NHibernate.ISession>().Clear();
+                    _programa.Container.Resolve<PermissaoService>().Logout();
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var mensagem = ProgramaFixture.FecharMensagem();
+                        if (mensagem != null) falhas.Add((itens != null ? itens[indice].Text : "Login") + ": " + mensagem);
+                        // At a user's pace: the worker the main window starts on loading is done before the login.
+                        if (clicando || mensagem != null || DateTime.Now < inicio.AddSeconds(3) || ProgramaFixture.Entrar()) return false;
+                        if (itens == null)
+                        {
+                            // As a user, once the main window has loaded its notifications (a worker that
+                            // shares the permission service's session with the screens).
+                            var menu = ProgramaFixture.Controle<MenuStrip>(formulario, "PrincipalMenu");
+                            if (!menu.Visible || ProgramaFixture.Notificando(formulario)) return false;
+                            itens = menu.Items.OfType<ToolStripMenuItem>().SelectMany(s => s.DropDownItems.OfType<ToolStripMenuItem>())
+                                .Where(w => w.Tag is ModuloModel).ToList();
+                            return false;
+                        }
+                        if (indice == itens.Count) return true;
+
+                        var item = itens[indice];
+                        var modulo = (ModuloModel)item.Tag;
+                        clicando = true;
+                        try
+                        {
+                            item.PerformClick();
+                        }
+                        catch (Exception ex)
+                        {
+                            falhas.Add(item.Text + ": " + ex.GetBaseException().Message);
+                        }
+                        clicando = false;
+                        foreach (var aberto in Application.OpenForms.Cast<Form>().Where(w => w.Owner == formulario).ToList())
+                        {
+                            var tela = aberto.Controls.OfType<BaseView>().SingleOrDefault();
+                            if (tela != null && tela.Modulo == modulo.Tipo) abertos.Add(modulo.Tipo);
+                            aberto.Close();
+                        }
+                        indice++;
+                        return false;
+                    }, TimeSpan.FromMinutes(2));
+                }
+            }
+            finally
+            {
+                servidor.Parar();
+                configuracoes.ServicosConfiguracao = servicos;
+            }
+
+            Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
+            Assert.NotNull(itens);
+            Assert.Equal(itens.Count, indice);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var modulos = session.Query<ModuloModel>().Where(w => !w.Filho).ToList()
+                    .Where(w => w.MenuVinculo != null && !w.MenuVinculo.Oculto).Select(s => s.Tipo).ToList();
+                Assert.Empty(modulos.Except(abertos));
+            }
         }
 
         private static IEnumerable<Type> Hierarquia(Type tipo)

@@ -201,7 +201,7 @@ namespace Cydebex.Siscam.Tests.Relatorios
                     Descricao = "Indicação " + _sufixo, Descricoes = "Indicações " + _sufixo,
                     TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual
                 };
-                escopo.Resolve<IRepositorio<TipoDocumentoModel>>().Salvar(tipo);
+                BancoDadosFixture.SalvarTipoDocumento(escopo.Resolve<NHibernate.ISession>(), tipo);
                 Func<Tipo, string, TipoModel> novoTipo = (t, descricao) =>
                 {
                     var modelo = new TipoModel { Tipo = t, Descricao = descricao + " " + _sufixo, Descricoes = descricao };

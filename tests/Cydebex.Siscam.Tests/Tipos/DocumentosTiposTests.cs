@@ -89,7 +89,7 @@ namespace Cydebex.Siscam.Tests.Tipos
             }
         }
 
-        [Fact(Skip = "Waits for Formulario under Mono: a view with AutoSize and a MinimumSize stays 1x1 in its window (its grid cannot move to a row) (requests/vtipos.md)")]
+        [Fact]
         public void Vinculos_Incluir_LigaOTipoFilhoAoPai()
         {
             var marca = Marca();
@@ -98,7 +98,7 @@ namespace Cydebex.Siscam.Tests.Tipos
             Tela.Gravar(_programa, session =>
             {
                 var anual = session.Query<TipoNumeracaoModel>().First();
-                session.Save(new TipoDocumentoModel { Descricao = pai, Descricoes = pai + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual });
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, new TipoDocumentoModel { Descricao = pai, Descricoes = pai + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual });
             });
             var passo = 0;
             using (var sl = Tela.Entrar(_programa))
@@ -171,7 +171,7 @@ namespace Cydebex.Siscam.Tests.Tipos
             }
         }
 
-        [Fact(Skip = "Waits for 004 ArquivoModelListener: \"select count(*) from arquivo\" names the table Arquivo in lower case, which MariaDB on Linux does not find (requests/vtipos.md)")]
+        [Fact]
         public void Modelos_IncluirNovoWord_GravaOModeloDoTipo()
         {
             int antes;

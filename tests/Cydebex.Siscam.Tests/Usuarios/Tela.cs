@@ -3,9 +3,11 @@
  * Autores: a new service scope of the program's container with a user logged in as LoginView logs
  * one in (bound to the scope, rights loaded by PermissaoService.Login), the view taken by its
  * TipoModulo key into a Formulario, Carregar, then the steps run one after another on the window's
- * message loop (a step returns false to be called again at the next tick).
+ * message loop (a step returns false to be called again at the next tick), under the Brazilian
+ * culture the program runs in.
  */
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
@@ -34,6 +36,8 @@ namespace Cydebex.Siscam.Tests.Usuarios
         public static void Executar<T>(IServiceLocator sl, TipoModulo modulo, Action<T> carregar, params Func<Formulario<T>, bool>[] passos) where T : BaseView
         {
             var indice = 0;
+            // The program runs on Brazilian Windows: dates typed as dd/MM/yyyy.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
             ProgramaFixture.Executar(() =>
             {
                 var formulario = new Formulario<T>(sl, modulo);

@@ -302,5 +302,142 @@ namespace Cydebex.Siscam.Tests.Usuarios
 
             Assert.True(gravado);
         }
+
+        private static long IdDaLinha(DataGridViewRow linha)
+        {
+            var item = linha.DataBoundItem;
+            var dados = item as IEntidade ?? (IEntidade)item.GetType().GetField("Dados").GetValue(item);
+            return dados.Id;
+        }
+
+        private NotificacaoModel NovaNotificacao()
+        {
+            NotificacaoModel notificacao = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                var usuario = Tela.Entrar(sl);
+                notificacao = new NotificacaoModel
+                {
+                    UsuarioDestinatario = usuario, DataEnvio = DateTime.Today, HoraEnvio = DateTime.Now,
+                    Titulo = Nome("Prazo vencido"), Detalhes = "Documento com prazo vencido", Status = StatusNotificacao.NaoLida
+                };
+                var session = sl.Get<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    session.Save(notificacao);
+                    transacao.Commit();
+                }
+            }
+            return notificacao;
+        }
+
+        /// <summary>
+        /// Opens the notifications of the administrator, selects the given one, clicks the tool
+        /// (outside the step: it asks a modal question), answers Yes and waits until pronto.
+        /// </summary>
+        private void ExecutarNotificacoes(NotificacaoModel notificacao, string ferramenta, Func<bool> responder, Func<bool> pronto)
+        {
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<NotificacoesView>(sl, TipoModulo.Notificacao, v => v.Carregar(),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                var linha = grade.Rows.Cast<DataGridViewRow>().Single(r => IdDaLinha(r) == notificacao.Id);
+                                grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 1;
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, ferramenta)));
+                                return false;
+                            case 1:
+                                if (responder()) fase = 2;
+                                return false;
+                            default:
+                                return pronto();
+                        }
+                    });
+            }
+        }
+
+        [Fact]
+        public void Notificacoes_MarcarComoLida_GravaAVisualizacao()
+        {
+            var notificacao = NovaNotificacao();
+            Func<NotificacaoModel> ler = () => Ler(s => s.Get<NotificacaoModel>(notificacao.Id));
+            ExecutarNotificacoes(notificacao, "AcoesTool.AcoesLidasToolButton", () => Tipos.Tela.Responder("Yes"), () => ler().DataVisualizacao != null);
+
+            var lida = ler();
+            Assert.Equal(StatusNotificacao.Lida, lida.Status);
+            Assert.Equal(DateTime.Today, lida.DataVisualizacao);
+        }
+
+        [Fact]
+        public void Notificacoes_Excluir_ApagaANotificacao()
+        {
+            var notificacao = NovaNotificacao();
+            Func<bool> apagada = () => Ler(s => s.Get<NotificacaoModel>(notificacao.Id)) == null;
+            ExecutarNotificacoes(notificacao, "AcoesTool.AcoesExcluirToolButton", () =>
+            {
+                // The program's own confirmation of a deletion (DeleteForm).
+                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                if (confirmacao != null) Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                return confirmacao != null;
+            }, apagada);
+
+            Assert.True(apagada());
+        }
+
+        [Fact]
+        public void Auditoria_PesquisarPorDescricao_ListaOGrupoGravado()
+        {
+            var nome = Nome("GRUPO AUDITADO");
+            NovoGrupo(nome);
+            var listados = new string[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<AuditoriaView>(sl, TipoModulo.Auditorias, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "DescricaoTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((AuditoriaViewModel)r.DataBoundItem).Dados)
+                            .Select(a => a.Modulo + ": " + a.Descricao).ToArray();
+                        return true;
+                    });
+            }
+
+            var auditoria = Assert.Single(listados);
+            Assert.Contains(nome, auditoria);
+        }
+
+        [Fact]
+        public void Usuarios_SenhasDiferentes_AvisaENaoGrava()
+        {
+            var login = Nome("d").Replace(" ", "").ToLower();
+            Exception erro = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<CadastrarUsuarioView>(sl, TipoModulo.UsuariosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = "Usuário Distraído";
+                        Tela.Controle<TextBox>(f, "LoginTextBox").Text = login;
+                        Tela.Controle<TextBox>(f, "SenhaTextBox").Text = "segredo";
+                        Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "segredo2";
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        return true;
+                    });
+            }
+
+            Assert.Equal("Campos SENHA e CONFIRMAR SENHA diferentes!", Assert.IsType<ValidacaoExcecao>(erro).Message);
+            Assert.False(Ler(s => s.Query<UsuarioModel>().Any(w => w.Login == login)));
+        }
     }
 }

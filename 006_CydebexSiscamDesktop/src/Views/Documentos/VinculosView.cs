@@ -112,7 +112,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         public override void Carregar()
         {
             base.Carregar();
-            _tipoDocumentoVinculo = Session.Get<TipoDocumentoVinculoModel>(Configuracao2.TipoDocumentoVinculoNormal);
+            _tipoDocumentoVinculo = Session.Get(Configuracao2.TipoDocumentoVinculoNormal);
             VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.VinculoDocumento, "Não especificado");
         }
 

@@ -452,6 +452,8 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
 
         private void AutoresTiposListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (AutoresTiposListaSource.Count > 0 && (AutoresTiposListaSource.Position < 0 || AutoresTiposListaSource.Position >= AutoresTiposListaSource.Count)) return;
             // An empty type list leaves Current null, which empties the author combo.
             var tipoAutor = AutoresTiposListaSource.Current as TipoAutorDescricao;
             if (tipoAutor == null)
@@ -466,9 +468,10 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
                 var membros = _eleicao.Membros.Where(w => w.Acao != TipoAcao.Excluir).ToList();
                 var autores =
                     _autoresLista.Except(membros.Select(s => new AutorViewModel(s.Autor)), _entidadeComparer);
+                // Materialised: Mono's BindingSource resets the enumerator of a lazy query.
                 AutoresListaSource.DataSource =
                     _tipoAutor != TipoAutor.Todos
-                        ? autores.Where(w => w.TipoAutor == _tipoAutor)
+                        ? autores.Where(w => w.TipoAutor == _tipoAutor).ToList()
                         : autores.ToList().Cast<object>();
             }
         }

@@ -104,7 +104,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             // Take(Count - 1) drops the last office type from the entry combo; with four types,
             // for example, the combo shows the first three, while the grid column on the next line
             // keeps all four.
-            PosseBaseListaSource.DataSource = Descricoes.TiposPosseLista.Take(Descricoes.TiposPosseLista.Count() - 1);
+            PosseBaseListaSource.DataSource = Descricoes.TiposPosseLista.Take(Descricoes.TiposPosseLista.Count() - 1).ToList();
             PosseMembrosListaSource.DataSource = Descricoes.TiposPosseLista;
             // The first ToList materializes the filtered, sorted authors before each one is
             // wrapped in an AutorViewModel.
@@ -146,7 +146,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             PartidosListaSource.DataSource = _partidos.ToList();
             _partidos.Add(new PartidoModel());
             PartidosMembrosListaSource.DataSource = _partidos;
-            PosseBaseListaSource.DataSource = Descricoes.TiposPosseLista.Take(Descricoes.TiposPosseLista.Count() - 1);
+            PosseBaseListaSource.DataSource = Descricoes.TiposPosseLista.Take(Descricoes.TiposPosseLista.Count() - 1).ToList();
             PosseMembrosListaSource.DataSource = Descricoes.TiposPosseLista;
             // The entity is fetched through the current session before ListarMembros and
             // ListarSessoesLegislativas, which read its collections.
@@ -210,17 +210,16 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         {
             try
             {
-                // Preencher throws on a duplicate number; Excecao then decides whether the
-                // exception is handled here or rethrown.
+                // Preencher throws on a duplicate number or an empty required date.
                 Preencher();
                 Salvar(_legislatura);
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (!Excecao(ex))
-                    throw;
-                return false;
+                // Validation errors too go to the transaction aspect, which rolls back and shows
+                // them, so no success is reported.
+                throw;
             }
         }
 
@@ -257,11 +256,11 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
                 Salvar(_legislatura);
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (!Excecao(ex))
-                    throw;
-                return false;
+                // Validation errors too go to the transaction aspect, which rolls back and shows
+                // them, so no success is reported.
+                throw;
             }
         }
 
@@ -529,7 +528,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             _tipoAutor = tipoAutor.Tipo;
             // TipoAutor.Nenhum lists every legislative author; any other type filters the cached
             // list.
-            AutoresListaSource.DataSource = _tipoAutor != TipoAutor.Todos ? _autoresLista.Where(w => w.TipoAutor == _tipoAutor) : _autoresLista.ToList();
+            AutoresListaSource.DataSource = _tipoAutor != TipoAutor.Todos ? _autoresLista.Where(w => w.TipoAutor == _tipoAutor).ToList() : _autoresLista.ToList();
             // The flag is false only for Prefeito, Outros, VicePrefeito and Vereador, so those are
             // the only types whose party, office and votes controls are enabled.
             var mostrarPartidoPosse = _tipoAutor != TipoAutor.Prefeito && _tipoAutor != TipoAutor.Vereador3I && _tipoAutor != TipoAutor.Candidato && _tipoAutor != TipoAutor.Vereador;
@@ -563,6 +562,8 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
         /// </summary>
         private void MembrosListaGridViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // Mono formats cells while the grid is built, before a row has its item.
+            if (!(MembrosListaGridView.Rows[e.RowIndex].DataBoundItem is LegislaturaAutorViewModel)) return;
             var tipoAutor = ((LegislaturaAutorViewModel)MembrosListaGridView.Rows[e.RowIndex].DataBoundItem).Dados.Autor.TipoAutor;
 
             // Columns 0 to 3 (member, name, posse and end dates) keep their designer styling. From

@@ -69,8 +69,8 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
         {
             this.LicitacaoParticipante.Autor = this.autorControl1.Autor;
             // UsarApelido is taken from the author chosen at save time, not kept from an earlier
-            // selection.
-            this.LicitacaoParticipante.UsarApelido = this.LicitacaoParticipante.Autor.UsarApelido;
+            // selection; with none chosen the caller refuses the participant.
+            this.LicitacaoParticipante.UsarApelido = this.LicitacaoParticipante.Autor?.UsarApelido == true;
             this.LicitacaoParticipante.Observacoes = this.ObservacoesTextBox.Text;
 
             // An empty field leaves ValorTotal as the model already holds it instead of writing

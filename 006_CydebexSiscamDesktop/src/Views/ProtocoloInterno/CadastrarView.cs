@@ -338,6 +338,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 
         private void DocumentoListaSourceChanged(object sender, EventArgs eventArgs)
         {
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (DocumentoListaSource.Count > 0 && (DocumentoListaSource.Position < 0 || DocumentoListaSource.Position >= DocumentoListaSource.Count)) return;
             var vinculo = DocumentoListaSource.Current as Vinculo;
             // The type chooser is hidden when a document already exists or when there is a parent
             // document, and then a position change must not reload.

@@ -111,6 +111,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 
 			ParentForm.AcceptButton = PesquisarButton;
 
+
 			// Module permissions enable Receber and Excluir and make the grid read-only; Preencher
 			// later sets Receber's Enabled from the status alone, which replaces the value set
 			// here.
@@ -135,8 +136,6 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				index++;
 			}
 			DocumentoComboBoxCheckBox.CheckAll();
-			// Set once the document types are checked: the status change lists at once.
-			StatusListaSource.DataSource = Descricoes.StatusProtocoloInternoLista;
 
 			var ids = tiposDocumento.Select(s => s.Id).ToList();
 			_tiposAutor = Consultar<TipoDocumentoAutorModel>(w => ids.Contains(w.TipoDocumento.Id)).Select(s => s.TipoAutor);
@@ -159,6 +158,9 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			// handler then swaps itself for the regular paging handlers.
 			PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
+			// Bound once the document types are listed: Mono raises PositionChanged as the list is
+			// bound, and that handler lists the protocols.
+			StatusListaSource.DataSource = Descricoes.StatusProtocoloInternoLista;
 			// Called directly because setting Checked to a value it already holds raises no
 			// CheckedChanged, so without this call the simple layout would never be applied.
 			PesquisaAvancada(_consultaConfiguracao.ConsultaAvancada);
@@ -720,8 +722,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		
 		private void TipoAutorListaSourceChanged(object sender, EventArgs e)
 		{
-			// Mono raises PositionChanged while a new list has no position yet (-1).
-			if (TipoAutorListaSource.Position < 0) return;
+			// Mono moves the position while a new list is being bound, when Current throws.
+			if (TipoAutorListaSource.Count > 0 && (TipoAutorListaSource.Position < 0 || TipoAutorListaSource.Position >= TipoAutorListaSource.Count)) return;
 			var autores = new List<AutorViewModel> {new AutorViewModel()};
 			if (TipoAutorListaSource.Current is TipoAutorDescricao tipoAutor)
 				autores.AddRange(tipoAutor.Tipo == TipoAutor.Todos ? _autoresLista.ToList() : _autoresLista.Where(w => w.TipoAutor == tipoAutor.Tipo).ToList());
@@ -773,8 +775,9 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		/// </summary>
 		private void StatusListaSourceChanged(object sender, EventArgs e)
 		{
-			// Mono raises PositionChanged while a new list has no position yet (-1).
-			if (StatusListaSource.Position < 0) return;
+			// Mono raises PositionChanged while the designer initialises the still empty source and
+			// moves the position while a new list is being bound, when Current throws.
+			if (StatusListaSource.Position < 0 || StatusListaSource.Position >= StatusListaSource.Count) return;
 			var status = (StatusProtocoloInternoDescricao)StatusListaSource.Current;
 			AcoesDocumentoToolButton.Enabled = status.Tipo == StatusProcotoloInterno.Recebido;
 			usuarioRecebimentoDataGridViewTextBoxColumn.Visible = status.Tipo != StatusProcotoloInterno.Enviado;
@@ -920,8 +923,9 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		/// </summary>
 		private void HoraOpcoesBindingSourceChanged(object sender, EventArgs e)
 		{
-			// Mono raises PositionChanged while a new list has no position yet (-1).
-			if (HoraOpcoesBindingSource.Position < 0) return;
+			// Mono raises PositionChanged while the designer initialises the still empty source and
+			// moves the position while a new list is being bound, when Current throws.
+			if (HoraOpcoesBindingSource.Position < 0 || HoraOpcoesBindingSource.Position >= HoraOpcoesBindingSource.Count) return;
 			_horaOpcoes = ((HoraOpcoesDescricao)HoraOpcoesBindingSource.Current).Tipo;
 			if (_horaOpcoes == HoraOpcoes.Intervalo)
 			{

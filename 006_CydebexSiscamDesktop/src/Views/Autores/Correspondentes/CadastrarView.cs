@@ -232,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
         /// <summary>
         /// Preencher may throw ValidacaoExcecao before base.Salvar runs, in which case nothing is
-        /// saved and the exception's own Tratar handles it.
+        /// saved and the transaction aspect shows it.
         /// </summary>
         [TransacaoAspect]
         protected virtual bool Incluir()
@@ -244,10 +244,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
                 return false;
             }
-            catch (ValidacaoExcecao excecao)
+            catch (ValidacaoExcecao)
             {
-                Excecao(excecao);
-                return true;
+                // Rethrown, so the transaction aspect rolls back and shows the balloon instead of
+                // reporting a save.
+                throw;
             }
         }
 
@@ -283,10 +284,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
                 return false;
             }
-            catch (ValidacaoExcecao excecao)
+            catch (ValidacaoExcecao)
             {
-                Excecao(excecao);
-                return true;
+                // Rethrown, so the transaction aspect rolls back and shows the balloon instead of
+                // reporting a save.
+                throw;
             }
         }
 

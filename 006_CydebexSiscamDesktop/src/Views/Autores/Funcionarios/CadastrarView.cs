@@ -162,9 +162,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
 
             NomeTextBox.Text = _funcionario.Nome;
             ObservacoesTextBox.Text = _funcionario.Observacoes;
-            // SelectedValue matches the combo's ValueMember Id, so the department list must
-            // already be bound. Inicializar binds it above.
-            OrgaoInternoComboBox.SelectedValue = _funcionario.OrgaoInterno.Id;
+            // The department list must already be bound; Inicializar binds it above. It is chosen
+            // through the list's position: under Mono the combo's SelectedValue set here, before
+            // the form is shown, was lost (the first department was saved).
+            OrgaoInternoListaSource.Position = OrgaoInternoListaSource.IndexOf(_funcionario.OrgaoInterno);
             AtivoCheckBox.Checked = _funcionario.Ativo;
             PublicarCheckBox.Checked = _funcionario.Publicar;
 

@@ -338,6 +338,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// </summary>
         void ObjetivoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet.
+            if (ObjetivoListaSource.Position < 0 && ObjetivoListaSource.Count > 0) return;
             var objetivo = (TipoPorAutorListaViewModel) ObjetivoListaSource.Current;
             var resultados = new List<TipoModel>
                                  {

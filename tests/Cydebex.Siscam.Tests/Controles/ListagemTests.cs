@@ -1,0 +1,149 @@
+/*
+ * The shared pieces of the list screens (BaseView), through the user list: the paging buttons
+ * (BaseView.Paginacao behind a BindingNavigator) page through the rows found, and
+ * BaseView.GerarRelatorio builds the report on its own thread, records the printing and opens
+ * RelatorioView with the report's data.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Tipos;
+using NHibernate.Linq;
+using Xunit;
+using UsuariosListarView = Cydebex.Siscam.Desktop.Views.Usuarios.ListarView;
+
+namespace Cydebex.Siscam.Tests.Controles
+{
+    [Collection(ProgramaFixture.Colecao)]
+    public class ListagemTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public ListagemTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        /// <summary>
+        /// Three users whose names share a fresh mark; gives the mark.
+        /// </summary>
+        private string TresUsuarios()
+        {
+            var marca = "LISTAGEM " + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            Tela.Gravar(_programa, session =>
+            {
+                for (var i = 1; i <= 3; i++)
+                {
+                    session.Save(new UsuarioModel { Nome = marca + " " + i, Login = marca.Replace(" ", "") + i, Ativo = true });
+                }
+            });
+            return marca;
+        }
+
+        private void Executar(string titulo, Func<Formulario<UsuariosListarView>, bool> passo)
+        {
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<UsuariosListarView>(sl, TipoModulo.UsuariosLista);
+                    formulario.Text = titulo;
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario => passo((Formulario<UsuariosListarView>)formulario));
+            }
+        }
+
+        private static List<string> Linhas(UsuariosListarView view)
+        {
+            return Tela.Campo<BindingSource>(view, "UsuariosViewSource").Cast<UsuarioModel>().Select(s => s.Nome).ToList();
+        }
+
+        [Fact]
+        public void Paginacao_ProximaEAnterior_PassamPelasLinhasAchadas()
+        {
+            var marca = TresUsuarios();
+            var paginas = new List<List<string>>();
+            var registros = RegistroConfiguracoes.PaginacaoRegistros;
+            RegistroConfiguracoes.PaginacaoRegistros = 2;
+            try
+            {
+                Executar("Usuários", formulario =>
+                {
+                    var view = formulario.Controle;
+                    Tela.Campo<TextBox>(view, "NomeTextBox").Text = marca;
+                    Tela.Campo<Button>(view, "PesquisarButton").PerformClick();
+                    paginas.Add(Linhas(view));
+                    Tela.Item(view, "PaginacaoProximaPaginaToolButton").PerformClick();
+                    paginas.Add(Linhas(view));
+                    Tela.Item(view, "PaginacaoPaginaAnteriorToolButton").PerformClick();
+                    paginas.Add(Linhas(view));
+                    return true;
+                });
+            }
+            finally
+            {
+                RegistroConfiguracoes.PaginacaoRegistros = registros;
+            }
+
+            Assert.Equal(new[] { marca + " 1", marca + " 2" }, paginas[0]);
+            Assert.Equal(new[] { marca + " 3" }, paginas[1]);
+            Assert.Equal(paginas[0], paginas[2]);
+        }
+
+        [Fact]
+        public void GerarRelatorio_RelacaoDosAchados_AuditaEAbreORelatorioComOsDados()
+        {
+            var marca = TresUsuarios();
+            var titulo = "Usuários " + marca;
+            var texto = string.Empty;
+            var passo = 0;
+            Executar(titulo, formulario =>
+            {
+                switch (passo++)
+                {
+                    case 0:
+                        Tela.Campo<TextBox>(formulario.Controle, "NomeTextBox").Text = marca;
+                        Tela.Item(formulario, "AcoesRelacaoMenuItem").PerformClick();
+                        return false;
+                    case 1:
+                        // The preview runs on its own thread: it is read there and closed by its
+                        // own thread before the test ends.
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null)
+                        {
+                            passo--;
+                            return false;
+                        }
+                        var arquivo = Path.GetTempFileName();
+                        var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                        ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                        texto = File.ReadAllText(arquivo);
+                        File.Delete(arquivo);
+                        relatorio.BeginInvoke((Action)relatorio.Close);
+                        return false;
+                    default:
+                        return Tela.Aberto<RelatorioView>() == null;
+                }
+            });
+
+            Assert.Contains(marca + " 1", texto);
+            Assert.Contains(marca + " 3", texto);
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.True(session.Query<AuditoriaModel>().Any(w => w.Acao == TipoAcao.Relatorio && w.Descricao == "Relatório de Usuários" && w.Modulo == "Relatórios - " + titulo));
+            }
+        }
+    }
+}

@@ -1,0 +1,178 @@
+/*
+ * Jobs of the protocol screens, each opened as the main menu opens it (the protocol list of a
+ * numbering type) from the program's container with the administrator logged in, on data the test
+ * enters; checked from a new session of the database.
+ */
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Documentos;
+using Cydebex.Siscam.Tests.Tipos;
+using NHibernate.Linq;
+using Xunit;
+using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
+using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
+using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
+using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
+
+namespace Cydebex.Siscam.Tests.Protocolos
+{
+    [Collection(ProgramaFixture.Colecao)]
+    public class ProtocolosTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public ProtocolosTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        /// <summary>
+        /// A document type of its own protocol numbering that the administrator may protocol (the
+        /// type's Protocolo attribution to the user).
+        /// </summary>
+        private TipoDocumentoModel NovoTipoProtocolado()
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + Apoio.Sufixo());
+                var protocolo = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Protocolo " + tipo.Descricao, Descricoes = "Protocolos" };
+                sl.Get<IRepositorio<TipoNumeracaoModel>>().Salvar(protocolo);
+                tipo.TipoNumeracaoProtocolo = protocolo;
+                sl.Get<IRepositorio<TipoDocumentoModel>>().Salvar(tipo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Protocolo, TipoDocumento = tipo, Entidade = usuario });
+                uow.Salvar();
+                return tipo;
+            }
+        }
+
+        [Fact]
+        public void Protocolo_CadastrarPelaLista_GeraODocumentoProtocolado()
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Pedido " + Apoio.Sufixo();
+            var ano = DateTime.Today.Year;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoNumeracaoModel>(tipo.TipoNumeracaoProtocolo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    switch (passo)
+                    {
+                        case 0:
+                            passo++;
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            passo++;
+                            var cadastro = Tela.Aberto<ProtocolosCadastrarView>().Controle;
+                            var documentos = Tela.Controle<ComboBox>(cadastro, "DocumentoComboBox");
+                            documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == tipo.Descricao);
+                            Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "31";
+                            Tela.Campo<TextBox>(cadastro, "AnoTextBox").Text = ano.ToString();
+                            Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraTextBox").Text = "10:20";
+                            // The document form opens as a dialog, answered by the next step.
+                            Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                            cadastro.ParentForm.Close();
+                            return false;
+                        case 2:
+                            var documento = Tela.Aberto<DocumentosCadastrarView>();
+                            if (documento == null) return false;
+                            passo++;
+                            Tela.Campo<MemoTextBox>(documento.Controle, "AssuntoTextBox").Text = assunto;
+                            Tela.Campo<Button>(documento.Controle, "OkButton").PerformClick();
+                            return false;
+                        default:
+                            return passo++ > 4;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal(assunto, documento.Assunto);
+                Assert.Equal(31, documento.Protocolo.Numero);
+                Assert.Equal(ano, documento.Protocolo.Ano);
+                Assert.Equal(new TimeSpan(10, 20, 0), documento.Protocolo.Hora.TimeOfDay);
+            }
+        }
+    
+        [Fact]
+        public void ProtocoloInterno_ReceberPelaLista_GeraODocumentoEMarcaRecebido()
+        {
+            ProtocoloInternoModel enviado;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + Apoio.Sufixo());
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.ProtocoloInterno, TipoDocumento = tipo, Entidade = usuario });
+                var agora = DateTime.Now;
+                enviado = new ProtocoloInternoModel
+                {
+                    Tipo = TipoProtocoloInternoDados.Interno, Status = StatusProcotoloInterno.Enviado, TipoDocumento = tipo, Numero = 5, Ano = agora.Year,
+                    DataDocumento = agora.Date, DataEnvio = agora.Date, HoraEnvio = agora, UsuarioEnvio = usuario, Assunto = "Pedido interno " + tipo.Descricao
+                };
+                sl.Get<IRepositorio<ProtocoloInternoModel>>().Salvar(enviado);
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ProtocoloInterno.ListarView>(sl, TipoModulo.ProtocoloInterno);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    switch (passo)
+                    {
+                        case 0:
+                            passo++;
+                            Tela.Controle<TextBox>(formulario, "AssuntoTextBox").Text = enviado.Assunto;
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                            Assert.Equal(1, grade.Rows.Count);
+                            grade.Rows[0].Selected = true;
+                            Tela.Item(formulario, "AcoesReceberToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            passo++;
+                            var cadastro = Tela.Aberto<ProtocoloInterno.CadastrarView>().Controle;
+                            Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                            return false;
+                        default:
+                            return passo++ > 3;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var recebido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Recebido, recebido.Status);
+                Assert.Equal(enviado.Assunto, recebido.Documento.Assunto);
+                Assert.Equal(enviado.TipoDocumento.Id, recebido.Documento.TipoDocumento.Id);
+            }
+        }
+    }
+}

@@ -1,0 +1,341 @@
+/*
+ * Jobs of the session screens (sessions, meetings, public hearings; their attendance lists, votes
+ * and open floor), each opened by its TipoModulo key from the program's container with the
+ * administrator logged in, on data the test enters; checked from a new session of the database.
+ */
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
+using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Tipos;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Documentos;
+using NHibernate.Linq;
+using Xunit;
+using SessoesListarView = Cydebex.Siscam.Desktop.Views.Sessoes.ListarView;
+using SessoesCadastrarView = Cydebex.Siscam.Desktop.Views.Sessoes.CadastrarView;
+using Frequencia = Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia;
+using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
+
+namespace Cydebex.Siscam.Tests.Sessoes
+{
+    [Collection(ProgramaFixture.Colecao)]
+    public class SessoesTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public SessoesTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        private static string Marca() => Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        private TipoModel NovoTipo(Tipo tipo)
+        {
+            var marca = Marca();
+            var modelo = new TipoModel { Tipo = tipo, Descricao = "Ordinária " + marca, Descricoes = "Ordinárias " + marca, Ativo = true };
+            Tela.Gravar(_programa, session => session.Save(modelo));
+            return modelo;
+        }
+
+        /// <summary>
+        /// A session of its own year (the only one the list shows for that year), as the session
+        /// form stores it.
+        /// </summary>
+        private SessaoModel NovaSessao(ClasseSessao classe = ClasseSessao.Sessao)
+        {
+            var tipo = NovoTipo(SessaoModuloPropriedades.Construir(classe).Tipo);
+            var ano = 2200 + new Random().Next(700);
+            var sessao = new SessaoModel { Classe = classe, Tipo = tipo, Numero = 1, Ano = ano, Data = new DateTime(ano, 2, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+            sessao.Descrever();
+            Tela.Gravar(_programa, session => session.Save(sessao));
+            return sessao;
+        }
+
+        private PoliticoModel NovoVereador()
+        {
+            var sigla = "P" + Marca().ToUpper();
+            var partido = new PartidoModel { Sigla = sigla, Descricao = "PARTIDO " + sigla, Descricoes = "PARTIDO " + sigla };
+            var vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "VEREADOR " + sigla, Apelido = "VER", Legislativo = true, Ativo = true, Partido = partido };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(partido);
+                session.Save(vereador);
+            });
+            return vereador;
+        }
+
+        /// <summary>
+        /// Opens the list of the session's kind from the menu, finds the session by its year and
+        /// runs the steps that follow on the window, one after another (a step returns false to be
+        /// called again at the next tick).
+        /// </summary>
+        private void NaLista(SessaoModel sessao, TipoModulo lista, params Func<Form, bool>[] passos)
+        {
+            var passo = -1;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<SessoesListarView>(sl, lista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    if (passo < 0)
+                    {
+                        Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = sessao.Ano.ToString();
+                        Tela.Controle<TextBox>(formulario, "AnoFinalTextBox").Text = sessao.Ano.ToString();
+                        Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                    }
+                    else
+                    {
+                        // The index moves on before the step runs: a step that opens a dialog
+                        // waits in it while the next step (called by the fixture's second timer)
+                        // answers it.
+                        var atual = passo++;
+                        if (passos[atual](formulario) == false)
+                        {
+                            if (passo == atual + 1) passo = atual;
+                            return false;
+                        }
+                        return passo == passos.Length;
+                    }
+                    return ++passo == passos.Length;
+                });
+            }
+        }
+
+        private static T Escolher<T>(ComboBox combo, Func<T, bool> item)
+        {
+            combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
+            return (T)combo.SelectedItem;
+        }
+
+        /// <summary>
+        /// A document of a new type that the administrator may take as a matter to vote (the
+        /// type's Materia attribution to the user), numbered 1 of the session's year.
+        /// </summary>
+        private DocumentoModel NovaMateria(int ano)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Projeto " + Marca());
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Materia, TipoDocumento = tipo, Entidade = usuario });
+                var documento = new DocumentoModel(tipo, 1, new DateTime(ano, 1, 5)) { Assunto = "Matéria " + tipo.Descricao };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+                return documento;
+            }
+        }
+
+        [Fact]
+        public void Votacao_CadastrarPelaSessao_GravaAMateriaEOVotoNominal()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            var tipo = NovoTipo(Tipo.TipoVotacao);
+            var fase = NovoTipo(Tipo.Fase);
+            var resultado = NovoTipo(Tipo.ResultadoVotacao);
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Tela.Item(Tela.Aberto<Votacoes.ListarView>(), "AcoesIncluirToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    // The document search opens as a dialog, answered by the next step.
+                    ((ToolStripSplitButton)Tela.Item(Tela.Aberto<Votacoes.CadastrarView>(), "MateriasAcoesIncluirSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    if (pesquisa == null) return false;
+                    Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == materia.TipoDocumento.Descricao);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    var grade = Tela.Controle<DataGridView>(pesquisa, "ListaGridView");
+                    Assert.Equal(1, grade.Rows.Count);
+                    grade.Rows[0].Selected = true;
+                    Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var cadastro = Tela.Aberto<Votacoes.CadastrarView>().Controle;
+                    if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
+                    Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "VotosAutorComboBox"), w => w.Id == vereador.Id);
+                    Escolher<TipoVotoDescricao>(Tela.Campo<ComboBox>(cadastro, "VotosVotoComboBox"), w => w.Tipo == TipoVoto.Contra);
+                    ((ToolStripSplitButton)Tela.Item(cadastro, "VotosAcoesIncluirToolSplitButton")).PerformButtonClick();
+                    // The nominal vote fills the tally.
+                    Assert.Equal("1", Tela.Campo<TextBox>(cadastro, "ContraTextBox").Text);
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    cadastro.ParentForm.Close();
+                    return true;
+                },
+                f => Tela.Controle<DataGridView>(Tela.Aberto<Votacoes.ListarView>(), "ListaGridView").Rows.Count == 1);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var votacao = session.Query<VotacaoModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(materia.Id, votacao.Documento.Id);
+                Assert.Equal(resultado.Id, votacao.Resultado.Id);
+                Assert.Equal(1, votacao.Contra);
+                Assert.Null(votacao.Favor);
+                var voto = votacao.Votos.Single();
+                Assert.Equal(vereador.Id, voto.Autor.Id);
+                Assert.Equal(TipoVoto.Contra, voto.Voto);
+            }
+        }
+
+        [Fact]
+        public void Frequencia_CadastrarPelaSessao_GravaAPresencaDoVereador()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var momento = NovoTipo(Tipo.MomentoFrequencia);
+            var presente = NovoTipo(Tipo.PresencaFrequencia);
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesFrequenciaToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Tela.Item(Tela.Aberto<Frequencia.ListarView>(), "AcoesIncluirToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var cadastro = Tela.Aberto<Frequencia.CadastrarView>().Controle;
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "MomentoComboBox"), w => w.Id == momento.Id);
+                    Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraTextBox").Text = "09:15";
+                    Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasAutorComboBox"), w => w.Id == vereador.Id);
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasPresencaComboBox"), w => w.Id == presente.Id);
+                    ((ToolStripSplitButton)Tela.Item(cadastro, "FrequenciasAcoesIncluirToolSplitButton")).PerformButtonClick();
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    cadastro.ParentForm.Close();
+                    return true;
+                },
+                f => Tela.Controle<DataGridView>(Tela.Aberto<Frequencia.ListarView>(), "ListaGridView").Rows.Count == 1);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var lista = session.Query<ListaFrequenciaModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(momento.Id, lista.Momento.Id);
+                Assert.Equal(new TimeSpan(9, 15, 0), lista.Hora.TimeOfDay);
+                var frequencia = lista.Frequencias.Single();
+                Assert.Equal(vereador.Id, frequencia.Autor.Id);
+                Assert.Equal(presente.Id, frequencia.Presenca.Id);
+            }
+        }
+
+        [Fact]
+        public void Sessao_CadastrarPelaLista_GravaEListaDeNovo()
+        {
+            var tipo = NovoTipo(Tipo.TipoSessao);
+            var ano = 2200 + new Random().Next(700);
+            var listada = false;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<SessoesListarView>(sl, TipoModulo.SessoesLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<SessoesCadastrarView>().Controle;
+                            var tipos = Tela.Campo<ComboBox>(cadastro, "TipoComboBox");
+                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == tipo.Id);
+                            Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "7";
+                            Tela.Campo<TextBox>(cadastro, "AnoTextBox").Text = ano.ToString();
+                            Tela.Campo<DateTextBox>(cadastro, "DataTextBox").Text = "10/03/" + ano;
+                            Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraTextBox").Text = "19:30";
+                            Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                            cadastro.ParentForm.Close();
+                            return false;
+                        case 2:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<TextBox>(formulario, "AnoFinalTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            listada = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 1;
+                            return true;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var sessao = session.Query<SessaoModel>().Single(w => w.Ano == ano);
+                Assert.Equal(7, sessao.Numero);
+                Assert.Equal(tipo.Id, sessao.Tipo.Id);
+                Assert.Equal(ClasseSessao.Sessao, sessao.Classe);
+                Assert.Equal(new DateTime(ano, 3, 10), sessao.Data);
+                Assert.Equal(new TimeSpan(19, 30, 0), sessao.Hora.TimeOfDay);
+            }
+            Assert.True(listada);
+        }
+    
+        [Fact]
+        public void Sessao_UrlDoVideoInvalida_AvisaENaoGrava()
+        {
+            var tipo = NovoTipo(Tipo.TipoSessao);
+            var ano = 2200 + new Random().Next(700);
+            ValidacaoExcecao recusa = null;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<SessoesCadastrarView>(sl, TipoModulo.SessoesCadastro);
+                    formulario.Controle.Ativo = true;
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Tela.Controle<TextBox>(formulario, "AnoTextBox").Text = ano.ToString();
+                    Tela.Controle<TextBox>(formulario, "URLVideoTextBox").Text = "video/1";
+                    recusa = Assert.Throws<ValidacaoExcecao>(() => Tela.Controle<Button>(formulario, "OkButton").PerformClick());
+                    return true;
+                });
+            }
+
+            Assert.Equal("URL não é válida!", recusa.Message);
+            using (var session = Tela.Sessao(_programa))
+                Assert.False(session.Query<SessaoModel>().Any(w => w.Ano == ano));
+        }
+    }
+}
