@@ -10,6 +10,9 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Documentos;
+using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
+using Cydebex.Siscam.Desktop.Views;
+using NHibernate;
 using NHibernate.Linq;
 using Xunit;
 using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
@@ -121,6 +124,128 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                 Assert.Equal(new DateTime(2024, 5, 10), tramite.DataEnvio);
                 Assert.Equal(prazo, tramite.DataPrazo);
                 Assert.Equal("Para parecer " + sufixo, tramite.Complemento);
+            }
+        }
+
+        /// <summary>
+        /// A type with routings whose list module a new group may use, the administrator in that
+        /// group (the deadline and routing relations offer the types the user's groups may use), a
+        /// document of it, a sender, a recipient and the first routing step to him, open, with the
+        /// given deadline and a complement unique to the test.
+        /// </summary>
+        private TramitacaoModel NovoTramite(string sufixo, DateTime? prazo, out GrupoUsuarioModel vinculo)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + sufixo);
+                tipo.Flags.TemTramitacoes = true;
+                var documento = new DocumentoModel(tipo, 7, new DateTime(DateTime.Today.Year, 3, 2)) { Assunto = "Prazo " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                var remetente = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Secretaria " + sufixo, Apelido = "Secretaria " + sufixo, Publicar = true };
+                var destinatario = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Finanças " + sufixo, Apelido = "Finanças " + sufixo, Publicar = true };
+                sl.Get<IRepositorio<AutorModel>>().Salvar(remetente);
+                sl.Get<IRepositorio<AutorModel>>().Salvar(destinatario);
+                var tramite = new TramitacaoModel { Documento = documento, Sequencia = 1, DataEnvio = DateTime.Today.AddDays(-8), DataPrazo = prazo, Remetente = remetente, Destinatario = destinatario, Complemento = "Informar " + sufixo };
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(tramite);
+                var grupo = new GrupoModel { Nome = "Prazos " + sufixo };
+                sl.Get<ISession>().Save(grupo);
+                vinculo = new GrupoUsuarioModel { Grupo = grupo, Usuario = usuario };
+                sl.Get<ISession>().Save(vinculo);
+                var permissao = new PermissaoModel { Entidade = grupo, Modulo = tipo.ModuloVinculo.Modulo };
+                permissao.GrantAll();
+                sl.Get<ISession>().Save(permissao);
+                uow.Salvar();
+                return tramite;
+            }
+        }
+
+        /// <summary>
+        /// The administrator leaves the group again, as other tests expect him.
+        /// </summary>
+        private void Sair(GrupoUsuarioModel vinculo)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                sl.Get<ISession>().Delete(sl.Get<ISession>().Get<GrupoUsuarioModel>(vinculo.Id));
+                uow.Salvar();
+            }
+        }
+
+        /// <summary>
+        /// The deadline control, as the menu opens it, lists the open routing of a permitted type
+        /// whose deadline is near (the user's default range: from months ago to five days ahead): with no type checked the search is refused; with the type and the
+        /// complement the step is listed; Alterar opens it in the routing form, where a response
+        /// date closes it, and the list searched again on closing no longer shows it.
+        /// </summary>
+        [Fact]
+        public void ControlePrazos_SemTipoRecusadaListaETramiteRespondidoSai()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            ValidacaoExcecao recusa = null;
+            var listados = -1;
+            var depois = -1;
+            var passos = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ControlePrazosView>(sl, TipoModulo.ControlePrazos) { Text = "Controle de Prazos" };
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var prazos = (ControlePrazosView) formulario.Controls[0];
+                        var grade = CadastroDocumentoTests.Campo<DataGridView>(prazos, "ListaGridView");
+                        switch (passos++)
+                        {
+                            case 0:
+                                var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(prazos, "DocumentoCheckBoxComboBox");
+                                var pesquisar = CadastroDocumentoTests.Campo<SplitButton>(prazos, "PesquisarSplitButton");
+                                tipos.UncheckAll();
+                                recusa = Assert.Throws<ValidacaoExcecao>(() => pesquisar.PerformClick());
+                                tipos.CheckBoxItems.Single(s => s.Text == tramite.Documento.TipoDocumento.Descricao).Checked = true;
+                                CadastroDocumentoTests.Campo<TextBoxEx>(prazos, "ComplementoTextBox").Text = "Informar " + sufixo;
+                                pesquisar.PerformClick();
+                                return false;
+                            case 1:
+                                listados = grade.Rows.Count;
+                                grade.Rows[0].Selected = true;
+                                CadastroDocumentoTests.Campo<ToolStripButton>(prazos, "AcoesAlterarToolButton").PerformClick();
+                                return false;
+                            case 2:
+                                var cadastro = Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Single().Controle;
+                                CadastroDocumentoTests.Campo<DateTextBox>(cadastro, "RespostaDataTextBox").Date = DateTime.Today;
+                                CadastroDocumentoTests.Campo<Button>(cadastro, "OkButton").PerformClick();
+                                return false;
+                            default:
+                                if (Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Any()) return false;
+                                depois = grade.Rows.Count;
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal("DocumentoCheckBoxComboBox", recusa.Controle.Name);
+            Assert.Equal(1, listados);
+            Assert.Equal(0, depois);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                Assert.Equal(DateTime.Today, session.Get<TramitacaoModel>(tramite.Id).Resposta.Data);
             }
         }
     }
