@@ -12,6 +12,7 @@ using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Dados;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Documentos;
 using Cydebex.Siscam.Tests.Tipos;
@@ -21,6 +22,7 @@ using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.Cadastra
 using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
 using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
+using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
 
 namespace Cydebex.Siscam.Tests.Protocolos
 {
@@ -113,25 +115,34 @@ namespace Cydebex.Siscam.Tests.Protocolos
             }
         }
     
-        [Fact]
-        public void ProtocoloInterno_ReceberPelaLista_GeraODocumentoEMarcaRecebido()
+        /// <summary>
+        /// A dispatch sent by the administrator (internal or preliminary) of a new document type the
+        /// administrator is attributed to handle.
+        /// </summary>
+        private ProtocoloInternoModel NovoEnviado(TipoProtocoloInternoDados tipoProtocolo, TipoAtribuicao atribuicao)
         {
-            ProtocoloInternoModel enviado;
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 var usuario = Apoio.Entrar(sl);
                 var tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + Apoio.Sufixo());
-                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.ProtocoloInterno, TipoDocumento = tipo, Entidade = usuario });
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = atribuicao, TipoDocumento = tipo, Entidade = usuario });
                 var agora = DateTime.Now;
-                enviado = new ProtocoloInternoModel
+                var enviado = new ProtocoloInternoModel
                 {
-                    Tipo = TipoProtocoloInternoDados.Interno, Status = StatusProcotoloInterno.Enviado, TipoDocumento = tipo, Numero = 5, Ano = agora.Year,
+                    Tipo = tipoProtocolo, Status = StatusProcotoloInterno.Enviado, TipoDocumento = tipo, Numero = 5, Ano = agora.Year,
                     DataDocumento = agora.Date, DataEnvio = agora.Date, HoraEnvio = agora, UsuarioEnvio = usuario, Assunto = "Pedido interno " + tipo.Descricao
                 };
                 sl.Get<IRepositorio<ProtocoloInternoModel>>().Salvar(enviado);
                 uow.Salvar();
+                return enviado;
             }
+        }
+
+        [Fact]
+        public void ProtocoloInterno_ReceberPelaLista_GeraODocumentoEMarcaRecebido()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
 
             var passo = 0;
             using (var sl = Tela.Entrar(_programa))
@@ -172,6 +183,95 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 Assert.Equal(StatusProcotoloInterno.Recebido, recebido.Status);
                 Assert.Equal(enviado.Assunto, recebido.Documento.Assunto);
                 Assert.Equal(enviado.TipoDocumento.Id, recebido.Documento.TipoDocumento.Id);
+            }
+        }
+
+        /// <summary>
+        /// The preliminary protocol list as the menu opens it, searched by the dispatch's subject
+        /// with its row selected, then the given steps.
+        /// </summary>
+        private void ExecutarPreliminar(ProtocoloInternoModel enviado, params Func<Form, bool>[] passos)
+        {
+            var passo = -1;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ProtocoloPreliminar.ListarView>(sl, TipoModulo.ProtocoloPreliminar);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    if (passo == -1)
+                    {
+                        Tela.Controle<TextBox>(formulario, "AssuntoTextBox").Text = enviado.Assunto;
+                        Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                        var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                        Assert.Equal(1, grade.Rows.Count);
+                        grade.Rows[0].Selected = true;
+                        passo++;
+                        return false;
+                    }
+                    if (passo == passos.Length) return true;
+                    if (passos[passo](formulario)) passo++;
+                    return false;
+                });
+            }
+        }
+
+        [Fact]
+        public void ProtocoloPreliminar_Deferir_MarcaDeferidoPeloUsuario()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
+
+            ExecutarPreliminar(enviado,
+                formulario =>
+                {
+                    // The question is modal: asked outside this step, answered by the next.
+                    formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "deferirToolStripMenuItem").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                formulario => Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var deferido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Deferido, deferido.Status);
+                Assert.Equal(DateTime.Today, deferido.DataRecebimento);
+                Assert.Equal(BancoDadosFixture.Administrador[0], deferido.UsuarioRecebimento.Login);
+            }
+        }
+
+        [Fact]
+        public void ProtocoloPreliminar_Indeferir_GravaOMotivo()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
+            var motivo = "Fora do prazo " + Apoio.Sufixo();
+
+            ExecutarPreliminar(enviado,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesCancelarToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var indeferir = Tela.Aberto<ProtocoloPreliminar.IndeferirView>();
+                    if (indeferir == null) return false;
+                    Tela.Campo<MemoTextBox>(indeferir.Controle, "MotivoTextBox").Text = motivo;
+                    indeferir.BeginInvoke((Action)(() => Tela.Campo<Button>(indeferir.Controle, "ConfirmarButton").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                // The list is searched again once the window closes.
+                formulario => Tela.Aberto<ProtocoloPreliminar.IndeferirView>() == null && Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var indeferido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Indeferido, indeferido.Status);
+                Assert.Equal(motivo, indeferido.MotivoCancelamento);
             }
         }
     }
