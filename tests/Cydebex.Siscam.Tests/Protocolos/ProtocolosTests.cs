@@ -4,6 +4,7 @@
  * enters; checked from a new session of the database.
  */
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
@@ -17,12 +18,14 @@ using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Documentos;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
+using Autofac;
 using Xunit;
 using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
 using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
 using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
+using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
 
 namespace Cydebex.Siscam.Tests.Protocolos
 {
@@ -273,6 +276,55 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 Assert.Equal(StatusProcotoloInterno.Indeferido, indeferido.Status);
                 Assert.Equal(motivo, indeferido.MotivoCancelamento);
             }
+        }
+
+        /// <summary>
+        /// External protocols searched by subject through the chamber's services (the stand-in of
+        /// stubs/ServicosProtocolo on a port of its own, set up as Sistema > Configurações sets it).
+        /// </summary>
+        [Fact]
+        public void ProtocoloExterno_PesquisarPorAssunto_ListaOsDoServico()
+        {
+            var sufixo = Apoio.Sufixo();
+            var pasta = Path.Combine(Path.GetTempPath(), "servicos-externo-" + sufixo);
+            Directory.CreateDirectory(pasta);
+            File.WriteAllText(Path.Combine(pasta, "servicos.json"), "{ \"Usuario\": \"camara\", \"Senha\": \"camara\", \"TiposDocumento\": [ { \"Id\": 1, \"Descricao\": \"Ofício\", \"Descricoes\": \"Ofícios\" } ] }");
+            File.WriteAllText(Path.Combine(pasta, "protocolos.json"), @"[
+                { ""Id"": 1, ""Status"": 1, ""Numero"": 7, ""Ano"": 2024, ""DataDocumento"": ""2024-03-01T00:00:00"", ""DataEnvio"": ""2024-03-01T00:00:00"", ""HoraEnvio"": ""2024-03-01T09:30:00"", ""Ementa"": ""Pede reparos " + sufixo + @""", ""TipoDocumento"": { ""Id"": 1, ""Descricao"": ""Ofício"" } },
+                { ""Id"": 2, ""Status"": 1, ""Numero"": 8, ""Ano"": 2024, ""DataDocumento"": ""2024-03-02T00:00:00"", ""DataEnvio"": ""2024-03-02T00:00:00"", ""HoraEnvio"": ""2024-03-02T09:30:00"", ""Ementa"": ""Outro assunto"", ""TipoDocumento"": { ""Id"": 1, ""Descricao"": ""Ofício"" } } ]");
+            var servidor = new ServicosProtocolo.Servidor("http://127.0.0.1:18113/", pasta);
+            servidor.Iniciar();
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var servicos = configuracoes.ServicosConfiguracao;
+            configuracoes.ServicosConfiguracao = new ServicosConfiguracao { Endpoint = "http://127.0.0.1:18113/", Username = "camara", Password = "camara" };
+            int[] numeros = null;
+            try
+            {
+                using (var sl = Tela.Entrar(_programa))
+                {
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = Tela.Abrir<ProtocoloExterno.ListarView>(sl, TipoModulo.ProtocoloExternoLista);
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        Tela.Controle<TextBox>(formulario, "AssuntoTextBox").Text = "reparos " + sufixo;
+                        Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                        numeros = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(s => (int)s.Cells["numeroDataGridViewTextBoxColumn"].Value).ToArray();
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                servidor.Parar();
+                configuracoes.ServicosConfiguracao = servicos;
+            }
+
+            Assert.Equal(new[] { 7 }, numeros);
         }
     }
 }
