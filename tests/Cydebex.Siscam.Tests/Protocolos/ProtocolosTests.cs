@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
@@ -190,17 +191,17 @@ namespace Cydebex.Siscam.Tests.Protocolos
         }
 
         /// <summary>
-        /// The preliminary protocol list as the menu opens it, searched by the dispatch's subject
-        /// with its row selected, then the given steps.
+        /// The list of internal or preliminary dispatches as the menu opens it, searched by the
+        /// dispatch's subject with its row selected, then the given steps.
         /// </summary>
-        private void ExecutarPreliminar(ProtocoloInternoModel enviado, params Func<Form, bool>[] passos)
+        private void ExecutarLista<T>(TipoModulo modulo, ProtocoloInternoModel enviado, params Func<Form, bool>[] passos) where T : BaseView
         {
             var passo = -1;
             using (var sl = Tela.Entrar(_programa))
             {
                 ProgramaFixture.Executar(() =>
                 {
-                    var formulario = Tela.Abrir<ProtocoloPreliminar.ListarView>(sl, TipoModulo.ProtocoloPreliminar);
+                    var formulario = Tela.Abrir<T>(sl, modulo);
                     formulario.Controle.Carregar();
                     return formulario;
                 }, formulario =>
@@ -227,7 +228,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
         {
             var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
 
-            ExecutarPreliminar(enviado,
+            ExecutarLista<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, enviado,
                 formulario =>
                 {
                     // The question is modal: asked outside this step, answered by the next.
@@ -252,7 +253,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
             var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
             var motivo = "Fora do prazo " + Apoio.Sufixo();
 
-            ExecutarPreliminar(enviado,
+            ExecutarLista<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, enviado,
                 formulario =>
                 {
                     Tela.Item(formulario, "AcoesCancelarToolButton").PerformClick();
@@ -325,6 +326,84 @@ namespace Cydebex.Siscam.Tests.Protocolos
             }
 
             Assert.Equal(new[] { 7 }, numeros);
+        }
+
+        [Fact]
+        public void ProtocoloInterno_Cancelar_GravaOMotivoEMarcaCancelado()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+            var motivo = "Enviado em duplicidade " + Apoio.Sufixo();
+
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesCancelarToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var cancelar = Tela.Aberto<ProtocoloInterno.CancelarView>();
+                    if (cancelar == null) return false;
+                    Tela.Campo<MemoTextBox>(cancelar.Controle, "MotivoTextBox").Text = motivo;
+                    cancelar.BeginInvoke((Action)(() => Tela.Campo<Button>(cancelar.Controle, "ConfirmarButton").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                // The list is searched again once the window closes.
+                formulario => Tela.Aberto<ProtocoloInterno.CancelarView>() == null && Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var cancelado = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Cancelado, cancelado.Status);
+                Assert.Equal(motivo, cancelado.MotivoCancelamento);
+                Assert.Equal(BancoDadosFixture.Administrador[0], cancelado.UsuarioRecebimento.Login);
+            }
+        }
+
+        [Fact]
+        public void ProtocoloInterno_VincularAUmDocumentoExistente_CopiaOsDadosEMarcaRecebido()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                documento = new DocumentoModel(sl.Get<NHibernate.ISession>().Get<TipoDocumentoModel>(enviado.TipoDocumento.Id), 9, new DateTime(2024, 4, 2)) { Assunto = "Assunto anterior" };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesVincularToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var vincular = Tela.Aberto<ProtocoloInterno.VincularView>();
+                    if (vincular == null) return false;
+                    var documentos = Tela.Controle<ComboBox>(vincular, "DocumentoComboBox");
+                    documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == enviado.TipoDocumento.Descricao);
+                    Tela.Controle<RegexMaskedTextBox>(vincular, "NumeroTextBox").Text = "9";
+                    Tela.Controle<RegexMaskedTextBox>(vincular, "AnoTextBox").Text = "2024";
+                    Tela.Controle<Button>(vincular, "LocalizarButton").PerformClick();
+                    vincular.BeginInvoke((Action)(() => Tela.Campo<Button>(vincular.Controle, "ConfirmarButton").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                formulario => Tela.Aberto<ProtocoloInterno.VincularView>() == null && Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var recebido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Recebido, recebido.Status);
+                Assert.Equal(documento.Id, recebido.Documento.Id);
+                Assert.Equal(enviado.Assunto, recebido.Documento.Assunto);
+            }
         }
     }
 }

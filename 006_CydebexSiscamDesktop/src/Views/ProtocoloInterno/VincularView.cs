@@ -46,7 +46,9 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
                                        MinimumSize = new Size(MinimumSize.Width, 0);
                                        Size = Size.Empty;
                                        ParentForm.MinimumSize = new Size(MinimumSize.Width, 0);
-                                       ParentForm.Size = Size.Empty;
+                                       // Mono hands an empty size on to X (BadValue, then the window fails to
+                                       // paint): the form goes straight to its content's size, as AutoSize does.
+                                       ParentForm.Size = ParentForm.PreferredSize;
                                    };
             _protocoloInterno = protocoloInterno;
         }
