@@ -24,6 +24,7 @@ using Xunit;
 using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
+using LoteView = Cydebex.Siscam.Desktop.Views.Protocolos.LoteView;
 using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
 using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
 using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
@@ -403,6 +404,72 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 Assert.Equal(StatusProcotoloInterno.Recebido, recebido.Status);
                 Assert.Equal(documento.Id, recebido.Documento.Id);
                 Assert.Equal(enviado.Assunto, recebido.Documento.Assunto);
+            }
+        }
+
+        [Fact]
+        public void Protocolo_AlterarEmLote_AplicaDataEHoraATodosOsSelecionados()
+        {
+            var tipo = NovoTipoProtocolado();
+            var ids = new long[2];
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                for (var i = 0; i < 2; i++)
+                {
+                    var documento = new DocumentoModel(sl.Get<NHibernate.ISession>().Get<TipoDocumentoModel>(tipo.Id), 20 + i, new DateTime(2024, 1, 10)) { Assunto = "Lote " + i };
+                    documento.Renomear();
+                    documento.Protocolo = new ProtocoloModel { Documento = documento, Numero = 40 + i, Ano = DateTime.Today.Year, Data = new DateTime(2024, 1, 10), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+                    sl.Get<DocumentoService>().Salvar(documento);
+                    uow.Salvar();
+                    ids[i] = documento.Protocolo.Id;
+                }
+            }
+
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoNumeracaoModel>(tipo.TipoNumeracaoProtocolo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    switch (passo)
+                    {
+                        case 0:
+                            passo++;
+                            var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                            Assert.Equal(2, grade.Rows.Count);
+                            foreach (DataGridViewRow linha in grade.Rows) linha.Selected = true;
+                            // The batch window is modal: opened outside this step, filled by the next.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            var lote = Tela.Aberto<LoteView>();
+                            if (lote == null) return false;
+                            passo++;
+                            Tela.Campo<DateTextBox>(lote.Controle, "DataTextBox").Text = "15/02/2024";
+                            Tela.Campo<MaskedTextBoxEx>(lote.Controle, "HoraTextBox").Text = "08:45";
+                            Tela.Campo<Button>(lote.Controle, "AplicarButton").PerformClick();
+                            return false;
+                        default:
+                            return Tela.Aberto<LoteView>() == null;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                foreach (var id in ids)
+                {
+                    var protocolo = session.Get<ProtocoloModel>(id);
+                    Assert.Equal(new DateTime(2024, 2, 15), protocolo.Data);
+                    Assert.Equal(new TimeSpan(8, 45, 0), protocolo.Hora.TimeOfDay);
+                }
             }
         }
     }
