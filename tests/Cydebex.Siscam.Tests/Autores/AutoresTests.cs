@@ -4,7 +4,10 @@
  * test enters; plus the harmless mistake of an empty required field.
  */
 using System;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -648,6 +651,45 @@ namespace Cydebex.Siscam.Tests.Autores
             }
 
             Assert.Equal(new[] { vereador.Id }, listados);
+        }
+
+        [Fact]
+        public void Vereadores_PesquisarCep_PreencheOEnderecoDoServico_CepDesconhecidoAvisa()
+        {
+            // The CEP stand-in (stubs/CepServico) on the port the CepServico setting of the tests'
+            // App.config names, answering from a table of its own.
+            var cep = new Random().Next(10000000, 99999999).ToString();
+            var logradouro = Nome("RUA");
+            var tabela = Path.GetTempFileName();
+            File.WriteAllText(tabela, cep + "\t" + logradouro + "\tCASA 2\tCENTRO\tLIMEIRA\tSP\n");
+            new Thread(() => CepServico.Program.Main(new[] { "http://127.0.0.1:18086/cep/", tabela })) { IsBackground = true }.Start();
+            for (var i = 0; i < 50 && Record.Exception(() => new TcpClient("127.0.0.1", 18086).Close()) != null; i++) Thread.Sleep(100);
+
+            Exception erro = null;
+            var preenchido = new string[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        // The user opens the address tab, whose button looks the CEP up.
+                        Tela.Controle<TabControl>(f, "OpcoesTabControl").SelectedTab = Tela.Controle<TabPage>(f, "EnderecoResidencialTabPage");
+                        var campo = Tela.Controle<MaskedTextBox>(f, "EnderecoResidencialCepTextBox");
+                        var pesquisar = Tela.Controle<Button>(f, "EnderecoResidencialPesquisarCepButton");
+                        campo.Text = cep == "00000001" ? "00000002" : "00000001";
+                        erro = Record.Exception(() => pesquisar.PerformClick());
+                        campo.Text = cep;
+                        pesquisar.PerformClick();
+                        preenchido = new[] { "EnderecoResidencialTextBox", "EnderecoResidencialComplementoTextBox", "EnderecoResidencialBairroTextBox", "EnderecoResidencialCidadeTextBox" }
+                            .Select(n => Tela.Controle<TextBox>(f, n).Text)
+                            .Concat(new[] { (string)Tela.Controle<ComboBox>(f, "EnderecoResidencialUfComboBox").SelectedItem }).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal("Endereço não encontrado!", Assert.IsType<ValidacaoExcecao>(erro).Message);
+            Assert.Equal(new[] { logradouro, "CASA 2", "CENTRO", "LIMEIRA", "SP" }, preenchido);
         }
     }
 }
