@@ -108,7 +108,7 @@ namespace Cydebex.Siscam.Dados.Models
 		public virtual Boolean Valido(String usuario, String senha)
 		{
 			return this.Login.ToLower() == usuario.ToLower()
-				&& (this.Senha == senha || this.Senha == ("PASSWORD_SALT" + senha).ToSha1());
+				&& (this.Senha == senha || this.Senha == ("ONIS" + senha).ToSha1());
 		}
 
 		public virtual Boolean TemEmail()

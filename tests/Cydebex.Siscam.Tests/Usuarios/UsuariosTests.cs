@@ -4,6 +4,7 @@
  * harmless mistake of an empty required field.
  */
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
@@ -438,6 +439,109 @@ namespace Cydebex.Siscam.Tests.Usuarios
 
             Assert.Equal("Campos SENHA e CONFIRMAR SENHA diferentes!", Assert.IsType<ValidacaoExcecao>(erro).Message);
             Assert.False(Ler(s => s.Query<UsuarioModel>().Any(w => w.Login == login)));
+        }
+
+        [Fact]
+        public void Login_TrocaDeSenhaForcada_ConfirmacaoDiferenteNaoGrava_NovaSenhaGravadaEEntra()
+        {
+            var login = Nome("t").Replace(" ", "").ToLower();
+            Gravar(new UsuarioModel { Nome = "Troca Senha", Login = login, Senha = "velha", Ativo = true, ForcarTrocaSenha = true });
+            var abertos = new List<bool>();
+            var resultado = DialogResult.None;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                var configuracao = sl.Get<Configuracao2>();
+                var anterior = configuracao.SenhasCriptografadas;
+                configuracao.SenhasCriptografadas = true;
+                try
+                {
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<LoginView>(sl, TipoModulo.Login) { Text = "Login" };
+                        formulario.Controle.Carregar();
+                        formulario.FormClosed += (sender, args) => resultado = ((Form)sender).DialogResult;
+                        return formulario;
+                    }, f =>
+                    {
+                        switch (passo++)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "UsuarioTextBox").Text = login;
+                                Tela.Controle<TextBox>(f, "SenhaTextBox").Text = "velha";
+                                Tela.Controle<Button>(f, "EntrarButton").PerformClick();
+                                // The forced change opens the new password fields instead of entering.
+                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked && f.Visible);
+                                Tela.Controle<TextBox>(f, "NovaSenhaTextBox").Text = "nova1";
+                                Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "nova2";
+                                Tela.Controle<Button>(f, "SalvarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked);
+                                Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "nova1";
+                                Tela.Controle<Button>(f, "SalvarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked);
+                                Tela.Controle<Button>(f, "EntrarButton").PerformClick();
+                                return false;
+                            default:
+                                return false;
+                        }
+                    });
+                }
+                finally
+                {
+                    configuracao.SenhasCriptografadas = anterior;
+                }
+                Assert.Equal(login, sl.Get<UsuarioModel>().Login);
+            }
+
+            Assert.Equal(new List<bool> { true, true, false }, abertos);
+            Assert.Equal(DialogResult.OK, resultado);
+            var gravado = Ler(s => s.Query<UsuarioModel>().Single(w => w.Login == login));
+            Assert.False(gravado.ForcarTrocaSenha);
+            Assert.NotEqual("nova1", gravado.Senha);
+            Assert.True(gravado.Valido(login, "nova1"));
+        }
+
+        [Fact]
+        public void JanelaPrincipal_UsuarioSoComPartidos_MenuMostraSoOsModulosConcedidos()
+        {
+            var grupo = NovoGrupo(Nome("GRUPO"));
+            var login = Nome("m").Replace(" ", "").ToLower();
+            var usuario = new UsuarioModel { Nome = "Menu Limitado", Login = login, Senha = "segredo", Ativo = true };
+            var partidos = Ler(s => s.Query<ModuloModel>().First(w => w.Tipo == TipoModulo.Partidos));
+            Gravar(usuario, new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo }, new PermissaoModel { Entidade = grupo, Modulo = partidos, PermiteInclusao = true });
+
+            var modulos = new List<TipoModulo>();
+            var entrou = false;
+            using (var sl = _programa.NovoEscopo())
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = sl.Get<Formulario<PrincipalView>>(TipoModulo.Principal);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, f =>
+                {
+                    // At a user's pace: the main window's notification worker is done before the
+                    // login, and the one the login starts before the window closes.
+                    if (ProgramaFixture.Notificando(f)) return false;
+                    var janelaLogin = Application.OpenForms.OfType<Formulario<LoginView>>().FirstOrDefault();
+                    if (janelaLogin != null && !entrou)
+                    {
+                        Tela.Controle<TextBox>(janelaLogin, "UsuarioTextBox").Text = login;
+                        Tela.Controle<TextBox>(janelaLogin, "SenhaTextBox").Text = "segredo";
+                        Tela.Controle<Button>(janelaLogin, "EntrarButton").PerformClick();
+                        entrou = true;
+                        return false;
+                    }
+                    var menu = Tela.Controle<MenuStrip>(f, "PrincipalMenu");
+                    if (!entrou || !menu.Visible) return false;
+                    modulos = menu.Items.OfType<ToolStripMenuItem>().SelectMany(i => i.DropDownItems.OfType<ToolStripMenuItem>())
+                        .Select(i => i.Tag).OfType<ModuloModel>().Select(m => m.Tipo).ToList();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new List<TipoModulo> { TipoModulo.Auditorias, TipoModulo.Partidos, TipoModulo.UsuarioConfiguracoes }, modulos.OrderBy(m => m.ToString()).ToList());
         }
     }
 }
