@@ -691,5 +691,50 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal("Endereço não encontrado!", Assert.IsType<ValidacaoExcecao>(erro).Message);
             Assert.Equal(new[] { logradouro, "CASA 2", "CENTRO", "LIMEIRA", "SP" }, preenchido);
         }
+
+        [Fact]
+        public void Vereadores_ExcluirDaLista_ConfirmadoTiraOVereadorDaListaEGuardaOAutor()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            Func<bool> excluido = () => Ler(s => s.Get<AutorModel>(vereador.Id).TipoAutor) == TipoAutor.Todos;
+            var listados = -1;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 1;
+                                // The deletion asks in a modal window: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExcluirToolButton")));
+                                return false;
+                            case 1:
+                                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmacao == null) return false;
+                                Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                                fase = 2;
+                                return false;
+                            default:
+                                if (!excluido()) return false;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                listados = grade.Rows.Count;
+                                return true;
+                        }
+                    });
+            }
+
+            // A person who may sign documents is not removed: the record stays, of no kind
+            // (TipoAutor.Todos), and leaves the list.
+            Assert.True(excluido());
+            Assert.Equal(0, listados);
+        }
     }
 }

@@ -19,6 +19,7 @@ using Xunit;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Models;
 using CadastrarUsuarioView = Cydebex.Siscam.Desktop.Views.Usuarios.CadastrarView;
+using ListarUsuariosView = Cydebex.Siscam.Desktop.Views.Usuarios.ListarView;
 
 namespace Cydebex.Siscam.Tests.Usuarios
 {
@@ -542,6 +543,50 @@ namespace Cydebex.Siscam.Tests.Usuarios
             }
 
             Assert.Equal(new List<TipoModulo> { TipoModulo.Auditorias, TipoModulo.Partidos, TipoModulo.UsuarioConfiguracoes }, modulos.OrderBy(m => m.ToString()).ToList());
+        }
+
+        [Fact]
+        public void Usuarios_ExcluirDaLista_ConfirmadoApagaOUsuario()
+        {
+            var login = Nome("x").Replace(" ", "").ToLower();
+            var usuario = new UsuarioModel { Nome = "Excluível", Login = login, Senha = "x", Ativo = true };
+            Gravar(usuario);
+            Func<string, bool> existe = l => Ler(s => s.Query<UsuarioModel>().Any(w => w.Login == l));
+            var fase = 0;
+            var listados = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ListarUsuariosView>(sl, TipoModulo.UsuariosLista, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "LoginTextBox").Text = login;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 1;
+                                // The deletion asks in a modal window: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExcluirToolButton")));
+                                return false;
+                            case 1:
+                                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmacao == null) return false;
+                                Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                                fase = 2;
+                                return false;
+                            default:
+                                if (existe(login)) return false;
+                                listados = grade.Rows.Count;
+                                return true;
+                        }
+                    });
+            }
+
+            Assert.False(existe(login));
+            Assert.Equal(0, listados);
         }
     }
 }
