@@ -20,6 +20,7 @@ using NHibernate.Linq;
 using Xunit;
 using Cydebex.Siscam.Desktop.Controls;
 using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
+using ArquivosAutorView = Cydebex.Siscam.Desktop.Views.Autores.ArquivosView;
 using Bancadas = Cydebex.Siscam.Desktop.Views.Autores.Bancadas;
 using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
 using ComissoesTemporarias = Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias;
@@ -735,6 +736,56 @@ namespace Cydebex.Siscam.Tests.Autores
             // (TipoAutor.Todos), and leaves the list.
             Assert.True(excluido());
             Assert.Equal(0, listados);
+        }
+
+        [Fact]
+        public void Vereadores_Certificados_IncluirDoComputadorEExcluir()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var nome = "certificado-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var pfx = Path.Combine(Path.GetTempPath(), nome + ".pfx");
+            File.WriteAllBytes(pfx, new byte[] { 0x30, 0x82, 0x01, 0x02 });
+            Func<int> certificados = () => Ler(s => s.Query<ArquivoAutorModel>().Count(w => w.Autor.Id == vereador.Id && w.TipoArquivo == TipoArquivoAutor.Certificado));
+            var listados = new int[0];
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ArquivosAutorView>(sl, TipoModulo.VereadoresCertificados, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        switch (fase)
+                        {
+                            case 0:
+                                fase = 1;
+                                // The file dialog and the confirmation are modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesIncluirToolStripButton")));
+                                return false;
+                            case 1:
+                                if (Tela.EscolherArquivo(pfx)) fase = 2;
+                                return false;
+                            case 2:
+                                if (grade.Rows.Count == 0) return false;
+                                listados = new[] { grade.Rows.Count, certificados() };
+                                grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 3;
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExcluirToolButton")));
+                                return false;
+                            case 3:
+                                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmacao == null) return false;
+                                Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                                fase = 4;
+                                return false;
+                            default:
+                                return grade.Rows.Count == 0;
+                        }
+                    });
+            }
+
+            Assert.Equal(new[] { 1, 1 }, listados);
+            Assert.Equal(0, certificados());
         }
     }
 }

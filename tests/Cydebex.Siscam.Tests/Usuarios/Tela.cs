@@ -4,11 +4,12 @@
  * one in (bound to the scope, rights loaded by PermissaoService.Login), the view taken by its
  * TipoModulo key into a Formulario, Carregar, then the steps run one after another on the window's
  * message loop (a step returns false to be called again at the next tick), under the Brazilian
- * culture the program runs in.
+ * culture the program runs in. EscolherArquivo answers the program's file dialog as a user would.
  */
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -58,6 +59,22 @@ namespace Cydebex.Siscam.Tests.Usuarios
             var dividido = item as ToolStripSplitButton;
             if (dividido != null) dividido.PerformButtonClick();
             else item.PerformClick();
+        }
+
+        /// <summary>
+        /// The file dialog the program has open (modal; under Mono a DialogForm over the
+        /// FileDialog): types caminho as the file name and clicks its Open/Save button; false when
+        /// none is open.
+        /// </summary>
+        public static bool EscolherArquivo(string caminho)
+        {
+            var janela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+            var dialogo = janela?.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela) as FileDialog;
+            if (dialogo == null) return false;
+            Func<string, object> campo = nome => typeof(FileDialog).GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+            ((ComboBox)campo("fileNameComboBox")).Text = caminho;
+            ((Button)campo("openSaveButton")).PerformClick();
+            return true;
         }
     }
 }
