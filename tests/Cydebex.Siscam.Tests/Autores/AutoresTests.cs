@@ -19,8 +19,10 @@ using NHibernate;
 using NHibernate.Linq;
 using Xunit;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
 using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
 using ArquivosAutorView = Cydebex.Siscam.Desktop.Views.Autores.ArquivosView;
+using CorrigirAutoresView = Cydebex.Siscam.Desktop.Views.Autores.CorrigirView;
 using Bancadas = Cydebex.Siscam.Desktop.Views.Autores.Bancadas;
 using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
 using ComissoesTemporarias = Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias;
@@ -786,6 +788,66 @@ namespace Cydebex.Siscam.Tests.Autores
 
             Assert.Equal(new[] { 1, 1 }, listados);
             Assert.Equal(0, certificados());
+        }
+
+        [Fact]
+        public void CorrigirAutores_JuntarDuplicado_RepontaOMandatoEApagaODuplicado()
+        {
+            var partido = NovoPartido();
+            var certo = NovoVereador(partido);
+            var duplicado = NovoVereador(partido);
+            var legislatura = new LegislaturaModel(1000 + new Random().Next(1000000), new DateTime(2021, 1, 1), new DateTime(2024, 12, 31));
+            var mandato = new LegislaturaAutorModel(legislatura, duplicado, legislatura.DataPosse, legislatura.DataEncerramento) { Partido = partido };
+            Gravar(legislatura, mandato);
+            string resumo = null;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<CorrigirAutoresView>(sl, TipoModulo.CorrigirAutores, v => v.Carregar(),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                fase = 1;
+                                // The author search, the question and the summary are modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton")));
+                                return false;
+                            case 1:
+                                var pesquisa = Application.OpenForms.OfType<Formulario<PesquisaAutoresView>>().FirstOrDefault();
+                                if (pesquisa == null) return false;
+                                Tela.Controle<TextBox>(pesquisa, "NomeTextBox").Text = duplicado.Nome;
+                                Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                                var encontrados = Tela.Controle<DataGridView>(pesquisa, "ListaGridView");
+                                encontrados.CurrentCell = encontrados.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                                fase = 2;
+                                return false;
+                            case 2:
+                                if (Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count != 1) return false;
+                                var alvo = Tela.Controle<ComboBox>(f, "AutorComboBox");
+                                alvo.SelectedIndex = alvo.Items.Cast<AutorViewModel>().ToList().FindIndex(a => a.Id == certo.Id);
+                                fase = 3;
+                                f.BeginInvoke((Action)(() => Tela.Controle<Button>(f, "MudarButton").PerformClick()));
+                                return false;
+                            case 3:
+                                if (Tipos.Tela.Responder("Yes")) fase = 4;
+                                return false;
+                            case 4:
+                                resumo = ProgramaFixture.FecharMensagem();
+                                if (resumo != null) fase = 5;
+                                return false;
+                            default:
+                                // Closed once the merge is over (the list emptied again).
+                                return Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count == 0;
+                        }
+                    });
+            }
+
+            Assert.Equal("Legislaturas: 1" + Environment.NewLine + "Excluídos: 1", resumo);
+            Assert.Equal(certo.Id, Ler(s => s.Get<LegislaturaAutorModel>(mandato.Id).Autor.Id));
+            Assert.Null(Ler(s => s.Get<AutorModel>(duplicado.Id)));
         }
     }
 }
