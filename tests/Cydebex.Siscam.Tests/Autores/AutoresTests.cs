@@ -4,7 +4,10 @@
  * test enters; plus the harmless mistake of an empty required field.
  */
 using System;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -16,7 +19,10 @@ using NHibernate;
 using NHibernate.Linq;
 using Xunit;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
 using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
+using ArquivosAutorView = Cydebex.Siscam.Desktop.Views.Autores.ArquivosView;
+using CorrigirAutoresView = Cydebex.Siscam.Desktop.Views.Autores.CorrigirView;
 using Bancadas = Cydebex.Siscam.Desktop.Views.Autores.Bancadas;
 using Comissoes = Cydebex.Siscam.Desktop.Views.Autores.Comissoes;
 using ComissoesTemporarias = Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias;
@@ -648,6 +654,200 @@ namespace Cydebex.Siscam.Tests.Autores
             }
 
             Assert.Equal(new[] { vereador.Id }, listados);
+        }
+
+        [Fact]
+        public void Vereadores_PesquisarCep_PreencheOEnderecoDoServico_CepDesconhecidoAvisa()
+        {
+            // The CEP stand-in (stubs/CepServico) on the port the CepServico setting of the tests'
+            // App.config names, answering from a table of its own.
+            var cep = new Random().Next(10000000, 99999999).ToString();
+            var logradouro = Nome("RUA");
+            var tabela = Path.GetTempFileName();
+            File.WriteAllText(tabela, cep + "\t" + logradouro + "\tCASA 2\tCENTRO\tLIMEIRA\tSP\n");
+            new Thread(() => CepServico.Program.Main(new[] { "http://127.0.0.1:18086/cep/", tabela })) { IsBackground = true }.Start();
+            for (var i = 0; i < 50 && Record.Exception(() => new TcpClient("127.0.0.1", 18086).Close()) != null; i++) Thread.Sleep(100);
+
+            Exception erro = null;
+            var preenchido = new string[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        // The user opens the address tab, whose button looks the CEP up.
+                        Tela.Controle<TabControl>(f, "OpcoesTabControl").SelectedTab = Tela.Controle<TabPage>(f, "EnderecoResidencialTabPage");
+                        var campo = Tela.Controle<MaskedTextBox>(f, "EnderecoResidencialCepTextBox");
+                        var pesquisar = Tela.Controle<Button>(f, "EnderecoResidencialPesquisarCepButton");
+                        campo.Text = cep == "00000001" ? "00000002" : "00000001";
+                        erro = Record.Exception(() => pesquisar.PerformClick());
+                        campo.Text = cep;
+                        pesquisar.PerformClick();
+                        preenchido = new[] { "EnderecoResidencialTextBox", "EnderecoResidencialComplementoTextBox", "EnderecoResidencialBairroTextBox", "EnderecoResidencialCidadeTextBox" }
+                            .Select(n => Tela.Controle<TextBox>(f, n).Text)
+                            .Concat(new[] { (string)Tela.Controle<ComboBox>(f, "EnderecoResidencialUfComboBox").SelectedItem }).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal("Endereço não encontrado!", Assert.IsType<ValidacaoExcecao>(erro).Message);
+            Assert.Equal(new[] { logradouro, "CASA 2", "CENTRO", "LIMEIRA", "SP" }, preenchido);
+        }
+
+        [Fact]
+        public void Vereadores_ExcluirDaLista_ConfirmadoTiraOVereadorDaListaEGuardaOAutor()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            Func<bool> excluido = () => Ler(s => s.Get<AutorModel>(vereador.Id).TipoAutor) == TipoAutor.Todos;
+            var listados = -1;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 1;
+                                // The deletion asks in a modal window: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExcluirToolButton")));
+                                return false;
+                            case 1:
+                                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmacao == null) return false;
+                                Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                                fase = 2;
+                                return false;
+                            default:
+                                if (!excluido()) return false;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                listados = grade.Rows.Count;
+                                return true;
+                        }
+                    });
+            }
+
+            // A person who may sign documents is not removed: the record stays, of no kind
+            // (TipoAutor.Todos), and leaves the list.
+            Assert.True(excluido());
+            Assert.Equal(0, listados);
+        }
+
+        [Fact]
+        public void Vereadores_Certificados_IncluirDoComputadorEExcluir()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var nome = "certificado-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var pfx = Path.Combine(Path.GetTempPath(), nome + ".pfx");
+            File.WriteAllBytes(pfx, new byte[] { 0x30, 0x82, 0x01, 0x02 });
+            Func<int> certificados = () => Ler(s => s.Query<ArquivoAutorModel>().Count(w => w.Autor.Id == vereador.Id && w.TipoArquivo == TipoArquivoAutor.Certificado));
+            var listados = new int[0];
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ArquivosAutorView>(sl, TipoModulo.VereadoresCertificados, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        switch (fase)
+                        {
+                            case 0:
+                                fase = 1;
+                                // The file dialog and the confirmation are modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesIncluirToolStripButton")));
+                                return false;
+                            case 1:
+                                if (Tela.EscolherArquivo(pfx)) fase = 2;
+                                return false;
+                            case 2:
+                                if (grade.Rows.Count == 0) return false;
+                                listados = new[] { grade.Rows.Count, certificados() };
+                                grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 3;
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExcluirToolButton")));
+                                return false;
+                            case 3:
+                                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmacao == null) return false;
+                                Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                                fase = 4;
+                                return false;
+                            default:
+                                return grade.Rows.Count == 0;
+                        }
+                    });
+            }
+
+            Assert.Equal(new[] { 1, 1 }, listados);
+            Assert.Equal(0, certificados());
+        }
+
+        [Fact]
+        public void CorrigirAutores_JuntarDuplicado_RepontaOMandatoEApagaODuplicado()
+        {
+            var partido = NovoPartido();
+            var certo = NovoVereador(partido);
+            var duplicado = NovoVereador(partido);
+            var legislatura = new LegislaturaModel(1000 + new Random().Next(1000000), new DateTime(2021, 1, 1), new DateTime(2024, 12, 31));
+            var mandato = new LegislaturaAutorModel(legislatura, duplicado, legislatura.DataPosse, legislatura.DataEncerramento) { Partido = partido };
+            Gravar(legislatura, mandato);
+            string resumo = null;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<CorrigirAutoresView>(sl, TipoModulo.CorrigirAutores, v => v.Carregar(),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                fase = 1;
+                                // The author search, the question and the summary are modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton")));
+                                return false;
+                            case 1:
+                                var pesquisa = Application.OpenForms.OfType<Formulario<PesquisaAutoresView>>().FirstOrDefault();
+                                if (pesquisa == null) return false;
+                                Tela.Controle<TextBox>(pesquisa, "NomeTextBox").Text = duplicado.Nome;
+                                Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                                var encontrados = Tela.Controle<DataGridView>(pesquisa, "ListaGridView");
+                                encontrados.CurrentCell = encontrados.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                                fase = 2;
+                                return false;
+                            case 2:
+                                if (Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count != 1) return false;
+                                var alvo = Tela.Controle<ComboBox>(f, "AutorComboBox");
+                                alvo.SelectedIndex = alvo.Items.Cast<AutorViewModel>().ToList().FindIndex(a => a.Id == certo.Id);
+                                fase = 3;
+                                f.BeginInvoke((Action)(() => Tela.Controle<Button>(f, "MudarButton").PerformClick()));
+                                return false;
+                            case 3:
+                                if (Tipos.Tela.Responder("Yes")) fase = 4;
+                                return false;
+                            case 4:
+                                resumo = ProgramaFixture.FecharMensagem();
+                                if (resumo != null) fase = 5;
+                                return false;
+                            default:
+                                // Closed once the merge is over (the list emptied again).
+                                return Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count == 0;
+                        }
+                    });
+            }
+
+            Assert.Equal("Legislaturas: 1" + Environment.NewLine + "Excluídos: 1", resumo);
+            Assert.Equal(certo.Id, Ler(s => s.Get<LegislaturaAutorModel>(mandato.Id).Autor.Id));
+            Assert.Null(Ler(s => s.Get<AutorModel>(duplicado.Id)));
         }
     }
 }

@@ -4,23 +4,30 @@
  * enters; checked from a new session of the database.
  */
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Dados;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Documentos;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
+using Autofac;
 using Xunit;
 using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
+using LoteView = Cydebex.Siscam.Desktop.Views.Protocolos.LoteView;
 using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
+using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
+using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
 
 namespace Cydebex.Siscam.Tests.Protocolos
 {
@@ -113,25 +120,34 @@ namespace Cydebex.Siscam.Tests.Protocolos
             }
         }
     
-        [Fact]
-        public void ProtocoloInterno_ReceberPelaLista_GeraODocumentoEMarcaRecebido()
+        /// <summary>
+        /// A dispatch sent by the administrator (internal or preliminary) of a new document type the
+        /// administrator is attributed to handle.
+        /// </summary>
+        private ProtocoloInternoModel NovoEnviado(TipoProtocoloInternoDados tipoProtocolo, TipoAtribuicao atribuicao)
         {
-            ProtocoloInternoModel enviado;
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 var usuario = Apoio.Entrar(sl);
                 var tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + Apoio.Sufixo());
-                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.ProtocoloInterno, TipoDocumento = tipo, Entidade = usuario });
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = atribuicao, TipoDocumento = tipo, Entidade = usuario });
                 var agora = DateTime.Now;
-                enviado = new ProtocoloInternoModel
+                var enviado = new ProtocoloInternoModel
                 {
-                    Tipo = TipoProtocoloInternoDados.Interno, Status = StatusProcotoloInterno.Enviado, TipoDocumento = tipo, Numero = 5, Ano = agora.Year,
+                    Tipo = tipoProtocolo, Status = StatusProcotoloInterno.Enviado, TipoDocumento = tipo, Numero = 5, Ano = agora.Year,
                     DataDocumento = agora.Date, DataEnvio = agora.Date, HoraEnvio = agora, UsuarioEnvio = usuario, Assunto = "Pedido interno " + tipo.Descricao
                 };
                 sl.Get<IRepositorio<ProtocoloInternoModel>>().Salvar(enviado);
                 uow.Salvar();
+                return enviado;
             }
+        }
+
+        [Fact]
+        public void ProtocoloInterno_ReceberPelaLista_GeraODocumentoEMarcaRecebido()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
 
             var passo = 0;
             using (var sl = Tela.Entrar(_programa))
@@ -172,6 +188,288 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 Assert.Equal(StatusProcotoloInterno.Recebido, recebido.Status);
                 Assert.Equal(enviado.Assunto, recebido.Documento.Assunto);
                 Assert.Equal(enviado.TipoDocumento.Id, recebido.Documento.TipoDocumento.Id);
+            }
+        }
+
+        /// <summary>
+        /// The list of internal or preliminary dispatches as the menu opens it, searched by the
+        /// dispatch's subject with its row selected, then the given steps.
+        /// </summary>
+        private void ExecutarLista<T>(TipoModulo modulo, ProtocoloInternoModel enviado, params Func<Form, bool>[] passos) where T : BaseView
+        {
+            var passo = -1;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<T>(sl, modulo);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    if (passo == -1)
+                    {
+                        Tela.Controle<TextBox>(formulario, "AssuntoTextBox").Text = enviado.Assunto;
+                        Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                        var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                        Assert.Equal(1, grade.Rows.Count);
+                        grade.Rows[0].Selected = true;
+                        passo++;
+                        return false;
+                    }
+                    if (passo == passos.Length) return true;
+                    if (passos[passo](formulario)) passo++;
+                    return false;
+                });
+            }
+        }
+
+        [Fact]
+        public void ProtocoloPreliminar_Deferir_MarcaDeferidoPeloUsuario()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
+
+            ExecutarLista<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, enviado,
+                formulario =>
+                {
+                    // The question is modal: asked outside this step, answered by the next.
+                    formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "deferirToolStripMenuItem").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                formulario => Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var deferido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Deferido, deferido.Status);
+                Assert.Equal(DateTime.Today, deferido.DataRecebimento);
+                Assert.Equal(BancoDadosFixture.Administrador[0], deferido.UsuarioRecebimento.Login);
+            }
+        }
+
+        [Fact]
+        public void ProtocoloPreliminar_Indeferir_GravaOMotivo()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
+            var motivo = "Fora do prazo " + Apoio.Sufixo();
+
+            ExecutarLista<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, enviado,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesCancelarToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var indeferir = Tela.Aberto<ProtocoloPreliminar.IndeferirView>();
+                    if (indeferir == null) return false;
+                    Tela.Campo<MemoTextBox>(indeferir.Controle, "MotivoTextBox").Text = motivo;
+                    indeferir.BeginInvoke((Action)(() => Tela.Campo<Button>(indeferir.Controle, "ConfirmarButton").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                // The list is searched again once the window closes.
+                formulario => Tela.Aberto<ProtocoloPreliminar.IndeferirView>() == null && Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var indeferido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Indeferido, indeferido.Status);
+                Assert.Equal(motivo, indeferido.MotivoCancelamento);
+            }
+        }
+
+        /// <summary>
+        /// External protocols searched by subject through the chamber's services (the stand-in of
+        /// stubs/ServicosProtocolo on a port of its own, set up as Sistema > Configurações sets it).
+        /// </summary>
+        [Fact]
+        public void ProtocoloExterno_PesquisarPorAssunto_ListaOsDoServico()
+        {
+            var sufixo = Apoio.Sufixo();
+            var pasta = Path.Combine(Path.GetTempPath(), "servicos-externo-" + sufixo);
+            Directory.CreateDirectory(pasta);
+            File.WriteAllText(Path.Combine(pasta, "servicos.json"), "{ \"Usuario\": \"camara\", \"Senha\": \"camara\", \"TiposDocumento\": [ { \"Id\": 1, \"Descricao\": \"Ofício\", \"Descricoes\": \"Ofícios\" } ] }");
+            File.WriteAllText(Path.Combine(pasta, "protocolos.json"), @"[
+                { ""Id"": 1, ""Status"": 1, ""Numero"": 7, ""Ano"": 2024, ""DataDocumento"": ""2024-03-01T00:00:00"", ""DataEnvio"": ""2024-03-01T00:00:00"", ""HoraEnvio"": ""2024-03-01T09:30:00"", ""Ementa"": ""Pede reparos " + sufixo + @""", ""TipoDocumento"": { ""Id"": 1, ""Descricao"": ""Ofício"" } },
+                { ""Id"": 2, ""Status"": 1, ""Numero"": 8, ""Ano"": 2024, ""DataDocumento"": ""2024-03-02T00:00:00"", ""DataEnvio"": ""2024-03-02T00:00:00"", ""HoraEnvio"": ""2024-03-02T09:30:00"", ""Ementa"": ""Outro assunto"", ""TipoDocumento"": { ""Id"": 1, ""Descricao"": ""Ofício"" } } ]");
+            var servidor = new ServicosProtocolo.Servidor("http://127.0.0.1:18113/", pasta);
+            servidor.Iniciar();
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var servicos = configuracoes.ServicosConfiguracao;
+            configuracoes.ServicosConfiguracao = new ServicosConfiguracao { Endpoint = "http://127.0.0.1:18113/", Username = "camara", Password = "camara" };
+            int[] numeros = null;
+            try
+            {
+                using (var sl = Tela.Entrar(_programa))
+                {
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = Tela.Abrir<ProtocoloExterno.ListarView>(sl, TipoModulo.ProtocoloExternoLista);
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        Tela.Controle<TextBox>(formulario, "AssuntoTextBox").Text = "reparos " + sufixo;
+                        Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                        numeros = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(s => (int)s.Cells["numeroDataGridViewTextBoxColumn"].Value).ToArray();
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                servidor.Parar();
+                configuracoes.ServicosConfiguracao = servicos;
+            }
+
+            Assert.Equal(new[] { 7 }, numeros);
+        }
+
+        [Fact]
+        public void ProtocoloInterno_Cancelar_GravaOMotivoEMarcaCancelado()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+            var motivo = "Enviado em duplicidade " + Apoio.Sufixo();
+
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesCancelarToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var cancelar = Tela.Aberto<ProtocoloInterno.CancelarView>();
+                    if (cancelar == null) return false;
+                    Tela.Campo<MemoTextBox>(cancelar.Controle, "MotivoTextBox").Text = motivo;
+                    cancelar.BeginInvoke((Action)(() => Tela.Campo<Button>(cancelar.Controle, "ConfirmarButton").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                // The list is searched again once the window closes.
+                formulario => Tela.Aberto<ProtocoloInterno.CancelarView>() == null && Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var cancelado = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Cancelado, cancelado.Status);
+                Assert.Equal(motivo, cancelado.MotivoCancelamento);
+                Assert.Equal(BancoDadosFixture.Administrador[0], cancelado.UsuarioRecebimento.Login);
+            }
+        }
+
+        [Fact]
+        public void ProtocoloInterno_VincularAUmDocumentoExistente_CopiaOsDadosEMarcaRecebido()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                documento = new DocumentoModel(sl.Get<NHibernate.ISession>().Get<TipoDocumentoModel>(enviado.TipoDocumento.Id), 9, new DateTime(2024, 4, 2)) { Assunto = "Assunto anterior" };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesVincularToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var vincular = Tela.Aberto<ProtocoloInterno.VincularView>();
+                    if (vincular == null) return false;
+                    var documentos = Tela.Controle<ComboBox>(vincular, "DocumentoComboBox");
+                    documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == enviado.TipoDocumento.Descricao);
+                    Tela.Controle<RegexMaskedTextBox>(vincular, "NumeroTextBox").Text = "9";
+                    Tela.Controle<RegexMaskedTextBox>(vincular, "AnoTextBox").Text = "2024";
+                    Tela.Controle<Button>(vincular, "LocalizarButton").PerformClick();
+                    vincular.BeginInvoke((Action)(() => Tela.Campo<Button>(vincular.Controle, "ConfirmarButton").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                formulario => Tela.Aberto<ProtocoloInterno.VincularView>() == null && Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var recebido = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Recebido, recebido.Status);
+                Assert.Equal(documento.Id, recebido.Documento.Id);
+                Assert.Equal(enviado.Assunto, recebido.Documento.Assunto);
+            }
+        }
+
+        [Fact]
+        public void Protocolo_AlterarEmLote_AplicaDataEHoraATodosOsSelecionados()
+        {
+            var tipo = NovoTipoProtocolado();
+            var ids = new long[2];
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                for (var i = 0; i < 2; i++)
+                {
+                    var documento = new DocumentoModel(sl.Get<NHibernate.ISession>().Get<TipoDocumentoModel>(tipo.Id), 20 + i, new DateTime(2024, 1, 10)) { Assunto = "Lote " + i };
+                    documento.Renomear();
+                    documento.Protocolo = new ProtocoloModel { Documento = documento, Numero = 40 + i, Ano = DateTime.Today.Year, Data = new DateTime(2024, 1, 10), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+                    sl.Get<DocumentoService>().Salvar(documento);
+                    uow.Salvar();
+                    ids[i] = documento.Protocolo.Id;
+                }
+            }
+
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoNumeracaoModel>(tipo.TipoNumeracaoProtocolo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    switch (passo)
+                    {
+                        case 0:
+                            passo++;
+                            var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                            Assert.Equal(2, grade.Rows.Count);
+                            foreach (DataGridViewRow linha in grade.Rows) linha.Selected = true;
+                            // The batch window is modal: opened outside this step, filled by the next.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            var lote = Tela.Aberto<LoteView>();
+                            if (lote == null) return false;
+                            passo++;
+                            Tela.Campo<DateTextBox>(lote.Controle, "DataTextBox").Text = "15/02/2024";
+                            Tela.Campo<MaskedTextBoxEx>(lote.Controle, "HoraTextBox").Text = "08:45";
+                            Tela.Campo<Button>(lote.Controle, "AplicarButton").PerformClick();
+                            return false;
+                        default:
+                            return Tela.Aberto<LoteView>() == null;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                foreach (var id in ids)
+                {
+                    var protocolo = session.Get<ProtocoloModel>(id);
+                    Assert.Equal(new DateTime(2024, 2, 15), protocolo.Data);
+                    Assert.Equal(new TimeSpan(8, 45, 0), protocolo.Hora.TimeOfDay);
+                }
             }
         }
     }
