@@ -3,12 +3,16 @@ using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Tests.Desktop;
+using Autofac;
+using NHibernate.Linq;
 using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
+using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -93,6 +97,102 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal("3", total);
             Assert.Equal(2, primeiraPagina);
             Assert.Equal(1, segundaPagina);
+        }
+
+        /// <summary>
+        /// The links of the listed document, opened from the list's toolbar: an empty number is
+        /// refused, and a document of the type picked by number and year is linked to it as child
+        /// with the configured link type, the reciprocal link saved with it, and listed.
+        /// </summary>
+        [Fact]
+        public void Vinculos_NumeroVazioRecusadoDocumentoPeloNumeroVinculado()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoDocumentoVinculoModel normal;
+            DocumentoModel pai, filho;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Vinculo, TipoDocumento = tipo, Entidade = usuario });
+                // The installation's link type for simple links (no migration seeds it, no settings
+                // screen edits it): one that makes the reciprocal link, as the rows of this screen
+                // and its delete read the link of each pair running the other way.
+                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                pai = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Pai " + sufixo };
+                filho = new DocumentoModel(tipo, 2, new DateTime(2024, 5, 6)) { Assunto = "Filho " + sufixo };
+                foreach (var documento in new[] { pai, filho })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            ValidacaoExcecao recusa = null;
+            var listados = -1;
+            var passo = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        switch (passo++)
+                        {
+                            case 0:
+                                CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                // Opened modally from the message loop, answered at the next step.
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesVinculosToolButton").PerformClick()));
+                                return false;
+                            case 1:
+                                var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().Single();
+                                var escolha = ProgramaFixture.Controle<ComboBox>(vinculos, "DocumentosComboBox");
+                                escolha.SelectedIndex = escolha.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Id == tipo.Id);
+                                var incluir = CadastroDocumentoTests.Campo<ToolStripSplitButton>(vinculos.Controle, "AcoesIncluirToolSplitButton");
+                                recusa = Assert.Throws<ValidacaoExcecao>(() => incluir.PerformButtonClick());
+                                ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "NumeroTextBox").Text = "2";
+                                ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "AnoTextBox").Text = "2024";
+                                incluir.PerformButtonClick();
+                                listados = ProgramaFixture.Controle<DataGridView>(vinculos, "ListaGridView").Rows.Count;
+                                // Ended once the modal window's loop has ended with it.
+                                vinculos.Close();
+                                return false;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            Assert.Equal("NumeroTextBox", recusa.Controle.Name);
+            Assert.Equal(1, listados);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var vinculo = session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == pai.Id);
+                Assert.Equal(filho.Id, vinculo.Filho.Id);
+                Assert.Equal(normal.Id, vinculo.TipoDocumentoVinculo.Id);
+                Assert.Equal(pai.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == filho.Id).Filho.Id);
+            }
         }
     }
 }
