@@ -1,15 +1,18 @@
 /*
  * Deadline calculator opened from a date box (the date boxes' context menu, the routing and
  * protocol screens): from a start date it counts a number of days, calendar or working days, with
- * or without the registered holidays and recesses, by the same rule as the routing deadlines
- * (TramitacaoRegraModel.RegraModel.PrazoModel.Calcular). OK writes the result into the deadline box
+ * or without the registered holidays and recesses: calendar days by the same rule as the routing
+ * deadlines (TramitacaoRegraModel.RegraModel.PrazoModel.Calcular), working days one weekday at a
+ * time past holidays and recesses (the date extension Next). OK writes the result into the deadline box
  * it was opened for; with a send-date box, the start date comes from it.
  */
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Descriptions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
 
@@ -17,6 +20,8 @@ namespace Cydebex.Siscam.Desktop.Views
 {
     public class CalcularPrazosView : BaseView
     {
+        private static readonly DayOfWeek[] DiasUteis = { DayOfWeek.Monday, DayOfWeek.Tuesday, DayOfWeek.Wednesday, DayOfWeek.Thursday, DayOfWeek.Friday };
+
         private DateTextBox _prazo;
 
         private Label DataInicialLabel;
@@ -49,7 +54,9 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             base.Carregar();
             _prazo = prazo;
-            ContagemComboBox.DataSource = Enum.GetValues(typeof(TipoPrazoContagem));
+            ContagemComboBox.DisplayMember = "Descricao";
+            ContagemComboBox.ValueMember = "Tipo";
+            ContagemComboBox.DataSource = TipoPrazoContagemDescricao.Lista;
             var inicio = envio == null ? null : envio.NullDate;
             DataInicialTextBox.Date = inicio ?? DateTime.Today;
             if (prazo != null && prazo.NullDate.HasValue)
@@ -63,13 +70,17 @@ namespace Cydebex.Siscam.Desktop.Views
             var prazo = new TramitacaoRegraModel.RegraModel.PrazoModel
             {
                 Dias = (int)DiasNumeric.Value,
-                TipoContagem = (TipoPrazoContagem)ContagemComboBox.SelectedItem,
+                TipoContagem = (TipoPrazoContagem)ContagemComboBox.SelectedValue,
                 IncluirFeriados = IncluirFeriadosCheckBox.Checked,
                 IncluirRecessos = IncluirRecessosCheckBox.Checked
             };
             var feriados = Consultar<FeriadoModel>().Select(s => s.Data).ToList();
             var recessos = Consultar<RecessoModel>().ToList().Select(s => new DateTimeInterval(s.DataInicial, s.DataFinal)).ToList();
-            return prazo.Calcular(DataInicialTextBox.Date, feriados, recessos);
+            if (prazo.TipoContagem == TipoPrazoContagem.DiasCorridos) return prazo.Calcular(DataInicialTextBox.Date, feriados, recessos);
+            var data = DataInicialTextBox.Date;
+            for (var dia = 0; dia < prazo.Dias; dia++)
+                data = data.Next(DiasUteis, prazo.IncluirFeriados ? feriados : new List<DateTime>(), prazo.IncluirRecessos ? recessos : new List<DateTimeInterval>());
+            return data;
         }
 
         private void CalcularButtonClick(object sender, EventArgs e)

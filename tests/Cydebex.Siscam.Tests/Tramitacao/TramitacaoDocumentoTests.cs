@@ -128,6 +128,80 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// The routing form's deadline button opens the deadline calculator on the send date: with
+        /// the start date cleared OK is refused and the calculator stays; five working days from a
+        /// Friday past a Wednesday holiday give the Monday after next, written into the deadline.
+        /// </summary>
+        [Fact]
+        public void CalcularPrazo_SemDataInicialRecusadoDiasUteisPulamFeriado()
+        {
+            var sufixo = Apoio.Sufixo();
+            var envio = new DateTime(2037, 5, 8);
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                documento = new DocumentoModel(tipo, 1, envio) { Assunto = "Prazo " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                sl.Get<ISession>().Save(new FeriadoModel { Descricao = "Feriado " + sufixo, Descricoes = "Feriados", Data = new DateTime(2037, 5, 13) });
+                uow.Salvar();
+            }
+
+            var recusado = false;
+            var fechado = false;
+            DateTime? prazo = null;
+            var passos = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<TramitacaoCadastrarView>(sl, TipoModulo.DocumentosTramitacoesCadastro) { Text = "Tramitação" };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(documento.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var cadastro = (TramitacaoCadastrarView) formulario.Controls[0];
+                    switch (passos++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<DateTextBox>(cadastro, "TramitacaoDataEnvioTextBox").Date = envio;
+                            // Modal: the steps below run while it is open.
+                            CadastroDocumentoTests.Campo<Button>(cadastro, "CalcularPrazosButton").PerformClick();
+                            fechado = true;
+                            return false;
+                        case 1:
+                            var calculo = Application.OpenForms.OfType<Formulario<CalcularPrazosView>>().Single();
+                            var inicio = ProgramaFixture.Controle<DateTextBox>(calculo, "DataInicialTextBox");
+                            Assert.Equal(envio, inicio.Date);
+                            inicio.Clear();
+                            ProgramaFixture.Controle<Button>(calculo, "OkButton").PerformClick();
+                            recusado = Application.OpenForms.OfType<Formulario<CalcularPrazosView>>().Any();
+                            inicio.Date = envio;
+                            ProgramaFixture.Controle<NumericUpDown>(calculo, "DiasNumeric").Value = 5;
+                            ProgramaFixture.Controle<ComboBox>(calculo, "ContagemComboBox").SelectedValue = TipoPrazoContagem.DiasUteis;
+                            ProgramaFixture.Controle<Button>(calculo, "OkButton").PerformClick();
+                            return false;
+                        default:
+                            // Closing the unsaved routing asks whether to save it: no.
+                            if (ProgramaFixture.FecharMensagem() != null) return false;
+                            if (!fechado) return false;
+                            if (prazo != null) return true;
+                            prazo = CadastroDocumentoTests.Campo<DateTextBox>(cadastro, "TramitacaoDataPrazoTextBox").NullDate;
+                            formulario.Close();
+                            return true;
+                    }
+                });
+            }
+
+            Assert.True(recusado);
+            Assert.Equal(new DateTime(2037, 5, 18), prazo);
+        }
+
+        /// <summary>
         /// A type with routings whose list module a new group may use, the administrator in that
         /// group (the deadline and routing relations offer the types the user's groups may use), a
         /// document of it, a sender, a recipient and the first routing step to him, open, with the
