@@ -25,6 +25,7 @@ using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.Cadastra
 using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Protocolos.LoteView;
+using EtiquetasView = Cydebex.Siscam.Desktop.Views.Protocolos.EtiquetasView;
 using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
 using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
 using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
@@ -470,6 +471,65 @@ namespace Cydebex.Siscam.Tests.Protocolos
                     Assert.Equal(new DateTime(2024, 2, 15), protocolo.Data);
                     Assert.Equal(new TimeSpan(8, 45, 0), protocolo.Hora.TimeOfDay);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono's open-file dialog (a form of its own, modal): the file's full path typed in its
+        /// name box and Open pressed; false while none is open.
+        /// </summary>
+        private static bool Abrir(string caminho)
+        {
+            var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+            if (dialogo == null) return false;
+            Todos(dialogo).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = caminho;
+            Todos(dialogo).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            return true;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Todos(Control raiz)
+        {
+            return raiz.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
+        }
+
+        [Fact]
+        public void Etiquetas_IncluirUmModelo_GuardaOConteudoDoArquivo()
+        {
+            var descricao = "Etiqueta " + Apoio.Sufixo();
+            var arquivo = Path.Combine(Path.GetTempPath(), descricao.Replace(' ', '-') + ".prn");
+            File.WriteAllText(arquivo, "^XA^FD$NUMERO$^FS^XZ");
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<EtiquetasView>(sl, TipoModulo.EtiquetasTermicas);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo)
+                    {
+                        case 0:
+                            passo++;
+                            Tela.Controle<TextBox>(formulario, "DescricaoTextBox").Text = descricao;
+                            // The file dialog is modal: opened outside this step, answered by the next.
+                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            if (Abrir(arquivo)) passo++;
+                            return false;
+                        default:
+                            return Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Cast<DataGridViewRow>().Any(a => ((EtiquetaModel)a.DataBoundItem).Descricao == descricao);
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var etiqueta = session.Query<EtiquetaModel>().Single(w => w.Descricao == descricao);
+                Assert.IsType<EtiquetaTermicaModel>(etiqueta);
+                Assert.Equal(File.ReadAllBytes(arquivo), etiqueta.Codigo);
             }
         }
     }
