@@ -72,8 +72,12 @@ namespace Cydebex.Siscam.Tests.Usuarios
             var dialogo = janela?.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(janela) as FileDialog;
             if (dialogo == null) return false;
             Func<string, object> campo = nome => typeof(FileDialog).GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
-            ((ComboBox)campo("fileNameComboBox")).Text = caminho;
-            ((Button)campo("openSaveButton")).PerformClick();
+            // On the dialog's own thread (a report's preview runs on a thread of its own).
+            janela.Invoke((Action)(() =>
+            {
+                ((ComboBox)campo("fileNameComboBox")).Text = caminho;
+                ((Button)campo("openSaveButton")).PerformClick();
+            }));
             return true;
         }
     }

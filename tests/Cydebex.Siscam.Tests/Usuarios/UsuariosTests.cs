@@ -5,6 +5,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
@@ -587,6 +588,91 @@ namespace Cydebex.Siscam.Tests.Usuarios
 
             Assert.False(existe(login));
             Assert.Equal(0, listados);
+        }
+
+        [Fact]
+        public void Relatorio_ExportarEmTextoEEnviarPorEmail_ArquivoComOsDadosEMensagemComOPdf()
+        {
+            var nome = Nome("Relatado");
+            var login = Nome("r").Replace(" ", "").ToLower();
+            Gravar(new UsuarioModel { Nome = nome, Login = login, Senha = "x", Ativo = true });
+            var arquivo = Path.Combine(Path.GetTempPath(), login + ".txt");
+            var destinatario = login + "@camara.local";
+            Func<Form, string, ToolStripItem> botao = (janela, dica) => janela.Controls.Find("CrystalReportViewer", true).Single().Controls.OfType<ToolStrip>().Single()
+                .Items.Cast<ToolStripItem>().Single(i => i.ToolTipText == dica);
+            Form relatorio = null;
+            var fase = 0;
+            // As Main does, the scope holds the chamber's coat of arms the reports print.
+            using (var caixa = new CaixaSmtp())
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                var configuracao = sl.Get<Configuracao2>();
+                var anterior = new { configuracao.SmtpServidor, configuracao.SmtpPorta, configuracao.SmtpUsuario };
+                configuracao.SmtpServidor = "127.0.0.1";
+                configuracao.SmtpPorta = caixa.Porta;
+                configuracao.SmtpUsuario = "camara@camara.local";
+                try
+                {
+                    Tela.Executar<ListarUsuariosView>(sl, TipoModulo.UsuariosLista, v => v.Carregar(),
+                        f =>
+                        {
+                            // The preview runs on a thread of its own: its buttons are clicked there.
+                            switch (fase)
+                            {
+                                case 0:
+                                    Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                                    Tipos.Tela.Item(f, "AcoesRelacaoMenuItem").PerformClick();
+                                    fase = 1;
+                                    return false;
+                                case 1:
+                                    relatorio = Tipos.Tela.Aberto<RelatorioView>();
+                                    if (relatorio == null) return false;
+                                    relatorio.BeginInvoke((Action)(() => botao(relatorio, "Exportar relatório").PerformClick()));
+                                    fase = 2;
+                                    return false;
+                                case 2:
+                                    if (Tela.EscolherArquivo(arquivo)) fase = 3;
+                                    return false;
+                                case 3:
+                                    if (!File.Exists(arquivo)) return false;
+                                    relatorio.BeginInvoke((Action)(() => botao(relatorio, "Enviar por e-mail").PerformClick()));
+                                    fase = 4;
+                                    return false;
+                                case 4:
+                                    var email = Application.OpenForms.OfType<Formulario<EmailView>>().FirstOrDefault();
+                                    if (email == null) return false;
+                                    email.BeginInvoke((Action)(() =>
+                                    {
+                                        Tela.Controle<TextBox>(email, "DestinatarioTextBox").Text = destinatario;
+                                        Tela.Controle<Button>(email, "EnviarButton").PerformClick();
+                                    }));
+                                    fase = 5;
+                                    return false;
+                                case 5:
+                                    if (Application.OpenForms.OfType<Formulario<EmailView>>().Any()) return false;
+                                    relatorio.BeginInvoke((Action)relatorio.Close);
+                                    fase = 6;
+                                    return false;
+                                default:
+                                    return Tipos.Tela.Aberto<RelatorioView>() == null;
+                            }
+                        });
+
+                    var mensagem = Assert.Single(caixa.Esperar());
+                    Assert.Contains(destinatario, mensagem);
+                    Assert.Contains("application/pdf", mensagem);
+                }
+                finally
+                {
+                    configuracao.SmtpServidor = anterior.SmtpServidor;
+                    configuracao.SmtpPorta = anterior.SmtpPorta;
+                    configuracao.SmtpUsuario = anterior.SmtpUsuario;
+                }
+            }
+
+            var exportado = File.ReadAllText(arquivo);
+            File.Delete(arquivo);
+            Assert.Contains(nome, exportado);
         }
     }
 }
