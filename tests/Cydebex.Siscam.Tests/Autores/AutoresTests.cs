@@ -7,10 +7,12 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
@@ -848,6 +850,65 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal("Legislaturas: 1" + Environment.NewLine + "Excluídos: 1", resumo);
             Assert.Equal(certo.Id, Ler(s => s.Get<LegislaturaAutorModel>(mandato.Id).Autor.Id));
             Assert.Null(Ler(s => s.Get<AutorModel>(duplicado.Id)));
+        }
+
+        [Fact]
+        public void Vereadores_Certificados_AlterarSenha_SenhaAtualErradaAvisaCertaGravaOPfxComANova()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var pfx = Path.Combine(Path.GetTempPath(), "certificado-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pfx");
+            File.WriteAllBytes(pfx, Texto.Arquivos.Certificado("antiga"));
+            var certificado = new ArquivoAutorModel { Caminho = pfx, Descricao = "Certificado", Autor = vereador, EmBanco = true };
+            Gravar(certificado);
+            string aviso = null;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ArquivosAutorView>(sl, TipoModulo.VereadoresCertificados, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        var dialogo = Application.OpenForms.OfType<ChangePasswordDialog>().FirstOrDefault();
+                        Action<string> responder = senha =>
+                        {
+                            Tela.Controle<TextBox>(dialogo, "SenhaAtualTextBox").Text = senha;
+                            Tela.Controle<TextBox>(dialogo, "NovaSenhaTextBox").Text = "nova123";
+                            Tela.Controle<TextBox>(dialogo, "ConfirmarNovaSenhaTextBox").Text = "nova123";
+                            // The dialog tells a refused password in a modal message: clicked outside the step.
+                            dialogo.BeginInvoke((Action)(() => Tela.Controle<Button>(dialogo, "OkButton").PerformClick()));
+                        };
+                        switch (fase)
+                        {
+                            case 0:
+                                if (Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count == 0) return false;
+                                fase = 1;
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesAlterarSenhaToolStripButton")));
+                                return false;
+                            case 1:
+                                if (dialogo == null) return false;
+                                responder("errada");
+                                fase = 2;
+                                return false;
+                            case 2:
+                                aviso = ProgramaFixture.FecharMensagem();
+                                if (aviso == null) return false;
+                                responder("antiga");
+                                fase = 3;
+                                return false;
+                            default:
+                                return dialogo == null;
+                        }
+                    });
+            }
+
+            Assert.NotNull(aviso);
+            using (var sl = _programa.NovoEscopo())
+            {
+                var gravado = sl.Get<ISession>().Get<ArquivoAutorModel>(certificado.Id);
+                var caminho = sl.Get<ArquivoModelService>().Abrir(gravado);
+                Assert.NotNull(Record.Exception(() => new X509Certificate2(caminho, "antiga")));
+                Assert.True(new X509Certificate2(caminho, "nova123").HasPrivateKey);
+            }
         }
     }
 }
