@@ -197,7 +197,10 @@ namespace Cydebex.Siscam.Desktop.Views
                 // Setting these items raises the combo handlers, which skip the change when family
                 // or size already match, so syncing does not reapply the font.
                 AcoesFonteFamiliaComboBox.SelectedItem = ReportTextBox.SelectionFont.FontFamily.Name;
-                AcoesFonteTamanhoComboBox.SelectedItem = ReportTextBox.SelectionFont.Size.ToString();
+                // .NET keeps the selection for a size not in the list (8.25, the default); Mono
+                // clears it, and the size handler would then read an empty size.
+                if (AcoesFonteTamanhoComboBox.Items.Contains(ReportTextBox.SelectionFont.Size.ToString()))
+                    AcoesFonteTamanhoComboBox.SelectedItem = ReportTextBox.SelectionFont.Size.ToString();
             }
         }
 

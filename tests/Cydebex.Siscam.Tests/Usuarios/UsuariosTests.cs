@@ -674,5 +674,40 @@ namespace Cydebex.Siscam.Tests.Usuarios
             File.Delete(arquivo);
             Assert.Contains(nome, exportado);
         }
+
+        [Fact]
+        public void ReportDesigner_NegritoECampo_DevolveORtfEditado_RestaurarVoltaAoPadrao()
+        {
+            string editado = null, restaurado = null;
+            var resultado = DialogResult.None;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ReportDesignerView>(sl, TipoModulo.ReportDesigner,
+                    v => v.Carregar(@"{\rtf1\ansi Modelo padrao}", new Dictionary<string, string> { { "$NOME$", "Nome do autor" }, { "$DATA$", "Data" } }, @"{\rtf1\ansi Prezado }"),
+                    f =>
+                    {
+                        var texto = Tela.Controle<RichTextBox>(f, "ReportTextBox");
+                        texto.SelectAll();
+                        Tipos.Tela.Item(f, "AcoesNegritoButton").PerformClick();
+                        texto.Select(texto.TextLength, 0);
+                        var campos = ((ToolStripComboBox)Tipos.Tela.Item(f, "AcoesCamposComboBox")).ComboBox;
+                        campos.SelectedIndex = campos.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(c => c.Key == "$NOME$");
+                        Tipos.Tela.Item(f, "AcoesIncluirCampoButton").PerformClick();
+                        editado = f.Controle.Rtf;
+                        Tipos.Tela.Item(f, "AcoesRestaurarButton").PerformClick();
+                        restaurado = texto.Text;
+                        f.FormClosed += (sender, args) => resultado = f.DialogResult;
+                        Tipos.Tela.Item(f, "AcoesSalvarButton").PerformClick();
+                        return true;
+                    });
+            }
+
+            Assert.Contains(@"\b", editado);
+            Assert.Contains("Prezado", editado);
+            Assert.Contains("$NOME$", editado);
+            Assert.Equal("Modelo padrao", restaurado.Trim());
+            Assert.Equal(DialogResult.OK, resultado);
+        }
     }
 }
