@@ -910,5 +910,44 @@ namespace Cydebex.Siscam.Tests.Autores
                 Assert.True(new X509Certificate2(caminho, "nova123").HasPrivateKey);
             }
         }
+
+        [Fact]
+        public void Vereadores_Certificados_Exportar_CopiaOPfxGravadoParaOArquivoEscolhido()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var conteudo = Texto.Arquivos.Certificado("senha");
+            var pfx = Path.Combine(Path.GetTempPath(), "certificado-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pfx");
+            File.WriteAllBytes(pfx, conteudo);
+            Gravar(new ArquivoAutorModel { Caminho = pfx, Descricao = "Certificado", Autor = vereador, EmBanco = true });
+            var destino = Path.Combine(Path.GetTempPath(), "exportado-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".pfx");
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<ArquivosAutorView>(sl, TipoModulo.VereadoresCertificados, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                if (grade.Rows.Count == 0) return false;
+                                grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 1;
+                                // The save dialog is modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExportarToolButton")));
+                                return false;
+                            case 1:
+                                if (Tela.EscolherArquivo(destino)) fase = 2;
+                                return false;
+                            default:
+                                return File.Exists(destino);
+                        }
+                    });
+            }
+
+            Assert.Equal(conteudo, File.ReadAllBytes(destino));
+            File.Delete(destino);
+        }
     }
 }
