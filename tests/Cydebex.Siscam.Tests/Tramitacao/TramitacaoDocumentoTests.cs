@@ -1,6 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -10,6 +14,7 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Documentos;
+using Cydebex.Siscam.Tests.Tipos;
 using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
 using Cydebex.Siscam.Desktop.Views;
 using NHibernate;
@@ -199,6 +204,108 @@ namespace Cydebex.Siscam.Tests.Tramitacao
 
             Assert.True(recusado);
             Assert.Equal(new DateTime(2037, 5, 18), prazo);
+        }
+
+        /// <summary>
+        /// A document's routing list with two steps: Alterar opens the first in the routing form,
+        /// whose new complement is saved and listed again; Excluir, confirmed, deletes the second;
+        /// the relation report of the document (RelatorioView) shows the step left.
+        /// </summary>
+        [Fact]
+        public void ListaTramitacoes_AlterarExcluirERelacao()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            TramitacaoModel segundo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var primeiro = sl.Get<ISession>().Get<TramitacaoModel>(tramite.Id);
+                segundo = new TramitacaoModel { Documento = primeiro.Documento, Sequencia = 2, DataEnvio = DateTime.Today, Remetente = primeiro.Destinatario, Destinatario = primeiro.Remetente, Complemento = "Devolver " + sufixo };
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(segundo);
+                uow.Salvar();
+            }
+
+            var listados = new System.Collections.Generic.List<int>();
+            string texto = null;
+            var passos = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<TramitacoesListarView>(sl, TipoModulo.DocumentosTramitacoesLista) { Text = "Tramitações" };
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(tramite.Documento.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var lista = (TramitacoesListarView) formulario.Controls[0];
+                        var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
+                        switch (passos++)
+                        {
+                            case 0:
+                                listados.Add(grade.Rows.Count);
+                                grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                var cadastro = Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Single().Controle;
+                                CadastroDocumentoTests.Campo<MemoTextBox>(cadastro, "TramitacaoComplementoTextBox").Text = "Revisto " + sufixo;
+                                CadastroDocumentoTests.Campo<Button>(cadastro, "OkButton").PerformClick();
+                                return false;
+                            case 2:
+                                if (Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Any()) { passos--; return false; }
+                                grade.CurrentCell = grade.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                grade.ClearSelection();
+                                grade.Rows[1].Selected = true;
+                                // Clicked from the message loop, so its confirmation is answered at the next step.
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesExcluirToolButton").PerformClick()));
+                                return false;
+                            case 3:
+                                var confirmar = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmar == null) { passos--; return false; }
+                                ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                                return false;
+                            case 4:
+                                if (grade.Rows.Count != 1) { passos--; return false; }
+                                // The list searched again after the deletion, with no error.
+                                Assert.Null(ProgramaFixture.FecharMensagem());
+                                listados.Add(grade.Rows.Count);
+                                Tela.Item(formulario, "AcoesRelacaoMenuItem").PerformClick();
+                                return false;
+                            case 5:
+                                // The preview runs on its own thread: read there, closed by its own thread.
+                                var relatorio = Tela.Aberto<RelatorioView>();
+                                if (relatorio == null) { passos--; return false; }
+                                var arquivo = Path.GetTempFileName();
+                                ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                                texto = File.ReadAllText(arquivo);
+                                File.Delete(arquivo);
+                                relatorio.BeginInvoke((Action) relatorio.Close);
+                                return false;
+                            default:
+                                return Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal(new[] { 2, 1 }, listados);
+            Assert.Contains("Revisto " + sufixo, texto);
+            Assert.DoesNotContain("Devolver " + sufixo, texto);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                Assert.Equal("Revisto " + sufixo, session.Get<TramitacaoModel>(tramite.Id).Complemento);
+                Assert.Null(session.Get<TramitacaoModel>(segundo.Id));
+            }
         }
 
         /// <summary>

@@ -133,6 +133,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                 // steps, step 3's Destinatario becomes _remetente; with none, the previous value
                 // is kept.
                 if (tramitacoes.Any()) _remetente = tramitacoes.Last().Dados.Destinatario;
+                // Mono's grid moves to the old position while it rebinds a shorter list (a step deleted).
+                if (TramitacaoViewSource.Count > 0) TramitacaoViewSource.Position = 0;
                 TramitacaoViewSource.DataSource = tramitacoes;
             }
             catch (Exception erro)
