@@ -309,6 +309,76 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// The routing relation, as the menu opens it: with no type checked the search is refused;
+        /// with the type and the complement the step is listed, and the detailed relation report
+        /// (RelatorioView) of that search shows it.
+        /// </summary>
+        [Fact]
+        public void RelacaoTramitacoes_SemTipoRecusadaListaERelacao()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            ValidacaoExcecao recusa = null;
+            var listados = -1;
+            string texto = null;
+            var passos = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<RelacaoTramitacoesView>(sl, TipoModulo.RelacaoTramitacoes) { Text = "Relação de Tramitações" };
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var relacao = (RelacaoTramitacoesView) formulario.Controls[0];
+                        switch (passos++)
+                        {
+                            case 0:
+                                var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(relacao, "DocumentoCheckBoxComboBox");
+                                var pesquisar = CadastroDocumentoTests.Campo<SplitButton>(relacao, "PesquisarSplitButton");
+                                tipos.UncheckAll();
+                                recusa = Assert.Throws<ValidacaoExcecao>(() => pesquisar.PerformClick());
+                                tipos.CheckBoxItems.Single(s => s.Text == tramite.Documento.TipoDocumento.Descricao).Checked = true;
+                                CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "ComplementoTextBox").Text = "Informar " + sufixo;
+                                pesquisar.PerformClick();
+                                return false;
+                            case 1:
+                                listados = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Count;
+                                Tela.Item(formulario, "AcoesRelacaoDetalhadaMenuItem").PerformClick();
+                                return false;
+                            case 2:
+                                // The preview runs on its own thread: read there, closed by its own thread.
+                                var relatorio = Tela.Aberto<RelatorioView>();
+                                if (relatorio == null) { passos--; return false; }
+                                var arquivo = Path.GetTempFileName();
+                                ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                                texto = File.ReadAllText(arquivo);
+                                File.Delete(arquivo);
+                                relatorio.BeginInvoke((Action) relatorio.Close);
+                                return false;
+                            default:
+                                return Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal("DocumentoCheckBoxComboBox", recusa.Controle.Name);
+            Assert.Equal(1, listados);
+            Assert.Contains("Relação de Tramitações", texto);
+            Assert.Contains("Informar " + sufixo, texto);
+        }
+
+        /// <summary>
         /// A type with routings whose list module a new group may use, the administrator in that
         /// group (the deadline and routing relations offer the types the user's groups may use), a
         /// document of it, a sender, a recipient and the first routing step to him, open, with the
