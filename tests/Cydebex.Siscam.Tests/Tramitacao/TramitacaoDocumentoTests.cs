@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -19,6 +20,8 @@ using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
 using Cydebex.Siscam.Desktop.Views;
 using NHibernate;
 using NHibernate.Linq;
+using iTextSharp.text.pdf;
+using iTextSharp.text.pdf.parser;
 using Xunit;
 using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using TramitacoesListarView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView;
@@ -376,6 +379,89 @@ namespace Cydebex.Siscam.Tests.Tramitacao
             Assert.Equal(1, listados);
             Assert.Contains("Relação de Tramitações", texto);
             Assert.Contains("Informar " + sufixo, texto);
+        }
+
+        /// <summary>
+        /// The case file of a document routed with a linked document: the tree shows both, the
+        /// first selected with its record report previewed; the printed version joins the checked
+        /// documents into one PDF at the path given in the save dialog.
+        /// </summary>
+        [Fact]
+        public void ProcessoCompleto_ArvoreComVinculadoEPdfUnido()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var passo = sl.Get<ISession>().Get<TramitacaoModel>(tramite.Id);
+                var oficio = new DocumentoModel(passo.Documento.TipoDocumento, 8, DateTime.Today) { Assunto = "Encaminha " + sufixo };
+                oficio.Renomear();
+                sl.Get<DocumentoService>().Salvar(oficio);
+                passo.DocumentoVinculado = oficio;
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(passo);
+                uow.Salvar();
+            }
+
+            var nos = new System.Collections.Generic.List<string>();
+            Control previa = null;
+            var pdf = Path.Combine(Path.GetTempPath(), "processo-" + sufixo + ".pdf");
+            var passos = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ProcessoCompletoView>(sl, TipoModulo.ProcessoCompleto) { Text = "Processo Completo" };
+                        formulario.Controle.Carregar(new[] { formulario.Controle.Session.Get<DocumentoModel>(tramite.Documento.Id) });
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var processo = (ProcessoCompletoView) formulario.Controls[0];
+                        switch (passos++)
+                        {
+                            case 0:
+                                nos.AddRange(CadastroDocumentoTests.Campo<TreeView>(processo, "treeView1").Nodes.Cast<TreeNode>().Select(s => s.Text));
+                                previa = CadastroDocumentoTests.Campo<SplitContainer>(processo, "splitContainer1").Panel2.Controls.Cast<Control>().Single();
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<Button>(processo, "VersaoImpressaoButton").PerformClick()));
+                                return false;
+                            case 1:
+                                // Mono's save dialog: the file name typed and Save clicked.
+                                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                                if (dialogo == null) { passos--; return false; }
+                                var salvar = dialogo.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+                                ((ComboBox) typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(salvar)).Text = pdf;
+                                ((Button) typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(salvar)).PerformClick();
+                                return false;
+                            case 2:
+                                // Done when the progress of the joining is gone and the PDF is written.
+                                if (!File.Exists(pdf) || Application.OpenForms.Count > 1) { passos--; return false; }
+                                return true;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal(2, nos.Count);
+            Assert.IsType<CrystalReportViewer>(previa);
+            var texto = new System.Text.StringBuilder();
+            var leitor = new PdfReader(pdf);
+            for (var pagina = 1; pagina <= leitor.NumberOfPages; pagina++)
+                texto.AppendLine(PdfTextExtractor.GetTextFromPage(leitor, pagina, new SimpleTextExtractionStrategy()));
+            leitor.Close();
+            File.Delete(pdf);
+            Assert.Contains("Prazo " + sufixo, texto.ToString());
+            Assert.Contains("Encaminha " + sufixo, texto.ToString());
         }
 
         /// <summary>
