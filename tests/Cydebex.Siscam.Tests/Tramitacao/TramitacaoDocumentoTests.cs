@@ -515,9 +515,11 @@ namespace Cydebex.Siscam.Tests.Tramitacao
 
         /// <summary>
         /// The deadline control, as the menu opens it, lists the open routing of a permitted type
-        /// whose deadline is near (the user's default range: from months ago to five days ahead): with no type checked the search is refused; with the type and the
-        /// complement the step is listed; Alterar opens it in the routing form, where a response
-        /// date closes it, and the list searched again on closing no longer shows it.
+        /// whose deadline is near (the user's default range: from months ago to five days ahead):
+        /// with no type checked the search is refused; with the type and the complement the step
+        /// is listed and the detailed report of the search shows it; Alterar opens it in the
+        /// routing form, where a response date closes it, and the list searched again on closing
+        /// no longer shows it.
         /// </summary>
         [Fact]
         public void ControlePrazos_SemTipoRecusadaListaETramiteRespondidoSai()
@@ -528,6 +530,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
             ValidacaoExcecao recusa = null;
             var listados = -1;
             var depois = -1;
+            string texto = null;
             var passos = 0;
             try
             {
@@ -556,10 +559,24 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                                 return false;
                             case 1:
                                 listados = grade.Rows.Count;
+                                Tela.Item(formulario, "AcoesRelacaoDetalhadaMenuItem").PerformClick();
+                                return false;
+                            case 2:
+                                // The preview runs on its own thread: read there, closed by its own thread.
+                                var relatorio = Tela.Aberto<RelatorioView>();
+                                if (relatorio == null) { passos--; return false; }
+                                var arquivo = Path.GetTempFileName();
+                                ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                                texto = File.ReadAllText(arquivo);
+                                File.Delete(arquivo);
+                                relatorio.BeginInvoke((Action) relatorio.Close);
+                                return false;
+                            case 3:
+                                if (Tela.Aberto<RelatorioView>() != null) { passos--; return false; }
                                 grade.Rows[0].Selected = true;
                                 CadastroDocumentoTests.Campo<ToolStripButton>(prazos, "AcoesAlterarToolButton").PerformClick();
                                 return false;
-                            case 2:
+                            case 4:
                                 var cadastro = Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Single().Controle;
                                 CadastroDocumentoTests.Campo<DateTextBox>(cadastro, "RespostaDataTextBox").Date = DateTime.Today;
                                 CadastroDocumentoTests.Campo<Button>(cadastro, "OkButton").PerformClick();
@@ -579,6 +596,8 @@ namespace Cydebex.Siscam.Tests.Tramitacao
 
             Assert.Equal("DocumentoCheckBoxComboBox", recusa.Controle.Name);
             Assert.Equal(1, listados);
+            Assert.Contains("Relatório de Controle de Prazos", texto);
+            Assert.Contains("Informar " + sufixo, texto);
             Assert.Equal(0, depois);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
             {
