@@ -3,8 +3,8 @@
  * protocol screens): from a start date it counts a number of days, calendar or working days, with
  * or without the registered holidays and recesses: calendar days by the same rule as the routing
  * deadlines (TramitacaoRegraModel.RegraModel.PrazoModel.Calcular), working days one weekday at a
- * time past holidays and recesses (the date extension Next). OK writes the result into the deadline box
- * it was opened for; with a send-date box, the start date comes from it.
+ * time past holidays and recesses (the date extension Next). OK writes the result into the
+ * deadline box it was opened for; with a send-date box, the start date comes from it.
  */
 using System;
 using System.Collections.Generic;
