@@ -525,12 +525,15 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 });
             }
 
-            using (var session = Tela.Sessao(_programa))
+            EtiquetaModel etiqueta = null;
+            // Taken away again: with a thermal label model, protocolling prints a label.
+            Tela.Gravar(_programa, session =>
             {
-                var etiqueta = session.Query<EtiquetaModel>().Single(w => w.Descricao == descricao);
-                Assert.IsType<EtiquetaTermicaModel>(etiqueta);
-                Assert.Equal(File.ReadAllBytes(arquivo), etiqueta.Codigo);
-            }
+                etiqueta = session.Query<EtiquetaModel>().Single(w => w.Descricao == descricao);
+                session.Delete(etiqueta);
+            });
+            Assert.IsType<EtiquetaTermicaModel>(etiqueta);
+            Assert.Equal(File.ReadAllBytes(arquivo), etiqueta.Codigo);
         }
     }
 }
