@@ -309,5 +309,62 @@ namespace Cydebex.Siscam.Tests.Caixas
                 Assert.Equal(0, restante.Ordem);
             }
         }
+
+        /// <summary>
+        /// A featured item pointing to a file on disk is registered from the featured list: the
+        /// file is stored with it, and the list shows it again.
+        /// </summary>
+        [Fact]
+        public void Destaque_CadastrarArquivoPelaLista_GuardaOArquivoEListaDeNovo()
+        {
+            var titulo = "Balancete " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var caminho = System.IO.Path.Combine(System.IO.Path.GetTempPath(), titulo.Replace(" ", "_") + ".txt");
+            System.IO.File.WriteAllText(caminho, "Receitas e despesas");
+            var esfera = new TipoModel { Tipo = Tipo.Esfera, Descricao = "Estadual " + titulo, Descricoes = "Estadual " + titulo };
+            Tela.Gravar(_programa, session => session.Save(esfera));
+            var listado = false;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<DestaquesListarView>(sl, TipoModulo.DestaquesLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<DestaquesCadastrarView>().Controle;
+                            var esferas = Tela.Campo<ComboBox>(cadastro, "EsferaComboBox");
+                            esferas.SelectedIndex = esferas.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == esfera.Id);
+                            Tela.Campo<TextBox>(cadastro, "TituloTextBox").Text = titulo;
+                            Tela.Campo<RadioButton>(cadastro, "ArquivoRadioButton").Checked = true;
+                            Tela.Campo<TextBox>(cadastro, "ArquivoTextBox").Text = caminho;
+                            Tela.Campo<Button>(cadastro, "CadastrarButton").PerformClick();
+                            cadastro.ParentForm.Close();
+                            return false;
+                        default:
+                            var lista = (BindingSource)Tela.Controle<DataGridView>(formulario, "ListaGridView").DataSource;
+                            listado = lista.Cast<DestaqueViewModel>().Any(a => a.Dados.Titulo == titulo);
+                            return true;
+                    }
+                });
+            }
+            System.IO.File.Delete(caminho);
+
+            Assert.True(listado);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var destaque = session.Query<DestaqueModel>().Single(w => w.Titulo == titulo);
+                Assert.Equal(TipoDestaque.Arquivo, destaque.Tipo);
+                Assert.Equal(titulo.Replace(" ", "_"), destaque.Arquivo.Descricao);
+                Assert.Equal(".txt", destaque.Arquivo.Extensao);
+            }
+        }
     }
 }
