@@ -1,17 +1,25 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
 using Cydebex.Siscam.Desktop.Models;
+using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Documentos;
-using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
-using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Tipos;
+using iTextSharp.text.pdf;
+using iTextSharp.text.pdf.parser;
 using NHibernate;
 using NHibernate.Linq;
 using Xunit;
@@ -202,6 +210,261 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// A document's routing list with two steps: Alterar opens the first in the routing form,
+        /// whose new complement is saved and listed again; Excluir, confirmed, deletes the second;
+        /// the relation report of the document (RelatorioView) shows the step left.
+        /// </summary>
+        [Fact]
+        public void ListaTramitacoes_AlterarExcluirERelacao()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            TramitacaoModel segundo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var primeiro = sl.Get<ISession>().Get<TramitacaoModel>(tramite.Id);
+                segundo = new TramitacaoModel { Documento = primeiro.Documento, Sequencia = 2, DataEnvio = DateTime.Today, Remetente = primeiro.Destinatario, Destinatario = primeiro.Remetente, Complemento = "Devolver " + sufixo };
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(segundo);
+                uow.Salvar();
+            }
+
+            var listados = new System.Collections.Generic.List<int>();
+            string texto = null;
+            var passos = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<TramitacoesListarView>(sl, TipoModulo.DocumentosTramitacoesLista) { Text = "Tramitações" };
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(tramite.Documento.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var lista = (TramitacoesListarView) formulario.Controls[0];
+                        var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
+                        switch (passos++)
+                        {
+                            case 0:
+                                listados.Add(grade.Rows.Count);
+                                grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                var cadastro = Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Single().Controle;
+                                CadastroDocumentoTests.Campo<MemoTextBox>(cadastro, "TramitacaoComplementoTextBox").Text = "Revisto " + sufixo;
+                                CadastroDocumentoTests.Campo<Button>(cadastro, "OkButton").PerformClick();
+                                return false;
+                            case 2:
+                                if (Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Any()) { passos--; return false; }
+                                grade.CurrentCell = grade.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                grade.ClearSelection();
+                                grade.Rows[1].Selected = true;
+                                // Clicked from the message loop, so its confirmation is answered at the next step.
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesExcluirToolButton").PerformClick()));
+                                return false;
+                            case 3:
+                                var confirmar = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmar == null) { passos--; return false; }
+                                ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                                return false;
+                            case 4:
+                                if (grade.Rows.Count != 1) { passos--; return false; }
+                                // The list searched again after the deletion, with no error.
+                                Assert.Null(ProgramaFixture.FecharMensagem());
+                                listados.Add(grade.Rows.Count);
+                                Tela.Item(formulario, "AcoesRelacaoMenuItem").PerformClick();
+                                return false;
+                            case 5:
+                                // The preview runs on its own thread: read there, closed by its own thread.
+                                var relatorio = Tela.Aberto<RelatorioView>();
+                                if (relatorio == null) { passos--; return false; }
+                                var arquivo = Path.GetTempFileName();
+                                ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                                texto = File.ReadAllText(arquivo);
+                                File.Delete(arquivo);
+                                relatorio.BeginInvoke((Action) relatorio.Close);
+                                return false;
+                            default:
+                                return Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal(new[] { 2, 1 }, listados);
+            Assert.Contains("Revisto " + sufixo, texto);
+            Assert.DoesNotContain("Devolver " + sufixo, texto);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                Assert.Equal("Revisto " + sufixo, session.Get<TramitacaoModel>(tramite.Id).Complemento);
+                Assert.Null(session.Get<TramitacaoModel>(segundo.Id));
+            }
+        }
+
+        /// <summary>
+        /// The routing relation, as the menu opens it: with no type checked the search is refused;
+        /// with the type and the complement the step is listed, and the detailed relation report
+        /// (RelatorioView) of that search shows it.
+        /// </summary>
+        [Fact]
+        public void RelacaoTramitacoes_SemTipoRecusadaListaERelacao()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            ValidacaoExcecao recusa = null;
+            var listados = -1;
+            string texto = null;
+            var passos = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<RelacaoTramitacoesView>(sl, TipoModulo.RelacaoTramitacoes) { Text = "Relação de Tramitações" };
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var relacao = (RelacaoTramitacoesView) formulario.Controls[0];
+                        switch (passos++)
+                        {
+                            case 0:
+                                var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(relacao, "DocumentoCheckBoxComboBox");
+                                var pesquisar = CadastroDocumentoTests.Campo<SplitButton>(relacao, "PesquisarSplitButton");
+                                tipos.UncheckAll();
+                                recusa = Assert.Throws<ValidacaoExcecao>(() => pesquisar.PerformClick());
+                                tipos.CheckBoxItems.Single(s => s.Text == tramite.Documento.TipoDocumento.Descricao).Checked = true;
+                                CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "ComplementoTextBox").Text = "Informar " + sufixo;
+                                pesquisar.PerformClick();
+                                return false;
+                            case 1:
+                                listados = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Count;
+                                Tela.Item(formulario, "AcoesRelacaoDetalhadaMenuItem").PerformClick();
+                                return false;
+                            case 2:
+                                // The preview runs on its own thread: read there, closed by its own thread.
+                                var relatorio = Tela.Aberto<RelatorioView>();
+                                if (relatorio == null) { passos--; return false; }
+                                var arquivo = Path.GetTempFileName();
+                                ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                                texto = File.ReadAllText(arquivo);
+                                File.Delete(arquivo);
+                                relatorio.BeginInvoke((Action) relatorio.Close);
+                                return false;
+                            default:
+                                return Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal("DocumentoCheckBoxComboBox", recusa.Controle.Name);
+            Assert.Equal(1, listados);
+            Assert.Contains("Relação de Tramitações", texto);
+            Assert.Contains("Informar " + sufixo, texto);
+        }
+
+        /// <summary>
+        /// The case file of a document routed with a linked document: the tree shows both, the
+        /// first selected with its record report previewed; the printed version joins the checked
+        /// documents into one PDF at the path given in the save dialog.
+        /// </summary>
+        [Fact]
+        public void ProcessoCompleto_ArvoreComVinculadoEPdfUnido()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var passo = sl.Get<ISession>().Get<TramitacaoModel>(tramite.Id);
+                var oficio = new DocumentoModel(passo.Documento.TipoDocumento, 8, DateTime.Today) { Assunto = "Encaminha " + sufixo };
+                oficio.Renomear();
+                sl.Get<DocumentoService>().Salvar(oficio);
+                passo.DocumentoVinculado = oficio;
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(passo);
+                uow.Salvar();
+            }
+
+            var nos = new System.Collections.Generic.List<string>();
+            Control previa = null;
+            var pdf = Path.Combine(Path.GetTempPath(), "processo-" + sufixo + ".pdf");
+            var passos = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ProcessoCompletoView>(sl, TipoModulo.ProcessoCompleto) { Text = "Processo Completo" };
+                        formulario.Controle.Carregar(new[] { formulario.Controle.Session.Get<DocumentoModel>(tramite.Documento.Id) });
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var processo = (ProcessoCompletoView) formulario.Controls[0];
+                        switch (passos++)
+                        {
+                            case 0:
+                                nos.AddRange(CadastroDocumentoTests.Campo<TreeView>(processo, "treeView1").Nodes.Cast<TreeNode>().Select(s => s.Text));
+                                previa = CadastroDocumentoTests.Campo<SplitContainer>(processo, "splitContainer1").Panel2.Controls.Cast<Control>().Single();
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<Button>(processo, "VersaoImpressaoButton").PerformClick()));
+                                return false;
+                            case 1:
+                                // Mono's save dialog: the file name typed and Save clicked.
+                                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                                if (dialogo == null) { passos--; return false; }
+                                var salvar = dialogo.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+                                ((ComboBox) typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(salvar)).Text = pdf;
+                                ((Button) typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(salvar)).PerformClick();
+                                return false;
+                            case 2:
+                                // Done when the progress of the joining is gone and the PDF is written.
+                                if (!File.Exists(pdf) || Application.OpenForms.Count > 1) { passos--; return false; }
+                                return true;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal(2, nos.Count);
+            Assert.IsType<CrystalReportViewer>(previa);
+            var texto = new System.Text.StringBuilder();
+            var leitor = new PdfReader(pdf);
+            for (var pagina = 1; pagina <= leitor.NumberOfPages; pagina++)
+                texto.AppendLine(PdfTextExtractor.GetTextFromPage(leitor, pagina, new SimpleTextExtractionStrategy()));
+            leitor.Close();
+            File.Delete(pdf);
+            Assert.Contains("Prazo " + sufixo, texto.ToString());
+            Assert.Contains("Encaminha " + sufixo, texto.ToString());
+        }
+
+        /// <summary>
         /// A type with routings whose list module a new group may use, the administrator in that
         /// group (the deadline and routing relations offer the types the user's groups may use), a
         /// document of it, a sender, a recipient and the first routing step to him, open, with the
@@ -252,9 +515,11 @@ namespace Cydebex.Siscam.Tests.Tramitacao
 
         /// <summary>
         /// The deadline control, as the menu opens it, lists the open routing of a permitted type
-        /// whose deadline is near (the user's default range: from months ago to five days ahead): with no type checked the search is refused; with the type and the
-        /// complement the step is listed; Alterar opens it in the routing form, where a response
-        /// date closes it, and the list searched again on closing no longer shows it.
+        /// whose deadline is near (the user's default range: from months ago to five days ahead):
+        /// with no type checked the search is refused; with the type and the complement the step
+        /// is listed and the detailed report of the search shows it; Alterar opens it in the
+        /// routing form, where a response date closes it, and the list searched again on closing
+        /// no longer shows it.
         /// </summary>
         [Fact]
         public void ControlePrazos_SemTipoRecusadaListaETramiteRespondidoSai()
@@ -265,6 +530,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
             ValidacaoExcecao recusa = null;
             var listados = -1;
             var depois = -1;
+            string texto = null;
             var passos = 0;
             try
             {
@@ -293,10 +559,24 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                                 return false;
                             case 1:
                                 listados = grade.Rows.Count;
+                                Tela.Item(formulario, "AcoesRelacaoDetalhadaMenuItem").PerformClick();
+                                return false;
+                            case 2:
+                                // The preview runs on its own thread: read there, closed by its own thread.
+                                var relatorio = Tela.Aberto<RelatorioView>();
+                                if (relatorio == null) { passos--; return false; }
+                                var arquivo = Path.GetTempFileName();
+                                ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                                texto = File.ReadAllText(arquivo);
+                                File.Delete(arquivo);
+                                relatorio.BeginInvoke((Action) relatorio.Close);
+                                return false;
+                            case 3:
+                                if (Tela.Aberto<RelatorioView>() != null) { passos--; return false; }
                                 grade.Rows[0].Selected = true;
                                 CadastroDocumentoTests.Campo<ToolStripButton>(prazos, "AcoesAlterarToolButton").PerformClick();
                                 return false;
-                            case 2:
+                            case 4:
                                 var cadastro = Application.OpenForms.OfType<Formulario<TramitacaoCadastrarView>>().Single().Controle;
                                 CadastroDocumentoTests.Campo<DateTextBox>(cadastro, "RespostaDataTextBox").Date = DateTime.Today;
                                 CadastroDocumentoTests.Campo<Button>(cadastro, "OkButton").PerformClick();
@@ -316,6 +596,8 @@ namespace Cydebex.Siscam.Tests.Tramitacao
 
             Assert.Equal("DocumentoCheckBoxComboBox", recusa.Controle.Name);
             Assert.Equal(1, listados);
+            Assert.Contains("Relatório de Controle de Prazos", texto);
+            Assert.Contains("Informar " + sufixo, texto);
             Assert.Equal(0, depois);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
             {
