@@ -2,7 +2,7 @@
  * Archive boxes and featured items through the program's container: a box registered from the box
  * list gets the next number of its year and a number in use is refused; a document is filed in a
  * box once; new files are added to a box and one deleted; a featured link and a featured file are
- * registered from the featured list and listed.
+ * registered from the featured list and listed, and a featured item moved up in it.
  */
 using System;
 using System.Linq;
@@ -364,6 +364,50 @@ namespace Cydebex.Siscam.Tests.Caixas
                 Assert.Equal(TipoDestaque.Arquivo, destaque.Tipo);
                 Assert.Equal(titulo.Replace(" ", "_"), destaque.Arquivo.Descricao);
                 Assert.Equal(".txt", destaque.Arquivo.Extensao);
+            }
+        }
+
+        /// <summary>
+        /// The last featured item moved one row up from the list: the order written back puts it
+        /// before the one that was above it.
+        /// </summary>
+        [Fact]
+        public void Destaque_ParaCima_TrocaAOrdemComODeCima()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var esfera = new TipoModel { Tipo = Tipo.Esfera, Descricao = "Federal " + marca, Descricoes = "Federal " + marca };
+            var primeiro = new DestaqueModel { Titulo = "Primeiro " + marca, Esfera = esfera, Tipo = TipoDestaque.Url, Url = "http://127.0.0.1/1", Ordem = 100000 };
+            var segundo = new DestaqueModel { Titulo = "Segundo " + marca, Esfera = esfera, Tipo = TipoDestaque.Url, Url = "http://127.0.0.1/2", Ordem = 100001 };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(esfera);
+                session.Save(primeiro);
+                session.Save(segundo);
+            });
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<DestaquesListarView>(sl, TipoModulo.DestaquesLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                    var ultima = grade.Rows[grade.Rows.Count - 1];
+                    Assert.Equal(segundo.Id, ((DestaqueViewModel)ultima.DataBoundItem).Dados.Id);
+                    grade.ClearSelection();
+                    grade.CurrentCell = ultima.Cells[0];
+                    ultima.Selected = true;
+                    Tela.Item(formulario, "AcoesParaCimaToolButton").PerformClick();
+                    return true;
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.True(session.Get<DestaqueModel>(segundo.Id).Ordem < session.Get<DestaqueModel>(primeiro.Id).Ordem);
             }
         }
     }
