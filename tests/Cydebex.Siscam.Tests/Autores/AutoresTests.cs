@@ -949,5 +949,70 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(conteudo, File.ReadAllBytes(destino));
             File.Delete(destino);
         }
+
+        [Fact]
+        public void Vereadores_Foto_EscolhidaGravaEAJanelaDaFotoMostraNoTamanhoNatural()
+        {
+            var partido = NovoPartido();
+            var nome = Nome("VEREADOR COM FOTO");
+            var png = Path.Combine(Path.GetTempPath(), "foto-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png");
+            using (var imagem = new System.Drawing.Bitmap(37, 23)) imagem.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                                Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                                fase = 1;
+                                // The file dialog is modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "FotoAlterarMenuItem").PerformClick()));
+                                return false;
+                            case 1:
+                                if (Tela.EscolherArquivo(png)) fase = 2;
+                                return false;
+                            default:
+                                Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                return true;
+                        }
+                    });
+            }
+            var vereador = Ler(s => s.Query<PoliticoModel>().Single(w => w.Nome == nome));
+            Assert.NotNull(vereador.Foto);
+
+            var tamanho = System.Drawing.Size.Empty;
+            fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                fase = 1;
+                                f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "FotoVisualizarMenuItem").PerformClick()));
+                                return false;
+                            case 1:
+                                var foto = Application.OpenForms.OfType<Formulario<Politicos.FotoView>>().FirstOrDefault();
+                                if (foto == null) return false;
+                                tamanho = Tela.Controle<PictureBox>(foto, "FotoPictureBox").Image.Size;
+                                foto.Close();
+                                fase = 2;
+                                return false;
+                            default:
+                                return true;
+                        }
+                    });
+            }
+
+            Assert.Equal(new System.Drawing.Size(37, 23), tamanho);
+        }
     }
 }
