@@ -4,6 +4,7 @@
  * test enters; plus the harmless mistake of an empty required field.
  */
 using System;
+using Autofac;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -1013,6 +1014,63 @@ namespace Cydebex.Siscam.Tests.Autores
             }
 
             Assert.Equal(new System.Drawing.Size(37, 23), tamanho);
+        }
+
+        [Fact]
+        public void Vereadores_ExportarPainel_OsSelecionadosVaoParaOArquivoDoPainel()
+        {
+            var partido = NovoPartido();
+            var marca = Nome("PAINEL");
+            var vereadores = new[] { new PoliticoModel(TipoAutor.Vereador, marca + " ANA") { Partido = partido, Ativo = true }, new PoliticoModel(TipoAutor.Vereador, marca + " BIA") { Partido = partido, Ativo = true } };
+            Gravar(vereadores.Cast<object>().ToArray());
+            var pasta = Path.Combine(Path.GetTempPath(), "painel-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(pasta);
+            string mensagem = null;
+            var fase = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = new { configuracao.PainelEletronicoTipo, configuracao.PainelEletronicoConfiguracoes };
+            configuracao.PainelEletronicoTipo = TipoPainelEletronico.Cydebex;
+            configuracao.PainelEletronicoConfiguracoes = "caminho=" + pasta;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    Tela.Controle<TextBox>(f, "NomeTextBox").Text = marca;
+                                    Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                    foreach (DataGridViewRow linha in grade.Rows) linha.Selected = true;
+                                    fase = 1;
+                                    // The program's message is modal: clicked outside the step.
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Item(f, "AcoesExportarPainelMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    mensagem = ProgramaFixture.FecharMensagem();
+                                    if (mensagem != null) fase = 2;
+                                    return false;
+                                default:
+                                    return true;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.PainelEletronicoTipo = anterior.PainelEletronicoTipo;
+                configuracao.PainelEletronicoConfiguracoes = anterior.PainelEletronicoConfiguracoes;
+            }
+
+            Assert.Equal("Cadastros exportados com êxito!", mensagem);
+            var exportado = File.ReadAllText(Path.Combine(pasta, "vereadores.xml"));
+            Assert.Contains(marca + " ANA", exportado);
+            Assert.Contains(marca + " BIA", exportado);
+            Directory.Delete(pasta, true);
         }
     }
 }
