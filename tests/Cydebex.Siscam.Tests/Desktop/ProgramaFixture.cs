@@ -129,7 +129,9 @@ namespace Cydebex.Siscam.Tests.Desktop
                     if (!fim || !timer.Enabled) return;
                     timer.Stop();
                     vigia.Stop();
-                    foreach (var aberto in Application.OpenForms.Cast<Form>().Where(f => f != formulario).ToList()) aberto.Close();
+                    // Only this thread's windows: a balloon a report's or an e-mail's thread showed
+                    // stays listed in OpenForms after that thread ends, and closing it waits forever.
+                    foreach (var aberto in Application.OpenForms.Cast<Form>().Where(f => f != formulario && !f.InvokeRequired).ToList()) aberto.Close();
                     formulario.Close();
                 };
                 timer.Tick += tick;
