@@ -4,6 +4,7 @@
  * test enters; plus the harmless mistake of an empty required field.
  */
 using System;
+using Autofac;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -948,6 +949,128 @@ namespace Cydebex.Siscam.Tests.Autores
 
             Assert.Equal(conteudo, File.ReadAllBytes(destino));
             File.Delete(destino);
+        }
+
+        [Fact]
+        public void Vereadores_Foto_EscolhidaGravaEAJanelaDaFotoMostraNoTamanhoNatural()
+        {
+            var partido = NovoPartido();
+            var nome = Nome("VEREADOR COM FOTO");
+            var png = Path.Combine(Path.GetTempPath(), "foto-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png");
+            using (var imagem = new System.Drawing.Bitmap(37, 23)) imagem.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                                Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                                fase = 1;
+                                // The file dialog is modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "FotoAlterarMenuItem").PerformClick()));
+                                return false;
+                            case 1:
+                                if (Tela.EscolherArquivo(png)) fase = 2;
+                                return false;
+                            default:
+                                Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                return true;
+                        }
+                    });
+            }
+            var vereador = Ler(s => s.Query<PoliticoModel>().Single(w => w.Nome == nome));
+            Assert.NotNull(vereador.Foto);
+
+            var tamanho = System.Drawing.Size.Empty;
+            fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                fase = 1;
+                                f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "FotoVisualizarMenuItem").PerformClick()));
+                                return false;
+                            case 1:
+                                var foto = Application.OpenForms.OfType<Formulario<Politicos.FotoView>>().FirstOrDefault();
+                                if (foto == null) return false;
+                                tamanho = Tela.Controle<PictureBox>(foto, "FotoPictureBox").Image.Size;
+                                foto.Close();
+                                fase = 2;
+                                return false;
+                            default:
+                                return true;
+                        }
+                    });
+            }
+
+            Assert.Equal(new System.Drawing.Size(37, 23), tamanho);
+        }
+
+        [Fact]
+        public void Vereadores_ExportarPainel_OsSelecionadosVaoParaOArquivoDoPainel()
+        {
+            var partido = NovoPartido();
+            var marca = Nome("PAINEL");
+            var vereadores = new[] { new PoliticoModel(TipoAutor.Vereador, marca + " ANA") { Partido = partido, Ativo = true }, new PoliticoModel(TipoAutor.Vereador, marca + " BIA") { Partido = partido, Ativo = true } };
+            Gravar(vereadores.Cast<object>().ToArray());
+            var pasta = Path.Combine(Path.GetTempPath(), "painel-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(pasta);
+            string mensagem = null;
+            var fase = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = new { configuracao.PainelEletronicoTipo, configuracao.PainelEletronicoConfiguracoes };
+            configuracao.PainelEletronicoTipo = TipoPainelEletronico.Cydebex;
+            configuracao.PainelEletronicoConfiguracoes = "caminho=" + pasta;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    Tela.Controle<TextBox>(f, "NomeTextBox").Text = marca;
+                                    Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                    foreach (DataGridViewRow linha in grade.Rows) linha.Selected = true;
+                                    fase = 1;
+                                    // The program's message is modal: clicked outside the step.
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Item(f, "AcoesExportarPainelMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    mensagem = ProgramaFixture.FecharMensagem();
+                                    if (mensagem != null) fase = 2;
+                                    return false;
+                                default:
+                                    return true;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.PainelEletronicoTipo = anterior.PainelEletronicoTipo;
+                configuracao.PainelEletronicoConfiguracoes = anterior.PainelEletronicoConfiguracoes;
+            }
+
+            Assert.Equal("Cadastros exportados com êxito!", mensagem);
+            var exportado = File.ReadAllText(Path.Combine(pasta, "vereadores.xml"));
+            Assert.Contains(marca + " ANA", exportado);
+            Assert.Contains(marca + " BIA", exportado);
+            Directory.Delete(pasta, true);
         }
     }
 }
