@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,7 +9,9 @@ using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Texto;
 using NHibernate.Linq;
 using Xunit;
 using CadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
@@ -102,6 +105,107 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(DateTime.Today.Year, novo.Ano);
             }
             Assert.Equal(2, listados);
+        }
+
+        /// <summary>
+        /// Sets the administrator's "edit included texts" setting as the user settings screen saves
+        /// it; gives the value it had.
+        /// </summary>
+        private bool EditarTextosIncluidos(bool editar)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var servico = sl.Get<ConfiguracaoService>();
+                var configuracao = servico.Get<BaseView.UsrConfiguracao>(TipoSistema.Siscam, usuario);
+                var anterior = configuracao.EditarTextosIncluidos;
+                configuracao.EditarTextosIncluidos = editar;
+                servico.Save(configuracao, TipoSistema.Siscam, usuario, true);
+                uow.Salvar();
+                return anterior;
+            }
+        }
+
+        /// <summary>
+        /// A document edited from its type's list: the template chosen in the form's files menu is
+        /// filled with the document's data through the text part and saved as a new file of it.
+        /// </summary>
+        [Fact]
+        public void ModeloDoMenuArquivos_PreenchidoComODocumentoEIncluidoNosArquivos()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            ModeloModel modelo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Parecer " + sufixo);
+                // The connector the type editor asks for ("Emenda ao Parecer"), read by the filling.
+                tipo.Conector = "ao";
+                documento = new DocumentoModel(tipo, 3, new DateTime(DateTime.Today.Year, 2, 3)) { Assunto = "Modelo " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                var caminho = Path.Combine(Path.GetTempPath(), "modelo-" + sufixo + ".docx");
+                using (var texto = DocumentoTexto.Criar(caminho))
+                {
+                    texto.Escrever(new DocumentoTextoItem { Valor = "Assunto: $ASSUNTO$." });
+                    texto.Salvar();
+                }
+                // As the templates screen saves a file it is given.
+                modelo = new ModeloModel { TipoDocumento = tipo, Arquivo = new ArquivoModel { Caminho = caminho, Descricao = "Modelo " + sufixo, Publicar = true } };
+                sl.Get<IRepositorio<ModeloModel>>().Salvar(modelo);
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            // The user's setting "edit included texts" off, as the user settings screen saves it:
+            // the filled file is not handed to the shell's editor (Mono's Process.Start refuses
+            // a document path, "Access denied").
+            var editar = EditarTextosIncluidos(false);
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        switch (passo++)
+                        {
+                            case 0:
+                                Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                var cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().Single().Controle;
+                                Campo<ToolStripMenuItem>(cadastro, "AcoesArquivosModeloMenuItem").DropDownItems.OfType<ToolStripMenuItem>()
+                                    .Single(i => (i.Tag as ModeloModel)?.Id == modelo.Id).PerformClick();
+                                cadastro.ParentForm.Close();
+                                return false;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                EditarTextosIncluidos(editar);
+            }
+
+            using (var sl = _programa.NovoEscopo())
+            {
+                var arquivo = sl.Get<NHibernate.ISession>().Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal("Assunto: Modelo " + sufixo + ".", DocumentoTexto.Extrair(sl.Get<ArquivoModelService>().Abrir(arquivo)).Trim());
+            }
         }
     }
 }
