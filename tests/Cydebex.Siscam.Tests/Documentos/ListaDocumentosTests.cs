@@ -7,12 +7,14 @@ using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Tests.Desktop;
 using Autofac;
 using NHibernate.Linq;
 using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
+using LoteView = Cydebex.Siscam.Desktop.Views.Documentos.LoteView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -193,6 +195,96 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(normal.Id, vinculo.TipoDocumentoVinculo.Id);
                 Assert.Equal(pai.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == filho.Id).Filho.Id);
             }
+        }
+
+        /// <summary>
+        /// Two documents selected in the list: Alterar opens the batch edit, which gives both the
+        /// date entered; Excluir, once confirmed, deletes both and the list is empty.
+        /// </summary>
+        [Fact]
+        public void LoteEExclusao_DuasLinhasSelecionadas_AlteradasEExcluidas()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                for (var i = 1; i <= 2; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 1, i)) { Assunto = "Lote " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var data = new DateTime(DateTime.Today.Year, 3, 15);
+            DateTime[] datas = null;
+            var restantes = -1;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            grade.SelectAll();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            var lote = Application.OpenForms.OfType<Formulario<LoteView>>().SingleOrDefault();
+                            if (lote == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<DateTextBox>(lote, "DataTextBox").Text = data.ToString("dd/MM/yyyy");
+                            ProgramaFixture.Controle<Button>(lote, "AplicarButton").PerformClick();
+                            return false;
+                        case 2:
+                            // The batch edit and its progress window closed.
+                            if (Application.OpenForms.Count > 1)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            datas = grade.Rows.Cast<DataGridViewRow>().Select(r => ((DocumentoViewModel) r.DataBoundItem).Dados.Data).ToArray();
+                            grade.SelectAll();
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesExcluirToolButton").PerformClick()));
+                            return false;
+                        case 3:
+                            var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                            if (confirmar == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                            return false;
+                        default:
+                            restantes = grade.Rows.Count;
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal(new[] { data, data }, datas);
+            Assert.Equal(0, restantes);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.False(session.Query<DocumentoModel>().Any(w => w.TipoDocumento.Id == tipo.Id));
         }
     }
 }
