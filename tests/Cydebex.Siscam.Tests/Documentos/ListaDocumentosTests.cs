@@ -1,6 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -8,7 +12,9 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
+using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Tipos;
 using Autofac;
 using NHibernate.Linq;
 using Xunit;
@@ -163,7 +169,12 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesVinculosToolButton").PerformClick()));
                                 return false;
                             case 1:
-                                var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().Single();
+                                var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().SingleOrDefault();
+                                if (vinculos == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
                                 var escolha = ProgramaFixture.Controle<ComboBox>(vinculos, "DocumentosComboBox");
                                 escolha.SelectedIndex = escolha.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Id == tipo.Id);
                                 var incluir = CadastroDocumentoTests.Campo<ToolStripSplitButton>(vinculos.Controle, "AcoesIncluirToolSplitButton");
@@ -285,6 +296,70 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(0, restantes);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
                 Assert.False(session.Query<DocumentoModel>().Any(w => w.TipoDocumento.Id == tipo.Id));
+        }
+
+        /// <summary>
+        /// The detailed report of the list's toolbar, shown in RelatorioView, holds the documents
+        /// listed.
+        /// </summary>
+        [Fact]
+        public void RelacaoDetalhada_MostraOsDocumentosListados()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+                var documento = new DocumentoModel(tipo, 4, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Relatório " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var texto = string.Empty;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<ToolStripSplitButton>(lista, "AcoesRelatoriosToolSplitButton").PerformButtonClick();
+                            return false;
+                        case 1:
+                            // The preview runs on its own thread: it is read there and closed by
+                            // its own thread before the test ends.
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            if (relatorio == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var arquivo = Path.GetTempFileName();
+                            var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                            ((ReportDocument) visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                            texto = File.ReadAllText(arquivo);
+                            File.Delete(arquivo);
+                            relatorio.BeginInvoke((Action) relatorio.Close);
+                            return false;
+                        default:
+                            return Tela.Aberto<RelatorioView>() == null;
+                    }
+                });
+            }
+
+            Assert.Contains("Relatório " + sufixo, texto);
         }
     }
 }
