@@ -21,6 +21,7 @@ using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Documentos.LoteView;
+using PublicacoesView = Cydebex.Siscam.Desktop.Views.Documentos.PublicacoesView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -360,6 +361,82 @@ namespace Cydebex.Siscam.Tests.Documentos
             }
 
             Assert.Contains("Relatório " + sufixo, texto);
+        }
+
+        /// <summary>
+        /// Two documents selected in the list: Preencher Publicação opens the batch publication
+        /// screen, which adds the publication in the outlet chosen, on the date entered, to both.
+        /// </summary>
+        [Fact]
+        public void PreencherPublicacao_DuasLinhasSelecionadas_PublicacaoIncluidaEmAmbas()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoModel veiculo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Decreto " + sufixo);
+                tipo.Flags.TemPublicacoes = true;
+                veiculo = new TipoModel { Tipo = Tipo.Veiculo, Descricao = "Diário " + sufixo, Descricoes = "Diários " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(veiculo);
+                for (var i = 1; i <= 2; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 1, i)) { Assunto = "Publicação " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var data = new DateTime(DateTime.Today.Year, 2, 10);
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, "OperacoesPreencherPublicacaoMenuItem").PerformClick()));
+                            return false;
+                        case 1:
+                            var publicacoes = Application.OpenForms.OfType<Formulario<PublicacoesView>>().SingleOrDefault();
+                            if (publicacoes == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var veiculos = ProgramaFixture.Controle<ComboBox>(publicacoes, "PublicacoesVeiculoComboBox");
+                            veiculos.SelectedIndex = veiculos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == veiculo.Id);
+                            ProgramaFixture.Controle<DateTextBox>(publicacoes, "PublicacoesDataTextBox").Text = data.ToString("dd/MM/yyyy");
+                            ProgramaFixture.Controle<Button>(publicacoes, "AplicarButton").PerformClick();
+                            return false;
+                        default:
+                            // The batch screen and its progress window closed.
+                            return Application.OpenForms.Count == 1;
+                    }
+                });
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var publicadas = session.Query<PublicacaoModel>().Where(w => w.Documento.TipoDocumento.Id == tipo.Id).ToList();
+                Assert.Equal(2, publicadas.Select(s => s.Documento.Id).Distinct().Count());
+                Assert.All(publicadas, p => Assert.Equal(veiculo.Id, p.Veiculo.Id));
+                Assert.All(publicadas, p => Assert.Equal(data, p.Data));
+            }
         }
     }
 }
