@@ -268,7 +268,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                             return false;
                         case 2:
                             // The batch edit and its progress window closed.
-                            if (Application.OpenForms.Count > 1)
+                            if (!Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired))
                             {
                                 passo--;
                                 return false;
@@ -287,8 +287,9 @@ namespace Cydebex.Siscam.Tests.Documentos
                             ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
                             return false;
                         default:
+                            // The confirmation and the progress window closed.
                             restantes = grade.Rows.Count;
-                            return true;
+                            return Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
                     }
                 });
             }
@@ -425,7 +426,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                             return false;
                         default:
                             // The batch screen and its progress window closed.
-                            return Application.OpenForms.Count == 1;
+                            return Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
                     }
                 });
             }
