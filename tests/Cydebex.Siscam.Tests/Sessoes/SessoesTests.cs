@@ -6,6 +6,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Autofac;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop;
@@ -23,6 +24,8 @@ using SessoesListarView = Cydebex.Siscam.Desktop.Views.Sessoes.ListarView;
 using SessoesCadastrarView = Cydebex.Siscam.Desktop.Views.Sessoes.CadastrarView;
 using Frequencia = Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia;
 using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
+using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
+using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Sessoes
 {
@@ -309,6 +312,144 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.True(listada);
         }
     
+        [Fact]
+        public void Sessao_AlterarPelaLista_GravaONovoNumeroEAObservacao()
+        {
+            var sessao = NovaSessao();
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var cadastro = Tela.Aberto<SessoesCadastrarView>();
+                    Assert.Equal("1", Tela.Controle<TextBox>(cadastro, "NumeroTextBox").Text);
+                    Tela.Controle<TextBox>(cadastro, "NumeroTextBox").Text = "4";
+                    Tela.Controle<TextBox>(cadastro, "ObservacoesTextBox").Text = "Alterada";
+                    Tela.Controle<Button>(cadastro, "OkButton").PerformClick();
+                    return true;
+                },
+                f => Tela.Aberto<SessoesCadastrarView>() == null);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var alterada = session.Get<SessaoModel>(sessao.Id);
+                Assert.Equal(4, alterada.Numero);
+                Assert.Equal("Alterada", alterada.Observacoes);
+                Assert.Equal(sessao.Ano, alterada.Ano);
+            }
+        }
+
+        [Fact]
+        public void Sessao_ExcluirPelaLista_ApagaASessao()
+        {
+            var sessao = NovaSessao();
+            var listadas = -1;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    // The program's deletion question (DeleteForm, modal) is answered by the next step.
+                    Tela.Item(f, "AcoesExcluirToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var pergunta = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                    if (pergunta == null) return false;
+                    Tela.Controle<Button>(pergunta, "SimButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count;
+                    return listadas == 0;
+                });
+
+            Assert.Equal(0, listadas);
+            using (var session = Tela.Sessao(_programa))
+                Assert.Null(session.Get<SessaoModel>(sessao.Id));
+        }
+
+        [Fact]
+        public void Pauta_IncluirPeloCadastroDaSessao_GravaODocumentoDaSessao()
+        {
+            var sessao = NovaSessao();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Pauta " + Marca());
+                // A session document is named after its sub-type.
+                tipo.Flags.TemSubTipo = true;
+                sl.Get<IRepositorio<SubTipoDocumentoModel>>().Salvar(new SubTipoDocumentoModel(tipo, "Ordem do Dia"));
+                uow.Salvar();
+            }
+            // The sessions' document type, as Sistema > Configurações sets it.
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracoes.DocumentoSessao;
+            configuracoes.DocumentoSessao = tipo;
+            var listados = -1;
+            try
+            {
+                NaLista(sessao, TipoModulo.SessoesLista,
+                    f =>
+                    {
+                        Tela.Item(f, "AcoesAlterarToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        // The documents of the session open as a dialog of the session's form,
+                        // opened outside this step so that the steps go on while it is up.
+                        var cadastro = Tela.Aberto<SessoesCadastrarView>();
+                        cadastro.BeginInvoke((Action)(() => Tela.Item(cadastro, "AcoesDocumentosToolButton").PerformClick()));
+                        return true;
+                    },
+                    f =>
+                    {
+                        var documentos = Tela.Aberto<DocumentosListarView>();
+                        if (documentos == null) return false;
+                        Tela.Item(documentos, "AcoesIncluirToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        var cadastro = Tela.Aberto<DocumentosCadastrarView>();
+                        Tela.Controle<TextBox>(cadastro, "ObservacoesTextBox").Text = "Pauta da sessão";
+                        Tela.Controle<Button>(cadastro, "OkButton").PerformClick();
+                        cadastro.Close();
+                        return true;
+                    },
+                    f =>
+                    {
+                        // A failed save shows its message while the step above waits in it.
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var documentos = Tela.Aberto<DocumentosListarView>();
+                        listados = Tela.Controle<DataGridView>(documentos, "DocumentoFavoritoListaGridView").Rows.Count;
+                        documentos.Close();
+                        return true;
+                    },
+                    // The dialog's own loop ends before the window does.
+                    f => Tela.Aberto<DocumentosListarView>() == null);
+            }
+            finally
+            {
+                configuracoes.DocumentoSessao = anterior;
+            }
+
+            Assert.Equal(1, listados);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var pauta = session.Query<SessaoDocumentoModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(tipo.Id, pauta.TipoDocumento.Id);
+                Assert.Equal("Pauta da sessão", pauta.Observacoes);
+                Assert.Equal("Ordem do Dia", pauta.SubTipo.Descricao);
+            }
+        }
+
         [Fact]
         public void Sessao_UrlDoVideoInvalida_AvisaENaoGrava()
         {

@@ -82,6 +82,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Mono raises PositionChanged while the designer initialises the source, before Carregar.
             if (Documento == null) return;
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (TiposListaSource.Position < 0) return;
             var tipo = TiposListaSource.Current as SubTipoDocumentoModel;
 
             // Authorship and classification are loaded before the session check, so they follow
