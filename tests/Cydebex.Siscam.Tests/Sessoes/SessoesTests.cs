@@ -256,6 +256,91 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
         }
 
+        /// <summary>
+        /// Answers the file dialog the program has open (OpenFileDialog, modal under Mono) with the
+        /// given file; false while none is open. Mono keeps the name box and the Open button in
+        /// the dialog's fields.
+        /// </summary>
+        private static bool EscolherArquivo(string arquivo)
+        {
+            var janela = Application.OpenForms.Cast<Form>().FirstOrDefault(w => w.GetType().Name == "DialogForm");
+            if (janela == null) return false;
+            const System.Reflection.BindingFlags campo = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var dialogo = janela.GetType().GetField("owner", campo).GetValue(janela);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", campo).GetValue(dialogo)).Text = arquivo;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", campo).GetValue(dialogo)).PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Runs the steps with the program set to the Cydebex voting panel, as Sistema >
+        /// Configurações sets it, and gives the panel's file for the session, written in the form
+        /// that part 003 reads (PainelEletronicoCydebex.Deserializar of a SessaoTransfer).
+        /// </summary>
+        private void ComPainel(Action acao)
+        {
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var tipo = configuracoes.PainelEletronicoTipo;
+            var parametros = configuracoes.PainelEletronicoConfiguracoes;
+            configuracoes.PainelEletronicoTipo = TipoPainelEletronico.Cydebex;
+            configuracoes.PainelEletronicoConfiguracoes = "caminho=" + System.IO.Path.GetTempPath();
+            try
+            {
+                acao();
+            }
+            finally
+            {
+                configuracoes.PainelEletronicoTipo = tipo;
+                configuracoes.PainelEletronicoConfiguracoes = parametros;
+            }
+        }
+
+        [Fact]
+        public void Frequencia_ImportarXmlDoPainel_GravaAChamadaDoVereador()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var marca = Marca();
+            var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "votacoes_" + marca + ".xml");
+            System.IO.File.WriteAllText(arquivo,
+                "<sessao id=\"" + sessao.Id + "\"><numero>1</numero><ano>" + sessao.Ano + "</ano><data>" + sessao.Data.ToString("yyyy-MM-dd") + "</data><hora>09:00:00</hora>" +
+                "<votacoes /><frequencias><lista-frequencia id=\"0\"><momento><descricao>Chamada " + marca + "</descricao></momento><hora>09:05:00</hora><lista>" +
+                "<frequencia><vereador id=\"" + vereador.Id + "\" /><tipo><descricao>Presente " + marca + "</descricao></tipo></frequencia></lista></lista-frequencia></frequencias></sessao>");
+            string mensagem = null;
+            var listadas = -1;
+            ComPainel(() => NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesFrequenciaToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    // The file dialog is opened outside this step, so that the next step answers it.
+                    var frequencias = Tela.Aberto<Frequencia.ListarView>();
+                    frequencias.BeginInvoke((Action)(() => Tela.Item(frequencias, "AcoesImportarXMLToolButton").PerformClick()));
+                    return true;
+                },
+                f => EscolherArquivo(arquivo),
+                f => (mensagem = ProgramaFixture.FecharMensagem()) != null,
+                f =>
+                {
+                    listadas = Tela.Controle<DataGridView>(Tela.Aberto<Frequencia.ListarView>(), "ListaGridView").Rows.Count;
+                    return true;
+                }));
+
+            Assert.Equal("Importação das Frenquências executada com sucesso!", mensagem);
+            Assert.Equal(1, listadas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var lista = session.Query<ListaFrequenciaModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal("Chamada " + marca, lista.Momento.Descricao);
+                var frequencia = lista.Frequencias.Single();
+                Assert.Equal(vereador.Id, frequencia.Autor.Id);
+                Assert.Equal("Presente " + marca, frequencia.Presenca.Descricao);
+            }
+        }
+
         [Fact]
         public void Sessao_CadastrarPelaLista_GravaEListaDeNovo()
         {
