@@ -342,6 +342,57 @@ namespace Cydebex.Siscam.Tests.Sessoes
         }
 
         [Fact]
+        public void Votacao_ImportarXmlDoPainel_GravaAVotacaoEOVotoNominal()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            var marca = Marca();
+            var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "votacoes_" + marca + ".xml");
+            System.IO.File.WriteAllText(arquivo,
+                "<sessao id=\"" + sessao.Id + "\"><numero>1</numero><ano>" + sessao.Ano + "</ano><data>" + sessao.Data.ToString("yyyy-MM-dd") + "</data><hora>09:00:00</hora>" +
+                "<votacoes><votacao id=\"0\"><fase><descricao>Única " + marca + "</descricao></fase><tipo><descricao>Nominal " + marca + "</descricao></tipo><data>" + sessao.Data.ToString("yyyy-MM-dd") + "</data>" +
+                "<materia id=\"" + materia.Id + "\"><numero>1</numero><ano>" + sessao.Ano + "</ano></materia>" +
+                "<resultado><descricao>Aprovado " + marca + "</descricao></resultado><parciais favor=\"1\" contra=\"0\" branco=\"0\" ausente=\"0\" abstencao=\"0\" />" +
+                "<votos><voto><vereador id=\"" + vereador.Id + "\"><nome>" + vereador.Nome + "</nome></vereador><tipo>Favor</tipo></voto></votos></votacao></votacoes>" +
+                "<frequencias /></sessao>");
+            string mensagem = null;
+            var listadas = -1;
+            ComPainel(() => NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var votacoes = Tela.Aberto<Votacoes.ListarView>();
+                    votacoes.BeginInvoke((Action)(() => Tela.Item(votacoes, "AcoesImportarXMLToolButton").PerformClick()));
+                    return true;
+                },
+                f => EscolherArquivo(arquivo),
+                f => (mensagem = ProgramaFixture.FecharMensagem()) != null,
+                f =>
+                {
+                    listadas = Tela.Controle<DataGridView>(Tela.Aberto<Votacoes.ListarView>(), "ListaGridView").Rows.Count;
+                    return true;
+                }));
+
+            Assert.Equal("Importação das Votações executada com sucesso!", mensagem);
+            Assert.Equal(1, listadas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var votacao = session.Query<VotacaoModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(materia.Id, votacao.Documento.Id);
+                Assert.Equal("Aprovado " + marca, votacao.Resultado.Descricao);
+                Assert.Equal(1, votacao.Favor);
+                var voto = votacao.Votos.Single();
+                Assert.Equal(vereador.Id, voto.Autor.Id);
+                Assert.Equal(TipoVoto.Favor, voto.Voto);
+            }
+        }
+
+        [Fact]
         public void Sessao_CadastrarPelaLista_GravaEListaDeNovo()
         {
             var tipo = NovoTipo(Tipo.TipoSessao);
