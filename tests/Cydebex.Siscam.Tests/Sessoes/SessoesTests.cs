@@ -22,6 +22,7 @@ using NHibernate.Linq;
 using Xunit;
 using SessoesListarView = Cydebex.Siscam.Desktop.Views.Sessoes.ListarView;
 using SessoesCadastrarView = Cydebex.Siscam.Desktop.Views.Sessoes.CadastrarView;
+using TribunaLivreView = Cydebex.Siscam.Desktop.Views.Sessoes.TribunaLivreView;
 using Frequencia = Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia;
 using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
 using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
@@ -389,6 +390,38 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 var voto = votacao.Votos.Single();
                 Assert.Equal(vereador.Id, voto.Autor.Id);
                 Assert.Equal(TipoVoto.Favor, voto.Voto);
+            }
+        }
+
+        [Fact]
+        public void Tribuna_IncluirPelaSessao_GravaOOradorEListaDeNovo()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var listadas = -1;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesTribunaToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var tribuna = Tela.Aberto<TribunaLivreView>();
+                    Escolher<AutorViewModel>(Tela.Controle<ComboBox>(tribuna, "AutorComboBox"), w => w.Id == vereador.Id);
+                    Tela.Controle<TextBox>(tribuna, "AssuntoTextBox").Text = "Saúde";
+                    Tela.Item(tribuna, "AcoesIncluirToolButton").PerformClick();
+                    listadas = Tela.Controle<DataGridView>(tribuna, "ListaGridView").Rows.Count;
+                    return true;
+                });
+
+            Assert.Equal(1, listadas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var orador = session.Query<TribunaModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(vereador.Id, orador.Autor.Id);
+                Assert.Equal("Saúde", orador.Assunto);
+                Assert.Equal(1, orador.Sequencia);
             }
         }
 

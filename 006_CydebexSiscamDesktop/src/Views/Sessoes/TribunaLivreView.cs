@@ -193,6 +193,8 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         /// </summary>
         private void AutorTipoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (AutorTipoListaSource.Position < 0) return;
 	        var grupoTipo = AutorTipoListaSource.Current as TipoAutorDescricao;
 
 	        // A position with no current item leaves the author list unchanged.
