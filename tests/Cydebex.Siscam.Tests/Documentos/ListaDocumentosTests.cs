@@ -1,18 +1,27 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
+using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Tipos;
 using Autofac;
 using NHibernate.Linq;
 using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
+using LoteView = Cydebex.Siscam.Desktop.Views.Documentos.LoteView;
+using PublicacoesView = Cydebex.Siscam.Desktop.Views.Documentos.PublicacoesView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -161,7 +170,12 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesVinculosToolButton").PerformClick()));
                                 return false;
                             case 1:
-                                var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().Single();
+                                var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().SingleOrDefault();
+                                if (vinculos == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
                                 var escolha = ProgramaFixture.Controle<ComboBox>(vinculos, "DocumentosComboBox");
                                 escolha.SelectedIndex = escolha.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Id == tipo.Id);
                                 var incluir = CadastroDocumentoTests.Campo<ToolStripSplitButton>(vinculos.Controle, "AcoesIncluirToolSplitButton");
@@ -192,6 +206,237 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(filho.Id, vinculo.Filho.Id);
                 Assert.Equal(normal.Id, vinculo.TipoDocumentoVinculo.Id);
                 Assert.Equal(pai.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == filho.Id).Filho.Id);
+            }
+        }
+
+        /// <summary>
+        /// Two documents selected in the list: Alterar opens the batch edit, which gives both the
+        /// date entered; Excluir, once confirmed, deletes both and the list is empty.
+        /// </summary>
+        [Fact]
+        public void LoteEExclusao_DuasLinhasSelecionadas_AlteradasEExcluidas()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                for (var i = 1; i <= 2; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 1, i)) { Assunto = "Lote " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var data = new DateTime(DateTime.Today.Year, 3, 15);
+            DateTime[] datas = null;
+            var restantes = -1;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            grade.SelectAll();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            var lote = Application.OpenForms.OfType<Formulario<LoteView>>().SingleOrDefault();
+                            if (lote == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<DateTextBox>(lote, "DataTextBox").Text = data.ToString("dd/MM/yyyy");
+                            ProgramaFixture.Controle<Button>(lote, "AplicarButton").PerformClick();
+                            return false;
+                        case 2:
+                            // The batch edit and its progress window closed.
+                            if (!Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired))
+                            {
+                                passo--;
+                                return false;
+                            }
+                            datas = grade.Rows.Cast<DataGridViewRow>().Select(r => ((DocumentoViewModel) r.DataBoundItem).Dados.Data).ToArray();
+                            grade.SelectAll();
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesExcluirToolButton").PerformClick()));
+                            return false;
+                        case 3:
+                            var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                            if (confirmar == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                            return false;
+                        default:
+                            // The confirmation and the progress window closed.
+                            restantes = grade.Rows.Count;
+                            return Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
+                    }
+                });
+            }
+
+            Assert.Equal(new[] { data, data }, datas);
+            Assert.Equal(0, restantes);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.False(session.Query<DocumentoModel>().Any(w => w.TipoDocumento.Id == tipo.Id));
+        }
+
+        /// <summary>
+        /// The detailed report of the list's toolbar, shown in RelatorioView, holds the documents
+        /// listed.
+        /// </summary>
+        [Fact]
+        public void RelacaoDetalhada_MostraOsDocumentosListados()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+                var documento = new DocumentoModel(tipo, 4, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Relatório " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var texto = string.Empty;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<ToolStripSplitButton>(lista, "AcoesRelatoriosToolSplitButton").PerformButtonClick();
+                            return false;
+                        case 1:
+                            // The preview runs on its own thread: it is read there and closed by
+                            // its own thread before the test ends.
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            if (relatorio == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var arquivo = Path.GetTempFileName();
+                            var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                            ((ReportDocument) visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                            texto = File.ReadAllText(arquivo);
+                            File.Delete(arquivo);
+                            relatorio.BeginInvoke((Action) relatorio.Close);
+                            return false;
+                        default:
+                            return Tela.Aberto<RelatorioView>() == null;
+                    }
+                });
+            }
+
+            Assert.Contains("Relatório " + sufixo, texto);
+        }
+
+        /// <summary>
+        /// Two documents selected in the list: Preencher Publicação opens the batch publication
+        /// screen, which adds the publication in the outlet chosen, on the date entered, to both.
+        /// </summary>
+        [Fact]
+        public void PreencherPublicacao_DuasLinhasSelecionadas_PublicacaoIncluidaEmAmbas()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoModel veiculo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Decreto " + sufixo);
+                tipo.Flags.TemPublicacoes = true;
+                veiculo = new TipoModel { Tipo = Tipo.Veiculo, Descricao = "Diário " + sufixo, Descricoes = "Diários " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(veiculo);
+                for (var i = 1; i <= 2; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 1, i)) { Assunto = "Publicação " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var data = new DateTime(DateTime.Today.Year, 2, 10);
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, "OperacoesPreencherPublicacaoMenuItem").PerformClick()));
+                            return false;
+                        case 1:
+                            var publicacoes = Application.OpenForms.OfType<Formulario<PublicacoesView>>().SingleOrDefault();
+                            if (publicacoes == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var veiculos = ProgramaFixture.Controle<ComboBox>(publicacoes, "PublicacoesVeiculoComboBox");
+                            veiculos.SelectedIndex = veiculos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == veiculo.Id);
+                            ProgramaFixture.Controle<DateTextBox>(publicacoes, "PublicacoesDataTextBox").Text = data.ToString("dd/MM/yyyy");
+                            ProgramaFixture.Controle<Button>(publicacoes, "AplicarButton").PerformClick();
+                            return false;
+                        default:
+                            // The batch screen and its progress window closed.
+                            return Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
+                    }
+                });
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var publicadas = session.Query<PublicacaoModel>().Where(w => w.Documento.TipoDocumento.Id == tipo.Id).ToList();
+                Assert.Equal(2, publicadas.Select(s => s.Documento.Id).Distinct().Count());
+                Assert.All(publicadas, p => Assert.Equal(veiculo.Id, p.Veiculo.Id));
+                Assert.All(publicadas, p => Assert.Equal(data, p.Data));
             }
         }
     }

@@ -6,6 +6,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Autofac;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop;
@@ -21,8 +22,11 @@ using NHibernate.Linq;
 using Xunit;
 using SessoesListarView = Cydebex.Siscam.Desktop.Views.Sessoes.ListarView;
 using SessoesCadastrarView = Cydebex.Siscam.Desktop.Views.Sessoes.CadastrarView;
+using TribunaLivreView = Cydebex.Siscam.Desktop.Views.Sessoes.TribunaLivreView;
 using Frequencia = Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia;
 using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
+using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
+using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Sessoes
 {
@@ -253,6 +257,174 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
         }
 
+        /// <summary>
+        /// Answers the file dialog the program has open (OpenFileDialog, modal under Mono) with the
+        /// given file; false while none is open. Mono keeps the name box and the Open button in
+        /// the dialog's fields.
+        /// </summary>
+        private static bool EscolherArquivo(string arquivo)
+        {
+            var janela = Application.OpenForms.Cast<Form>().FirstOrDefault(w => w.GetType().Name == "DialogForm");
+            if (janela == null) return false;
+            const System.Reflection.BindingFlags campo = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var dialogo = janela.GetType().GetField("owner", campo).GetValue(janela);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", campo).GetValue(dialogo)).Text = arquivo;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", campo).GetValue(dialogo)).PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Runs the steps with the program set to the Cydebex voting panel, as Sistema >
+        /// Configurações sets it, and gives the panel's file for the session, written in the form
+        /// that part 003 reads (PainelEletronicoCydebex.Deserializar of a SessaoTransfer).
+        /// </summary>
+        private void ComPainel(Action acao)
+        {
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var tipo = configuracoes.PainelEletronicoTipo;
+            var parametros = configuracoes.PainelEletronicoConfiguracoes;
+            configuracoes.PainelEletronicoTipo = TipoPainelEletronico.Cydebex;
+            configuracoes.PainelEletronicoConfiguracoes = "caminho=" + System.IO.Path.GetTempPath();
+            try
+            {
+                acao();
+            }
+            finally
+            {
+                configuracoes.PainelEletronicoTipo = tipo;
+                configuracoes.PainelEletronicoConfiguracoes = parametros;
+            }
+        }
+
+        [Fact]
+        public void Frequencia_ImportarXmlDoPainel_GravaAChamadaDoVereador()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var marca = Marca();
+            var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "votacoes_" + marca + ".xml");
+            System.IO.File.WriteAllText(arquivo,
+                "<sessao id=\"" + sessao.Id + "\"><numero>1</numero><ano>" + sessao.Ano + "</ano><data>" + sessao.Data.ToString("yyyy-MM-dd") + "</data><hora>09:00:00</hora>" +
+                "<votacoes /><frequencias><lista-frequencia id=\"0\"><momento><descricao>Chamada " + marca + "</descricao></momento><hora>09:05:00</hora><lista>" +
+                "<frequencia><vereador id=\"" + vereador.Id + "\" /><tipo><descricao>Presente " + marca + "</descricao></tipo></frequencia></lista></lista-frequencia></frequencias></sessao>");
+            string mensagem = null;
+            var listadas = -1;
+            ComPainel(() => NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesFrequenciaToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    // The file dialog is opened outside this step, so that the next step answers it.
+                    var frequencias = Tela.Aberto<Frequencia.ListarView>();
+                    frequencias.BeginInvoke((Action)(() => Tela.Item(frequencias, "AcoesImportarXMLToolButton").PerformClick()));
+                    return true;
+                },
+                f => EscolherArquivo(arquivo),
+                f => (mensagem = ProgramaFixture.FecharMensagem()) != null,
+                f =>
+                {
+                    listadas = Tela.Controle<DataGridView>(Tela.Aberto<Frequencia.ListarView>(), "ListaGridView").Rows.Count;
+                    return true;
+                }));
+
+            Assert.Equal("Importação das Frenquências executada com sucesso!", mensagem);
+            Assert.Equal(1, listadas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var lista = session.Query<ListaFrequenciaModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal("Chamada " + marca, lista.Momento.Descricao);
+                var frequencia = lista.Frequencias.Single();
+                Assert.Equal(vereador.Id, frequencia.Autor.Id);
+                Assert.Equal("Presente " + marca, frequencia.Presenca.Descricao);
+            }
+        }
+
+        [Fact]
+        public void Votacao_ImportarXmlDoPainel_GravaAVotacaoEOVotoNominal()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            var marca = Marca();
+            var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "votacoes_" + marca + ".xml");
+            System.IO.File.WriteAllText(arquivo,
+                "<sessao id=\"" + sessao.Id + "\"><numero>1</numero><ano>" + sessao.Ano + "</ano><data>" + sessao.Data.ToString("yyyy-MM-dd") + "</data><hora>09:00:00</hora>" +
+                "<votacoes><votacao id=\"0\"><fase><descricao>Única " + marca + "</descricao></fase><tipo><descricao>Nominal " + marca + "</descricao></tipo><data>" + sessao.Data.ToString("yyyy-MM-dd") + "</data>" +
+                "<materia id=\"" + materia.Id + "\"><numero>1</numero><ano>" + sessao.Ano + "</ano></materia>" +
+                "<resultado><descricao>Aprovado " + marca + "</descricao></resultado><parciais favor=\"1\" contra=\"0\" branco=\"0\" ausente=\"0\" abstencao=\"0\" />" +
+                "<votos><voto><vereador id=\"" + vereador.Id + "\"><nome>" + vereador.Nome + "</nome></vereador><tipo>Favor</tipo></voto></votos></votacao></votacoes>" +
+                "<frequencias /></sessao>");
+            string mensagem = null;
+            var listadas = -1;
+            ComPainel(() => NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var votacoes = Tela.Aberto<Votacoes.ListarView>();
+                    votacoes.BeginInvoke((Action)(() => Tela.Item(votacoes, "AcoesImportarXMLToolButton").PerformClick()));
+                    return true;
+                },
+                f => EscolherArquivo(arquivo),
+                f => (mensagem = ProgramaFixture.FecharMensagem()) != null,
+                f =>
+                {
+                    listadas = Tela.Controle<DataGridView>(Tela.Aberto<Votacoes.ListarView>(), "ListaGridView").Rows.Count;
+                    return true;
+                }));
+
+            Assert.Equal("Importação das Votações executada com sucesso!", mensagem);
+            Assert.Equal(1, listadas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var votacao = session.Query<VotacaoModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(materia.Id, votacao.Documento.Id);
+                Assert.Equal("Aprovado " + marca, votacao.Resultado.Descricao);
+                Assert.Equal(1, votacao.Favor);
+                var voto = votacao.Votos.Single();
+                Assert.Equal(vereador.Id, voto.Autor.Id);
+                Assert.Equal(TipoVoto.Favor, voto.Voto);
+            }
+        }
+
+        [Fact]
+        public void Tribuna_IncluirPelaSessao_GravaOOradorEListaDeNovo()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var listadas = -1;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesTribunaToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var tribuna = Tela.Aberto<TribunaLivreView>();
+                    Escolher<AutorViewModel>(Tela.Controle<ComboBox>(tribuna, "AutorComboBox"), w => w.Id == vereador.Id);
+                    Tela.Controle<TextBox>(tribuna, "AssuntoTextBox").Text = "Saúde";
+                    Tela.Item(tribuna, "AcoesIncluirToolButton").PerformClick();
+                    listadas = Tela.Controle<DataGridView>(tribuna, "ListaGridView").Rows.Count;
+                    return true;
+                });
+
+            Assert.Equal(1, listadas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var orador = session.Query<TribunaModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(vereador.Id, orador.Autor.Id);
+                Assert.Equal("Saúde", orador.Assunto);
+                Assert.Equal(1, orador.Sequencia);
+            }
+        }
+
         [Fact]
         public void Sessao_CadastrarPelaLista_GravaEListaDeNovo()
         {
@@ -309,6 +481,144 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.True(listada);
         }
     
+        [Fact]
+        public void Sessao_AlterarPelaLista_GravaONovoNumeroEAObservacao()
+        {
+            var sessao = NovaSessao();
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var cadastro = Tela.Aberto<SessoesCadastrarView>();
+                    Assert.Equal("1", Tela.Controle<TextBox>(cadastro, "NumeroTextBox").Text);
+                    Tela.Controle<TextBox>(cadastro, "NumeroTextBox").Text = "4";
+                    Tela.Controle<TextBox>(cadastro, "ObservacoesTextBox").Text = "Alterada";
+                    Tela.Controle<Button>(cadastro, "OkButton").PerformClick();
+                    return true;
+                },
+                f => Tela.Aberto<SessoesCadastrarView>() == null);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var alterada = session.Get<SessaoModel>(sessao.Id);
+                Assert.Equal(4, alterada.Numero);
+                Assert.Equal("Alterada", alterada.Observacoes);
+                Assert.Equal(sessao.Ano, alterada.Ano);
+            }
+        }
+
+        [Fact]
+        public void Sessao_ExcluirPelaLista_ApagaASessao()
+        {
+            var sessao = NovaSessao();
+            var listadas = -1;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    // The program's deletion question (DeleteForm, modal) is answered by the next step.
+                    Tela.Item(f, "AcoesExcluirToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var pergunta = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                    if (pergunta == null) return false;
+                    Tela.Controle<Button>(pergunta, "SimButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count;
+                    return listadas == 0;
+                });
+
+            Assert.Equal(0, listadas);
+            using (var session = Tela.Sessao(_programa))
+                Assert.Null(session.Get<SessaoModel>(sessao.Id));
+        }
+
+        [Fact]
+        public void Pauta_IncluirPeloCadastroDaSessao_GravaODocumentoDaSessao()
+        {
+            var sessao = NovaSessao();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Pauta " + Marca());
+                // A session document is named after its sub-type.
+                tipo.Flags.TemSubTipo = true;
+                sl.Get<IRepositorio<SubTipoDocumentoModel>>().Salvar(new SubTipoDocumentoModel(tipo, "Ordem do Dia"));
+                uow.Salvar();
+            }
+            // The sessions' document type, as Sistema > Configurações sets it.
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracoes.DocumentoSessao;
+            configuracoes.DocumentoSessao = tipo;
+            var listados = -1;
+            try
+            {
+                NaLista(sessao, TipoModulo.SessoesLista,
+                    f =>
+                    {
+                        Tela.Item(f, "AcoesAlterarToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        // The documents of the session open as a dialog of the session's form,
+                        // opened outside this step so that the steps go on while it is up.
+                        var cadastro = Tela.Aberto<SessoesCadastrarView>();
+                        cadastro.BeginInvoke((Action)(() => Tela.Item(cadastro, "AcoesDocumentosToolButton").PerformClick()));
+                        return true;
+                    },
+                    f =>
+                    {
+                        var documentos = Tela.Aberto<DocumentosListarView>();
+                        if (documentos == null) return false;
+                        Tela.Item(documentos, "AcoesIncluirToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        var cadastro = Tela.Aberto<DocumentosCadastrarView>();
+                        Tela.Controle<TextBox>(cadastro, "ObservacoesTextBox").Text = "Pauta da sessão";
+                        Tela.Controle<Button>(cadastro, "OkButton").PerformClick();
+                        cadastro.Close();
+                        return true;
+                    },
+                    f =>
+                    {
+                        // A failed save shows its message while the step above waits in it.
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var documentos = Tela.Aberto<DocumentosListarView>();
+                        listados = Tela.Controle<DataGridView>(documentos, "DocumentoFavoritoListaGridView").Rows.Count;
+                        documentos.Close();
+                        return true;
+                    },
+                    // The dialog's own loop ends before the window does.
+                    f => Tela.Aberto<DocumentosListarView>() == null);
+            }
+            finally
+            {
+                configuracoes.DocumentoSessao = anterior;
+            }
+
+            Assert.Equal(1, listados);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var pauta = session.Query<SessaoDocumentoModel>().Single(w => w.Sessao.Id == sessao.Id);
+                Assert.Equal(tipo.Id, pauta.TipoDocumento.Id);
+                Assert.Equal("Pauta da sessão", pauta.Observacoes);
+                Assert.Equal("Ordem do Dia", pauta.SubTipo.Descricao);
+            }
+        }
+
         [Fact]
         public void Sessao_UrlDoVideoInvalida_AvisaENaoGrava()
         {
