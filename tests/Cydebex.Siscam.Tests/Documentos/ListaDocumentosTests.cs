@@ -22,6 +22,7 @@ using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Documentos.LoteView;
 using PublicacoesView = Cydebex.Siscam.Desktop.Views.Documentos.PublicacoesView;
+using ClassificacoesView = Cydebex.Siscam.Desktop.Views.Documentos.ClassificacoesView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -437,6 +438,79 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(2, publicadas.Select(s => s.Documento.Id).Distinct().Count());
                 Assert.All(publicadas, p => Assert.Equal(veiculo.Id, p.Veiculo.Id));
                 Assert.All(publicadas, p => Assert.Equal(data, p.Data));
+            }
+        }
+
+        /// <summary>
+        /// Two documents selected in the list of a type with classifications: Preencher
+        /// Classificação opens the batch screen, which adds the classification chosen to both.
+        /// </summary>
+        [Fact]
+        public void PreencherClassificacao_DuasLinhasSelecionadas_ClassificacaoIncluidaEmAmbas()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoModel classificacao;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Resolução " + sufixo);
+                tipo.Flags.TemClassificacoes = true;
+                classificacao = new TipoModel { Tipo = Tipo.Classificacao, Descricao = "Saúde " + sufixo, Descricoes = "Saúde " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(classificacao);
+                for (var i = 1; i <= 2; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 1, i)) { Assunto = "Classificação " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, "OperacoesPreencherClassificacaoMenuItem").PerformClick()));
+                            return false;
+                        case 1:
+                            var classificacoes = Application.OpenForms.OfType<Formulario<ClassificacoesView>>().SingleOrDefault();
+                            if (classificacoes == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var escolha = ProgramaFixture.Controle<ComboBox>(classificacoes, "ClassificacoesComboBox");
+                            escolha.SelectedIndex = escolha.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == classificacao.Id);
+                            ProgramaFixture.Controle<Button>(classificacoes, "AplicarButton").PerformClick();
+                            return false;
+                        default:
+                            // The batch screen and its progress window closed.
+                            return Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
+                    }
+                });
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var classificadas = session.Query<ClassificacaoModel>().Where(w => w.Documento.TipoDocumento.Id == tipo.Id).ToList();
+                Assert.Equal(2, classificadas.Select(s => s.Documento.Id).Distinct().Count());
+                Assert.All(classificadas, c => Assert.Equal(classificacao.Id, c.Tipo.Id));
             }
         }
     }
