@@ -513,5 +513,92 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.All(classificadas, c => Assert.Equal(classificacao.Id, c.Tipo.Id));
             }
         }
+
+        /// <summary>
+        /// The summary and the tabular reports of the list's report menu, each shown in
+        /// RelatorioView, hold the documents listed.
+        /// </summary>
+        [Fact]
+        public void RelacaoResumidaETabulada_MostramOsDocumentosListados()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Ato " + sufixo);
+                var documento = new DocumentoModel(tipo, 7, new DateTime(DateTime.Today.Year, 1, 6)) { Assunto = "Resumo " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var textos = new System.Collections.Generic.List<string>();
+            var relatorios = new[] { "AcoesRelacaoResumidaMenuItem", "AcoesRelacaoTabuladaMenuItem" };
+            string erro = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, relatorios[textos.Count]).PerformClick();
+                            return false;
+                        case 1:
+                            // The preview runs on its own thread: it is read there and closed by
+                            // its own thread, the next report asked for once it is gone.
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            // A report that fails shows its error in a message box on the report's thread:
+                            // read, closed there, and the test ends with it.
+                            var caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                            if (caixa != null)
+                            {
+                                erro = (string) caixa.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(caixa);
+                                caixa.BeginInvoke((Action) caixa.Close);
+                                return true;
+                            }
+                            if (relatorio == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var arquivo = Path.GetTempFileName();
+                            var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                            ((ReportDocument) visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                            textos.Add(File.ReadAllText(arquivo));
+                            File.Delete(arquivo);
+                            relatorio.BeginInvoke((Action) relatorio.Close);
+                            return false;
+                        default:
+                            if (Tela.Aberto<RelatorioView>() != null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            if (textos.Count < relatorios.Length)
+                            {
+                                passo = 0;
+                                return false;
+                            }
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Null(erro);
+            Assert.Equal(2, textos.Count);
+            Assert.All(textos, t => Assert.Contains("Resumo " + sufixo, t));
+        }
     }
 }

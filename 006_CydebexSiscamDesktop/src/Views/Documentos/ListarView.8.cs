@@ -106,7 +106,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // returns, so criterios is already assigned when the next line reads it.
                 Invoke(new Action(() =>
                 {
-                    criterios = Preencher<DocumentoModel>(session);
+                    criterios = Preencher<DocumentoModel>(session, true);
                 }));
                 // Each join below is skipped when a sort entry names that field. NHibernate
                 // rejects a duplicate alias on one criteria, so this keeps the alias from being
@@ -205,7 +205,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 Invoke(new Action(() =>
                 {
-                    criterios = Preencher<DocumentoModel>(session);
+                    criterios = Preencher<DocumentoModel>(session, true);
                 }));
                 // The same rule as the summary report: each join is added only when no sort entry
                 // already names that field.
