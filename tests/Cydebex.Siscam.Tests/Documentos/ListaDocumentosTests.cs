@@ -600,5 +600,115 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(2, textos.Count);
             Assert.All(textos, t => Assert.Contains("Resumo " + sufixo, t));
         }
+
+        /// <summary>
+        /// A link of the listed document, selected in its links screen, is deleted once the
+        /// deletion is confirmed: the grid is empty and neither link of the pair remains.
+        /// </summary>
+        [Fact]
+        public void Vinculos_ExcluirVinculoSelecionado_ParRemovido()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoDocumentoVinculoModel normal;
+            DocumentoModel pai, filho;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Vinculo, TipoDocumento = tipo, Entidade = usuario });
+                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                pai = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Pai " + sufixo };
+                filho = new DocumentoModel(tipo, 2, new DateTime(2024, 5, 6)) { Assunto = "Filho " + sufixo };
+                foreach (var documento in new[] { pai, filho })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var vinculados = -1;
+            var restantes = -1;
+            var passo = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().SingleOrDefault();
+                        switch (passo++)
+                        {
+                            case 0:
+                                CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                // Opened modally from the message loop, answered at the next steps.
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesVinculosToolButton").PerformClick()));
+                                return false;
+                            case 1:
+                                if (vinculos == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                var escolha = ProgramaFixture.Controle<ComboBox>(vinculos, "DocumentosComboBox");
+                                escolha.SelectedIndex = escolha.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Id == tipo.Id);
+                                ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "NumeroTextBox").Text = "2";
+                                ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "AnoTextBox").Text = "2024";
+                                CadastroDocumentoTests.Campo<ToolStripSplitButton>(vinculos.Controle, "AcoesIncluirToolSplitButton").PerformButtonClick();
+                                var grade = ProgramaFixture.Controle<DataGridView>(vinculos, "ListaGridView");
+                                vinculados = grade.Rows.Count;
+                                grade.SelectAll();
+                                vinculos.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(vinculos.Controle, "AcoesExcluirToolButton").PerformClick()));
+                                return false;
+                            case 2:
+                                var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                                if (confirmar == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                                return false;
+                            case 3:
+                                if (Application.OpenForms.OfType<DeleteForm>().Any())
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                restantes = ProgramaFixture.Controle<DataGridView>(vinculos, "ListaGridView").Rows.Count;
+                                // Ended once the modal window's loop has ended with it.
+                                vinculos.Close();
+                                return false;
+                            default:
+                                return vinculos == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            Assert.Equal(1, vinculados);
+            Assert.Equal(0, restantes);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.False(session.Query<DocumentoVinculoModel>().Any(w => w.Pai.Id == pai.Id || w.Pai.Id == filho.Id));
+        }
     }
 }
