@@ -23,6 +23,7 @@ using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Documentos.LoteView;
 using PublicacoesView = Cydebex.Siscam.Desktop.Views.Documentos.PublicacoesView;
 using ClassificacoesView = Cydebex.Siscam.Desktop.Views.Documentos.ClassificacoesView;
+using CaixasView = Cydebex.Siscam.Desktop.Views.Documentos.CaixasView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -709,6 +710,78 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(0, restantes);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
                 Assert.False(session.Query<DocumentoVinculoModel>().Any(w => w.Pai.Id == pai.Id || w.Pai.Id == filho.Id));
+        }
+
+        /// <summary>
+        /// The boxes of the listed document, opened from the list's toolbar: the box picked by
+        /// number and year is linked to the document and listed.
+        /// </summary>
+        [Fact]
+        public void Caixas_CaixaPeloNumeroEAno_VinculadaAoDocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            var ano = 2200 + new Random().Next(700);
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            CaixaModel caixa;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Contrato " + sufixo);
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + sufixo, Descricoes = "Arquivo " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(localizacao);
+                caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Contratos " + sufixo };
+                sl.Get<IRepositorio<CaixaModel>>().Salvar(caixa);
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 3)) { Assunto = "Caixa " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var listadas = -1;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    var caixas = Application.OpenForms.OfType<Formulario<CaixasView>>().SingleOrDefault();
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesCaixaToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            if (caixas == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(caixas, "NumeroTextBox").Text = "1";
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(caixas, "AnoTextBox").Text = ano.ToString();
+                            CadastroDocumentoTests.Campo<ToolStripButton>(caixas.Controle, "AcoesIncluirToolButton").PerformClick();
+                            listadas = ProgramaFixture.Controle<DataGridView>(caixas, "ListaGridView").Rows.Count;
+                            // Ended once the modal window's loop has ended with it.
+                            caixas.Close();
+                            return false;
+                        default:
+                            return caixas == null;
+                    }
+                });
+            }
+
+            Assert.Equal(1, listadas);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.Equal(caixa.Id, session.Query<CaixaDocumentoModel>().Single(w => w.Documento.Id == documento.Id).Caixa.Id);
         }
     }
 }
