@@ -250,6 +250,57 @@ namespace Cydebex.Siscam.Tests.Protocolos
         }
 
         [Fact]
+        public void ProtocoloPreliminar_Finalizar_MarcaFinalizadoPeloUsuario()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
+
+            ExecutarLista<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, enviado,
+                formulario =>
+                {
+                    formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "finalizarToolStripMenuItem").PerformClick()));
+                    return true;
+                },
+                formulario => Tela.Responder("Yes"),
+                formulario => Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var finalizado = session.Get<ProtocoloInternoModel>(enviado.Id);
+                Assert.Equal(StatusProcotoloInterno.Finalizado, finalizado.Status);
+                Assert.Equal(BancoDadosFixture.Administrador[0], finalizado.UsuarioRecebimento.Login);
+            }
+        }
+
+        /// <summary>The program's deletion question (DeleteForm, modal) answered Sim; false while none is open.</summary>
+        private static bool Confirmar()
+        {
+            var pergunta = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+            if (pergunta == null) return false;
+            Tela.Controle<Button>(pergunta, "SimButton").PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void ProtocoloPreliminar_Excluir_ApagaOEnviado()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
+
+            ExecutarLista<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, enviado,
+                formulario =>
+                {
+                    formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesExcluirToolButton").PerformClick()));
+                    return true;
+                },
+                formulario => Confirmar(),
+                formulario => Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Null(session.Get<ProtocoloInternoModel>(enviado.Id));
+            }
+        }
+
+        [Fact]
         public void ProtocoloPreliminar_Indeferir_GravaOMotivo()
         {
             var enviado = NovoEnviado(TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
