@@ -20,6 +20,9 @@ using Cydebex.Siscam.Tests.Documentos;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
 using Autofac;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Xunit;
 using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
@@ -523,6 +526,143 @@ namespace Cydebex.Siscam.Tests.Protocolos
                     Assert.Equal(new TimeSpan(8, 45, 0), protocolo.Hora.TimeOfDay);
                 }
             }
+        }
+
+        /// <summary>
+        /// A new protocolled type with one document of the given subject protocolled under number
+        /// 50; the protocol's id.
+        /// </summary>
+        private long NovoProtocolo(TipoDocumentoModel tipo, string assunto)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var documento = new DocumentoModel(sl.Get<NHibernate.ISession>().Get<TipoDocumentoModel>(tipo.Id), 30, new DateTime(2024, 1, 10)) { Assunto = assunto };
+                documento.Renomear();
+                documento.Protocolo = new ProtocoloModel { Documento = documento, Numero = 50, Ano = DateTime.Today.Year, Data = new DateTime(2024, 1, 10), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+                return documento.Protocolo.Id;
+            }
+        }
+
+        /// <summary>
+        /// The protocol list of the type's numbering as the menu opens it, its only row selected,
+        /// then the given steps.
+        /// </summary>
+        private void ExecutarProtocolos(TipoDocumentoModel tipo, params Func<Form, bool>[] passos)
+        {
+            var passo = -1;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoNumeracaoModel>(tipo.TipoNumeracaoProtocolo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    if (passo == -1)
+                    {
+                        var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                        Assert.Equal(1, grade.Rows.Count);
+                        grade.Rows[0].Selected = true;
+                        passo++;
+                        return false;
+                    }
+                    if (passo == passos.Length) return true;
+                    if (passos[passo](formulario)) passo++;
+                    return false;
+                });
+            }
+        }
+
+        [Fact]
+        public void Protocolo_AlterarPelaLista_GravaHoraEObservacoes()
+        {
+            var tipo = NovoTipoProtocolado();
+            var id = NovoProtocolo(tipo, "Alterar " + Apoio.Sufixo());
+            var observacoes = "Entregue em mãos " + Apoio.Sufixo();
+
+            ExecutarProtocolos(tipo,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var cadastro = Tela.Aberto<ProtocolosCadastrarView>();
+                    if (cadastro == null) return false;
+                    Tela.Campo<MaskedTextBoxEx>(cadastro.Controle, "HoraTextBox").Text = "16:05";
+                    Tela.Campo<MemoTextBox>(cadastro.Controle, "ObservacoesTextBox").Text = observacoes;
+                    Tela.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                    return true;
+                },
+                formulario => Tela.Aberto<ProtocolosCadastrarView>() == null);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var protocolo = session.Get<ProtocoloModel>(id);
+                Assert.Equal(observacoes, protocolo.Observacoes);
+                Assert.Equal(new TimeSpan(16, 5, 0), protocolo.Hora.TimeOfDay);
+                Assert.Equal(50, protocolo.Numero);
+            }
+        }
+
+        [Fact]
+        public void Protocolo_ExcluirPelaLista_ApagaOProtocoloEMantemODocumento()
+        {
+            var tipo = NovoTipoProtocolado();
+            var id = NovoProtocolo(tipo, "Excluir " + Apoio.Sufixo());
+
+            ExecutarProtocolos(tipo,
+                formulario =>
+                {
+                    formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesExcluirToolButton").PerformClick()));
+                    return true;
+                },
+                formulario => Confirmar(),
+                formulario => Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Null(session.Get<ProtocoloModel>(id));
+                Assert.Null(session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id).Protocolo);
+            }
+        }
+
+        [Fact]
+        public void Protocolo_RelatorioDosSelecionados_MostraOAssunto()
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Relatório " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var texto = string.Empty;
+
+            ExecutarProtocolos(tipo,
+                formulario =>
+                {
+                    ((ToolStripSplitButton)Tela.Item(formulario, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    // The preview runs on its own thread: read there and closed by its own thread.
+                    var relatorio = Tela.Aberto<RelatorioView>();
+                    if (relatorio == null) return false;
+                    var arquivo = Path.GetTempFileName();
+                    var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                    ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                    texto = File.ReadAllText(arquivo);
+                    File.Delete(arquivo);
+                    relatorio.BeginInvoke((Action)relatorio.Close);
+                    return true;
+                },
+                formulario => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Contains(assunto, texto);
         }
 
         /// <summary>
