@@ -13,6 +13,7 @@ using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Dados;
 using Cydebex.Siscam.Tests.Desktop;
@@ -414,6 +415,66 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 Assert.Equal(StatusProcotoloInterno.Cancelado, cancelado.Status);
                 Assert.Equal(motivo, cancelado.MotivoCancelamento);
                 Assert.Equal(BancoDadosFixture.Administrador[0], cancelado.UsuarioRecebimento.Login);
+            }
+        }
+
+        [Fact]
+        public void ProtocoloInterno_Arquivos_ListaOsAnexosDoEnviado()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+            var descricao = "Anexo " + Apoio.Sufixo();
+            var caminho = Path.Combine(Path.GetTempPath(), descricao.Replace(' ', '-') + ".txt");
+            File.WriteAllText(caminho, "Anexo do pedido");
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                sl.Get<IRepositorio<ProtocoloInternoArquivoModel>>().Salvar(new ProtocoloInternoArquivoModel
+                {
+                    ProtocoloInterno = sl.Get<NHibernate.ISession>().Get<ProtocoloInternoModel>(enviado.Id),
+                    Arquivo = new ArquivoModel { Caminho = caminho, Descricao = descricao }
+                });
+                uow.Salvar();
+            }
+            string[] listados = null;
+
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado,
+                formulario =>
+                {
+                    Tela.Item(formulario, "AcoesArquivosToolButton").PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    var arquivos = Tela.Aberto<ProtocoloInterno.ArquivosView>();
+                    if (arquivos == null) return false;
+                    listados = Tela.Controle<DataGridView>(arquivos, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                        .Select(s => ((ArquivoViewModel)s.DataBoundItem).Descricao).ToArray();
+                    arquivos.Close();
+                    return true;
+                },
+                formulario => Tela.Aberto<ProtocoloInterno.ArquivosView>() == null);
+
+            Assert.Equal(new[] { descricao }, listados);
+        }
+
+        [Fact]
+        public void ProtocoloInterno_Excluir_ApagaOEnviado()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado,
+                formulario =>
+                {
+                    formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesExcluirToolButton").PerformClick()));
+                    return true;
+                },
+                formulario => Confirmar(),
+                formulario => Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count == 0);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Null(session.Get<ProtocoloInternoModel>(enviado.Id));
             }
         }
 
