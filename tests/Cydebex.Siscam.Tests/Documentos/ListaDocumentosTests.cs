@@ -22,6 +22,8 @@ using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Documentos.LoteView;
 using PublicacoesView = Cydebex.Siscam.Desktop.Views.Documentos.PublicacoesView;
+using ClassificacoesView = Cydebex.Siscam.Desktop.Views.Documentos.ClassificacoesView;
+using CaixasView = Cydebex.Siscam.Desktop.Views.Documentos.CaixasView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -438,6 +440,348 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.All(publicadas, p => Assert.Equal(veiculo.Id, p.Veiculo.Id));
                 Assert.All(publicadas, p => Assert.Equal(data, p.Data));
             }
+        }
+
+        /// <summary>
+        /// Two documents selected in the list of a type with classifications: Preencher
+        /// Classificação opens the batch screen, which adds the classification chosen to both.
+        /// </summary>
+        [Fact]
+        public void PreencherClassificacao_DuasLinhasSelecionadas_ClassificacaoIncluidaEmAmbas()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoModel classificacao;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Resolução " + sufixo);
+                tipo.Flags.TemClassificacoes = true;
+                classificacao = new TipoModel { Tipo = Tipo.Classificacao, Descricao = "Saúde " + sufixo, Descricoes = "Saúde " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(classificacao);
+                for (var i = 1; i <= 2; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 1, i)) { Assunto = "Classificação " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, "OperacoesPreencherClassificacaoMenuItem").PerformClick()));
+                            return false;
+                        case 1:
+                            var classificacoes = Application.OpenForms.OfType<Formulario<ClassificacoesView>>().SingleOrDefault();
+                            if (classificacoes == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var escolha = ProgramaFixture.Controle<ComboBox>(classificacoes, "ClassificacoesComboBox");
+                            escolha.SelectedIndex = escolha.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == classificacao.Id);
+                            ProgramaFixture.Controle<Button>(classificacoes, "AplicarButton").PerformClick();
+                            return false;
+                        default:
+                            // The batch screen and its progress window closed.
+                            return Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
+                    }
+                });
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var classificadas = session.Query<ClassificacaoModel>().Where(w => w.Documento.TipoDocumento.Id == tipo.Id).ToList();
+                Assert.Equal(2, classificadas.Select(s => s.Documento.Id).Distinct().Count());
+                Assert.All(classificadas, c => Assert.Equal(classificacao.Id, c.Tipo.Id));
+            }
+        }
+
+        /// <summary>
+        /// The summary and the tabular reports of the list's report menu, each shown in
+        /// RelatorioView, hold the documents listed.
+        /// </summary>
+        [Fact]
+        public void RelacaoResumidaETabulada_MostramOsDocumentosListados()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Ato " + sufixo);
+                var documento = new DocumentoModel(tipo, 7, new DateTime(DateTime.Today.Year, 1, 6)) { Assunto = "Resumo " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var textos = new System.Collections.Generic.List<string>();
+            var relatorios = new[] { "AcoesRelacaoResumidaMenuItem", "AcoesRelacaoTabuladaMenuItem" };
+            string erro = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, relatorios[textos.Count]).PerformClick();
+                            return false;
+                        case 1:
+                            // The preview runs on its own thread: it is read there and closed by
+                            // its own thread, the next report asked for once it is gone.
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            // A report that fails shows its error in a message box on the report's thread:
+                            // read, closed there, and the test ends with it.
+                            var caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                            if (caixa != null)
+                            {
+                                erro = (string) caixa.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(caixa);
+                                caixa.BeginInvoke((Action) caixa.Close);
+                                return true;
+                            }
+                            if (relatorio == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var arquivo = Path.GetTempFileName();
+                            var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                            ((ReportDocument) visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                            textos.Add(File.ReadAllText(arquivo));
+                            File.Delete(arquivo);
+                            relatorio.BeginInvoke((Action) relatorio.Close);
+                            return false;
+                        default:
+                            if (Tela.Aberto<RelatorioView>() != null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            if (textos.Count < relatorios.Length)
+                            {
+                                passo = 0;
+                                return false;
+                            }
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Null(erro);
+            Assert.Equal(2, textos.Count);
+            Assert.All(textos, t => Assert.Contains("Resumo " + sufixo, t));
+        }
+
+        /// <summary>
+        /// A link of the listed document, selected in its links screen, is deleted once the
+        /// deletion is confirmed: the grid is empty and neither link of the pair remains.
+        /// </summary>
+        [Fact]
+        public void Vinculos_ExcluirVinculoSelecionado_ParRemovido()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoDocumentoVinculoModel normal;
+            DocumentoModel pai, filho;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Vinculo, TipoDocumento = tipo, Entidade = usuario });
+                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                pai = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Pai " + sufixo };
+                filho = new DocumentoModel(tipo, 2, new DateTime(2024, 5, 6)) { Assunto = "Filho " + sufixo };
+                foreach (var documento in new[] { pai, filho })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var vinculados = -1;
+            var restantes = -1;
+            var passo = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().SingleOrDefault();
+                        switch (passo++)
+                        {
+                            case 0:
+                                CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                // Opened modally from the message loop, answered at the next steps.
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesVinculosToolButton").PerformClick()));
+                                return false;
+                            case 1:
+                                if (vinculos == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                var escolha = ProgramaFixture.Controle<ComboBox>(vinculos, "DocumentosComboBox");
+                                escolha.SelectedIndex = escolha.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Id == tipo.Id);
+                                ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "NumeroTextBox").Text = "2";
+                                ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "AnoTextBox").Text = "2024";
+                                CadastroDocumentoTests.Campo<ToolStripSplitButton>(vinculos.Controle, "AcoesIncluirToolSplitButton").PerformButtonClick();
+                                var grade = ProgramaFixture.Controle<DataGridView>(vinculos, "ListaGridView");
+                                vinculados = grade.Rows.Count;
+                                grade.SelectAll();
+                                vinculos.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(vinculos.Controle, "AcoesExcluirToolButton").PerformClick()));
+                                return false;
+                            case 2:
+                                var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                                if (confirmar == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                                return false;
+                            case 3:
+                                if (Application.OpenForms.OfType<DeleteForm>().Any())
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                restantes = ProgramaFixture.Controle<DataGridView>(vinculos, "ListaGridView").Rows.Count;
+                                // Ended once the modal window's loop has ended with it.
+                                vinculos.Close();
+                                return false;
+                            default:
+                                return vinculos == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            Assert.Equal(1, vinculados);
+            Assert.Equal(0, restantes);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.False(session.Query<DocumentoVinculoModel>().Any(w => w.Pai.Id == pai.Id || w.Pai.Id == filho.Id));
+        }
+
+        /// <summary>
+        /// The boxes of the listed document, opened from the list's toolbar: the box picked by
+        /// number and year is linked to the document and listed.
+        /// </summary>
+        [Fact]
+        public void Caixas_CaixaPeloNumeroEAno_VinculadaAoDocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            var ano = 2200 + new Random().Next(700);
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            CaixaModel caixa;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Contrato " + sufixo);
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + sufixo, Descricoes = "Arquivo " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(localizacao);
+                caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Contratos " + sufixo };
+                sl.Get<IRepositorio<CaixaModel>>().Salvar(caixa);
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 3)) { Assunto = "Caixa " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var listadas = -1;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    var caixas = Application.OpenForms.OfType<Formulario<CaixasView>>().SingleOrDefault();
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesCaixaToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            if (caixas == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(caixas, "NumeroTextBox").Text = "1";
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(caixas, "AnoTextBox").Text = ano.ToString();
+                            CadastroDocumentoTests.Campo<ToolStripButton>(caixas.Controle, "AcoesIncluirToolButton").PerformClick();
+                            listadas = ProgramaFixture.Controle<DataGridView>(caixas, "ListaGridView").Rows.Count;
+                            // Ended once the modal window's loop has ended with it.
+                            caixas.Close();
+                            return false;
+                        default:
+                            return caixas == null;
+                    }
+                });
+            }
+
+            Assert.Equal(1, listadas);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.Equal(caixa.Id, session.Query<CaixaDocumentoModel>().Single(w => w.Documento.Id == documento.Id).Caixa.Id);
         }
     }
 }
