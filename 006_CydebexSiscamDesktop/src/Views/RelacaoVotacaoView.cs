@@ -622,7 +622,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void FiltraVotante(ICriteria criterios)
         {
-            var tipoVotoDescricao = (TipoVotoDescricao)TipoVotoComboBox.SelectedItem;
+            var tipoVotoDescricao = (TipoVotoDescricao)TipoVotoListaSource.Current; // Mono fills the bound combo only once it is shown.
             if ((autorControl1.Autor != null && autorControl1.Autor.Id > 0) || tipoVotoDescricao.Descricao != "Todos")
             {
                 var detachedCriteria = DetachedCriteria.For<VotoModel>();
@@ -1090,7 +1090,7 @@ namespace Cydebex.Siscam.Desktop.Views
             TipoVotoDescricao votoSelecionado = null;
             Invoke(new Action(() =>
             {
-                votoSelecionado = (TipoVotoDescricao)TipoVotoComboBox.SelectedItem;
+                votoSelecionado = (TipoVotoDescricao)TipoVotoListaSource.Current; // Mono fills the bound combo only once it is shown.
             }));
 
             Invoke(new Action(() =>
@@ -1151,7 +1151,7 @@ namespace Cydebex.Siscam.Desktop.Views
             TipoVotoDescricao votoSelecionado = null;
             Invoke(new Action(() =>
             {
-                votoSelecionado = (TipoVotoDescricao)TipoVotoComboBox.SelectedItem;
+                votoSelecionado = (TipoVotoDescricao)TipoVotoListaSource.Current; // Mono fills the bound combo only once it is shown.
             }));
 
 

@@ -4,9 +4,13 @@
  * administrator logged in, on data the test enters; checked from a new session of the database.
  */
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Autofac;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop;
@@ -646,6 +650,87 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.Equal("URL não é válida!", recusa.Message);
             using (var session = Tela.Sessao(_programa))
                 Assert.False(session.Query<SessaoModel>().Any(w => w.Ano == ano));
+        }
+        [Fact]
+        public void RelacaoVotacao_PesquisarERelatorio_TrazAVotacaoEOVotoDoVereador()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            var tipo = NovoTipo(Tipo.TipoVotacao);
+            var fase = NovoTipo(Tipo.Fase);
+            var resultado = NovoTipo(Tipo.ResultadoVotacao);
+            Tela.Gravar(_programa, session =>
+            {
+                var votacao = new VotacaoModel { Resultado = session.Load<TipoModel>(resultado.Id), Sessao = session.Load<SessaoModel>(sessao.Id), Documento = session.Load<DocumentoModel>(materia.Id), Tipo = session.Load<TipoModel>(tipo.Id), Fase = session.Load<TipoModel>(fase.Id), Data = sessao.Data, Favor = 1 };
+                votacao.Votos.Add(new VotoModel { Votacao = votacao, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
+                session.Save(votacao);
+            });
+            // The list offers only the document types the user's groups may open.
+            GrupoUsuarioModel vinculo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var grupo = new GrupoModel { Nome = "Votações " + Marca() };
+                sl.Get<NHibernate.ISession>().Save(grupo);
+                vinculo = new GrupoUsuarioModel { Grupo = grupo, Usuario = Apoio.Entrar(sl) };
+                sl.Get<NHibernate.ISession>().Save(vinculo);
+                var permissao = new PermissaoModel { Entidade = grupo, Modulo = sl.Get<NHibernate.ISession>().Get<ModuloModel>(materia.TipoDocumento.ModuloVinculo.Modulo.Id) };
+                permissao.GrantAll();
+                sl.Get<NHibernate.ISession>().Save(permissao);
+                uow.Salvar();
+            }
+            var linhas = -1;
+            var texto = string.Empty;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            try
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<RelacaoVotacaoView>(sl, TipoModulo.ConsultaVotacoes);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            var consulta = ((Formulario<RelacaoVotacaoView>)formulario).Controle;
+                            Tela.Campo<TextBox>(consulta, "AnoInicialTextBox").Text = sessao.Ano.ToString();
+                            Tela.Campo<TextBox>(consulta, "AnoFinalTextBox").Text = sessao.Ano.ToString();
+                            Tela.Campo<Button>(consulta, "PesquisarButton").PerformClick();
+                            Assert.Null(ProgramaFixture.FecharMensagem());
+                            linhas = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count;
+                            ((ToolStripSplitButton)Tela.Item(formulario, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                            return false;
+                        case 1:
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            if (relatorio == null)
+                            {
+                                Assert.Null(ProgramaFixture.FecharMensagem());
+                                passo--;
+                                return false;
+                            }
+                            var arquivo = Path.GetTempFileName();
+                            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                            texto = File.ReadAllText(arquivo);
+                            File.Delete(arquivo);
+                            relatorio.BeginInvoke((Action)relatorio.Close);
+                            return false;
+                        default:
+                            return Tela.Aberto<RelatorioView>() == null;
+                    }
+                });
+            }
+            finally
+            {
+                // The administrator leaves the group again, as other tests expect him.
+                Tela.Gravar(_programa, session => session.Delete(session.Get<GrupoUsuarioModel>(vinculo.Id)));
+            }
+
+            Assert.Equal(1, linhas);
+            Assert.Contains(vereador.Nome, texto);
         }
     }
 }
