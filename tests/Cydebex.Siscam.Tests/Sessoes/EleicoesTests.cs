@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
@@ -53,6 +54,54 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 var eleicao = session.Query<EleicaoModel>().Single(w => w.Ano == ano);
                 Assert.Equal(2, eleicao.Turno);
                 Assert.Equal(new DateTime(ano, 10, 4), eleicao.Data);
+            }
+        }
+        [Fact]
+        public void Eleicao_IncluirCandidatoAoAlterar_GravaPartidoVotosEColigacao()
+        {
+            var ano = 2200 + new Random().Next(700);
+            var sigla = "P" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            var partido = new PartidoModel { Sigla = sigla, Descricao = "PARTIDO " + sigla, Descricoes = "PARTIDO " + sigla };
+            var vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "CANDIDATO " + sigla, Apelido = "CAND", Legislativo = true, Ativo = true, Partido = partido };
+            var eleicao = new EleicaoModel { Ano = ano, Turno = 1, Data = new DateTime(ano, 10, 4) };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(partido);
+                session.Save(vereador);
+                session.Save(eleicao);
+            });
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<EleicoesCadastrarView>(sl, TipoModulo.EleicoesCadastro);
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<EleicaoModel>(eleicao.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var cadastro = Tela.Aberto<EleicoesCadastrarView>().Controle;
+                    var tipos = Tela.Campo<ComboBox>(cadastro, "CandidatosTipoAutorComboBox");
+                    tipos.SelectedIndex = tipos.Items.Cast<TipoAutorDescricao>().ToList().FindIndex(f => f.Tipo == TipoAutor.Vereador);
+                    var autores = Tela.Campo<ComboBox>(cadastro, "MembrosAutorComboBox");
+                    autores.SelectedIndex = autores.Items.Cast<AutorViewModel>().ToList().FindIndex(f => f.Id == vereador.Id);
+                    var partidos = Tela.Campo<ComboBox>(cadastro, "PartidoComboBox");
+                    partidos.SelectedIndex = partidos.Items.Cast<PartidoModel>().ToList().FindIndex(f => f.Id == partido.Id);
+                    Tela.Campo<TextBox>(cadastro, "MembrosVotosTextBox").Text = "1234";
+                    Tela.Campo<TextBox>(cadastro, "ColigacaoTextBox").Text = "FRENTE " + sigla;
+                    Tela.Item(cadastro, "MembrosAcoesIncluirToolButton").PerformClick();
+                    Assert.Equal(1, Tela.Campo<DataGridView>(cadastro, "CandidatosListaGridView").Rows.Count);
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    return true;
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var candidato = session.Get<EleicaoModel>(eleicao.Id).Membros.Single();
+                Assert.Equal(vereador.Id, candidato.Autor.Id);
+                Assert.Equal(partido.Id, candidato.Partido.Id);
+                Assert.Equal(1234, candidato.Votos);
+                Assert.Equal("FRENTE " + sigla, candidato.Coligacao);
             }
         }
     }
