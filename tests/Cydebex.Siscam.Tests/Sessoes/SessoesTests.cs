@@ -26,6 +26,7 @@ using NHibernate.Linq;
 using Xunit;
 using SessoesListarView = Cydebex.Siscam.Desktop.Views.Sessoes.ListarView;
 using SessoesCadastrarView = Cydebex.Siscam.Desktop.Views.Sessoes.CadastrarView;
+using SessoesLoteView = Cydebex.Siscam.Desktop.Views.Sessoes.LoteView;
 using TribunaLivreView = Cydebex.Siscam.Desktop.Views.Sessoes.TribunaLivreView;
 using Frequencia = Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia;
 using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
@@ -731,6 +732,40 @@ namespace Cydebex.Siscam.Tests.Sessoes
 
             Assert.Equal(1, linhas);
             Assert.Contains(vereador.Nome, texto);
+        }
+        [Fact]
+        public void Lote_AlterarDuasSessoesDaLista_GravaPublicarEmAmbas()
+        {
+            var sessao = NovaSessao();
+            var outra = new SessaoModel { Classe = sessao.Classe, Tipo = sessao.Tipo, Numero = 2, Ano = sessao.Ano, Data = sessao.Data.AddDays(7), Hora = sessao.Hora };
+            outra.Descrever();
+            Tela.Gravar(_programa, session => session.Save(outra));
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    // Two selected rows open the batch dialog (modal), answered by the next step.
+                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                    Assert.Equal(2, grade.Rows.Count);
+                    grade.Rows[0].Selected = true;
+                    grade.Rows[1].Selected = true;
+                    f.BeginInvoke((Action)(() => Tela.Item(f, "AcoesAlterarToolButton").PerformClick()));
+                    return true;
+                },
+                f =>
+                {
+                    var lote = Tela.Aberto<SessoesLoteView>();
+                    if (lote == null) return false;
+                    Tela.Campo<ComboBox>(lote.Controle, "PublicarComboBox").SelectedIndex = 1;
+                    Tela.Campo<Button>(lote.Controle, "AplicarButton").PerformClick();
+                    return true;
+                },
+                f => Tela.Aberto<SessoesLoteView>() == null);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.True(session.Get<SessaoModel>(sessao.Id).Publicar);
+                Assert.True(session.Get<SessaoModel>(outra.Id).Publicar);
+            }
         }
     }
 }
