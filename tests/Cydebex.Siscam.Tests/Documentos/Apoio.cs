@@ -12,6 +12,8 @@ using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Tests.Dados;
 
 namespace Cydebex.Siscam.Tests.Documentos
@@ -33,6 +35,16 @@ namespace Cydebex.Siscam.Tests.Documentos
         public static string Sufixo()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>
+        /// The document list of a type, as its menu entry opens it.
+        /// </summary>
+        public static Formulario<ListarView> AbrirLista(IServiceLocator sl, TipoDocumentoModel tipo)
+        {
+            var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+            formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+            return formulario;
         }
 
         public static TipoDocumentoModel NovoTipoDocumento(IServiceLocator sl, string descricao)

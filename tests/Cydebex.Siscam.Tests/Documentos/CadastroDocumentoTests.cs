@@ -64,12 +64,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, Passo);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), Passo);
                 bool Passo(Form formulario)
                 {
                     var lista = (ListarView) formulario.Controls[0];
@@ -170,12 +165,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 using (var sl = _programa.NovoEscopo())
                 {
                     Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                        return formulario;
-                    }, formulario =>
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                     {
                         var lista = (ListarView) formulario.Controls[0];
                         switch (passo++)

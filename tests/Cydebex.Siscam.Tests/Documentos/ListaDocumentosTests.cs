@@ -76,12 +76,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 using (var sl = _programa.NovoEscopo())
                 {
                     Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                        return formulario;
-                    }, formulario =>
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                     {
                         var lista = (ListarView) formulario.Controls[0];
                         var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
@@ -156,12 +151,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 using (var sl = _programa.NovoEscopo())
                 {
                     Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                        return formulario;
-                    }, formulario =>
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                     {
                         var lista = (ListarView) formulario.Controls[0];
                         switch (passo++)
@@ -241,12 +231,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                 {
                     var lista = (ListarView) formulario.Controls[0];
                     var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
@@ -327,12 +312,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                 {
                     var lista = (ListarView) formulario.Controls[0];
                     switch (passo++)
@@ -398,12 +378,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                 {
                     var lista = (ListarView) formulario.Controls[0];
                     switch (passo++)
@@ -473,12 +448,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                 {
                     var lista = (ListarView) formulario.Controls[0];
                     switch (passo++)
@@ -542,12 +512,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                 {
                     var lista = (ListarView) formulario.Controls[0];
                     switch (passo++)
@@ -644,12 +609,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 using (var sl = _programa.NovoEscopo())
                 {
                     Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                        return formulario;
-                    }, formulario =>
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                     {
                         var lista = (ListarView) formulario.Controls[0];
                         var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().SingleOrDefault();
@@ -744,12 +704,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
                 {
                     var lista = (ListarView) formulario.Controls[0];
                     var caixas = Application.OpenForms.OfType<Formulario<CaixasView>>().SingleOrDefault();
