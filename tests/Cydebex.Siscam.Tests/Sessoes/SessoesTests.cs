@@ -32,6 +32,7 @@ using Frequencia = Cydebex.Siscam.Desktop.Views.Sessoes.Frequencia;
 using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
 using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
+using MoverDocumentoView = Cydebex.Siscam.Desktop.Views.Sessoes.MoverDocumentoView;
 
 namespace Cydebex.Siscam.Tests.Sessoes
 {
@@ -765,6 +766,116 @@ namespace Cydebex.Siscam.Tests.Sessoes
             {
                 Assert.True(session.Get<SessaoModel>(sessao.Id).Publicar);
                 Assert.True(session.Get<SessaoModel>(outra.Id).Publicar);
+            }
+        }
+
+        private static ValidacaoExcecao Mover(Form mover)
+        {
+            try
+            {
+                Tela.Controle<Button>(mover, "MoverButton").PerformClick();
+                return null;
+            }
+            catch (ValidacaoExcecao ex)
+            {
+                return ex;
+            }
+        }
+
+        /// <summary>
+        /// A session's document moved from the documents list of the session (Operações > Mover
+        /// Documento) to another session of the same type, found by number and year; a number no
+        /// session has is refused first.
+        /// </summary>
+        [Fact]
+        public void MoverDocumento_PelaListaDeDocumentos_PassaODocumentoParaAOutraSessao()
+        {
+            var sessao = NovaSessao();
+            var destino = new SessaoModel { Classe = sessao.Classe, Tipo = sessao.Tipo, Numero = 2, Ano = sessao.Ano + 1, Data = sessao.Data.AddYears(1), Hora = sessao.Hora };
+            destino.Descrever();
+            Tela.Gravar(_programa, session => session.Save(destino));
+            TipoDocumentoModel tipo;
+            SessaoDocumentoModel pauta;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Pauta " + Marca());
+                tipo.Flags.TemSubTipo = true;
+                var subTipo = new SubTipoDocumentoModel(tipo, "Ordem do Dia");
+                sl.Get<IRepositorio<SubTipoDocumentoModel>>().Salvar(subTipo);
+                pauta = new SessaoDocumentoModel(tipo, sl.Get<NHibernate.ISession>().Get<SessaoModel>(sessao.Id)) { SubTipo = subTipo };
+                pauta.Renomear();
+                sl.Get<DocumentoService>().Salvar(pauta);
+                uow.Salvar();
+            }
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracoes.DocumentoSessao;
+            configuracoes.DocumentoSessao = tipo;
+            ValidacaoExcecao recusa = null;
+            string mensagem = null;
+            try
+            {
+                NaLista(sessao, TipoModulo.SessoesLista,
+                    f =>
+                    {
+                        Tela.Item(f, "AcoesDocumentosToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        // The move opens as a dialog of the documents list, answered by the next step.
+                        var documentos = Tela.Aberto<DocumentosListarView>();
+                        if (documentos == null) return false;
+                        // The list suggests the current year; the session's is searched.
+                        Tela.Campo<TextBox>(documentos.Controle, "AnoInicialTextBox").Text = sessao.Ano.ToString();
+                        Tela.Campo<Button>(documentos.Controle, "PesquisarButton").PerformClick();
+                        var grade = Tela.Controle<DataGridView>(documentos, "DocumentoFavoritoListaGridView");
+                        Assert.Equal(1, grade.Rows.Count);
+                        grade.Rows[0].Selected = true;
+                        documentos.BeginInvoke((Action)(() => Tela.Campo<ToolStripMenuItem>(documentos.Controle, "OperacoesMoverDocumentoMenuItem").PerformClick()));
+                        return true;
+                    },
+                    f =>
+                    {
+                        var mover = Tela.Aberto<MoverDocumentoView>();
+                        if (mover == null) return false;
+                        Escolher<TipoModel>(Tela.Controle<ComboBox>(mover, "TipoComboBox"), w => w.Id == sessao.Tipo.Id);
+                        Tela.Controle<TextBox>(mover, "AnoTextBox").Text = destino.Ano.ToString();
+                        Tela.Controle<TextBox>(mover, "NumeroTextBox").Text = "3";
+                        recusa = Mover(mover);
+                        Tela.Controle<TextBox>(mover, "NumeroTextBox").Text = "2";
+                        // The confirmation (modal) is answered by the next step; a refusal ends
+                        // the dialog here, as nothing may throw inside its loop.
+                        var erro = Mover(mover);
+                        if (erro != null)
+                        {
+                            recusa = erro;
+                            mover.Close();
+                        }
+                        return true;
+                    },
+                    f => Tela.Aberto<MoverDocumentoView>() == null || Tela.Responder("Yes"),
+                    f => (mensagem = ProgramaFixture.FecharMensagem()) != null || Tela.Aberto<MoverDocumentoView>() == null,
+                    f =>
+                    {
+                        if (Tela.Aberto<MoverDocumentoView>() != null) return false;
+                        Tela.Aberto<DocumentosListarView>().Close();
+                        return true;
+                    });
+            }
+            finally
+            {
+                configuracoes.DocumentoSessao = anterior;
+            }
+
+            Assert.Equal("SESSÃO não encontrada!", recusa.Message);
+            Assert.Equal("Documentos movidos com êxito!", mensagem);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var movido = session.Get<SessaoDocumentoModel>(pauta.Id);
+                Assert.Equal(destino.Id, movido.Sessao.Id);
+                Assert.Equal("Ordem do Dia - " + destino.Descricao, movido.DescricaoCompleta);
             }
         }
     }

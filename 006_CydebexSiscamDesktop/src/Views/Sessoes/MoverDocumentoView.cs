@@ -47,9 +47,9 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
         {
             Carregar();
             _sessaoDocumentos = lista;
-            // The combo box is fed through this binding source with Situacao types; an empty list
-            // leaves Current null, which the click handler rejects.
-            TiposListaSource.DataSource = TipoModel.Listar(Session, Dados.Tipo.Situacao);
+            // The combo box is fed through this binding source with the types of the documents'
+            // kind of session; an empty list leaves Current null, which the click handler rejects.
+            TiposListaSource.DataSource = TipoModel.Listar(Session, Dados.SessaoModuloPropriedades.Construir(lista.First().Sessao).Tipo);
         }
 
         [ExcecaoAspect]
