@@ -33,6 +33,7 @@ using Votacoes = Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes;
 using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using MoverDocumentoView = Cydebex.Siscam.Desktop.Views.Sessoes.MoverDocumentoView;
+using ListaPresencaView = Cydebex.Siscam.Desktop.Views.Sessoes.ListaPresencaView;
 
 namespace Cydebex.Siscam.Tests.Sessoes
 {
@@ -877,6 +878,65 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal(destino.Id, movido.Sessao.Id);
                 Assert.Equal("Ordem do Dia - " + destino.Descricao, movido.DescricaoCompleta);
             }
+        }
+
+        /// <summary>
+        /// The report the program shows (RelatorioView, modal on a thread of its own): gives its
+        /// text and closes it; null while none is open.
+        /// </summary>
+        private static string LerRelatorio()
+        {
+            var relatorio = Tela.Aberto<RelatorioView>();
+            if (relatorio == null) return null;
+            var arquivo = Path.GetTempFileName();
+            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+            var texto = File.ReadAllText(arquivo);
+            File.Delete(arquivo);
+            relatorio.BeginInvoke((Action)relatorio.Close);
+            return texto;
+        }
+
+        /// <summary>
+        /// Lista de Presença from the session list: the councillor added leaves the choices and
+        /// goes to the list, which the generated report names.
+        /// </summary>
+        [Fact]
+        public void ListaPresenca_IncluirVereadorEGerar_OVereadorSaiDasEscolhasEVaiAoRelatorio()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var momento = NovoTipo(Tipo.MomentoFrequencia);
+            var listados = -1;
+            var oferecido = true;
+            string texto = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    // The list opens as a dialog, answered by the next step.
+                    f.BeginInvoke((Action)(() => Tela.Item(f, "AcoesListaPresencaMenuItem").PerformClick()));
+                    return true;
+                },
+                f =>
+                {
+                    var lista = Tela.Aberto<ListaPresencaView>();
+                    if (lista == null) return false;
+                    Escolher<TipoModel>(Tela.Controle<ComboBox>(lista, "MomentoComboBox"), w => w.Id == momento.Id);
+                    Tela.Controle<MaskedTextBoxEx>(lista, "HoraTextBox").Text = "09:15";
+                    Escolher<AutorModel>(Tela.Controle<ComboBox>(lista, "AutorComboBox"), w => w.Id == vereador.Id);
+                    ((ToolStripSplitButton)Tela.Item(lista, "AcoesIncluirToolButton")).PerformButtonClick();
+                    listados = Tela.Controle<DataGridView>(lista, "ListaGridView").Rows.Count;
+                    oferecido = Tela.Controle<ComboBox>(lista, "AutorComboBox").Items.Cast<AutorModel>().Any(w => w.Id == vereador.Id);
+                    Tela.Controle<Button>(lista, "GerarButton").PerformClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Equal(1, listados);
+            Assert.False(oferecido);
+            Assert.Contains("Lista de Presença", texto);
+            Assert.Contains(momento.Descricao, texto);
+            Assert.Contains(vereador.Nome, texto);
         }
     }
 }
