@@ -938,5 +938,73 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.Contains(momento.Descricao, texto);
             Assert.Contains(vereador.Nome, texto);
         }
+
+        /// <summary>
+        /// An attendance list of the session (a moment at 09:15) with the councillor present.
+        /// </summary>
+        private ListaFrequenciaModel NovaListaFrequencia(SessaoModel sessao, PoliticoModel vereador)
+        {
+            var momento = NovoTipo(Tipo.MomentoFrequencia);
+            var presente = NovoTipo(Tipo.PresencaFrequencia);
+            var lista = new ListaFrequenciaModel { Sessao = sessao, Momento = momento, Hora = new DateTime(1753, 1, 1, 9, 15, 0), Frequencias = new System.Collections.Generic.List<FrequenciaModel>() };
+            lista.Frequencias.Add(new FrequenciaModel { ListaFrequencia = lista, Autor = vereador, Presenca = presente });
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(lista);
+                session.Save(lista.Frequencias[0]);
+            });
+            return lista;
+        }
+
+        /// <summary>
+        /// The detailed report of the session selected in the list names the session and, in its
+        /// attendance part, the councillor present.
+        /// </summary>
+        [Fact]
+        public void Relatorio_DaSessaoSelecionada_TrazASessaoEAFrequencia()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            NovaListaFrequencia(sessao, vereador);
+            string texto = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Controle<DataGridView>(f, "ListaGridView").Rows[0].Selected = true;
+                    ((ToolStripSplitButton)Tela.Item(f, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Contains("Relatório: SessaoReport", texto);
+            Assert.Contains("Ano: " + sessao.Ano + "; Tipo: " + sessao.Tipo.Descricao, texto);
+            Assert.Contains("VereadorNome: " + vereador.Nome, texto);
+        }
+
+        /// <summary>
+        /// Relação de Frequências of the sessions the list's filters find: the session's
+        /// attendance list with its moment and the councillor present.
+        /// </summary>
+        [Fact]
+        public void Relatorio_RelacaoDeFrequencias_TrazOMomentoEOVereador()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var lista = NovaListaFrequencia(sessao, vereador);
+            string texto = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesRelacaoFrequenciasMenuItem").PerformClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Contains("Relatório de Lista de Frequência", texto);
+            Assert.Contains(lista.Momento.Descricao, texto);
+            Assert.Contains(vereador.Nome, texto);
+        }
     }
 }
