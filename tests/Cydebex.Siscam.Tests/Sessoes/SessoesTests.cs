@@ -1006,5 +1006,43 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.Contains(lista.Momento.Descricao, texto);
             Assert.Contains(vereador.Nome, texto);
         }
+
+        /// <summary>
+        /// A new session of a type, left without a number, gets the next number of its type in
+        /// its year; a number the type already has in that year is refused first.
+        /// </summary>
+        [Fact]
+        public void Sessao_CadastrarSemNumero_RecebeOSeguinteDoTipoNoAno()
+        {
+            var existente = NovaSessao();
+            ValidacaoExcecao recusa = null;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<SessoesCadastrarView>(sl, TipoModulo.SessoesCadastro);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoComboBox"), w => w.Id == existente.Tipo.Id);
+                    Tela.Controle<TextBox>(formulario, "AnoTextBox").Text = existente.Ano.ToString();
+                    Tela.Controle<DateTextBox>(formulario, "DataTextBox").Text = "10/03/" + existente.Ano;
+                    Tela.Controle<TextBox>(formulario, "NumeroTextBox").Text = "1";
+                    recusa = Assert.Throws<ValidacaoExcecao>(() => Tela.Controle<Button>(formulario, "OkButton").PerformClick());
+                    Tela.Controle<TextBox>(formulario, "NumeroTextBox").Text = string.Empty;
+                    Tela.Controle<Button>(formulario, "OkButton").PerformClick();
+                    return true;
+                });
+            }
+
+            Assert.Equal("Já existe uma outra Sessão com esta numeração!", recusa.Message);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var nova = session.Query<SessaoModel>().Single(w => w.Tipo.Id == existente.Tipo.Id && w.Id != existente.Id);
+                Assert.Equal(2, nova.Numero);
+                Assert.Equal(existente.Ano, nova.Ano);
+            }
+        }
     }
 }
