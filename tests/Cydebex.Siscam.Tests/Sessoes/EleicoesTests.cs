@@ -3,6 +3,7 @@
  * administrator logged in, on data the test enters; checked from a new session of the database.
  */
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
@@ -13,6 +14,11 @@ using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
 using Xunit;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
+using Cydebex.Siscam.Desktop.Views;
+using EleicoesListarView = Cydebex.Siscam.Desktop.Views.Eleicoes.ListarView;
 using EleicoesCadastrarView = Cydebex.Siscam.Desktop.Views.Eleicoes.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Sessoes
@@ -103,6 +109,72 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal(1234, candidato.Votos);
                 Assert.Equal("FRENTE " + sigla, candidato.Coligacao);
             }
+        }
+
+        /// <summary>
+        /// Relação of the elections the list's filters find (by year), through RelatorioView: the
+        /// election and, in its candidates part, the candidate with party and votes.
+        /// </summary>
+        [Fact]
+        public void Eleicao_RelacaoDaLista_TrazAEleicaoEOCandidato()
+        {
+            var ano = 2200 + new Random().Next(700);
+            var sigla = "P" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            var partido = new PartidoModel { Sigla = sigla, Descricao = "PARTIDO " + sigla, Descricoes = "PARTIDO " + sigla };
+            var vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "CANDIDATO " + sigla, Apelido = "CAND", Legislativo = true, Ativo = true, Partido = partido };
+            var eleicao = new EleicaoModel { Ano = ano, Turno = 1, Data = new DateTime(ano, 10, 4) };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(partido);
+                session.Save(vereador);
+                session.Save(eleicao);
+                session.Save(new EleicaoAutorModel { Eleicao = eleicao, Autor = vereador, Partido = partido, Votos = 4321 });
+            });
+            var linhas = -1;
+            string texto = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<EleicoesListarView>(sl, TipoModulo.EleicoesLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            linhas = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count;
+                            Tela.Item(formulario, "AcoesRelacaoMenuItem").PerformClick();
+                            return false;
+                        case 1:
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            texto = ProgramaFixture.FecharMensagem();
+                            if (relatorio == null && texto == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            if (relatorio == null) return true;
+                            var arquivo = Path.GetTempFileName();
+                            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                            texto = File.ReadAllText(arquivo);
+                            File.Delete(arquivo);
+                            relatorio.BeginInvoke((Action)relatorio.Close);
+                            return false;
+                        default:
+                            return Tela.Aberto<RelatorioView>() == null;
+                    }
+                });
+            }
+
+            Assert.Equal(1, linhas);
+            Assert.Contains("Relatório de Eleições", texto);
+            Assert.Contains(vereador.Nome, texto);
+            Assert.Contains("4321", texto);
         }
     }
 }
