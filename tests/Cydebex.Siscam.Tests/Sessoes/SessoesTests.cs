@@ -1044,5 +1044,149 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal(existente.Ano, nova.Ano);
             }
         }
+
+        /// <summary>
+        /// A vote of the session on the matter, at the given place in the session's order.
+        /// </summary>
+        private VotacaoModel NovaVotacao(SessaoModel sessao, DocumentoModel materia, int ordem)
+        {
+            var tipo = NovoTipo(Tipo.TipoVotacao);
+            var fase = NovoTipo(Tipo.Fase);
+            var resultado = NovoTipo(Tipo.ResultadoVotacao);
+            VotacaoModel votacao = null;
+            Tela.Gravar(_programa, session =>
+            {
+                votacao = new VotacaoModel { Resultado = session.Load<TipoModel>(resultado.Id), Sessao = session.Load<SessaoModel>(sessao.Id), Documento = session.Load<DocumentoModel>(materia.Id), Tipo = session.Load<TipoModel>(tipo.Id), Fase = session.Load<TipoModel>(fase.Id), Data = sessao.Data, Favor = 1, Ordem = ordem };
+                session.Save(votacao);
+            });
+            return votacao;
+        }
+
+        /// <summary>
+        /// The session's last vote moved one row up in the session's votes list: the order written
+        /// back puts it before the one that was above it.
+        /// </summary>
+        [Fact]
+        public void Votacao_ParaCima_TrocaAOrdemComADeCima()
+        {
+            var sessao = NovaSessao();
+            var materia = NovaMateria(sessao.Ano);
+            var primeira = NovaVotacao(sessao, materia, 0);
+            var segunda = NovaVotacao(sessao, materia, 1);
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var votacoes = Tela.Aberto<Votacoes.ListarView>();
+                    var grade = Tela.Controle<DataGridView>(votacoes, "ListaGridView");
+                    var ultima = grade.Rows[grade.Rows.Count - 1];
+                    Assert.Equal(segunda.Id, ((VotacaoViewModel)ultima.DataBoundItem).Dados.Id);
+                    grade.ClearSelection();
+                    grade.CurrentCell = ultima.Cells.Cast<DataGridViewCell>().First(w => w.Visible);
+                    ultima.Selected = true;
+                    Tela.Item(votacoes, "AcoesParaCimaToolButton").PerformClick();
+                    return true;
+                });
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.True(session.Get<VotacaoModel>(segunda.Id).Ordem < session.Get<VotacaoModel>(primeira.Id).Ordem);
+            }
+        }
+
+        /// <summary>
+        /// Gerar Documento "Relatório de Votação" on the session's vote, from its votes list, with
+        /// the given type as the vote document type of Sistema > Configurações.
+        /// </summary>
+        private void GerarDocumentoDaVotacao(SessaoModel sessao, TipoDocumentoModel ficha)
+        {
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracoes.DocumentoVotacao;
+            configuracoes.DocumentoVotacao = ficha;
+            try
+            {
+                NaLista(sessao, TipoModulo.SessoesLista,
+                    f =>
+                    {
+                        Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        var votacoes = Tela.Aberto<Votacoes.ListarView>();
+                        Tela.Controle<DataGridView>(votacoes, "ListaGridView").Rows[0].Selected = true;
+                        Tela.Item(votacoes, "AcoesGerarRelatorioVotacaoMenuItem").PerformClick();
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        return true;
+                    });
+            }
+            finally
+            {
+                configuracoes.DocumentoVotacao = anterior;
+            }
+        }
+
+        /// <summary>
+        /// Gerar Documento "Relatório de Votação" on the selected vote, with the vote document
+        /// type set in Sistema > Configurações and linked under the matter's type: a document of
+        /// that type, child of the matter, holding the vote record as its published file.
+        /// </summary>
+        [Fact]
+        public void Votacao_GerarDocumento_CriaOFilhoDaMateriaComAFicha()
+        {
+            var sessao = NovaSessao();
+            var materia = NovaMateria(sessao.Ano);
+            NovaVotacao(sessao, materia, 0);
+            TipoDocumentoModel ficha;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                ficha = Apoio.NovoTipoDocumento(sl, "Ficha de Votação " + Marca());
+                var pai = sl.Get<NHibernate.ISession>().Get<TipoDocumentoModel>(materia.TipoDocumento.Id);
+                var vinculo = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = pai, Filho = ficha }) { Descricao = "Votação " + Marca(), Descricoes = "Votações" };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(vinculo);
+                uow.Salvar();
+            }
+            GerarDocumentoDaVotacao(sessao, ficha);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var gerado = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == ficha.Id);
+                Assert.Equal(materia.Id, gerado.Pais.Single().Pai.Id);
+                Assert.EndsWith(" - " + materia.Assunto, gerado.Assunto);
+                var arquivo = gerado.Arquivos.Single();
+                Assert.Equal("Relatório de Votação", arquivo.Descricao);
+                Assert.True(arquivo.Publicar);
+            }
+        }
+
+        /// <summary>
+        /// Without a link between the matter's type and the vote document type, generating
+        /// creates no document.
+        /// </summary>
+        [Fact]
+        public void Votacao_GerarDocumentoSemVinculoDosTipos_NaoCriaDocumento()
+        {
+            var sessao = NovaSessao();
+            var materia = NovaMateria(sessao.Ano);
+            NovaVotacao(sessao, materia, 0);
+            TipoDocumentoModel ficha;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                ficha = Apoio.NovoTipoDocumento(sl, "Ficha de Votação " + Marca());
+                uow.Salvar();
+            }
+            GerarDocumentoDaVotacao(sessao, ficha);
+
+            using (var session = Tela.Sessao(_programa))
+                Assert.False(session.Query<DocumentoModel>().Any(w => w.TipoDocumento.Id == ficha.Id));
+        }
     }
 }
