@@ -58,13 +58,28 @@ namespace Cydebex.Siscam.Tests.Sessoes
         }
 
         /// <summary>
+        /// A year in which (nor in the next) no session of the database falls, so that a search by
+        /// year finds only what the test enters.
+        /// </summary>
+        private int NovoAno()
+        {
+            var sorteio = new Random();
+            using (var session = Tela.Sessao(_programa))
+                while (true)
+                {
+                    var ano = 2200 + sorteio.Next(7000);
+                    if (!session.Query<SessaoModel>().Any(w => w.Ano == ano || w.Ano == ano + 1)) return ano;
+                }
+        }
+
+        /// <summary>
         /// A session of its own year (the only one the list shows for that year), as the session
         /// form stores it.
         /// </summary>
         private SessaoModel NovaSessao(ClasseSessao classe = ClasseSessao.Sessao)
         {
             var tipo = NovoTipo(SessaoModuloPropriedades.Construir(classe).Tipo);
-            var ano = 2200 + new Random().Next(700);
+            var ano = NovoAno();
             var sessao = new SessaoModel { Classe = classe, Tipo = tipo, Numero = 1, Ano = ano, Data = new DateTime(ano, 2, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
             sessao.Descrever();
             Tela.Gravar(_programa, session => session.Save(sessao));
@@ -436,7 +451,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
         public void Sessao_CadastrarPelaLista_GravaEListaDeNovo()
         {
             var tipo = NovoTipo(Tipo.TipoSessao);
-            var ano = 2200 + new Random().Next(700);
+            var ano = NovoAno();
             var listada = false;
             var passo = 0;
             using (var sl = Tela.Entrar(_programa))
@@ -630,7 +645,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
         public void Sessao_UrlDoVideoInvalida_AvisaENaoGrava()
         {
             var tipo = NovoTipo(Tipo.TipoSessao);
-            var ano = 2200 + new Random().Next(700);
+            var ano = NovoAno();
             ValidacaoExcecao recusa = null;
             using (var sl = Tela.Entrar(_programa))
             {
