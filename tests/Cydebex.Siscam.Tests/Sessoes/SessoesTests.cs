@@ -1203,5 +1203,43 @@ namespace Cydebex.Siscam.Tests.Sessoes
             using (var session = Tela.Sessao(_programa))
                 Assert.False(session.Query<DocumentoModel>().Any(w => w.TipoDocumento.Id == ficha.Id));
         }
+
+        /// <summary>
+        /// The reports of the session list's menu, for the sessions its filters find (a session
+        /// with a councillor present and voting in favour): each with its title and the data of
+        /// its kind ({0} the councillor, {1} and {2} the session type's names).
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesRelacaoDetalhadaMenuItem", "Relatório de Sessões", "VereadorNome: {0}; VereadorApelido: VER; Partido")]
+        [InlineData("AcoesRelacaoResumidaMenuItem", "Relatório de Sessões", "Tipo: {1}; Data")]
+        [InlineData("AcoesContagemSessaoMenuItem", "Contagem de Sessões", "Tipo: {2}; Data")]
+        [InlineData("mensalToolStripMenuItem", "Contagem de Frequências", "Vereador: {0}; Total: 1")]
+        [InlineData("anualToolStripMenuItem", "Contagem de Frequências", "Vereador: {0}; Total: 1")]
+        [InlineData("AcoesRelacaoVotacoesMenuItem", "Relatório de Votações", "VereadorNome: {0}")]
+        [InlineData("toolStripMenuItem1", "Relatório de Votações por Vereador", "VereadorNome: {0}; TipoVotoDescricao: A favor")]
+        public void Relatorio_DoMenuDaLista_TrazOTituloEOsDados(string item, string titulo, string dados)
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            NovaListaFrequencia(sessao, vereador);
+            var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
+            Tela.Gravar(_programa, session =>
+            {
+                var votada = session.Get<VotacaoModel>(votacao.Id);
+                votada.Votos.Add(new VotoModel { Votacao = votada, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
+            });
+            string texto = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, item).PerformClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Equal(titulo, texto.Split('\n')[0]);
+            Assert.Contains(string.Format(dados, vereador.Nome, sessao.Tipo.Descricao, sessao.Tipo.Descricoes), texto);
+        }
     }
 }

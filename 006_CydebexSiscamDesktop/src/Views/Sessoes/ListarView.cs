@@ -872,7 +872,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
 
             ImprimirAssinaturas(relatorio);
 
-            relatorio.SummaryInfo.ReportTitle = "Relatório de Lista de Frequência";
+            relatorio.SummaryInfo.ReportTitle = "Relatório de Votações";
         }
 
         private void RelacaoVotacoesPorAutor(CrystalDecisions.CrystalReports.Engine.ReportClass relatorio, ISession session)
