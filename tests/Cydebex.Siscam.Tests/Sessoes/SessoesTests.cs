@@ -1241,5 +1241,44 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.Equal(titulo, texto.Split('\n')[0]);
             Assert.Contains(string.Format(dados, vereador.Nome, sessao.Tipo.Descricao, sessao.Tipo.Descricoes), texto);
         }
+
+        /// <summary>
+        /// The report of the row selected in the session's attendance lists and in its votes, each
+        /// list opened from the session list: its title and the councillor present or voting.
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesFrequenciaToolButton", "Relatório de Lista de Frequência")]
+        [InlineData("AcoesVotacaoToolButton", "Relatório de Votações")]
+        public void Relatorio_DaLinhaDaListaDaSessao_TrazOVereador(string lista, string titulo)
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            NovaListaFrequencia(sessao, vereador);
+            var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
+            Tela.Gravar(_programa, session =>
+            {
+                var votada = session.Get<VotacaoModel>(votacao.Id);
+                votada.Votos.Add(new VotoModel { Votacao = votada, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
+            });
+            string texto = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, lista).PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var aberta = Application.OpenForms.Cast<Form>().Last();
+                    Tela.Controle<DataGridView>(aberta, "ListaGridView").Rows[0].Selected = true;
+                    ((ToolStripSplitButton)Tela.Item(aberta, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Equal(titulo, texto.Split('\n')[0]);
+            Assert.Contains("VereadorNome: " + vereador.Nome, texto);
+        }
     }
 }
