@@ -1280,5 +1280,35 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.Equal(titulo, texto.Split('\n')[0]);
             Assert.Contains("VereadorNome: " + vereador.Nome, texto);
         }
+
+        /// <summary>
+        /// The Ficha of a session from its form (opened to edit from the list): the session and
+        /// the councillor of its attendance.
+        /// </summary>
+        [Fact]
+        public void Relatorio_FichaDaSessao_TrazASessaoEAFrequencia()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            NovaListaFrequencia(sessao, vereador);
+            string texto = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    ((ToolStripSplitButton)Tela.Item(Tela.Aberto<SessoesCadastrarView>(), "AcoesFichaToolButton")).PerformButtonClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Equal("Relatório de Sessões", texto.Split('\n')[0]);
+            Assert.Contains("Id: " + sessao.Id + "; Classe: 0; Numero: 1; Ano: " + sessao.Ano, texto);
+            Assert.Contains("VereadorNome: " + vereador.Nome, texto);
+        }
     }
 }
