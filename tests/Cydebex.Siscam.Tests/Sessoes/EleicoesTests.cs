@@ -33,10 +33,25 @@ namespace Cydebex.Siscam.Tests.Sessoes
             _programa = programa;
         }
 
+        /// <summary>
+        /// A year no election of the database has, so that a search by year finds only what the
+        /// test enters.
+        /// </summary>
+        private int NovoAno()
+        {
+            var sorteio = new Random();
+            using (var session = Tela.Sessao(_programa))
+                while (true)
+                {
+                    var ano = 2200 + sorteio.Next(7000);
+                    if (!session.Query<EleicaoModel>().Any(w => w.Ano == ano)) return ano;
+                }
+        }
+
         [Fact]
         public void Eleicao_Cadastrar_GravaAnoTurnoEData()
         {
-            var ano = 2200 + new Random().Next(700);
+            var ano = NovoAno();
             using (var sl = Tela.Entrar(_programa))
             {
                 ProgramaFixture.Executar(() =>
@@ -65,7 +80,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
         [Fact]
         public void Eleicao_IncluirCandidatoAoAlterar_GravaPartidoVotosEColigacao()
         {
-            var ano = 2200 + new Random().Next(700);
+            var ano = NovoAno();
             var sigla = "P" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
             var partido = new PartidoModel { Sigla = sigla, Descricao = "PARTIDO " + sigla, Descricoes = "PARTIDO " + sigla };
             var vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "CANDIDATO " + sigla, Apelido = "CAND", Legislativo = true, Ativo = true, Partido = partido };
@@ -112,13 +127,17 @@ namespace Cydebex.Siscam.Tests.Sessoes
         }
 
         /// <summary>
-        /// Relação of the elections the list's filters find (by year), through RelatorioView: the
-        /// election and, in its candidates part, the candidate with party and votes.
+        /// The election reports through RelatorioView: the list's Relação of the elections its
+        /// filters find (by year), the list's report of the selected row, and the Ficha of the
+        /// election's form; each names the election's candidate with party and votes.
         /// </summary>
-        [Fact]
-        public void Eleicao_RelacaoDaLista_TrazAEleicaoEOCandidato()
+        [Theory]
+        [InlineData("AcoesRelacaoMenuItem")]
+        [InlineData("AcoesRelatoriosToolSplitButton")]
+        [InlineData("AcoesFichaToolButton")]
+        public void Eleicao_Relatorio_TrazAEleicaoEOCandidato(string item)
         {
-            var ano = 2200 + new Random().Next(700);
+            var ano = NovoAno();
             var sigla = "P" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
             var partido = new PartidoModel { Sigla = sigla, Descricao = "PARTIDO " + sigla, Descricoes = "PARTIDO " + sigla };
             var vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "CANDIDATO " + sigla, Apelido = "CAND", Legislativo = true, Ativo = true, Partido = partido };
@@ -130,6 +149,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 session.Save(eleicao);
                 session.Save(new EleicaoAutorModel { Eleicao = eleicao, Autor = vereador, Partido = partido, Votos = 4321 });
             });
+            var ficha = item == "AcoesFichaToolButton";
             var linhas = -1;
             string texto = null;
             var passo = 0;
@@ -137,6 +157,12 @@ namespace Cydebex.Siscam.Tests.Sessoes
             {
                 ProgramaFixture.Executar(() =>
                 {
+                    if (ficha)
+                    {
+                        var cadastro = Tela.Abrir<EleicoesCadastrarView>(sl, TipoModulo.EleicoesCadastro);
+                        cadastro.Controle.Carregar(cadastro.Controle.Session.Get<EleicaoModel>(eleicao.Id));
+                        return cadastro;
+                    }
                     var formulario = Tela.Abrir<EleicoesListarView>(sl, TipoModulo.EleicoesLista);
                     formulario.Controle.Carregar();
                     return formulario;
@@ -145,10 +171,17 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     switch (passo++)
                     {
                         case 0:
-                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
-                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
-                            linhas = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count;
-                            Tela.Item(formulario, "AcoesRelacaoMenuItem").PerformClick();
+                            if (!ficha)
+                            {
+                                Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                                Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                                var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                                linhas = grade.Rows.Count;
+                                grade.Rows[0].Selected = true;
+                            }
+                            var botao = Tela.Item(formulario, item);
+                            if (botao is ToolStripSplitButton dividido) dividido.PerformButtonClick();
+                            else botao.PerformClick();
                             return false;
                         case 1:
                             var relatorio = Tela.Aberto<RelatorioView>();
@@ -171,8 +204,9 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 });
             }
 
-            Assert.Equal(1, linhas);
-            Assert.Contains("Relatório de Eleições", texto);
+            if (!ficha) Assert.Equal(1, linhas);
+            Assert.Equal("Relatório de Eleições", texto.Split('\n')[0]);
+            Assert.Contains("Ano: " + ano, texto);
             Assert.Contains(vereador.Nome, texto);
             Assert.Contains("4321", texto);
         }
