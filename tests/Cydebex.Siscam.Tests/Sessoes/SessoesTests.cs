@@ -1310,5 +1310,51 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.Contains("Id: " + sessao.Id + "; Classe: 0; Numero: 1; Ano: " + sessao.Ano, texto);
             Assert.Contains("VereadorNome: " + vereador.Nome, texto);
         }
+
+        /// <summary>
+        /// The report of an attendance list's form and of a vote's form, each opened to edit from
+        /// its list of the session: its title, the councillor present or voting, and the closing
+        /// signatures of Sistema > Configurações, printed as the form offers by default.
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesFrequenciaToolButton", "Relatório de Lista de Frequência")]
+        [InlineData("AcoesVotacaoToolButton", "Relatório de Votacoes")]
+        public void Relatorio_DoCadastroDaListaDaSessao_TrazOVereadorEAsAssinaturas(string lista, string titulo)
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            NovaListaFrequencia(sessao, vereador);
+            var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
+            Tela.Gravar(_programa, session =>
+            {
+                var votada = session.Get<VotacaoModel>(votacao.Id);
+                votada.Votos.Add(new VotoModel { Votacao = votada, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
+            });
+            string texto = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, lista).PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var aberta = Application.OpenForms.Cast<Form>().Last();
+                    Tela.Controle<DataGridView>(aberta, "ListaGridView").Rows[0].Selected = true;
+                    Tela.Item(aberta, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    ((ToolStripSplitButton)Tela.Item(Application.OpenForms.Cast<Form>().Last(), "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Equal(titulo, texto.Split('\n')[0]);
+            Assert.Contains("VereadorNome: " + vereador.Nome, texto);
+            Assert.Contains("1. Descricao: Presidente", texto);
+        }
     }
 }

@@ -181,7 +181,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
 
             // Reloads the voting through this view's own session so that its votes and related
             // entities are loaded there.
-            _votacao = Session.Get<VotacaoModel>(votacao);
+            _votacao = Session.Get(votacao);
 
             _sessao = _votacao.Sessao;
 
