@@ -1356,5 +1356,47 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Assert.Contains("VereadorNome: " + vereador.Nome, texto);
             Assert.Contains("1. Descricao: Presidente", texto);
         }
+
+        /// <summary>
+        /// A vote opened to edit from the session's votes list: the tally and notes changed are
+        /// saved.
+        /// </summary>
+        [Fact]
+        public void Votacao_AlterarPelaLista_GravaOPlacarEAObservacao()
+        {
+            var sessao = NovaSessao();
+            var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var votacoes = Tela.Aberto<Votacoes.ListarView>();
+                    Tela.Controle<DataGridView>(votacoes, "ListaGridView").Rows[0].Selected = true;
+                    Tela.Item(votacoes, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var cadastro = Tela.Aberto<Votacoes.CadastrarView>().Controle;
+                    Assert.Equal("1", Tela.Campo<TextBox>(cadastro, "FavorTextBox").Text);
+                    Tela.Campo<TextBox>(cadastro, "ContraTextBox").Text = "2";
+                    Tela.Campo<TextBox>(cadastro, "ObservacoesTextBox").Text = "Alterada";
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    return true;
+                },
+                f => Tela.Aberto<Votacoes.CadastrarView>() == null);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var alterada = session.Get<VotacaoModel>(votacao.Id);
+                Assert.Equal(1, alterada.Favor);
+                Assert.Equal(2, alterada.Contra);
+                Assert.Equal("Alterada", alterada.Observacoes);
+            }
+        }
     }
 }
