@@ -1366,6 +1366,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
         {
             var sessao = NovaSessao();
             var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
+            Form janela = null;
             NaLista(sessao, TipoModulo.SessoesLista,
                 f =>
                 {
@@ -1381,14 +1382,15 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 },
                 f =>
                 {
-                    var cadastro = Tela.Aberto<Votacoes.CadastrarView>().Controle;
+                    janela = Tela.Aberto<Votacoes.CadastrarView>();
+                    var cadastro = ((Formulario<Votacoes.CadastrarView>)janela).Controle;
                     Assert.Equal("1", Tela.Campo<TextBox>(cadastro, "FavorTextBox").Text);
                     Tela.Campo<TextBox>(cadastro, "ContraTextBox").Text = "2";
                     Tela.Campo<TextBox>(cadastro, "ObservacoesTextBox").Text = "Alterada";
                     Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
                     return true;
                 },
-                f => Tela.Aberto<Votacoes.CadastrarView>() == null);
+                f => janela.IsDisposed);
 
             using (var session = Tela.Sessao(_programa))
             {
