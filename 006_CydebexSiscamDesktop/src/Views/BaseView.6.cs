@@ -277,7 +277,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Documento de Votação não configurado");
                 return;
             }
-            var tipoDocumentoFilho = Session.Get<TipoDocumentoModel>(Configuracao2.DocumentoVotacao);
+            var tipoDocumentoFilho = Session.Get(Configuracao2.DocumentoVotacao);
             var tipoDocumento = votacao.Documento.TipoDocumento;
             // SingleOrDefault yields null when the parent type has no link to the child type, and
             // throws when it has more than one.

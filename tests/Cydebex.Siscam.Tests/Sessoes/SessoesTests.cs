@@ -166,16 +166,16 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
         }
 
-        [Fact]
-        public void Votacao_CadastrarPelaSessao_GravaAMateriaEOVotoNominal()
+        /// <summary>
+        /// The steps that add, from the session list, a vote of the session on the matter (found
+        /// in the document search) with the given type, phase and result and the councillor's
+        /// vote against, then wait for the votes list to show it; answer, when given, runs
+        /// between saving and the list.
+        /// </summary>
+        private Func<Form, bool>[] PassosDaVotacao(DocumentoModel materia, TipoModel tipo, TipoModel fase, TipoModel resultado, PoliticoModel vereador, Func<Form, bool> resposta = null)
         {
-            var sessao = NovaSessao();
-            var vereador = NovoVereador();
-            var materia = NovaMateria(sessao.Ano);
-            var tipo = NovoTipo(Tipo.TipoVotacao);
-            var fase = NovoTipo(Tipo.Fase);
-            var resultado = NovoTipo(Tipo.ResultadoVotacao);
-            NaLista(sessao, TipoModulo.SessoesLista,
+            var passos = new System.Collections.Generic.List<Func<Form, bool>>
+            {
                 f =>
                 {
                     Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
@@ -220,8 +220,23 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
                     cadastro.ParentForm.Close();
                     return true;
-                },
-                f => Tela.Controle<DataGridView>(Tela.Aberto<Votacoes.ListarView>(), "ListaGridView").Rows.Count == 1);
+                }
+            };
+            if (resposta != null) passos.Add(resposta);
+            passos.Add(f => Tela.Controle<DataGridView>(Tela.Aberto<Votacoes.ListarView>(), "ListaGridView").Rows.Count == 1);
+            return passos.ToArray();
+        }
+
+        [Fact]
+        public void Votacao_CadastrarPelaSessao_GravaAMateriaEOVotoNominal()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            var tipo = NovoTipo(Tipo.TipoVotacao);
+            var fase = NovoTipo(Tipo.Fase);
+            var resultado = NovoTipo(Tipo.ResultadoVotacao);
+            NaLista(sessao, TipoModulo.SessoesLista, PassosDaVotacao(materia, tipo, fase, resultado, vereador));
 
             using (var session = Tela.Sessao(_programa))
             {
@@ -1398,6 +1413,47 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal(1, alterada.Favor);
                 Assert.Equal(2, alterada.Contra);
                 Assert.Equal("Alterada", alterada.Observacoes);
+            }
+        }
+
+        /// <summary>
+        /// A vote added from the session with the vote document type set (and linked under the
+        /// matter's type), answering Yes to the form's question: the vote record is made a
+        /// document, child of the matter.
+        /// </summary>
+        [Fact]
+        public void Votacao_CadastrarGerandoODocumento_CriaOFilhoDaMateria()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            TipoDocumentoModel ficha;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                ficha = Apoio.NovoTipoDocumento(sl, "Ficha de Votação " + Marca());
+                var pai = sl.Get<NHibernate.ISession>().Get<TipoDocumentoModel>(materia.TipoDocumento.Id);
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = pai, Filho = ficha }) { Descricao = "Votação " + Marca(), Descricoes = "Votações" });
+                uow.Salvar();
+            }
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracoes.DocumentoVotacao;
+            configuracoes.DocumentoVotacao = ficha;
+            try
+            {
+                NaLista(sessao, TipoModulo.SessoesLista, PassosDaVotacao(materia, NovoTipo(Tipo.TipoVotacao), NovoTipo(Tipo.Fase), NovoTipo(Tipo.ResultadoVotacao), vereador, f => Tela.Responder("Yes")));
+            }
+            finally
+            {
+                configuracoes.DocumentoVotacao = anterior;
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var gerado = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == ficha.Id);
+                Assert.Equal(materia.Id, gerado.Pais.Single().Pai.Id);
+                Assert.Equal("Relatório de Votação", gerado.Arquivos.Single().Descricao);
             }
         }
     }
