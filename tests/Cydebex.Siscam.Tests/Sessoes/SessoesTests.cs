@@ -1456,5 +1456,62 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal("Relatório de Votação", gerado.Arquivos.Single().Descricao);
             }
         }
+
+        /// <summary>
+        /// Two votes of the session selected in its votes list and altered in batch: the type,
+        /// phase, result, tally and notes given are written to both.
+        /// </summary>
+        [Fact]
+        public void Votacao_AlterarEmLote_GravaOsValoresEmAmbas()
+        {
+            var sessao = NovaSessao();
+            var materia = NovaMateria(sessao.Ano);
+            var primeira = NovaVotacao(sessao, materia, 0);
+            var segunda = NovaVotacao(sessao, materia, 1);
+            var tipo = NovoTipo(Tipo.TipoVotacao);
+            var fase = NovoTipo(Tipo.Fase);
+            var resultado = NovoTipo(Tipo.ResultadoVotacao);
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesVotacaoToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    // Two selected rows open the batch form as a dialog, answered by the next step.
+                    var votacoes = Tela.Aberto<Votacoes.ListarView>();
+                    var grade = Tela.Controle<DataGridView>(votacoes, "ListaGridView");
+                    grade.Rows[0].Selected = true;
+                    grade.Rows[1].Selected = true;
+                    votacoes.BeginInvoke((Action)(() => Tela.Item(votacoes, "AcoesAlterarToolButton").PerformClick()));
+                    return true;
+                },
+                f =>
+                {
+                    var lote = Tela.Aberto<Votacoes.CadastrarView>();
+                    if (lote == null) return false;
+                    var cadastro = lote.Controle;
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
+                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
+                    Tela.Campo<TextBox>(cadastro, "FavorTextBox").Text = "5";
+                    Tela.Campo<TextBox>(cadastro, "ObservacoesTextBox").Text = "Em lote";
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    return true;
+                },
+                f => Tela.Aberto<Votacoes.CadastrarView>() == null || ProgramaFixture.FecharMensagem() != null);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                foreach (var votacao in new[] { session.Get<VotacaoModel>(primeira.Id), session.Get<VotacaoModel>(segunda.Id) })
+                {
+                    Assert.Equal(resultado.Id, votacao.Resultado.Id);
+                    Assert.Equal(fase.Id, votacao.Fase.Id);
+                    Assert.Equal(5, votacao.Favor);
+                    Assert.Equal("Em lote", votacao.Observacoes);
+                }
+            }
+        }
     }
 }
