@@ -106,21 +106,30 @@ namespace Cydebex.Siscam.Tests.Sessoes
         /// </summary>
         private void NaLista(SessaoModel sessao, TipoModulo lista, params Func<Form, bool>[] passos)
         {
+            NaTela<SessoesListarView>(lista, sessao.Ano, passos);
+        }
+
+        /// <summary>
+        /// As NaLista, for any screen of the menu that searches by a range of years.
+        /// </summary>
+        private void NaTela<T>(TipoModulo modulo, int ano, params Func<Form, bool>[] passos) where T : BaseView
+        {
             var passo = -1;
             using (var sl = Tela.Entrar(_programa))
             {
                 ProgramaFixture.Executar(() =>
                 {
-                    var formulario = Tela.Abrir<SessoesListarView>(sl, lista);
+                    var formulario = Tela.Abrir<T>(sl, modulo);
                     formulario.Controle.Carregar();
                     return formulario;
                 }, formulario =>
                 {
                     if (passo < 0)
                     {
-                        Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = sessao.Ano.ToString();
-                        Tela.Controle<TextBox>(formulario, "AnoFinalTextBox").Text = sessao.Ano.ToString();
-                        Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                        var tela = ((Formulario<T>)formulario).Controle;
+                        Tela.Campo<TextBox>(tela, "AnoInicialTextBox").Text = ano.ToString();
+                        Tela.Campo<TextBox>(tela, "AnoFinalTextBox").Text = ano.ToString();
+                        Tela.Campo<Button>(tela, "PesquisarButton").PerformClick();
                     }
                     else
                     {
@@ -684,22 +693,14 @@ namespace Cydebex.Siscam.Tests.Sessoes
             using (var session = Tela.Sessao(_programa))
                 Assert.False(session.Query<SessaoModel>().Any(w => w.Ano == ano));
         }
-        [Fact]
-        public void RelacaoVotacao_PesquisarERelatorio_TrazAVotacaoEOVotoDoVereador()
+        /// <summary>
+        /// Runs the steps on the search of votes across sessions (RelacaoVotacaoView) after it has
+        /// searched the session's year, with the administrator in a group that may open the
+        /// matter's documents (the screen offers only the document types the user's groups may
+        /// open); he leaves the group again, as other tests expect him.
+        /// </summary>
+        private void NaRelacaoVotacao(SessaoModel sessao, DocumentoModel materia, params Func<Form, bool>[] passos)
         {
-            var sessao = NovaSessao();
-            var vereador = NovoVereador();
-            var materia = NovaMateria(sessao.Ano);
-            var tipo = NovoTipo(Tipo.TipoVotacao);
-            var fase = NovoTipo(Tipo.Fase);
-            var resultado = NovoTipo(Tipo.ResultadoVotacao);
-            Tela.Gravar(_programa, session =>
-            {
-                var votacao = new VotacaoModel { Resultado = session.Load<TipoModel>(resultado.Id), Sessao = session.Load<SessaoModel>(sessao.Id), Documento = session.Load<DocumentoModel>(materia.Id), Tipo = session.Load<TipoModel>(tipo.Id), Fase = session.Load<TipoModel>(fase.Id), Data = sessao.Data, Favor = 1 };
-                votacao.Votos.Add(new VotoModel { Votacao = votacao, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
-                session.Save(votacao);
-            });
-            // The list offers only the document types the user's groups may open.
             GrupoUsuarioModel vinculo;
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
@@ -713,58 +714,82 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 sl.Get<NHibernate.ISession>().Save(permissao);
                 uow.Salvar();
             }
-            var linhas = -1;
-            var texto = string.Empty;
-            var passo = 0;
-            using (var sl = Tela.Entrar(_programa))
             try
             {
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = Tela.Abrir<RelacaoVotacaoView>(sl, TipoModulo.ConsultaVotacoes);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, formulario =>
-                {
-                    switch (passo++)
-                    {
-                        case 0:
-                            var consulta = ((Formulario<RelacaoVotacaoView>)formulario).Controle;
-                            Tela.Campo<TextBox>(consulta, "AnoInicialTextBox").Text = sessao.Ano.ToString();
-                            Tela.Campo<TextBox>(consulta, "AnoFinalTextBox").Text = sessao.Ano.ToString();
-                            Tela.Campo<Button>(consulta, "PesquisarButton").PerformClick();
-                            Assert.Null(ProgramaFixture.FecharMensagem());
-                            linhas = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count;
-                            ((ToolStripSplitButton)Tela.Item(formulario, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
-                            return false;
-                        case 1:
-                            var relatorio = Tela.Aberto<RelatorioView>();
-                            if (relatorio == null)
-                            {
-                                Assert.Null(ProgramaFixture.FecharMensagem());
-                                passo--;
-                                return false;
-                            }
-                            var arquivo = Path.GetTempFileName();
-                            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
-                            texto = File.ReadAllText(arquivo);
-                            File.Delete(arquivo);
-                            relatorio.BeginInvoke((Action)relatorio.Close);
-                            return false;
-                        default:
-                            return Tela.Aberto<RelatorioView>() == null;
-                    }
-                });
+                NaTela<RelacaoVotacaoView>(TipoModulo.ConsultaVotacoes, sessao.Ano, passos);
             }
             finally
             {
-                // The administrator leaves the group again, as other tests expect him.
                 Tela.Gravar(_programa, session => session.Delete(session.Get<GrupoUsuarioModel>(vinculo.Id)));
             }
+        }
+
+        /// <summary>
+        /// The search of votes across sessions finds the session's vote; its per-councillor
+        /// report, of all votes found or of the selected rows, names the councillor who voted.
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesRelatoriosToolSplitButton")]
+        [InlineData("votaçõesSelecionadasToolStripMenuItem")]
+        public void RelacaoVotacao_PesquisarERelatorio_TrazAVotacaoEOVotoDoVereador(string item)
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            NovaVotacao(sessao, materia, 0, vereador);
+            var linhas = -1;
+            string texto = null;
+            NaRelacaoVotacao(sessao, materia,
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                    linhas = grade.Rows.Count;
+                    grade.Rows[0].Selected = true;
+                    var botao = Tela.Item(f, item);
+                    if (botao is ToolStripSplitButton dividido) dividido.PerformButtonClick();
+                    else botao.PerformClick();
+                    return true;
+                },
+                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Equal(1, linhas);
-            Assert.Contains(vereador.Nome, texto);
+            Assert.Equal("Relatório de Votações por Vereador", texto.Split('\n')[0]);
+            Assert.Contains("VereadorNome: " + vereador.Nome, texto);
         }
+
+        /// <summary>
+        /// A vote found by the search across sessions opened to edit (Alterar): the notes changed
+        /// are saved.
+        /// </summary>
+        [Fact]
+        public void RelacaoVotacao_Alterar_GravaAObservacao()
+        {
+            var sessao = NovaSessao();
+            var materia = NovaMateria(sessao.Ano);
+            var votacao = NovaVotacao(sessao, materia, 0);
+            Form janela = null;
+            NaRelacaoVotacao(sessao, materia,
+                f =>
+                {
+                    Tela.Item(f, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    janela = Tela.Aberto<Votacoes.CadastrarView>();
+                    var cadastro = ((Formulario<Votacoes.CadastrarView>)janela).Controle;
+                    Tela.Campo<TextBox>(cadastro, "ObservacoesTextBox").Text = "Pela relação";
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    return true;
+                },
+                f => janela.IsDisposed);
+
+            using (var session = Tela.Sessao(_programa))
+                Assert.Equal("Pela relação", session.Get<VotacaoModel>(votacao.Id).Observacoes);
+        }
+
         [Fact]
         public void Lote_AlterarDuasSessoesDaLista_GravaPublicarEmAmbas()
         {
@@ -1076,9 +1101,10 @@ namespace Cydebex.Siscam.Tests.Sessoes
         }
 
         /// <summary>
-        /// A vote of the session on the matter, at the given place in the session's order.
+        /// A vote of the session on the matter, at the given place in the session's order; the
+        /// councillor, when given, votes in favour.
         /// </summary>
-        private VotacaoModel NovaVotacao(SessaoModel sessao, DocumentoModel materia, int ordem)
+        private VotacaoModel NovaVotacao(SessaoModel sessao, DocumentoModel materia, int ordem, PoliticoModel vereador = null)
         {
             var tipo = NovoTipo(Tipo.TipoVotacao);
             var fase = NovoTipo(Tipo.Fase);
@@ -1087,6 +1113,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             Tela.Gravar(_programa, session =>
             {
                 votacao = new VotacaoModel { Resultado = session.Load<TipoModel>(resultado.Id), Sessao = session.Load<SessaoModel>(sessao.Id), Documento = session.Load<DocumentoModel>(materia.Id), Tipo = session.Load<TipoModel>(tipo.Id), Fase = session.Load<TipoModel>(fase.Id), Data = sessao.Data, Favor = 1, Ordem = ordem };
+                if (vereador != null) votacao.Votos.Add(new VotoModel { Votacao = votacao, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
                 session.Save(votacao);
             });
             return votacao;
@@ -1237,12 +1264,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             var sessao = NovaSessao();
             var vereador = NovoVereador();
             NovaListaFrequencia(sessao, vereador);
-            var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
-            Tela.Gravar(_programa, session =>
-            {
-                var votada = session.Get<VotacaoModel>(votacao.Id);
-                votada.Votos.Add(new VotoModel { Votacao = votada, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
-            });
+            NovaVotacao(sessao, NovaMateria(sessao.Ano), 0, vereador);
             string texto = null;
             NaLista(sessao, TipoModulo.SessoesLista,
                 f =>
@@ -1269,12 +1291,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             var sessao = NovaSessao();
             var vereador = NovoVereador();
             NovaListaFrequencia(sessao, vereador);
-            var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
-            Tela.Gravar(_programa, session =>
-            {
-                var votada = session.Get<VotacaoModel>(votacao.Id);
-                votada.Votos.Add(new VotoModel { Votacao = votada, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
-            });
+            NovaVotacao(sessao, NovaMateria(sessao.Ano), 0, vereador);
             string texto = null;
             NaLista(sessao, TipoModulo.SessoesLista,
                 f =>
@@ -1339,12 +1356,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             var sessao = NovaSessao();
             var vereador = NovoVereador();
             NovaListaFrequencia(sessao, vereador);
-            var votacao = NovaVotacao(sessao, NovaMateria(sessao.Ano), 0);
-            Tela.Gravar(_programa, session =>
-            {
-                var votada = session.Get<VotacaoModel>(votacao.Id);
-                votada.Votos.Add(new VotoModel { Votacao = votada, Autor = session.Load<AutorModel>(vereador.Id), Voto = TipoVoto.Favor });
-            });
+            NovaVotacao(sessao, NovaMateria(sessao.Ano), 0, vereador);
             string texto = null;
             NaLista(sessao, TipoModulo.SessoesLista,
                 f =>
@@ -1471,6 +1483,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             var tipo = NovoTipo(Tipo.TipoVotacao);
             var fase = NovoTipo(Tipo.Fase);
             var resultado = NovoTipo(Tipo.ResultadoVotacao);
+            Formulario<Votacoes.CadastrarView> lote = null;
             NaLista(sessao, TipoModulo.SessoesLista,
                 f =>
                 {
@@ -1489,7 +1502,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 },
                 f =>
                 {
-                    var lote = Tela.Aberto<Votacoes.CadastrarView>();
+                    lote = Application.OpenForms.OfType<Formulario<Votacoes.CadastrarView>>().LastOrDefault(w => w.Visible);
                     if (lote == null) return false;
                     var cadastro = lote.Controle;
                     Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
@@ -1500,7 +1513,8 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
                     return true;
                 },
-                f => Tela.Aberto<Votacoes.CadastrarView>() == null || ProgramaFixture.FecharMensagem() != null);
+                // A dialog is hidden, not disposed, when it closes.
+                f => !lote.Visible || ProgramaFixture.FecharMensagem() != null);
 
             using (var session = Tela.Sessao(_programa))
             {
