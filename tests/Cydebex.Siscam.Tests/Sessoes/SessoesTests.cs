@@ -1527,5 +1527,49 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 }
             }
         }
+
+        /// <summary>
+        /// An attendance list opened to edit from the session's attendance lists: the time and
+        /// notes changed are saved.
+        /// </summary>
+        [Fact]
+        public void Frequencia_AlterarPelaLista_GravaAHoraEAObservacao()
+        {
+            var sessao = NovaSessao();
+            var lista = NovaListaFrequencia(sessao, NovoVereador());
+            Form janela = null;
+            NaLista(sessao, TipoModulo.SessoesLista,
+                f =>
+                {
+                    Tela.Item(f, "AcoesFrequenciaToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    var frequencias = Tela.Aberto<Frequencia.ListarView>();
+                    Tela.Controle<DataGridView>(frequencias, "ListaGridView").Rows[0].Selected = true;
+                    Tela.Item(frequencias, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    janela = Tela.Aberto<Frequencia.CadastrarView>();
+                    var cadastro = ((Formulario<Frequencia.CadastrarView>)janela).Controle;
+                    Assert.Equal("09:15", Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraTextBox").Text);
+                    Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraTextBox").Text = "10:40";
+                    Tela.Campo<TextBox>(cadastro, "ObservacoesTextBox").Text = "Alterada";
+                    Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                    return true;
+                },
+                f => janela.IsDisposed);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var alterada = session.Get<ListaFrequenciaModel>(lista.Id);
+                Assert.Equal(new TimeSpan(10, 40, 0), alterada.Hora.TimeOfDay);
+                Assert.Equal("Alterada", alterada.Observacoes);
+                Assert.Single(alterada.Frequencias);
+            }
+        }
     }
 }
