@@ -34,6 +34,8 @@ using Correspondentes = Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
 using Funcionarios = Cydebex.Siscam.Desktop.Views.Autores.Funcionarios;
 using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
 using Politicos = Cydebex.Siscam.Desktop.Views.Autores.Politicos;
+using AutoresDocumentosListarView = Cydebex.Siscam.Desktop.Views.Autores.Documentos.ListarView;
+using AutoresDocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Autores.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Autores
 {
@@ -1071,6 +1073,100 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Contains(marca + " ANA", exportado);
             Assert.Contains(marca + " BIA", exportado);
             Directory.Delete(pasta, true);
+        }
+
+        /// <summary>
+        /// The memorial of a politician (Autores.Documentos.ListarView, opened from the politicians'
+        /// list with the author document type set) lists only the author's documents; a document
+        /// registered from it (Autores.Documentos.CadastrarView) is saved linked to the author and
+        /// listed; its number already in use is refused.
+        /// </summary>
+        [Fact]
+        public void Vereadores_Memorial_ListaOsDocumentosDoAutorECadastraJaVinculado()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var sufixo = Documentos.Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Documentos.Apoio.Entrar(sl);
+                tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Memorial " + sufixo);
+                var doAutor = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 10)) { Assunto = "Do autor " + sufixo };
+                doAutor.AddAutor(sl.Get<ISession>().Get<AutorModel>(vereador.Id));
+                doAutor.Renomear();
+                sl.Get<DocumentoService>().Salvar(doAutor);
+                var outro = new DocumentoModel(tipo, 2, new DateTime(DateTime.Today.Year, 1, 11)) { Assunto = "Outro " + sufixo };
+                outro.Renomear();
+                sl.Get<DocumentoService>().Salvar(outro);
+                uow.Salvar();
+            }
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.DocumentoAutores;
+            configuracao.DocumentoAutores = tipo;
+            string[] listados = null, relistados = null;
+            ValidacaoExcecao recusa = null;
+            var fase = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Documentos.Apoio.Entrar(sl);
+                    Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                        f =>
+                        {
+                            var memorial = Tipos.Tela.Aberto<AutoresDocumentosListarView>();
+                            Func<string[]> assuntos = () => Tela.Controle<DataGridView>(memorial, "DocumentoFavoritoListaGridView").Rows.Cast<DataGridViewRow>()
+                                .Select(r => ((DocumentoViewModel)r.DataBoundItem).Dados.Assunto).ToArray();
+                            switch (fase)
+                            {
+                                case 0:
+                                    Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                                    Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                    Tipos.Tela.Item(f, "AcoesDocumentosToolButton").PerformClick();
+                                    fase = 1;
+                                    return false;
+                                case 1:
+                                    if (memorial == null) return false;
+                                    listados = assuntos();
+                                    Tipos.Tela.Item(memorial, "AcoesIncluirToolButton").PerformClick();
+                                    fase = 2;
+                                    return false;
+                                case 2:
+                                    var cadastro = Tipos.Tela.Aberto<AutoresDocumentosCadastrarView>();
+                                    if (cadastro == null) return false;
+                                    Tipos.Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text = "Novo " + sufixo;
+                                    Tipos.Tela.Campo<RegexMaskedTextBox>(cadastro.Controle, "NumeroTextBox").Text = "1";
+                                    var ok = Tipos.Tela.Campo<Button>(cadastro.Controle, "OkButton");
+                                    recusa = Assert.Throws<ValidacaoExcecao>(() => ok.PerformClick());
+                                    Tipos.Tela.Campo<RegexMaskedTextBox>(cadastro.Controle, "NumeroTextBox").Text = string.Empty;
+                                    ok.PerformClick();
+                                    cadastro.Close();
+                                    fase = 3;
+                                    return false;
+                                default:
+                                    // Lists again when the form closes.
+                                    relistados = assuntos();
+                                    return relistados.Length == 2;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.DocumentoAutores = anterior;
+            }
+
+            Assert.Equal(new[] { "Do autor " + sufixo }, listados);
+            Assert.Equal("NÚMERO em uso por outro documento!", recusa.Message);
+            Assert.Contains("Novo " + sufixo, relistados);
+            var novo = Ler(s => s.Query<DocumentoModel>().Where(w => w.Assunto == "Novo " + sufixo).ToList()
+                .Select(d => new { Tipo = d.TipoDocumento.Id, d.Numero, Autores = d.Autores.Select(a => a.Autor.Id).ToList() }).Single());
+            Assert.Equal(tipo.Id, novo.Tipo);
+            Assert.Equal(3, novo.Numero);
+            Assert.Equal(new[] { vereador.Id }, novo.Autores);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Documentos
         public void Carregar(AutorModel autor)
         {
             this._autor = autor;
-            base.Carregar(Session.Get<TipoDocumentoModel>(Configuracao2.DocumentoAutores));
+            base.Carregar(Session.Get(Configuracao2.DocumentoAutores));
             AnoInicialTextBox.Clear();
             AnoFinalTextBox.Clear();
             Listar();
