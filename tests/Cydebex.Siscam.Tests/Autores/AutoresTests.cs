@@ -21,6 +21,9 @@ using Cydebex.Siscam.Tests.Usuarios;
 using NHibernate;
 using NHibernate.Linq;
 using Xunit;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
@@ -1167,6 +1170,181 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(tipo.Id, novo.Tipo);
             Assert.Equal(3, novo.Numero);
             Assert.Equal(new[] { vereador.Id }, novo.Autores);
+        }
+
+        /// <summary>
+        /// The report the program has open (RelatorioView, on a thread of its own): its text as the
+        /// viewer shows it, and the window closed by its own thread; null while none is open.
+        /// </summary>
+        private static string LerRelatorio()
+        {
+            var relatorio = Tipos.Tela.Aberto<RelatorioView>();
+            if (relatorio == null) return null;
+            var arquivo = Path.GetTempFileName();
+            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+            var texto = File.ReadAllText(arquivo);
+            File.Delete(arquivo);
+            relatorio.BeginInvoke((Action)relatorio.Close);
+            return texto;
+        }
+
+        /// <summary>
+        /// The program's input window (InputForm) with the given title: types the answer and
+        /// confirms; false while none is open.
+        /// </summary>
+        private static bool Informar(string titulo, string resposta)
+        {
+            var janela = Application.OpenForms.OfType<InputForm>().FirstOrDefault(f => f.Text == titulo);
+            if (janela == null) return false;
+            Tela.Controle<TextBox>(janela, "InputTextBox").Text = resposta;
+            Tela.Controle<Button>(janela, "OkButton").PerformClick();
+            return true;
+        }
+
+        private static int Contar(string texto, string parte) => (texto.Length - texto.Replace(parte, "").Length) / parte.Length;
+
+        /// <summary>
+        /// From the politicians' list: the tabulated contact report of a politician with no term is
+        /// refused with the program's message, that of one with a term lists the term; the 2-column
+        /// labels skip the positions asked and repeat each label as often as asked.
+        /// </summary>
+        [Fact]
+        public void Vereadores_RelacaoTabuladaEEtiquetas_SemMandatoAvisa_EtiquetasSaltamERepetem()
+        {
+            var partido = NovoPartido();
+            var marca = Nome("RELATADO");
+            var comMandato = new PoliticoModel(TipoAutor.Vereador, marca + " ANA") { Partido = partido, Ativo = true };
+            var semMandato = new PoliticoModel(TipoAutor.Vereador, marca + " BIA") { Partido = partido, Ativo = true };
+            var legislatura = new LegislaturaModel(1000 + new Random().Next(1000000), new DateTime(2021, 1, 1), new DateTime(2024, 12, 31));
+            Gravar(comMandato, semMandato, legislatura, new LegislaturaAutorModel(legislatura, comMandato, legislatura.DataPosse, legislatura.DataEncerramento) { Partido = partido });
+            string aviso = null, tabulada = null, etiquetas = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        Action<PoliticoModel> selecionar = politico =>
+                        {
+                            grade.ClearSelection();
+                            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => politico.Nome.Equals(c.Value))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        };
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = marca;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                selecionar(semMandato);
+                                fase = 1;
+                                // The program's message is modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tipos.Tela.Item(f, "RelacaoTabuladaNomePartidoPolitico").PerformClick()));
+                                return false;
+                            case 1:
+                                aviso = ProgramaFixture.FecharMensagem();
+                                if (aviso == null) return false;
+                                selecionar(comMandato);
+                                Tipos.Tela.Item(f, "RelacaoTabuladaNomePartidoPolitico").PerformClick();
+                                fase = 2;
+                                return false;
+                            case 2:
+                                tabulada = LerRelatorio();
+                                if (tabulada != null) fase = 3;
+                                return false;
+                            case 3:
+                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
+                                Tipos.Tela.Item(f, "AcoesEtiqueta2ColunasMenuItem").PerformClick();
+                                fase = 4;
+                                return false;
+                            case 4:
+                                if (Informar("Saltar Etiquetas", "1")) fase = 5;
+                                return false;
+                            case 5:
+                                if (Informar("Repetir Etiquetas", "2")) fase = 6;
+                                return false;
+                            case 6:
+                                etiquetas = LerRelatorio();
+                                if (etiquetas != null) fase = 7;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Equal("Não existem Legislaturas cadastradas para os vereadores selecionados!", aviso);
+            Assert.Contains(comMandato.Nome, tabulada);
+            Assert.Contains(legislatura.Descricao(), tabulada);
+            Assert.Equal(2, Contar(etiquetas, comMandato.Nome));
+            Assert.DoesNotContain(semMandato.Nome, etiquetas);
+            Assert.Contains("True", etiquetas);
+        }
+
+        /// <summary>
+        /// From the correspondents' list: the detailed report of the selected correspondent holds
+        /// it with its phone and contact; its 3-column labels repeat it as asked with the holder
+        /// contact.
+        /// </summary>
+        [Fact]
+        public void Correspondentes_RelacaoDetalhadaEEtiquetas_ComTelefoneEContatoTitular()
+        {
+            var telefone = new TipoModel { Tipo = Tipo.Telefone, Descricao = Nome("FIXO"), Descricoes = "FIXO", Ativo = true };
+            var correspondente = new CorrespondenteModel { Nome = Nome("ASSOCIACAO RELATADA"), Entidade = true, Ativo = true };
+            correspondente.Endereco.Endereco = "RUA DAS FLORES";
+            correspondente.Endereco.Cidade = "LIMEIRA";
+            // The report's contacts are those with a form of address and a position.
+            var tratamento = new TipoModel { Tipo = Tipo.Tratamento, Descricao = Nome("SENHOR"), Descricoes = "SENHOR", Ativo = true };
+            var cargo = new TipoModel { Tipo = Tipo.Cargo, Descricao = Nome("PRESIDENTE"), Descricoes = "PRESIDENTE", Ativo = true };
+            var contato = new ContatoModel { Tipo = TipoContato.Titular, Nome = Nome("TITULAR"), Tratamento = tratamento, Cargo = cargo, Correspondente = correspondente };
+            var numero = new TelefoneModel { Tipo = telefone, Numero = "1934445555", Autor = correspondente };
+            Gravar(telefone, tratamento, cargo, correspondente, contato, numero);
+            string detalhada = null, etiquetas = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<Correspondentes.ListarView>(sl, TipoModulo.CorrespondentesLista, v => v.Carregar(),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = correspondente.Nome;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                ((ToolStripSplitButton)Tipos.Tela.Item(f, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                                fase = 1;
+                                return false;
+                            case 1:
+                                detalhada = LerRelatorio();
+                                if (detalhada != null) fase = 2;
+                                return false;
+                            case 2:
+                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
+                                Tipos.Tela.Item(f, "AcoesEtiqueta3ColunasMenuItem").PerformClick();
+                                fase = 3;
+                                return false;
+                            case 3:
+                                if (Informar("Saltar Etiquetas", "")) fase = 4;
+                                return false;
+                            case 4:
+                                if (Informar("Repetir Etiquetas", "3")) fase = 5;
+                                return false;
+                            case 5:
+                                etiquetas = LerRelatorio();
+                                if (etiquetas != null) fase = 6;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Contains(correspondente.Nome, detalhada);
+            Assert.Contains("1934445555", detalhada);
+            Assert.Contains(contato.Nome, detalhada);
+            Assert.Equal(3, Contar(etiquetas, correspondente.Nome));
+            Assert.Contains(contato.Nome, etiquetas);
         }
     }
 }
