@@ -1346,5 +1346,89 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(3, Contar(etiquetas, correspondente.Nome));
             Assert.Contains(contato.Nome, etiquetas);
         }
+
+        /// <summary>
+        /// With the signature on the last page in use, a politician's signature image chosen on
+        /// the form is stored with it, shown at natural size in the image window when the form is
+        /// opened again, and deleted from the form's menu.
+        /// </summary>
+        [Fact]
+        public void Vereadores_Assinatura_EscolhidaGravaMostraEExcluida()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var png = Path.Combine(Path.GetTempPath(), "assinatura-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png");
+            using (var imagem = new System.Drawing.Bitmap(41, 17)) imagem.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Func<int> assinaturas = () => Ler(s => s.Query<ArquivoAutorModel>().Count(w => w.Autor.Id == vereador.Id && w.TipoArquivo == TipoArquivoAutor.ImagemAssinatura));
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.AssinaturaDigitalUltimaPagina;
+            configuracao.AssinaturaDigitalUltimaPagina = true;
+            var tamanho = System.Drawing.Size.Empty;
+            var gravadas = -1;
+            try
+            {
+                var fase = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    fase = 1;
+                                    // The file dialog is modal: clicked outside the step.
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaAlterarMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    if (Tela.EscolherArquivo(png)) fase = 2;
+                                    return false;
+                                default:
+                                    if (Tela.Controle<PictureBox>(f, "AssinaturaPictureBox").Image == null) return false;
+                                    Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                    return true;
+                            }
+                        });
+                }
+                gravadas = assinaturas();
+
+                fase = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    fase = 1;
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaVisualizarMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    var janela = Application.OpenForms.OfType<Formulario<Politicos.FotoView>>().FirstOrDefault();
+                                    if (janela == null) return false;
+                                    tamanho = Tela.Controle<PictureBox>(janela, "FotoPictureBox").Image.Size;
+                                    janela.Close();
+                                    fase = 2;
+                                    return false;
+                                default:
+                                    if (Application.OpenForms.OfType<Formulario<Politicos.FotoView>>().Any()) return false;
+                                    Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaExcluirMenuItem").PerformClick();
+                                    Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                    return true;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.AssinaturaDigitalUltimaPagina = anterior;
+            }
+
+            Assert.Equal(1, gravadas);
+            Assert.Equal(new System.Drawing.Size(41, 17), tamanho);
+            Assert.Equal(0, assinaturas());
+        }
     }
 }
