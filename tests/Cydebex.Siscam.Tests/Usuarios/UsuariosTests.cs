@@ -709,5 +709,46 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.Equal("Modelo padrao", restaurado.Trim());
             Assert.Equal(DialogResult.OK, resultado);
         }
+
+        /// <summary>
+        /// The "what's new" screen, as the Sistema menu opens it, shows the release notes of
+        /// Novidades.rtf next to the program; with no such file it opens blank, without an error.
+        /// </summary>
+        [Fact]
+        public void Novidades_MostraONovidadesRtfAoLadoDoPrograma_SemArquivoEmBranco()
+        {
+            var arquivo = Path.Combine(Path.GetDirectoryName(typeof(NovidadesView).Assembly.Location), "Novidades.rtf");
+            var nota = Nome("Versao com relatorios");
+            string semArquivo = null, comArquivo = null;
+            Func<string> abrir = () =>
+            {
+                string texto = null;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<NovidadesView>(sl, TipoModulo.Novidades, v => v.Carregar(),
+                        f =>
+                        {
+                            texto = Tela.Controle<RichTextBox>(f, "NovidadesTichTextBox").Text;
+                            return true;
+                        });
+                }
+                return texto;
+            };
+            Assert.False(File.Exists(arquivo));
+            semArquivo = abrir();
+            File.WriteAllText(arquivo, @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0 " + nota + @"\par}");
+            try
+            {
+                comArquivo = abrir();
+            }
+            finally
+            {
+                File.Delete(arquivo);
+            }
+
+            Assert.Equal(string.Empty, semArquivo);
+            Assert.Equal(nota, comArquivo.Trim());
+        }
     }
 }
