@@ -21,6 +21,7 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Models;
 using CadastrarUsuarioView = Cydebex.Siscam.Desktop.Views.Usuarios.CadastrarView;
 using ListarUsuariosView = Cydebex.Siscam.Desktop.Views.Usuarios.ListarView;
+using CadastrarDocumentoView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Usuarios
 {
@@ -749,6 +750,75 @@ namespace Cydebex.Siscam.Tests.Usuarios
 
             Assert.Equal(string.Empty, semArquivo);
             Assert.Equal(nota, comArquivo.Trim());
+        }
+
+        /// <summary>
+        /// A notification about a document opens that document's form from the notifications'
+        /// Documento button; one whose document no longer exists gives the program's message.
+        /// </summary>
+        [Fact]
+        public void Notificacoes_AbrirDocumento_MostraODocumento_SemDocumentoAvisa()
+        {
+            var sufixo = Documentos.Apoio.Sufixo();
+            NotificacaoModel comDocumento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Documentos.Apoio.Entrar(sl);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Oficio " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = "Notificado " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                comDocumento = new NotificacaoModel
+                {
+                    UsuarioDestinatario = usuario, DataEnvio = DateTime.Today, HoraEnvio = DateTime.Now, Documento = documento,
+                    Titulo = Nome("Prazo vencido"), Detalhes = "Documento com prazo vencido", Status = StatusNotificacao.NaoLida
+                };
+                sl.Get<ISession>().Save(comDocumento);
+                uow.Salvar();
+            }
+            var semDocumento = NovaNotificacao();
+            string assunto = null, aviso = null;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<NotificacoesView>(sl, TipoModulo.Notificacao, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        Action<NotificacaoModel> selecionar = notificacao =>
+                            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => IdDaLinha(r) == notificacao.Id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        var cadastro = Tipos.Tela.Aberto<CadastrarDocumentoView>();
+                        switch (fase)
+                        {
+                            case 0:
+                                selecionar(semDocumento);
+                                fase = 1;
+                                // The program's message is modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesDocumentoToolButton")));
+                                return false;
+                            case 1:
+                                aviso = ProgramaFixture.FecharMensagem();
+                                if (aviso == null) return false;
+                                selecionar(comDocumento);
+                                Tela.Clicar(f, "AcoesTool.AcoesDocumentoToolButton");
+                                fase = 2;
+                                return false;
+                            case 2:
+                                if (cadastro == null) return false;
+                                assunto = Tipos.Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text;
+                                cadastro.Close();
+                                fase = 3;
+                                return false;
+                            default:
+                                return cadastro == null;
+                        }
+                    });
+            }
+
+            Assert.Equal("Documento inexistente!", aviso);
+            Assert.Equal("Notificado " + sufixo, assunto);
         }
     }
 }
