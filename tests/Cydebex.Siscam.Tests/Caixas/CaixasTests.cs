@@ -23,6 +23,7 @@ using DestaquesCadastrarView = Cydebex.Siscam.Desktop.Views.Destaques.CadastrarV
 using CaixasDocumentosView = Cydebex.Siscam.Desktop.Views.Caixas.DocumentosView;
 using CaixasArquivosView = Cydebex.Siscam.Desktop.Views.Caixas.ArquivosView;
 using PesquisaDocumentosView = Cydebex.Siscam.Desktop.Views.PesquisaDocumentosView;
+using VinculoDocumentoCaixaView = Cydebex.Siscam.Desktop.Views.VinculoDocumentoCaixaView;
 
 namespace Cydebex.Siscam.Tests.Caixas
 {
@@ -408,6 +409,74 @@ namespace Cydebex.Siscam.Tests.Caixas
             using (var session = Tela.Sessao(_programa))
             {
                 Assert.True(session.Get<DestaqueModel>(segundo.Id).Ordem < session.Get<DestaqueModel>(primeiro.Id).Ordem);
+            }
+        }
+
+        /// <summary>
+        /// The box link window (CaixasVinculo) loaded with two documents: a box number that does
+        /// not exist is refused; the number and year of an existing box file both documents in it
+        /// and close the window.
+        /// </summary>
+        [Fact]
+        public void VinculoDocumentoCaixa_VincularPorNumeroEAno_ArquivaOsDocumentos_CaixaInexistenteRecusada()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = 2200 + new Random().Next(700);
+            CaixaModel caixa = null;
+            var documentos = new DocumentoModel[2];
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                caixa = new CaixaModel { Numero = 3, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Leis " + marca };
+                session.Save(caixa);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Lei " + marca, Descricoes = "Leis " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                for (var i = 0; i < documentos.Length; i++)
+                {
+                    documentos[i] = new DocumentoModel(tipo, i + 1, new DateTime(ano, 2, 1)) { Assunto = "Lei " + marca };
+                    documentos[i].Renomear();
+                    session.Save(documentos[i]);
+                }
+            });
+            ValidacaoExcecao recusa = null;
+            var fechada = false;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<VinculoDocumentoCaixaView>(sl, TipoModulo.CaixasVinculo);
+                    formulario.Controle.Carregar(documentos.Select(d => formulario.Controle.Session.Get<DocumentoModel>(d.Id)).ToList());
+                    formulario.FormClosed += (o, args) => fechada = formulario.DialogResult == DialogResult.OK;
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            var vincular = Tela.Controle<Button>(formulario, "VincularSplitButton");
+                            Tela.Controle<TextBox>(formulario, "NumeroTextBox").Text = "4";
+                            Tela.Controle<TextBox>(formulario, "AnoTextBox").Text = ano.ToString();
+                            recusa = Assert.Throws<ValidacaoExcecao>(() => vincular.PerformClick());
+                            Tela.Controle<TextBox>(formulario, "NumeroTextBox").Text = "3";
+                            vincular.PerformClick();
+                            return false;
+                        default:
+                            return fechada;
+                    }
+                });
+            }
+
+            Assert.Equal("Caixa inexistente!", recusa.Message);
+            Assert.True(fechada);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var ids = documentos.Select(d => d.Id).ToList();
+                var arquivados = session.Query<CaixaDocumentoModel>().Where(w => ids.Contains(w.Documento.Id)).Select(w => w.Caixa.Id).ToList();
+                Assert.Equal(new[] { caixa.Id, caixa.Id }, arquivados);
             }
         }
     }
