@@ -16,6 +16,10 @@ using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
 using Xunit;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
+using Cydebex.Siscam.Desktop.Views;
 using CaixasListarView = Cydebex.Siscam.Desktop.Views.Caixas.ListarView;
 using CaixasCadastrarView = Cydebex.Siscam.Desktop.Views.Caixas.CadastrarView;
 using DestaquesListarView = Cydebex.Siscam.Desktop.Views.Destaques.ListarView;
@@ -477,6 +481,102 @@ namespace Cydebex.Siscam.Tests.Caixas
                 var ids = documentos.Select(d => d.Id).ToList();
                 var arquivados = session.Query<CaixaDocumentoModel>().Where(w => ids.Contains(w.Documento.Id)).Select(w => w.Caixa.Id).ToList();
                 Assert.Equal(new[] { caixa.Id, caixa.Id }, arquivados);
+            }
+        }
+
+        /// <summary>
+        /// The report the program has open (RelatorioView, on a thread of its own): its text, and
+        /// the window closed by its own thread; null while none is open.
+        /// </summary>
+        private static string LerRelatorio()
+        {
+            var relatorio = Tela.Aberto<RelatorioView>();
+            if (relatorio == null) return null;
+            var arquivo = System.IO.Path.GetTempFileName();
+            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+            var texto = System.IO.File.ReadAllText(arquivo);
+            System.IO.File.Delete(arquivo);
+            relatorio.BeginInvoke((Action)relatorio.Close);
+            return texto;
+        }
+
+        /// <summary>
+        /// The box list's report of the current search and the sheet of a box opened from the list
+        /// both hold the box found and the document filed in it.
+        /// </summary>
+        [Fact]
+        public void Caixa_RelacaoDaPesquisaEFicha_TrazemACaixaEODocumentoArquivado()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = 2200 + new Random().Next(700);
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                var caixa = new CaixaModel { Numero = 5, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Atas " + marca };
+                session.Save(caixa);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Ata " + marca, Descricoes = "Atas " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                var documento = new DocumentoModel(tipo, 1, new DateTime(ano, 3, 1)) { Assunto = "Ata arquivada " + marca };
+                documento.Renomear();
+                session.Save(documento);
+                session.Save(new CaixaDocumentoModel { Caixa = caixa, Documento = documento, Data = new DateTime(ano, 3, 2) });
+            });
+            string relacao = null, ficha = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var cadastro = Tela.Aberto<CaixasCadastrarView>();
+                    switch (passo)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesRelacaoMenuItem").PerformClick();
+                            passo = 1;
+                            return false;
+                        case 1:
+                            relacao = LerRelatorio();
+                            if (relacao != null) passo = 2;
+                            return false;
+                        case 2:
+                            if (Tela.Aberto<RelatorioView>() != null) return false;
+                            var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                            passo = 3;
+                            return false;
+                        case 3:
+                            if (cadastro == null) return false;
+                            Tela.Item(cadastro, "AcoesFichaToolButton").PerformClick();
+                            passo = 4;
+                            return false;
+                        case 4:
+                            ficha = LerRelatorio();
+                            if (ficha != null) passo = 5;
+                            return false;
+                        default:
+                            if (Tela.Aberto<RelatorioView>() != null) return false;
+                            cadastro?.Close();
+                            return true;
+                    }
+                });
+            }
+
+            foreach (var texto in new[] { relacao, ficha })
+            {
+                Assert.Contains("Relatório de Arquivo Permanente", texto);
+                Assert.Contains("Atas " + marca, texto);
+                Assert.Contains("Ata arquivada " + marca, texto);
             }
         }
     }
