@@ -1179,7 +1179,8 @@ namespace Cydebex.Siscam.Tests.Autores
         private static string LerRelatorio()
         {
             var relatorio = Tipos.Tela.Aberto<RelatorioView>();
-            if (relatorio == null) return null;
+            // Shown once loaded.
+            if (relatorio == null || !relatorio.Visible) return null;
             var arquivo = Path.GetTempFileName();
             ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
             var texto = File.ReadAllText(arquivo);
@@ -1242,29 +1243,31 @@ namespace Cydebex.Siscam.Tests.Autores
                                 return false;
                             case 1:
                                 aviso = ProgramaFixture.FecharMensagem();
-                                if (aviso == null) return false;
-                                selecionar(comMandato);
-                                Tipos.Tela.Item(f, "RelacaoTabuladaNomePartidoPolitico").PerformClick();
-                                fase = 2;
+                                if (aviso != null) fase = 2;
                                 return false;
                             case 2:
-                                tabulada = LerRelatorio();
-                                if (tabulada != null) fase = 3;
+                                selecionar(comMandato);
+                                Tipos.Tela.Item(f, "RelacaoTabuladaNomePartidoPolitico").PerformClick();
+                                fase = 3;
                                 return false;
                             case 3:
-                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
-                                Tipos.Tela.Item(f, "AcoesEtiqueta2ColunasMenuItem").PerformClick();
-                                fase = 4;
+                                tabulada = LerRelatorio();
+                                if (tabulada != null) fase = 4;
                                 return false;
                             case 4:
-                                if (Informar("Saltar Etiquetas", "1")) fase = 5;
+                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
+                                Tipos.Tela.Item(f, "AcoesEtiqueta2ColunasMenuItem").PerformClick();
+                                fase = 5;
                                 return false;
                             case 5:
-                                if (Informar("Repetir Etiquetas", "2")) fase = 6;
+                                if (Informar("Saltar Etiquetas", "1")) fase = 6;
                                 return false;
                             case 6:
+                                if (Informar("Repetir Etiquetas", "2")) fase = 7;
+                                return false;
+                            case 7:
                                 etiquetas = LerRelatorio();
-                                if (etiquetas != null) fase = 7;
+                                if (etiquetas != null) fase = 8;
                                 return false;
                             default:
                                 return Tipos.Tela.Aberto<RelatorioView>() == null;

@@ -491,7 +491,8 @@ namespace Cydebex.Siscam.Tests.Caixas
         private static string LerRelatorio()
         {
             var relatorio = Tela.Aberto<RelatorioView>();
-            if (relatorio == null) return null;
+            // Shown once loaded.
+            if (relatorio == null || !relatorio.Visible) return null;
             var arquivo = System.IO.Path.GetTempFileName();
             ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
             var texto = System.IO.File.ReadAllText(arquivo);
