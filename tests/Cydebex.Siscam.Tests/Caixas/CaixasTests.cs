@@ -580,5 +580,73 @@ namespace Cydebex.Siscam.Tests.Caixas
                 Assert.Contains("Ata arquivada " + marca, texto);
             }
         }
+
+        /// <summary>
+        /// Gerar in the box link window's menu registers a new box in the box form (as a dialog)
+        /// and files the loaded document in it.
+        /// </summary>
+        [Fact]
+        public void VinculoDocumentoCaixa_Gerar_CadastraACaixaEArquivaODocumento()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = 2200 + new Random().Next(700);
+            TipoModel localizacao = null;
+            DocumentoModel documento = null;
+            Tela.Gravar(_programa, session =>
+            {
+                localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Decreto " + marca, Descricoes = "Decretos " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                documento = new DocumentoModel(tipo, 1, new DateTime(ano, 2, 1)) { Assunto = "Decreto " + marca };
+                documento.Renomear();
+                session.Save(documento);
+            });
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<VinculoDocumentoCaixaView>(sl, TipoModulo.CaixasVinculo);
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(documento.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo)
+                    {
+                        case 0:
+                            passo = 1;
+                            // The box form is a dialog: opened outside the step.
+                            formulario.BeginInvoke((Action)(() => Tela.Campo<ToolStripMenuItem>(((Formulario<VinculoDocumentoCaixaView>)formulario).Controle, "GerarMenuItem").PerformClick()));
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<CaixasCadastrarView>();
+                            if (cadastro == null) return false;
+                            var locais = Tela.Campo<ComboBox>(cadastro.Controle, "LocalizacaoComboBox");
+                            locais.SelectedIndex = locais.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == localizacao.Id);
+                            Tela.Campo<TextBox>(cadastro.Controle, "NumeroTextBox").Text = "9";
+                            Tela.Campo<TextBox>(cadastro.Controle, "AnoTextBox").Text = ano.ToString();
+                            Tela.Campo<TextBox>(cadastro.Controle, "ConteudoTextBox").Text = "Decretos " + marca;
+                            Tela.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                            passo = 2;
+                            return false;
+                        default:
+                            // The link window closes itself once the document is filed.
+                            return false;
+                    }
+                });
+            }
+
+            Assert.Equal(2, passo);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var arquivado = session.Query<CaixaDocumentoModel>().Single(w => w.Documento.Id == documento.Id).Caixa;
+                Assert.Equal(9, arquivado.Numero);
+                Assert.Equal(ano, arquivado.Ano);
+                Assert.Equal("Decretos " + marca, arquivado.Conteudo);
+            }
+        }
     }
 }
