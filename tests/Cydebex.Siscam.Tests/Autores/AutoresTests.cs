@@ -1207,10 +1207,11 @@ namespace Cydebex.Siscam.Tests.Autores
         /// <summary>
         /// From the politicians' list: the tabulated contact report of a politician with no term is
         /// refused with the program's message, that of one with a term lists the term; the 2-column
-        /// labels skip the positions asked and repeat each label as often as asked.
+        /// labels skip the positions asked and repeat each label as often as asked; the detailed
+        /// report of the selected politician holds the term.
         /// </summary>
         [Fact]
-        public void Vereadores_RelacaoTabuladaEEtiquetas_SemMandatoAvisa_EtiquetasSaltamERepetem()
+        public void Vereadores_RelatoriosEEtiquetas_SemMandatoAvisa_EtiquetasSaltamERepetem()
         {
             var partido = NovoPartido();
             var marca = Nome("RELATADO");
@@ -1218,7 +1219,7 @@ namespace Cydebex.Siscam.Tests.Autores
             var semMandato = new PoliticoModel(TipoAutor.Vereador, marca + " BIA") { Partido = partido, Ativo = true };
             var legislatura = new LegislaturaModel(1000 + new Random().Next(1000000), new DateTime(2021, 1, 1), new DateTime(2024, 12, 31));
             Gravar(comMandato, semMandato, legislatura, new LegislaturaAutorModel(legislatura, comMandato, legislatura.DataPosse, legislatura.DataEncerramento) { Partido = partido });
-            string aviso = null, tabulada = null, etiquetas = null;
+            string aviso = null, tabulada = null, etiquetas = null, detalhada = null;
             var fase = 0;
             using (var sl = Tipos.Tela.Entrar(_programa))
             {
@@ -1269,6 +1270,15 @@ namespace Cydebex.Siscam.Tests.Autores
                                 etiquetas = LerRelatorio();
                                 if (etiquetas != null) fase = 8;
                                 return false;
+                            case 8:
+                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
+                                ((ToolStripSplitButton)Tipos.Tela.Item(f, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                                fase = 9;
+                                return false;
+                            case 9:
+                                detalhada = LerRelatorio();
+                                if (detalhada != null) fase = 10;
+                                return false;
                             default:
                                 return Tipos.Tela.Aberto<RelatorioView>() == null;
                         }
@@ -1281,6 +1291,8 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(2, Contar(etiquetas, comMandato.Nome));
             Assert.DoesNotContain(semMandato.Nome, etiquetas);
             Assert.Contains("True", etiquetas);
+            Assert.Contains(comMandato.Nome, detalhada);
+            Assert.Contains("NumeroLegislatura: " + legislatura.Numero, detalhada);
         }
 
         /// <summary>

@@ -41,12 +41,24 @@ namespace Cydebex.Siscam.Tests.Caixas
             _programa = programa;
         }
 
+        /// <summary>
+        /// A year after every box's year in the database (from 2200 on), so a test's boxes are the
+        /// only ones of their year however often the tests ran on it.
+        /// </summary>
+        private int AnoLivre()
+        {
+            using (var session = Tela.Sessao(_programa))
+            {
+                return Math.Max(2200, session.Query<CaixaModel>().Max(m => (int?)m.Ano) ?? 0) + 1;
+            }
+        }
+
         [Fact]
         public void Caixa_CadastrarPelaLista_NumeraNoAnoERecusaNumeroEmUso()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
             // A year of its own, so the box is the first of it.
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
             Tela.Gravar(_programa, session => session.Save(localizacao));
             ValidacaoExcecao recusa = null;
@@ -153,7 +165,7 @@ namespace Cydebex.Siscam.Tests.Caixas
         public void Caixa_ArquivarDocumentoPelaPesquisa_GravaUmaVezEListaNaCaixa()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             CaixaModel caixa = null;
             DocumentoModel documento = null;
             Tela.Gravar(_programa, session =>
@@ -248,7 +260,7 @@ namespace Cydebex.Siscam.Tests.Caixas
         public void Caixa_ArquivosNovosEExclusao_GuardaOsArquivosNaOrdem()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             CaixaModel caixa = null;
             Tela.Gravar(_programa, session =>
             {
@@ -425,7 +437,7 @@ namespace Cydebex.Siscam.Tests.Caixas
         public void VinculoDocumentoCaixa_VincularPorNumeroEAno_ArquivaOsDocumentos_CaixaInexistenteRecusada()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             CaixaModel caixa = null;
             var documentos = new DocumentoModel[2];
             Tela.Gravar(_programa, session =>
@@ -509,7 +521,7 @@ namespace Cydebex.Siscam.Tests.Caixas
         public void Caixa_RelacaoDaPesquisaEFicha_TrazemACaixaEODocumentoArquivado()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             Tela.Gravar(_programa, session =>
             {
                 var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
@@ -589,7 +601,7 @@ namespace Cydebex.Siscam.Tests.Caixas
         public void VinculoDocumentoCaixa_Gerar_CadastraACaixaEArquivaODocumento()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             TipoModel localizacao = null;
             DocumentoModel documento = null;
             Tela.Gravar(_programa, session =>
