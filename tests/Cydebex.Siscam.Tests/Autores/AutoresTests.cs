@@ -1445,5 +1445,51 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(new System.Drawing.Size(41, 17), tamanho);
             Assert.Equal(0, assinaturas());
         }
+
+        /// <summary>
+        /// The documents report of a politician's form lists the documents the politician wrote.
+        /// </summary>
+        [Fact]
+        public void Vereadores_RelatorioDeDocumentos_ListaOsDoAutor()
+        {
+            var autor = NovoVereador(NovoPartido());
+            var sufixo = Documentos.Apoio.Sufixo();
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Documentos.Apoio.Entrar(sl);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Indicacao " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = "Indicado " + sufixo };
+                documento.AddAutor(sl.Get<ISession>().Get<AutorModel>(autor.Id));
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+            string documentos = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(autor.Id)),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tipos.Tela.Item(f, "AcoesDocumentosToolMenuItem").PerformClick();
+                                fase = 1;
+                                return false;
+                            case 1:
+                                documentos = LerRelatorio();
+                                if (documentos != null) fase = 2;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Contains("Relatório de Documentos Por Autor", documentos);
+            Assert.Contains("Indicado " + sufixo, documentos);
+        }
     }
 }

@@ -44,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         private void RelatorioDocumentos(ReportClass relatorio, ISession session)
         {
             // Every join is a left outer join, so a document still appears when it has no
-            // classification, box link, box type, situation, regime or quorum.
+            // classification, box link, box type, situation, regime, quorum, discussion or vote.
             var criteria = session.CreateCriteria<DocumentoModel>();
             criteria.CreateAlias("Classificacoes", "cl", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("Autores", "av", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
@@ -54,6 +54,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             criteria.CreateAlias("Situacao", "s", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("Regime", "r", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("Quorum", "q", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+            criteria.CreateAlias("Discussao", "di", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+            criteria.CreateAlias("Votacao", "vo", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             // Only author links belonging to this politician count, and only those whose
             // initiative is PropostoPor or AprovadoPor.
             criteria.Add(Restrictions.Eq("av.Autor.Id", _politico.Id));
