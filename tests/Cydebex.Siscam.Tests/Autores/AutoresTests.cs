@@ -1491,5 +1491,72 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Contains("Relatório de Documentos Por Autor", documentos);
             Assert.Contains("Indicado " + sufixo, documentos);
         }
+
+        /// <summary>
+        /// The documents report of a caucus', board's, committee's and temporary committee's form
+        /// lists the documents the composition wrote.
+        /// </summary>
+        [Theory]
+        [InlineData(TipoModulo.BancadasCadastro)]
+        [InlineData(TipoModulo.MesasCadastro)]
+        [InlineData(TipoModulo.ComissoesPermanentesCadastro)]
+        [InlineData(TipoModulo.ComissoesTemporariasCadastro)]
+        public void Composicoes_RelatorioDeDocumentos_ListaOsDaComposicao(TipoModulo modulo)
+        {
+            var nome = Nome("COMPOSICAO RELATADA");
+            var composicao = modulo == TipoModulo.BancadasCadastro ? new ComposicaoModel(nome) { TipoAutor = TipoAutor.Bancada }
+                : modulo == TipoModulo.MesasCadastro ? new MesaModel { Nome = nome, TipoAutor = TipoAutor.Mesa }
+                : modulo == TipoModulo.ComissoesPermanentesCadastro ? new ComissaoModel(nome)
+                : new ComissaoTemporariaModel { Nome = nome };
+            composicao.DataCriacaoEleicao = new DateTime(2025, 1, 1);
+            composicao.DataEncerramento = new DateTime(2026, 12, 31);
+            var sufixo = Documentos.Apoio.Sufixo();
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Documentos.Apoio.Entrar(sl);
+                sl.Get<ISession>().Save(composicao);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Parecer " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = "Parecer dado " + sufixo };
+                documento.AddAutor(composicao);
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+            Action<BaseView> carregar = v =>
+            {
+                switch (v)
+                {
+                    case ComissoesTemporarias.CadastrarView temporaria: temporaria.Carregar(v.Session.Get<ComissaoTemporariaModel>(composicao.Id)); break;
+                    case Comissoes.CadastrarView comissao: comissao.Carregar(v.Session.Get<ComissaoModel>(composicao.Id)); break;
+                    case Mesas.CadastrarView mesa: mesa.Carregar(v.Session.Get<MesaModel>(composicao.Id)); break;
+                    case Bancadas.CadastrarView bancada: bancada.Carregar(v.Session.Get<ComposicaoModel>(composicao.Id)); break;
+                }
+            };
+            string documentos = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<BaseView>(sl, modulo, carregar,
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tipos.Tela.Item(f, "documentosToolStripMenuItem").PerformClick();
+                                fase = 1;
+                                return false;
+                            case 1:
+                                documentos = LerRelatorio();
+                                if (documentos != null) fase = 2;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Contains("Parecer dado " + sufixo, documentos);
+        }
     }
 }

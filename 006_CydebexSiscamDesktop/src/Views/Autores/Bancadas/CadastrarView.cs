@@ -238,7 +238,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
             criteria.CreateAlias("CaixasVinculos", "cv", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("cv.Caixa", "cx", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("cx.Tipo", "cxt", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
-            criteria.CreateAlias("SubTipo", "st", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+            criteria.CreateAlias("Discussao", "di", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+            criteria.CreateAlias("Votacao", "vo", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("Situacao", "s", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("Regime", "r", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("Quorum", "q", NHibernate.SqlCommand.JoinType.LeftOuterJoin);

@@ -276,7 +276,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          criteria.CreateAlias("CaixasVinculos", "cv", JoinType.LeftOuterJoin);
          criteria.CreateAlias("cv.Caixa", "cx", JoinType.LeftOuterJoin);
          criteria.CreateAlias("cx.Tipo", "cxt", JoinType.LeftOuterJoin);
-         criteria.CreateAlias("SubTipo", "st", JoinType.LeftOuterJoin);
+         criteria.CreateAlias("Discussao", "di", JoinType.LeftOuterJoin);
+         criteria.CreateAlias("Votacao", "vo", JoinType.LeftOuterJoin);
          criteria.CreateAlias("Situacao", "s", JoinType.LeftOuterJoin);
          criteria.CreateAlias("Regime", "r", JoinType.LeftOuterJoin);
          criteria.CreateAlias("Quorum", "q", JoinType.LeftOuterJoin);

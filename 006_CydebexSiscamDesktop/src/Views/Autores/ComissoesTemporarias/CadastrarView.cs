@@ -122,7 +122,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
             criterio.CreateAlias("CaixasVinculos", "cv", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criterio.CreateAlias("cv.Caixa", "cx", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criterio.CreateAlias("cx.Tipo", "cxt", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
-            criterio.CreateAlias("SubTipo", "st", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+            criterio.CreateAlias("Discussao", "di", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+            criterio.CreateAlias("Votacao", "vo", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criterio.CreateAlias("Situacao", "s", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criterio.CreateAlias("Regime", "r", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criterio.CreateAlias("Quorum", "q", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
