@@ -28,6 +28,7 @@ using CaixasDocumentosView = Cydebex.Siscam.Desktop.Views.Caixas.DocumentosView;
 using CaixasArquivosView = Cydebex.Siscam.Desktop.Views.Caixas.ArquivosView;
 using PesquisaDocumentosView = Cydebex.Siscam.Desktop.Views.PesquisaDocumentosView;
 using VinculoDocumentoCaixaView = Cydebex.Siscam.Desktop.Views.VinculoDocumentoCaixaView;
+using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Caixas
 {
@@ -732,6 +733,73 @@ namespace Cydebex.Siscam.Tests.Caixas
             Assert.Equal("Inventario da caixa " + marca, System.IO.File.ReadAllText(destino));
             System.IO.File.Delete(origem);
             System.IO.File.Delete(destino);
+        }
+
+        /// <summary>
+        /// From the box list, the box's documents window opens a filed document in its form.
+        /// </summary>
+        [Fact]
+        public void Caixa_DocumentoArquivado_AbreOFormularioDoDocumento()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = AnoLivre();
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                var caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Oficios " + marca };
+                session.Save(caixa);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Oficio " + marca, Descricoes = "Oficios " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                var documento = new DocumentoModel(tipo, 1, new DateTime(ano, 4, 1)) { Assunto = "Oficio arquivado " + marca };
+                documento.Renomear();
+                session.Save(documento);
+                session.Save(new CaixaDocumentoModel { Caixa = caixa, Documento = documento, Data = new DateTime(ano, 4, 2) });
+            });
+            string assunto = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var documentos = Tela.Aberto<CaixasDocumentosView>();
+                    var cadastro = Tela.Aberto<DocumentosCadastrarView>();
+                    switch (passo)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesDocumentosToolButton").PerformClick();
+                            passo = 1;
+                            return false;
+                        case 1:
+                            if (documentos == null) return false;
+                            var grade = Tela.Controle<DataGridView>(documentos, "ListaGridView");
+                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Tela.Item(documentos, "AcoesDocumentoToolButton").PerformClick();
+                            passo = 2;
+                            return false;
+                        case 2:
+                            if (cadastro == null) return false;
+                            assunto = Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text;
+                            cadastro.Close();
+                            documentos.Close();
+                            passo = 3;
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal("Oficio arquivado " + marca, assunto);
         }
     }
 }
