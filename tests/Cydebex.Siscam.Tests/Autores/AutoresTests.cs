@@ -1558,5 +1558,60 @@ namespace Cydebex.Siscam.Tests.Autores
 
             Assert.Contains("Parecer dado " + sufixo, documentos);
         }
+
+        /// <summary>
+        /// With the signature on the last page in use, a staff author's signature image chosen on
+        /// the form is stored with the author.
+        /// </summary>
+        [Fact]
+        public void Funcionarios_Assinatura_EscolhidaGravaComOAutor()
+        {
+            var orgao = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA"));
+            var funcionario = new FuncionarioModel { Nome = Nome("SERVIDORA"), OrgaoInterno = orgao, Ativo = true };
+            Gravar(orgao, funcionario);
+            var png = Path.Combine(Path.GetTempPath(), "assinatura-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png");
+            using (var imagem = new System.Drawing.Bitmap(29, 13)) imagem.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.AssinaturaDigitalUltimaPagina;
+            configuracao.AssinaturaDigitalUltimaPagina = true;
+            try
+            {
+                var fase = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Funcionarios.CadastrarView>(sl, TipoModulo.FuncionariosCadastro, v => v.Carregar(v.Session.Get<FuncionarioModel>(funcionario.Id)),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    fase = 1;
+                                    // The file dialog is modal: clicked outside the step.
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaAlterarMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    if (Tela.EscolherArquivo(png)) fase = 2;
+                                    return false;
+                                default:
+                                    if (Tela.Controle<PictureBox>(f, "AssinaturaPictureBox").Image == null) return false;
+                                    Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                    return true;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.AssinaturaDigitalUltimaPagina = anterior;
+            }
+
+            using (var sl = _programa.NovoEscopo())
+            {
+                var assinatura = sl.Get<ISession>().Query<ArquivoAutorModel>().Single(w => w.Autor.Id == funcionario.Id && w.TipoArquivo == TipoArquivoAutor.ImagemAssinatura);
+                using (var imagem = new System.Drawing.Bitmap(new MemoryStream(sl.Get<ArquivoModelService>().ReadAllBytes(assinatura))))
+                    Assert.Equal(new System.Drawing.Size(29, 13), imagem.Size);
+            }
+        }
     }
 }
