@@ -820,5 +820,52 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.Equal("Documento inexistente!", aviso);
             Assert.Equal("Notificado " + sufixo, assunto);
         }
+
+        /// <summary>
+        /// The notifications' search by the document's subject and number/year lists only the
+        /// notification about that document.
+        /// </summary>
+        [Fact]
+        public void Notificacoes_PesquisarPeloAssuntoENumeroDoDocumento_ListaSoADoDocumento()
+        {
+            var sufixo = Documentos.Apoio.Sufixo();
+            NotificacaoModel comDocumento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Documentos.Apoio.Entrar(sl);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Memorando " + sufixo);
+                var documento = new DocumentoModel(tipo, 7, new DateTime(2031, 5, 2)) { Assunto = "Pesquisado " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                comDocumento = new NotificacaoModel
+                {
+                    UsuarioDestinatario = usuario, DataEnvio = DateTime.Today, HoraEnvio = DateTime.Now, Documento = documento,
+                    Titulo = Nome("Documento recebido"), Detalhes = "Documento recebido", Status = StatusNotificacao.NaoLida
+                };
+                sl.Get<ISession>().Save(comDocumento);
+                uow.Salvar();
+            }
+            NovaNotificacao();
+            long[] listadas = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<NotificacoesView>(sl, TipoModulo.Notificacao, v => v.Carregar(),
+                    f =>
+                    {
+                        var numeracao = Tela.Controle<ComboBox>(f, "NumeracaoComboBox");
+                        numeracao.SelectedIndex = numeracao.Items.Cast<TipoPesquisaNumeracaoDescricao>().ToList().FindIndex(t => t.Tipo == TipoPesquisaNumeracao.Documento);
+                        Tela.Controle<TextBox>(f, "NumeroInicialTextBox").Text = "7";
+                        Tela.Controle<TextBox>(f, "AnoInicialTextBox").Text = "2031";
+                        Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = "Pesquisado " + sufixo;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>().Select(IdDaLinha).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { comDocumento.Id }, listadas);
+        }
     }
 }
