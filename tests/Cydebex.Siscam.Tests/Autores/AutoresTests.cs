@@ -21,6 +21,9 @@ using Cydebex.Siscam.Tests.Usuarios;
 using NHibernate;
 using NHibernate.Linq;
 using Xunit;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
@@ -34,6 +37,8 @@ using Correspondentes = Cydebex.Siscam.Desktop.Views.Autores.Correspondentes;
 using Funcionarios = Cydebex.Siscam.Desktop.Views.Autores.Funcionarios;
 using Legislaturas = Cydebex.Siscam.Desktop.Views.Legislaturas;
 using Politicos = Cydebex.Siscam.Desktop.Views.Autores.Politicos;
+using AutoresDocumentosListarView = Cydebex.Siscam.Desktop.Views.Autores.Documentos.ListarView;
+using AutoresDocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Autores.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Autores
 {
@@ -1071,6 +1076,542 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Contains(marca + " ANA", exportado);
             Assert.Contains(marca + " BIA", exportado);
             Directory.Delete(pasta, true);
+        }
+
+        /// <summary>
+        /// The memorial of a politician (Autores.Documentos.ListarView, opened from the politicians'
+        /// list with the author document type set) lists only the author's documents; a document
+        /// registered from it (Autores.Documentos.CadastrarView) is saved linked to the author and
+        /// listed; its number already in use is refused.
+        /// </summary>
+        [Fact]
+        public void Vereadores_Memorial_ListaOsDocumentosDoAutorECadastraJaVinculado()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var sufixo = Documentos.Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Documentos.Apoio.Entrar(sl);
+                tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Memorial " + sufixo);
+                var doAutor = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 10)) { Assunto = "Do autor " + sufixo };
+                doAutor.AddAutor(sl.Get<ISession>().Get<AutorModel>(vereador.Id));
+                doAutor.Renomear();
+                sl.Get<DocumentoService>().Salvar(doAutor);
+                var outro = new DocumentoModel(tipo, 2, new DateTime(DateTime.Today.Year, 1, 11)) { Assunto = "Outro " + sufixo };
+                outro.Renomear();
+                sl.Get<DocumentoService>().Salvar(outro);
+                uow.Salvar();
+            }
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.DocumentoAutores;
+            configuracao.DocumentoAutores = tipo;
+            string[] listados = null, relistados = null;
+            ValidacaoExcecao recusa = null;
+            var fase = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Documentos.Apoio.Entrar(sl);
+                    Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                        f =>
+                        {
+                            var memorial = Tipos.Tela.Aberto<AutoresDocumentosListarView>();
+                            Func<string[]> assuntos = () => Tela.Controle<DataGridView>(memorial, "DocumentoFavoritoListaGridView").Rows.Cast<DataGridViewRow>()
+                                .Select(r => ((DocumentoViewModel)r.DataBoundItem).Dados.Assunto).ToArray();
+                            switch (fase)
+                            {
+                                case 0:
+                                    Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                                    Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                    grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                    Tipos.Tela.Item(f, "AcoesDocumentosToolButton").PerformClick();
+                                    fase = 1;
+                                    return false;
+                                case 1:
+                                    if (memorial == null) return false;
+                                    listados = assuntos();
+                                    Tipos.Tela.Item(memorial, "AcoesIncluirToolButton").PerformClick();
+                                    fase = 2;
+                                    return false;
+                                case 2:
+                                    var cadastro = Tipos.Tela.Aberto<AutoresDocumentosCadastrarView>();
+                                    if (cadastro == null) return false;
+                                    Tipos.Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text = "Novo " + sufixo;
+                                    Tipos.Tela.Campo<RegexMaskedTextBox>(cadastro.Controle, "NumeroTextBox").Text = "1";
+                                    var ok = Tipos.Tela.Campo<Button>(cadastro.Controle, "OkButton");
+                                    recusa = Assert.Throws<ValidacaoExcecao>(() => ok.PerformClick());
+                                    Tipos.Tela.Campo<RegexMaskedTextBox>(cadastro.Controle, "NumeroTextBox").Text = string.Empty;
+                                    ok.PerformClick();
+                                    cadastro.Close();
+                                    fase = 3;
+                                    return false;
+                                default:
+                                    // Lists again when the form closes.
+                                    relistados = assuntos();
+                                    return relistados.Length == 2;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.DocumentoAutores = anterior;
+            }
+
+            Assert.Equal(new[] { "Do autor " + sufixo }, listados);
+            Assert.Equal("NÚMERO em uso por outro documento!", recusa.Message);
+            Assert.Contains("Novo " + sufixo, relistados);
+            var novo = Ler(s => s.Query<DocumentoModel>().Where(w => w.Assunto == "Novo " + sufixo).ToList()
+                .Select(d => new { Tipo = d.TipoDocumento.Id, d.Numero, Autores = d.Autores.Select(a => a.Autor.Id).ToList() }).Single());
+            Assert.Equal(tipo.Id, novo.Tipo);
+            Assert.Equal(3, novo.Numero);
+            Assert.Equal(new[] { vereador.Id }, novo.Autores);
+        }
+
+        /// <summary>
+        /// The report the program has open (RelatorioView, on a thread of its own): its text as the
+        /// viewer shows it, and the window closed by its own thread; null while none is open.
+        /// </summary>
+        private static string LerRelatorio()
+        {
+            var relatorio = Tipos.Tela.Aberto<RelatorioView>();
+            // Shown once loaded.
+            if (relatorio == null || !relatorio.Visible) return null;
+            var arquivo = Path.GetTempFileName();
+            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+            var texto = File.ReadAllText(arquivo);
+            File.Delete(arquivo);
+            relatorio.BeginInvoke((Action)relatorio.Close);
+            return texto;
+        }
+
+        /// <summary>
+        /// The program's input window (InputForm) with the given title: types the answer and
+        /// confirms; false while none is open.
+        /// </summary>
+        private static bool Informar(string titulo, string resposta)
+        {
+            var janela = Application.OpenForms.OfType<InputForm>().FirstOrDefault(f => f.Text == titulo);
+            if (janela == null) return false;
+            Tela.Controle<TextBox>(janela, "InputTextBox").Text = resposta;
+            Tela.Controle<Button>(janela, "OkButton").PerformClick();
+            return true;
+        }
+
+        private static int Contar(string texto, string parte) => (texto.Length - texto.Replace(parte, "").Length) / parte.Length;
+
+        /// <summary>
+        /// From the politicians' list: the tabulated contact report of a politician with no term is
+        /// refused with the program's message, that of one with a term lists the term; the 2-column
+        /// labels skip the positions asked and repeat each label as often as asked; the detailed
+        /// report of the selected politician holds the term.
+        /// </summary>
+        [Fact]
+        public void Vereadores_RelatoriosEEtiquetas_SemMandatoAvisa_EtiquetasSaltamERepetem()
+        {
+            var partido = NovoPartido();
+            var marca = Nome("RELATADO");
+            var comMandato = new PoliticoModel(TipoAutor.Vereador, marca + " ANA") { Partido = partido, Ativo = true };
+            var semMandato = new PoliticoModel(TipoAutor.Vereador, marca + " BIA") { Partido = partido, Ativo = true };
+            var legislatura = new LegislaturaModel(1000 + new Random().Next(1000000), new DateTime(2021, 1, 1), new DateTime(2024, 12, 31));
+            Gravar(comMandato, semMandato, legislatura, new LegislaturaAutorModel(legislatura, comMandato, legislatura.DataPosse, legislatura.DataEncerramento) { Partido = partido });
+            string aviso = null, tabulada = null, etiquetas = null, detalhada = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        Action<PoliticoModel> selecionar = politico =>
+                        {
+                            grade.ClearSelection();
+                            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => politico.Nome.Equals(c.Value))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        };
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = marca;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                selecionar(semMandato);
+                                fase = 1;
+                                // The program's message is modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tipos.Tela.Item(f, "RelacaoTabuladaNomePartidoPolitico").PerformClick()));
+                                return false;
+                            case 1:
+                                aviso = ProgramaFixture.FecharMensagem();
+                                if (aviso != null) fase = 2;
+                                return false;
+                            case 2:
+                                selecionar(comMandato);
+                                Tipos.Tela.Item(f, "RelacaoTabuladaNomePartidoPolitico").PerformClick();
+                                fase = 3;
+                                return false;
+                            case 3:
+                                tabulada = LerRelatorio();
+                                if (tabulada != null) fase = 4;
+                                return false;
+                            case 4:
+                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
+                                Tipos.Tela.Item(f, "AcoesEtiqueta2ColunasMenuItem").PerformClick();
+                                fase = 5;
+                                return false;
+                            case 5:
+                                if (Informar("Saltar Etiquetas", "1")) fase = 6;
+                                return false;
+                            case 6:
+                                if (Informar("Repetir Etiquetas", "2")) fase = 7;
+                                return false;
+                            case 7:
+                                etiquetas = LerRelatorio();
+                                if (etiquetas != null) fase = 8;
+                                return false;
+                            case 8:
+                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
+                                ((ToolStripSplitButton)Tipos.Tela.Item(f, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                                fase = 9;
+                                return false;
+                            case 9:
+                                detalhada = LerRelatorio();
+                                if (detalhada != null) fase = 10;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Equal("Não existem Legislaturas cadastradas para os vereadores selecionados!", aviso);
+            Assert.Contains(comMandato.Nome, tabulada);
+            Assert.Contains(legislatura.Descricao(), tabulada);
+            Assert.Equal(2, Contar(etiquetas, comMandato.Nome));
+            Assert.DoesNotContain(semMandato.Nome, etiquetas);
+            Assert.Contains("True", etiquetas);
+            Assert.Contains(comMandato.Nome, detalhada);
+            Assert.Contains("NumeroLegislatura: " + legislatura.Numero, detalhada);
+        }
+
+        /// <summary>
+        /// From the correspondents' list: the detailed report of the selected correspondent holds
+        /// it with its phone and contact; its 3-column labels repeat it as asked with the holder
+        /// contact.
+        /// </summary>
+        [Fact]
+        public void Correspondentes_RelacaoDetalhadaEEtiquetas_ComTelefoneEContatoTitular()
+        {
+            var telefone = new TipoModel { Tipo = Tipo.Telefone, Descricao = Nome("FIXO"), Descricoes = "FIXO", Ativo = true };
+            var correspondente = new CorrespondenteModel { Nome = Nome("ASSOCIACAO RELATADA"), Entidade = true, Ativo = true };
+            correspondente.Endereco.Endereco = "RUA DAS FLORES";
+            correspondente.Endereco.Cidade = "LIMEIRA";
+            // The report's contacts are those with a form of address and a position.
+            var tratamento = new TipoModel { Tipo = Tipo.Tratamento, Descricao = Nome("SENHOR"), Descricoes = "SENHOR", Ativo = true };
+            var cargo = new TipoModel { Tipo = Tipo.Cargo, Descricao = Nome("PRESIDENTE"), Descricoes = "PRESIDENTE", Ativo = true };
+            var contato = new ContatoModel { Tipo = TipoContato.Titular, Nome = Nome("TITULAR"), Tratamento = tratamento, Cargo = cargo, Correspondente = correspondente };
+            var numero = new TelefoneModel { Tipo = telefone, Numero = "1934445555", Autor = correspondente };
+            Gravar(telefone, tratamento, cargo, correspondente, contato, numero);
+            string detalhada = null, etiquetas = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<Correspondentes.ListarView>(sl, TipoModulo.CorrespondentesLista, v => v.Carregar(),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tela.Controle<TextBox>(f, "NomeTextBox").Text = correspondente.Nome;
+                                Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                                var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                ((ToolStripSplitButton)Tipos.Tela.Item(f, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
+                                fase = 1;
+                                return false;
+                            case 1:
+                                detalhada = LerRelatorio();
+                                if (detalhada != null) fase = 2;
+                                return false;
+                            case 2:
+                                if (Tipos.Tela.Aberto<RelatorioView>() != null) return false;
+                                Tipos.Tela.Item(f, "AcoesEtiqueta3ColunasMenuItem").PerformClick();
+                                fase = 3;
+                                return false;
+                            case 3:
+                                if (Informar("Saltar Etiquetas", "")) fase = 4;
+                                return false;
+                            case 4:
+                                if (Informar("Repetir Etiquetas", "3")) fase = 5;
+                                return false;
+                            case 5:
+                                etiquetas = LerRelatorio();
+                                if (etiquetas != null) fase = 6;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Contains(correspondente.Nome, detalhada);
+            Assert.Contains("1934445555", detalhada);
+            Assert.Contains(contato.Nome, detalhada);
+            Assert.Equal(3, Contar(etiquetas, correspondente.Nome));
+            Assert.Contains(contato.Nome, etiquetas);
+        }
+
+        /// <summary>
+        /// With the signature on the last page in use, a politician's signature image chosen on
+        /// the form is stored with it, shown at natural size in the image window when the form is
+        /// opened again, and deleted from the form's menu.
+        /// </summary>
+        [Fact]
+        public void Vereadores_Assinatura_EscolhidaGravaMostraEExcluida()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var png = Path.Combine(Path.GetTempPath(), "assinatura-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png");
+            using (var imagem = new System.Drawing.Bitmap(41, 17)) imagem.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            Func<int> assinaturas = () => Ler(s => s.Query<ArquivoAutorModel>().Count(w => w.Autor.Id == vereador.Id && w.TipoArquivo == TipoArquivoAutor.ImagemAssinatura));
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.AssinaturaDigitalUltimaPagina;
+            configuracao.AssinaturaDigitalUltimaPagina = true;
+            var tamanho = System.Drawing.Size.Empty;
+            var gravadas = -1;
+            try
+            {
+                var fase = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    fase = 1;
+                                    // The file dialog is modal: clicked outside the step.
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaAlterarMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    if (Tela.EscolherArquivo(png)) fase = 2;
+                                    return false;
+                                default:
+                                    if (Tela.Controle<PictureBox>(f, "AssinaturaPictureBox").Image == null) return false;
+                                    Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                    return true;
+                            }
+                        });
+                }
+                gravadas = assinaturas();
+
+                fase = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(vereador.Id)),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    fase = 1;
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaVisualizarMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    var janela = Application.OpenForms.OfType<Formulario<Politicos.FotoView>>().FirstOrDefault();
+                                    if (janela == null) return false;
+                                    tamanho = Tela.Controle<PictureBox>(janela, "FotoPictureBox").Image.Size;
+                                    janela.Close();
+                                    fase = 2;
+                                    return false;
+                                default:
+                                    if (Application.OpenForms.OfType<Formulario<Politicos.FotoView>>().Any()) return false;
+                                    Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaExcluirMenuItem").PerformClick();
+                                    Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                    return true;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.AssinaturaDigitalUltimaPagina = anterior;
+            }
+
+            Assert.Equal(1, gravadas);
+            Assert.Equal(new System.Drawing.Size(41, 17), tamanho);
+            Assert.Equal(0, assinaturas());
+        }
+
+        /// <summary>
+        /// The documents report of a politician's form lists the documents the politician wrote.
+        /// </summary>
+        [Fact]
+        public void Vereadores_RelatorioDeDocumentos_ListaOsDoAutor()
+        {
+            var autor = NovoVereador(NovoPartido());
+            var sufixo = Documentos.Apoio.Sufixo();
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Documentos.Apoio.Entrar(sl);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Indicacao " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = "Indicado " + sufixo };
+                documento.AddAutor(sl.Get<ISession>().Get<AutorModel>(autor.Id));
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+            string documentos = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.VereadoresCadastro, v => v.Carregar(v.Session.Get<PoliticoModel>(autor.Id)),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tipos.Tela.Item(f, "AcoesDocumentosToolMenuItem").PerformClick();
+                                fase = 1;
+                                return false;
+                            case 1:
+                                documentos = LerRelatorio();
+                                if (documentos != null) fase = 2;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Contains("Relatório de Documentos Por Autor", documentos);
+            Assert.Contains("Indicado " + sufixo, documentos);
+        }
+
+        /// <summary>
+        /// The documents report of a caucus', board's, committee's and temporary committee's form
+        /// lists the documents the composition wrote.
+        /// </summary>
+        [Theory]
+        [InlineData(TipoModulo.BancadasCadastro)]
+        [InlineData(TipoModulo.MesasCadastro)]
+        [InlineData(TipoModulo.ComissoesPermanentesCadastro)]
+        [InlineData(TipoModulo.ComissoesTemporariasCadastro)]
+        public void Composicoes_RelatorioDeDocumentos_ListaOsDaComposicao(TipoModulo modulo)
+        {
+            var nome = Nome("COMPOSICAO RELATADA");
+            var composicao = modulo == TipoModulo.BancadasCadastro ? new ComposicaoModel(nome) { TipoAutor = TipoAutor.Bancada }
+                : modulo == TipoModulo.MesasCadastro ? new MesaModel { Nome = nome, TipoAutor = TipoAutor.Mesa }
+                : modulo == TipoModulo.ComissoesPermanentesCadastro ? new ComissaoModel(nome)
+                : new ComissaoTemporariaModel { Nome = nome };
+            composicao.DataCriacaoEleicao = new DateTime(2025, 1, 1);
+            composicao.DataEncerramento = new DateTime(2026, 12, 31);
+            var sufixo = Documentos.Apoio.Sufixo();
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Documentos.Apoio.Entrar(sl);
+                sl.Get<ISession>().Save(composicao);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Parecer " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = "Parecer dado " + sufixo };
+                documento.AddAutor(composicao);
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+            Action<BaseView> carregar = v =>
+            {
+                switch (v)
+                {
+                    case ComissoesTemporarias.CadastrarView temporaria: temporaria.Carregar(v.Session.Get<ComissaoTemporariaModel>(composicao.Id)); break;
+                    case Comissoes.CadastrarView comissao: comissao.Carregar(v.Session.Get<ComissaoModel>(composicao.Id)); break;
+                    case Mesas.CadastrarView mesa: mesa.Carregar(v.Session.Get<MesaModel>(composicao.Id)); break;
+                    case Bancadas.CadastrarView bancada: bancada.Carregar(v.Session.Get<ComposicaoModel>(composicao.Id)); break;
+                }
+            };
+            string documentos = null;
+            var fase = 0;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<BaseView>(sl, modulo, carregar,
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                Tipos.Tela.Item(f, "documentosToolStripMenuItem").PerformClick();
+                                fase = 1;
+                                return false;
+                            case 1:
+                                documentos = LerRelatorio();
+                                if (documentos != null) fase = 2;
+                                return false;
+                            default:
+                                return Tipos.Tela.Aberto<RelatorioView>() == null;
+                        }
+                    });
+            }
+
+            Assert.Contains("Parecer dado " + sufixo, documentos);
+        }
+
+        /// <summary>
+        /// With the signature on the last page in use, a staff author's signature image chosen on
+        /// the form is stored with the author.
+        /// </summary>
+        [Fact]
+        public void Funcionarios_Assinatura_EscolhidaGravaComOAutor()
+        {
+            var orgao = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA"));
+            var funcionario = new FuncionarioModel { Nome = Nome("SERVIDORA"), OrgaoInterno = orgao, Ativo = true };
+            Gravar(orgao, funcionario);
+            var png = Path.Combine(Path.GetTempPath(), "assinatura-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png");
+            using (var imagem = new System.Drawing.Bitmap(29, 13)) imagem.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.AssinaturaDigitalUltimaPagina;
+            configuracao.AssinaturaDigitalUltimaPagina = true;
+            try
+            {
+                var fase = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<Funcionarios.CadastrarView>(sl, TipoModulo.FuncionariosCadastro, v => v.Carregar(v.Session.Get<FuncionarioModel>(funcionario.Id)),
+                        f =>
+                        {
+                            switch (fase)
+                            {
+                                case 0:
+                                    fase = 1;
+                                    // The file dialog is modal: clicked outside the step.
+                                    f.BeginInvoke((Action)(() => Tipos.Tela.Campo<ToolStripMenuItem>(f.Controle, "AssinaturaAlterarMenuItem").PerformClick()));
+                                    return false;
+                                case 1:
+                                    if (Tela.EscolherArquivo(png)) fase = 2;
+                                    return false;
+                                default:
+                                    if (Tela.Controle<PictureBox>(f, "AssinaturaPictureBox").Image == null) return false;
+                                    Tela.Controle<Button>(f, "OkButton").PerformClick();
+                                    return true;
+                            }
+                        });
+                }
+            }
+            finally
+            {
+                configuracao.AssinaturaDigitalUltimaPagina = anterior;
+            }
+
+            using (var sl = _programa.NovoEscopo())
+            {
+                var assinatura = sl.Get<ISession>().Query<ArquivoAutorModel>().Single(w => w.Autor.Id == funcionario.Id && w.TipoArquivo == TipoArquivoAutor.ImagemAssinatura);
+                using (var imagem = new System.Drawing.Bitmap(new MemoryStream(sl.Get<ArquivoModelService>().ReadAllBytes(assinatura))))
+                    Assert.Equal(new System.Drawing.Size(29, 13), imagem.Size);
+            }
         }
     }
 }

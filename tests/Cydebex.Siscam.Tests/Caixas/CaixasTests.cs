@@ -16,6 +16,10 @@ using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
 using Xunit;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
+using Cydebex.Siscam.Desktop.Views;
 using CaixasListarView = Cydebex.Siscam.Desktop.Views.Caixas.ListarView;
 using CaixasCadastrarView = Cydebex.Siscam.Desktop.Views.Caixas.CadastrarView;
 using DestaquesListarView = Cydebex.Siscam.Desktop.Views.Destaques.ListarView;
@@ -23,6 +27,8 @@ using DestaquesCadastrarView = Cydebex.Siscam.Desktop.Views.Destaques.CadastrarV
 using CaixasDocumentosView = Cydebex.Siscam.Desktop.Views.Caixas.DocumentosView;
 using CaixasArquivosView = Cydebex.Siscam.Desktop.Views.Caixas.ArquivosView;
 using PesquisaDocumentosView = Cydebex.Siscam.Desktop.Views.PesquisaDocumentosView;
+using VinculoDocumentoCaixaView = Cydebex.Siscam.Desktop.Views.VinculoDocumentoCaixaView;
+using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Caixas
 {
@@ -36,12 +42,24 @@ namespace Cydebex.Siscam.Tests.Caixas
             _programa = programa;
         }
 
+        /// <summary>
+        /// A year after every box's year in the database (from 2200 on), so a test's boxes are the
+        /// only ones of their year however often the tests ran on it.
+        /// </summary>
+        private int AnoLivre()
+        {
+            using (var session = Tela.Sessao(_programa))
+            {
+                return Math.Max(2200, session.Query<CaixaModel>().Max(m => (int?)m.Ano) ?? 0) + 1;
+            }
+        }
+
         [Fact]
         public void Caixa_CadastrarPelaLista_NumeraNoAnoERecusaNumeroEmUso()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
             // A year of its own, so the box is the first of it.
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
             Tela.Gravar(_programa, session => session.Save(localizacao));
             ValidacaoExcecao recusa = null;
@@ -148,7 +166,7 @@ namespace Cydebex.Siscam.Tests.Caixas
         public void Caixa_ArquivarDocumentoPelaPesquisa_GravaUmaVezEListaNaCaixa()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             CaixaModel caixa = null;
             DocumentoModel documento = null;
             Tela.Gravar(_programa, session =>
@@ -243,7 +261,7 @@ namespace Cydebex.Siscam.Tests.Caixas
         public void Caixa_ArquivosNovosEExclusao_GuardaOsArquivosNaOrdem()
         {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = 2200 + new Random().Next(700);
+            var ano = AnoLivre();
             CaixaModel caixa = null;
             Tela.Gravar(_programa, session =>
             {
@@ -409,6 +427,379 @@ namespace Cydebex.Siscam.Tests.Caixas
             {
                 Assert.True(session.Get<DestaqueModel>(segundo.Id).Ordem < session.Get<DestaqueModel>(primeiro.Id).Ordem);
             }
+        }
+
+        /// <summary>
+        /// The box link window (CaixasVinculo) loaded with two documents: a box number that does
+        /// not exist is refused; the number and year of an existing box file both documents in it
+        /// and close the window.
+        /// </summary>
+        [Fact]
+        public void VinculoDocumentoCaixa_VincularPorNumeroEAno_ArquivaOsDocumentos_CaixaInexistenteRecusada()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = AnoLivre();
+            CaixaModel caixa = null;
+            var documentos = new DocumentoModel[2];
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                caixa = new CaixaModel { Numero = 3, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Leis " + marca };
+                session.Save(caixa);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Lei " + marca, Descricoes = "Leis " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                for (var i = 0; i < documentos.Length; i++)
+                {
+                    documentos[i] = new DocumentoModel(tipo, i + 1, new DateTime(ano, 2, 1)) { Assunto = "Lei " + marca };
+                    documentos[i].Renomear();
+                    session.Save(documentos[i]);
+                }
+            });
+            ValidacaoExcecao recusa = null;
+            var fechada = false;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<VinculoDocumentoCaixaView>(sl, TipoModulo.CaixasVinculo);
+                    formulario.Controle.Carregar(documentos.Select(d => formulario.Controle.Session.Get<DocumentoModel>(d.Id)).ToList());
+                    formulario.FormClosed += (o, args) => fechada = formulario.DialogResult == DialogResult.OK;
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            var vincular = Tela.Controle<Button>(formulario, "VincularSplitButton");
+                            Tela.Controle<TextBox>(formulario, "NumeroTextBox").Text = "4";
+                            Tela.Controle<TextBox>(formulario, "AnoTextBox").Text = ano.ToString();
+                            recusa = Assert.Throws<ValidacaoExcecao>(() => vincular.PerformClick());
+                            Tela.Controle<TextBox>(formulario, "NumeroTextBox").Text = "3";
+                            vincular.PerformClick();
+                            return false;
+                        default:
+                            return fechada;
+                    }
+                });
+            }
+
+            Assert.Equal("Caixa inexistente!", recusa.Message);
+            Assert.True(fechada);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var ids = documentos.Select(d => d.Id).ToList();
+                var arquivados = session.Query<CaixaDocumentoModel>().Where(w => ids.Contains(w.Documento.Id)).Select(w => w.Caixa.Id).ToList();
+                Assert.Equal(new[] { caixa.Id, caixa.Id }, arquivados);
+            }
+        }
+
+        /// <summary>
+        /// The report the program has open (RelatorioView, on a thread of its own): its text, and
+        /// the window closed by its own thread; null while none is open.
+        /// </summary>
+        private static string LerRelatorio()
+        {
+            var relatorio = Tela.Aberto<RelatorioView>();
+            // Shown once loaded.
+            if (relatorio == null || !relatorio.Visible) return null;
+            var arquivo = System.IO.Path.GetTempFileName();
+            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+            var texto = System.IO.File.ReadAllText(arquivo);
+            System.IO.File.Delete(arquivo);
+            relatorio.BeginInvoke((Action)relatorio.Close);
+            return texto;
+        }
+
+        /// <summary>
+        /// The box list's report of the current search and the sheet of a box opened from the list
+        /// both hold the box found and the document filed in it.
+        /// </summary>
+        [Fact]
+        public void Caixa_RelacaoDaPesquisaEFicha_TrazemACaixaEODocumentoArquivado()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = AnoLivre();
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                var caixa = new CaixaModel { Numero = 5, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Atas " + marca };
+                session.Save(caixa);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Ata " + marca, Descricoes = "Atas " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                var documento = new DocumentoModel(tipo, 1, new DateTime(ano, 3, 1)) { Assunto = "Ata arquivada " + marca };
+                documento.Renomear();
+                session.Save(documento);
+                session.Save(new CaixaDocumentoModel { Caixa = caixa, Documento = documento, Data = new DateTime(ano, 3, 2) });
+            });
+            string relacao = null, ficha = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var cadastro = Tela.Aberto<CaixasCadastrarView>();
+                    switch (passo)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesRelacaoMenuItem").PerformClick();
+                            passo = 1;
+                            return false;
+                        case 1:
+                            relacao = LerRelatorio();
+                            if (relacao != null) passo = 2;
+                            return false;
+                        case 2:
+                            if (Tela.Aberto<RelatorioView>() != null) return false;
+                            var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                            passo = 3;
+                            return false;
+                        case 3:
+                            if (cadastro == null) return false;
+                            Tela.Item(cadastro, "AcoesFichaToolButton").PerformClick();
+                            passo = 4;
+                            return false;
+                        case 4:
+                            ficha = LerRelatorio();
+                            if (ficha != null) passo = 5;
+                            return false;
+                        default:
+                            if (Tela.Aberto<RelatorioView>() != null) return false;
+                            cadastro?.Close();
+                            return true;
+                    }
+                });
+            }
+
+            foreach (var texto in new[] { relacao, ficha })
+            {
+                Assert.Contains("Relatório de Arquivo Permanente", texto);
+                Assert.Contains("Atas " + marca, texto);
+                Assert.Contains("Ata arquivada " + marca, texto);
+            }
+        }
+
+        /// <summary>
+        /// Gerar in the box link window's menu registers a new box in the box form (as a dialog)
+        /// and files the loaded document in it.
+        /// </summary>
+        [Fact]
+        public void VinculoDocumentoCaixa_Gerar_CadastraACaixaEArquivaODocumento()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = AnoLivre();
+            TipoModel localizacao = null;
+            DocumentoModel documento = null;
+            Tela.Gravar(_programa, session =>
+            {
+                localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Decreto " + marca, Descricoes = "Decretos " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                documento = new DocumentoModel(tipo, 1, new DateTime(ano, 2, 1)) { Assunto = "Decreto " + marca };
+                documento.Renomear();
+                session.Save(documento);
+            });
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<VinculoDocumentoCaixaView>(sl, TipoModulo.CaixasVinculo);
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(documento.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo)
+                    {
+                        case 0:
+                            passo = 1;
+                            // The box form is a dialog: opened outside the step.
+                            formulario.BeginInvoke((Action)(() => Tela.Campo<ToolStripMenuItem>(((Formulario<VinculoDocumentoCaixaView>)formulario).Controle, "GerarMenuItem").PerformClick()));
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<CaixasCadastrarView>();
+                            if (cadastro == null) return false;
+                            var locais = Tela.Campo<ComboBox>(cadastro.Controle, "LocalizacaoComboBox");
+                            locais.SelectedIndex = locais.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == localizacao.Id);
+                            Tela.Campo<TextBox>(cadastro.Controle, "NumeroTextBox").Text = "9";
+                            Tela.Campo<TextBox>(cadastro.Controle, "AnoTextBox").Text = ano.ToString();
+                            Tela.Campo<TextBox>(cadastro.Controle, "ConteudoTextBox").Text = "Decretos " + marca;
+                            Tela.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                            passo = 2;
+                            return false;
+                        default:
+                            // The link window closes itself once the document is filed.
+                            return false;
+                    }
+                });
+            }
+
+            Assert.Equal(2, passo);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var arquivado = session.Query<CaixaDocumentoModel>().Single(w => w.Documento.Id == documento.Id).Caixa;
+                Assert.Equal(9, arquivado.Numero);
+                Assert.Equal(ano, arquivado.Ano);
+                Assert.Equal("Decretos " + marca, arquivado.Conteudo);
+            }
+        }
+
+        /// <summary>
+        /// From the box list, the box's files window adds a file from the computer and exports it
+        /// to the file chosen in the save dialog, with the same content.
+        /// </summary>
+        [Fact]
+        public void Caixa_ArquivoDoComputadorEExportado_MesmoConteudo()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = AnoLivre();
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                session.Save(new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Inventario " + marca });
+            });
+            var origem = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "inventario-" + marca + ".txt");
+            var destino = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exportado-" + marca + ".txt");
+            System.IO.File.WriteAllText(origem, "Inventario da caixa " + marca);
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var arquivos = Tela.Aberto<CaixasArquivosView>();
+                    switch (passo)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesCaixasToolButton").PerformClick();
+                            passo = 1;
+                            return false;
+                        case 1:
+                            if (arquivos == null) return false;
+                            passo = 2;
+                            // The file dialogs are modal: opened outside the step.
+                            formulario.BeginInvoke((Action)(() => ((ToolStripSplitButton)Tela.Item(arquivos, "AcoesIncluirToolButton")).PerformButtonClick()));
+                            return false;
+                        case 2:
+                            if (Usuarios.Tela.EscolherArquivo(origem)) passo = 3;
+                            return false;
+                        case 3:
+                            var grade = Tela.Controle<DataGridView>(arquivos, "ListaGridView");
+                            if (grade.Rows.Count == 0) return false;
+                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            grade.Rows[0].Selected = true;
+                            passo = 4;
+                            formulario.BeginInvoke((Action)(() => Tela.Item(arquivos, "AcoesExportarToolButton").PerformClick()));
+                            return false;
+                        case 4:
+                            if (Usuarios.Tela.EscolherArquivo(destino)) passo = 5;
+                            return false;
+                        case 5:
+                            if (!System.IO.File.Exists(destino)) return false;
+                            arquivos.Close();
+                            passo = 6;
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal("Inventario da caixa " + marca, System.IO.File.ReadAllText(destino));
+            System.IO.File.Delete(origem);
+            System.IO.File.Delete(destino);
+        }
+
+        /// <summary>
+        /// From the box list, the box's documents window opens a filed document in its form.
+        /// </summary>
+        [Fact]
+        public void Caixa_DocumentoArquivado_AbreOFormularioDoDocumento()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = AnoLivre();
+            Tela.Gravar(_programa, session =>
+            {
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+                session.Save(localizacao);
+                var caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Oficios " + marca };
+                session.Save(caixa);
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Oficio " + marca, Descricoes = "Oficios " + marca, TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                Dados.BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                var documento = new DocumentoModel(tipo, 1, new DateTime(ano, 4, 1)) { Assunto = "Oficio arquivado " + marca };
+                documento.Renomear();
+                session.Save(documento);
+                session.Save(new CaixaDocumentoModel { Caixa = caixa, Documento = documento, Data = new DateTime(ano, 4, 2) });
+            });
+            string assunto = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var documentos = Tela.Aberto<CaixasDocumentosView>();
+                    var cadastro = Tela.Aberto<DocumentosCadastrarView>();
+                    switch (passo)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesDocumentosToolButton").PerformClick();
+                            passo = 1;
+                            return false;
+                        case 1:
+                            if (documentos == null) return false;
+                            var grade = Tela.Controle<DataGridView>(documentos, "ListaGridView");
+                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Tela.Item(documentos, "AcoesDocumentoToolButton").PerformClick();
+                            passo = 2;
+                            return false;
+                        case 2:
+                            if (cadastro == null) return false;
+                            assunto = Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text;
+                            cadastro.Close();
+                            documentos.Close();
+                            passo = 3;
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Equal("Oficio arquivado " + marca, assunto);
         }
     }
 }

@@ -21,6 +21,7 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Models;
 using CadastrarUsuarioView = Cydebex.Siscam.Desktop.Views.Usuarios.CadastrarView;
 using ListarUsuariosView = Cydebex.Siscam.Desktop.Views.Usuarios.ListarView;
+using CadastrarDocumentoView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 
 namespace Cydebex.Siscam.Tests.Usuarios
 {
@@ -708,6 +709,163 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.Contains("$NOME$", editado);
             Assert.Equal("Modelo padrao", restaurado.Trim());
             Assert.Equal(DialogResult.OK, resultado);
+        }
+
+        /// <summary>
+        /// The "what's new" screen, as the Sistema menu opens it, shows the release notes of
+        /// Novidades.rtf next to the program; with no such file it opens blank, without an error.
+        /// </summary>
+        [Fact]
+        public void Novidades_MostraONovidadesRtfAoLadoDoPrograma_SemArquivoEmBranco()
+        {
+            var arquivo = Path.Combine(Path.GetDirectoryName(typeof(NovidadesView).Assembly.Location), "Novidades.rtf");
+            var nota = Nome("Versao com relatorios");
+            string semArquivo = null, comArquivo = null;
+            Func<string> abrir = () =>
+            {
+                string texto = null;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<NovidadesView>(sl, TipoModulo.Novidades, v => v.Carregar(),
+                        f =>
+                        {
+                            texto = Tela.Controle<RichTextBox>(f, "NovidadesTichTextBox").Text;
+                            return true;
+                        });
+                }
+                return texto;
+            };
+            Assert.False(File.Exists(arquivo));
+            semArquivo = abrir();
+            File.WriteAllText(arquivo, @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0 " + nota + @"\par}");
+            try
+            {
+                comArquivo = abrir();
+            }
+            finally
+            {
+                File.Delete(arquivo);
+            }
+
+            Assert.Equal(string.Empty, semArquivo);
+            Assert.Equal(nota, comArquivo.Trim());
+        }
+
+        /// <summary>
+        /// A notification about a document opens that document's form from the notifications'
+        /// Documento button; one whose document no longer exists gives the program's message.
+        /// </summary>
+        [Fact]
+        public void Notificacoes_AbrirDocumento_MostraODocumento_SemDocumentoAvisa()
+        {
+            var sufixo = Documentos.Apoio.Sufixo();
+            NotificacaoModel comDocumento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Documentos.Apoio.Entrar(sl);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Oficio " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = "Notificado " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                comDocumento = new NotificacaoModel
+                {
+                    UsuarioDestinatario = usuario, DataEnvio = DateTime.Today, HoraEnvio = DateTime.Now, Documento = documento,
+                    Titulo = Nome("Prazo vencido"), Detalhes = "Documento com prazo vencido", Status = StatusNotificacao.NaoLida
+                };
+                sl.Get<ISession>().Save(comDocumento);
+                uow.Salvar();
+            }
+            var semDocumento = NovaNotificacao();
+            string assunto = null, aviso = null;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<NotificacoesView>(sl, TipoModulo.Notificacao, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        Action<NotificacaoModel> selecionar = notificacao =>
+                            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single(r => IdDaLinha(r) == notificacao.Id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        var cadastro = Tipos.Tela.Aberto<CadastrarDocumentoView>();
+                        switch (fase)
+                        {
+                            case 0:
+                                selecionar(semDocumento);
+                                fase = 1;
+                                // The program's message is modal: clicked outside the step.
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesDocumentoToolButton")));
+                                return false;
+                            case 1:
+                                aviso = ProgramaFixture.FecharMensagem();
+                                if (aviso == null) return false;
+                                selecionar(comDocumento);
+                                Tela.Clicar(f, "AcoesTool.AcoesDocumentoToolButton");
+                                fase = 2;
+                                return false;
+                            case 2:
+                                if (cadastro == null) return false;
+                                assunto = Tipos.Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text;
+                                cadastro.Close();
+                                fase = 3;
+                                return false;
+                            default:
+                                return cadastro == null;
+                        }
+                    });
+            }
+
+            Assert.Equal("Documento inexistente!", aviso);
+            Assert.Equal("Notificado " + sufixo, assunto);
+        }
+
+        /// <summary>
+        /// The notifications' search by the document's subject and number/year lists only the
+        /// notification about that document.
+        /// </summary>
+        [Fact]
+        public void Notificacoes_PesquisarPeloAssuntoENumeroDoDocumento_ListaSoADoDocumento()
+        {
+            var sufixo = Documentos.Apoio.Sufixo();
+            NotificacaoModel comDocumento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Documentos.Apoio.Entrar(sl);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Memorando " + sufixo);
+                var documento = new DocumentoModel(tipo, 7, new DateTime(2031, 5, 2)) { Assunto = "Pesquisado " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                comDocumento = new NotificacaoModel
+                {
+                    UsuarioDestinatario = usuario, DataEnvio = DateTime.Today, HoraEnvio = DateTime.Now, Documento = documento,
+                    Titulo = Nome("Documento recebido"), Detalhes = "Documento recebido", Status = StatusNotificacao.NaoLida
+                };
+                sl.Get<ISession>().Save(comDocumento);
+                uow.Salvar();
+            }
+            NovaNotificacao();
+            long[] listadas = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<NotificacoesView>(sl, TipoModulo.Notificacao, v => v.Carregar(),
+                    f =>
+                    {
+                        var numeracao = Tela.Controle<ComboBox>(f, "NumeracaoComboBox");
+                        numeracao.SelectedIndex = numeracao.Items.Cast<TipoPesquisaNumeracaoDescricao>().ToList().FindIndex(t => t.Tipo == TipoPesquisaNumeracao.Documento);
+                        Tela.Controle<TextBox>(f, "NumeroInicialTextBox").Text = "7";
+                        Tela.Controle<TextBox>(f, "AnoInicialTextBox").Text = "2031";
+                        Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = "Pesquisado " + sufixo;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>().Select(IdDaLinha).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { comDocumento.Id }, listadas);
         }
     }
 }
