@@ -120,7 +120,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // instance owned by that session rather than the one bound to this list.
             ISession session = form.Controle.Session;
 
-            form.Controle.Carregar(session.Get<GrupoModel>(grupo));
+            form.Controle.Carregar(session.Get(grupo));
 
             form.Show(ParentForm);
         }
@@ -144,7 +144,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             ISession session = form.Controle.Session;
 
-            form.Controle.Carregar(session.Get<GrupoModel>(grupo));
+            form.Controle.Carregar(session.Get(grupo));
 
             form.Show(ParentForm);
         }

@@ -142,23 +142,42 @@ namespace Cydebex.Siscam.Tests.Usuarios
         }
 
         [Fact]
-        public void Permissoes_IncluirModuloParaGrupo_Grava()
+        public void Permissoes_IncluirModuloParaGrupoPelaListaDeGrupos_GravaEAtribuicoesAbrem()
         {
             var grupo = NovoGrupo(Nome("GRUPO"));
             using (var sl = _programa.NovoEscopo())
             {
                 Tela.Entrar(sl);
-                Tela.Executar<PermissoesView>(sl, TipoModulo.Permissoes, v => v.Carregar(v.Session.Get<GrupoModel>(grupo.Id)),
+                // The group list's buttons open its permissions and its assignments.
+                Tela.Executar<GruposView>(sl, TipoModulo.Grupos, v => v.Carregar(),
                     f =>
                     {
-                        var modulos = (BindingSource)Tela.Controle<ComboBox>(f, "TipoComboBox").DataSource;
+                        var grupos = (BindingSource)Tela.Controle<DataGridView>(f, "ListaGridView").DataSource;
+                        grupos.Position = grupos.Cast<GrupoModel>().ToList().FindIndex(g => g.Id == grupo.Id);
+                        Tela.Clicar(f, "AcoesTool.AcoesPermissoesToolButton");
+                        return true;
+                    },
+                    f =>
+                    {
+                        var permissoes = Application.OpenForms.OfType<Formulario<PermissoesView>>().Single(j => !j.IsDisposed);
+                        var modulos = (BindingSource)Tela.Controle<ComboBox>(permissoes, "TipoComboBox").DataSource;
                         modulos.Position = modulos.Cast<ModuloViewModel>().ToList().FindIndex(m => m.Dados.Tipo == TipoModulo.Partidos);
-                        Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton");
+                        Tela.Clicar(permissoes, "AcoesTool.AcoesIncluirToolButton");
+                        permissoes.Close();
+                        Tela.Clicar(f, "AcoesTool.AcoesAtribuicoesToolButton");
+                        return true;
+                    },
+                    f =>
+                    {
+                        var janela = Application.OpenForms.OfType<Formulario<AtribuicoesView>>().Single(j => !j.IsDisposed);
+                        Tela.Clicar(janela, "AcoesTool.AcoesIncluirToolButton");
+                        janela.Close();
                         return true;
                     });
             }
 
             Assert.True(Ler(s => s.Query<PermissaoModel>().Any(w => w.Entidade.Id == grupo.Id && w.Modulo.Tipo == TipoModulo.Partidos)));
+            Assert.True(Ler(s => s.Query<AtribuicaoModel>().Any(w => w.Entidade.Id == grupo.Id)));
         }
 
         [Fact]
