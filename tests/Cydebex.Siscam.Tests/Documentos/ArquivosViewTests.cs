@@ -9,6 +9,7 @@ using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Tests.Desktop;
 using NHibernate.Linq;
@@ -32,6 +33,20 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// </summary>
         private DocumentoModel CriarDocumento(string sufixo, params string[] extensoes)
         {
+            var caminhos = new string[extensoes.Length];
+            for (var i = 0; i < extensoes.Length; i++)
+            {
+                caminhos[i] = Path.Combine(Path.GetTempPath(), "arquivo-" + sufixo + "-" + i + extensoes[i]);
+                File.WriteAllText(caminhos[i], "conteúdo " + i);
+            }
+            return CriarDocumentoComArquivos(sufixo, caminhos);
+        }
+
+        /// <summary>
+        /// As above, with the given files (named "Arquivo .ext").
+        /// </summary>
+        private DocumentoModel CriarDocumentoComArquivos(string sufixo, params string[] caminhos)
+        {
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
@@ -40,14 +55,45 @@ namespace Cydebex.Siscam.Tests.Documentos
                 var documento = new DocumentoModel(tipo, 7, new DateTime(2024, 4, 2)) { Assunto = "Assunto " + sufixo };
                 documento.Renomear();
                 sl.Get<DocumentoService>().Salvar(documento);
-                for (var i = 0; i < extensoes.Length; i++)
+                for (var i = 0; i < caminhos.Length; i++)
                 {
-                    var caminho = Path.Combine(Path.GetTempPath(), "arquivo-" + sufixo + "-" + i + extensoes[i]);
-                    File.WriteAllText(caminho, "conteúdo " + i);
-                    sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(new ArquivoDocumentoModel { Caminho = caminho, Descricao = "Arquivo " + extensoes[i], Documento = documento, Ordem = i, Publicar = true });
+                    sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(new ArquivoDocumentoModel { Caminho = caminhos[i], Descricao = "Arquivo " + Path.GetExtension(caminhos[i]), Documento = documento, Ordem = i, Publicar = true });
                 }
                 uow.Salvar();
                 return documento;
+            }
+        }
+
+        /// <summary>
+        /// A PDF in the temporary folder whose pages hold the given texts.
+        /// </summary>
+        private static string Pdf(string nome, params string[] paginas)
+        {
+            var caminho = Path.Combine(Path.GetTempPath(), nome + ".pdf");
+            using (var documento = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4))
+            using (var stream = new FileStream(caminho, FileMode.Create))
+            {
+                iTextSharp.text.pdf.PdfWriter.GetInstance(documento, stream);
+                documento.Open();
+                foreach (var pagina in paginas)
+                {
+                    documento.NewPage();
+                    documento.Add(new iTextSharp.text.Paragraph(pagina));
+                }
+                documento.Close();
+            }
+            return caminho;
+        }
+
+        /// <summary>
+        /// The texts of the pages of a stored file, through the program's file service.
+        /// </summary>
+        private string[] Paginas(ArquivoDocumentoModel arquivo)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var reader = new iTextSharp.text.pdf.PdfReader(sl.Get<ArquivoModelService>().Abrir(arquivo)))
+            {
+                return Enumerable.Range(1, reader.NumberOfPages).Select(p => iTextSharp.text.pdf.parser.PdfTextExtractor.GetTextFromPage(reader, p, new iTextSharp.text.pdf.parser.SimpleTextExtractionStrategy()).Trim()).ToArray();
             }
         }
 
@@ -138,6 +184,67 @@ namespace Cydebex.Siscam.Tests.Documentos
                 var arquivos = session.Query<ArquivoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).OrderBy(o => o.Ordem).ToList();
                 Assert.Equal(new[] { "Arquivo .pdf", "Arquivo .odt" }, arquivos.Select(s => s.Descricao));
                 Assert.Equal(new[] { 0, 1 }, arquivos.Select(s => s.Ordem));
+            }
+        }
+    
+        /// <summary>
+        /// The page count of the menu's Contagem de Arquivos, confirmed: a stored PDF without a count
+        /// gets its number of pages; a file that is no PDF though named so is logged and left at 0,
+        /// and the count goes on.
+        /// </summary>
+        [Fact]
+        public void ContagemArquivos_PdfContadoArquivoInvalidoIgnorado()
+        {
+            var sufixo = Apoio.Sufixo();
+            var invalido = Path.Combine(Path.GetTempPath(), "invalido-" + sufixo + ".pdf");
+            File.WriteAllText(invalido, "não é pdf");
+            var documento = CriarDocumentoComArquivos(sufixo, Pdf("contagem-" + sufixo, "um", "dois", "três"), invalido);
+            Exception erro = null;
+            var fim = false;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    // As the main menu opens a module's screen.
+                    var formulario = new Formulario<ContagemArquivosView>(sl, TipoModulo.ContagemArquivos) { Text = "Contagem de Arquivos" };
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            formulario.BeginInvoke(new Action(() =>
+                            {
+                                try
+                                {
+                                    ProgramaFixture.Controle<Button>(formulario, "ImportarButton").PerformClick();
+                                }
+                                catch (Exception ex)
+                                {
+                                    erro = ex;
+                                }
+                                fim = true;
+                            }));
+                            return false;
+                        case 1:
+                            if (!Tipos.Tela.Responder("Yes")) passo--;
+                            return false;
+                        default:
+                            return fim;
+                    }
+                });
+            }
+
+            // At the end the log is handed to the shell's text editor, which Mono's Process.Start
+            // refuses ("Access denied"); the counts are saved before.
+            Assert.True(erro == null || erro is System.ComponentModel.Win32Exception, erro?.ToString());
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var arquivos = session.Query<ArquivoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).OrderBy(o => o.Ordem).ToList();
+                Assert.Equal(new[] { 3, 0 }, arquivos.Select(s => s.Paginas));
             }
         }
     }
