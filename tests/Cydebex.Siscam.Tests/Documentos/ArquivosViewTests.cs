@@ -247,5 +247,92 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(new[] { 3, 0 }, arquivos.Select(s => s.Paginas));
             }
         }
-    }
+    
+        /// <summary>
+        /// Importar Documentos of the menu, confirmed: a .txt batch with a line of too few fields is
+        /// refused whole with the line's number; the batch mended imports its document with the
+        /// author named and the PDF found in the type's folder next to the batch file.
+        /// </summary>
+        [Fact]
+        public void ImportarDocumentos_LinhaIncompletaRecusadaLoteImportadoComArquivo()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Decreto " + sufixo);
+                // As the type editor saves an empty abbreviation.
+                tipo.Sigla = string.Empty;
+                uow.Salvar();
+            }
+            var pasta = Path.Combine(Path.GetTempPath(), "importar-" + sufixo);
+            Directory.CreateDirectory(Path.Combine(pasta, tipo.Descricao, "2023"));
+            File.Copy(Pdf("importar-" + sufixo, "Decreto importado"), Path.Combine(pasta, tipo.Descricao, "2023", "0005.pdf"));
+            var linha = tipo.Descricao + "|Importado " + sufixo + "|5|2023|10/03/2023|Autor " + sufixo;
+            var incompleto = Path.Combine(pasta, "incompleto.txt");
+            File.WriteAllLines(incompleto, new[] { linha, "Decreto|sem campos" });
+            var lote = Path.Combine(pasta, "lote.txt");
+            File.WriteAllLines(lote, new[] { linha });
+
+            string recusa = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ImportarDocumentosView>(sl, TipoModulo.ImportarDocumentos) { Text = "Importar Documentos" };
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var arquivo = ProgramaFixture.Controle<TextBoxEx>(formulario, "LoteTextBox");
+                    var importar = ProgramaFixture.Controle<Button>(formulario, "ImportarButton");
+                    switch (passo++)
+                    {
+                        case 0:
+                            arquivo.Text = incompleto;
+                            // Clicked from the message loop, so its question and messages are
+                            // answered at the next steps.
+                            formulario.BeginInvoke(new Action(importar.PerformClick));
+                            return false;
+                        case 1:
+                        case 4:
+                            if (!Tipos.Tela.Responder("Yes")) passo--;
+                            return false;
+                        case 2:
+                            if ((recusa = ProgramaFixture.FecharMensagem()) == null) passo--;
+                            return false;
+                        case 3:
+                            // The progress window closed.
+                            if (Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                            {
+                                passo--;
+                                return false;
+                            }
+                            arquivo.Text = lote;
+                            formulario.BeginInvoke(new Action(importar.PerformClick));
+                            return false;
+                        default:
+                            // All imported: the screen closes itself.
+                            return !formulario.Visible;
+                    }
+                });
+            }
+
+            Assert.Equal("Problema na linha 2", recusa);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal("Importado " + sufixo, documento.Assunto);
+                Assert.Equal(5, documento.Numero);
+                Assert.Equal(2023, documento.Ano);
+                Assert.Equal(new DateTime(2023, 3, 10), documento.Data);
+                Assert.Equal("Autor " + sufixo, documento.Autores.Single().Autor.Nome);
+                Assert.Equal(new[] { "Decreto importado" }, Paginas(documento.Arquivos.Single()));
+            }
+        }
+}
 }
