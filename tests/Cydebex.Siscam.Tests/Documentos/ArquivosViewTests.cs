@@ -51,16 +51,48 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 Apoio.Entrar(sl);
-                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
-                var documento = new DocumentoModel(tipo, 7, new DateTime(2024, 4, 2)) { Assunto = "Assunto " + sufixo };
-                documento.Renomear();
-                sl.Get<DocumentoService>().Salvar(documento);
-                for (var i = 0; i < caminhos.Length; i++)
-                {
-                    sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(new ArquivoDocumentoModel { Caminho = caminhos[i], Descricao = "Arquivo " + Path.GetExtension(caminhos[i]), Documento = documento, Ordem = i, Publicar = true });
-                }
+                var documento = SalvarDocumento(sl, Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo), 7, sufixo, caminhos);
                 uow.Salvar();
                 return documento;
+            }
+        }
+
+        /// <summary>
+        /// A document of the type, numbered numero/2024, with the given files (named "Arquivo .ext").
+        /// </summary>
+        private static DocumentoModel SalvarDocumento(IServiceLocator sl, TipoDocumentoModel tipo, int numero, string sufixo, params string[] caminhos)
+        {
+            var documento = new DocumentoModel(tipo, numero, new DateTime(2024, 4, 2)) { Assunto = "Assunto " + sufixo };
+            documento.Renomear();
+            sl.Get<DocumentoService>().Salvar(documento);
+            for (var i = 0; i < caminhos.Length; i++)
+            {
+                sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(new ArquivoDocumentoModel { Caminho = caminhos[i], Descricao = "Arquivo " + Path.GetExtension(caminhos[i]), Documento = documento, Ordem = i, Publicar = true });
+            }
+            return documento;
+        }
+
+        /// <summary>
+        /// The page operations window of a document's first file, as the program opens a window by
+        /// its key, with the document and file of the window's own session.
+        /// </summary>
+        private static Formulario<ArquivoOperacoesView> Operacoes(IServiceLocator sl, ArquivoOperacoesView.Modo modo, DocumentoModel documento, string titulo)
+        {
+            var formulario = new Formulario<ArquivoOperacoesView>(sl, TipoModulo.ArquivoOperacoes) { Text = titulo };
+            var session = formulario.Controle.Session;
+            var arquivo = session.Query<ArquivoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).OrderBy(o => o.Ordem).First();
+            formulario.Controle.Carregar(modo, session.Get<DocumentoModel>(documento.Id), arquivo);
+            return formulario;
+        }
+
+        /// <summary>
+        /// The texts of the pages of each file of the document, in order.
+        /// </summary>
+        private List<string[]> PaginasDosArquivos(DocumentoModel documento)
+        {
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                return session.Query<ArquivoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).OrderBy(o => o.Ordem).ToList().Select(Paginas).ToList();
             }
         }
 
@@ -333,6 +365,96 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal("Autor " + sufixo, documento.Autores.Single().Autor.Nome);
                 Assert.Equal(new[] { "Decreto importado" }, Paginas(documento.Arquivos.Single()));
             }
+        }
+
+        /// <summary>
+        /// Excluir Páginas of a document's PDF: a range that takes every page saves nothing and
+        /// closes; page 2 of three deleted gives a new file of the document holding pages 1 and 3.
+        /// </summary>
+        [Fact]
+        public void ExcluirPaginas_TodasNadaSalvoUmaPaginaNovoArquivoSemEla()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumentoComArquivos(sufixo, Pdf("excluir-" + sufixo, "um", "dois", "três"));
+            foreach (var intervalo in new[] { "3-1", "2" })
+            {
+                var passo = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() => Operacoes(sl, ArquivoOperacoesView.Modo.PdfExcluir, documento, "Excluir Páginas"), formulario =>
+                    {
+                        if (passo++ > 0) return !formulario.Visible;
+                        ProgramaFixture.Controle<TextBox>(formulario, "ExcluirPdfIntervaloPaginasTextBox").Text = intervalo;
+                        ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick();
+                        return false;
+                    });
+                }
+                if (intervalo == "3-1") Assert.Single(PaginasDosArquivos(documento));
+            }
+
+            var arquivos = PaginasDosArquivos(documento);
+            Assert.Equal(2, arquivos.Count);
+            Assert.Equal(new[] { "um", "três" }, arquivos[1]);
+        }
+
+        /// <summary>
+        /// Incluir Páginas of a document's PDF from page 2, taken from another document of the type
+        /// picked by number and year: a new file of the document holds page 1, the other's page,
+        /// then page 2.
+        /// </summary>
+        [Fact]
+        public void IncluirPaginas_DeOutroDocumentoAPartirDaPagina2()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                documento = SalvarDocumento(sl, tipo, 7, sufixo, Pdf("incluir-" + sufixo, "um", "dois"));
+                SalvarDocumento(sl, tipo, 8, sufixo, Pdf("outro-" + sufixo, "outro"));
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Operacoes(sl, ArquivoOperacoesView.Modo.PdfIncluir, documento, "Incluir Páginas"), formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            ProgramaFixture.Controle<RadioButton>(formulario, "IncluirPdfPartirPaginaRadioButton").Checked = true;
+                            ProgramaFixture.Controle<TextBox>(formulario, "IncluirPdfPartirPaginaTextBox").Text = "2";
+                            ProgramaFixture.Controle<RadioButton>(formulario, "IncluirPdfDispositivoDocumentoRadioButton").Checked = true;
+                            // The picker opens modally: answered at the next step.
+                            formulario.BeginInvoke(new Action(ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick));
+                            return false;
+                        case 1:
+                            var importar = Application.OpenForms.OfType<Formulario<ArquivosImportarView>>().SingleOrDefault();
+                            if (importar == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "NumeroTextBox").Text = "8";
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "AnoTextBox").Text = "2024";
+                            ProgramaFixture.Controle<Button>(importar, "PesquisarButton").PerformClick();
+                            ProgramaFixture.Controle<DataGridView>(importar, "ArquivosGridView").Rows[0].Selected = true;
+                            ProgramaFixture.Controle<Button>(importar, "OkButton").PerformClick();
+                            return false;
+                        default:
+                            return !formulario.Visible;
+                    }
+                });
+            }
+
+            var arquivos = PaginasDosArquivos(documento);
+            Assert.Equal(2, arquivos.Count);
+            Assert.Equal(new[] { "um", "outro", "dois" }, arquivos[1]);
         }
 }
 }
