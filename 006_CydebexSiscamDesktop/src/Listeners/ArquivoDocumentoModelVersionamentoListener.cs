@@ -27,7 +27,11 @@ namespace Cydebex.Siscam.Desktop.Listeners
         {
             if (_configuracoes.ArmazenamentoVersionamento && !arquivo.EmBanco && (!string.IsNullOrEmpty(arquivo.Caminho) || arquivo.Stream != null))
             {
-                _arquivoModelService.Versionar(arquivo);
+                // The flush has already given the entity its next version: the copy is made under
+                // the version the row still has.
+                var anterior = arquivo.Clonar();
+                anterior.Versao = e.OldState != null ? (int) e.OldState[e.Persister.VersionProperty] : arquivo.Versao;
+                _arquivoModelService.Versionar(anterior);
             }
             return false;
         }

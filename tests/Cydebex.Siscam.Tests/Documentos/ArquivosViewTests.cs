@@ -1,4 +1,5 @@
 using System;
+using Autofac;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -12,6 +13,7 @@ using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Texto;
 using NHibernate.Linq;
 using Xunit;
 
@@ -113,6 +115,20 @@ namespace Cydebex.Siscam.Tests.Documentos
                     documento.Add(new iTextSharp.text.Paragraph(pagina));
                 }
                 documento.Close();
+            }
+            return caminho;
+        }
+
+        /// <summary>
+        /// A .docx in the temporary folder holding the text.
+        /// </summary>
+        private static string Docx(string nome, string texto)
+        {
+            var caminho = Path.Combine(Path.GetTempPath(), nome + ".docx");
+            using (var documento = DocumentoTexto.Criar(caminho))
+            {
+                documento.Escrever(new DocumentoTextoItem { Valor = texto });
+                documento.Salvar();
             }
             return caminho;
         }
@@ -455,6 +471,77 @@ namespace Cydebex.Siscam.Tests.Documentos
             var arquivos = PaginasDosArquivos(documento);
             Assert.Equal(2, arquivos.Count);
             Assert.Equal(new[] { "um", "outro", "dois" }, arquivos[1]);
+        }
+
+        /// <summary>
+        /// The versions of a document's file kept by the file store's versioning: after the file's
+        /// content is replaced, its earlier version is listed; a search for a word no version
+        /// holds lists none, one for the earlier text lists it again.
+        /// </summary>
+        [Fact]
+        public void Versoes_VersaoAnteriorListadaEPesquisadaPeloConteudo()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumentoComArquivos(sufixo, Docx("versao1-" + sufixo, "Texto antigo"));
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var versionamento = configuracao.ArmazenamentoVersionamento;
+            var listadas = new List<int>();
+            var passo = 0;
+            configuracao.ArmazenamentoVersionamento = true;
+            try
+            {
+                // The file's content replaced, as the program saves an edited file.
+                using (var sl = _programa.NovoEscopo())
+                using (var uow = sl.Get<UnidadeTrabalho>())
+                {
+                    Apoio.Entrar(sl);
+                    var arquivo = sl.Get<NHibernate.ISession>().Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                    arquivo.Caminho = Docx("versao2-" + sufixo, "Texto novo");
+                    arquivo.Data = DateTime.Now;
+                    sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(arquivo);
+                    uow.Salvar();
+                }
+
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ArquivosVersoesView>(sl, TipoModulo.ArquivosVersoes) { Text = "Versões" };
+                        // Loaded once its window exists: a task reads the versions and hands each
+                        // to the window (Invoke), which needs the window's handle.
+                        formulario.Load += (o, e) => formulario.Controle.Carregar(formulario.Controle.Session.Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var grade = ProgramaFixture.Controle<DataGridView>(formulario, "ListaGridView");
+                        var conteudo = ProgramaFixture.Controle<TextBox>(formulario, "ConteudoTextBox");
+                        var pesquisar = ProgramaFixture.Controle<Button>(formulario, "PesquisarButton");
+                        // The versions are read, and searched, by a task of their own.
+                        if (grade.Rows.Count == 0 && passo == 0 || !pesquisar.Enabled) return false;
+                        listadas.Add(grade.Rows.Count);
+                        switch (passo++)
+                        {
+                            case 0:
+                                conteudo.Text = "inexistente";
+                                pesquisar.PerformClick();
+                                return false;
+                            case 1:
+                                conteudo.Text = "antigo";
+                                pesquisar.PerformClick();
+                                return false;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.ArmazenamentoVersionamento = versionamento;
+            }
+
+            Assert.Equal(new[] { 1, 0, 1 }, listadas);
         }
 }
 }
