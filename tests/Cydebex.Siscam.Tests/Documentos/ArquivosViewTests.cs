@@ -3,6 +3,7 @@ using Autofac;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -542,6 +543,62 @@ namespace Cydebex.Siscam.Tests.Documentos
             }
 
             Assert.Equal(new[] { 1, 0, 1 }, listadas);
+        }
+
+        /// <summary>
+        /// Exportar Arquivos of the list's operations menu, for the selected document, to the folder
+        /// chosen: each file is named by its order, number and year; exported again, the names
+        /// taken are kept and the copies get the next free order.
+        /// </summary>
+        [Fact]
+        public void ExportarArquivos_DaSelecaoParaAPastaSemSobrescrever()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumento(sufixo, ".txt", ".odt");
+            var pasta = Path.Combine(Path.GetTempPath(), "exportar-" + sufixo);
+            Directory.CreateDirectory(pasta);
+            var exportacoes = 0;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, documento.TipoDocumento), formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<RegexMaskedTextBox>(lista, "AnoInicialTextBox").Text = "2024";
+                            CadastroDocumentoTests.Campo<RegexMaskedTextBox>(lista, "AnoFinalTextBox").Text = string.Empty;
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                            // The folder dialog opens modally: answered at the next step.
+                            formulario.BeginInvoke(new Action(CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, "OperacoesExportarArquivosMenuItem").PerformClick));
+                            return false;
+                        case 1:
+                            // Mono's folder dialog: the folder chosen and confirmed.
+                            var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                            if (dialogo == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var escolha = dialogo.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+                            typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(escolha, pasta);
+                            dialogo.DialogResult = DialogResult.OK;
+                            return false;
+                        default:
+                            // The progress window closed.
+                            if (Application.OpenForms.Cast<Form>().Any(f => f.Modal)) return false;
+                            if (++exportacoes == 2) return true;
+                            passo = 0;
+                            return false;
+                    }
+                });
+            }
+
+            Assert.Equal(new[] { "00000072024.txt", "01000072024.odt", "01000072024.txt", "02000072024.odt" }, Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(o => o));
+            Assert.Equal("conteúdo 0", File.ReadAllText(Path.Combine(pasta, "01000072024.txt")));
         }
 }
 }
