@@ -12,6 +12,7 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views.Documentos;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Texto;
@@ -599,6 +600,103 @@ namespace Cydebex.Siscam.Tests.Documentos
 
             Assert.Equal(new[] { "00000072024.txt", "01000072024.odt", "01000072024.txt", "02000072024.odt" }, Directory.GetFiles(pasta).Select(Path.GetFileName).OrderBy(o => o));
             Assert.Equal("conteúdo 0", File.ReadAllText(Path.Combine(pasta, "01000072024.txt")));
+        }
+
+        /// <summary>
+        /// A document edited from its type's list: Incluir "Do Documento..." of its files picks
+        /// another document of the type by number and year and one of its files; saved, the
+        /// document holds a copy of that file.
+        /// </summary>
+        [Fact]
+        public void CadastroIncluirArquivoDeOutroDocumento_CopiaSalvaNoDocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            var caminho = Path.Combine(Path.GetTempPath(), "outro-" + sufixo + ".txt");
+            File.WriteAllText(caminho, "conteúdo do outro");
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                // A type with files, as the type editor saves it.
+                tipo.Flags.TemArquivos = true;
+                documento = SalvarDocumento(sl, tipo, 7, sufixo);
+                SalvarDocumento(sl, tipo, 8, sufixo, caminho);
+                uow.Salvar();
+            }
+
+            Exception erro = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, documento.TipoDocumento), formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    var cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().SingleOrDefault();
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<RegexMaskedTextBox>(lista, "AnoInicialTextBox").Text = "2024";
+                            CadastroDocumentoTests.Campo<RegexMaskedTextBox>(lista, "AnoFinalTextBox").Text = string.Empty;
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
+                            var linha = grade.Rows.Cast<DataGridViewRow>().Single(r => ((DocumentoViewModel) r.DataBoundItem).Dados.Id == documento.Id);
+                            grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            // The picker opens modally: answered at the next step.
+                            cadastro.BeginInvoke(new Action(CadastroDocumentoTests.Campo<ToolStripMenuItem>(cadastro.Controle, "_acoesIncluirDocumento").PerformClick));
+                            return false;
+                        case 2:
+                            var importar = Application.OpenForms.OfType<Formulario<ArquivosImportarView>>().SingleOrDefault();
+                            if (importar == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "NumeroTextBox").Text = "8";
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "AnoTextBox").Text = "2024";
+                            ProgramaFixture.Controle<Button>(importar, "PesquisarButton").PerformClick();
+                            ProgramaFixture.Controle<DataGridView>(importar, "ArquivosGridView").Rows[0].Selected = true;
+                            ProgramaFixture.Controle<Button>(importar, "OkButton").PerformClick();
+                            return false;
+                        case 3:
+                            if (Application.OpenForms.OfType<Formulario<ArquivosImportarView>>().Any())
+                            {
+                                passo--;
+                                return false;
+                            }
+                            try
+                            {
+                                CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                            }
+                            catch (Exception ex)
+                            {
+                                erro = ex;
+                            }
+                            cadastro.Close();
+                            return false;
+                        default:
+                            // The message of a failed save, closed.
+                            return ProgramaFixture.FecharMensagem() == null;
+                    }
+                });
+            }
+
+            Assert.Null(erro);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var arquivo = session.Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal("Arquivo .txt", arquivo.Descricao);
+            }
+            using (var sl = _programa.NovoEscopo())
+            {
+                var arquivo = sl.Get<NHibernate.ISession>().Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal("conteúdo do outro", File.ReadAllText(sl.Get<ArquivoModelService>().Abrir(arquivo)));
+            }
         }
 }
 }

@@ -147,9 +147,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             foreach (ArquivoDocumentoModel item in lista)
             {
-                // Evicting detaches the item from Session before it is fetched again through
-                // Extensions.Get.
-                Session.Evict(item);
+                // The picker shares this Session: the item is refreshed from its row before it is
+                // fetched through Extensions.Get (evicted, its document's file list kept the
+                // detached copy, and the save cascaded to it next to the one fetched again).
+                Session.Refresh(item);
                 ArquivoDocumentoModel arquivo = Extensions.Get<ArquivoDocumentoModel>(Session, item);
                 arquivo.Caminho = ArquivoModelService.AbrirTemporario(arquivo);
                 // Any failure while loading or saving the text is swallowed, so a file that cannot
