@@ -698,5 +698,97 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal("conteúdo do outro", File.ReadAllText(sl.Get<ArquivoModelService>().Abrir(arquivo)));
             }
         }
+
+        /// <summary>
+        /// Importar Documentos of a .csv batch, confirmed: a header without the required columns
+        /// is refused with the program's message; a header naming its columns imports the row's
+        /// document with its observations and the PDF named number plus year in the type's folder.
+        /// </summary>
+        [Fact]
+        public void ImportarDocumentosCsv_CabecalhoIncompletoRecusadoLinhaImportada()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Lei " + sufixo);
+                // As the type editor saves an empty abbreviation.
+                tipo.Sigla = string.Empty;
+                uow.Salvar();
+            }
+            var pasta = Path.Combine(Path.GetTempPath(), "importar-csv-" + sufixo);
+            Directory.CreateDirectory(Path.Combine(pasta, tipo.Descricao));
+            File.Copy(Pdf("importar-csv-" + sufixo, "Lei importada"), Path.Combine(pasta, tipo.Descricao, "00122022.pdf"));
+            var incompleto = Path.Combine(pasta, "incompleto.csv");
+            File.WriteAllLines(incompleto, new[] { "TipoDocumento;Numero;Assunto;Observacoes", tipo.Descricao + ";12;Importada " + sufixo + ";Obs" });
+            var lote = Path.Combine(pasta, "lote.csv");
+            File.WriteAllLines(lote, new[] { "TipoDocumento;Numero;Ano;Data;Assunto;Observacoes", tipo.Descricao + ";12;2022;05/06/2022;Importada " + sufixo + ";Observação " + sufixo });
+
+            string recusa = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ImportarDocumentosView>(sl, TipoModulo.ImportarDocumentos) { Text = "Importar Documentos" };
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var arquivo = ProgramaFixture.Controle<TextBoxEx>(formulario, "LoteTextBox");
+                    var importar = ProgramaFixture.Controle<Button>(formulario, "ImportarButton");
+                    switch (passo++)
+                    {
+                        case 0:
+                            arquivo.Text = incompleto;
+                            // The refusal is shown and thrown on: caught here, off the message loop.
+                            formulario.BeginInvoke(new Action(() =>
+                            {
+                                try
+                                {
+                                    importar.PerformClick();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }));
+                            return false;
+                        case 1:
+                        case 4:
+                            if (!Tipos.Tela.Responder("Yes")) passo--;
+                            return false;
+                        case 2:
+                            if ((recusa = ProgramaFixture.FecharMensagem()) == null) passo--;
+                            return false;
+                        case 3:
+                            if (Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                            {
+                                passo--;
+                                return false;
+                            }
+                            arquivo.Text = lote;
+                            formulario.BeginInvoke(new Action(importar.PerformClick));
+                            return false;
+                        default:
+                            // All imported: the screen closes itself.
+                            return !formulario.Visible;
+                    }
+                });
+            }
+
+            Assert.Equal("Campos requeridos faltantes", recusa);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal("Importada " + sufixo, documento.Assunto);
+                Assert.Equal("Observação " + sufixo, documento.Observacoes);
+                Assert.Equal(12, documento.Numero);
+                Assert.Equal(new DateTime(2022, 6, 5), documento.Data);
+                Assert.Equal(new[] { "Lei importada" }, Paginas(documento.Arquivos.Single()));
+            }
+        }
 }
 }
