@@ -300,8 +300,9 @@ namespace Cydebex.Siscam.Tests.Documentos
     
         /// <summary>
         /// Importar Documentos of the menu, confirmed: a .txt batch with a line of too few fields is
-        /// refused whole with the line's number; the batch mended imports its document with the
-        /// author named and the PDF found in the type's folder next to the batch file.
+        /// refused whole with the line's number; the batch mended, chosen through the "..." file
+        /// dialog, imports its document with the author named and the PDF found in the type's
+        /// folder next to the batch file.
         /// </summary>
         [Fact]
         public void ImportarDocumentos_LinhaIncompletaRecusadaLoteImportadoComArquivo()
@@ -349,7 +350,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                             formulario.BeginInvoke(new Action(importar.PerformClick));
                             return false;
                         case 1:
-                        case 4:
+                        case 6:
                             if (!Tipos.Tela.Responder("Yes")) passo--;
                             return false;
                         case 2:
@@ -362,7 +363,18 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 passo--;
                                 return false;
                             }
-                            arquivo.Text = lote;
+                            // The batch file chosen through the "..." button's file dialog.
+                            formulario.BeginInvoke(new Action(ProgramaFixture.Controle<Button>(formulario, "LoteButton").PerformClick));
+                            return false;
+                        case 4:
+                            if (!Usuarios.Tela.EscolherArquivo(lote)) passo--;
+                            return false;
+                        case 5:
+                            if (Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                            {
+                                passo--;
+                                return false;
+                            }
                             formulario.BeginInvoke(new Action(importar.PerformClick));
                             return false;
                         default:
