@@ -26,12 +26,8 @@ namespace Cydebex.Siscam.Tests.Tipos
     {
         public static IServiceLocator Entrar(ProgramaFixture programa)
         {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("pt-BR");
             var sl = programa.NovoEscopo();
-            sl.Bind(locator => new Brasao(locator.Get<Configuracao2>().Brasao, locator.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
-            var usuario = sl.Get<ISession>().Query<UsuarioModel>().Single(w => w.Login == BancoDadosFixture.Administrador[0]);
-            sl.Bind(locator => usuario, ServiceLocatorReuse.Singleton);
-            sl.Get<PermissaoService>().Login(usuario);
+            Documentos.Apoio.Entrar(sl);
             return sl;
         }
 

@@ -25,13 +25,9 @@ namespace Cydebex.Siscam.Tests.Usuarios
 {
     internal static class Tela
     {
-        public static UsuarioModel Entrar(IServiceLocator sl, string login = null)
+        public static UsuarioModel Entrar(IServiceLocator sl)
         {
-            login = login ?? BancoDadosFixture.Administrador[0];
-            var usuario = sl.Get<ISession>().Query<UsuarioModel>().Single(w => w.Login == login);
-            sl.Bind(l => usuario, ServiceLocatorReuse.Singleton);
-            sl.Get<PermissaoService>().Login(usuario);
-            return usuario;
+            return Documentos.Apoio.Entrar(sl);
         }
 
         public static void Executar<T>(IServiceLocator sl, TipoModulo modulo, Action<T> carregar, params Func<Formulario<T>, bool>[] passos) where T : BaseView
