@@ -30,6 +30,8 @@ using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Protocolos.LoteView;
 using EtiquetasView = Cydebex.Siscam.Desktop.Views.Protocolos.EtiquetasView;
+using CadastrarEnviarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarEnviarView;
+using EnviarView = Cydebex.Siscam.Desktop.Views.Protocolos.EnviarView;
 using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
 using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
 using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
@@ -125,6 +127,115 @@ namespace Cydebex.Siscam.Tests.Protocolos
             }
         }
     
+        /// <summary>
+        /// With the setting ProtocoloCadastrarEnviar, protocolling from the list opens the document
+        /// form with its Tramitação tab (CadastrarEnviarView + EnviarView): a recipient chosen and
+        /// "use the author" as sender, OK with no author on the document is refused at the author
+        /// control; with an author added the document is saved with its first routing step, sent by
+        /// that author to the recipient.
+        /// </summary>
+        [Fact]
+        public void Protocolo_CadastrarEnviar_GravaODocumentoComAPrimeiraTramitacao()
+        {
+            var tipo = NovoTipoProtocolado();
+            // A type with authors: its form has the Autores tab the sender check points at.
+            Tela.Gravar(_programa, session => session.Get<TipoDocumentoModel>(tipo.Id).Flags.TemAutorias = true);
+            var sufixo = Apoio.Sufixo();
+            var assunto = "Enviar " + sufixo;
+            AutorModel autor, destinatario;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                autor = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Gabinete " + sufixo, Apelido = "Gabinete " + sufixo, Publicar = true };
+                destinatario = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Secretaria " + sufixo, Apelido = "Secretaria " + sufixo, Publicar = true };
+                sl.Get<IRepositorio<AutorModel>>().Salvar(autor);
+                sl.Get<IRepositorio<AutorModel>>().Salvar(destinatario);
+                uow.Salvar();
+            }
+
+            ValidacaoExcecao recusa = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                var configuracao = sl.Get<Configuracao2>();
+                var anterior = configuracao.ProtocoloCadastrarEnviar;
+                configuracao.ProtocoloCadastrarEnviar = true;
+                try
+                {
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoNumeracaoModel>(tipo.TipoNumeracaoProtocolo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        switch (passo)
+                        {
+                            case 0:
+                                passo++;
+                                Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                passo++;
+                                var cadastro = Tela.Aberto<ProtocolosCadastrarView>().Controle;
+                                var documentos = Tela.Controle<ComboBox>(cadastro, "DocumentoComboBox");
+                                documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == tipo.Descricao);
+                                Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "32";
+                                // The document form opens as a dialog, answered by the next step.
+                                Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                                cadastro.ParentForm.Close();
+                                return false;
+                            case 2:
+                                // Opened as the document form, of the key DocumentosEnvioCadastro.
+                                var documento = Tela.Aberto<DocumentosCadastrarView>();
+                                if (documento == null) return false;
+                                Assert.IsType<CadastrarEnviarView>(documento.Controle);
+                                passo++;
+                                Tela.Campo<MemoTextBox>(documento.Controle, "AssuntoTextBox").Text = assunto;
+                                var enviar = Tela.Campo<EnviarView>(documento.Controle, "Enviar");
+                                var destinatarios = Tela.Controle<ComboBox>(enviar, "DestinatarioAutorComboBox");
+                                destinatarios.SelectedIndex = destinatarios.Items.Cast<AutorViewModel>().ToList().FindIndex(f => f.Id == destinatario.Id);
+                                // Saving may ask or tell (modal): clicked outside this step.
+                                documento.BeginInvoke((Action)(() =>
+                                {
+                                    try { Tela.Campo<Button>(documento.Controle, "OkButton").PerformClick(); }
+                                    catch (ValidacaoExcecao ex) { recusa = ex; }
+                                }));
+                                return false;
+                            case 3:
+                                if (recusa == null) return false;
+                                passo++;
+                                documento = Tela.Aberto<DocumentosCadastrarView>();
+                                Tela.Campo<AutorControl>(documento.Controle, "autorControl1").Autor = autor;
+                                Tela.Item(documento, "AutoresAcoesIncluirToolButton").PerformClick();
+                                documento.BeginInvoke((Action)(() => Tela.Campo<Button>(documento.Controle, "OkButton").PerformClick()));
+                                return false;
+                            default:
+                                return Tela.Aberto<DocumentosCadastrarView>() == null && passo++ > 6;
+                        }
+                    });
+                }
+                finally
+                {
+                    configuracao.ProtocoloCadastrarEnviar = anterior;
+                }
+            }
+
+            Assert.Equal("autorControl1", recusa.Controle.Name);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal(assunto, documento.Assunto);
+                Assert.Equal(32, documento.Protocolo.Numero);
+                var tramite = session.Query<TramitacaoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal(1, tramite.Sequencia);
+                Assert.Equal(autor.Id, tramite.Remetente.Id);
+                Assert.Equal(destinatario.Id, tramite.Destinatario.Id);
+            }
+        }
+
         /// <summary>
         /// A dispatch sent by the administrator (internal or preliminary) of a new document type the
         /// administrator is attributed to handle.

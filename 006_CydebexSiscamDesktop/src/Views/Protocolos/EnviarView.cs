@@ -277,6 +277,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// </summary>
         private void RemetenteTipoAutorListaSourceChanged(object sender, System.EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (RemetenteTipoAutorListaSource.Position < 0) return;
             var current = RemetenteTipoAutorListaSource.Current as TipoAutorDescricao;
             if (current == null)
             {
@@ -290,6 +292,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
 
         private void DestinatarioTipoAutorListaSourceChanged(object sender, System.EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (DestinatarioTipoAutorListaSource.Position < 0) return;
             var current = DestinatarioTipoAutorListaSource.Current as TipoAutorDescricao;
             if (current == null)
             {
@@ -326,7 +330,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         /// </summary>
         private void DestinatarioAutorListaSourceChanged(object sender, System.EventArgs e)
         {
-            var autorAtual = DestinatarioAutorListaSource.Current as AutorViewModel;
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            var autorAtual = DestinatarioAutorListaSource.Position < 0 ? null : DestinatarioAutorListaSource.Current as AutorViewModel;
             if (autorAtual == null)
             {
                 // With no recipient, no objectives are offered.
