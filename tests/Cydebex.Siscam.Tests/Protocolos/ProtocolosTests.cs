@@ -838,6 +838,113 @@ namespace Cydebex.Siscam.Tests.Protocolos
         }
 
         /// <summary>
+        /// The relations of the search (detailed, summary, tabulated) and the receipt and Informs
+        /// label of the selected row, each shown in RelatorioView with the protocolled document's
+        /// subject; the label asks how many to skip and how many copies (none skipped, two copies:
+        /// the subject twice).
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesRelacaoDetalhadaMenuItem", 1)]
+        [InlineData("AcoesRelacaoResumidaMenuItem", 1)]
+        [InlineData("AcoesRelacaoTabuladaMenuItem", 1)]
+        [InlineData("AcoesComprovanteMenuItem", 1)]
+        [InlineData("AcoesEtiquetaInformsMenuItem", 2)]
+        public void Protocolo_RelacoesComprovanteEEtiqueta_MostramOAssunto(string item, int vezes)
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Relação " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var texto = string.Empty;
+            var respostas = new System.Collections.Generic.Queue<string>(new[] { "0", "2" });
+
+            ExecutarProtocolos(tipo,
+                formulario =>
+                {
+                    Tela.Item(formulario, item).PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    // The label's questions (InputForm, modal on the list's thread).
+                    var pergunta = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
+                    if (pergunta != null)
+                    {
+                        Tela.Controle<TextBox>(pergunta, "InputTextBox").Text = respostas.Dequeue();
+                        Tela.Controle<Button>(pergunta, "OkButton").PerformClick();
+                        return false;
+                    }
+                    var relatorio = Tela.Aberto<RelatorioView>();
+                    if (relatorio == null) return false;
+                    var arquivo = Path.GetTempFileName();
+                    var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                    ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                    texto = File.ReadAllText(arquivo);
+                    File.Delete(arquivo);
+                    relatorio.BeginInvoke((Action)relatorio.Close);
+                    return true;
+                },
+                formulario => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Equal(vezes, texto.Split(new[] { assunto }, StringSplitOptions.None).Length - 1);
+        }
+
+        /// <summary>
+        /// The toolbar's Documento, Arquivos, Tramitações and Vínculos buttons open, on the selected
+        /// row, the document form, its files, its routing steps and its links, each on the
+        /// protocol's document.
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesDocumentoToolButton", typeof(DocumentosCadastrarView))]
+        [InlineData("AcoesArquivosToolButton", typeof(global::Cydebex.Siscam.Desktop.Views.Documentos.ArquivosView))]
+        [InlineData("AcoesTramitacoesToolButton", typeof(global::Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView))]
+        [InlineData("AcoesVinculosToolButton", typeof(global::Cydebex.Siscam.Desktop.Views.Documentos.VinculosView))]
+        public void Protocolo_BotoesDaLista_AbremATelaNoDocumento(string item, Type tela)
+        {
+            var tipo = NovoTipoProtocolado();
+            var id = NovoProtocolo(tipo, "Botão " + Apoio.Sufixo());
+            DocumentoModel documento = null;
+            // The installation's link type for simple links, which the links window reads.
+            TipoDocumentoVinculoModel normal = null;
+            Tela.Gravar(_programa, session =>
+            {
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = session.Get<TipoDocumentoModel>(tipo.Id), Filho = session.Get<TipoDocumentoModel>(tipo.Id) }) { Descricao = "Normal " + id, Descricoes = "Normal " + id };
+                session.Save(normal);
+            });
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        // A failure would be told in a message box (modal): clicked outside this step.
+                        formulario.BeginInvoke((Action)(() => Tela.Item(formulario, item).PerformClick()));
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var aberta = Application.OpenForms.Cast<Form>().Where(f => f != formulario)
+                            .Select(f => f.Controls.OfType<BaseView>().FirstOrDefault()).FirstOrDefault(v => v != null && v.GetType() == tela);
+                        if (aberta == null) return false;
+                        documento = (aberta as DocumentosCadastrarView)?.Documento ?? Tela.Campo<DocumentoModel>(aberta, "_documento");
+                        aberta.ParentForm.Close();
+                        return true;
+                    });
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(session.Get<ProtocoloModel>(id).Documento.Id, documento.Id);
+            }
+        }
+
+        /// <summary>
         /// Mono's open-file dialog (a form of its own, modal): the file's full path typed in its
         /// name box and Open pressed; false while none is open.
         /// </summary>

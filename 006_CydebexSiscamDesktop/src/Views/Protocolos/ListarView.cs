@@ -1476,7 +1476,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
                 var s = t.Controle.Session;
                 // The routing view receives the document through its own session, so it does not
                 // share this view's instance.
-                t.Controle.Carregar(s.Get<DocumentoModel>(documento));
+                t.Controle.Carregar(Extensions.Get<DocumentoModel>(s, documento));
                 t.Show(ParentForm);
             }
         }
@@ -1690,7 +1690,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
             var t = ObterNovoForm<VinculosView>(TipoModulo.DocumentosVinculos, protocolo.Dados.Documento.DescricaoCompleta, protocolo.Dados.Documento);
             var s = t.Controle.Session;
-            t.Controle.Carregar(s.Get<DocumentoModel>(protocolo.Dados.Documento));
+            t.Controle.Carregar(Extensions.Get<DocumentoModel>(s, protocolo.Dados.Documento));
             t.Show(ParentForm);
         }
 
