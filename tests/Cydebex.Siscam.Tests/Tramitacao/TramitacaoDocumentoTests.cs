@@ -465,6 +465,150 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// A document's routing steps as the main menu reaches them: the type's document list,
+        /// searched, its routing button on the document; then the given steps on the routing list.
+        /// </summary>
+        private void ExecutarTramitacoes(DocumentoModel documento, params Func<Form, TramitacoesListarView, bool>[] passos)
+        {
+            var passo = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, documento.TipoDocumento), formulario =>
+                {
+                    if (passo == -1)
+                    {
+                        var documentos = (DocumentosListarView) formulario.Controls[0];
+                        CadastroDocumentoTests.Campo<Button>(documentos, "PesquisarButton").PerformClick();
+                        CadastroDocumentoTests.Campo<ToolStripSplitButton>(documentos, "AcoesTramitacoesToolSplitButton").PerformButtonClick();
+                        passo++;
+                        return false;
+                    }
+                    if (passo == passos.Length) return true;
+                    var tramitacoes = Tela.Aberto<TramitacoesListarView>();
+                    if (passos[passo](tramitacoes, tramitacoes.Controle)) passo++;
+                    return false;
+                });
+            }
+        }
+
+        /// <summary>
+        /// A second step of the routing, sent back by its recipient to its sender.
+        /// </summary>
+        private TramitacaoModel NovoRetorno(TramitacaoModel tramite, string sufixo)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var primeiro = sl.Get<ISession>().Get<TramitacaoModel>(tramite.Id);
+                var segundo = new TramitacaoModel { Documento = primeiro.Documento, Sequencia = 2, DataEnvio = DateTime.Today, Remetente = primeiro.Destinatario, Destinatario = primeiro.Remetente, Complemento = "Devolver " + sufixo };
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(segundo);
+                uow.Salvar();
+                return segundo;
+            }
+        }
+
+        /// <summary>
+        /// On the first step of a document's routing, the tracking slip (papeleta) shows the step's
+        /// complement; the 2- and 3-column labels (none skipped, two copies) and the DL envelope
+        /// show its recipient, each in RelatorioView.
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesPapeletaMenuItem", "Informar ", 1)]
+        [InlineData("AcoesEtiqueta2ColunasMenuItem", "Finanças ", 2)]
+        [InlineData("AcoesEtiqueta3ColunasMenuItem", "Finanças ", 2)]
+        [InlineData("AcoesEnvelopeDlMenuItem", "Finanças ", 1)]
+        public void ListaTramitacoes_PapeletaEtiquetasEEnvelope(string item, string prefixo, int vezes)
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, null, out vinculo);
+            NovoRetorno(tramite, sufixo);
+            var respostas = new System.Collections.Generic.Queue<string>(new[] { "0", "2" });
+            string texto = null;
+            try
+            {
+                ExecutarTramitacoes(tramite.Documento,
+                    (formulario, lista) =>
+                    {
+                        var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
+                        if (grade.Rows.Count != 2) return false;
+                        grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Tela.Item(formulario, item).PerformClick();
+                        return true;
+                    },
+                    (formulario, lista) =>
+                    {
+                        // The labels' questions (InputForm, modal on the list's thread).
+                        var pergunta = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
+                        if (pergunta != null)
+                        {
+                            Tela.Controle<TextBox>(pergunta, "InputTextBox").Text = respostas.Dequeue();
+                            Tela.Controle<Button>(pergunta, "OkButton").PerformClick();
+                            return false;
+                        }
+                        // The preview runs on its own thread: read there, closed by its own thread.
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null) return false;
+                        var arquivo = Path.GetTempFileName();
+                        ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                        texto = File.ReadAllText(arquivo);
+                        File.Delete(arquivo);
+                        relatorio.BeginInvoke((Action) relatorio.Close);
+                        return true;
+                    },
+                    (formulario, lista) => Tela.Aberto<RelatorioView>() == null);
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal(vezes, texto.Split(new[] { prefixo + sufixo }, StringSplitOptions.None).Length - 1);
+            Assert.DoesNotContain("Devolver " + sufixo, texto);
+        }
+
+        /// <summary>
+        /// The last of two routing steps moved up in the list: the steps are numbered again in
+        /// their new order and saved, the moved one first.
+        /// </summary>
+        [Fact]
+        public void ListaTramitacoes_ParaCima_RenumeraAsSequencias()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, null, out vinculo);
+            var segundo = NovoRetorno(tramite, sufixo);
+            try
+            {
+                ExecutarTramitacoes(tramite.Documento,
+                    (formulario, lista) =>
+                    {
+                        var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
+                        if (grade.Rows.Count != 2) return false;
+                        var ultima = grade.Rows[1];
+                        grade.ClearSelection();
+                        grade.CurrentCell = ultima.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        ultima.Selected = true;
+                        Tela.Item(formulario, "AcoesParaCimaToolButton").PerformClick();
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        return true;
+                    });
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                Assert.Equal(1, session.Get<TramitacaoModel>(segundo.Id).Sequencia);
+                Assert.Equal(2, session.Get<TramitacaoModel>(tramite.Id).Sequencia);
+            }
+        }
+
+        /// <summary>
         /// A type with routings whose list module a new group may use, the administrator in that
         /// group (the deadline and routing relations offer the types the user's groups may use), a
         /// document of it, a sender, a recipient and the first routing step to him, open, with the
