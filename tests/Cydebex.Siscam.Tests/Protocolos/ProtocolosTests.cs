@@ -945,6 +945,63 @@ namespace Cydebex.Siscam.Tests.Protocolos
         }
 
         /// <summary>
+        /// With a thermal label model stored, the protocol's form offers it under Etiqueta: chosen,
+        /// the print dialog (Mono's own) is answered OK and the model, its $ASSUNTO$ and
+        /// $NUMEROPROTOCOLO$ filled from the protocolled document, goes raw to the spooler. No
+        /// printer here: the spooler's lp is a stand-in on the PATH that keeps what it is given.
+        /// </summary>
+        [Fact]
+        public void Etiqueta_ModeloTermico_ImprimeOProtocoloPeloSpooler()
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Etiqueta " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var etiqueta = new EtiquetaTermicaModel { Descricao = assunto, Caracteres = 1, Codigo = System.Text.Encoding.ASCII.GetBytes("^XA^FD$ASSUNTO$^FS^FD$NUMEROPROTOCOLO$^FS^XZ") };
+            Tela.Gravar(_programa, session => session.Save(etiqueta));
+            var pasta = Path.Combine(Path.GetTempPath(), "siscam-lp-" + Apoio.Sufixo());
+            Directory.CreateDirectory(pasta);
+            var impresso = Path.Combine(pasta, "impresso.txt");
+            File.WriteAllText(Path.Combine(pasta, "lp"), "#!/bin/sh\ncat > '" + impresso + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(pasta, "lp")).WaitForExit();
+            var caminhos = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", pasta + Path.PathSeparator + caminhos);
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        var cadastro = Tela.Aberto<ProtocolosCadastrarView>();
+                        if (cadastro == null) return false;
+                        var modelo = ((ToolStripMenuItem)Tela.Item(cadastro, "AcoesEtiquetaMenuItem")).DropDownItems.Cast<ToolStripItem>().Single(f => f.Text == assunto);
+                        // The print dialog is modal: opened outside this step, answered by the next.
+                        cadastro.BeginInvoke((Action)modelo.PerformClick);
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        var impressao = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
+                        if (impressao == null) return false;
+                        Todos(impressao).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                        return true;
+                    },
+                    formulario => File.Exists(impresso) && Application.OpenForms.Cast<Form>().All(f => f.Text != "Print"));
+                Assert.Equal("^XA^FD" + assunto + "^FS^FD" + DateTime.Today.Year + "00050^FS^XZ", File.ReadAllText(impresso));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", caminhos);
+                Directory.Delete(pasta, true);
+                // Taken away again: with a thermal label model, protocolling prints a label.
+                Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
+            }
+        }
+
+        /// <summary>
         /// Mono's open-file dialog (a form of its own, modal): the file's full path typed in its
         /// name box and Open pressed; false while none is open.
         /// </summary>
