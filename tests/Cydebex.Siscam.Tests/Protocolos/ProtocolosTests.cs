@@ -994,10 +994,10 @@ namespace Cydebex.Siscam.Tests.Protocolos
             }
             finally
             {
-                Environment.SetEnvironmentVariable("PATH", caminhos);
-                Directory.Delete(pasta, true);
                 // Taken away again: with a thermal label model, protocolling prints a label.
                 Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
+                Environment.SetEnvironmentVariable("PATH", caminhos);
+                Directory.Delete(pasta, true);
             }
         }
 
