@@ -889,6 +889,63 @@ namespace Cydebex.Siscam.Tests.Protocolos
         }
 
         /// <summary>
+        /// A sheet label model stored (EtiquetaFolhaModel, sheet 6083), the list's Etiqueta menu
+        /// offers it: chosen on the selected row (one copy asked for), RelatorioView shows the model
+        /// with the protocolled document's $ASSUNTO$ filled in.
+        /// </summary>
+        [Fact]
+        public void Protocolo_EtiquetaDeFolha_MostraOModeloPreenchido()
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Folha " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var etiqueta = new EtiquetaFolhaModel { Descricao = assunto, Codigo = System.Text.Encoding.UTF8.GetBytes("Assunto: $ASSUNTO$") };
+            Tela.Gravar(_programa, session =>
+            {
+                // The connector the model's document variables read ("do Ofício").
+                session.Get<TipoDocumentoModel>(tipo.Id).Conector = "do";
+                session.Save(etiqueta);
+            });
+            var texto = string.Empty;
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        ((ToolStripDropDownItem)Tela.Item(formulario, "AcoesEtiquetaToolDropDownButton")).DropDownItems.Cast<ToolStripItem>().Single(f => f.Text == assunto).PerformClick();
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        // The copies it asks for (InputForm, modal on the list's thread): one.
+                        var pergunta = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
+                        if (pergunta != null)
+                        {
+                            Tela.Controle<TextBox>(pergunta, "InputTextBox").Text = "1";
+                            Tela.Controle<Button>(pergunta, "OkButton").PerformClick();
+                            return false;
+                        }
+                        // The preview runs on its own thread: read there and closed by its own thread.
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null) return false;
+                        var arquivo = Path.GetTempFileName();
+                        ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                        texto = File.ReadAllText(arquivo);
+                        File.Delete(arquivo);
+                        relatorio.BeginInvoke((Action)relatorio.Close);
+                        return true;
+                    },
+                    formulario => Tela.Aberto<RelatorioView>() == null);
+            }
+            finally
+            {
+                Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
+            }
+
+            Assert.Contains("Assunto: " + assunto, texto);
+        }
+
+        /// <summary>
         /// The toolbar's Documento, Arquivos, Tramitações and Vínculos buttons open, on the selected
         /// row, the document form, its files, its routing steps and its links, each on the
         /// protocol's document.
