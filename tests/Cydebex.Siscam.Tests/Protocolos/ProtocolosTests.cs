@@ -30,6 +30,8 @@ using ProtocolosListarView = Cydebex.Siscam.Desktop.Views.Protocolos.ListarView;
 using ProtocolosCadastrarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Protocolos.LoteView;
 using EtiquetasView = Cydebex.Siscam.Desktop.Views.Protocolos.EtiquetasView;
+using CadastrarEnviarView = Cydebex.Siscam.Desktop.Views.Protocolos.CadastrarEnviarView;
+using EnviarView = Cydebex.Siscam.Desktop.Views.Protocolos.EnviarView;
 using ProtocoloInterno = Cydebex.Siscam.Desktop.Views.ProtocoloInterno;
 using ProtocoloPreliminar = Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar;
 using ProtocoloExterno = Cydebex.Siscam.Desktop.Views.ProtocoloExterno;
@@ -125,6 +127,115 @@ namespace Cydebex.Siscam.Tests.Protocolos
             }
         }
     
+        /// <summary>
+        /// With the setting ProtocoloCadastrarEnviar, protocolling from the list opens the document
+        /// form with its Tramitação tab (CadastrarEnviarView + EnviarView): a recipient chosen and
+        /// "use the author" as sender, OK with no author on the document is refused at the author
+        /// control; with an author added the document is saved with its first routing step, sent by
+        /// that author to the recipient.
+        /// </summary>
+        [Fact]
+        public void Protocolo_CadastrarEnviar_GravaODocumentoComAPrimeiraTramitacao()
+        {
+            var tipo = NovoTipoProtocolado();
+            // A type with authors: its form has the Autores tab the sender check points at.
+            Tela.Gravar(_programa, session => session.Get<TipoDocumentoModel>(tipo.Id).Flags.TemAutorias = true);
+            var sufixo = Apoio.Sufixo();
+            var assunto = "Enviar " + sufixo;
+            AutorModel autor, destinatario;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                autor = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Gabinete " + sufixo, Apelido = "Gabinete " + sufixo, Publicar = true };
+                destinatario = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Secretaria " + sufixo, Apelido = "Secretaria " + sufixo, Publicar = true };
+                sl.Get<IRepositorio<AutorModel>>().Salvar(autor);
+                sl.Get<IRepositorio<AutorModel>>().Salvar(destinatario);
+                uow.Salvar();
+            }
+
+            ValidacaoExcecao recusa = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                var configuracao = sl.Get<Configuracao2>();
+                var anterior = configuracao.ProtocoloCadastrarEnviar;
+                configuracao.ProtocoloCadastrarEnviar = true;
+                try
+                {
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoNumeracaoModel>(tipo.TipoNumeracaoProtocolo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        switch (passo)
+                        {
+                            case 0:
+                                passo++;
+                                Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                passo++;
+                                var cadastro = Tela.Aberto<ProtocolosCadastrarView>().Controle;
+                                var documentos = Tela.Controle<ComboBox>(cadastro, "DocumentoComboBox");
+                                documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == tipo.Descricao);
+                                Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "32";
+                                // The document form opens as a dialog, answered by the next step.
+                                Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
+                                cadastro.ParentForm.Close();
+                                return false;
+                            case 2:
+                                // Opened as the document form, of the key DocumentosEnvioCadastro.
+                                var documento = Tela.Aberto<DocumentosCadastrarView>();
+                                if (documento == null) return false;
+                                Assert.IsType<CadastrarEnviarView>(documento.Controle);
+                                passo++;
+                                Tela.Campo<MemoTextBox>(documento.Controle, "AssuntoTextBox").Text = assunto;
+                                var enviar = Tela.Campo<EnviarView>(documento.Controle, "Enviar");
+                                var destinatarios = Tela.Controle<ComboBox>(enviar, "DestinatarioAutorComboBox");
+                                destinatarios.SelectedIndex = destinatarios.Items.Cast<AutorViewModel>().ToList().FindIndex(f => f.Id == destinatario.Id);
+                                // Saving may ask or tell (modal): clicked outside this step.
+                                documento.BeginInvoke((Action)(() =>
+                                {
+                                    try { Tela.Campo<Button>(documento.Controle, "OkButton").PerformClick(); }
+                                    catch (ValidacaoExcecao ex) { recusa = ex; }
+                                }));
+                                return false;
+                            case 3:
+                                if (recusa == null) return false;
+                                passo++;
+                                documento = Tela.Aberto<DocumentosCadastrarView>();
+                                Tela.Campo<AutorControl>(documento.Controle, "autorControl1").Autor = autor;
+                                Tela.Item(documento, "AutoresAcoesIncluirToolButton").PerformClick();
+                                documento.BeginInvoke((Action)(() => Tela.Campo<Button>(documento.Controle, "OkButton").PerformClick()));
+                                return false;
+                            default:
+                                return Tela.Aberto<DocumentosCadastrarView>() == null && passo++ > 6;
+                        }
+                    });
+                }
+                finally
+                {
+                    configuracao.ProtocoloCadastrarEnviar = anterior;
+                }
+            }
+
+            Assert.Equal("autorControl1", recusa.Controle.Name);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal(assunto, documento.Assunto);
+                Assert.Equal(32, documento.Protocolo.Numero);
+                var tramite = session.Query<TramitacaoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal(1, tramite.Sequencia);
+                Assert.Equal(autor.Id, tramite.Remetente.Id);
+                Assert.Equal(destinatario.Id, tramite.Destinatario.Id);
+            }
+        }
+
         /// <summary>
         /// A dispatch sent by the administrator (internal or preliminary) of a new document type the
         /// administrator is attributed to handle.
@@ -724,6 +835,227 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 formulario => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Contains(assunto, texto);
+        }
+
+        /// <summary>
+        /// The relations of the search (detailed, summary, tabulated) and the receipt and Informs
+        /// label of the selected row, each shown in RelatorioView with the protocolled document's
+        /// subject; the label asks how many to skip and how many copies (none skipped, two copies:
+        /// the subject twice).
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesRelacaoDetalhadaMenuItem", 1)]
+        [InlineData("AcoesRelacaoResumidaMenuItem", 1)]
+        [InlineData("AcoesRelacaoTabuladaMenuItem", 1)]
+        [InlineData("AcoesComprovanteMenuItem", 1)]
+        [InlineData("AcoesEtiquetaInformsMenuItem", 2)]
+        public void Protocolo_RelacoesComprovanteEEtiqueta_MostramOAssunto(string item, int vezes)
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Relação " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var texto = string.Empty;
+            var respostas = new System.Collections.Generic.Queue<string>(new[] { "0", "2" });
+
+            ExecutarProtocolos(tipo,
+                formulario =>
+                {
+                    Tela.Item(formulario, item).PerformClick();
+                    return true;
+                },
+                formulario =>
+                {
+                    // The label's questions (InputForm, modal on the list's thread).
+                    var pergunta = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
+                    if (pergunta != null)
+                    {
+                        Tela.Controle<TextBox>(pergunta, "InputTextBox").Text = respostas.Dequeue();
+                        Tela.Controle<Button>(pergunta, "OkButton").PerformClick();
+                        return false;
+                    }
+                    var relatorio = Tela.Aberto<RelatorioView>();
+                    if (relatorio == null) return false;
+                    var arquivo = Path.GetTempFileName();
+                    var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                    ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                    texto = File.ReadAllText(arquivo);
+                    File.Delete(arquivo);
+                    relatorio.BeginInvoke((Action)relatorio.Close);
+                    return true;
+                },
+                formulario => Tela.Aberto<RelatorioView>() == null);
+
+            Assert.Equal(vezes, texto.Split(new[] { assunto }, StringSplitOptions.None).Length - 1);
+        }
+
+        /// <summary>
+        /// A sheet label model stored (EtiquetaFolhaModel, sheet 6083), the list's Etiqueta menu
+        /// offers it: chosen on the selected row (one copy asked for), RelatorioView shows the model
+        /// with the protocolled document's $ASSUNTO$ filled in.
+        /// </summary>
+        [Fact]
+        public void Protocolo_EtiquetaDeFolha_MostraOModeloPreenchido()
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Folha " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var etiqueta = new EtiquetaFolhaModel { Descricao = assunto, Codigo = System.Text.Encoding.UTF8.GetBytes("Assunto: $ASSUNTO$") };
+            Tela.Gravar(_programa, session =>
+            {
+                // The connector the model's document variables read ("do Ofício").
+                session.Get<TipoDocumentoModel>(tipo.Id).Conector = "do";
+                session.Save(etiqueta);
+            });
+            var texto = string.Empty;
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        ((ToolStripDropDownItem)Tela.Item(formulario, "AcoesEtiquetaToolDropDownButton")).DropDownItems.Cast<ToolStripItem>().Single(f => f.Text == assunto).PerformClick();
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        // The copies it asks for (InputForm, modal on the list's thread): one.
+                        var pergunta = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
+                        if (pergunta != null)
+                        {
+                            Tela.Controle<TextBox>(pergunta, "InputTextBox").Text = "1";
+                            Tela.Controle<Button>(pergunta, "OkButton").PerformClick();
+                            return false;
+                        }
+                        // The preview runs on its own thread: read there and closed by its own thread.
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null) return false;
+                        var arquivo = Path.GetTempFileName();
+                        ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                        texto = File.ReadAllText(arquivo);
+                        File.Delete(arquivo);
+                        relatorio.BeginInvoke((Action)relatorio.Close);
+                        return true;
+                    },
+                    formulario => Tela.Aberto<RelatorioView>() == null);
+            }
+            finally
+            {
+                Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
+            }
+
+            Assert.Contains("Assunto: " + assunto, texto);
+        }
+
+        /// <summary>
+        /// The toolbar's Documento, Arquivos, Tramitações and Vínculos buttons open, on the selected
+        /// row, the document form, its files, its routing steps and its links, each on the
+        /// protocol's document.
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesDocumentoToolButton", typeof(DocumentosCadastrarView))]
+        [InlineData("AcoesArquivosToolButton", typeof(global::Cydebex.Siscam.Desktop.Views.Documentos.ArquivosView))]
+        [InlineData("AcoesTramitacoesToolButton", typeof(global::Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView))]
+        [InlineData("AcoesVinculosToolButton", typeof(global::Cydebex.Siscam.Desktop.Views.Documentos.VinculosView))]
+        public void Protocolo_BotoesDaLista_AbremATelaNoDocumento(string item, Type tela)
+        {
+            var tipo = NovoTipoProtocolado();
+            var id = NovoProtocolo(tipo, "Botão " + Apoio.Sufixo());
+            DocumentoModel documento = null;
+            // The installation's link type for simple links, which the links window reads.
+            TipoDocumentoVinculoModel normal = null;
+            Tela.Gravar(_programa, session =>
+            {
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = session.Get<TipoDocumentoModel>(tipo.Id), Filho = session.Get<TipoDocumentoModel>(tipo.Id) }) { Descricao = "Normal " + id, Descricoes = "Normal " + id };
+                session.Save(normal);
+            });
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        // A failure would be told in a message box (modal): clicked outside this step.
+                        formulario.BeginInvoke((Action)(() => Tela.Item(formulario, item).PerformClick()));
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var aberta = Application.OpenForms.Cast<Form>().Where(f => f != formulario)
+                            .Select(f => f.Controls.OfType<BaseView>().FirstOrDefault()).FirstOrDefault(v => v != null && v.GetType() == tela);
+                        if (aberta == null) return false;
+                        documento = (aberta as DocumentosCadastrarView)?.Documento ?? Tela.Campo<DocumentoModel>(aberta, "_documento");
+                        aberta.ParentForm.Close();
+                        return true;
+                    });
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(session.Get<ProtocoloModel>(id).Documento.Id, documento.Id);
+            }
+        }
+
+        /// <summary>
+        /// With a thermal label model stored, the protocol's form offers it under Etiqueta: chosen,
+        /// the print dialog (Mono's own) is answered OK and the model, its $ASSUNTO$ and
+        /// $NUMEROPROTOCOLO$ filled from the protocolled document, goes raw to the spooler. No
+        /// printer here: the spooler's lp is a stand-in on the PATH that keeps what it is given.
+        /// </summary>
+        [Fact]
+        public void Etiqueta_ModeloTermico_ImprimeOProtocoloPeloSpooler()
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Etiqueta " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var etiqueta = new EtiquetaTermicaModel { Descricao = assunto, Caracteres = 1, Codigo = System.Text.Encoding.ASCII.GetBytes("^XA^FD$ASSUNTO$^FS^FD$NUMEROPROTOCOLO$^FS^XZ") };
+            Tela.Gravar(_programa, session => session.Save(etiqueta));
+            var pasta = Path.Combine(Path.GetTempPath(), "siscam-lp-" + Apoio.Sufixo());
+            Directory.CreateDirectory(pasta);
+            var impresso = Path.Combine(pasta, "impresso.txt");
+            File.WriteAllText(Path.Combine(pasta, "lp"), "#!/bin/sh\ncat > '" + impresso + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(pasta, "lp")).WaitForExit();
+            var caminhos = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", pasta + Path.PathSeparator + caminhos);
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        var cadastro = Tela.Aberto<ProtocolosCadastrarView>();
+                        if (cadastro == null) return false;
+                        var modelo = ((ToolStripMenuItem)Tela.Item(cadastro, "AcoesEtiquetaMenuItem")).DropDownItems.Cast<ToolStripItem>().Single(f => f.Text == assunto);
+                        // The print dialog is modal: opened outside this step, answered by the next.
+                        cadastro.BeginInvoke((Action)modelo.PerformClick);
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        var impressao = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
+                        if (impressao == null) return false;
+                        Todos(impressao).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                        return true;
+                    },
+                    formulario => File.Exists(impresso) && Application.OpenForms.Cast<Form>().All(f => f.Text != "Print"));
+                Assert.Equal("^XA^FD" + assunto + "^FS^FD" + DateTime.Today.Year + "00050^FS^XZ", File.ReadAllText(impresso));
+            }
+            finally
+            {
+                // Taken away again: with a thermal label model, protocolling prints a label.
+                Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
+                Environment.SetEnvironmentVariable("PATH", caminhos);
+                Directory.Delete(pasta, true);
+            }
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Autofac;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
@@ -462,6 +463,314 @@ namespace Cydebex.Siscam.Tests.Tramitacao
             File.Delete(pdf);
             Assert.Contains("Prazo " + sufixo, texto.ToString());
             Assert.Contains("Encaminha " + sufixo, texto.ToString());
+        }
+
+        /// <summary>
+        /// A document's routing steps as the main menu reaches them: the type's document list,
+        /// searched, its routing button on the document; then the given steps on the routing list.
+        /// </summary>
+        private void ExecutarTramitacoes(DocumentoModel documento, params Func<Form, TramitacoesListarView, bool>[] passos)
+        {
+            var passo = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, documento.TipoDocumento), formulario =>
+                {
+                    if (passo == -1)
+                    {
+                        var documentos = (DocumentosListarView) formulario.Controls[0];
+                        CadastroDocumentoTests.Campo<Button>(documentos, "PesquisarButton").PerformClick();
+                        CadastroDocumentoTests.Campo<ToolStripSplitButton>(documentos, "AcoesTramitacoesToolSplitButton").PerformButtonClick();
+                        passo++;
+                        return false;
+                    }
+                    if (passo == passos.Length) return true;
+                    var tramitacoes = Tela.Aberto<TramitacoesListarView>();
+                    if (passos[passo](tramitacoes, tramitacoes.Controle)) passo++;
+                    return false;
+                });
+            }
+        }
+
+        /// <summary>
+        /// A second step of the routing, sent back by its recipient to its sender.
+        /// </summary>
+        private TramitacaoModel NovoRetorno(TramitacaoModel tramite, string sufixo)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var primeiro = sl.Get<ISession>().Get<TramitacaoModel>(tramite.Id);
+                var segundo = new TramitacaoModel { Documento = primeiro.Documento, Sequencia = 2, DataEnvio = DateTime.Today, Remetente = primeiro.Destinatario, Destinatario = primeiro.Remetente, Complemento = "Devolver " + sufixo };
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(segundo);
+                uow.Salvar();
+                return segundo;
+            }
+        }
+
+        /// <summary>
+        /// On the first step of a document's routing, the tracking slip (papeleta) shows the step's
+        /// complement; the 2- and 3-column labels (none skipped, two copies) and the DL envelope
+        /// show its recipient, each in RelatorioView.
+        /// </summary>
+        [Theory]
+        [InlineData("AcoesPapeletaMenuItem", "Informar ", 1)]
+        [InlineData("AcoesEtiqueta2ColunasMenuItem", "Finanças ", 2)]
+        [InlineData("AcoesEtiqueta3ColunasMenuItem", "Finanças ", 2)]
+        [InlineData("AcoesEnvelopeDlMenuItem", "Finanças ", 1)]
+        public void ListaTramitacoes_PapeletaEtiquetasEEnvelope(string item, string prefixo, int vezes)
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, null, out vinculo);
+            NovoRetorno(tramite, sufixo);
+            var respostas = new System.Collections.Generic.Queue<string>(new[] { "0", "2" });
+            string texto = null;
+            try
+            {
+                ExecutarTramitacoes(tramite.Documento,
+                    (formulario, lista) =>
+                    {
+                        var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
+                        if (grade.Rows.Count != 2) return false;
+                        grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        Tela.Item(formulario, item).PerformClick();
+                        return true;
+                    },
+                    (formulario, lista) =>
+                    {
+                        // The labels' questions (InputForm, modal on the list's thread).
+                        var pergunta = Application.OpenForms.OfType<InputForm>().FirstOrDefault();
+                        if (pergunta != null)
+                        {
+                            Tela.Controle<TextBox>(pergunta, "InputTextBox").Text = respostas.Dequeue();
+                            Tela.Controle<Button>(pergunta, "OkButton").PerformClick();
+                            return false;
+                        }
+                        // The preview runs on its own thread: read there, closed by its own thread.
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null) return false;
+                        var arquivo = Path.GetTempFileName();
+                        ((ReportDocument) Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                        texto = File.ReadAllText(arquivo);
+                        File.Delete(arquivo);
+                        relatorio.BeginInvoke((Action) relatorio.Close);
+                        return true;
+                    },
+                    (formulario, lista) => Tela.Aberto<RelatorioView>() == null);
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal(vezes, texto.Split(new[] { prefixo + sufixo }, StringSplitOptions.None).Length - 1);
+            Assert.DoesNotContain("Devolver " + sufixo, texto);
+        }
+
+        /// <summary>
+        /// The last of two routing steps moved up in the list: the steps are numbered again in
+        /// their new order and saved, the moved one first.
+        /// </summary>
+        [Fact]
+        public void ListaTramitacoes_ParaCima_RenumeraAsSequencias()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, null, out vinculo);
+            var segundo = NovoRetorno(tramite, sufixo);
+            try
+            {
+                ExecutarTramitacoes(tramite.Documento,
+                    (formulario, lista) =>
+                    {
+                        var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
+                        if (grade.Rows.Count != 2) return false;
+                        var ultima = grade.Rows[1];
+                        grade.ClearSelection();
+                        grade.CurrentCell = ultima.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        ultima.Selected = true;
+                        Tela.Item(formulario, "AcoesParaCimaToolButton").PerformClick();
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        return true;
+                    });
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                Assert.Equal(1, session.Get<TramitacaoModel>(segundo.Id).Sequencia);
+                Assert.Equal(2, session.Get<TramitacaoModel>(tramite.Id).Sequencia);
+            }
+        }
+
+        /// <summary>
+        /// A new type with the given number of documents, a sender and a recipient (internal
+        /// bodies); the recipient's user, with an e-mail and the notice of routings sent to him,
+        /// when an address is given.
+        /// </summary>
+        private System.Collections.Generic.List<DocumentoModel> NovosDocumentos(string sufixo, int quantos, string email, out AutorModel remetente, out AutorModel destinatario)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Memorando " + sufixo);
+                // The connector the notice's text variables read ("do Memorando").
+                tipo.Conector = "do";
+                var documentos = new System.Collections.Generic.List<DocumentoModel>();
+                for (var i = 1; i <= quantos; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 2, i)) { Assunto = "Lote " + i + " " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                    documentos.Add(documento);
+                }
+                remetente = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Protocolo " + sufixo, Apelido = "Protocolo " + sufixo, Publicar = true };
+                destinatario = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Compras " + sufixo, Apelido = "Compras " + sufixo, Publicar = true };
+                sl.Get<IRepositorio<AutorModel>>().Salvar(remetente);
+                sl.Get<IRepositorio<AutorModel>>().Salvar(destinatario);
+                if (email != null)
+                {
+                    // Routing of the type through the inbox (the user's Tramitacao attribution):
+                    // the steps are flows, whose status the notice follows.
+                    sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Tramitacao, TipoDocumento = tipo, Entidade = usuario });
+                    var avisado = new UsuarioModel { Nome = "Chefe " + sufixo, Login = "c" + sufixo, Senha = "x", Email = email, Ativo = true, NotificarRemetenteEnviado = true };
+                    sl.Get<ISession>().Save(avisado);
+                    sl.Get<ISession>().Save(new AutorUsuarioModel { Autor = destinatario, Usuario = avisado });
+                }
+                uow.Salvar();
+                return documentos;
+            }
+        }
+
+        /// <summary>
+        /// With routing e-mails on, a step saved from the routing form (through the document's
+        /// routing list) sends its notice to the recipient's user, delivered to the local SMTP sink.
+        /// </summary>
+        [Fact]
+        public void CadastrarTramitacao_AvisaODestinatarioPorEmail()
+        {
+            var sufixo = Apoio.Sufixo();
+            var email = "chefe" + sufixo + "@camara.local";
+            AutorModel remetente, destinatario;
+            var documento = NovosDocumentos(sufixo, 1, email, out remetente, out destinatario).Single();
+
+            using (var caixa = new Usuarios.CaixaSmtp())
+            {
+                var configuracao = _programa.Container.Resolve<Configuracao2>();
+                var anterior = new { configuracao.SmtpServidor, configuracao.SmtpPorta, configuracao.SmtpUsuario, configuracao.DiversosTramitacaoEmail };
+                configuracao.SmtpServidor = "127.0.0.1";
+                configuracao.SmtpPorta = caixa.Porta;
+                configuracao.SmtpUsuario = "camara@camara.local";
+                configuracao.DiversosTramitacaoEmail = true;
+                try
+                {
+                    ExecutarTramitacoes(documento,
+                        (formulario, lista) =>
+                        {
+                            CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesIncluirToolButton").PerformClick();
+                            return true;
+                        },
+                        (formulario, lista) =>
+                        {
+                            var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                            if (cadastro == null) return false;
+                            CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "RemetenteAutorControl").Autor = remetente;
+                            CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "DestinatarioAutorControl").Autor = destinatario;
+                            // Clicked from the message loop: what it tells is answered by the next steps.
+                            cadastro.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick()));
+                            return true;
+                        },
+                        (formulario, lista) =>
+                        {
+                            Assert.Null(ProgramaFixture.FecharMensagem());
+                            lock (caixa.Mensagens) return caixa.Mensagens.Any();
+                        });
+
+                    var mensagens = caixa.Esperar();
+                    Assert.Single(mensagens);
+                    Assert.Contains(email, mensagens[0]);
+                    Assert.Contains("camara@camara.local", mensagens[0]);
+                }
+                finally
+                {
+                    configuracao.SmtpServidor = anterior.SmtpServidor;
+                    configuracao.SmtpPorta = anterior.SmtpPorta;
+                    configuracao.SmtpUsuario = anterior.SmtpUsuario;
+                    configuracao.DiversosTramitacaoEmail = anterior.DiversosTramitacaoEmail;
+                }
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var tramite = session.Query<TramitacaoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal(destinatario.Id, tramite.Destinatario.Id);
+                Assert.Equal(StatusFluxo.Enviado, ((FluxoModel) tramite).Status);
+            }
+        }
+
+        /// <summary>
+        /// Two documents selected in their list, the routing button opens the batch routing form:
+        /// OK without a recipient is refused at the recipient's box; with one, each document gets
+        /// its first step from the sender to the recipient.
+        /// </summary>
+        [Fact]
+        public void TramitacaoEmLote_SemDestinatarioRecusadaGravaUmTramitePorDocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            AutorModel remetente, destinatario;
+            var documentos = NovosDocumentos(sufixo, 2, null, out remetente, out destinatario);
+            ValidacaoExcecao recusa = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, documentos[0].TipoDocumento), formulario =>
+                {
+                    var lista = (DocumentosListarView) formulario.Controls[0];
+                    switch (passo)
+                    {
+                        case 0:
+                            passo++;
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                            // Opened modally from the message loop, answered at the next step.
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripSplitButton>(lista, "AcoesTramitacoesToolSplitButton").PerformButtonClick()));
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                            if (cadastro == null) return false;
+                            passo++;
+                            CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "RemetenteAutorControl").Autor = remetente;
+                            ProgramaFixture.Controle<DropDownSearchBoxEx>(CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "DestinatarioAutorControl"), "AutorDropDownSearchBox").SelectedNode = null;
+                            recusa = Assert.Throws<ValidacaoExcecao>(() => CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick());
+                            CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "DestinatarioAutorControl").Autor = destinatario;
+                            cadastro.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick()));
+                            return false;
+                        default:
+                            Assert.Null(ProgramaFixture.FecharMensagem());
+                            return Tela.Aberto<TramitacaoCadastrarView>() == null;
+                    }
+                });
+            }
+
+            Assert.Equal("DestinatarioAutorControl", recusa.Controle.Name);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                foreach (var documento in documentos)
+                {
+                    var tramite = session.Query<TramitacaoModel>().Single(w => w.Documento.Id == documento.Id);
+                    Assert.Equal(1, tramite.Sequencia);
+                    Assert.Equal(remetente.Id, tramite.Remetente.Id);
+                    Assert.Equal(destinatario.Id, tramite.Destinatario.Id);
+                }
+            }
         }
 
         /// <summary>
