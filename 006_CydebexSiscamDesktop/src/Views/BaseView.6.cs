@@ -337,7 +337,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info, "'Documento de Final o Protocolo' não configurado");
                 return;
             }
-            var tipoDocumentoFilho = Session.Get<TipoDocumentoModel>(Configuracao2.DocumentoFinalProtocolo);
+            var tipoDocumentoFilho = Session.Get(Configuracao2.DocumentoFinalProtocolo);
             var tipoDocumento = documentoPrincipal.TipoDocumento;
             var vinculo = tipoDocumento.VinculoFilho.SingleOrDefault(w => w.Filho.Id == tipoDocumentoFilho.Id)?.TipoDocumentoVinculo;
             if (vinculo == null)

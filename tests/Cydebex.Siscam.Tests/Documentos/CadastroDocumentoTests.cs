@@ -1,3 +1,4 @@
+using Autofac;
 using System;
 using System.IO;
 using System.Linq;
@@ -195,6 +196,73 @@ namespace Cydebex.Siscam.Tests.Documentos
             {
                 var arquivo = sl.Get<NHibernate.ISession>().Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
                 Assert.Equal("Assunto: Modelo " + sufixo + ".", DocumentoTexto.Extrair(sl.Get<ArquivoModelService>().Abrir(arquivo)).Trim());
+            }
+        }
+
+        /// <summary>
+        /// A document edited from its type's list with its LINK_PROTOCOLO_PREFEITURA field filled,
+        /// the final type set in Sistema > Configurações and linked under the document's type: a
+        /// document of the final type is made, child of the edited one.
+        /// </summary>
+        [Fact]
+        public void LinkDoProtocoloNaPrefeitura_Preenchido_CriaODocumentoFinalFilho()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo, final;
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                final = Apoio.NovoTipoDocumento(sl, "Protocolo Final " + sufixo);
+                sl.Get<IRepositorio<TipoDocumentoCampoModel>>().Salvar(new TipoDocumentoCampoModel { TipoDocumento = tipo, Variavel = "LINK_PROTOCOLO_PREFEITURA", Descricao = "Link", Documento = true });
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = tipo, Filho = final }) { Descricao = "Final " + sufixo, Descricoes = "Finais" });
+                documento = new DocumentoModel(tipo, 4, new DateTime(DateTime.Today.Year, 2, 3)) { Assunto = "Enviado " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracoes.DocumentoFinalProtocolo;
+            configuracoes.DocumentoFinalProtocolo = final;
+            var passo = 0;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        switch (passo++)
+                        {
+                            case 0:
+                                Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                var cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().Single().Controle;
+                                Campo<TabControl>(cadastro, "OpcoesTabControl").TabPages["LINK_PROTOCOLO_PREFEITURA"].Controls[0].Text = "http://127.0.0.1/protocolo/" + sufixo;
+                                Campo<Button>(cadastro, "OkButton").PerformClick();
+                                cadastro.ParentForm.Close();
+                                return false;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracoes.DocumentoFinalProtocolo = anterior;
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var filho = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == final.Id);
+                Assert.Equal(documento.Id, filho.Pais.Single().Pai.Id);
             }
         }
     }
