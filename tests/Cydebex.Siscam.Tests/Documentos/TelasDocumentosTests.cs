@@ -1,0 +1,187 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Tipos;
+using NHibernate.Linq;
+using Xunit;
+using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
+using MateriasView = Cydebex.Siscam.Desktop.Views.Documentos.MateriasView;
+using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
+
+namespace Cydebex.Siscam.Tests.Documentos
+{
+    /// <summary>
+    /// The document screens opened from the document list and form: agenda items of a session
+    /// document and their batch edit, the document search, the one-to-one link, the
+    /// classification plan, the shipping batch, the pending signatures, the per-document grants
+    /// and the list's reports.
+    /// </summary>
+    [Collection(ProgramaFixture.Colecao)]
+    public class TelasDocumentosTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public TelasDocumentosTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        /// <summary>
+        /// Runs the steps one after another on the window's message loop (a step returns false to
+        /// be called again at the next tick). The index moves on before a step runs, so a step
+        /// that waits in a modal dialog it opened lets the next step answer it.
+        /// </summary>
+        private static void Passos(Func<Form> abrir, params Func<Form, bool>[] passos)
+        {
+            var passo = 0;
+            ProgramaFixture.Executar(abrir, formulario =>
+            {
+                var atual = passo++;
+                if (!passos[atual](formulario))
+                {
+                    if (passo == atual + 1) passo = atual;
+                    return false;
+                }
+                return passo == passos.Length;
+            });
+            // A step still waiting when the window gave up.
+            Assert.Equal(passos.Length, passo);
+        }
+
+        private static T Escolher<T>(ComboBox combo, Func<T, bool> item)
+        {
+            combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
+            return (T)combo.SelectedItem;
+        }
+
+        /// <summary>
+        /// The agenda of a session document, opened from the session's document list: Incluir
+        /// searches the agenda types (PesquisaDocumentosView) and adds the two documents chosen
+        /// in the chosen phase; both selected, the batch edit (LoteMateriaView) marks them to be
+        /// published.
+        /// </summary>
+        [Fact]
+        public void Materias_IncluirPelaPesquisaEAlterarEmLote()
+        {
+            var sufixo = Apoio.Sufixo();
+            // This year's, as the list first shows.
+            var ano = DateTime.Today.Year;
+            SessaoModel sessao;
+            TipoDocumentoModel tipoPauta, tipoMateria;
+            SessaoDocumentoModel pauta;
+            TipoModel fase;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(tipoSessao);
+                fase = new TipoModel { Tipo = Tipo.Fase, Descricao = "Discussão " + sufixo, Descricoes = "Discussões " + sufixo, Ativo = true };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(fase);
+                sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = ano, Data = new DateTime(ano, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+                sessao.Descrever();
+                sl.Get<IRepositorio<SessaoModel>>().Salvar(sessao);
+                tipoPauta = Apoio.NovoTipoDocumento(sl, "Pauta " + sufixo);
+                tipoPauta.Flags.TemSubTipo = true;
+                var subTipo = new SubTipoDocumentoModel(tipoPauta, "Ordem do Dia");
+                sl.Get<IRepositorio<SubTipoDocumentoModel>>().Salvar(subTipo);
+                pauta = new SessaoDocumentoModel(tipoPauta, sessao) { SubTipo = subTipo };
+                pauta.Renomear();
+                sl.Get<DocumentoService>().Salvar(pauta);
+                tipoMateria = Apoio.NovoTipoDocumento(sl, "Projeto " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Materia, TipoDocumento = tipoMateria, Entidade = usuario });
+                for (var i = 1; i <= 2; i++)
+                {
+                    var materia = new DocumentoModel(tipoMateria, i, new DateTime(ano, 1, i)) { Assunto = "Matéria " + sufixo };
+                    materia.Renomear();
+                    sl.Get<DocumentoService>().Salvar(materia);
+                }
+                uow.Salvar();
+            }
+
+            var incluidas = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() =>
+                {
+                    // As the sessions' list opens the documents of a session.
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipoPauta.Descricao };
+                    var session = formulario.Controle.Session;
+                    formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipoPauta.Id));
+                    return formulario;
+                },
+                f =>
+                {
+                    ((ToolStripSplitButton)Tela.Item(f, "AcoesMateriasToolSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                f =>
+                {
+                    var materias = Tela.Aberto<MateriasView>();
+                    if (materias == null) return false;
+                    Escolher<TipoModel>(Tela.Controle<ComboBox>(materias, "FaseComboBox"), w => w.Id == fase.Id);
+                    // The document search opens as a dialog, answered by the next step.
+                    materias.BeginInvoke((Action)(() => ((ToolStripSplitButton)Tela.Item(materias, "AcoesIncluirToolButton")).PerformButtonClick()));
+                    return true;
+                },
+                f =>
+                {
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    if (pesquisa == null) return false;
+                    Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == tipoMateria.Descricao);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    Tela.Controle<DataGridView>(pesquisa, "ListaGridView").SelectAll();
+                    Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
+                    var materias = Tela.Aberto<MateriasView>();
+                    var grade = Tela.Controle<DataGridView>(materias, "ListaGridView");
+                    incluidas = grade.Rows.Count;
+                    grade.SelectAll();
+                    materias.BeginInvoke((Action)(() => Tela.Campo<ToolStripMenuItem>(materias.Controle, "AlterarToolStripMenuItem").PerformClick()));
+                    return true;
+                },
+                f =>
+                {
+                    var lote = Tela.Aberto<LoteMateriaView>();
+                    if (lote == null) return false;
+                    // "Publicar"
+                    Tela.Controle<ComboBox>(lote, "PublicarComboBox").SelectedIndex = 1;
+                    Tela.Controle<Button>(lote, "AplicarButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    if (Tela.Aberto<LoteMateriaView>() != null) return false;
+                    Tela.Aberto<MateriasView>().Close();
+                    return true;
+                });
+            }
+
+            Assert.Equal(2, incluidas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var vinculos = session.Query<SessaoDocumentoVinculoModel>().Where(w => w.SessaoDocumento.Id == pauta.Id).OrderBy(o => o.Ordem).ToList();
+                Assert.Equal(2, vinculos.Count);
+                Assert.All(vinculos, v => Assert.Equal(tipoMateria.Id, v.Documento.TipoDocumento.Id));
+                Assert.All(vinculos, v => Assert.Equal(fase.Id, v.Fase.Id));
+                Assert.All(vinculos, v => Assert.True(v.Publicar));
+            }
+        }
+    }
+}
