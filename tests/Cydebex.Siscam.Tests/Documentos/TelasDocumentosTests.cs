@@ -183,5 +183,75 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.All(vinculos, v => Assert.True(v.Publicar));
             }
         }
+            /// <summary>
+        /// The one-to-one link button of a parent type's list (VinculoUmParaUmView): a number
+        /// that matches no document of the child type is refused with the program's message; the
+        /// child found by number and year is linked both ways under the link type.
+        /// </summary>
+        [Fact]
+        public void VinculoUmParaUm_NumeroInexistenteRecusadoFilhoVinculado()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipoPai;
+            TipoDocumentoVinculoModel umParaUm;
+            DocumentoModel pai, filho;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipoPai = Apoio.NovoTipoDocumento(sl, "Veto " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Parecer " + sufixo);
+                tipoFilho.Sigla = "PR";
+                umParaUm = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.UmParaUm, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Parecer do veto " + sufixo, Descricoes = "Pareceres " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(umParaUm);
+                pai = new DocumentoModel(tipoPai, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Veto " + sufixo };
+                filho = new DocumentoModel(tipoFilho, 5, new DateTime(2024, 5, 6)) { Assunto = "Parecer " + sufixo };
+                foreach (var documento in new[] { pai, filho })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            ValidacaoExcecao recusa = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() => Apoio.AbrirLista(sl, tipoPai),
+                f =>
+                {
+                    Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                    var botao = Tela.Campo<ToolStrip>(f.Controls[0], "AcoesTool").Items.Cast<ToolStripItem>()
+                        .Single(i => (i.Tag as TipoDocumentoVinculoModel)?.Id == umParaUm.Id);
+                    // Opened modally from the message loop, answered at the next step.
+                    f.BeginInvoke((Action)botao.PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    var vinculo = Tela.Aberto<VinculoUmParaUmView>();
+                    if (vinculo == null) return false;
+                    Tela.Controle<RegexMaskedTextBox>(vinculo, "NumeroTextBox").Text = "99";
+                    Tela.Controle<RegexMaskedTextBox>(vinculo, "AnoTextBox").Text = "2024";
+                    var vincular = Tela.Controle<SplitButton>(vinculo, "VincularSplitButton");
+                    recusa = Assert.Throws<ValidacaoExcecao>(() => vincular.PerformClick());
+                    Tela.Controle<RegexMaskedTextBox>(vinculo, "NumeroTextBox").Text = "5";
+                    vincular.PerformClick();
+                    return true;
+                },
+                f => Tela.Aberto<VinculoUmParaUmView>() == null);
+            }
+
+            Assert.Equal("NumeroTextBox", recusa.Controle.Name);
+            Assert.Contains("não encontrado", recusa.Message);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var vinculos = session.Query<DocumentoVinculoModel>().Where(w => w.TipoDocumentoVinculo.Id == umParaUm.Id).ToList();
+                Assert.Equal(2, vinculos.Count);
+                Assert.Contains(vinculos, v => v.Pai.Id == pai.Id && v.Filho.Id == filho.Id);
+                Assert.Contains(vinculos, v => v.Pai.Id == filho.Id && v.Filho.Id == pai.Id);
+            }
+        }
     }
 }
