@@ -11,11 +11,13 @@ using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
+using Autofac;
 using NHibernate.Linq;
 using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using MateriasView = Cydebex.Siscam.Desktop.Views.Documentos.MateriasView;
 using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
+using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClassificacaoView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -252,6 +254,79 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Contains(vinculos, v => v.Pai.Id == pai.Id && v.Filho.Id == filho.Id);
                 Assert.Contains(vinculos, v => v.Pai.Id == filho.Id && v.Filho.Id == pai.Id);
             }
+        }
+            /// <summary>
+        /// The classification plan of a listed document (archive integration on, the user in
+        /// charge of archiving the type): the dialog opens on the type's espécie documental,
+        /// listing the espécies of its activity, and OK classifies the document with it.
+        /// </summary>
+        [Fact]
+        public void PlanoClassificacao_EspecieDoTipoClassificaODocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            PlanoClassificacaoModel padrao;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
+                var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
+                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, 97);
+                var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
+                var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
+                padrao = new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade };
+                var outra = new PlanoClassificacaoModel(TipoPlano.Documento, "Termo de posse " + sufixo, 2) { Pai = atividade };
+                foreach (var plano in new[] { funcao, subfuncao, atividade, padrao, outra }) planos.Salvar(plano);
+                sl.Get<IRepositorio<TipoDocumentoPlanoClassificacaoModel>>().Salvar(new TipoDocumentoPlanoClassificacaoModel(tipo, null, padrao));
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 4)) { Assunto = "Nomeação " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            string inicial = null;
+            var listadas = -1;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.IntegracaoCydebexArquivamento;
+            configuracao.IntegracaoCydebexArquivamento = true;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        // Opened modally from the message loop, answered at the next step.
+                        f.BeginInvoke((Action)Tela.Item(f, "AcoesCaixaClassificacaoToolButton").PerformClick);
+                        return true;
+                    },
+                    f =>
+                    {
+                        var plano = Tela.Aberto<PlanoClassificacaoView>();
+                        if (plano == null) return false;
+                        var especie = Tela.Controle<ComboBox>(plano, "EspecieDocumentalComboBox");
+                        inicial = (especie.SelectedItem as PlanoClassificacaoModel)?.Descricao;
+                        listadas = especie.Items.Count;
+                        Tela.Controle<Button>(plano, "OkButton").PerformClick();
+                        return true;
+                    },
+                    f => Tela.Aberto<PlanoClassificacaoView>() == null);
+                }
+            }
+            finally
+            {
+                configuracao.IntegracaoCydebexArquivamento = anterior;
+            }
+
+            Assert.Equal(padrao.Descricao, inicial);
+            Assert.Equal(2, listadas);
+            using (var session = Tela.Sessao(_programa))
+                Assert.Equal(padrao.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
         }
     }
 }

@@ -28,6 +28,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             PlanoClassificacaoSource.DataSource = _viewModel = new PlanoClassificacaoViewModel(
                 _planoClassificacaoRepositorio);
             PlanoClassificacaoSource.EndEdit();
+            // Mono clears a DataMember set before its DataSource (as the designer sets them) and
+            // does not follow the view model's lists: each level's list is bound as it changes.
+            _viewModel.PropertyChanged += (sender, args) => VincularListas();
+            VincularListas();
+        }
+        private void VincularListas()
+        {
+            if (funcoesBindingSource.List != _viewModel.Funcoes) funcoesBindingSource.DataSource = _viewModel.Funcoes;
+            if (subFuncoesBindingSource.List != _viewModel.Subfuncoes) subFuncoesBindingSource.DataSource = _viewModel.Subfuncoes;
+            if (atividadesBindingSource.List != _viewModel.Atividades) atividadesBindingSource.DataSource = _viewModel.Atividades;
+            if (especiesDocumentaisBindingSource.List != _viewModel.EspeciesDocumentais) especiesDocumentaisBindingSource.DataSource = _viewModel.EspeciesDocumentais;
         }
         public void Carregar(PlanoClassificacaoModel planoClassificacao)
         {
