@@ -18,6 +18,7 @@ using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using MateriasView = Cydebex.Siscam.Desktop.Views.Documentos.MateriasView;
 using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
 using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClassificacaoView;
+using PermissoesDocumentoView = Cydebex.Siscam.Desktop.Views.Usuarios.PermissoesDocumentoView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -327,6 +328,80 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(2, listadas);
             using (var session = Tela.Sessao(_programa))
                 Assert.Equal(padrao.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
+        }
+            /// <summary>
+        /// The grants of a listed document (the user in charge of per-document grants): a group
+        /// included grants it and the logged-in user, and the document is then access
+        /// controlled; the logged-in user cannot be removed while others hold grants.
+        /// </summary>
+        [Fact]
+        public void PermissoesDocumento_GrupoIncluidoUsuarioLogadoNaoExcluido()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            GrupoModel grupo;
+            UsuarioModel usuario;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Sigiloso " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.PermissaoPorDocumento, TipoDocumento = tipo, Entidade = usuario });
+                grupo = new GrupoModel { Nome = "Jurídico " + sufixo };
+                sl.Get<IRepositorio<GrupoModel>>().Salvar(grupo);
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Sigilo " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var usuarios = -1;
+            string aviso = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() => Apoio.AbrirLista(sl, tipo),
+                f =>
+                {
+                    Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                    Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                    // Opened modally from the message loop, answered at the next steps.
+                    f.BeginInvoke((Action)Tela.Item(f, "AcoesPermissoesDocumentoToolButton").PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    var permissoes = Tela.Aberto<PermissoesDocumentoView>();
+                    if (permissoes == null) return false;
+                    Escolher<EntidadeModel>(Tela.Controle<ComboBox>(permissoes, "GruposComboBox"), w => w.Id == grupo.Id);
+                    Tela.Item(permissoes, "GruposAcoesIncluirToolButton").PerformClick();
+                    var abas = Tela.Controle<TabControl>(permissoes, "VinculosTabControl");
+                    abas.SelectedIndex = 1;
+                    var grade = Tela.Controle<DataGridView>(permissoes, "UsuariosListaGridView");
+                    usuarios = grade.Rows.Count;
+                    grade.SelectAll();
+                    permissoes.BeginInvoke((Action)Tela.Item(permissoes, "UsuariosAcoesExcluirToolButton").PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    aviso = ProgramaFixture.FecharMensagem();
+                    if (aviso == null) return false;
+                    Tela.Aberto<PermissoesDocumentoView>().Close();
+                    return true;
+                },
+                f => Tela.Aberto<PermissoesDocumentoView>() == null);
+            }
+
+            Assert.Equal(1, usuarios);
+            Assert.Contains("Não é possível excluir o usuário logado", aviso);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var entidades = session.Query<PermissaoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).Select(s => s.Entidade.Id).ToList();
+                Assert.Equal(new[] { grupo.Id, usuario.Id }.OrderBy(o => o), entidades.OrderBy(o => o));
+                Assert.True(session.Get<DocumentoModel>(documento.Id).ControlarAcesso);
+            }
         }
     }
 }
