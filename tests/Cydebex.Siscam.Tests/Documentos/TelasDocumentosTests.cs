@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
@@ -402,6 +405,97 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(new[] { grupo.Id, usuario.Id }.OrderBy(o => o), entidades.OrderBy(o => o));
                 Assert.True(session.Get<DocumentoModel>(documento.Id).ControlarAcesso);
             }
+        }
+            /// <summary>
+        /// The list's summary grouped by author and its chart, each shown in RelatorioView: the
+        /// first holds the author with the document, the second the count of the type.
+        /// </summary>
+        [Fact]
+        public void RelacaoPorAutorEGrafico_MostramAutorEContagem()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            PoliticoModel vereador;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Emenda " + sufixo);
+                tipo.Flags.TemAutorias = true;
+                var partido = new PartidoModel { Sigla = "P" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
+                sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "Vereadora " + sufixo, Apelido = "Vera", Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' };
+                sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
+                var documento = new DocumentoModel(tipo, 3, new DateTime(DateTime.Today.Year, 1, 7)) { Assunto = "Autoria " + sufixo };
+                documento.AddAutor(vereador);
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var textos = new System.Collections.Generic.List<string>();
+            var relatorios = new[] { "AcoesRelacaoResumidaMenuItem", "AcoesGraficoMenuItem" };
+            string erro = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                {
+                    var lista = formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            Tela.Campo<ToolStripMenuItem>(lista, "AcoesRelacaoAgruparPorAutorMenuItem").Checked = true;
+                            Tela.Campo<ToolStripMenuItem>(lista, relatorios[textos.Count]).PerformClick();
+                            return false;
+                        case 1:
+                            // The preview runs on its own thread: it is read there and closed by
+                            // its own thread, the next report asked for once it is gone.
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            var caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                            if (caixa != null)
+                            {
+                                erro = (string)caixa.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(caixa);
+                                caixa.BeginInvoke((Action)caixa.Close);
+                                return true;
+                            }
+                            if (relatorio == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            var arquivo = System.IO.Path.GetTempFileName();
+                            var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                            ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                            textos.Add(System.IO.File.ReadAllText(arquivo));
+                            System.IO.File.Delete(arquivo);
+                            relatorio.BeginInvoke((Action)relatorio.Close);
+                            return false;
+                        default:
+                            if (Tela.Aberto<RelatorioView>() != null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            if (textos.Count < relatorios.Length)
+                            {
+                                passo = 0;
+                                return false;
+                            }
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Null(erro);
+            Assert.Equal(2, textos.Count);
+            Assert.Contains("DocumentoPorAutorReport", textos[0]);
+            Assert.Contains("AutorNome: " + vereador.Nome, textos[0]);
+            Assert.Contains("Autoria " + sufixo, textos[0]);
+            Assert.Contains("TipoDocumento: " + tipo.Descricoes, textos[1]);
+            Assert.Contains("Total: 1", textos[1]);
         }
     }
 }

@@ -300,7 +300,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		public void RelatorioContagem(ReportClass relatorio, ISession session)
 		{
 			ICriteria criterios = null;
-			Invoke(new Action(() => { criterios = Preencher<DocumentoModel>(session); }));
+			Invoke(new Action(() => { criterios = Preencher<DocumentoModel>(session, true); }));
 			var dados = ContagemTransfer.Listar(criterios, false, true);
 
 			relatorio.SetDataSource(dados);
