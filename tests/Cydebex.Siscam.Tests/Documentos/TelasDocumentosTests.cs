@@ -22,6 +22,7 @@ using MateriasView = Cydebex.Siscam.Desktop.Views.Documentos.MateriasView;
 using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
 using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClassificacaoView;
 using PermissoesDocumentoView = Cydebex.Siscam.Desktop.Views.Usuarios.PermissoesDocumentoView;
+using LoteEnvioView = Cydebex.Siscam.Desktop.Views.Documentos.LoteEnvioView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -466,11 +467,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 passo--;
                                 return false;
                             }
-                            var arquivo = System.IO.Path.GetTempFileName();
-                            var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
-                            ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
-                            textos.Add(System.IO.File.ReadAllText(arquivo));
-                            System.IO.File.Delete(arquivo);
+                            textos.Add(Exportar(relatorio));
                             relatorio.BeginInvoke((Action)relatorio.Close);
                             return false;
                         default:
@@ -496,6 +493,134 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Contains("Autoria " + sufixo, textos[0]);
             Assert.Contains("TipoDocumento: " + tipo.Descricoes, textos[1]);
             Assert.Contains("Total: 1", textos[1]);
+        }
+            /// <summary>
+        /// The shipping batch of the listed documents (Tramitações > Lote de envio): an
+        /// attachment number that matches no document adds no row; the pair of sending document
+        /// and attachment added, Emitir gives the sending document the batch's next additional
+        /// number, links the attachment to it and shows the shipping list in RelatorioView.
+        /// </summary>
+        [Fact]
+        public void LoteEnvio_ParIncluidoNumeradoEListado()
+        {
+            var sufixo = Apoio.Sufixo();
+            var ano = DateTime.Today.Year;
+            TipoDocumentoModel tipoOficio, tipoAutografo;
+            TipoDocumentoVinculoModel normal;
+            DocumentoModel oficio, autografo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipoOficio = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                // Batches numbered yearly, in the additional numbering of the sending type.
+                tipoOficio.TipoNumeracaoAdicional = tipoOficio.TipoNumeracao;
+                tipoAutografo = Apoio.NovoTipoDocumento(sl, "Autógrafo " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.LoteEnvio, TipoDocumento = tipoAutografo, Entidade = usuario });
+                // The installation's link type for simple links, between types of its own.
+                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                oficio = new DocumentoModel(tipoOficio, 1, new DateTime(ano, 1, 8)) { Assunto = "Envio " + sufixo };
+                autografo = new DocumentoModel(tipoAutografo, 2, new DateTime(ano, 1, 8)) { Assunto = "Lei " + sufixo };
+                foreach (var documento in new[] { oficio, autografo })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var recusados = -1;
+            var incluidos = -1;
+            string texto = null;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipoOficio),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                        Tela.Item(f, "AcoesTramitacoesLoteToolMenuItem").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        var lote = Tela.Aberto<LoteEnvioView>();
+                        if (lote == null) return false;
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioNumeroTextBox").Text = "1";
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioAnoTextBox").Text = ano.ToString();
+                        Escolher<Vinculo>(Tela.Controle<ComboBox>(lote, "DocumentosComboBox"), w => w.Texto == tipoAutografo.Descricao);
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "99";
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoAnoTextBox").Text = ano.ToString();
+                        var incluir = Tela.Item(lote, "AcoesIncluirToolButton");
+                        var grade = Tela.Controle<DataGridView>(lote, "ListaGridView");
+                        incluir.PerformClick();
+                        recusados = grade.Rows.Count;
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "2";
+                        incluir.PerformClick();
+                        incluidos = grade.Rows.Count;
+                        Tela.Controle<Button>(lote, "EmitirButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null) return false;
+                        texto = Exportar(relatorio);
+                        relatorio.BeginInvoke((Action)relatorio.Close);
+                        return true;
+                    },
+                    f =>
+                    {
+                        if (Tela.Aberto<RelatorioView>() != null) return false;
+                        Tela.Aberto<LoteEnvioView>().Close();
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            Assert.Equal(0, recusados);
+            Assert.Equal(1, incluidos);
+            Assert.Contains("DocumentoAnexoDescricao: " + autografo.DescricaoCompleta, texto);
+            Assert.Contains("LoteNumeracao: 1/" + ano, texto);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var enviado = session.Get<DocumentoModel>(oficio.Id);
+                Assert.Equal(1, enviado.NumeroAdicional);
+                Assert.Equal(ano, enviado.AnoAdicional);
+                Assert.Equal(autografo.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == oficio.Id).Filho.Id);
+            }
+        }
+
+        /// <summary>
+        /// The text of the report a RelatorioView shows (its preview runs on a thread of its own).
+        /// </summary>
+        private static string Exportar(Form relatorio)
+        {
+            var arquivo = System.IO.Path.GetTempFileName();
+            try
+            {
+                var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                return System.IO.File.ReadAllText(arquivo);
+            }
+            finally
+            {
+                System.IO.File.Delete(arquivo);
+            }
         }
     }
 }
