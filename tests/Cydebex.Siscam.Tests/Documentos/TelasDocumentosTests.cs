@@ -23,6 +23,7 @@ using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
 using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClassificacaoView;
 using PermissoesDocumentoView = Cydebex.Siscam.Desktop.Views.Usuarios.PermissoesDocumentoView;
 using LoteEnvioView = Cydebex.Siscam.Desktop.Views.Documentos.LoteEnvioView;
+using AssinaturaDigitalListarView = Cydebex.Siscam.Desktop.Views.AssinaturaDigital.ListarView;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -603,6 +604,103 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(ano, enviado.AnoAdicional);
                 Assert.Equal(autografo.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == oficio.Id).Filho.Id);
             }
+        }
+
+        /// <summary>
+        /// The pending signatures (menu Assinaturas Pendentes), searched by subject: both
+        /// pending signatures of the document are listed, the tabulated report holds them, and
+        /// one selected is deleted once confirmed.
+        /// </summary>
+        [Fact]
+        public void AssinaturasPendentes_ListadasRelatorioEExclusao()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            PoliticoModel[] vereadores;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + sufixo);
+                var partido = new PartidoModel { Sigla = "A" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
+                sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                vereadores = new[] { "Ana ", "Bia " }.Select(n => new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = n + sufixo, Apelido = n.Trim(), Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' }).ToArray();
+                foreach (var vereador in vereadores) sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
+                documento = new DocumentoModel(tipo, 4, new DateTime(DateTime.Today.Year, 1, 9)) { Assunto = "Assinar " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                // The file to sign, stored as the program stores a document's file.
+                var caminho = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "assinar-" + sufixo + ".pdf");
+                System.IO.File.WriteAllText(caminho, "requerimento");
+                var arquivo = new ArquivoDocumentoModel { Caminho = caminho, Descricao = "Requerimento", Extensao = ".pdf", Documento = documento };
+                sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(arquivo);
+                foreach (var vereador in vereadores)
+                    sl.Get<IRepositorio<ArquivoAssinaturaDigitalModel>>().Salvar(new ArquivoAssinaturaDigitalModel { Arquivo = arquivo, Autor = vereador, AssinaturaPendente = true, StatusAssinatura = StatusAssinaturaDigital.Pendente });
+                uow.Salvar();
+                System.IO.File.Delete(caminho);
+            }
+
+            var listadas = -1;
+            var restantes = -1;
+            string texto = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() =>
+                {
+                    // As the main menu opens a module.
+                    var formulario = new Formulario<AssinaturaDigitalListarView>(sl, TipoModulo.PesquisarAssinaturaDigitalPendente) { Text = "Assinaturas" };
+                    formulario.Controle.Carregar();
+                    return formulario;
+                },
+                f =>
+                {
+                    Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = sufixo;
+                    Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                    listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count;
+                    Tela.Item(f, "AcoesRelacaoTabuladaMenuItem").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    var relatorio = Tela.Aberto<RelatorioView>();
+                    if (relatorio == null) return false;
+                    texto = Exportar(relatorio);
+                    relatorio.BeginInvoke((Action)relatorio.Close);
+                    return true;
+                },
+                f =>
+                {
+                    if (Tela.Aberto<RelatorioView>() != null) return false;
+                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                    grade.ClearSelection();
+                    grade.Rows[0].Selected = true;
+                    // The confirmation opens modally, answered at the next step.
+                    f.BeginInvoke((Action)Tela.Item(f, "AcoesExcluirToolButton").PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                    if (confirmar == null) return false;
+                    ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    // The confirmation and the progress window closed.
+                    if (!Application.OpenForms.Cast<Form>().All(a => a == f || a.InvokeRequired)) return false;
+                    restantes = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count;
+                    return true;
+                });
+            }
+
+            Assert.Equal(2, listadas);
+            Assert.Contains(documento.DescricaoCompleta, texto);
+            Assert.Equal(1, restantes);
+            using (var session = Tela.Sessao(_programa))
+                Assert.Equal(1, session.Query<ArquivoAssinaturaDigitalModel>().Count(w => w.Arquivo.Documento.Id == documento.Id));
         }
 
         /// <summary>
