@@ -128,6 +128,8 @@ namespace Cydebex.Siscam.Desktop.Controls
         }
         private void CertListaSourcePositionChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (CertListaSource.Position < 0) return;
             var cert = CertListaSource.Current as CertViewModel;
             if (cert != null)
             {
@@ -146,6 +148,8 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private void AutorListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (AutorListaSource.Position < 0) return;
             var autor = (AutorModel)AutorListaSource.Current;
             if (autor == null) return;
             // The store is opened read-only and closed only after the list is rebuilt.

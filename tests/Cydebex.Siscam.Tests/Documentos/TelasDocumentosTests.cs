@@ -704,6 +704,107 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// A document with a pending signature, signed from its list (Assinar os não assinados)
+        /// with its author's stored certificate (PKCS#12, through part 002's signing): the
+        /// signature is no longer pending but signed and the file gets its key.
+        /// </summary>
+        [Fact]
+        public void AssinaturaPendente_AssinadaComOCertificadoDoAutor()
+        {
+            const string senha = "s3nh@";
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            PoliticoModel vereador;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
+                tipo.Flags.TemAutorias = true;
+                // The signature's text names the type with its connector, as the type editor stores it.
+                tipo.Conector = "da";
+                var partido = new PartidoModel { Sigla = "S" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
+                sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "Signatária " + sufixo, Apelido = "Sig", Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' };
+                sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
+                var pfx = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "certificado-" + sufixo + ".pfx");
+                System.IO.File.WriteAllBytes(pfx, Texto.Arquivos.Certificado(senha));
+                sl.Get<IRepositorio<ArquivoAutorModel>>().Salvar(new ArquivoAutorModel { Caminho = pfx, Descricao = "Certificado", Autor = vereador, TipoArquivo = TipoArquivoAutor.Certificado, EmBanco = true });
+                documento = new DocumentoModel(tipo, 5, new DateTime(DateTime.Today.Year, 1, 10)) { Assunto = "Assinatura " + sufixo };
+                documento.AddAutor(vereador);
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                var pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "indicacao-" + sufixo + ".pdf");
+                using (var texto = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4))
+                using (var stream = new System.IO.FileStream(pdf, System.IO.FileMode.Create))
+                {
+                    iTextSharp.text.pdf.PdfWriter.GetInstance(texto, stream);
+                    texto.Open();
+                    texto.Add(new iTextSharp.text.Paragraph("Indicação " + sufixo));
+                    texto.Close();
+                }
+                var arquivo = new ArquivoDocumentoModel { Caminho = pdf, Descricao = "Indicação", Extensao = ".pdf", Documento = documento };
+                sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(arquivo);
+                documento.Arquivos.Add(arquivo);
+                sl.Get<IRepositorio<ArquivoAssinaturaDigitalModel>>().Salvar(new ArquivoAssinaturaDigitalModel { Arquivo = arquivo, Autor = vereador, AssinaturaPendente = true, StatusAssinatura = StatusAssinaturaDigital.Pendente });
+                uow.Salvar();
+                System.IO.File.Delete(pfx);
+                System.IO.File.Delete(pdf);
+            }
+
+            // The text stamped with the signature, as Sistema > Configurações sets it.
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.AssinaturaDigitalTexto;
+            configuracao.AssinaturaDigitalTexto = new[] { "Documento $TIPO$ assinado digitalmente - chave $CHAVEARQUIVO$" };
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                        // The certificate dialog opens modally, answered at the next steps.
+                        f.BeginInvoke((Action)Tela.Campo<ToolStripMenuItem>(f.Controls[0], "AssinarNãoAssinadosToolStripMenuItem").PerformClick);
+                        return true;
+                    },
+                    f =>
+                    {
+                        var dialogo = Application.OpenForms.OfType<CertDialog>().SingleOrDefault();
+                        if (dialogo == null) return false;
+                        Escolher<AutorModel>(Tela.Controle<ComboBox>(dialogo, "AutorComboBox"), w => w.Id == vereador.Id);
+                        Tela.Controle<TextBox>(dialogo, "SenhaTextBox").Text = senha;
+                        Tela.Controle<Button>(dialogo, "OkButton").PerformClick();
+                        return true;
+                    },
+                    // The confirmation, answered Yes.
+                    f => Tela.Responder("Yes") || Tela.Responder("Sim"),
+                    f =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        // The result's balloon, once the progress window closed.
+                        return Application.OpenForms.Cast<Form>().Any(a => a.GetType().Name == "BalloonWindow" && a.Text.Contains("assinados com êxito"));
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.AssinaturaDigitalTexto = anterior;
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var assinatura = session.Query<ArquivoAssinaturaDigitalModel>().Single(w => w.Arquivo.Documento.Id == documento.Id);
+                Assert.Equal(StatusAssinaturaDigital.Assinado, assinatura.StatusAssinatura);
+                Assert.False(assinatura.AssinaturaPendente);
+                Assert.True(assinatura.Arquivo.TemChave());
+            }
+        }
+
+        /// <summary>
         /// The text of the report a RelatorioView shows (its preview runs on a thread of its own).
         /// </summary>
         private static string Exportar(Form relatorio)
