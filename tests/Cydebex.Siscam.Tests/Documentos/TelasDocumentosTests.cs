@@ -1,0 +1,825 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
+using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Desktop;
+using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
+using Cydebex.Siscam.Desktop.Views;
+using Cydebex.Siscam.Tests.Desktop;
+using Cydebex.Siscam.Tests.Tipos;
+using Autofac;
+using NHibernate.Linq;
+using Xunit;
+using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
+using MateriasView = Cydebex.Siscam.Desktop.Views.Documentos.MateriasView;
+using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
+using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClassificacaoView;
+using PermissoesDocumentoView = Cydebex.Siscam.Desktop.Views.Usuarios.PermissoesDocumentoView;
+using LoteEnvioView = Cydebex.Siscam.Desktop.Views.Documentos.LoteEnvioView;
+using AssinaturaDigitalListarView = Cydebex.Siscam.Desktop.Views.AssinaturaDigital.ListarView;
+
+namespace Cydebex.Siscam.Tests.Documentos
+{
+    /// <summary>
+    /// The document screens opened from the document list and form: agenda items of a session
+    /// document and their batch edit, the document search, the one-to-one link, the
+    /// classification plan, the shipping batch, the pending signatures, the per-document grants
+    /// and the list's reports.
+    /// </summary>
+    [Collection(ProgramaFixture.Colecao)]
+    public class TelasDocumentosTests
+    {
+        private readonly ProgramaFixture _programa;
+
+        public TelasDocumentosTests(ProgramaFixture programa)
+        {
+            _programa = programa;
+        }
+
+        /// <summary>
+        /// Runs the steps one after another on the window's message loop (a step returns false to
+        /// be called again at the next tick). The index moves on before a step runs, so a step
+        /// that waits in a modal dialog it opened lets the next step answer it.
+        /// </summary>
+        private static void Passos(Func<Form> abrir, params Func<Form, bool>[] passos)
+        {
+            var passo = 0;
+            ProgramaFixture.Executar(abrir, formulario =>
+            {
+                var atual = passo++;
+                if (!passos[atual](formulario))
+                {
+                    if (passo == atual + 1) passo = atual;
+                    return false;
+                }
+                return passo == passos.Length;
+            });
+            // A step still waiting when the window gave up.
+            Assert.Equal(passos.Length, passo);
+        }
+
+        private static T Escolher<T>(ComboBox combo, Func<T, bool> item)
+        {
+            combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
+            return (T)combo.SelectedItem;
+        }
+
+        /// <summary>
+        /// The agenda of a session document, opened from the session's document list: Incluir
+        /// searches the agenda types (PesquisaDocumentosView) and adds the two documents chosen
+        /// in the chosen phase; both selected, the batch edit (LoteMateriaView) marks them to be
+        /// published.
+        /// </summary>
+        [Fact]
+        public void Materias_IncluirPelaPesquisaEAlterarEmLote()
+        {
+            var sufixo = Apoio.Sufixo();
+            // This year's, as the list first shows.
+            var ano = DateTime.Today.Year;
+            SessaoModel sessao;
+            TipoDocumentoModel tipoPauta, tipoMateria;
+            SessaoDocumentoModel pauta;
+            TipoModel fase;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(tipoSessao);
+                fase = new TipoModel { Tipo = Tipo.Fase, Descricao = "Discussão " + sufixo, Descricoes = "Discussões " + sufixo, Ativo = true };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(fase);
+                sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = ano, Data = new DateTime(ano, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+                sessao.Descrever();
+                sl.Get<IRepositorio<SessaoModel>>().Salvar(sessao);
+                tipoPauta = Apoio.NovoTipoDocumento(sl, "Pauta " + sufixo);
+                tipoPauta.Flags.TemSubTipo = true;
+                var subTipo = new SubTipoDocumentoModel(tipoPauta, "Ordem do Dia");
+                sl.Get<IRepositorio<SubTipoDocumentoModel>>().Salvar(subTipo);
+                pauta = new SessaoDocumentoModel(tipoPauta, sessao) { SubTipo = subTipo };
+                pauta.Renomear();
+                sl.Get<DocumentoService>().Salvar(pauta);
+                tipoMateria = Apoio.NovoTipoDocumento(sl, "Projeto " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Materia, TipoDocumento = tipoMateria, Entidade = usuario });
+                for (var i = 1; i <= 2; i++)
+                {
+                    var materia = new DocumentoModel(tipoMateria, i, new DateTime(ano, 1, i)) { Assunto = "Matéria " + sufixo };
+                    materia.Renomear();
+                    sl.Get<DocumentoService>().Salvar(materia);
+                }
+                uow.Salvar();
+            }
+
+            var incluidas = -1;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() =>
+                {
+                    // As the sessions' list opens the documents of a session.
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipoPauta.Descricao };
+                    var session = formulario.Controle.Session;
+                    formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipoPauta.Id));
+                    return formulario;
+                },
+                f =>
+                {
+                    ((ToolStripSplitButton)Tela.Item(f, "AcoesMateriasToolSplitButton")).PerformButtonClick();
+                    return true;
+                },
+                f =>
+                {
+                    var materias = Tela.Aberto<MateriasView>();
+                    if (materias == null) return false;
+                    Escolher<TipoModel>(Tela.Controle<ComboBox>(materias, "FaseComboBox"), w => w.Id == fase.Id);
+                    // The document search opens as a dialog, answered by the next step.
+                    materias.BeginInvoke((Action)(() => ((ToolStripSplitButton)Tela.Item(materias, "AcoesIncluirToolButton")).PerformButtonClick()));
+                    return true;
+                },
+                f =>
+                {
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    if (pesquisa == null) return false;
+                    Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == tipoMateria.Descricao);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    Tela.Controle<DataGridView>(pesquisa, "ListaGridView").SelectAll();
+                    Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
+                    var materias = Tela.Aberto<MateriasView>();
+                    var grade = Tela.Controle<DataGridView>(materias, "ListaGridView");
+                    incluidas = grade.Rows.Count;
+                    grade.SelectAll();
+                    materias.BeginInvoke((Action)(() => Tela.Campo<ToolStripMenuItem>(materias.Controle, "AlterarToolStripMenuItem").PerformClick()));
+                    return true;
+                },
+                f =>
+                {
+                    var lote = Tela.Aberto<LoteMateriaView>();
+                    if (lote == null) return false;
+                    // "Publicar"
+                    Tela.Controle<ComboBox>(lote, "PublicarComboBox").SelectedIndex = 1;
+                    Tela.Controle<Button>(lote, "AplicarButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    if (Tela.Aberto<LoteMateriaView>() != null) return false;
+                    Tela.Aberto<MateriasView>().Close();
+                    return true;
+                });
+            }
+
+            Assert.Equal(2, incluidas);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var vinculos = session.Query<SessaoDocumentoVinculoModel>().Where(w => w.SessaoDocumento.Id == pauta.Id).OrderBy(o => o.Ordem).ToList();
+                Assert.Equal(2, vinculos.Count);
+                Assert.All(vinculos, v => Assert.Equal(tipoMateria.Id, v.Documento.TipoDocumento.Id));
+                Assert.All(vinculos, v => Assert.Equal(fase.Id, v.Fase.Id));
+                Assert.All(vinculos, v => Assert.True(v.Publicar));
+            }
+        }
+            /// <summary>
+        /// The one-to-one link button of a parent type's list (VinculoUmParaUmView): a number
+        /// that matches no document of the child type is refused with the program's message; the
+        /// child found by number and year is linked both ways under the link type.
+        /// </summary>
+        [Fact]
+        public void VinculoUmParaUm_NumeroInexistenteRecusadoFilhoVinculado()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipoPai;
+            TipoDocumentoVinculoModel umParaUm;
+            DocumentoModel pai, filho;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipoPai = Apoio.NovoTipoDocumento(sl, "Veto " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Parecer " + sufixo);
+                tipoFilho.Sigla = "PR";
+                umParaUm = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.UmParaUm, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Parecer do veto " + sufixo, Descricoes = "Pareceres " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(umParaUm);
+                pai = new DocumentoModel(tipoPai, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Veto " + sufixo };
+                filho = new DocumentoModel(tipoFilho, 5, new DateTime(2024, 5, 6)) { Assunto = "Parecer " + sufixo };
+                foreach (var documento in new[] { pai, filho })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            ValidacaoExcecao recusa = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() => Apoio.AbrirLista(sl, tipoPai),
+                f =>
+                {
+                    Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                    var botao = Tela.Campo<ToolStrip>(f.Controls[0], "AcoesTool").Items.Cast<ToolStripItem>()
+                        .Single(i => (i.Tag as TipoDocumentoVinculoModel)?.Id == umParaUm.Id);
+                    // Opened modally from the message loop, answered at the next step.
+                    f.BeginInvoke((Action)botao.PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    var vinculo = Tela.Aberto<VinculoUmParaUmView>();
+                    if (vinculo == null) return false;
+                    Tela.Controle<RegexMaskedTextBox>(vinculo, "NumeroTextBox").Text = "99";
+                    Tela.Controle<RegexMaskedTextBox>(vinculo, "AnoTextBox").Text = "2024";
+                    var vincular = Tela.Controle<SplitButton>(vinculo, "VincularSplitButton");
+                    recusa = Assert.Throws<ValidacaoExcecao>(() => vincular.PerformClick());
+                    Tela.Controle<RegexMaskedTextBox>(vinculo, "NumeroTextBox").Text = "5";
+                    vincular.PerformClick();
+                    return true;
+                },
+                f => Tela.Aberto<VinculoUmParaUmView>() == null);
+            }
+
+            Assert.Equal("NumeroTextBox", recusa.Controle.Name);
+            Assert.Contains("não encontrado", recusa.Message);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var vinculos = session.Query<DocumentoVinculoModel>().Where(w => w.TipoDocumentoVinculo.Id == umParaUm.Id).ToList();
+                Assert.Equal(2, vinculos.Count);
+                Assert.Contains(vinculos, v => v.Pai.Id == pai.Id && v.Filho.Id == filho.Id);
+                Assert.Contains(vinculos, v => v.Pai.Id == filho.Id && v.Filho.Id == pai.Id);
+            }
+        }
+            /// <summary>
+        /// The classification plan of a listed document (archive integration on, the user in
+        /// charge of archiving the type): the dialog opens on the type's espécie documental,
+        /// listing the espécies of its activity, and OK classifies the document with it.
+        /// </summary>
+        [Fact]
+        public void PlanoClassificacao_EspecieDoTipoClassificaODocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            PlanoClassificacaoModel padrao;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
+                var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
+                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, 97);
+                var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
+                var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
+                padrao = new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade };
+                var outra = new PlanoClassificacaoModel(TipoPlano.Documento, "Termo de posse " + sufixo, 2) { Pai = atividade };
+                foreach (var plano in new[] { funcao, subfuncao, atividade, padrao, outra }) planos.Salvar(plano);
+                sl.Get<IRepositorio<TipoDocumentoPlanoClassificacaoModel>>().Salvar(new TipoDocumentoPlanoClassificacaoModel(tipo, null, padrao));
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 4)) { Assunto = "Nomeação " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            string inicial = null;
+            var listadas = -1;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.IntegracaoCydebexArquivamento;
+            configuracao.IntegracaoCydebexArquivamento = true;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        // Opened modally from the message loop, answered at the next step.
+                        f.BeginInvoke((Action)Tela.Item(f, "AcoesCaixaClassificacaoToolButton").PerformClick);
+                        return true;
+                    },
+                    f =>
+                    {
+                        var plano = Tela.Aberto<PlanoClassificacaoView>();
+                        if (plano == null) return false;
+                        var especie = Tela.Controle<ComboBox>(plano, "EspecieDocumentalComboBox");
+                        inicial = (especie.SelectedItem as PlanoClassificacaoModel)?.Descricao;
+                        listadas = especie.Items.Count;
+                        Tela.Controle<Button>(plano, "OkButton").PerformClick();
+                        return true;
+                    },
+                    f => Tela.Aberto<PlanoClassificacaoView>() == null);
+                }
+            }
+            finally
+            {
+                configuracao.IntegracaoCydebexArquivamento = anterior;
+            }
+
+            Assert.Equal(padrao.Descricao, inicial);
+            Assert.Equal(2, listadas);
+            using (var session = Tela.Sessao(_programa))
+                Assert.Equal(padrao.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
+        }
+            /// <summary>
+        /// The grants of a listed document (the user in charge of per-document grants): a group
+        /// included grants it and the logged-in user, and the document is then access
+        /// controlled; the logged-in user cannot be removed while others hold grants.
+        /// </summary>
+        [Fact]
+        public void PermissoesDocumento_GrupoIncluidoUsuarioLogadoNaoExcluido()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            GrupoModel grupo;
+            UsuarioModel usuario;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Sigiloso " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.PermissaoPorDocumento, TipoDocumento = tipo, Entidade = usuario });
+                grupo = new GrupoModel { Nome = "Jurídico " + sufixo };
+                sl.Get<IRepositorio<GrupoModel>>().Salvar(grupo);
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Sigilo " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var usuarios = -1;
+            string aviso = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() => Apoio.AbrirLista(sl, tipo),
+                f =>
+                {
+                    Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                    Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                    // Opened modally from the message loop, answered at the next steps.
+                    f.BeginInvoke((Action)Tela.Item(f, "AcoesPermissoesDocumentoToolButton").PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    var permissoes = Tela.Aberto<PermissoesDocumentoView>();
+                    if (permissoes == null) return false;
+                    Escolher<EntidadeModel>(Tela.Controle<ComboBox>(permissoes, "GruposComboBox"), w => w.Id == grupo.Id);
+                    Tela.Item(permissoes, "GruposAcoesIncluirToolButton").PerformClick();
+                    var abas = Tela.Controle<TabControl>(permissoes, "VinculosTabControl");
+                    abas.SelectedIndex = 1;
+                    var grade = Tela.Controle<DataGridView>(permissoes, "UsuariosListaGridView");
+                    usuarios = grade.Rows.Count;
+                    grade.SelectAll();
+                    permissoes.BeginInvoke((Action)Tela.Item(permissoes, "UsuariosAcoesExcluirToolButton").PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    aviso = ProgramaFixture.FecharMensagem();
+                    if (aviso == null) return false;
+                    Tela.Aberto<PermissoesDocumentoView>().Close();
+                    return true;
+                },
+                f => Tela.Aberto<PermissoesDocumentoView>() == null);
+            }
+
+            Assert.Equal(1, usuarios);
+            Assert.Contains("Não é possível excluir o usuário logado", aviso);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var entidades = session.Query<PermissaoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).Select(s => s.Entidade.Id).ToList();
+                Assert.Equal(new[] { grupo.Id, usuario.Id }.OrderBy(o => o), entidades.OrderBy(o => o));
+                Assert.True(session.Get<DocumentoModel>(documento.Id).ControlarAcesso);
+            }
+        }
+            /// <summary>
+        /// The list's summary grouped by author and its chart, each shown in RelatorioView: the
+        /// first holds the author with the document, the second the count of the type.
+        /// </summary>
+        [Fact]
+        public void RelacaoPorAutorEGrafico_MostramAutorEContagem()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            PoliticoModel vereador;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Emenda " + sufixo);
+                tipo.Flags.TemAutorias = true;
+                var partido = new PartidoModel { Sigla = "P" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
+                sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "Vereadora " + sufixo, Apelido = "Vera", Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' };
+                sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
+                var documento = new DocumentoModel(tipo, 3, new DateTime(DateTime.Today.Year, 1, 7)) { Assunto = "Autoria " + sufixo };
+                documento.AddAutor(vereador);
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var textos = new System.Collections.Generic.List<string>();
+            var relatorios = new[] { "AcoesRelacaoResumidaMenuItem", "AcoesGraficoMenuItem" };
+            string erro = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                {
+                    var lista = formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            Tela.Campo<ToolStripMenuItem>(lista, "AcoesRelacaoAgruparPorAutorMenuItem").Checked = true;
+                            Tela.Campo<ToolStripMenuItem>(lista, relatorios[textos.Count]).PerformClick();
+                            return false;
+                        case 1:
+                            // The preview runs on its own thread: it is read there and closed by
+                            // its own thread, the next report asked for once it is gone.
+                            var relatorio = Tela.Aberto<RelatorioView>();
+                            var caixa = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                            if (caixa != null)
+                            {
+                                erro = (string)caixa.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(caixa);
+                                caixa.BeginInvoke((Action)caixa.Close);
+                                return true;
+                            }
+                            if (relatorio == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            textos.Add(Exportar(relatorio));
+                            relatorio.BeginInvoke((Action)relatorio.Close);
+                            return false;
+                        default:
+                            if (Tela.Aberto<RelatorioView>() != null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            if (textos.Count < relatorios.Length)
+                            {
+                                passo = 0;
+                                return false;
+                            }
+                            return true;
+                    }
+                });
+            }
+
+            Assert.Null(erro);
+            Assert.Equal(2, textos.Count);
+            Assert.Contains("DocumentoPorAutorReport", textos[0]);
+            Assert.Contains("AutorNome: " + vereador.Nome, textos[0]);
+            Assert.Contains("Autoria " + sufixo, textos[0]);
+            Assert.Contains("TipoDocumento: " + tipo.Descricoes, textos[1]);
+            Assert.Contains("Total: 1", textos[1]);
+        }
+            /// <summary>
+        /// The shipping batch of the listed documents (Tramitações > Lote de envio): an
+        /// attachment number that matches no document adds no row; the pair of sending document
+        /// and attachment added, Emitir gives the sending document the batch's next additional
+        /// number, links the attachment to it and shows the shipping list in RelatorioView.
+        /// </summary>
+        [Fact]
+        public void LoteEnvio_ParIncluidoNumeradoEListado()
+        {
+            var sufixo = Apoio.Sufixo();
+            var ano = DateTime.Today.Year;
+            TipoDocumentoModel tipoOficio, tipoAutografo;
+            TipoDocumentoVinculoModel normal;
+            DocumentoModel oficio, autografo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipoOficio = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                // Batches numbered yearly, in the additional numbering of the sending type.
+                tipoOficio.TipoNumeracaoAdicional = tipoOficio.TipoNumeracao;
+                tipoAutografo = Apoio.NovoTipoDocumento(sl, "Autógrafo " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.LoteEnvio, TipoDocumento = tipoAutografo, Entidade = usuario });
+                // The installation's link type for simple links, between types of its own.
+                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                oficio = new DocumentoModel(tipoOficio, 1, new DateTime(ano, 1, 8)) { Assunto = "Envio " + sufixo };
+                autografo = new DocumentoModel(tipoAutografo, 2, new DateTime(ano, 1, 8)) { Assunto = "Lei " + sufixo };
+                foreach (var documento in new[] { oficio, autografo })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var recusados = -1;
+            var incluidos = -1;
+            string texto = null;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipoOficio),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                        Tela.Item(f, "AcoesTramitacoesLoteToolMenuItem").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        var lote = Tela.Aberto<LoteEnvioView>();
+                        if (lote == null) return false;
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioNumeroTextBox").Text = "1";
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioAnoTextBox").Text = ano.ToString();
+                        Escolher<Vinculo>(Tela.Controle<ComboBox>(lote, "DocumentosComboBox"), w => w.Texto == tipoAutografo.Descricao);
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "99";
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoAnoTextBox").Text = ano.ToString();
+                        var incluir = Tela.Item(lote, "AcoesIncluirToolButton");
+                        var grade = Tela.Controle<DataGridView>(lote, "ListaGridView");
+                        incluir.PerformClick();
+                        recusados = grade.Rows.Count;
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "2";
+                        incluir.PerformClick();
+                        incluidos = grade.Rows.Count;
+                        Tela.Controle<Button>(lote, "EmitirButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null) return false;
+                        texto = Exportar(relatorio);
+                        relatorio.BeginInvoke((Action)relatorio.Close);
+                        return true;
+                    },
+                    f =>
+                    {
+                        if (Tela.Aberto<RelatorioView>() != null) return false;
+                        Tela.Aberto<LoteEnvioView>().Close();
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            Assert.Equal(0, recusados);
+            Assert.Equal(1, incluidos);
+            Assert.Contains("DocumentoAnexoDescricao: " + autografo.DescricaoCompleta, texto);
+            Assert.Contains("LoteNumeracao: 1/" + ano, texto);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var enviado = session.Get<DocumentoModel>(oficio.Id);
+                Assert.Equal(1, enviado.NumeroAdicional);
+                Assert.Equal(ano, enviado.AnoAdicional);
+                Assert.Equal(autografo.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == oficio.Id).Filho.Id);
+            }
+        }
+
+        /// <summary>
+        /// The pending signatures (menu Assinaturas Pendentes), searched by subject: both
+        /// pending signatures of the document are listed, the tabulated report holds them, and
+        /// one selected is deleted once confirmed.
+        /// </summary>
+        [Fact]
+        public void AssinaturasPendentes_ListadasRelatorioEExclusao()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            PoliticoModel[] vereadores;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + sufixo);
+                var partido = new PartidoModel { Sigla = "A" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
+                sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                vereadores = new[] { "Ana ", "Bia " }.Select(n => new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = n + sufixo, Apelido = n.Trim(), Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' }).ToArray();
+                foreach (var vereador in vereadores) sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
+                documento = new DocumentoModel(tipo, 4, new DateTime(DateTime.Today.Year, 1, 9)) { Assunto = "Assinar " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                // The file to sign, stored as the program stores a document's file.
+                var caminho = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "assinar-" + sufixo + ".pdf");
+                System.IO.File.WriteAllText(caminho, "requerimento");
+                var arquivo = new ArquivoDocumentoModel { Caminho = caminho, Descricao = "Requerimento", Extensao = ".pdf", Documento = documento };
+                sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(arquivo);
+                foreach (var vereador in vereadores)
+                    sl.Get<IRepositorio<ArquivoAssinaturaDigitalModel>>().Salvar(new ArquivoAssinaturaDigitalModel { Arquivo = arquivo, Autor = vereador, AssinaturaPendente = true, StatusAssinatura = StatusAssinaturaDigital.Pendente });
+                uow.Salvar();
+                System.IO.File.Delete(caminho);
+            }
+
+            var listadas = -1;
+            var restantes = -1;
+            string texto = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                Passos(() =>
+                {
+                    // As the main menu opens a module.
+                    var formulario = new Formulario<AssinaturaDigitalListarView>(sl, TipoModulo.PesquisarAssinaturaDigitalPendente) { Text = "Assinaturas" };
+                    formulario.Controle.Carregar();
+                    return formulario;
+                },
+                f =>
+                {
+                    Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = sufixo;
+                    Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                    listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count;
+                    Tela.Item(f, "AcoesRelacaoTabuladaMenuItem").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    var relatorio = Tela.Aberto<RelatorioView>();
+                    if (relatorio == null) return false;
+                    texto = Exportar(relatorio);
+                    relatorio.BeginInvoke((Action)relatorio.Close);
+                    return true;
+                },
+                f =>
+                {
+                    if (Tela.Aberto<RelatorioView>() != null) return false;
+                    var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                    grade.ClearSelection();
+                    grade.Rows[0].Selected = true;
+                    // The confirmation opens modally, answered at the next step.
+                    f.BeginInvoke((Action)Tela.Item(f, "AcoesExcluirToolButton").PerformClick);
+                    return true;
+                },
+                f =>
+                {
+                    var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                    if (confirmar == null) return false;
+                    ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    // The confirmation and the progress window closed.
+                    if (!Application.OpenForms.Cast<Form>().All(a => a == f || a.InvokeRequired)) return false;
+                    restantes = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count;
+                    return true;
+                });
+            }
+
+            Assert.Equal(2, listadas);
+            Assert.Contains(documento.DescricaoCompleta, texto);
+            Assert.Equal(1, restantes);
+            using (var session = Tela.Sessao(_programa))
+                Assert.Equal(1, session.Query<ArquivoAssinaturaDigitalModel>().Count(w => w.Arquivo.Documento.Id == documento.Id));
+        }
+
+        /// <summary>
+        /// A document with a pending signature, signed from its list (Assinar os não assinados)
+        /// with its author's stored certificate (PKCS#12, through part 002's signing): the
+        /// signature is no longer pending but signed and the file gets its key.
+        /// </summary>
+        [Fact]
+        public void AssinaturaPendente_AssinadaComOCertificadoDoAutor()
+        {
+            const string senha = "s3nh@";
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            PoliticoModel vereador;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
+                tipo.Flags.TemAutorias = true;
+                // The signature's text names the type with its connector, as the type editor stores it.
+                tipo.Conector = "da";
+                var partido = new PartidoModel { Sigla = "S" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
+                sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "Signatária " + sufixo, Apelido = "Sig", Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' };
+                sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
+                var pfx = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "certificado-" + sufixo + ".pfx");
+                System.IO.File.WriteAllBytes(pfx, Texto.Arquivos.Certificado(senha));
+                sl.Get<IRepositorio<ArquivoAutorModel>>().Salvar(new ArquivoAutorModel { Caminho = pfx, Descricao = "Certificado", Autor = vereador, TipoArquivo = TipoArquivoAutor.Certificado, EmBanco = true });
+                documento = new DocumentoModel(tipo, 5, new DateTime(DateTime.Today.Year, 1, 10)) { Assunto = "Assinatura " + sufixo };
+                documento.AddAutor(vereador);
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                var pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "indicacao-" + sufixo + ".pdf");
+                using (var texto = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4))
+                using (var stream = new System.IO.FileStream(pdf, System.IO.FileMode.Create))
+                {
+                    iTextSharp.text.pdf.PdfWriter.GetInstance(texto, stream);
+                    texto.Open();
+                    texto.Add(new iTextSharp.text.Paragraph("Indicação " + sufixo));
+                    texto.Close();
+                }
+                var arquivo = new ArquivoDocumentoModel { Caminho = pdf, Descricao = "Indicação", Extensao = ".pdf", Documento = documento };
+                sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(arquivo);
+                documento.Arquivos.Add(arquivo);
+                sl.Get<IRepositorio<ArquivoAssinaturaDigitalModel>>().Salvar(new ArquivoAssinaturaDigitalModel { Arquivo = arquivo, Autor = vereador, AssinaturaPendente = true, StatusAssinatura = StatusAssinaturaDigital.Pendente });
+                uow.Salvar();
+                System.IO.File.Delete(pfx);
+                System.IO.File.Delete(pdf);
+            }
+
+            // The text stamped with the signature, as Sistema > Configurações sets it.
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.AssinaturaDigitalTexto;
+            configuracao.AssinaturaDigitalTexto = new[] { "Documento $TIPO$ assinado digitalmente - chave $CHAVEARQUIVO$" };
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                        // The certificate dialog opens modally, answered at the next steps.
+                        f.BeginInvoke((Action)Tela.Campo<ToolStripMenuItem>(f.Controls[0], "AssinarNãoAssinadosToolStripMenuItem").PerformClick);
+                        return true;
+                    },
+                    f =>
+                    {
+                        var dialogo = Application.OpenForms.OfType<CertDialog>().SingleOrDefault();
+                        if (dialogo == null) return false;
+                        Escolher<AutorModel>(Tela.Controle<ComboBox>(dialogo, "AutorComboBox"), w => w.Id == vereador.Id);
+                        Tela.Controle<TextBox>(dialogo, "SenhaTextBox").Text = senha;
+                        Tela.Controle<Button>(dialogo, "OkButton").PerformClick();
+                        return true;
+                    },
+                    // The confirmation, answered Yes.
+                    f => Tela.Responder("Yes") || Tela.Responder("Sim"),
+                    f =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        // The result's balloon, once the progress window closed.
+                        return Application.OpenForms.Cast<Form>().Any(a => a.GetType().Name == "BalloonWindow" && a.Text.Contains("assinados com êxito"));
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.AssinaturaDigitalTexto = anterior;
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var assinatura = session.Query<ArquivoAssinaturaDigitalModel>().Single(w => w.Arquivo.Documento.Id == documento.Id);
+                Assert.Equal(StatusAssinaturaDigital.Assinado, assinatura.StatusAssinatura);
+                Assert.False(assinatura.AssinaturaPendente);
+                Assert.True(assinatura.Arquivo.TemChave());
+            }
+        }
+
+        /// <summary>
+        /// The text of the report a RelatorioView shows (its preview runs on a thread of its own).
+        /// </summary>
+        private static string Exportar(Form relatorio)
+        {
+            var arquivo = System.IO.Path.GetTempFileName();
+            try
+            {
+                var visualizador = Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer");
+                ((ReportDocument)visualizador.ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+                return System.IO.File.ReadAllText(arquivo);
+            }
+            finally
+            {
+                System.IO.File.Delete(arquivo);
+            }
+        }
+    }
+}
