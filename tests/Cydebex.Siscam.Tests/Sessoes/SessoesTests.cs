@@ -471,10 +471,18 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
         }
 
-        [Fact]
-        public void Sessao_CadastrarPelaLista_GravaEListaDeNovo()
+        /// <summary>
+        /// Each kind of session the program serves (sessions, meetings, public hearings), from
+        /// its own list module: the new one gets its kind and a type of that kind.
+        /// </summary>
+        [Theory]
+        [InlineData(ClasseSessao.Sessao)]
+        [InlineData(ClasseSessao.Reuniao)]
+        [InlineData(ClasseSessao.AudienciaPublica)]
+        public void Sessao_CadastrarPelaLista_GravaEListaDeNovo(ClasseSessao classe)
         {
-            var tipo = NovoTipo(Tipo.TipoSessao);
+            var propriedades = SessaoModuloPropriedades.Construir(classe);
+            var tipo = NovoTipo(propriedades.Tipo);
             var ano = NovoAno();
             var listada = false;
             var passo = 0;
@@ -482,7 +490,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             {
                 ProgramaFixture.Executar(() =>
                 {
-                    var formulario = Tela.Abrir<SessoesListarView>(sl, TipoModulo.SessoesLista);
+                    var formulario = Tela.Abrir<SessoesListarView>(sl, propriedades.Lista);
                     formulario.Controle.Carregar();
                     return formulario;
                 }, formulario =>
@@ -520,7 +528,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 var sessao = session.Query<SessaoModel>().Single(w => w.Ano == ano);
                 Assert.Equal(7, sessao.Numero);
                 Assert.Equal(tipo.Id, sessao.Tipo.Id);
-                Assert.Equal(ClasseSessao.Sessao, sessao.Classe);
+                Assert.Equal(classe, sessao.Classe);
                 Assert.Equal(new DateTime(ano, 3, 10), sessao.Data);
                 Assert.Equal(new TimeSpan(19, 30, 0), sessao.Hora.TimeOfDay);
             }
