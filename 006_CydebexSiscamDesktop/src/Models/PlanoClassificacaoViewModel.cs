@@ -57,6 +57,7 @@ namespace Cydebex.Siscam.Desktop.Models
             get { return _funcao; }
             set
             {
+                if (value == _funcao) return;
                 _funcao = value;
                 _subfuncoes = Filhos(value);
                 OnPropertyChanged(nameof(Subfuncoes));
@@ -71,6 +72,7 @@ namespace Cydebex.Siscam.Desktop.Models
             get { return _subfuncao; }
             set
             {
+                if (value == _subfuncao) return;
                 _subfuncao = value;
                 _atividades = Filhos(value);
                 OnPropertyChanged(nameof(Atividades));
@@ -85,6 +87,7 @@ namespace Cydebex.Siscam.Desktop.Models
             get { return _atividade; }
             set
             {
+                if (value == _atividade) return;
                 _atividade = value;
                 _especiesDocumentais = Filhos(value);
                 OnPropertyChanged(nameof(EspeciesDocumentais));

@@ -261,6 +261,14 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Contains(vinculos, v => v.Pai.Id == filho.Id && v.Filho.Id == pai.Id);
             }
         }
+        /// <summary>
+        /// A função code no other função in the database has (the combos choose by code).
+        /// </summary>
+        private static int IndiceLivre(IRepositorio<PlanoClassificacaoModel> planos)
+        {
+            var usados = planos.Consultar().Where(w => w.Pai == null && w.TipoPlano == TipoPlano.Funcao).Select(s => s.Indice).ToList();
+            return Enumerable.Range(1, 99).Reverse().First(f => !usados.Contains(f));
+        }
             /// <summary>
         /// The classification plan of a listed document (archive integration on, the user in
         /// charge of archiving the type): the dialog opens on the type's espécie documental,
@@ -280,7 +288,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
                 sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
                 var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
-                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, 97);
+                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, IndiceLivre(planos));
                 var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
                 var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
                 padrao = new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade };
@@ -333,6 +341,77 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(2, listadas);
             using (var session = Tela.Sessao(_programa))
                 Assert.Equal(padrao.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
+        }
+            /// <summary>
+        /// The classification plan of a listed document: an espécie other than the type's,
+        /// picked by hand (focus then moving on through the Função combo to OK), is the one OK
+        /// classifies the document with.
+        /// </summary>
+        [Fact]
+        public void PlanoClassificacao_EspecieEscolhidaClassificaODocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            PlanoClassificacaoModel outra;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
+                var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
+                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, IndiceLivre(planos));
+                var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
+                var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
+                var padrao = new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade };
+                outra = new PlanoClassificacaoModel(TipoPlano.Documento, "Termo de posse " + sufixo, 2) { Pai = atividade };
+                foreach (var plano in new[] { funcao, subfuncao, atividade, padrao, outra }) planos.Salvar(plano);
+                sl.Get<IRepositorio<TipoDocumentoPlanoClassificacaoModel>>().Salvar(new TipoDocumentoPlanoClassificacaoModel(tipo, null, padrao));
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Posse " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.IntegracaoCydebexArquivamento;
+            configuracao.IntegracaoCydebexArquivamento = true;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        f.BeginInvoke((Action)Tela.Item(f, "AcoesCaixaClassificacaoToolButton").PerformClick);
+                        return true;
+                    },
+                    f =>
+                    {
+                        var plano = Tela.Aberto<PlanoClassificacaoView>();
+                        if (plano == null) return false;
+                        var especie = Tela.Controle<ComboBox>(plano, "EspecieDocumentalComboBox");
+                        especie.Focus();
+                        Escolher<PlanoClassificacaoModel>(especie, p => p.Id == outra.Id);
+                        Tela.Controle<ComboBox>(plano, "FuncaoComboBox").Focus();
+                        var ok = Tela.Controle<Button>(plano, "OkButton");
+                        ok.Focus();
+                        ok.PerformClick();
+                        return true;
+                    },
+                    f => Tela.Aberto<PlanoClassificacaoView>() == null);
+                }
+            }
+            finally
+            {
+                configuracao.IntegracaoCydebexArquivamento = anterior;
+            }
+
+            using (var session = Tela.Sessao(_programa))
+                Assert.Equal(outra.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
         }
             /// <summary>
         /// The grants of a listed document (the user in charge of per-document grants): a group
