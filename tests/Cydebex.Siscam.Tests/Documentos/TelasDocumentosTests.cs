@@ -20,6 +20,7 @@ using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using MateriasView = Cydebex.Siscam.Desktop.Views.Documentos.MateriasView;
 using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
+using CadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClassificacaoView;
 using PermissoesDocumentoView = Cydebex.Siscam.Desktop.Views.Usuarios.PermissoesDocumentoView;
 using LoteEnvioView = Cydebex.Siscam.Desktop.Views.Documentos.LoteEnvioView;
@@ -357,17 +358,8 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
-                var usuario = Apoio.Entrar(sl);
-                tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
-                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
-                var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
-                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, IndiceLivre(planos));
-                var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
-                var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
-                var padrao = new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade };
-                outra = new PlanoClassificacaoModel(TipoPlano.Documento, "Termo de posse " + sufixo, 2) { Pai = atividade };
-                foreach (var plano in new[] { funcao, subfuncao, atividade, padrao, outra }) planos.Salvar(plano);
-                sl.Get<IRepositorio<TipoDocumentoPlanoClassificacaoModel>>().Salvar(new TipoDocumentoPlanoClassificacaoModel(tipo, null, padrao));
+                tipo = TipoComPlano(sl, sufixo, 0, out var especies);
+                outra = especies[1];
                 documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Posse " + sufixo };
                 documento.Renomear();
                 sl.Get<DocumentoService>().Salvar(documento);
@@ -393,13 +385,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                     {
                         var plano = Tela.Aberto<PlanoClassificacaoView>();
                         if (plano == null) return false;
-                        var especie = Tela.Controle<ComboBox>(plano, "EspecieDocumentalComboBox");
-                        especie.Focus();
-                        Escolher<PlanoClassificacaoModel>(especie, p => p.Id == outra.Id);
-                        Tela.Controle<ComboBox>(plano, "FuncaoComboBox").Focus();
-                        var ok = Tela.Controle<Button>(plano, "OkButton");
-                        ok.Focus();
-                        ok.PerformClick();
+                        EscolherEspecie(plano, outra);
                         return true;
                     },
                     f => Tela.Aberto<PlanoClassificacaoView>() == null);
@@ -412,6 +398,118 @@ namespace Cydebex.Siscam.Tests.Documentos
 
             using (var session = Tela.Sessao(_programa))
                 Assert.Equal(outra.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
+        }
+            /// <summary>
+        /// The classification plan of a new document, opened from the form's plan link on the
+        /// type's espécie (the second of its activity, loaded in the form's session): OK keeps
+        /// it as the document's plan.
+        /// </summary>
+        [Fact]
+        public void PlanoClassificacao_EspecieDoTipoFicaNoCadastro()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            PlanoClassificacaoModel[] especies;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                tipo = TipoComPlano(sl, sufixo, 1, out especies);
+                uow.Salvar();
+            }
+
+            CadastrarView cadastro = null;
+            object escolhida = null;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.IntegracaoCydebexArquivamento;
+            configuracao.IntegracaoCydebexArquivamento = true;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Item(f, "AcoesIncluirToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().SingleOrDefault()?.Controle;
+                        if (cadastro == null) return false;
+                        // The plan link's handler, opened modally from the message loop.
+                        var abrir = typeof(CadastrarView).GetMethod("CaixaClassificacao", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        cadastro.BeginInvoke((Action)(() => abrir.Invoke(cadastro, null)));
+                        return true;
+                    },
+                    f =>
+                    {
+                        var plano = Tela.Aberto<PlanoClassificacaoView>();
+                        if (plano == null) return false;
+                        // Focus moves on from the Função combo to OK.
+                        var ok = Tela.Controle<Button>(plano, "OkButton");
+                        ok.Focus();
+                        ok.PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        if (Tela.Aberto<PlanoClassificacaoView>() != null) return false;
+                        escolhida = Tela.Campo<Panel>(cadastro, "PlanoClassificacaoPanel").Tag;
+                        cadastro.ParentForm.Close();
+                        return true;
+                    },
+                    f =>
+                    {
+                        ProgramaFixture.FecharMensagem();
+                        return Application.OpenForms.OfType<Formulario<CadastrarView>>().None();
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.IntegracaoCydebexArquivamento = anterior;
+            }
+
+            Assert.Equal(especies[1].Id, (escolhida as PlanoClassificacaoModel)?.Id);
+        }
+
+        /// <summary>
+        /// A new type the logged-in user archives, whose plan is one of two espécies (doTipo: 0 or
+        /// 1) of a new função's only activity; gives the espécies.
+        /// </summary>
+        private static TipoDocumentoModel TipoComPlano(IServiceLocator sl, string sufixo, int doTipo, out PlanoClassificacaoModel[] especies)
+        {
+            var usuario = Apoio.Entrar(sl);
+            var tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+            sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
+            var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
+            var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, IndiceLivre(planos));
+            var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
+            var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
+            especies = new[]
+            {
+                new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade },
+                new PlanoClassificacaoModel(TipoPlano.Documento, "Termo de posse " + sufixo, 2) { Pai = atividade }
+            };
+            foreach (var plano in new[] { funcao, subfuncao, atividade }.Concat(especies)) planos.Salvar(plano);
+            sl.Get<IRepositorio<TipoDocumentoPlanoClassificacaoModel>>().Salvar(new TipoDocumentoPlanoClassificacaoModel(tipo, null, especies[doTipo]));
+            return tipo;
+        }
+
+        /// <summary>
+        /// Picks the espécie in its combo as a user would, then moves focus on through the Função
+        /// combo to OK and clicks it.
+        /// </summary>
+        private static void EscolherEspecie(Form plano, PlanoClassificacaoModel especie)
+        {
+            var combo = Tela.Controle<ComboBox>(plano, "EspecieDocumentalComboBox");
+            combo.Focus();
+            Escolher<PlanoClassificacaoModel>(combo, p => p.Id == especie.Id);
+            Tela.Controle<ComboBox>(plano, "FuncaoComboBox").Focus();
+            var ok = Tela.Controle<Button>(plano, "OkButton");
+            ok.Focus();
+            ok.PerformClick();
         }
             /// <summary>
         /// The grants of a listed document (the user in charge of per-document grants): a group

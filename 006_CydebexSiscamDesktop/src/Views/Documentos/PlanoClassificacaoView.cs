@@ -43,6 +43,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         public void Carregar(PlanoClassificacaoModel planoClassificacao)
         {
             base.Carregar();
+            // The levels' lists come from this view's session: the plan is taken from it too.
+            if (planoClassificacao != null) planoClassificacao = _planoClassificacaoRepositorio.Carregar(planoClassificacao.Id);
             _viewModel.Indice(planoClassificacao);
             TempoGuardaLabel.Text = string.Empty;
             if (planoClassificacao!=null)
