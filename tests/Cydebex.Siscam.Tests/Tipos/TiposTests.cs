@@ -74,6 +74,65 @@ namespace Cydebex.Siscam.Tests.Tipos
             }
         }
 
+        /// <summary>
+        /// Up and down move the selected entry one place in the grid, and the new order is saved.
+        /// </summary>
+        [Fact]
+        public void Tipos_SubirEDescer_OrdemSalva()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<TiposView>(sl, TipoModulo.Tipos);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                    var descricao = Tela.Controle<TextBox>(formulario, "DescricaoTextBox");
+                    switch (passo++)
+                    {
+                        case 0:
+                            var categoria = Tela.Controle<ComboBox>(formulario, "TipoComboBox");
+                            categoria.SelectedIndex = categoria.Items.Cast<TipoDescricao>().ToList().FindIndex(f => f.Tipo == Tipo.Regime);
+                            foreach (var nome in new[] { "A ", "B ", "C " })
+                            {
+                                descricao.Text = nome + marca;
+                                Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            }
+                            return false;
+                        case 1:
+                            Selecionar(grade, "C " + marca);
+                            Tela.Item(formulario, "AcoesParaCimaToolButton").PerformClick();
+                            return false;
+                        case 2:
+                            Selecionar(grade, "A " + marca);
+                            Tela.Item(formulario, "AcoesParaBaixoToolButton").PerformClick();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(new[] { "C " + marca, "A " + marca, "B " + marca },
+                    session.Query<TipoModel>().Where(w => w.Tipo == Tipo.Regime && w.Descricao.EndsWith(marca)).OrderBy(ob => ob.Ordem).Select(s => s.Descricao).ToArray());
+            }
+        }
+
+        private static void Selecionar(DataGridView grade, string descricao)
+        {
+            grade.ClearSelection();
+            var linha = grade.Rows.Cast<DataGridViewRow>().Single(s => ((TipoModel)s.DataBoundItem).Descricao == descricao);
+            grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(f => f.Visible);
+            linha.Selected = true;
+        }
+
         private static System.Collections.Generic.IEnumerable<TipoModel> Linhas(DataGridView grade)
         {
             return grade.Rows.Cast<DataGridViewRow>().Select(s => (TipoModel)s.DataBoundItem).OrderBy(ob => ob.Ordem);
