@@ -20,6 +20,7 @@ using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using MateriasView = Cydebex.Siscam.Desktop.Views.Documentos.MateriasView;
 using LoteMateriaView = Cydebex.Siscam.Desktop.Views.Documentos.LoteMateriaView;
+using CadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClassificacaoView;
 using PermissoesDocumentoView = Cydebex.Siscam.Desktop.Views.Usuarios.PermissoesDocumentoView;
 using LoteEnvioView = Cydebex.Siscam.Desktop.Views.Documentos.LoteEnvioView;
@@ -261,6 +262,14 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Contains(vinculos, v => v.Pai.Id == filho.Id && v.Filho.Id == pai.Id);
             }
         }
+        /// <summary>
+        /// A função code no other função in the database has (the combos choose by code).
+        /// </summary>
+        private static int IndiceLivre(IRepositorio<PlanoClassificacaoModel> planos)
+        {
+            var usados = planos.Consultar().Where(w => w.Pai == null && w.TipoPlano == TipoPlano.Funcao).Select(s => s.Indice).ToList();
+            return Enumerable.Range(1, 99).Reverse().First(f => !usados.Contains(f));
+        }
             /// <summary>
         /// The classification plan of a listed document (archive integration on, the user in
         /// charge of archiving the type): the dialog opens on the type's espécie documental,
@@ -280,7 +289,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
                 sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
                 var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
-                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, 97);
+                var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, IndiceLivre(planos));
                 var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
                 var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
                 padrao = new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade };
@@ -333,6 +342,174 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(2, listadas);
             using (var session = Tela.Sessao(_programa))
                 Assert.Equal(padrao.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
+        }
+            /// <summary>
+        /// The classification plan of a listed document: an espécie other than the type's,
+        /// picked by hand (focus then moving on through the Função combo to OK), is the one OK
+        /// classifies the document with.
+        /// </summary>
+        [Fact]
+        public void PlanoClassificacao_EspecieEscolhidaClassificaODocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            PlanoClassificacaoModel outra;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                tipo = TipoComPlano(sl, sufixo, 0, out var especies);
+                outra = especies[1];
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Posse " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.IntegracaoCydebexArquivamento;
+            configuracao.IntegracaoCydebexArquivamento = true;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        f.BeginInvoke((Action)Tela.Item(f, "AcoesCaixaClassificacaoToolButton").PerformClick);
+                        return true;
+                    },
+                    f =>
+                    {
+                        var plano = Tela.Aberto<PlanoClassificacaoView>();
+                        if (plano == null) return false;
+                        EscolherEspecie(plano, outra);
+                        return true;
+                    },
+                    f => Tela.Aberto<PlanoClassificacaoView>() == null);
+                }
+            }
+            finally
+            {
+                configuracao.IntegracaoCydebexArquivamento = anterior;
+            }
+
+            using (var session = Tela.Sessao(_programa))
+                Assert.Equal(outra.Id, session.Query<DocumentoPlanoClassificacaoModel>().Single(w => w.Documento.Id == documento.Id).PlanoClassificacao.Id);
+        }
+            /// <summary>
+        /// The classification plan of a new document, opened from the form's plan link on the
+        /// type's espécie (the second of its activity, loaded in the form's session): OK keeps
+        /// it as the document's plan.
+        /// </summary>
+        [Fact]
+        public void PlanoClassificacao_EspecieDoTipoFicaNoCadastro()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            PlanoClassificacaoModel[] especies;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                tipo = TipoComPlano(sl, sufixo, 1, out especies);
+                uow.Salvar();
+            }
+
+            CadastrarView cadastro = null;
+            object escolhida = null;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.IntegracaoCydebexArquivamento;
+            configuracao.IntegracaoCydebexArquivamento = true;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Item(f, "AcoesIncluirToolButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().SingleOrDefault()?.Controle;
+                        if (cadastro == null) return false;
+                        // The plan link's handler, opened modally from the message loop.
+                        var abrir = typeof(CadastrarView).GetMethod("CaixaClassificacao", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        cadastro.BeginInvoke((Action)(() => abrir.Invoke(cadastro, null)));
+                        return true;
+                    },
+                    f =>
+                    {
+                        var plano = Tela.Aberto<PlanoClassificacaoView>();
+                        if (plano == null) return false;
+                        // Focus moves on from the Função combo to OK.
+                        var ok = Tela.Controle<Button>(plano, "OkButton");
+                        ok.Focus();
+                        ok.PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        if (Tela.Aberto<PlanoClassificacaoView>() != null) return false;
+                        escolhida = Tela.Campo<Panel>(cadastro, "PlanoClassificacaoPanel").Tag;
+                        cadastro.ParentForm.Close();
+                        return true;
+                    },
+                    f =>
+                    {
+                        ProgramaFixture.FecharMensagem();
+                        return Application.OpenForms.OfType<Formulario<CadastrarView>>().None();
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.IntegracaoCydebexArquivamento = anterior;
+            }
+
+            Assert.Equal(especies[1].Id, (escolhida as PlanoClassificacaoModel)?.Id);
+        }
+
+        /// <summary>
+        /// A new type the logged-in user archives, whose plan is one of two espécies (doTipo: 0 or
+        /// 1) of a new função's only activity; gives the espécies.
+        /// </summary>
+        private static TipoDocumentoModel TipoComPlano(IServiceLocator sl, string sufixo, int doTipo, out PlanoClassificacaoModel[] especies)
+        {
+            var usuario = Apoio.Entrar(sl);
+            var tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+            sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Arquivamento, TipoDocumento = tipo, Entidade = usuario });
+            var planos = sl.Get<IRepositorio<PlanoClassificacaoModel>>();
+            var funcao = new PlanoClassificacaoModel(TipoPlano.Funcao, "Administração " + sufixo, IndiceLivre(planos));
+            var subfuncao = new PlanoClassificacaoModel(TipoPlano.Subfuncao, "Pessoal " + sufixo, 1) { Pai = funcao };
+            var atividade = new PlanoClassificacaoModel(TipoPlano.Atividade, "Nomeação " + sufixo, 1) { Pai = subfuncao };
+            especies = new[]
+            {
+                new PlanoClassificacaoModel(TipoPlano.Documento, "Ato de nomeação " + sufixo, 1) { Pai = atividade },
+                new PlanoClassificacaoModel(TipoPlano.Documento, "Termo de posse " + sufixo, 2) { Pai = atividade }
+            };
+            foreach (var plano in new[] { funcao, subfuncao, atividade }.Concat(especies)) planos.Salvar(plano);
+            sl.Get<IRepositorio<TipoDocumentoPlanoClassificacaoModel>>().Salvar(new TipoDocumentoPlanoClassificacaoModel(tipo, null, especies[doTipo]));
+            return tipo;
+        }
+
+        /// <summary>
+        /// Picks the espécie in its combo as a user would, then moves focus on through the Função
+        /// combo to OK and clicks it.
+        /// </summary>
+        private static void EscolherEspecie(Form plano, PlanoClassificacaoModel especie)
+        {
+            var combo = Tela.Controle<ComboBox>(plano, "EspecieDocumentalComboBox");
+            combo.Focus();
+            Escolher<PlanoClassificacaoModel>(combo, p => p.Id == especie.Id);
+            Tela.Controle<ComboBox>(plano, "FuncaoComboBox").Focus();
+            var ok = Tela.Controle<Button>(plano, "OkButton");
+            ok.Focus();
+            ok.PerformClick();
         }
             /// <summary>
         /// The grants of a listed document (the user in charge of per-document grants): a group
