@@ -774,6 +774,96 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// From the document's routing list, the routing form in its several-recipients mode: OK
+        /// with no recipient is refused at the recipients' box; two authors picked in the author
+        /// search each get their own step from the sender, with the shared complement.
+        /// </summary>
+        [Fact]
+        public void TramitacaoMultiplosDestinatarios_SemDestinatarioRecusadaGravaUmTramitePorDestinatario()
+        {
+            var sufixo = Apoio.Sufixo();
+            AutorModel remetente, destinatario;
+            var documento = NovosDocumentos(sufixo, 1, null, out remetente, out destinatario).Single();
+            var outro = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Contabilidade " + sufixo, Apelido = "Contabilidade " + sufixo, Publicar = true };
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                sl.Get<IRepositorio<AutorModel>>().Salvar(outro);
+                uow.Salvar();
+            }
+
+            ValidacaoExcecao recusa = null;
+            var escolhidos = -1;
+            ExecutarTramitacoes(documento,
+                (formulario, lista) =>
+                {
+                    CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesIncluirToolButton").PerformClick();
+                    return true;
+                },
+                (formulario, lista) =>
+                {
+                    var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                    if (cadastro == null) return false;
+                    CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "RemetenteAutorControl").Autor = remetente;
+                    CadastroDocumentoTests.Campo<CheckBox>(cadastro.Controle, "MultiplosDestinatariosCheckBox").Checked = true;
+                    recusa = Assert.Throws<ValidacaoExcecao>(() => CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick());
+                    CadastroDocumentoTests.Campo<MemoTextBox>(cadastro.Controle, "DestinatariosComplementoTextBox").Text = "Ciência " + sufixo;
+                    // The author search is modal: answered by the next step.
+                    cadastro.BeginInvoke(new Action(() => Tela.Item(cadastro, "DestinatariosAcoesIncluirToolButton").PerformClick()));
+                    return true;
+                },
+                (formulario, lista) =>
+                {
+                    var pesquisa = Tela.Aberto<PesquisaAutoresView>();
+                    if (pesquisa == null) return false;
+                    Tela.Controle<TextBox>(pesquisa, "NomeTextBox").Text = sufixo;
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    var encontrados = Tela.Controle<DataGridView>(pesquisa, "ListaGridView");
+                    encontrados.ClearSelection();
+                    foreach (DataGridViewRow linha in encontrados.Rows)
+                        linha.Selected = !linha.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, remetente.Nome));
+                    Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                    return true;
+                },
+                (formulario, lista) =>
+                {
+                    if (Tela.Aberto<PesquisaAutoresView>() != null) return false;
+                    var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                    escolhidos = CadastroDocumentoTests.Campo<DataGridView>(cadastro.Controle, "DestinatariosGridView").Rows.Count;
+                    cadastro.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick()));
+                    return true;
+                },
+                (formulario, lista) =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    using (var session = _programa.Banco.SessionFactory.OpenSession())
+                    {
+                        if (session.Query<TramitacaoModel>().Count(w => w.Documento.Id == documento.Id) < 2) return false;
+                    }
+                    var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                    if (cadastro != null) cadastro.Close();
+                    return true;
+                },
+                (formulario, lista) =>
+                {
+                    // Closing the cleared form may ask whether to save it: no.
+                    ProgramaFixture.FecharMensagem();
+                    return Tela.Aberto<TramitacaoCadastrarView>() == null;
+                });
+
+            Assert.Equal("DestinatariosGroupBox", recusa.Controle.Name);
+            Assert.Equal(2, escolhidos);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var tramites = session.Query<TramitacaoModel>().Where(w => w.Documento.Id == documento.Id).ToList();
+                Assert.Equal(new[] { destinatario.Id, outro.Id }.OrderBy(o => o), tramites.Select(s => s.Destinatario.Id).OrderBy(o => o));
+                Assert.All(tramites, t => Assert.Equal(remetente.Id, t.Remetente.Id));
+                Assert.All(tramites, t => Assert.Equal("Ciência " + sufixo, t.Complemento));
+            }
+        }
+
+        /// <summary>
         /// A type with routings whose list module a new group may use, the administrator in that
         /// group (the deadline and routing relations offer the types the user's groups may use), a
         /// document of it, a sender, a recipient and the first routing step to him, open, with the
