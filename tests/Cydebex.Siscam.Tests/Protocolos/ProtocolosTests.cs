@@ -1059,6 +1059,126 @@ namespace Cydebex.Siscam.Tests.Protocolos
         }
 
         /// <summary>
+        /// With the user's setting to print the label after protocolling and a thermal label model
+        /// stored, a protocol entered from the list prints its label by itself once its document is
+        /// saved: the print dialog answered OK, the model filled with the new protocol goes to the
+        /// spooler (the stand-in lp on the PATH, appending what it is given) once, not twice.
+        /// </summary>
+        [Fact]
+        public void Protocolo_ImprimirEtiquetaAposProtocolar_ImprimeUmaEtiquetaPeloSpooler()
+        {
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Automatica " + Apoio.Sufixo();
+            var ano = DateTime.Today.Year;
+            var etiqueta = new EtiquetaTermicaModel { Descricao = assunto, Caracteres = 1, Codigo = System.Text.Encoding.ASCII.GetBytes("^XA^FD$ASSUNTO$^FS^FD$NUMEROPROTOCOLO$^FS^XZ") };
+            Tela.Gravar(_programa, session => session.Save(etiqueta));
+            var pasta = Path.Combine(Path.GetTempPath(), "siscam-lp-" + Apoio.Sufixo());
+            Directory.CreateDirectory(pasta);
+            var impresso = Path.Combine(pasta, "impresso.txt");
+            File.WriteAllText(Path.Combine(pasta, "lp"), "#!/bin/sh\ncat >> '" + impresso + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(pasta, "lp")).WaitForExit();
+            var caminhos = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", pasta + Path.PathSeparator + caminhos);
+            var anterior = ImprimirEtiquetaAposProtocolar(true);
+            var passo = 0;
+            var impressoes = 0;
+            try
+            {
+                using (var sl = Tela.Entrar(_programa))
+                {
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
+                        formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoNumeracaoModel>(tipo.TipoNumeracaoProtocolo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        // Every print dialog is answered, so a second label would reach the spooler too.
+                        var impressao = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
+                        if (impressao != null)
+                        {
+                            impressoes++;
+                            Todos(impressao).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                            return false;
+                        }
+                        switch (passo)
+                        {
+                            case 0:
+                                passo++;
+                                Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                var cadastro = Tela.Aberto<ProtocolosCadastrarView>();
+                                if (cadastro == null) return false;
+                                passo++;
+                                var documentos = Tela.Controle<ComboBox>(cadastro.Controle, "DocumentoComboBox");
+                                documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == tipo.Descricao);
+                                Tela.Campo<TextBox>(cadastro.Controle, "NumeroTextBox").Text = "31";
+                                Tela.Campo<TextBox>(cadastro.Controle, "AnoTextBox").Text = ano.ToString();
+                                // The document form and the print dialog are modal: answered by the next steps.
+                                cadastro.BeginInvoke((Action)(() => Tela.Campo<Button>(cadastro.Controle, "OkButton").PerformClick()));
+                                return false;
+                            case 2:
+                                var documento = Tela.Aberto<DocumentosCadastrarView>();
+                                if (documento == null) return false;
+                                passo++;
+                                Tela.Campo<MemoTextBox>(documento.Controle, "AssuntoTextBox").Text = assunto;
+                                documento.BeginInvoke((Action)(() => Tela.Campo<Button>(documento.Controle, "OkButton").PerformClick()));
+                                return false;
+                            case 3:
+                                if (Tela.Aberto<DocumentosCadastrarView>() != null || !File.Exists(impresso)) return false;
+                                passo++;
+                                return false;
+                            case 4:
+                            case 5:
+                            case 6:
+                                // A few more turns for a second label to show.
+                                passo++;
+                                return false;
+                            default:
+                                cadastro = Tela.Aberto<ProtocolosCadastrarView>();
+                                if (cadastro == null) return true;
+                                cadastro.Close();
+                                return false;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                ImprimirEtiquetaAposProtocolar(anterior);
+                // Taken away again: with a thermal label model, protocolling prints a label.
+                Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
+                Environment.SetEnvironmentVariable("PATH", caminhos);
+            }
+            var texto = File.ReadAllText(impresso);
+            Directory.Delete(pasta, true);
+            Assert.Equal(1, impressoes);
+            Assert.Equal("^XA^FD" + assunto + "^FS^FD" + ano + "00031^FS^XZ", texto);
+        }
+
+        /// <summary>
+        /// Sets the administrator's "print the label after protocolling" setting as the user
+        /// settings screen saves it; gives the value it had.
+        /// </summary>
+        private bool ImprimirEtiquetaAposProtocolar(bool imprimir)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var servico = sl.Get<ConfiguracaoService>();
+                var configuracao = servico.Get<BaseView.UsrConfiguracao>(TipoSistema.Siscam, usuario);
+                var anterior = configuracao.ImprimirEtiquetaAposProtocolar;
+                configuracao.ImprimirEtiquetaAposProtocolar = imprimir;
+                servico.Save(configuracao, TipoSistema.Siscam, usuario, true);
+                uow.Salvar();
+                return anterior;
+            }
+        }
+
+        /// <summary>
         /// Mono's open-file dialog (a form of its own, modal): the file's full path typed in its
         /// name box and Open pressed; false while none is open.
         /// </summary>
