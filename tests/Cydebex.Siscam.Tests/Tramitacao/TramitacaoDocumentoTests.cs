@@ -864,6 +864,70 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// In the several-recipients mode, a document linked through the recipients' panel takes
+        /// the generate options away; going back to "no document" gives both of them back.
+        /// </summary>
+        [Fact]
+        public void TramitacaoMultiplosDestinatarios_SemDocumentoDevolveAsOpcoesDeGerar()
+        {
+            var sufixo = Apoio.Sufixo();
+            AutorModel remetente, destinatario;
+            var documentos = NovosDocumentos(sufixo, 2, null, out remetente, out destinatario);
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                // The types the recipients' panel may link (the user's Destinatarios attribution).
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Destinatarios, TipoDocumento = sl.Get<ISession>().Get<TipoDocumentoModel>(documentos[0].TipoDocumento.Id), Entidade = usuario });
+                uow.Salvar();
+            }
+
+            bool? vinculado = null, gerar = null, gerarSub = null;
+            var passos = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<TramitacaoCadastrarView>(sl, TipoModulo.DocumentosTramitacoesCadastro) { Text = "Tramitação" };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(documentos[0].Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var cadastro = (TramitacaoCadastrarView) formulario.Controls[0];
+                    switch (passos++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<CheckBox>(cadastro, "MultiplosDestinatariosCheckBox").Checked = true;
+                            CadastroDocumentoTests.Campo<RadioButton>(cadastro, "DestinatariosVincularDocumentoRadioButton").Checked = true;
+                            var vincular = CadastroDocumentoTests.Campo<VincularGerarDocumentosView>(cadastro, "DestinatariosVincularGerarDocumentosControle");
+                            var tipos = Tela.Controle<ComboBox>(vincular, "DocumentoComboBox");
+                            tipos.SelectedIndex = tipos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == documentos[1].TipoDocumento.Descricao);
+                            Tela.Controle<RegexMaskedTextBox>(vincular, "NumeroTextBox").Text = "2";
+                            Tela.Controle<RegexMaskedTextBox>(vincular, "AnoTextBox").Text = DateTime.Today.Year.ToString();
+                            Tela.Controle<Button>(vincular, "LocalizarButton").PerformClick();
+                            vinculado = vincular.Documento != null && vincular.Documento.Id == documentos[1].Id
+                                        && !CadastroDocumentoTests.Campo<RadioButton>(cadastro, "DestinatariosGerarDocumentoRadioButton").Enabled
+                                        && !CadastroDocumentoTests.Campo<RadioButton>(cadastro, "DestinatariosGerarSubDocumentoRadioButton").Enabled;
+                            CadastroDocumentoTests.Campo<RadioButton>(cadastro, "DestinatariosSemDocumentoRadioButton").Checked = true;
+                            gerar = CadastroDocumentoTests.Campo<RadioButton>(cadastro, "DestinatariosGerarDocumentoRadioButton").Enabled;
+                            gerarSub = CadastroDocumentoTests.Campo<RadioButton>(cadastro, "DestinatariosGerarSubDocumentoRadioButton").Enabled;
+                            formulario.BeginInvoke((Action) formulario.Close);
+                            return false;
+                        default:
+                            // Closing the unsaved routing may ask whether to save it: no.
+                            ProgramaFixture.FecharMensagem();
+                            return !formulario.Visible;
+                    }
+                });
+            }
+
+            Assert.True(vinculado);
+            Assert.True(gerar);
+            Assert.True(gerarSub);
+        }
+
+        /// <summary>
         /// A type with routings whose list module a new group may use, the administrator in that
         /// group (the deadline and routing relations offer the types the user's groups may use), a
         /// document of it, a sender, a recipient and the first routing step to him, open, with the

@@ -88,7 +88,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             DestinatariosVincularGerarDocumentosControle.Visible = !DestinatariosSemDocumentoRadioButton.Checked;
             DestinatariosVincularDocumentoRadioButton.Enabled = true;
             DestinatariosGerarDocumentoRadioButton.Enabled = true;
-            DestinatariosGerarDocumentoRadioButton.Enabled = true;
+            DestinatariosGerarSubDocumentoRadioButton.Enabled = true;
         }
 
         private void DestinatariosVincularDocumentoRadioButtonChanged(object sender, EventArgs e)
