@@ -805,6 +805,134 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// Protocolar na Prefeitura from the document list, against the city hall's stand-in
+        /// (stubs/Integracao1Doc on a port of its own, set up as Sistema > Configurações sets it):
+        /// with the type's classification missing it says so and sends nothing; with it, the
+        /// process is opened with the published file attached and its link stored in the
+        /// document's LINK_PROTOCOLO_PREFEITURA field.
+        /// </summary>
+        [Fact]
+        public void ProtocolarNaPrefeitura_ProcessoComAnexoELinkGravado()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            AutorModel camara, prefeitura;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                // The routing step's sender and recipient, as the settings name them.
+                camara = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Câmara " + sufixo, Apelido = "Câmara " + sufixo };
+                prefeitura = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Prefeitura " + sufixo, Apelido = "Prefeitura " + sufixo };
+                sl.Get<IRepositorio<AutorModel>>().Salvar(camara);
+                sl.Get<IRepositorio<AutorModel>>().Salvar(prefeitura);
+                tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
+                var campo = new TipoDocumentoCampoModel { TipoDocumento = tipo, Variavel = "LINK_PROTOCOLO_PREFEITURA", Descricao = "Link", Documento = true };
+                sl.Get<IRepositorio<TipoDocumentoCampoModel>>().Salvar(campo);
+                tipo.Campos.Add(campo);
+                documento = new DocumentoModel(tipo, 6, new DateTime(DateTime.Today.Year, 1, 11)) { Assunto = "Prefeitura " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                var pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "prefeitura-" + sufixo + ".pdf");
+                System.IO.File.WriteAllText(pdf, "%PDF-1.4 indicação " + sufixo);
+                var arquivo = new ArquivoDocumentoModel { Caminho = pdf, Descricao = "Indicação", Extensao = ".pdf", Documento = documento, Publicar = true };
+                sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(arquivo);
+                documento.Arquivos.Add(arquivo);
+                uow.Salvar();
+                System.IO.File.Delete(pdf);
+            }
+
+            var pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "integracao1doc-" + sufixo);
+            System.IO.Directory.CreateDirectory(pasta);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(pasta, "integracao1doc.json"), "{ \"ClienteId\": \"camara\", \"ClienteSegredo\": \"segredo\" }");
+            var processos = System.IO.Path.Combine(pasta, "processos.json");
+            var servidor = new Integracao1Doc.Servidor("http://127.0.0.1:18121/", pasta);
+            servidor.Iniciar();
+            var c = _programa.Container.Resolve<Configuracao2>();
+            var anterior = new object[] { c.Integracao1DocBaseUrl, c.Integracao1DocUsuarioToken, c.Integracao1DocSenhaToken, c.Integracao1DocClassificacoesDocumento, c.Integracao1DocSiglaOrgaoUnidadeAbertura, c.Integracao1DocSiglaUnidadeAbertura, c.ClienteCnpj, c.Integracao1DocRemententeId, c.Integracao1DocDestinatarioId };
+            c.Integracao1DocBaseUrl = "http://127.0.0.1:18121";
+            c.Integracao1DocUsuarioToken = "camara";
+            c.Integracao1DocSenhaToken = "segredo";
+            var classificacoes = new System.Collections.Generic.Dictionary<long, int> { { tipo.Id, 77 } };
+            c.Integracao1DocClassificacoesDocumento = classificacoes;
+            c.Integracao1DocSiglaOrgaoUnidadeAbertura = "PMT";
+            c.Integracao1DocSiglaUnidadeAbertura = "SA";
+            c.ClienteCnpj = "12.345.678/0001-90";
+            c.Integracao1DocRemententeId = camara.Id;
+            c.Integracao1DocDestinatarioId = prefeitura.Id;
+            string concluido = null;
+            var enviadoSemClassificacao = true;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipo),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                        // The classification removed in the settings while the list is open.
+                        c.Integracao1DocClassificacoesDocumento = new System.Collections.Generic.Dictionary<long, int>();
+                        f.BeginInvoke((Action)Tela.Campo<ToolStripMenuItem>(f.Controls[0], "protocolarNaPrefeituraToolStripMenuItem").PerformClick);
+                        return true;
+                    },
+                    f => Tela.Responder("Yes") || Tela.Responder("Sim"),
+                    f =>
+                    {
+                        if (!Application.OpenForms.Cast<Form>().Any(a => a.GetType().Name == "BalloonWindow" && a.Text.Contains("não definida"))) return false;
+                        enviadoSemClassificacao = System.IO.File.Exists(processos);
+                        c.Integracao1DocClassificacoesDocumento = classificacoes;
+                        f.BeginInvoke((Action)Tela.Campo<ToolStripMenuItem>(f.Controls[0], "protocolarNaPrefeituraToolStripMenuItem").PerformClick);
+                        return true;
+                    },
+                    f => Tela.Responder("Yes") || Tela.Responder("Sim"),
+                    f =>
+                    {
+                        var texto = ProgramaFixture.FecharMensagem();
+                        if (texto == null) return false;
+                        concluido = texto;
+                        return texto.StartsWith("Documentos Protocolados");
+                    },
+                    // The click's handler returned once its box is gone.
+                    f => Application.OpenForms.Cast<Form>().None(a => a.GetType().Name == "MessageBoxForm"));
+                }
+            }
+            finally
+            {
+                servidor.Parar();
+                c.Integracao1DocBaseUrl = (string)anterior[0];
+                c.Integracao1DocUsuarioToken = (string)anterior[1];
+                c.Integracao1DocSenhaToken = (string)anterior[2];
+                c.Integracao1DocClassificacoesDocumento = (System.Collections.Generic.IDictionary<long, int>)anterior[3];
+                c.Integracao1DocSiglaOrgaoUnidadeAbertura = (string)anterior[4];
+                c.Integracao1DocSiglaUnidadeAbertura = (string)anterior[5];
+                c.ClienteCnpj = (string)anterior[6];
+                c.Integracao1DocRemententeId = (long)anterior[7];
+                c.Integracao1DocDestinatarioId = (long)anterior[8];
+            }
+
+            Assert.False(enviadoSemClassificacao);
+            Assert.Equal("Documentos Protocolados na PREFEITURA via Integração", concluido);
+            var processo = Newtonsoft.Json.Linq.JArray.Parse(System.IO.File.ReadAllText(processos)).Single();
+            Assert.Equal("77", (string)processo["Classe"]);
+            Assert.Contains("Prefeitura " + sufixo, (string)processo["Assunto"]);
+            Assert.Equal("12345678000190", (string)processo["CpfCnpj"][0]);
+            Assert.Equal("Documento Inicial", (string)processo["Anexos"].Single()["Nome"]);
+            Assert.Contains("indicação " + sufixo, System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, (string)processo["Anexos"].Single()["Arquivo"])));
+            using (var session = Tela.Sessao(_programa))
+            {
+                var tramitacao = session.Query<TramitacaoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal("PROCESSO: " + (string)processo["NumeroProcesso"], tramitacao.Complemento);
+                var valor = session.Query<DocumentoValorModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal("LINK_PROTOCOLO_PREFEITURA", valor.TipoDocumentoCampo.Variavel);
+                Assert.Contains("http://127.0.0.1:18121/cpav/visualizarDocumentosProcesso.do?processoPK=", valor.Valor);
+                Assert.Contains(">" + (string)processo["NumeroProcesso"] + "</a>", valor.Valor);
+            }
+        }
+
+        /// <summary>
         /// The text of the report a RelatorioView shows (its preview runs on a thread of its own).
         /// </summary>
         private static string Exportar(Form relatorio)
