@@ -265,5 +265,86 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(documento.Id, filho.Pais.Single().Pai.Id);
             }
         }
+
+        /// <summary>
+        /// A document edited from its type's list: Incluir > Scanner in its files takes the page
+        /// the scanner stand-in hands over (the pictures of the folder the ScannerImagem setting
+        /// names; WIA, the default device saved) and the saved document holds it as a PDF.
+        /// </summary>
+        [Fact]
+        public void ArquivoDoScanner_PaginaEscaneadaGravadaComoPdf()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
+                documento = new DocumentoModel(tipo, 5, new DateTime(DateTime.Today.Year, 2, 3)) { Assunto = "Escaneado " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+            // The folder the tests' ScannerImagem setting names, with one page in it.
+            Directory.CreateDirectory("scanner-teste");
+            using (var pagina = new System.Drawing.Bitmap(60, 80))
+                pagina.Save(Path.Combine("scanner-teste", "pagina.png"), System.Drawing.Imaging.ImageFormat.Png);
+            var anterior = new { RegistroConfiguracoes.ScannerTipo, RegistroConfiguracoes.ScannerIdPadrao };
+            RegistroConfiguracoes.ScannerTipo = TipoScanner.Wia;
+            RegistroConfiguracoes.ScannerIdPadrao = "ScannerImagem";
+            var editar = EditarTextosIncluidos(false);
+            var passo = 0;
+            string mensagem = null;
+            var inicio = DateTime.Now;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        switch (passo++)
+                        {
+                            case 0:
+                                Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                var cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().Single().Controle;
+                                cadastro.BeginInvoke((Action)(() => Campo<ToolStripMenuItem>(cadastro, "ArquivosIncluirScannerMenuItem").PerformClick()));
+                                return false;
+                            case 2:
+                                // The page scanned, or the program's message when the scan fails.
+                                var c2 = Application.OpenForms.OfType<Formulario<CadastrarView>>().Single().Controle;
+                                mensagem = ProgramaFixture.FecharMensagem();
+                                if (mensagem == null && !c2.Documento.Arquivos.Any() && DateTime.Now < inicio.AddSeconds(20)) { passo--; return false; }
+                                Campo<Button>(c2, "OkButton").PerformClick();
+                                c2.ParentForm.Close();
+                                return false;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                EditarTextosIncluidos(editar);
+                RegistroConfiguracoes.ScannerTipo = anterior.ScannerTipo;
+                RegistroConfiguracoes.ScannerIdPadrao = anterior.ScannerIdPadrao;
+                Directory.Delete("scanner-teste", true);
+            }
+
+            Assert.Null(mensagem);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var arquivo = session.Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal(".pdf", arquivo.Extensao);
+                Assert.Equal("Arquivo 1", arquivo.Descricao);
+            }
+        }
     }
 }
