@@ -106,26 +106,19 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
-        /// The links of the listed document, opened from the list's toolbar: an empty number is
-        /// refused, and a document of the type picked by number and year is linked to it as child
-        /// with the configured link type, the reciprocal link saved with it, and listed.
+        /// A type whose links the administrator may edit, a parent and a child document of it, and
+        /// the installation's link type for simple links (no migration seeds it, no settings screen
+        /// edits it): one that makes the reciprocal link, as the rows of the links screen and its
+        /// delete read the link of each pair running the other way.
         /// </summary>
-        [Fact]
-        public void Vinculos_NumeroVazioRecusadoDocumentoPeloNumeroVinculado()
+        private void NovoParParaVincular(string descricao, string sufixo, out TipoDocumentoModel tipo, out TipoDocumentoVinculoModel normal, out DocumentoModel pai, out DocumentoModel filho)
         {
-            var sufixo = Apoio.Sufixo();
-            TipoDocumentoModel tipo;
-            TipoDocumentoVinculoModel normal;
-            DocumentoModel pai, filho;
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 var usuario = Apoio.Entrar(sl);
-                tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
+                tipo = Apoio.NovoTipoDocumento(sl, descricao + " " + sufixo);
                 sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Vinculo, TipoDocumento = tipo, Entidade = usuario });
-                // The installation's link type for simple links (no migration seeds it, no settings
-                // screen edits it): one that makes the reciprocal link, as the rows of this screen
-                // and its delete read the link of each pair running the other way.
                 var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
                 var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
                 normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
@@ -139,6 +132,21 @@ namespace Cydebex.Siscam.Tests.Documentos
                 }
                 uow.Salvar();
             }
+        }
+
+        /// <summary>
+        /// The links of the listed document, opened from the list's toolbar: an empty number is
+        /// refused, and a document of the type picked by number and year is linked to it as child
+        /// with the configured link type, the reciprocal link saved with it, and listed.
+        /// </summary>
+        [Fact]
+        public void Vinculos_NumeroVazioRecusadoDocumentoPeloNumeroVinculado()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoDocumentoVinculoModel normal;
+            DocumentoModel pai, filho;
+            NovoParParaVincular("Indicação", sufixo, out tipo, out normal, out pai, out filho);
 
             ValidacaoExcecao recusa = null;
             var listados = -1;
@@ -578,25 +586,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             TipoDocumentoModel tipo;
             TipoDocumentoVinculoModel normal;
             DocumentoModel pai, filho;
-            using (var sl = _programa.NovoEscopo())
-            using (var uow = sl.Get<UnidadeTrabalho>())
-            {
-                var usuario = Apoio.Entrar(sl);
-                tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + sufixo);
-                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Vinculo, TipoDocumento = tipo, Entidade = usuario });
-                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
-                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
-                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
-                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
-                pai = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Pai " + sufixo };
-                filho = new DocumentoModel(tipo, 2, new DateTime(2024, 5, 6)) { Assunto = "Filho " + sufixo };
-                foreach (var documento in new[] { pai, filho })
-                {
-                    documento.Renomear();
-                    sl.Get<DocumentoService>().Salvar(documento);
-                }
-                uow.Salvar();
-            }
+            NovoParParaVincular("Requerimento", sufixo, out tipo, out normal, out pai, out filho);
 
             var vinculados = -1;
             var restantes = -1;
