@@ -80,8 +80,12 @@ namespace Cydebex.Siscam.Tests.Tipos
         [Fact]
         public void Tipos_SubirEDescer_OrdemSalva()
         {
+            // Other tests leave entries of the same category, which may share an order with the new
+            // ones: each move is checked against the grid as it stood just before it.
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
             var passo = 0;
+            var esperados = new System.Collections.Generic.List<string[]>();
+            var obtidos = new System.Collections.Generic.List<string[]>();
             using (var sl = Tela.Entrar(_programa))
             {
                 ProgramaFixture.Executar(() =>
@@ -105,12 +109,14 @@ namespace Cydebex.Siscam.Tests.Tipos
                             }
                             return false;
                         case 1:
-                            Selecionar(grade, "C " + marca);
+                            Mover(grade, "C " + marca, -1, esperados);
                             Tela.Item(formulario, "AcoesParaCimaToolButton").PerformClick();
+                            obtidos.Add(Nomes(grade));
                             return false;
                         case 2:
-                            Selecionar(grade, "A " + marca);
+                            Mover(grade, "A " + marca, 1, esperados);
                             Tela.Item(formulario, "AcoesParaBaixoToolButton").PerformClick();
+                            obtidos.Add(Nomes(grade));
                             return false;
                         default:
                             return true;
@@ -118,11 +124,30 @@ namespace Cydebex.Siscam.Tests.Tipos
                 });
             }
 
+            Assert.Equal(esperados, obtidos);
             using (var session = Tela.Sessao(_programa))
             {
-                Assert.Equal(new[] { "C " + marca, "A " + marca, "B " + marca },
-                    session.Query<TipoModel>().Where(w => w.Tipo == Tipo.Regime && w.Descricao.EndsWith(marca)).OrderBy(ob => ob.Ordem).Select(s => s.Descricao).ToArray());
+                Assert.Equal(obtidos.Last(),
+                    session.Query<TipoModel>().Where(w => w.Tipo == Tipo.Regime).OrderBy(ob => ob.Ordem).Select(s => s.Descricao).ToArray());
             }
+        }
+
+        /// <summary>
+        /// Selects the entry and records the grid's order with it swapped with its neighbour.
+        /// </summary>
+        private static void Mover(DataGridView grade, string descricao, int passo, System.Collections.Generic.List<string[]> esperados)
+        {
+            var nomes = Nomes(grade);
+            var indice = Array.IndexOf(nomes, descricao);
+            nomes[indice] = nomes[indice + passo];
+            nomes[indice + passo] = descricao;
+            esperados.Add(nomes);
+            Selecionar(grade, descricao);
+        }
+
+        private static string[] Nomes(DataGridView grade)
+        {
+            return grade.Rows.Cast<DataGridViewRow>().Select(s => ((TipoModel)s.DataBoundItem).Descricao).ToArray();
         }
 
         private static void Selecionar(DataGridView grade, string descricao)
