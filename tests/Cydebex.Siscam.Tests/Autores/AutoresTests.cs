@@ -21,9 +21,6 @@ using Cydebex.Siscam.Tests.Usuarios;
 using NHibernate;
 using NHibernate.Linq;
 using Xunit;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using LoteAutoresView = Cydebex.Siscam.Desktop.Views.Autores.LoteView;
@@ -1173,23 +1170,6 @@ namespace Cydebex.Siscam.Tests.Autores
         }
 
         /// <summary>
-        /// The report the program has open (RelatorioView, on a thread of its own): its text as the
-        /// viewer shows it, and the window closed by its own thread; null while none is open.
-        /// </summary>
-        private static string LerRelatorio()
-        {
-            var relatorio = Tipos.Tela.Aberto<RelatorioView>();
-            // Shown once loaded.
-            if (relatorio == null || !relatorio.Visible) return null;
-            var arquivo = Path.GetTempFileName();
-            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
-            var texto = File.ReadAllText(arquivo);
-            File.Delete(arquivo);
-            relatorio.BeginInvoke((Action)relatorio.Close);
-            return texto;
-        }
-
-        /// <summary>
         /// The program's input window (InputForm) with the given title: types the answer and
         /// confirms; false while none is open.
         /// </summary>
@@ -1252,7 +1232,7 @@ namespace Cydebex.Siscam.Tests.Autores
                                 fase = 3;
                                 return false;
                             case 3:
-                                tabulada = LerRelatorio();
+                                tabulada = Tipos.Tela.LerRelatorio();
                                 if (tabulada != null) fase = 4;
                                 return false;
                             case 4:
@@ -1267,7 +1247,7 @@ namespace Cydebex.Siscam.Tests.Autores
                                 if (Informar("Repetir Etiquetas", "2")) fase = 7;
                                 return false;
                             case 7:
-                                etiquetas = LerRelatorio();
+                                etiquetas = Tipos.Tela.LerRelatorio();
                                 if (etiquetas != null) fase = 8;
                                 return false;
                             case 8:
@@ -1276,7 +1256,7 @@ namespace Cydebex.Siscam.Tests.Autores
                                 fase = 9;
                                 return false;
                             case 9:
-                                detalhada = LerRelatorio();
+                                detalhada = Tipos.Tela.LerRelatorio();
                                 if (detalhada != null) fase = 10;
                                 return false;
                             default:
@@ -1331,7 +1311,7 @@ namespace Cydebex.Siscam.Tests.Autores
                                 fase = 1;
                                 return false;
                             case 1:
-                                detalhada = LerRelatorio();
+                                detalhada = Tipos.Tela.LerRelatorio();
                                 if (detalhada != null) fase = 2;
                                 return false;
                             case 2:
@@ -1346,7 +1326,7 @@ namespace Cydebex.Siscam.Tests.Autores
                                 if (Informar("Repetir Etiquetas", "3")) fase = 5;
                                 return false;
                             case 5:
-                                etiquetas = LerRelatorio();
+                                etiquetas = Tipos.Tela.LerRelatorio();
                                 if (etiquetas != null) fase = 6;
                                 return false;
                             default:
@@ -1479,7 +1459,7 @@ namespace Cydebex.Siscam.Tests.Autores
                                 fase = 1;
                                 return false;
                             case 1:
-                                documentos = LerRelatorio();
+                                documentos = Tipos.Tela.LerRelatorio();
                                 if (documentos != null) fase = 2;
                                 return false;
                             default:
@@ -1547,7 +1527,7 @@ namespace Cydebex.Siscam.Tests.Autores
                                 fase = 1;
                                 return false;
                             case 1:
-                                documentos = LerRelatorio();
+                                documentos = Tipos.Tela.LerRelatorio();
                                 if (documentos != null) fase = 2;
                                 return false;
                             default:

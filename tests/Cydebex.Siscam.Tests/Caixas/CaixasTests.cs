@@ -16,9 +16,6 @@ using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate.Linq;
 using Xunit;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Desktop.Views;
 using CaixasListarView = Cydebex.Siscam.Desktop.Views.Caixas.ListarView;
 using CaixasCadastrarView = Cydebex.Siscam.Desktop.Views.Caixas.CadastrarView;
@@ -498,23 +495,6 @@ namespace Cydebex.Siscam.Tests.Caixas
         }
 
         /// <summary>
-        /// The report the program has open (RelatorioView, on a thread of its own): its text, and
-        /// the window closed by its own thread; null while none is open.
-        /// </summary>
-        private static string LerRelatorio()
-        {
-            var relatorio = Tela.Aberto<RelatorioView>();
-            // Shown once loaded.
-            if (relatorio == null || !relatorio.Visible) return null;
-            var arquivo = System.IO.Path.GetTempFileName();
-            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
-            var texto = System.IO.File.ReadAllText(arquivo);
-            System.IO.File.Delete(arquivo);
-            relatorio.BeginInvoke((Action)relatorio.Close);
-            return texto;
-        }
-
-        /// <summary>
         /// The box list's report of the current search and the sheet of a box opened from the list
         /// both hold the box found and the document filed in it.
         /// </summary>
@@ -559,7 +539,7 @@ namespace Cydebex.Siscam.Tests.Caixas
                             passo = 1;
                             return false;
                         case 1:
-                            relacao = LerRelatorio();
+                            relacao = Tela.LerRelatorio();
                             if (relacao != null) passo = 2;
                             return false;
                         case 2:
@@ -575,7 +555,7 @@ namespace Cydebex.Siscam.Tests.Caixas
                             passo = 4;
                             return false;
                         case 4:
-                            ficha = LerRelatorio();
+                            ficha = Tela.LerRelatorio();
                             if (ficha != null) passo = 5;
                             return false;
                         default:

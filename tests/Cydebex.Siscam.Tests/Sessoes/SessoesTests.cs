@@ -8,9 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Autofac;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop;
@@ -759,7 +756,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     else botao.PerformClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Equal(1, linhas);
@@ -944,22 +941,6 @@ namespace Cydebex.Siscam.Tests.Sessoes
         }
 
         /// <summary>
-        /// The report the program shows (RelatorioView, modal on a thread of its own): gives its
-        /// text and closes it; null while none is open.
-        /// </summary>
-        private static string LerRelatorio()
-        {
-            var relatorio = Tela.Aberto<RelatorioView>();
-            if (relatorio == null) return null;
-            var arquivo = Path.GetTempFileName();
-            ((ReportDocument)Tela.Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
-            var texto = File.ReadAllText(arquivo);
-            File.Delete(arquivo);
-            relatorio.BeginInvoke((Action)relatorio.Close);
-            return texto;
-        }
-
-        /// <summary>
         /// Lista de Presença from the session list: the councillor added leaves the choices and
         /// goes to the list, which the generated report names.
         /// </summary>
@@ -992,7 +973,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     Tela.Controle<Button>(lista, "GerarButton").PerformClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Equal(1, listados);
@@ -1037,7 +1018,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     ((ToolStripSplitButton)Tela.Item(f, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Contains("Relatório: SessaoReport", texto);
@@ -1062,7 +1043,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     Tela.Item(f, "AcoesRelacaoFrequenciasMenuItem").PerformClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Contains("Relatório de Lista de Frequência", texto);
@@ -1280,7 +1261,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     Tela.Item(f, item).PerformClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Equal(titulo, texto.Split('\n')[0]);
@@ -1314,7 +1295,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     ((ToolStripSplitButton)Tela.Item(aberta, "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Equal(titulo, texto.Split('\n')[0]);
@@ -1343,7 +1324,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     ((ToolStripSplitButton)Tela.Item(Tela.Aberto<SessoesCadastrarView>(), "AcoesFichaToolButton")).PerformButtonClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Equal("Relatório de Sessões", texto.Split('\n')[0]);
@@ -1384,7 +1365,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     ((ToolStripSplitButton)Tela.Item(Application.OpenForms.Cast<Form>().Last(), "AcoesRelatoriosToolSplitButton")).PerformButtonClick();
                     return true;
                 },
-                f => (texto = LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
+                f => (texto = Tela.LerRelatorio() ?? ProgramaFixture.FecharMensagem()) != null,
                 f => Tela.Aberto<RelatorioView>() == null);
 
             Assert.Equal(titulo, texto.Split('\n')[0]);

@@ -9,6 +9,9 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Servicos;
@@ -83,6 +86,23 @@ namespace Cydebex.Siscam.Tests.Tipos
                 yield return c;
                 foreach (var f in Todos(c)) yield return f;
             }
+        }
+
+        /// <summary>
+        /// The report the program has open (RelatorioView, on a thread of its own): its text as the
+        /// viewer shows it, and the window closed by its own thread; null while none is open.
+        /// </summary>
+        public static string LerRelatorio()
+        {
+            var relatorio = Aberto<RelatorioView>();
+            // Shown once loaded.
+            if (relatorio == null || !relatorio.Visible) return null;
+            var arquivo = System.IO.Path.GetTempFileName();
+            ((ReportDocument)Controle<CrystalReportViewer>(relatorio, "CrystalReportViewer").ReportSource).ExportToDisk(ExportFormatType.Text, arquivo);
+            var texto = System.IO.File.ReadAllText(arquivo);
+            System.IO.File.Delete(arquivo);
+            relatorio.BeginInvoke((Action)relatorio.Close);
+            return texto;
         }
 
         /// <summary>
