@@ -66,12 +66,6 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(passos.Length, passo);
         }
 
-        private static T Escolher<T>(ComboBox combo, Func<T, bool> item)
-        {
-            combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
-            return (T)combo.SelectedItem;
-        }
-
         /// <summary>
         /// The agenda of a session document, opened from the session's document list: Incluir
         /// searches the agenda types (PesquisaDocumentosView) and adds the two documents chosen
@@ -138,7 +132,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 {
                     var materias = Tela.Aberto<MateriasView>();
                     if (materias == null) return false;
-                    Escolher<TipoModel>(Tela.Controle<ComboBox>(materias, "FaseComboBox"), w => w.Id == fase.Id);
+                    Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(materias, "FaseComboBox"), w => w.Id == fase.Id);
                     // The document search opens as a dialog, answered by the next step.
                     materias.BeginInvoke((Action)(() => ((ToolStripSplitButton)Tela.Item(materias, "AcoesIncluirToolButton")).PerformButtonClick()));
                     return true;
@@ -147,7 +141,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 {
                     var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
                     if (pesquisa == null) return false;
-                    Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == tipoMateria.Descricao);
+                    Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == tipoMateria.Descricao);
                     Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
                     Tela.Controle<DataGridView>(pesquisa, "ListaGridView").SelectAll();
                     Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
@@ -505,7 +499,7 @@ namespace Cydebex.Siscam.Tests.Documentos
         {
             var combo = Tela.Controle<ComboBox>(plano, "EspecieDocumentalComboBox");
             combo.Focus();
-            Escolher<PlanoClassificacaoModel>(combo, p => p.Id == especie.Id);
+            Tela.Escolher<PlanoClassificacaoModel>(combo, p => p.Id == especie.Id);
             Tela.Controle<ComboBox>(plano, "FuncaoComboBox").Focus();
             var ok = Tela.Controle<Button>(plano, "OkButton");
             ok.Focus();
@@ -556,7 +550,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 {
                     var permissoes = Tela.Aberto<PermissoesDocumentoView>();
                     if (permissoes == null) return false;
-                    Escolher<EntidadeModel>(Tela.Controle<ComboBox>(permissoes, "GruposComboBox"), w => w.Id == grupo.Id);
+                    Tela.Escolher<EntidadeModel>(Tela.Controle<ComboBox>(permissoes, "GruposComboBox"), w => w.Id == grupo.Id);
                     Tela.Item(permissoes, "GruposAcoesIncluirToolButton").PerformClick();
                     var abas = Tela.Controle<TabControl>(permissoes, "VinculosTabControl");
                     abas.SelectedIndex = 1;
@@ -735,7 +729,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                         if (lote == null) return false;
                         Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioNumeroTextBox").Text = "1";
                         Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioAnoTextBox").Text = ano.ToString();
-                        Escolher<Vinculo>(Tela.Controle<ComboBox>(lote, "DocumentosComboBox"), w => w.Texto == tipoAutografo.Descricao);
+                        Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(lote, "DocumentosComboBox"), w => w.Texto == tipoAutografo.Descricao);
                         Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "99";
                         Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoAnoTextBox").Text = ano.ToString();
                         var incluir = Tela.Item(lote, "AcoesIncluirToolButton");
@@ -952,7 +946,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                     {
                         var dialogo = Application.OpenForms.OfType<CertDialog>().SingleOrDefault();
                         if (dialogo == null) return false;
-                        Escolher<AutorModel>(Tela.Controle<ComboBox>(dialogo, "AutorComboBox"), w => w.Id == vereador.Id);
+                        Tela.Escolher<AutorModel>(Tela.Controle<ComboBox>(dialogo, "AutorComboBox"), w => w.Id == vereador.Id);
                         Tela.Controle<TextBox>(dialogo, "SenhaTextBox").Text = senha;
                         Tela.Controle<Button>(dialogo, "OkButton").PerformClick();
                         return true;

@@ -61,9 +61,9 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     switch (passo++)
                     {
                         case 0:
-                            Escolher<TipoDocumentoModel>(Tela.Controle<ComboBox>(formulario, "DocumentoComboBox"), w => w.Id == tipo.Id);
-                            Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "SituacaoDocumentoComboBox"), w => w.Id == aprovado.Id);
-                            Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "ResultadoVotacaoComboBox"), w => w.Id == resultado.Id);
+                            Tela.Escolher<TipoDocumentoModel>(Tela.Controle<ComboBox>(formulario, "DocumentoComboBox"), w => w.Id == tipo.Id);
+                            Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "SituacaoDocumentoComboBox"), w => w.Id == aprovado.Id);
+                            Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "ResultadoVotacaoComboBox"), w => w.Id == resultado.Id);
                             Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
                             Assert.Equal(1, Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count);
                             // The same result again: the program says it is already there.
@@ -85,11 +85,6 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal(aprovado.Id, regra.SituacaoDocumento.Id);
                 Assert.Equal(resultado.Id, regra.ResultadoVotacao.Id);
             }
-        }
-
-        private static void Escolher<T>(ComboBox combo, Func<T, bool> item)
-        {
-            combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
         }
     }
 }

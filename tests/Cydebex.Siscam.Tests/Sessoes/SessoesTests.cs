@@ -146,12 +146,6 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
         }
 
-        private static T Escolher<T>(ComboBox combo, Func<T, bool> item)
-        {
-            combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
-            return (T)combo.SelectedItem;
-        }
-
         /// <summary>
         /// A document of a new type that the administrator may take as a matter to vote (the
         /// type's Materia attribution to the user), numbered 1 of the session's year.
@@ -203,7 +197,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     Assert.Null(ProgramaFixture.FecharMensagem());
                     var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
                     if (pesquisa == null) return false;
-                    Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == materia.TipoDocumento.Descricao);
+                    Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == materia.TipoDocumento.Descricao);
                     Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
                     var grade = Tela.Controle<DataGridView>(pesquisa, "ListaGridView");
                     Assert.Equal(1, grade.Rows.Count);
@@ -215,11 +209,11 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 {
                     var cadastro = Tela.Aberto<Votacoes.CadastrarView>().Controle;
                     if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
-                    Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "VotosAutorComboBox"), w => w.Id == vereador.Id);
-                    Escolher<TipoVotoDescricao>(Tela.Campo<ComboBox>(cadastro, "VotosVotoComboBox"), w => w.Tipo == TipoVoto.Contra);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
+                    Tela.Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "VotosAutorComboBox"), w => w.Id == vereador.Id);
+                    Tela.Escolher<TipoVotoDescricao>(Tela.Campo<ComboBox>(cadastro, "VotosVotoComboBox"), w => w.Tipo == TipoVoto.Contra);
                     ((ToolStripSplitButton)Tela.Item(cadastro, "VotosAcoesIncluirToolSplitButton")).PerformButtonClick();
                     // The nominal vote fills the tally.
                     Assert.Equal("1", Tela.Campo<TextBox>(cadastro, "ContraTextBox").Text);
@@ -278,10 +272,10 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 f =>
                 {
                     var cadastro = Tela.Aberto<Frequencia.CadastrarView>().Controle;
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "MomentoComboBox"), w => w.Id == momento.Id);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "MomentoComboBox"), w => w.Id == momento.Id);
                     Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraTextBox").Text = "09:15";
-                    Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasAutorComboBox"), w => w.Id == vereador.Id);
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasPresencaComboBox"), w => w.Id == presente.Id);
+                    Tela.Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasAutorComboBox"), w => w.Id == vereador.Id);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasPresencaComboBox"), w => w.Id == presente.Id);
                     ((ToolStripSplitButton)Tela.Item(cadastro, "FrequenciasAcoesIncluirToolSplitButton")).PerformButtonClick();
                     Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
                     cadastro.ParentForm.Close();
@@ -298,22 +292,6 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal(vereador.Id, frequencia.Autor.Id);
                 Assert.Equal(presente.Id, frequencia.Presenca.Id);
             }
-        }
-
-        /// <summary>
-        /// Answers the file dialog the program has open (OpenFileDialog, modal under Mono) with the
-        /// given file; false while none is open. Mono keeps the name box and the Open button in
-        /// the dialog's fields.
-        /// </summary>
-        private static bool EscolherArquivo(string arquivo)
-        {
-            var janela = Application.OpenForms.Cast<Form>().FirstOrDefault(w => w.GetType().Name == "DialogForm");
-            if (janela == null) return false;
-            const System.Reflection.BindingFlags campo = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            var dialogo = janela.GetType().GetField("owner", campo).GetValue(janela);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", campo).GetValue(dialogo)).Text = arquivo;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", campo).GetValue(dialogo)).PerformClick();
-            return true;
         }
 
         /// <summary>
@@ -365,7 +343,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     frequencias.BeginInvoke((Action)(() => Tela.Item(frequencias, "AcoesImportarXMLToolButton").PerformClick()));
                     return true;
                 },
-                f => EscolherArquivo(arquivo),
+                f => Usuarios.Tela.EscolherArquivo(arquivo),
                 f => (mensagem = ProgramaFixture.FecharMensagem()) != null,
                 f =>
                 {
@@ -414,7 +392,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     votacoes.BeginInvoke((Action)(() => Tela.Item(votacoes, "AcoesImportarXMLToolButton").PerformClick()));
                     return true;
                 },
-                f => EscolherArquivo(arquivo),
+                f => Usuarios.Tela.EscolherArquivo(arquivo),
                 f => (mensagem = ProgramaFixture.FecharMensagem()) != null,
                 f =>
                 {
@@ -451,7 +429,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 f =>
                 {
                     var tribuna = Tela.Aberto<TribunaLivreView>();
-                    Escolher<AutorViewModel>(Tela.Controle<ComboBox>(tribuna, "AutorComboBox"), w => w.Id == vereador.Id);
+                    Tela.Escolher<AutorViewModel>(Tela.Controle<ComboBox>(tribuna, "AutorComboBox"), w => w.Id == vereador.Id);
                     Tela.Controle<TextBox>(tribuna, "AssuntoTextBox").Text = "Saúde";
                     Tela.Item(tribuna, "AcoesIncluirToolButton").PerformClick();
                     listadas = Tela.Controle<DataGridView>(tribuna, "ListaGridView").Rows.Count;
@@ -686,7 +664,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     return formulario;
                 }, formulario =>
                 {
-                    Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoComboBox"), w => w.Id == tipo.Id);
                     Tela.Controle<TextBox>(formulario, "AnoTextBox").Text = ano.ToString();
                     Tela.Controle<TextBox>(formulario, "URLVideoTextBox").Text = "video/1";
                     recusa = Assert.Throws<ValidacaoExcecao>(() => Tela.Controle<Button>(formulario, "OkButton").PerformClick());
@@ -901,7 +879,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     {
                         var mover = Tela.Aberto<MoverDocumentoView>();
                         if (mover == null) return false;
-                        Escolher<TipoModel>(Tela.Controle<ComboBox>(mover, "TipoComboBox"), w => w.Id == sessao.Tipo.Id);
+                        Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(mover, "TipoComboBox"), w => w.Id == sessao.Tipo.Id);
                         Tela.Controle<TextBox>(mover, "AnoTextBox").Text = destino.Ano.ToString();
                         Tela.Controle<TextBox>(mover, "NumeroTextBox").Text = "3";
                         recusa = Mover(mover);
@@ -964,9 +942,9 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 {
                     var lista = Tela.Aberto<ListaPresencaView>();
                     if (lista == null) return false;
-                    Escolher<TipoModel>(Tela.Controle<ComboBox>(lista, "MomentoComboBox"), w => w.Id == momento.Id);
+                    Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(lista, "MomentoComboBox"), w => w.Id == momento.Id);
                     Tela.Controle<MaskedTextBoxEx>(lista, "HoraTextBox").Text = "09:15";
-                    Escolher<AutorModel>(Tela.Controle<ComboBox>(lista, "AutorComboBox"), w => w.Id == vereador.Id);
+                    Tela.Escolher<AutorModel>(Tela.Controle<ComboBox>(lista, "AutorComboBox"), w => w.Id == vereador.Id);
                     ((ToolStripSplitButton)Tela.Item(lista, "AcoesIncluirToolButton")).PerformButtonClick();
                     listados = Tela.Controle<DataGridView>(lista, "ListaGridView").Rows.Count;
                     oferecido = Tela.Controle<ComboBox>(lista, "AutorComboBox").Items.Cast<AutorModel>().Any(w => w.Id == vereador.Id);
@@ -1069,7 +1047,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     return formulario;
                 }, formulario =>
                 {
-                    Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoComboBox"), w => w.Id == existente.Tipo.Id);
+                    Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoComboBox"), w => w.Id == existente.Tipo.Id);
                     Tela.Controle<TextBox>(formulario, "AnoTextBox").Text = existente.Ano.ToString();
                     Tela.Controle<DateTextBox>(formulario, "DataTextBox").Text = "10/03/" + existente.Ano;
                     Tela.Controle<TextBox>(formulario, "NumeroTextBox").Text = "1";
@@ -1494,9 +1472,9 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     lote = Application.OpenForms.OfType<Formulario<Votacoes.CadastrarView>>().LastOrDefault(w => w.Visible);
                     if (lote == null) return false;
                     var cadastro = lote.Controle;
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
-                    Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
+                    Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
                     Tela.Campo<TextBox>(cadastro, "FavorTextBox").Text = "5";
                     Tela.Campo<TextBox>(cadastro, "ObservacoesTextBox").Text = "Em lote";
                     Tela.Campo<Button>(cadastro, "OkButton").PerformClick();

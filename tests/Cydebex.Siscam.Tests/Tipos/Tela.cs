@@ -89,6 +89,15 @@ namespace Cydebex.Siscam.Tests.Tipos
         }
 
         /// <summary>
+        /// Selects the combo's first item that matches, as the user picks it, and gives it.
+        /// </summary>
+        public static T Escolher<T>(ComboBox combo, Func<T, bool> item)
+        {
+            combo.SelectedIndex = combo.Items.Cast<T>().ToList().FindIndex(f => item(f));
+            return (T)combo.SelectedItem;
+        }
+
+        /// <summary>
         /// The report the program has open (RelatorioView, on a thread of its own): its text as the
         /// viewer shows it, and the window closed by its own thread; null while none is open.
         /// </summary>
