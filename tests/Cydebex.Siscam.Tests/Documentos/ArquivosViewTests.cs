@@ -488,6 +488,57 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// Incluir Páginas of a document's PDF from page 2, "Do Computador": the file dialog
+        /// cancelled closes the window with nothing saved; a PDF of two pages chosen in it gives a
+        /// new file of the document holding page 1, the chosen pages, then page 2.
+        /// </summary>
+        [Fact]
+        public void IncluirPaginas_DoComputadorCanceladoNadaSalvoEscolhidoAPartirDaPagina2()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumentoComArquivos(sufixo, Pdf("incluir-" + sufixo, "um", "dois"));
+            var escolhido = Pdf("computador-" + sufixo, "novo um", "novo dois");
+            foreach (var arquivo in new[] { null, escolhido })
+            {
+                var passo = 0;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() => Operacoes(sl, ArquivoOperacoesView.Modo.PdfIncluir, documento, "Incluir Páginas"), formulario =>
+                    {
+                        switch (passo++)
+                        {
+                            case 0:
+                                ProgramaFixture.Controle<RadioButton>(formulario, "IncluirPdfPartirPaginaRadioButton").Checked = true;
+                                ProgramaFixture.Controle<TextBox>(formulario, "IncluirPdfPartirPaginaTextBox").Text = "2";
+                                // "Do Computador" is the source chosen at start; its file dialog
+                                // opens modally: answered at the next step.
+                                formulario.BeginInvoke(new Action(ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick));
+                                return false;
+                            case 1:
+                                if (arquivo != null)
+                                {
+                                    if (!Usuarios.Tela.EscolherArquivo(arquivo)) passo--;
+                                    return false;
+                                }
+                                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                                if (dialogo == null) passo--;
+                                else dialogo.DialogResult = DialogResult.Cancel;
+                                return false;
+                            default:
+                                return !formulario.Visible;
+                        }
+                    });
+                }
+                if (arquivo == null) Assert.Single(PaginasDosArquivos(documento));
+            }
+
+            var arquivos = PaginasDosArquivos(documento);
+            Assert.Equal(2, arquivos.Count);
+            Assert.Equal(new[] { "um", "novo um", "novo dois", "dois" }, arquivos[1]);
+        }
+
+        /// <summary>
         /// The versions of a document's file kept by the file store's versioning: after the file's
         /// content is replaced, its earlier version is listed; a search for a word no version
         /// holds lists none, one for the earlier text lists it again.
