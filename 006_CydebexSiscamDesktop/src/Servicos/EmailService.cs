@@ -50,8 +50,12 @@ namespace Cydebex.Siscam.Desktop.Servicos
                     // from it, and it is disposed when the send ends.
                     using (var scope = _serviceLocator.CreateScope())
                     {
-                        var tray = scope.Get<NotifyIcon>();
-                        tray.ShowBalloonTip(0, string.Empty,
+                        // Mono keeps one balloon window for the whole process, and each balloon closes
+                        // the last one from the calling thread: a balloon of this thread (which runs no
+                        // message loop) and the form's own balloon then wait on each other, and the mail
+                        // is never sent. The balloons of the sending threads show on Windows only.
+                        var tray = Environment.OSVersion.Platform == PlatformID.Win32NT ? scope.Get<NotifyIcon>() : null;
+                        tray?.ShowBalloonTip(0, string.Empty,
                             "Enviando email para " + string.Join(", ", message.To.Select(s => s.User)),
                             ToolTipIcon.None);
 
@@ -60,7 +64,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                         // reaches the caller.
                         _configuracoes.ClienteSmtp().Send(message);
 
-                        tray.ShowBalloonTip(0, string.Empty, "Email enviado com êxito.", ToolTipIcon.Info);
+                        tray?.ShowBalloonTip(0, string.Empty, "Email enviado com êxito.", ToolTipIcon.Info);
 
                         // This line is reached only after Send returns, so the audit trail records
                         // only mail that was handed off; the detail text is From - To - Subject.
@@ -89,8 +93,9 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 {
                     using (var scope = _serviceLocator.CreateScope())
                     {
-                        var tray = scope.Get<NotifyIcon>();
-                        tray.ShowBalloonTip(0, string.Empty, "Enviando email para vários destinatários...",
+                        // As above: no balloon from this thread under Mono.
+                        var tray = Environment.OSVersion.Platform == PlatformID.Win32NT ? scope.Get<NotifyIcon>() : null;
+                        tray?.ShowBalloonTip(0, string.Empty, "Enviando email para vários destinatários...",
                             ToolTipIcon.None);
 
                         foreach (var message in messages)
@@ -104,11 +109,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
                             }
                             catch (Exception ex)
                             {
-                                tray.ShowBalloonTip(0, string.Empty, ex.Mensagem(64), ToolTipIcon.Info);
+                                tray?.ShowBalloonTip(0, string.Empty, ex.Mensagem(64), ToolTipIcon.Info);
                             }
                         }
 
-                        tray.ShowBalloonTip(0, string.Empty, "Emails enviados com êxito.", ToolTipIcon.Info);
+                        tray?.ShowBalloonTip(0, string.Empty, "Emails enviados com êxito.", ToolTipIcon.Info);
                     }
                 }
                 catch (Exception ex)
