@@ -611,14 +611,15 @@ namespace Cydebex.Siscam.Tests.Tramitacao
 
         /// <summary>
         /// A new type with the given number of documents, a sender and a recipient (internal
-        /// bodies).
+        /// bodies); the recipient's user, with an e-mail and the notice of routings sent to him,
+        /// when an address is given.
         /// </summary>
-        private System.Collections.Generic.List<DocumentoModel> NovosDocumentos(string sufixo, int quantos, out AutorModel remetente, out AutorModel destinatario)
+        private System.Collections.Generic.List<DocumentoModel> NovosDocumentos(string sufixo, int quantos, string email, out AutorModel remetente, out AutorModel destinatario)
         {
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
-                Apoio.Entrar(sl);
+                var usuario = Apoio.Entrar(sl);
                 var tipo = Apoio.NovoTipoDocumento(sl, "Memorando " + sufixo);
                 // The connector the text variables of labels and notices read ("do Memorando").
                 tipo.Conector = "do";
@@ -634,8 +635,101 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                 destinatario = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Compras " + sufixo, Apelido = "Compras " + sufixo, Publicar = true };
                 sl.Get<IRepositorio<AutorModel>>().Salvar(remetente);
                 sl.Get<IRepositorio<AutorModel>>().Salvar(destinatario);
+                if (email != null)
+                {
+                    // Routing of the type through the inbox (the user's Tramitacao attribution):
+                    // the steps are flows, whose status the notice follows.
+                    sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Tramitacao, TipoDocumento = tipo, Entidade = usuario });
+                    var avisado = new UsuarioModel { Nome = "Chefe " + sufixo, Login = "c" + sufixo, Senha = "x", Email = email, Ativo = true, NotificarRemetenteEnviado = true };
+                    sl.Get<ISession>().Save(avisado);
+                    sl.Get<ISession>().Save(new AutorUsuarioModel { Autor = destinatario, Usuario = avisado });
+                }
                 uow.Salvar();
                 return documentos;
+            }
+        }
+
+        /// <summary>
+        /// With routing e-mails on, a step saved from the routing form (through the document's
+        /// routing list) sends its notice to the recipient's user, delivered to the local SMTP sink
+        /// by a thread of its own, so the sink is read after the window is gone.
+        /// </summary>
+        [Fact]
+        public void CadastrarTramitacao_AvisaODestinatarioPorEmail()
+        {
+            var sufixo = Apoio.Sufixo();
+            var email = "chefe" + sufixo + "@camara.local";
+            AutorModel remetente, destinatario;
+            var documento = NovosDocumentos(sufixo, 1, email, out remetente, out destinatario).Single();
+            var avisos = new System.Collections.Generic.List<string>();
+
+            using (var caixa = new Usuarios.CaixaSmtp())
+            {
+                var configuracao = _programa.Container.Resolve<Configuracao2>();
+                var anterior = new { configuracao.SmtpServidor, configuracao.SmtpPorta, configuracao.SmtpUsuario, configuracao.DiversosTramitacaoEmail };
+                configuracao.SmtpServidor = "127.0.0.1";
+                configuracao.SmtpPorta = caixa.Porta;
+                configuracao.SmtpUsuario = "camara@camara.local";
+                configuracao.DiversosTramitacaoEmail = true;
+                try
+                {
+                    ExecutarTramitacoes(documento,
+                        (formulario, lista) =>
+                        {
+                            CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesIncluirToolButton").PerformClick();
+                            return true;
+                        },
+                        (formulario, lista) =>
+                        {
+                            var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                            if (cadastro == null) return false;
+                            CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "RemetenteAutorControl").Autor = remetente;
+                            CadastroDocumentoTests.Campo<AutorControl>(cadastro.Controle, "DestinatarioAutorControl").Autor = destinatario;
+                            // Clicked from the message loop: what it tells is answered by the next steps.
+                            cadastro.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick()));
+                            return true;
+                        },
+                        (formulario, lista) =>
+                        {
+                            // A message of the save is kept for the asserts below, never asserted here.
+                            var aviso = ProgramaFixture.FecharMensagem();
+                            if (aviso != null) avisos.Add(aviso);
+                            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                            {
+                                if (!session.Query<TramitacaoModel>().Any(w => w.Documento.Id == documento.Id)) return false;
+                            }
+                            // The form stays open, cleared, when the user's setting says so.
+                            var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                            if (cadastro != null) cadastro.BeginInvoke((Action) cadastro.Close);
+                            return true;
+                        },
+                        (formulario, lista) =>
+                        {
+                            // Closing the cleared form may ask whether to save it: no.
+                            ProgramaFixture.FecharMensagem();
+                            return Tela.Aberto<TramitacaoCadastrarView>() == null;
+                        });
+
+                    Assert.Empty(avisos);
+                    var mensagens = caixa.Esperar();
+                    Assert.Single(mensagens);
+                    Assert.Contains(email, mensagens[0]);
+                    Assert.Contains("camara@camara.local", mensagens[0]);
+                }
+                finally
+                {
+                    configuracao.SmtpServidor = anterior.SmtpServidor;
+                    configuracao.SmtpPorta = anterior.SmtpPorta;
+                    configuracao.SmtpUsuario = anterior.SmtpUsuario;
+                    configuracao.DiversosTramitacaoEmail = anterior.DiversosTramitacaoEmail;
+                }
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var tramite = session.Query<TramitacaoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.Equal(destinatario.Id, tramite.Destinatario.Id);
+                Assert.Equal(StatusFluxo.Enviado, ((FluxoModel) tramite).Status);
             }
         }
 
@@ -649,7 +743,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         {
             var sufixo = Apoio.Sufixo();
             AutorModel remetente, destinatario;
-            var documentos = NovosDocumentos(sufixo, 2, out remetente, out destinatario);
+            var documentos = NovosDocumentos(sufixo, 2, null, out remetente, out destinatario);
             ValidacaoExcecao recusa = null;
             var passo = 0;
             using (var sl = _programa.NovoEscopo())
@@ -707,7 +801,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         {
             var sufixo = Apoio.Sufixo();
             AutorModel remetente, destinatario;
-            var documento = NovosDocumentos(sufixo, 1, out remetente, out destinatario).Single();
+            var documento = NovosDocumentos(sufixo, 1, null, out remetente, out destinatario).Single();
             var outro = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Contabilidade " + sufixo, Apelido = "Contabilidade " + sufixo, Publicar = true };
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
@@ -796,7 +890,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         {
             var sufixo = Apoio.Sufixo();
             AutorModel remetente, destinatario;
-            var documentos = NovosDocumentos(sufixo, 2, out remetente, out destinatario);
+            var documentos = NovosDocumentos(sufixo, 2, null, out remetente, out destinatario);
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
