@@ -18,6 +18,7 @@ using NHibernate;
 using NHibernate.Linq;
 using Xunit;
 using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Desktop.Models;
 using CadastrarUsuarioView = Cydebex.Siscam.Desktop.Views.Usuarios.CadastrarView;
 using ListarUsuariosView = Cydebex.Siscam.Desktop.Views.Usuarios.ListarView;
@@ -324,6 +325,85 @@ namespace Cydebex.Siscam.Tests.Usuarios
             }
 
             Assert.True(gravado);
+        }
+
+        [Fact]
+        public void Configuracoes_PaginaPrograma_Salvar_GravaOsAjustesDoProgramaEOVinculoEscolhido()
+        {
+            var sufixo = Documentos.Apoio.Sufixo();
+            TipoDocumentoVinculoModel normal;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Tela.Entrar(sl);
+                var pai = Documentos.Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                var filho = Documentos.Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = pai, Filho = filho }) { Descricao = "Normal " + sufixo, Descricoes = "Normais " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                uow.Salvar();
+            }
+            // The program's settings rows as they are, put back at the end for the other classes.
+            var linhas = Ler(s => s.Query<ConfiguracaoModel>().Where(w => w.Tipo == TipoSistema.Siscam && w.Usuario == null)
+                .OrderBy(o => o.Id).Select(c => new KeyValuePair<string, string>(c.Chave, c.Valor)).ToList());
+            try
+            {
+                var salvo = false;
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Tela.Entrar(sl);
+                    Tela.Executar<ConfiguracoesView>(sl, TipoModulo.Configuracoes, v => v.Carregar(),
+                        f =>
+                        {
+                            var grade = Tela.Controle<PropertyGrid>(f, "ProgramaPropertyGrid");
+                            Tela.Controle<TabControl>(f, "PaginasTabControl").SelectedTab = Tela.Controle<TabPage>(f, "ProgramaTabPage");
+                            var raiz = grade.SelectedGridItem;
+                            while (raiz.Parent != null) raiz = raiz.Parent;
+                            Func<GridItem, IEnumerable<GridItem>> itens = null;
+                            itens = i => new[] { i }.Concat(i.GridItems.Cast<GridItem>().SelectMany(itens));
+                            // Each value typed or picked as the grid takes it: through the property's converter.
+                            Action<string, string, object> escrever = (rotulo, texto, dono) =>
+                            {
+                                var propriedade = itens(raiz).First(i => i.Label == rotulo).PropertyDescriptor;
+                                Assert.False(propriedade.IsReadOnly);
+                                propriedade.SetValue(dono, propriedade.Converter.ConvertFromString(texto));
+                            };
+                            var configuracao = (Configuracao2)grade.SelectedObject;
+                            escrever("SmtpServidor", "smtp-" + sufixo + ".camara.local", configuracao);
+                            escrever("Endpoint", "http://127.0.0.1:18087/" + sufixo + "/", configuracao.ServicosConfiguracao);
+                            var vinculo = itens(raiz).First(i => i.Label == "TipoDocumentoVinculoNormal").PropertyDescriptor;
+                            Assert.Contains("Normal " + sufixo, vinculo.Converter.GetStandardValues().Cast<object>().Select(vinculo.Converter.ConvertToString));
+                            escrever("TipoDocumentoVinculoNormal", "Normal " + sufixo, configuracao);
+                            Assert.True(itens(raiz).First(i => i.Label == "SessoesDias").PropertyDescriptor.IsReadOnly);
+                            Tela.Controle<Button>(f, "SalvarButton").PerformClick();
+                            salvo = f.DialogResult == DialogResult.OK;
+                            return true;
+                        });
+                }
+
+                var gravada = Ler(s =>
+                {
+                    var c = new ConfiguracaoService(s).Get<Configuracao2>(TipoSistema.Siscam);
+                    return new { c.SmtpServidor, c.ServicosConfiguracao.Endpoint, Vinculo = c.TipoDocumentoVinculoNormal?.Id, c.ClienteNome };
+                });
+                Assert.True(salvo);
+                Assert.Equal("smtp-" + sufixo + ".camara.local", gravada.SmtpServidor);
+                Assert.Equal("http://127.0.0.1:18087/" + sufixo + "/", gravada.Endpoint);
+                Assert.Equal(normal.Id, gravada.Vinculo);
+                Assert.Equal(linhas.Single(l => l.Key == "ClienteNome").Value, gravada.ClienteNome);
+            }
+            finally
+            {
+                using (var sl = _programa.NovoEscopo())
+                using (var transacao = sl.Get<ISession>().BeginTransaction())
+                {
+                    var session = sl.Get<ISession>();
+                    foreach (var linha in session.Query<ConfiguracaoModel>().Where(w => w.Tipo == TipoSistema.Siscam && w.Usuario == null).ToList())
+                        session.Delete(linha);
+                    foreach (var linha in linhas)
+                        session.Save(new ConfiguracaoModel(TipoSistema.Siscam, linha.Key, linha.Value));
+                    transacao.Commit();
+                }
+            }
         }
 
         private static long IdDaLinha(DataGridViewRow linha)
