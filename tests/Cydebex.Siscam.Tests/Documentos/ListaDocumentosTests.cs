@@ -107,8 +107,8 @@ namespace Cydebex.Siscam.Tests.Documentos
 
         /// <summary>
         /// A type whose links the administrator may edit, a parent and a child document of it, and
-        /// the installation's link type for simple links (no migration seeds it, no settings screen
-        /// edits it): one that makes the reciprocal link, as the rows of the links screen and its
+        /// the installation's link type for simple links (no migration seeds it; the settings
+        /// screen's Programa page sets it): one that makes the reciprocal link, as the rows of the links screen and its
         /// delete read the link of each pair running the other way.
         /// </summary>
         private void NovoParParaVincular(string descricao, string sufixo, out TipoDocumentoModel tipo, out TipoDocumentoVinculoModel normal, out DocumentoModel pai, out DocumentoModel filho)
