@@ -448,39 +448,17 @@ namespace Cydebex.Siscam.Tests.Documentos
                 uow.Salvar();
             }
 
-            var passo = 0;
-            using (var sl = _programa.NovoEscopo())
+            IncluirAPartirDaPagina2(documento, "IncluirPdfDispositivoDocumentoRadioButton", () =>
             {
-                Apoio.Entrar(sl);
-                ProgramaFixture.Executar(() => Operacoes(sl, ArquivoOperacoesView.Modo.PdfIncluir, documento, "Incluir Páginas"), formulario =>
-                {
-                    switch (passo++)
-                    {
-                        case 0:
-                            ProgramaFixture.Controle<RadioButton>(formulario, "IncluirPdfPartirPaginaRadioButton").Checked = true;
-                            ProgramaFixture.Controle<TextBox>(formulario, "IncluirPdfPartirPaginaTextBox").Text = "2";
-                            ProgramaFixture.Controle<RadioButton>(formulario, "IncluirPdfDispositivoDocumentoRadioButton").Checked = true;
-                            // The picker opens modally: answered at the next step.
-                            formulario.BeginInvoke(new Action(ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick));
-                            return false;
-                        case 1:
-                            var importar = Application.OpenForms.OfType<Formulario<ArquivosImportarView>>().SingleOrDefault();
-                            if (importar == null)
-                            {
-                                passo--;
-                                return false;
-                            }
-                            ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "NumeroTextBox").Text = "8";
-                            ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "AnoTextBox").Text = "2024";
-                            ProgramaFixture.Controle<Button>(importar, "PesquisarButton").PerformClick();
-                            ProgramaFixture.Controle<DataGridView>(importar, "ArquivosGridView").Rows[0].Selected = true;
-                            ProgramaFixture.Controle<Button>(importar, "OkButton").PerformClick();
-                            return false;
-                        default:
-                            return !formulario.Visible;
-                    }
-                });
-            }
+                var importar = Application.OpenForms.OfType<Formulario<ArquivosImportarView>>().SingleOrDefault();
+                if (importar == null) return false;
+                ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "NumeroTextBox").Text = "8";
+                ProgramaFixture.Controle<RegexMaskedTextBox>(importar, "AnoTextBox").Text = "2024";
+                ProgramaFixture.Controle<Button>(importar, "PesquisarButton").PerformClick();
+                ProgramaFixture.Controle<DataGridView>(importar, "ArquivosGridView").Rows[0].Selected = true;
+                ProgramaFixture.Controle<Button>(importar, "OkButton").PerformClick();
+                return true;
+            });
 
             var arquivos = PaginasDosArquivos(documento);
             Assert.Equal(2, arquivos.Count);
@@ -500,42 +478,52 @@ namespace Cydebex.Siscam.Tests.Documentos
             var escolhido = Pdf("computador-" + sufixo, "novo um", "novo dois");
             foreach (var arquivo in new[] { null, escolhido })
             {
-                var passo = 0;
-                using (var sl = _programa.NovoEscopo())
+                // "Do Computador" is the source chosen at start.
+                IncluirAPartirDaPagina2(documento, null, () =>
                 {
-                    Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() => Operacoes(sl, ArquivoOperacoesView.Modo.PdfIncluir, documento, "Incluir Páginas"), formulario =>
-                    {
-                        switch (passo++)
-                        {
-                            case 0:
-                                ProgramaFixture.Controle<RadioButton>(formulario, "IncluirPdfPartirPaginaRadioButton").Checked = true;
-                                ProgramaFixture.Controle<TextBox>(formulario, "IncluirPdfPartirPaginaTextBox").Text = "2";
-                                // "Do Computador" is the source chosen at start; its file dialog
-                                // opens modally: answered at the next step.
-                                formulario.BeginInvoke(new Action(ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick));
-                                return false;
-                            case 1:
-                                if (arquivo != null)
-                                {
-                                    if (!Usuarios.Tela.EscolherArquivo(arquivo)) passo--;
-                                    return false;
-                                }
-                                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
-                                if (dialogo == null) passo--;
-                                else dialogo.DialogResult = DialogResult.Cancel;
-                                return false;
-                            default:
-                                return !formulario.Visible;
-                        }
-                    });
-                }
+                    if (arquivo != null) return Usuarios.Tela.EscolherArquivo(arquivo);
+                    var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                    if (dialogo == null) return false;
+                    dialogo.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
                 if (arquivo == null) Assert.Single(PaginasDosArquivos(documento));
             }
 
             var arquivos = PaginasDosArquivos(documento);
             Assert.Equal(2, arquivos.Count);
             Assert.Equal(new[] { "um", "novo um", "novo dois", "dois" }, arquivos[1]);
+        }
+
+        /// <summary>
+        /// Incluir Páginas on the document's PDF from page 2, with the source whose option is named
+        /// (null: the one chosen at start): OK opens the source's window modally, answered by
+        /// responder on the next steps until it gives true; then waits for the window to close.
+        /// </summary>
+        private void IncluirAPartirDaPagina2(DocumentoModel documento, string fonte, Func<bool> responder)
+        {
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Operacoes(sl, ArquivoOperacoesView.Modo.PdfIncluir, documento, "Incluir Páginas"), formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            ProgramaFixture.Controle<RadioButton>(formulario, "IncluirPdfPartirPaginaRadioButton").Checked = true;
+                            ProgramaFixture.Controle<TextBox>(formulario, "IncluirPdfPartirPaginaTextBox").Text = "2";
+                            if (fonte != null) ProgramaFixture.Controle<RadioButton>(formulario, fonte).Checked = true;
+                            formulario.BeginInvoke(new Action(ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick));
+                            return false;
+                        case 1:
+                            if (!responder()) passo--;
+                            return false;
+                        default:
+                            return !formulario.Visible;
+                    }
+                });
+            }
         }
 
         /// <summary>

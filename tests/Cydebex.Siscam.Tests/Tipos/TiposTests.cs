@@ -29,43 +29,33 @@ namespace Cydebex.Siscam.Tests.Tipos
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
             string[] ordenados = null;
             var passo = 0;
-            using (var sl = Tela.Entrar(_programa))
+            NaCategoriaRegime(formulario =>
             {
-                ProgramaFixture.Executar(() =>
+                var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                var descricao = Tela.Controle<TextBox>(formulario, "DescricaoTextBox");
+                switch (passo++)
                 {
-                    var formulario = Tela.Abrir<TiposView>(sl, TipoModulo.Tipos);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, formulario =>
-                {
-                    var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
-                    var descricao = Tela.Controle<TextBox>(formulario, "DescricaoTextBox");
-                    switch (passo++)
-                    {
-                        case 0:
-                            var categoria = Tela.Controle<ComboBox>(formulario, "TipoComboBox");
-                            categoria.SelectedIndex = categoria.Items.Cast<TipoDescricao>().ToList().FindIndex(f => f.Tipo == Tipo.Regime);
-                            descricao.Text = "Urgente " + marca;
-                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
-                            descricao.Text = "Especial " + marca;
-                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
-                            Tela.Item(formulario, "AcoesOrdemCrescenteToolButton").PerformClick();
-                            ordenados = Linhas(grade).Select(s => s.Descricao).Where(w => w.EndsWith(marca)).ToArray();
-                            foreach (DataGridViewRow linha in grade.Rows)
-                                linha.Selected = ((TipoModel)linha.DataBoundItem).Descricao.EndsWith(marca);
-                            // The question the merge asks is modal: it is opened outside this step,
-                            // so the next steps run while it is up and answer it.
-                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesJuntarToolButton").PerformClick()));
-                            return false;
-                        case 1:
-                            // Waits for the question and answers it.
-                            if (!Tela.Responder("Yes")) passo--;
-                            return false;
-                        default:
-                            return true;
-                    }
-                });
-            }
+                    case 0:
+                        descricao.Text = "Urgente " + marca;
+                        Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                        descricao.Text = "Especial " + marca;
+                        Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                        Tela.Item(formulario, "AcoesOrdemCrescenteToolButton").PerformClick();
+                        ordenados = Linhas(grade).Select(s => s.Descricao).Where(w => w.EndsWith(marca)).ToArray();
+                        foreach (DataGridViewRow linha in grade.Rows)
+                            linha.Selected = ((TipoModel)linha.DataBoundItem).Descricao.EndsWith(marca);
+                        // The question the merge asks is modal: it is opened outside this step,
+                        // so the next steps run while it is up and answer it.
+                        formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesJuntarToolButton").PerformClick()));
+                        return false;
+                    case 1:
+                        // Waits for the question and answers it.
+                        if (!Tela.Responder("Yes")) passo--;
+                        return false;
+                    default:
+                        return true;
+                }
+            });
 
             Assert.Equal(new[] { "Especial " + marca, "Urgente " + marca }, ordenados);
             using (var session = Tela.Sessao(_programa))
@@ -86,43 +76,33 @@ namespace Cydebex.Siscam.Tests.Tipos
             var passo = 0;
             var esperados = new System.Collections.Generic.List<string[]>();
             var obtidos = new System.Collections.Generic.List<string[]>();
-            using (var sl = Tela.Entrar(_programa))
+            NaCategoriaRegime(formulario =>
             {
-                ProgramaFixture.Executar(() =>
+                var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                var descricao = Tela.Controle<TextBox>(formulario, "DescricaoTextBox");
+                switch (passo++)
                 {
-                    var formulario = Tela.Abrir<TiposView>(sl, TipoModulo.Tipos);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, formulario =>
-                {
-                    var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
-                    var descricao = Tela.Controle<TextBox>(formulario, "DescricaoTextBox");
-                    switch (passo++)
-                    {
-                        case 0:
-                            var categoria = Tela.Controle<ComboBox>(formulario, "TipoComboBox");
-                            categoria.SelectedIndex = categoria.Items.Cast<TipoDescricao>().ToList().FindIndex(f => f.Tipo == Tipo.Regime);
-                            foreach (var nome in new[] { "A ", "B ", "C " })
-                            {
-                                descricao.Text = nome + marca;
-                                Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
-                            }
-                            return false;
-                        case 1:
-                            Mover(grade, "C " + marca, -1, esperados);
-                            Tela.Item(formulario, "AcoesParaCimaToolButton").PerformClick();
-                            obtidos.Add(Nomes(grade));
-                            return false;
-                        case 2:
-                            Mover(grade, "A " + marca, 1, esperados);
-                            Tela.Item(formulario, "AcoesParaBaixoToolButton").PerformClick();
-                            obtidos.Add(Nomes(grade));
-                            return false;
-                        default:
-                            return true;
-                    }
-                });
-            }
+                    case 0:
+                        foreach (var nome in new[] { "A ", "B ", "C " })
+                        {
+                            descricao.Text = nome + marca;
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                        }
+                        return false;
+                    case 1:
+                        Mover(grade, "C " + marca, -1, esperados);
+                        Tela.Item(formulario, "AcoesParaCimaToolButton").PerformClick();
+                        obtidos.Add(Nomes(grade));
+                        return false;
+                    case 2:
+                        Mover(grade, "A " + marca, 1, esperados);
+                        Tela.Item(formulario, "AcoesParaBaixoToolButton").PerformClick();
+                        obtidos.Add(Nomes(grade));
+                        return false;
+                    default:
+                        return true;
+                }
+            });
 
             Assert.Equal(esperados, obtidos);
             using (var session = Tela.Sessao(_programa))
@@ -148,6 +128,33 @@ namespace Cydebex.Siscam.Tests.Tipos
         private static string[] Nomes(DataGridView grade)
         {
             return grade.Rows.Cast<DataGridViewRow>().Select(s => ((TipoModel)s.DataBoundItem).Descricao).ToArray();
+        }
+
+        /// <summary>
+        /// Runs the steps on the type tables screen as the menu opens it, with the Regime category
+        /// chosen before the first step.
+        /// </summary>
+        private void NaCategoriaRegime(Func<Form, bool> passo)
+        {
+            var escolhida = false;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<TiposView>(sl, TipoModulo.Tipos);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    if (!escolhida)
+                    {
+                        var categoria = Tela.Controle<ComboBox>(formulario, "TipoComboBox");
+                        categoria.SelectedIndex = categoria.Items.Cast<TipoDescricao>().ToList().FindIndex(f => f.Tipo == Tipo.Regime);
+                        escolhida = true;
+                    }
+                    return passo(formulario);
+                });
+            }
         }
 
         private static void Selecionar(DataGridView grade, string descricao)
