@@ -144,9 +144,9 @@ namespace Cydebex.Siscam.Tests.Aspectos
                 }, formulario =>
                 {
                     var autor = Tela.Controle<ComboBox>(formulario, "TipoAutorComboBox");
-                    autor.SelectedIndex = autor.Items.Cast<TipoAutorDescricao>().ToList().FindIndex(f => f.Tipo == TipoAutor.Prefeito);
+                    Tipos.Tela.Escolher<TipoAutorDescricao>(autor, f => f.Tipo == TipoAutor.Prefeito);
                     var objetivos = Tela.Controle<ComboBox>(formulario, "ObjetivoComboBox");
-                    objetivos.SelectedIndex = objetivos.Items.Cast<TipoPorAutorListaViewModel>().ToList().FindIndex(f => f.Dados.Id == objetivo.Id);
+                    Tipos.Tela.Escolher<TipoPorAutorListaViewModel>(objetivos, f => f.Dados.Id == objetivo.Id);
                     var descricao = Tela.Controle<ComboBox>(formulario, "DescricaoComboBox");
                     descricao.Text = " ";
                     erro = Record.Exception(() => Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick());
@@ -200,9 +200,9 @@ namespace Cydebex.Siscam.Tests.Aspectos
                     {
                         case 0:
                             var autor = Tela.Controle<ComboBox>(formulario, "TipoAutorComboBox");
-                            autor.SelectedIndex = autor.Items.Cast<TipoAutorDescricao>().ToList().FindIndex(f => f.Tipo == TipoAutor.Prefeito);
+                            Tipos.Tela.Escolher<TipoAutorDescricao>(autor, f => f.Tipo == TipoAutor.Prefeito);
                             var objetivos = Tela.Controle<ComboBox>(formulario, "ObjetivoComboBox");
-                            objetivos.SelectedIndex = objetivos.Items.Cast<TipoPorAutorListaViewModel>().ToList().FindIndex(f => f.Dados.Id == objetivo.Id);
+                            Tipos.Tela.Escolher<TipoPorAutorListaViewModel>(objetivos, f => f.Dados.Id == objetivo.Id);
                             // Two outcomes hold the typed text: the lookup inside the save throws.
                             Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = marca;
                             erro = Record.Exception(() => Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick());

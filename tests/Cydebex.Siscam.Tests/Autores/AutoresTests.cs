@@ -832,7 +832,7 @@ namespace Cydebex.Siscam.Tests.Autores
                             case 2:
                                 if (Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Count != 1) return false;
                                 var alvo = Tela.Controle<ComboBox>(f, "AutorComboBox");
-                                alvo.SelectedIndex = alvo.Items.Cast<AutorViewModel>().ToList().FindIndex(a => a.Id == certo.Id);
+                                Tipos.Tela.Escolher<AutorViewModel>(alvo, a => a.Id == certo.Id);
                                 fase = 3;
                                 f.BeginInvoke((Action)(() => Tela.Controle<Button>(f, "MudarButton").PerformClick()));
                                 return false;

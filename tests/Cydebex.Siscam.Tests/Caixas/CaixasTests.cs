@@ -78,7 +78,7 @@ namespace Cydebex.Siscam.Tests.Caixas
                         case 1:
                             var cadastro = Tela.Aberto<CaixasCadastrarView>().Controle;
                             var locais = Tela.Campo<ComboBox>(cadastro, "LocalizacaoComboBox");
-                            locais.SelectedIndex = locais.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == localizacao.Id);
+                            Tipos.Tela.Escolher<TipoModel>(locais, f => f.Id == localizacao.Id);
                             Tela.Campo<TextBox>(cadastro, "AnoTextBox").Text = ano.ToString();
                             Tela.Campo<TextBox>(cadastro, "ConteudoTextBox").Text = "Atas " + marca;
                             var ok = Tela.Campo<Button>(cadastro, "OkButton");
@@ -130,7 +130,7 @@ namespace Cydebex.Siscam.Tests.Caixas
                         case 1:
                             var cadastro = Tela.Aberto<DestaquesCadastrarView>().Controle;
                             var esferas = Tela.Campo<ComboBox>(cadastro, "EsferaComboBox");
-                            esferas.SelectedIndex = esferas.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == esfera.Id);
+                            Tipos.Tela.Escolher<TipoModel>(esferas, f => f.Id == esfera.Id);
                             Tela.Campo<TextBox>(cadastro, "TituloTextBox").Text = titulo;
                             Tela.Campo<TextBox>(cadastro, "UrlTextBox").Text = "http://127.0.0.1/transparencia";
                             Tela.Campo<Button>(cadastro, "CadastrarButton").PerformClick();
@@ -356,7 +356,7 @@ namespace Cydebex.Siscam.Tests.Caixas
                         case 1:
                             var cadastro = Tela.Aberto<DestaquesCadastrarView>().Controle;
                             var esferas = Tela.Campo<ComboBox>(cadastro, "EsferaComboBox");
-                            esferas.SelectedIndex = esferas.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == esfera.Id);
+                            Tipos.Tela.Escolher<TipoModel>(esferas, f => f.Id == esfera.Id);
                             Tela.Campo<TextBox>(cadastro, "TituloTextBox").Text = titulo;
                             Tela.Campo<RadioButton>(cadastro, "ArquivoRadioButton").Checked = true;
                             Tela.Campo<TextBox>(cadastro, "ArquivoTextBox").Text = caminho;
@@ -618,7 +618,7 @@ namespace Cydebex.Siscam.Tests.Caixas
                             var cadastro = Tela.Aberto<CaixasCadastrarView>();
                             if (cadastro == null) return false;
                             var locais = Tela.Campo<ComboBox>(cadastro.Controle, "LocalizacaoComboBox");
-                            locais.SelectedIndex = locais.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == localizacao.Id);
+                            Tipos.Tela.Escolher<TipoModel>(locais, f => f.Id == localizacao.Id);
                             Tela.Campo<TextBox>(cadastro.Controle, "NumeroTextBox").Text = "9";
                             Tela.Campo<TextBox>(cadastro.Controle, "AnoTextBox").Text = ano.ToString();
                             Tela.Campo<TextBox>(cadastro.Controle, "ConteudoTextBox").Text = "Decretos " + marca;

@@ -140,7 +140,7 @@ namespace Cydebex.Siscam.Tests.Contratos
                             var cadastro = Tela.Aberto<LicitacoesCadastrarView>().Controle;
                             Tela.Campo<MemoTextBox>(cadastro, "AssuntoTextBox").Text = "Material de escritório " + marca;
                             var tipos = Tela.Campo<ComboBox>(cadastro, "TipoLicitacaoComboBox");
-                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == licitacaoTipo.Id);
+                            Tipos.Tela.Escolher<TipoModel>(tipos, f => f.Id == licitacaoTipo.Id);
                             var ok = Tela.Campo<Button>(cadastro, "OkButton");
                             recusa = Assert.Throws<ValidacaoExcecao>(() => ok.PerformClick());
                             Tela.Campo<DateTextBox>(cadastro, "DataAberturaTextBox").Text = "15/03/2026";
@@ -194,7 +194,7 @@ namespace Cydebex.Siscam.Tests.Contratos
                             Tela.Campo<TextBox>(cadastro, "LocalDestinoTextBox").Text = "Interlegis";
                             Tela.Campo<TextBox>(cadastro, "CidadeUfDestinoTextBox").Text = "Brasília";
                             var motoristas = Tela.Controle<ComboBox>(Tela.Campo<AutorView>(cadastro, "AutorView"), "AutorComboBox");
-                            motoristas.SelectedIndex = motoristas.Items.Cast<object>().ToList().FindIndex(f => motoristas.GetItemText(f) == motorista.Nome);
+                            Tipos.Tela.Escolher<object>(motoristas, f => motoristas.GetItemText(f) == motorista.Nome);
                             var ok = Tela.Campo<Button>(cadastro, "OkButton");
                             recusa = Assert.Throws<ValidacaoExcecao>(() => ok.PerformClick());
                             Tela.Campo<DateTextBox>(cadastro, "DataSaidaTextBox").Text = "10/04/2026";
@@ -281,7 +281,7 @@ namespace Cydebex.Siscam.Tests.Contratos
                                 return false;
                             }
                             var tipos = Tela.Controle<ComboBox>(alteracao, "TipoComboBox");
-                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == alteracaoTipo.Id);
+                            Tipos.Tela.Escolher<TipoModel>(tipos, f => f.Id == alteracaoTipo.Id);
                             Tela.Controle<DateTextBox>(alteracao, "VigenciaInicialTextBox").Text = "01/02/2027";
                             Tela.Controle<DateTextBox>(alteracao, "VigenciaFinalTextBox").Text = "31/01/2028";
                             Tela.Controle<TextBoxEx>(alteracao, "ResumoTextBox").Text = "Prorrogação por um ano";
@@ -353,7 +353,7 @@ namespace Cydebex.Siscam.Tests.Contratos
                         case 1:
                             Tela.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text = "Mobiliário " + marca;
                             var tipos = Tela.Campo<ComboBox>(cadastro.Controle, "TipoLicitacaoComboBox");
-                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == licitacaoTipo.Id);
+                            Tipos.Tela.Escolher<TipoModel>(tipos, f => f.Id == licitacaoTipo.Id);
                             Tela.Campo<DateTextBox>(cadastro.Controle, "DataAberturaTextBox").Text = "20/05/2026";
                             Tela.Campo<MaskedTextBoxEx>(cadastro.Controle, "HoraAberturaTextBox").Text = "09:00";
                             incluir();
@@ -477,7 +477,7 @@ namespace Cydebex.Siscam.Tests.Contratos
                 ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.LicitacoesLista, tipo), formulario =>
                 {
                     var modalidades = Tela.Controle<ComboBox>(formulario, "TipoLicitacaoComboBox");
-                    modalidades.SelectedIndex = modalidades.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == tecnica.Id);
+                    Tipos.Tela.Escolher<TipoModel>(modalidades, f => f.Id == tecnica.Id);
                     Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
                     listados = Tela.Controle<DataGridView>(formulario, "DocumentoFavoritoListaGridView").Rows.Cast<DataGridViewRow>()
                         .Select(s => ((DocumentoViewModel)s.DataBoundItem).Dados.Assunto).ToArray();

@@ -143,7 +143,7 @@ namespace Cydebex.Siscam.Tests.Controles
             var recusa = Recusar<CaixasCadastrarView>(TipoModulo.CaixasCadastro, v => v.Carregar(), v => Tela.Campo<RegexMaskedTextBox>(v, "NumeroTextBox"), v =>
             {
                 var locais = Tela.Campo<ComboBox>(v, "LocalizacaoComboBox");
-                locais.SelectedIndex = locais.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == localizacao.Id);
+                Tipos.Tela.Escolher<TipoModel>(locais, f => f.Id == localizacao.Id);
                 // Digits only, as the box's pattern lets through, but beyond an Int32.
                 Tela.Campo<RegexMaskedTextBox>(v, "NumeroTextBox").Text = "99999999999";
                 Tela.Campo<TextBox>(v, "ConteudoTextBox").Text = "Atas " + marca;

@@ -177,7 +177,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                                     return false;
                                 }
                                 var escolha = ProgramaFixture.Controle<ComboBox>(vinculos, "DocumentosComboBox");
-                                escolha.SelectedIndex = escolha.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Id == tipo.Id);
+                                Tipos.Tela.Escolher<Vinculo>(escolha, f => f.Id == tipo.Id);
                                 var incluir = CadastroDocumentoTests.Campo<ToolStripSplitButton>(vinculos.Controle, "AcoesIncluirToolSplitButton");
                                 recusa = Assert.Throws<ValidacaoExcecao>(() => incluir.PerformButtonClick());
                                 ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "NumeroTextBox").Text = "2";
@@ -405,7 +405,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 return false;
                             }
                             var veiculos = ProgramaFixture.Controle<ComboBox>(publicacoes, "PublicacoesVeiculoComboBox");
-                            veiculos.SelectedIndex = veiculos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == veiculo.Id);
+                            Tipos.Tela.Escolher<TipoModel>(veiculos, f => f.Id == veiculo.Id);
                             ProgramaFixture.Controle<DateTextBox>(publicacoes, "PublicacoesDataTextBox").Text = data.ToString("dd/MM/yyyy");
                             ProgramaFixture.Controle<Button>(publicacoes, "AplicarButton").PerformClick();
                             return false;
@@ -475,7 +475,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 return false;
                             }
                             var escolha = ProgramaFixture.Controle<ComboBox>(classificacoes, "ClassificacoesComboBox");
-                            escolha.SelectedIndex = escolha.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == classificacao.Id);
+                            Tipos.Tela.Escolher<TipoModel>(escolha, f => f.Id == classificacao.Id);
                             ProgramaFixture.Controle<Button>(classificacoes, "AplicarButton").PerformClick();
                             return false;
                         default:
@@ -617,7 +617,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                                     return false;
                                 }
                                 var escolha = ProgramaFixture.Controle<ComboBox>(vinculos, "DocumentosComboBox");
-                                escolha.SelectedIndex = escolha.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Id == tipo.Id);
+                                Tipos.Tela.Escolher<Vinculo>(escolha, f => f.Id == tipo.Id);
                                 ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "NumeroTextBox").Text = "2";
                                 ProgramaFixture.Controle<RegexMaskedTextBox>(vinculos, "AnoTextBox").Text = "2024";
                                 CadastroDocumentoTests.Campo<ToolStripSplitButton>(vinculos.Controle, "AcoesIncluirToolSplitButton").PerformButtonClick();

@@ -96,7 +96,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
                             passo++;
                             var cadastro = Tela.Aberto<ProtocolosCadastrarView>().Controle;
                             var documentos = Tela.Controle<ComboBox>(cadastro, "DocumentoComboBox");
-                            documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == tipo.Descricao);
+                            Tipos.Tela.Escolher<Vinculo>(documentos, f => f.Texto == tipo.Descricao);
                             Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "31";
                             Tela.Campo<TextBox>(cadastro, "AnoTextBox").Text = ano.ToString();
                             Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraTextBox").Text = "10:20";
@@ -181,7 +181,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
                                 passo++;
                                 var cadastro = Tela.Aberto<ProtocolosCadastrarView>().Controle;
                                 var documentos = Tela.Controle<ComboBox>(cadastro, "DocumentoComboBox");
-                                documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == tipo.Descricao);
+                                Tipos.Tela.Escolher<Vinculo>(documentos, f => f.Texto == tipo.Descricao);
                                 Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "32";
                                 // The document form opens as a dialog, answered by the next step.
                                 Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
@@ -196,7 +196,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
                                 Tela.Campo<MemoTextBox>(documento.Controle, "AssuntoTextBox").Text = assunto;
                                 var enviar = Tela.Campo<EnviarView>(documento.Controle, "Enviar");
                                 var destinatarios = Tela.Controle<ComboBox>(enviar, "DestinatarioAutorComboBox");
-                                destinatarios.SelectedIndex = destinatarios.Items.Cast<AutorViewModel>().ToList().FindIndex(f => f.Id == destinatario.Id);
+                                Tipos.Tela.Escolher<AutorViewModel>(destinatarios, f => f.Id == destinatario.Id);
                                 // Saving may ask or tell (modal): clicked outside this step.
                                 documento.BeginInvoke((Action)(() =>
                                 {
@@ -615,7 +615,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
                     var vincular = Tela.Aberto<ProtocoloInterno.VincularView>();
                     if (vincular == null) return false;
                     var documentos = Tela.Controle<ComboBox>(vincular, "DocumentoComboBox");
-                    documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == enviado.TipoDocumento.Descricao);
+                    Tipos.Tela.Escolher<Vinculo>(documentos, f => f.Texto == enviado.TipoDocumento.Descricao);
                     Tela.Controle<RegexMaskedTextBox>(vincular, "NumeroTextBox").Text = "9";
                     Tela.Controle<RegexMaskedTextBox>(vincular, "AnoTextBox").Text = "2024";
                     Tela.Controle<Button>(vincular, "LocalizarButton").PerformClick();
@@ -1113,7 +1113,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
                                 if (cadastro == null) return false;
                                 passo++;
                                 var documentos = Tela.Controle<ComboBox>(cadastro.Controle, "DocumentoComboBox");
-                                documentos.SelectedIndex = documentos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == tipo.Descricao);
+                                Tipos.Tela.Escolher<Vinculo>(documentos, f => f.Texto == tipo.Descricao);
                                 Tela.Campo<TextBox>(cadastro.Controle, "NumeroTextBox").Text = "31";
                                 Tela.Campo<TextBox>(cadastro.Controle, "AnoTextBox").Text = ano.ToString();
                                 // The document form and the print dialog are modal: answered by the next steps.

@@ -102,11 +102,11 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 {
                     var cadastro = Tela.Aberto<EleicoesCadastrarView>().Controle;
                     var tipos = Tela.Campo<ComboBox>(cadastro, "CandidatosTipoAutorComboBox");
-                    tipos.SelectedIndex = tipos.Items.Cast<TipoAutorDescricao>().ToList().FindIndex(f => f.Tipo == TipoAutor.Vereador);
+                    Tipos.Tela.Escolher<TipoAutorDescricao>(tipos, f => f.Tipo == TipoAutor.Vereador);
                     var autores = Tela.Campo<ComboBox>(cadastro, "MembrosAutorComboBox");
-                    autores.SelectedIndex = autores.Items.Cast<AutorViewModel>().ToList().FindIndex(f => f.Id == vereador.Id);
+                    Tipos.Tela.Escolher<AutorViewModel>(autores, f => f.Id == vereador.Id);
                     var partidos = Tela.Campo<ComboBox>(cadastro, "PartidoComboBox");
-                    partidos.SelectedIndex = partidos.Items.Cast<PartidoModel>().ToList().FindIndex(f => f.Id == partido.Id);
+                    Tipos.Tela.Escolher<PartidoModel>(partidos, f => f.Id == partido.Id);
                     Tela.Campo<TextBox>(cadastro, "MembrosVotosTextBox").Text = "1234";
                     Tela.Campo<TextBox>(cadastro, "ColigacaoTextBox").Text = "FRENTE " + sigla;
                     Tela.Item(cadastro, "MembrosAcoesIncluirToolButton").PerformClick();

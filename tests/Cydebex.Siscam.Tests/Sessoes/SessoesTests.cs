@@ -478,7 +478,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                         case 1:
                             var cadastro = Tela.Aberto<SessoesCadastrarView>().Controle;
                             var tipos = Tela.Campo<ComboBox>(cadastro, "TipoComboBox");
-                            tipos.SelectedIndex = tipos.Items.Cast<TipoModel>().ToList().FindIndex(f => f.Id == tipo.Id);
+                            Tipos.Tela.Escolher<TipoModel>(tipos, f => f.Id == tipo.Id);
                             Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "7";
                             Tela.Campo<TextBox>(cadastro, "AnoTextBox").Text = ano.ToString();
                             Tela.Campo<DateTextBox>(cadastro, "DataTextBox").Text = "10/03/" + ano;

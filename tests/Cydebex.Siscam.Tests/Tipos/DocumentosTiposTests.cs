@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Tests.Tipos
 
         private static void Escolher(ComboBox combo, string descricao)
         {
-            combo.SelectedIndex = combo.Items.Cast<TipoDocumentoModel>().ToList().FindIndex(f => f.Descricao == descricao);
+            Tipos.Tela.Escolher<TipoDocumentoModel>(combo, f => f.Descricao == descricao);
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace Cydebex.Siscam.Tests.Tipos
             Executar<TipoPorDocumentoView>(TipoModulo.TiposPorDocumento, formulario =>
             {
                 var documento = Tela.Controle<ComboBox>(formulario, "DocumentoComboBox");
-                documento.SelectedIndex = documento.Items.Cast<TipoDocumentoModel>().ToList().FindIndex(f => f.Descricao == "Documento");
+                Tipos.Tela.Escolher<TipoDocumentoModel>(documento, f => f.Descricao == "Documento");
                 Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = descricao;
                 Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
             });
@@ -139,9 +139,9 @@ namespace Cydebex.Siscam.Tests.Tipos
             Executar<ResultadoTramitacaoView>(TipoModulo.ResultadoTramitacao, formulario =>
             {
                 var autor = Tela.Controle<ComboBox>(formulario, "TipoAutorComboBox");
-                autor.SelectedIndex = autor.Items.Cast<TipoAutorDescricao>().ToList().FindIndex(f => f.Tipo == TipoAutor.Prefeito);
+                Tipos.Tela.Escolher<TipoAutorDescricao>(autor, f => f.Tipo == TipoAutor.Prefeito);
                 var objetivos = Tela.Controle<ComboBox>(formulario, "ObjetivoComboBox");
-                objetivos.SelectedIndex = objetivos.Items.Cast<global::Cydebex.Siscam.Desktop.Models.TipoPorAutorListaViewModel>().ToList().FindIndex(f => f.Dados.Id == objetivo.Id);
+                Tipos.Tela.Escolher<global::Cydebex.Siscam.Desktop.Models.TipoPorAutorListaViewModel>(objetivos, f => f.Dados.Id == objetivo.Id);
                 Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = descricao;
                 Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
             });

@@ -149,7 +149,7 @@ namespace Cydebex.Siscam.Tests.Tipos
                     if (!escolhida)
                     {
                         var categoria = Tela.Controle<ComboBox>(formulario, "TipoComboBox");
-                        categoria.SelectedIndex = categoria.Items.Cast<TipoDescricao>().ToList().FindIndex(f => f.Tipo == Tipo.Regime);
+                        Tipos.Tela.Escolher<TipoDescricao>(categoria, f => f.Tipo == Tipo.Regime);
                         escolhida = true;
                     }
                     return passo(formulario);

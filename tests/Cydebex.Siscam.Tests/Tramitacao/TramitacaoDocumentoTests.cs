@@ -920,7 +920,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                             CadastroDocumentoTests.Campo<RadioButton>(cadastro, "DestinatariosVincularDocumentoRadioButton").Checked = true;
                             var vincular = CadastroDocumentoTests.Campo<VincularGerarDocumentosView>(cadastro, "DestinatariosVincularGerarDocumentosControle");
                             var tipos = Tela.Controle<ComboBox>(vincular, "DocumentoComboBox");
-                            tipos.SelectedIndex = tipos.Items.Cast<Vinculo>().ToList().FindIndex(f => f.Texto == documentos[1].TipoDocumento.Descricao);
+                            Tipos.Tela.Escolher<Vinculo>(tipos, f => f.Texto == documentos[1].TipoDocumento.Descricao);
                             Tela.Controle<RegexMaskedTextBox>(vincular, "NumeroTextBox").Text = "2";
                             Tela.Controle<RegexMaskedTextBox>(vincular, "AnoTextBox").Text = DateTime.Today.Year.ToString();
                             Tela.Controle<Button>(vincular, "LocalizarButton").PerformClick();

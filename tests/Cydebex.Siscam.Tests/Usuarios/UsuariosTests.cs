@@ -792,7 +792,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
                         Tipos.Tela.Item(f, "AcoesNegritoButton").PerformClick();
                         texto.Select(texto.TextLength, 0);
                         var campos = ((ToolStripComboBox)Tipos.Tela.Item(f, "AcoesCamposComboBox")).ComboBox;
-                        campos.SelectedIndex = campos.Items.Cast<KeyValuePair<string, string>>().ToList().FindIndex(c => c.Key == "$NOME$");
+                        Tipos.Tela.Escolher<KeyValuePair<string, string>>(campos, c => c.Key == "$NOME$");
                         Tipos.Tela.Item(f, "AcoesIncluirCampoButton").PerformClick();
                         editado = f.Controle.Rtf;
                         Tipos.Tela.Item(f, "AcoesRestaurarButton").PerformClick();
@@ -954,7 +954,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
                     f =>
                     {
                         var numeracao = Tela.Controle<ComboBox>(f, "NumeracaoComboBox");
-                        numeracao.SelectedIndex = numeracao.Items.Cast<TipoPesquisaNumeracaoDescricao>().ToList().FindIndex(t => t.Tipo == TipoPesquisaNumeracao.Documento);
+                        Tipos.Tela.Escolher<TipoPesquisaNumeracaoDescricao>(numeracao, t => t.Tipo == TipoPesquisaNumeracao.Documento);
                         Tela.Controle<TextBox>(f, "NumeroInicialTextBox").Text = "7";
                         Tela.Controle<TextBox>(f, "AnoInicialTextBox").Text = "2031";
                         Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = "Pesquisado " + sufixo;
