@@ -794,7 +794,8 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         /// <summary>
         /// From the document's routing list, the routing form in its several-recipients mode: OK
         /// with no recipient is refused at the recipients' box; two authors picked in the author
-        /// search each get their own step from the sender, with the shared complement.
+        /// search each get their own step from the sender, with the shared complement and the
+        /// objective picked from the objectives.
         /// </summary>
         [Fact]
         public void TramitacaoMultiplosDestinatarios_SemDestinatarioRecusadaGravaUmTramitePorDestinatario()
@@ -803,11 +804,13 @@ namespace Cydebex.Siscam.Tests.Tramitacao
             AutorModel remetente, destinatario;
             var documento = NovosDocumentos(sufixo, 1, null, out remetente, out destinatario).Single();
             var outro = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Contabilidade " + sufixo, Apelido = "Contabilidade " + sufixo, Publicar = true };
+            var objetivo = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Ciência " + sufixo, Descricoes = "Ciências" };
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 Apoio.Entrar(sl);
                 sl.Get<IRepositorio<AutorModel>>().Salvar(outro);
+                sl.Get<IRepositorio<TipoModel>>().Salvar(objetivo);
                 uow.Salvar();
             }
 
@@ -827,6 +830,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                     CadastroDocumentoTests.Campo<CheckBox>(cadastro.Controle, "MultiplosDestinatariosCheckBox").Checked = true;
                     recusa = Assert.Throws<ValidacaoExcecao>(() => CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick());
                     CadastroDocumentoTests.Campo<MemoTextBox>(cadastro.Controle, "DestinatariosComplementoTextBox").Text = "Ciência " + sufixo;
+                    Tipos.Tela.Escolher<TipoModel>(CadastroDocumentoTests.Campo<ComboBox>(cadastro.Controle, "DestinatariosObjetivoComboBox"), f => f.Id == objetivo.Id);
                     // The author search is modal: answered by the next step.
                     cadastro.BeginInvoke(new Action(() => Tela.Item(cadastro, "DestinatariosAcoesIncluirToolButton").PerformClick()));
                     return true;
@@ -878,6 +882,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                 Assert.Equal(new[] { destinatario.Id, outro.Id }.OrderBy(o => o), tramites.Select(s => s.Destinatario.Id).OrderBy(o => o));
                 Assert.All(tramites, t => Assert.Equal(remetente.Id, t.Remetente.Id));
                 Assert.All(tramites, t => Assert.Equal("Ciência " + sufixo, t.Complemento));
+                Assert.All(tramites, t => Assert.Equal(objetivo.Id, t.Objetivo.Id));
             }
         }
 
@@ -943,6 +948,86 @@ namespace Cydebex.Siscam.Tests.Tramitacao
             Assert.True(vinculado);
             Assert.True(gerar);
             Assert.True(gerarSub);
+        }
+
+        /// <summary>
+        /// A routing rule (objective, result, next recipient and objective, deadline in days) and a
+        /// routed document: Alterar opens the step in the routing form; the rule's result picked on
+        /// the Resposta tab lists the rule on the next-step tab, choosing it fills the deadline, and
+        /// Salvar saves the answer and the next step the rule proposes.
+        /// </summary>
+        [Fact]
+        public void ListaTramitacoes_ResultadoComRegraGravaOProximoTramite()
+        {
+            var sufixo = Apoio.Sufixo();
+            AutorModel remetente, destinatario;
+            var documento = NovosDocumentos(sufixo, 1, null, out remetente, out destinatario).Single();
+            var plenario = new AutorModel { Ativo = true, TipoAutor = TipoAutor.OrgaoInterno, Nome = "Plenário " + sufixo, Apelido = "Plenário " + sufixo, Publicar = true };
+            TipoModel parecer, favoravel, votacao;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                sl.Get<IRepositorio<AutorModel>>().Salvar(plenario);
+                parecer = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Parecer " + sufixo, Descricoes = "Pareceres" };
+                votacao = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Votação " + sufixo, Descricoes = "Votações" };
+                favoravel = new TipoModel { Tipo = Tipo.TramitacaoResultado, Descricao = "Parecer favorável " + sufixo, Descricoes = "Pareceres favoráveis" };
+                foreach (var tipo in new[] { parecer, votacao, favoravel }) sl.Get<IRepositorio<TipoModel>>().Salvar(tipo);
+                var objetivo = new TipoPorAutorModel { Tipo = parecer, TipoAutor = TipoAutor.OrgaoInterno };
+                var proximo = new TipoPorAutorModel { Tipo = votacao, TipoAutor = TipoAutor.OrgaoInterno };
+                sl.Get<IRepositorio<TipoPorAutorModel>>().Salvar(objetivo);
+                sl.Get<IRepositorio<TipoPorAutorModel>>().Salvar(proximo);
+                var resultado = new SubTipoPorAutorModel(objetivo, favoravel);
+                sl.Get<IRepositorio<SubTipoPorAutorModel>>().Salvar(resultado);
+                var regra = new TramitacaoRegraModel.RegraModel(plenario, proximo) { Prazo = { Dias = 10, TipoContagem = TipoPrazoContagem.DiasCorridos } };
+                sl.Get<IRepositorio<TramitacaoRegraModel>>().Salvar(new TramitacaoRegraModel(objetivo, resultado, regra));
+                sl.Get<IRepositorio<TramitacaoModel>>().Salvar(new TramitacaoModel { Documento = documento, Sequencia = 1, DataEnvio = DateTime.Today, Remetente = remetente, Destinatario = destinatario, Objetivo = parecer });
+                uow.Salvar();
+            }
+
+            var regras = -1;
+            DateTime? prazo = null;
+            ExecutarTramitacoes(documento,
+                (formulario, lista) =>
+                {
+                    var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
+                    grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                    return true;
+                },
+                (formulario, lista) =>
+                {
+                    var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
+                    if (cadastro == null) return false;
+                    // The next step's send date (a Monday) the rule's deadline counts from.
+                    CadastroDocumentoTests.Campo<DateTextBox>(cadastro.Controle, "ProximoTramiteDataEnvioTextBox").Date = new DateTime(2037, 6, 1);
+                    Tipos.Tela.Escolher<TipoModel>(CadastroDocumentoTests.Campo<ComboBox>(cadastro.Controle, "RespostaResultadoComboBox"), f => f.Id == favoravel.Id);
+                    var proximos = CadastroDocumentoTests.Campo<DataGridView>(cadastro.Controle, "ProximoTramiteRegraDataGridView");
+                    regras = proximos.Rows.Count;
+                    proximos.CurrentCell = proximos.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    prazo = CadastroDocumentoTests.Campo<DateTextBox>(cadastro.Controle, "ProximoTramiteDataPrazoTextBox").NullDate;
+                    CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                    return true;
+                },
+                (formulario, lista) =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    return Tela.Aberto<TramitacaoCadastrarView>() == null;
+                });
+
+            Assert.Equal(1, regras);
+            Assert.Equal(new DateTime(2037, 6, 11), prazo);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var tramites = session.Query<TramitacaoModel>().Where(w => w.Documento.Id == documento.Id).OrderBy(o => o.Sequencia).ToList();
+                Assert.Equal(favoravel.Id, tramites[0].Resposta.Resultado.Id);
+                Assert.Equal(2, tramites.Count);
+                Assert.Equal(plenario.Id, tramites[1].Destinatario.Id);
+                Assert.Equal(destinatario.Id, tramites[1].Remetente.Id);
+                Assert.Equal(votacao.Id, tramites[1].Objetivo.Id);
+                Assert.Equal(new DateTime(2037, 6, 1), tramites[1].DataEnvio);
+                Assert.Equal(prazo, tramites[1].DataPrazo);
+            }
         }
 
         /// <summary>

@@ -232,6 +232,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
 
         private void RegraViewSourceChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged while a new list has no position yet.
+            if (RegraViewSource.Position < 0 && RegraViewSource.Count > 0) return;
             // The method returns early when no rule view model is selected, for example while the
             // list is empty or being reloaded.
             var viewModel = RegraViewSource.Current as TramitacaoResultadoViewModel;

@@ -459,9 +459,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       DestinatariosGerarSubDocumentoRadioButton.Visible = temVinculos;
 
       // The "Não Especificado" entry is built without an Id and always comes first, ahead of the
-      // stored result types.
+      // stored objective types.
       var resultados = new List<TipoModel> { new TipoModel { Descricao = "Não Especificado" } };
-      resultados.AddRange(TipoModel.Listar(Session, Tipo.TramitacaoResultado));
+      resultados.AddRange(TipoModel.Listar(Session, Tipo.TramitacaoObjetivo));
 
       // A lista de objetivos da aba 'Destinatários' sempre deve exibir todos os tipos de objetivo.
       DestinatariosObjetivoListaSource.DataSource = resultados;
