@@ -132,7 +132,8 @@ namespace Cydebex.Siscam.Tests.Protocolos
         /// form with its Tramitação tab (CadastrarEnviarView + EnviarView): a recipient chosen and
         /// "use the author" as sender, OK with no author on the document is refused at the author
         /// control; with an author added the document is saved with its first routing step, sent by
-        /// that author to the recipient.
+        /// that author to the recipient, numbered (document and protocol, no number typed) and
+        /// named as through the document form.
         /// </summary>
         [Fact]
         public void Protocolo_CadastrarEnviar_GravaODocumentoComAPrimeiraTramitacao()
@@ -182,7 +183,6 @@ namespace Cydebex.Siscam.Tests.Protocolos
                                 var cadastro = Tela.Aberto<ProtocolosCadastrarView>().Controle;
                                 var documentos = Tela.Controle<ComboBox>(cadastro, "DocumentoComboBox");
                                 Tipos.Tela.Escolher<Vinculo>(documentos, f => f.Texto == tipo.Descricao);
-                                Tela.Campo<TextBox>(cadastro, "NumeroTextBox").Text = "32";
                                 // The document form opens as a dialog, answered by the next step.
                                 Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
                                 cadastro.ParentForm.Close();
@@ -228,7 +228,10 @@ namespace Cydebex.Siscam.Tests.Protocolos
             {
                 var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
                 Assert.Equal(assunto, documento.Assunto);
-                Assert.Equal(32, documento.Protocolo.Numero);
+                // The first numbers of the type's own numberings.
+                Assert.Equal(1, documento.Protocolo.Numero);
+                Assert.Equal(1, documento.Numero);
+                Assert.Equal(tipo.Descricao + " 1/" + documento.Ano, documento.Descricao);
                 var tramite = session.Query<TramitacaoModel>().Single(w => w.Documento.Id == documento.Id);
                 Assert.Equal(1, tramite.Sequencia);
                 Assert.Equal(autor.Id, tramite.Remetente.Id);

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using NHibernate;
 using NHibernate.Criterion;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Servicos;
 namespace Cydebex.Siscam.Desktop.Views.Protocolos
 {
     internal class CadastrarEnviarView : Documentos.CadastrarView
@@ -39,7 +40,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // Salvar call.
             Preencher(true);
 
-            Salvar(Documento);
+            ServiceLocator.Get<DocumentoService>().Salvar(Documento);
 
             foreach (TramitacaoModel tramitacao in Documento.Tramitacoes)
             {
@@ -67,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         {
             Preencher(true);
 
-            Salvar(Documento);
+            ServiceLocator.Get<DocumentoService>().Salvar(Documento);
 
             foreach (TramitacaoModel tramitacao in Documento.Tramitacoes)
             {
@@ -86,7 +87,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // refreshed afterwards.
             if (Documento.Id == 0)
             {
-                Salvar(Documento);
+                ServiceLocator.Get<DocumentoService>().Salvar(Documento);
 
                 foreach (TramitacaoModel tramitacao in Documento.Tramitacoes)
                 {
@@ -97,7 +98,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             }
             else
             {
-                Salvar(Documento);
+                ServiceLocator.Get<DocumentoService>().Salvar(Documento);
 
                 foreach (TramitacaoModel tramitacao in Documento.Tramitacoes)
                 {
