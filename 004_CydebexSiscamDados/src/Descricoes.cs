@@ -256,9 +256,9 @@ namespace Cydebex.Siscam.Dados
 		};
 
 		/// <summary>
-		/// Same eleven entries as TiposAutorLista plus Candidato, inserted after Prefeito, for
-		/// twelve in all. It is a separate list, not derived from the other, so a label change to
-		/// any shared entry has to be made in both.
+		/// Same eleven entries as TiposAutorLista plus Candidato and Vereador3I, inserted after
+		/// Prefeito, for thirteen in all. It is a separate list, not derived from the other, so a
+		/// label change to any shared entry has to be made in both.
 		/// </summary>
 		public static IEnumerable<TipoAutorDescricao> DescricoesAutorLista = new List<TipoAutorDescricao>
 		{
@@ -266,6 +266,7 @@ namespace Cydebex.Siscam.Dados
 			new TipoAutorDescricao { Tipo = TipoAutor.Vereador, Descricao = "Vereadores" },
 			new TipoAutorDescricao { Tipo = TipoAutor.Prefeito, Descricao = "Prefeitos" },
 			new TipoAutorDescricao { Tipo = TipoAutor.Candidato, Descricao = "Candidatos" },
+			new TipoAutorDescricao { Tipo = TipoAutor.Vereador3I, Descricao = "Vereadores da 3ª Idade" },
 			new TipoAutorDescricao { Tipo = TipoAutor.Bancada, Descricao = "Bancadas" },
 			new TipoAutorDescricao { Tipo = TipoAutor.ComissaoPermanente, Descricao = "Comissões Permanentes" },
 			new TipoAutorDescricao { Tipo = TipoAutor.ComissaoTemporaria, Descricao = "Comissões Temporárias" },

@@ -233,10 +233,11 @@ namespace Cydebex.Siscam.Dados.Models
         public PoliticoModel ( )
         {
             // Dados is built with this politician as its owner. Two owner-linked blank addresses
-            // are always added, so Enderecos holds at least two entries on a new instance.
+            // are always added, residential then commercial, so Enderecos holds at least two
+            // entries on a new instance.
             Dados = new PessoaDadosModel ( this );
             Enderecos.Add ( new PessoaEnderecoModel ( this ) );
-            Enderecos.Add ( new PessoaEnderecoModel ( this ) );
+            Enderecos.Add ( new PessoaEnderecoModel ( this ) { Tipo = TipoEndereco.Comercial } );
         }
 
         /// <summary>

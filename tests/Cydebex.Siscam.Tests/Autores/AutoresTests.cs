@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Tests.Autores
         }
 
         [Fact]
-        public void Vereadores_Cadastrar_GravaOPoliticoComPartido()
+        public void Vereadores_Cadastrar_GravaOPoliticoComPartidoEOsDoisEnderecos()
         {
             var partido = NovoPartido();
             var nome = Nome("ANA MARIA");
@@ -149,15 +149,57 @@ namespace Cydebex.Siscam.Tests.Autores
                     {
                         Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
                         Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                        Tela.Controle<TextBox>(f, "EnderecoResidencialTextBox").Text = "RUA DA CASA";
+                        Tela.Controle<TextBox>(f, "EnderecoComercialTextBox").Text = "RUA DO ESCRITORIO";
                         Tela.Controle<Button>(f, "OkButton").PerformClick();
                         return true;
                     });
             }
 
-            var gravado = Ler(s => s.Query<PoliticoModel>().Where(w => w.Nome == nome).Select(p => new { p.TipoAutor, Partido = p.Partido.Id, p.Apelido }).Single());
+            var gravado = Ler(s => s.Query<PoliticoModel>().Where(w => w.Nome == nome).Select(p => new { p.Id, p.TipoAutor, Partido = p.Partido.Id, p.Apelido }).Single());
             Assert.Equal(TipoAutor.Vereador, gravado.TipoAutor);
             Assert.Equal(partido.Id, gravado.Partido);
             Assert.Equal("ANA", gravado.Apelido);
+            Assert.Equal(new[] { TipoEndereco.Residencial + " RUA DA CASA", TipoEndereco.Comercial + " RUA DO ESCRITORIO" },
+                Ler(s => s.Query<PessoaEnderecoModel>().Where(w => w.Pessoa.Id == gravado.Id).ToList().OrderBy(o => o.Tipo).Select(e => e.Tipo + " " + e.Endereco).ToArray()));
+        }
+
+        /// <summary>
+        /// A senior councillor registered from its form is saved with the success balloon; Corrigir
+        /// Autores then opens with the senior councillors among its author types.
+        /// </summary>
+        [Fact]
+        public void Vereadores3I_Cadastrar_GravaComAvisoEOCorrigirAutoresListaOTipo()
+        {
+            var partido = NovoPartido();
+            var nome = Nome("JOSE DA TERCEIRA IDADE");
+            Exception erro = null;
+            var aviso = false;
+            string[] tipos = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.CadastrarView>(sl, TipoModulo.Vereadores3ICadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                        Tela.Controle<ComboBox>(f, "PartidoComboBox").SelectedValue = partido.Id;
+                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
+                        aviso = Application.OpenForms.Cast<Form>().Any(a => a.GetType().Name == "BalloonWindow" && a.Text == "Vereadores da 3ª Idade " + nome + " cadastrado(a) com êxito!");
+                        return true;
+                    });
+                Tela.Executar<CorrigirAutoresView>(sl, TipoModulo.CorrigirAutores, v => v.Carregar(),
+                    f =>
+                    {
+                        tipos = Tela.Controle<ComboBox>(f, "TipoComboBox").Items.Cast<TipoAutorDescricao>().Select(t => t.Descricao).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Null(erro);
+            Assert.True(aviso);
+            Assert.Equal(TipoAutor.Vereador3I, Ler(s => s.Query<PoliticoModel>().Single(w => w.Nome == nome).TipoAutor));
+            Assert.Contains("Vereadores da 3ª Idade", tipos);
         }
 
         [Fact]

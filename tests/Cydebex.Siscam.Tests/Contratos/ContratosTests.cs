@@ -24,6 +24,7 @@ using ContratosCadastrarView = Cydebex.Siscam.Desktop.Views.Contratos.CadastrarV
 using LicitacoesCadastrarView = Cydebex.Siscam.Desktop.Views.Licitacoes.CadastrarView;
 using ViagensCadastrarView = Cydebex.Siscam.Desktop.Views.SolicitacoesViagem.CadastrarView;
 using AutorView = Cydebex.Siscam.Desktop.Views.AutorView;
+using BaseView = Cydebex.Siscam.Desktop.Views.BaseView;
 using AlteracaoView = Cydebex.Siscam.Desktop.Views.Contratos.AlteracaoView;
 using ParticipanteView = Cydebex.Siscam.Desktop.Views.Licitacoes.ParticipanteView;
 
@@ -224,6 +225,101 @@ namespace Cydebex.Siscam.Tests.Contratos
                 Assert.Equal(new DateTime(2026, 4, 10), viagem.DataSaida);
                 Assert.Equal(new TimeSpan(6, 15, 0), viagem.HoraSaida.TimeOfDay);
             }
+        }
+
+        /// <summary>
+        /// Registers one document of the type from its list, as the main menu opens it: the form is
+        /// filled by the step given and saved; what the save throws is returned.
+        /// </summary>
+        private Exception CadastrarPelaLista<T>(TipoModulo lista, TipoDocumentoModel tipo, Action<T> preencher) where T : BaseView
+        {
+            Exception erro = null;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => AbrirLista(sl, lista, tipo), formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            var cadastro = Tela.Aberto<T>().Controle;
+                            preencher(cadastro);
+                            erro = Record.Exception(() => Tela.Campo<Button>(cadastro, "OkButton").PerformClick());
+                            cadastro.ParentForm.Close();
+                            return false;
+                        default:
+                            return true;
+                    }
+                });
+            }
+            return erro;
+        }
+
+        /// <summary>
+        /// On the document types of the first start, which number documents and processes alike,
+        /// a contract, then a bid numbered as that contract, then a travel request are registered
+        /// from their lists: each is saved with its number as its process number, held by no other
+        /// document of its process numbering.
+        /// </summary>
+        [Fact]
+        public void TiposDoPrimeiroInicio_ContratoLicitacaoEViagem_GravamCadaUmComSeuNumeroDeProcesso()
+        {
+            var marca = Apoio.Sufixo();
+            TipoDocumentoModel contratos = null, licitacoes = null, viagens = null;
+            var licitacaoTipo = new TipoModel { Tipo = Tipo.LicitacaoTipo, Descricao = "Menor preço " + marca, Descricoes = "Menor preço " + marca };
+            var motorista = new AutorModel { Ativo = true, TipoAutor = TipoAutor.Correspondente, Nome = "Motorista " + marca, Apelido = "Motorista " + marca, Publicar = true };
+            Tela.Gravar(_programa, session =>
+            {
+                contratos = session.Query<TipoDocumentoModel>().Single(w => w.Descricao == "Contrato");
+                licitacoes = session.Query<TipoDocumentoModel>().Single(w => w.Descricao == "Licitação");
+                viagens = session.Query<TipoDocumentoModel>().Single(w => w.Descricao == "Solicitação de Viagem");
+                session.Save(licitacaoTipo);
+                session.Save(motorista);
+            });
+            Func<string, int> numero = assunto =>
+            {
+                using (var session = Tela.Sessao(_programa)) return session.Query<DocumentoModel>().Single(w => w.Assunto == assunto).Numero;
+            };
+
+            var erroContrato = CadastrarPelaLista<ContratosCadastrarView>(TipoModulo.ContratosLista, contratos, cadastro =>
+            {
+                Tela.Campo<MemoTextBox>(cadastro, "AssuntoTextBox").Text = "Limpeza " + marca;
+                Tela.Campo<DateTextBox>(cadastro, "VigenciaInicialTextBox").Text = "01/02/2026";
+                Tela.Campo<DateTextBox>(cadastro, "VigenciaFinalTextBox").Text = "31/01/2027";
+            });
+            var contrato = numero("Limpeza " + marca);
+            var erroLicitacao = CadastrarPelaLista<LicitacoesCadastrarView>(TipoModulo.LicitacoesLista, licitacoes, cadastro =>
+            {
+                Tela.Campo<Control>(cadastro, "NumeroTextBox").Text = contrato.ToString();
+                Tela.Campo<MemoTextBox>(cadastro, "AssuntoTextBox").Text = "Material de escritório " + marca;
+                Tipos.Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoLicitacaoComboBox"), f => f.Id == licitacaoTipo.Id);
+                Tela.Campo<DateTextBox>(cadastro, "DataAberturaTextBox").Text = "15/03/2026";
+                Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraAberturaTextBox").Text = "14:30";
+            });
+            var erroViagem = CadastrarPelaLista<ViagensCadastrarView>(TipoModulo.SolicitacoesViagemLista, viagens, cadastro =>
+            {
+                Tela.Campo<MemoTextBox>(cadastro, "AssuntoTextBox").Text = "Curso em Brasília " + marca;
+                var motoristas = Tela.Controle<ComboBox>(Tela.Campo<AutorView>(cadastro, "AutorView"), "AutorComboBox");
+                Tipos.Tela.Escolher<object>(motoristas, f => motoristas.GetItemText(f) == motorista.Nome);
+                Tela.Campo<DateTextBox>(cadastro, "DataSaidaTextBox").Text = "10/04/2026";
+                Tela.Campo<MaskedTextBoxEx>(cadastro, "HoraSaidaTextBox").Text = "06:15";
+            });
+
+            Assert.Null(erroContrato);
+            Assert.Null(erroLicitacao);
+            Assert.Null(erroViagem);
+            using (var session = Tela.Sessao(_programa))
+                foreach (var assunto in new[] { "Limpeza ", "Material de escritório ", "Curso em Brasília " })
+                {
+                    var documento = session.Query<DocumentoModel>().Single(w => w.Assunto == assunto + marca);
+                    Assert.Equal(documento.Numero, documento.Processo.Numero);
+                    Assert.Equal(1, session.Query<DocumentoModel>().Count(w => w.TipoDocumento.TipoNumeracaoProcesso.Id == documento.TipoDocumento.TipoNumeracaoProcesso.Id
+                        && w.Processo.Numero == documento.Processo.Numero && w.Processo.Ano == documento.Processo.Ano));
+                }
+            Assert.Equal(contrato, numero("Material de escritório " + marca));
         }
 
         /// <summary>

@@ -3,8 +3,9 @@
  * ClienteNome setting, the administrator user (login admin, password admin, kept as
  * Configuracao2.GerarSenha keeps it while SenhasCriptografadas is off), the main menus, one module
  * with its menu entry for each screen the main menu opens, and one yearly numbered document type
- * for each of the four document list modules, which open only with a type. It runs only on a
- * database without modules, so a database that already has them keeps its own.
+ * for each of the four document list modules, which open only with a type (each numbering its
+ * documents and processes on a numbering of its own, its protocols on one shared by all). It runs
+ * only on a database without modules, so a database that already has them keeps its own.
  */
 using System;
 using System.Data.Common;
@@ -149,9 +150,15 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
                 var tipoDocumento = TiposDocumentos[i];
                 Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p2, @p3, @p4)",
                     (int)Tipo.Documento, tipoDocumento[0], tipoDocumento[1], i + 1, true);
+                // A yearly numbering of the type's own for its documents and processes, which share
+                // it (a document's number is its process number); protocols share the one above.
+                Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p1, @p2, @p3)",
+                    (int)Tipo.Numeracao, tipoDocumento[1], i + 2, true);
+                Executar(connection, "insert into TipoNumeracao (Id, TipoNumeracao) select Id, @p0 from Tipo where Tipo = @p1 and Descricao = @p2",
+                    (int)TipoNumeracao.Anual, (int)Tipo.Numeracao, tipoDocumento[1]);
                 Executar(connection, "insert into TipoDocumento (Id, TipoNumeracao, TipoNumeracaoProcesso, TipoNumeracaoProtocolo) " +
-                                     "select d.Id, n.Id, n.Id, n.Id from Tipo d, Tipo n where d.Tipo = @p0 and d.Descricao = @p1 and n.Tipo = @p2 and n.Descricao = @p3",
-                    (int)Tipo.Documento, tipoDocumento[0], (int)Tipo.Numeracao, "Anual");
+                                     "select d.Id, n.Id, n.Id, p.Id from Tipo d, Tipo n, Tipo p where d.Tipo = @p0 and d.Descricao = @p1 and n.Tipo = @p2 and n.Descricao = @p3 and p.Tipo = @p2 and p.Descricao = @p4",
+                    (int)Tipo.Documento, tipoDocumento[0], (int)Tipo.Numeracao, tipoDocumento[1], "Anual");
                 Executar(connection, "insert into ModuloTipoDocumento (Versao, TipoDocumento, Modulo) " +
                                      "select 1, d.Id, m.Id from Tipo d, Modulo m where d.Tipo = @p0 and d.Descricao = @p1 and m.Tipo = @p2",
                     (int)Tipo.Documento, tipoDocumento[0], (int)(TipoModulo)tipoDocumento[2]);

@@ -30,12 +30,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // Publicar starts from the user's configuration, the same value PublicarCheckBox is
             // set to below, so the model and checkbox agree from the start.
             _politico = new PoliticoModel { TipoAutor = TipoAutor, Legislativo = true, Dados = new PessoaDadosModel(), Publicar = UsuarioConfiguracao.PublicarCadastros };
-            // Both address slots are created up front, each with Pessoa pointing back to the new
-            // model, so the record starts with exactly one residential and one work address.
-            _politico.Enderecos.Add(new PessoaEnderecoModel { Tipo = TipoEndereco.Residencial, Pessoa = _politico });
-            _politico.Enderecos.Add(new PessoaEnderecoModel { Tipo = TipoEndereco.Comercial, Pessoa = _politico });
-            // Closes the back-reference from the personal data to its owner, matching the
-            // addresses above.
+            // The model's constructor adds both address slots, one residential and one work
+            // address, each with Pessoa pointing back to it; this closes the same back-reference
+            // from the personal data to its owner.
             _politico.Dados.Pessoa = _politico;
 
             NomeTextBox.Clear();

@@ -364,19 +364,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             };
 
             // The model starts with exactly two addresses, residential then commercial, each
-            // pointing back to the model. The back-reference can only be set here, after _politico
-            // has been assigned.
-            _politico.Enderecos.Add(new PessoaEnderecoModel
-            {
-                Tipo = TipoEndereco.Residencial,
-                Pessoa = _politico
-            });
-            // The commercial address is added second, after the residential one.
-            _politico.Enderecos.Add(new PessoaEnderecoModel
-            {
-                Tipo = TipoEndereco.Comercial,
-                Pessoa = _politico
-            });
+            // pointing back to the model (PoliticoModel's constructor adds them).
 
             // Placeholder photo until the user chooses one.
             FotoPictureBox.Image = Properties.Resources.IconeVereador;
