@@ -1,10 +1,10 @@
 /*
- * Deadline calculator opened from a date box (the date boxes' context menu, the routing and
- * protocol screens): from a start date it counts a number of days, calendar or working days, with
- * or without the registered holidays and recesses: calendar days by the same rule as the routing
- * deadlines (TramitacaoRegraModel.RegraModel.PrazoModel.Calcular), working days one weekday at a
- * time past holidays and recesses (the date extension Next). OK writes the result into the
- * deadline box it was opened for; with a send-date box, the start date comes from it.
+ * Deadline calculator opened from the main menu or from a date box (the date boxes' context menu,
+ * the routing and protocol screens): from a start date it counts a number of days, calendar or
+ * working days, with or without the registered holidays and recesses: calendar days by the same
+ * rule as the routing deadlines (TramitacaoRegraModel.RegraModel.PrazoModel.Calcular), working days
+ * one weekday at a time past holidays and recesses (the date extension Next). OK writes the result
+ * into the deadline box it was opened for; with a send-date box, the start date comes from it.
  */
 using System;
 using System.Collections.Generic;
@@ -43,6 +43,11 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             InitializeComponent();
             FixedSize = true;
+        }
+
+        public override void Carregar()
+        {
+            Carregar(null, null);
         }
 
         public void Carregar(DateTextBox prazo)

@@ -841,5 +841,75 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(new[] { "Lei importada" }, Paginas(documento.Arquivos.Single()));
             }
         }
+
+        /// <summary>
+        /// Importar Documentos of a .txt batch whose row names a type no type has as description,
+        /// plural or Sigla, confirmed: refused with the program's message, the first rows' types
+        /// looked through on the way.
+        /// </summary>
+        [Fact]
+        public void ImportarDocumentos_TipoInexistente_RecusadoComAMensagem()
+        {
+            var sufixo = Apoio.Sufixo();
+            var pasta = Path.Combine(Path.GetTempPath(), "importar-tipo-" + sufixo);
+            Directory.CreateDirectory(pasta);
+            var lote = Path.Combine(pasta, "lote.txt");
+            File.WriteAllLines(lote, new[] { "Tipo " + sufixo + "|Importado " + sufixo + "|5|2023|10/03/2023|Autor " + sufixo });
+            // The types other tests saved straight to the database lack the Sigla the type editor
+            // always gives (empty when left blank): they get the editor's for this test, and their
+            // own back after it. The first rows' types (their list modules on the main menu) keep theirs.
+            IList<long> semSigla = null;
+            Tipos.Tela.Gravar(_programa, session =>
+            {
+                semSigla = session.CreateSQLQuery("select t.Id from TipoDocumento t where t.Sigla is null and not exists " +
+                                                  "(select 1 from ModuloTipoDocumento v, ModuloMenu m where v.TipoDocumento = t.Id and m.Modulo = v.Modulo)")
+                    .AddScalar("Id", NHibernate.NHibernateUtil.Int64).List<long>();
+                if (semSigla.Any()) session.CreateSQLQuery("update TipoDocumento set Sigla = '' where Id in (:ids)").SetParameterList("ids", semSigla).ExecuteUpdate();
+            });
+            string recusa = null;
+            var passo = 0;
+            var importado = false;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ImportarDocumentosView>(sl, TipoModulo.ImportarDocumentos) { Text = "Importar Documentos" };
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        switch (passo++)
+                        {
+                            case 0:
+                                ProgramaFixture.Controle<TextBoxEx>(formulario, "LoteTextBox").Text = lote;
+                                formulario.BeginInvoke(new Action(() =>
+                                {
+                                    ProgramaFixture.Controle<Button>(formulario, "ImportarButton").PerformClick();
+                                    importado = true;
+                                }));
+                                return false;
+                            case 1:
+                                if (!Tipos.Tela.Responder("Yes")) passo--;
+                                return false;
+                            default:
+                                // The message read once its box is up; done when the click is over.
+                                if (recusa == null && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
+                                    recusa = ProgramaFixture.FecharMensagem();
+                                return importado;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                if (semSigla.Any()) Tipos.Tela.Gravar(_programa, session => session.CreateSQLQuery("update TipoDocumento set Sigla = null where Id in (:ids)").SetParameterList("ids", semSigla).ExecuteUpdate());
+                Directory.Delete(pasta, true);
+            }
+
+            Assert.Equal("Tipo de documento \"Tipo " + sufixo + "\" inexistente", recusa);
+        }
 }
 }

@@ -89,6 +89,55 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// The administrator of the first rows, in no group a test made: the document relation, as
+        /// the menu opens it, lists his document of the first rows' type Documento under all types
+        /// ("Todos"), and its summary report shows it.
+        /// </summary>
+        [Fact]
+        public void RelacaoDocumentos_AdministradorComTodos_ListaDocumentoDeTipoDasLinhasIniciais()
+        {
+            var assunto = "Pavimentação " + Apoio.Sufixo();
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = sl.Get<ISession>().Query<TipoDocumentoModel>().Where(w => w.Descricao == "Documento").OrderBy(o => o.Id).First();
+                var documento = new DocumentoModel(tipo, new Random().Next(100000, 999999), DateTime.Today) { Assunto = assunto };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+            var listados = 0;
+            string texto = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<RelacaoDocumentosView>(sl, TipoModulo.RelacaoDocumentos) { Text = "Relação de Documentos" };
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var relacao = (RelacaoDocumentosView) formulario.Controls[0];
+                    CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "AssuntoTextBox").Text = assunto;
+                    CadastroDocumentoTests.Campo<SplitButton>(relacao, "PesquisarSplitButton").PerformClick();
+                    listados = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Count;
+                    var relatorio = new DocumentoReport();
+                    relacao.RelatorioResumido(relatorio, relacao.Session);
+                    var arquivo = Path.GetTempFileName();
+                    relatorio.ExportToDisk(ExportFormatType.Text, arquivo);
+                    texto = File.ReadAllText(arquivo);
+                    File.Delete(arquivo);
+                    return true;
+                });
+            }
+
+            Assert.Equal(1, listados);
+            Assert.Contains(assunto, texto);
+        }
+
+        /// <summary>
         /// A document type with process numbers whose list module a new group may use, the administrator in that group
         /// (the relations offer the types the user's groups may use), and two documents of it of
         /// this year with process numbers: "Calçamento" (process 11) and "Iluminação" (process 12).

@@ -1,7 +1,8 @@
 /*
  * Module keys (TipoModulo) as the program joins them to its screens: one screen registered under each
- * key, every screen of the program registered, and every module of the first rows opened from the main
- * menu as a user opens it (ModuloClick / ModuloDocumentoClick → ObterNovoForm → Formulario<T>).
+ * key, every screen of the program registered, every module of the first rows opened from the main
+ * menu as a user opens it (ModuloClick / ModuloDocumentoClick → ObterNovoForm → Formulario<T>), each
+ * entry once and none that works only for a record; a screen of the menu doing its job standing alone.
  */
 using System;
 using System.Collections.Generic;
@@ -67,6 +68,7 @@ namespace Cydebex.Siscam.Tests.Modulos
             var falhas = new List<string>();
             var abertos = new List<TipoModulo>();
             List<ToolStripMenuItem> itens = null;
+            List<string> repetidos = null;
             var indice = 0;
             var clicando = false;
             var inicio = DateTime.Now;
@@ -108,6 +110,9 @@ namespace Cydebex.Siscam.Tests.Modulos
                             if (!menu.Visible || ProgramaFixture.Notificando(formulario)) return false;
                             itens = menu.Items.OfType<ToolStripMenuItem>().SelectMany(s => s.DropDownItems.OfType<ToolStripMenuItem>())
                                 .Where(w => w.Tag is ModuloModel).ToList();
+                            // Each entry once in its menu, the main window's own (Perfil, Notificações) beside the rows'.
+                            repetidos = menu.Items.OfType<ToolStripMenuItem>().SelectMany(s => s.DropDownItems.OfType<ToolStripMenuItem>()
+                                .GroupBy(g => g.Text).Where(w => w.Count() > 1).Select(r => s.Text + " > " + r.Key)).ToList();
                             return false;
                         }
                         if (indice == itens.Count) return true;
@@ -144,12 +149,63 @@ namespace Cydebex.Siscam.Tests.Modulos
             Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
             Assert.NotNull(itens);
             Assert.Equal(itens.Count, indice);
+            Assert.Empty(repetidos);
+            // The votes search is opened by no other screen; the screens that work only for a record
+            // open from it (the attendance list from a session, permissions and duties from a user or
+            // group, a document type's links from the type), not from the main menu.
+            Assert.Contains(TipoModulo.ConsultaVotacoes, abertos);
+            Assert.Empty(itens.Select(s => ((ModuloModel)s.Tag).Tipo).Intersect(new[] { TipoModulo.SessoesListaPresenca, TipoModulo.Permissoes, TipoModulo.Atribuicoes, TipoModulo.TiposDocumentosVinculos }));
             using (var session = _programa.Banco.SessionFactory.OpenSession())
             {
                 var modulos = session.Query<ModuloModel>().Where(w => !w.Filho).ToList()
                     .Where(w => w.MenuVinculo != null && !w.MenuVinculo.Oculto).Select(s => s.Tipo).ToList();
                 Assert.Empty(modulos.Except(abertos));
             }
+        }
+
+        /// <summary>
+        /// Calcular Prazos as the main menu opens it (Carregar()), standing alone: from a Thursday,
+        /// five working days end on the next Thursday, past the weekend.
+        /// </summary>
+        [Fact]
+        public void CalcularPrazos_DoMenu_CincoDiasUteisPassamOFimDeSemana()
+        {
+            string mensagem = null;
+            DateTime? prazo = null;
+            var passo = 0;
+            var clicado = false;
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tipos.Tela.Abrir<BaseView>(sl, TipoModulo.CalcularPrazos);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    if (passo++ == 0)
+                    {
+                        ProgramaFixture.Controle<DateTextBox>(formulario, "DataInicialTextBox").Date = new DateTime(2046, 3, 8);
+                        ProgramaFixture.Controle<NumericUpDown>(formulario, "DiasNumeric").Value = 5;
+                        ProgramaFixture.Controle<ComboBox>(formulario, "ContagemComboBox").SelectedValue = TipoPrazoContagem.DiasUteis;
+                        formulario.BeginInvoke(new Action(() =>
+                        {
+                            ProgramaFixture.Controle<Button>(formulario, "CalcularButton").PerformClick();
+                            clicado = true;
+                        }));
+                        return false;
+                    }
+                    // Clicked from the message loop: a failure's message box (modal) is read once it is up.
+                    if (mensagem == null && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
+                        mensagem = ProgramaFixture.FecharMensagem();
+                    if (!clicado) return false;
+                    prazo = ProgramaFixture.Controle<DateTextBox>(formulario, "PrazoTextBox").NullDate;
+                    return true;
+                });
+            }
+
+            Assert.Null(mensagem);
+            Assert.Equal(new DateTime(2046, 3, 15), prazo);
         }
 
         private static IEnumerable<Type> Hierarquia(Type tipo)

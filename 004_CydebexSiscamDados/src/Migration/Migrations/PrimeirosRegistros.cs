@@ -1,10 +1,11 @@
 /*
  * Second migration: the rows a new database needs before the program can start and be used. The
  * ClienteNome setting, the administrator user (login admin, password admin, kept as
- * Configuracao2.GerarSenha keeps it while SenhasCriptografadas is off), the main menus, one module
- * with its menu entry for each screen the main menu opens, and one yearly numbered document type
- * for each of the four document list modules, which open only with a type. It runs only on a
- * database without modules, so a database that already has them keeps its own.
+ * Configuracao2.GerarSenha keeps it while SenhasCriptografadas is off) in a group, the main menus,
+ * one module with its menu entry for each screen the main menu opens, and one yearly numbered
+ * document type for each of the four document list modules, which open only with a type; the group
+ * may use the four types (the document relations offer the types the user's groups may use). It
+ * runs only on a database without modules, so a database that already has them keeps its own.
  */
 using System;
 using System.Data.Common;
@@ -19,6 +20,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
         private const string AdministradorNome = "Administrador";
         private const string AdministradorLogin = "admin";
         private const string AdministradorSenha = "admin";
+        private const string GrupoNome = "Administradores";
 
         /// <summary>
         /// Main menus, in the order they appear.
@@ -26,7 +28,8 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
         private static readonly string[] Menus = { "Documentos", "Protocolo", "Sessões", "Autores", "Tabelas", "Sistema" };
 
         /// <summary>
-        /// Menu, module name and module of each main-menu entry.
+        /// Menu, module name and module of each main-menu entry; no menu for a module only
+        /// permissions use (its screen opens from another screen, or from the main window's own entry).
         /// </summary>
         private static readonly object[][] Modulos =
         {
@@ -38,6 +41,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             new object[] { "Documentos", "Relação de Documentos", TipoModulo.RelacaoDocumentos },
             new object[] { "Documentos", "Relação de Processos", TipoModulo.RelacaoProcessos },
             new object[] { "Documentos", "Relação de Tramitações", TipoModulo.RelacaoTramitacoes },
+            new object[] { "Documentos", "Relação de Votações", TipoModulo.ConsultaVotacoes },
             new object[] { "Documentos", "Controle de Prazos", TipoModulo.ControlePrazos },
             new object[] { "Documentos", "Calcular Prazos", TipoModulo.CalcularPrazos },
             new object[] { "Documentos", "Processo Completo", TipoModulo.ProcessoCompleto },
@@ -54,7 +58,6 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             new object[] { "Sessões", "Sessões", TipoModulo.SessoesLista },
             new object[] { "Sessões", "Reuniões", TipoModulo.ReunioesLista },
             new object[] { "Sessões", "Audiências Públicas", TipoModulo.AudienciasPublicasLista },
-            new object[] { "Sessões", "Lista de Presença", TipoModulo.SessoesListaPresenca },
             new object[] { "Sessões", "Eleições", TipoModulo.EleicoesLista },
             new object[] { "Sessões", "Regras de Resultado de Votação", TipoModulo.RegraSituacaoVotacao },
             new object[] { "Sessões", "Tipos de Composição", TipoModulo.TiposComposicoesListar },
@@ -83,33 +86,31 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             new object[] { "Tabelas", "Recessos", TipoModulo.Recessos },
             new object[] { "Tabelas", "Feriados", TipoModulo.Feriados },
             new object[] { "Tabelas", "Tipos de Documentos", TipoModulo.TiposDocumentosLista },
-            new object[] { "Tabelas", "Vínculos de Tipos de Documentos", TipoModulo.TiposDocumentosVinculos },
+            new object[] { null, "Vínculos de Tipos de Documentos", TipoModulo.TiposDocumentosVinculos },
             new object[] { "Tabelas", "Templates de Documentos", TipoModulo.TemplatesDocumentosLista },
             new object[] { "Tabelas", "Modelos", TipoModulo.Modelos },
             new object[] { "Tabelas", "Variáveis", TipoModulo.VariaveisLista },
             new object[] { "Sistema", "Configurações", TipoModulo.Configuracoes },
             new object[] { "Sistema", "Usuários", TipoModulo.UsuariosLista },
             new object[] { "Sistema", "Grupos", TipoModulo.Grupos },
-            new object[] { "Sistema", "Permissões", TipoModulo.Permissoes },
-            new object[] { "Sistema", "Atribuições", TipoModulo.Atribuicoes },
             new object[] { "Sistema", "Auditoria", TipoModulo.Auditorias },
             new object[] { "Sistema", "Novidades", TipoModulo.Novidades },
             new object[] { "Sistema", "Mensagens de Aviso", TipoModulo.MensagemAviso },
-            new object[] { "Sistema", "Notificações", TipoModulo.Notificacao },
+            new object[] { null, "Notificações", TipoModulo.Notificacao },
             new object[] { "Sistema", "Favoritos", TipoModulo.Favoritos },
             new object[] { "Sistema", "Editor de Relatórios", TipoModulo.ReportDesigner },
             new object[] { "Sistema", "Importar Documentos", TipoModulo.ImportarDocumentos },
         };
 
         /// <summary>
-        /// Document type, its plural and the list module that opens it; each is numbered yearly.
+        /// Document type, its plural, the list module that opens it and its Sigla; each is numbered yearly.
         /// </summary>
         private static readonly object[][] TiposDocumentos =
         {
-            new object[] { "Documento", "Documentos", TipoModulo.DocumentosLista },
-            new object[] { "Contrato", "Contratos", TipoModulo.ContratosLista },
-            new object[] { "Licitação", "Licitações", TipoModulo.LicitacoesLista },
-            new object[] { "Solicitação de Viagem", "Solicitações de Viagem", TipoModulo.SolicitacoesViagemLista },
+            new object[] { "Documento", "Documentos", TipoModulo.DocumentosLista, "DOC" },
+            new object[] { "Contrato", "Contratos", TipoModulo.ContratosLista, "CT" },
+            new object[] { "Licitação", "Licitações", TipoModulo.LicitacoesLista, "LIC" },
+            new object[] { "Solicitação de Viagem", "Solicitações de Viagem", TipoModulo.SolicitacoesViagemLista, "SV" },
         };
 
         public override void Up(Configuration configuration, DbConnection connection)
@@ -125,6 +126,10 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             Executar(connection, "insert into Usuario (Id, Login, Senha, Ativo, Administrador, ForcarTrocaSenha) " +
                                  "select Id, @p0, @p1, @p2, @p2, @p3 from Entidade where TipoEntidade = @p4 and Nome = @p5",
                 AdministradorLogin, AdministradorSenha, true, false, (int)TipoEntidade.Usuario, AdministradorNome);
+            Executar(connection, "insert into Entidade (Versao, TipoEntidade, Nome) values (1, @p0, @p1)", (int)TipoEntidade.Grupo, GrupoNome);
+            Executar(connection, "insert into Grupo (Id) select Id from Entidade where TipoEntidade = @p0 and Nome = @p1", (int)TipoEntidade.Grupo, GrupoNome);
+            Executar(connection, "insert into GrupoUsuario (Versao, Grupo, Usuario) select 1, g.Id, u.Id from Entidade g, Usuario u where g.TipoEntidade = @p0 and g.Nome = @p1 and u.Login = @p2",
+                (int)TipoEntidade.Grupo, GrupoNome, AdministradorLogin);
 
             for (var i = 0; i < Menus.Length; i++)
                 Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p1, @p2, @p3)",
@@ -134,6 +139,8 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             {
                 Executar(connection, "insert into Modulo (Versao, Nome, Tipo, Filho, Ativo) values (1, @p0, @p1, @p2, @p3)",
                     modulo[1], (int)(TipoModulo)modulo[2], false, true);
+                if (modulo[0] == null)
+                    continue;
                 Executar(connection, "insert into ModuloMenu (Versao, Menu, Modulo, Oculto) " +
                                      "select 1, t.Id, m.Id, @p0 from Tipo t, Modulo m where t.Tipo = @p1 and t.Descricao = @p2 and m.Tipo = @p3",
                     false, (int)Tipo.Menu, modulo[0], (int)(TipoModulo)modulo[2]);
@@ -149,13 +156,16 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
                 var tipoDocumento = TiposDocumentos[i];
                 Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p2, @p3, @p4)",
                     (int)Tipo.Documento, tipoDocumento[0], tipoDocumento[1], i + 1, true);
-                Executar(connection, "insert into TipoDocumento (Id, TipoNumeracao, TipoNumeracaoProcesso, TipoNumeracaoProtocolo) " +
-                                     "select d.Id, n.Id, n.Id, n.Id from Tipo d, Tipo n where d.Tipo = @p0 and d.Descricao = @p1 and n.Tipo = @p2 and n.Descricao = @p3",
-                    (int)Tipo.Documento, tipoDocumento[0], (int)Tipo.Numeracao, "Anual");
+                Executar(connection, "insert into TipoDocumento (Id, Sigla, TipoNumeracao, TipoNumeracaoProcesso, TipoNumeracaoProtocolo) " +
+                                     "select d.Id, @p4, n.Id, n.Id, n.Id from Tipo d, Tipo n where d.Tipo = @p0 and d.Descricao = @p1 and n.Tipo = @p2 and n.Descricao = @p3",
+                    (int)Tipo.Documento, tipoDocumento[0], (int)Tipo.Numeracao, "Anual", tipoDocumento[3]);
                 Executar(connection, "insert into ModuloTipoDocumento (Versao, TipoDocumento, Modulo) " +
                                      "select 1, d.Id, m.Id from Tipo d, Modulo m where d.Tipo = @p0 and d.Descricao = @p1 and m.Tipo = @p2",
                     (int)Tipo.Documento, tipoDocumento[0], (int)(TipoModulo)tipoDocumento[2]);
             }
+            Executar(connection, "insert into Permissao (Versao, Entidade, Modulo, PermiteInclusao, PermiteAlteracao, PermiteExclusao) " +
+                                 "select 1, g.Id, t.Modulo, @p0, @p0, @p0 from Entidade g, ModuloTipoDocumento t where g.TipoEntidade = @p1 and g.Nome = @p2",
+                true, (int)TipoEntidade.Grupo, GrupoNome);
         }
 
         private static void Executar(DbConnection connection, string sql, params object[] valores)
