@@ -10,7 +10,9 @@ for p in 006_CydebexSiscamDesktop/Cydebex.Siscam.Desktop.csproj stubs/CepServico
   dotnet build "$p"
 done
 export MONO_IOMAP=all
-# The program reads and writes dates and numbers in the Brazilian format (dd/MM/yyyy masks).
+# The program reads and writes dates and numbers in the Brazilian format (dd/MM/yyyy masks), and
+# writes its text in the locale's encoding (UTF-8): the locale is generated when missing.
+locale -a | grep -x pt_BR.utf8 >/dev/null || { sed -i 's/^# *\(pt_BR.UTF-8 UTF-8\)/\1/' /etc/locale.gen; locale-gen; }
 export LANG=pt_BR.UTF-8
 servicos=()
 for s in CepServico ServicosProtocolo Integracao1Doc; do

@@ -1004,14 +1004,15 @@ namespace Cydebex.Siscam.Tests.Protocolos
         /// <summary>
         /// With a thermal label model stored, the protocol's form offers it under Etiqueta: chosen,
         /// the print dialog (Mono's own) is answered OK and the model, its $ASSUNTO$ and
-        /// $NUMEROPROTOCOLO$ filled from the protocolled document, goes raw to the spooler. No
+        /// $NUMEROPROTOCOLO$ filled from the protocolled document, goes raw to the spooler, accented
+        /// letters in the encoding of the locale the program runs in (pt_BR.UTF-8). No
         /// printer here: the spooler's lp is a stand-in on the PATH that keeps what it is given.
         /// </summary>
         [Fact]
         public void Etiqueta_ModeloTermico_ImprimeOProtocoloPeloSpooler()
         {
             var tipo = NovoTipoProtocolado();
-            var assunto = "Etiqueta " + Apoio.Sufixo();
+            var assunto = "Etiqueta Ação " + Apoio.Sufixo();
             NovoProtocolo(tipo, assunto);
             var etiqueta = new EtiquetaTermicaModel { Descricao = assunto, Caracteres = 1, Codigo = System.Text.Encoding.ASCII.GetBytes("^XA^FD$ASSUNTO$^FS^FD$NUMEROPROTOCOLO$^FS^XZ") };
             Tela.Gravar(_programa, session => session.Save(etiqueta));
