@@ -92,14 +92,16 @@ namespace Cydebex.Siscam.Desktop.Models
         public DateTime Data => Dados.Data;
 
         [DisplayName("Situação")]
-        public long Situacao
+        public long? Situacao
         {
             get
             {
                 // A document with no situation takes the first choice in the list, and that choice
-                // is written into the model.
+                // is written into the model; with no choice it stays without one (an empty cell).
                 if (Dados.Situacao == null && _tipos != null)
                     Dados.Situacao = _tipos.FirstOrDefault();
+                if (Dados.Situacao == null)
+                    return null;
                 // A situation that is not among the choices is appended to the shared list, so the
                 // id returned below is always one of them.
                 if (_tipos.None(n => n.Id == Dados.Situacao.Id))

@@ -106,6 +106,47 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// The list of a type with situations but none registered shows its document without one,
+        /// the situation cell empty.
+        /// </summary>
+        [Fact]
+        public void SemSituacaoCadastrada_DocumentoListadoComSituacaoVazia()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Parecer " + sufixo);
+                tipo.Flags.TemSituacao = true;
+                var documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 4)) { Assunto = "Sem situação " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var listados = -1;
+            object situacao = "não lida";
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
+                    CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                    listados = grade.Rows.Count;
+                    situacao = grade.Rows[0].Cells["situacaoDataGridViewTextBoxColumn"].Value;
+                    return true;
+                });
+            }
+
+            Assert.Equal(1, listados);
+            Assert.Null(situacao);
+        }
+
+        /// <summary>
         /// A type whose links the administrator may edit, a parent and a child document of it, and
         /// the installation's link type for simple links (no migration seeds it; the settings
         /// screen's Programa page sets it): one that makes the reciprocal link, as the rows of the links screen and its
