@@ -457,14 +457,17 @@ namespace Cydebex.Siscam.Dados
 		#region TipoDocumentoVinculo
 
 		/// <summary>
-		/// Three link kinds: a plain one-to-one link and two sub-document variants, one-to-one and
-		/// one-to-many. No plain one-to-many entry exists.
+		/// Four link kinds: a plain one-to-one link, two sub-document variants, one-to-one and
+		/// one-to-many, and the link stored both ways (the kind of the TipoDocumentoVinculoNormal
+		/// setting, whose links the documents' links screen lists from either end). No plain
+		/// one-to-many entry exists.
 		/// </summary>
 		public static IEnumerable<TipoDocumentoVinculoDescricao> TipoDocumentoVinculoLista = new List<TipoDocumentoVinculoDescricao>
 		{
 			new TipoDocumentoVinculoDescricao { Tipo = TipoDocumentoVinculo.UmParaUm, Descricao = "Um-Para-Um" },
 			new TipoDocumentoVinculoDescricao { Tipo = TipoDocumentoVinculo.SubDocumentoUmParaUm, Descricao = "Sub Um-Para-Um" },
-			new TipoDocumentoVinculoDescricao { Tipo = TipoDocumentoVinculo.SubDocumentoUmParaMuitos, Descricao = "Sub Um-Para-Muitos" }
+			new TipoDocumentoVinculoDescricao { Tipo = TipoDocumentoVinculo.SubDocumentoUmParaMuitos, Descricao = "Sub Um-Para-Muitos" },
+			new TipoDocumentoVinculoDescricao { Tipo = TipoDocumentoVinculo.ExigeCriacaoRelacao, Descricao = "Exige Criação de Relação" }
 		};
 
 		#endregion TipoDocumentoVinculo

@@ -20,6 +20,7 @@ using NHibernate.Linq;
 using Xunit;
 using ListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
 using VinculosView = Cydebex.Siscam.Desktop.Views.Documentos.VinculosView;
+using TiposVinculosView = Cydebex.Siscam.Desktop.Views.TiposDocumentos.VinculosView;
 using LoteView = Cydebex.Siscam.Desktop.Views.Documentos.LoteView;
 using PublicacoesView = Cydebex.Siscam.Desktop.Views.Documentos.PublicacoesView;
 using ClassificacoesView = Cydebex.Siscam.Desktop.Views.Documentos.ClassificacoesView;
@@ -148,22 +149,22 @@ namespace Cydebex.Siscam.Tests.Documentos
 
         /// <summary>
         /// A type whose links the administrator may edit, a parent and a child document of it, and
-        /// the installation's link type for simple links (no migration seeds it; the settings
-        /// screen's Programa page sets it): one that makes the reciprocal link, as the rows of the links screen and its
-        /// delete read the link of each pair running the other way.
+        /// the installation's link type for simple links, made on the document types' links screen
+        /// (no migration seeds it; the settings screen's Programa page sets it): of the kind that
+        /// makes the reciprocal link, as the rows of the links screen and its delete read the link
+        /// of each pair running the other way.
         /// </summary>
         private void NovoParParaVincular(string descricao, string sufixo, out TipoDocumentoModel tipo, out TipoDocumentoVinculoModel normal, out DocumentoModel pai, out DocumentoModel filho)
         {
+            TipoDocumentoModel tipoPai, tipoFilho;
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 var usuario = Apoio.Entrar(sl);
                 tipo = Apoio.NovoTipoDocumento(sl, descricao + " " + sufixo);
                 sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Vinculo, TipoDocumento = tipo, Entidade = usuario });
-                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
-                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
-                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.ExigeCriacaoRelacao, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
-                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
                 pai = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Pai " + sufixo };
                 filho = new DocumentoModel(tipo, 2, new DateTime(2024, 5, 6)) { Assunto = "Filho " + sufixo };
                 foreach (var documento in new[] { pai, filho })
@@ -173,12 +174,34 @@ namespace Cydebex.Siscam.Tests.Documentos
                 }
                 uow.Salvar();
             }
+            var incluido = false;
+            using (var sl = Tela.Entrar(_programa))
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<TiposVinculosView>(sl, TipoModulo.TiposDocumentosVinculos);
+                    formulario.Controle.Carregar(tipoPai);
+                    return formulario;
+                }, formulario =>
+                {
+                    // Once: a box an error opened ends the window.
+                    if (incluido) return true;
+                    incluido = true;
+                    Tela.Escolher<TipoDocumentoModel>(Tela.Controle<ComboBox>(formulario, "DocumentoComboBox"), f => f.Id == tipoFilho.Id);
+                    Tela.Escolher<TipoDocumentoVinculoDescricao>(Tela.Controle<ComboBox>(formulario, "VinculoComboBox"), f => f.Tipo == TipoDocumentoVinculo.ExigeCriacaoRelacao);
+                    Tela.Controle<TextBox>(formulario, "DescricaoTextBox").Text = "Normal " + sufixo;
+                    Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                    return true;
+                });
+            using (var session = Tela.Sessao(_programa))
+                normal = session.Query<TipoDocumentoVinculoModel>().Single(w => w.Descricao == "Normal " + sufixo);
+            Assert.Equal(TipoDocumentoVinculo.ExigeCriacaoRelacao, normal.TipoVinculo);
         }
 
         /// <summary>
         /// The links of the listed document, opened from the list's toolbar: an empty number is
         /// refused, and a document of the type picked by number and year is linked to it as child
-        /// with the configured link type, the reciprocal link saved with it, and listed.
+        /// with the configured link type, the reciprocal link saved with it, and listed; opened
+        /// again, the links screen lists it still.
         /// </summary>
         [Fact]
         public void Vinculos_NumeroVazioRecusadoDocumentoPeloNumeroVinculado()
@@ -191,6 +214,7 @@ namespace Cydebex.Siscam.Tests.Documentos
 
             ValidacaoExcecao recusa = null;
             var listados = -1;
+            var relistados = -1;
             var passo = 0;
             var configuracao = _programa.Container.Resolve<Configuracao2>();
             var anterior = configuracao.TipoDocumentoVinculoNormal;
@@ -228,8 +252,27 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 // Ended once the modal window's loop has ended with it.
                                 vinculos.Close();
                                 return false;
+                            case 2:
+                                // Opened again once the first is gone.
+                                if (Application.OpenForms.OfType<Formulario<VinculosView>>().Any())
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesVinculosToolButton").PerformClick()));
+                                return false;
+                            case 3:
+                                var reaberto = Application.OpenForms.OfType<Formulario<VinculosView>>().SingleOrDefault();
+                                if (reaberto == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                relistados = ProgramaFixture.Controle<DataGridView>(reaberto, "ListaGridView").Rows.Count;
+                                reaberto.Close();
+                                return false;
                             default:
-                                return true;
+                                return Application.OpenForms.OfType<Formulario<VinculosView>>().None();
                         }
                     });
                 }
@@ -241,6 +284,7 @@ namespace Cydebex.Siscam.Tests.Documentos
 
             Assert.Equal("NumeroTextBox", recusa.Controle.Name);
             Assert.Equal(1, listados);
+            Assert.Equal(1, relistados);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
             {
                 var vinculo = session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == pai.Id);
@@ -248,6 +292,71 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal(normal.Id, vinculo.TipoDocumentoVinculo.Id);
                 Assert.Equal(pai.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == filho.Id).Filho.Id);
             }
+        }
+
+        /// <summary>
+        /// The links of the listed document with no link type set for simple links (a fresh
+        /// database): the links screen opens and the program says the setting is missing.
+        /// </summary>
+        [Fact]
+        public void Vinculos_SemTipoVinculoNormal_MensagemDoPrograma()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Moção " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Vínculos " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            string mensagem = null;
+            var passo = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = null;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        var vinculos = Application.OpenForms.OfType<Formulario<VinculosView>>().SingleOrDefault();
+                        switch (passo++)
+                        {
+                            case 0:
+                                CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                // Opened modally from the message loop, answered at the next step.
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesVinculosToolButton").PerformClick()));
+                                return false;
+                            case 1:
+                                var balao = Application.OpenForms.Cast<Form>().FirstOrDefault(a => a.GetType().Name == "BalloonWindow");
+                                if (vinculos == null || balao == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                mensagem = balao.Text;
+                                vinculos.Close();
+                                return false;
+                            default:
+                                return vinculos == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            Assert.Equal("'Tipo Documento Vínculo Normal' não configurado", mensagem);
         }
 
         /// <summary>

@@ -112,7 +112,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         public override void Carregar()
         {
             base.Carregar();
-            _tipoDocumentoVinculo = Session.Get(Configuracao2.TipoDocumentoVinculoNormal);
+            // No migration seeds the link type of simple links: without it the program says so.
+            if (Configuracao2.TipoDocumentoVinculoNormal == null)
+                ShowNotifyIconBalloonTip(ToolTipIcon.Info, "'Tipo Documento Vínculo Normal' não configurado");
+            else
+                _tipoDocumentoVinculo = Session.Get(Configuracao2.TipoDocumentoVinculoNormal);
             VinculacaoListaSource.DataSource = _vinculacoes = TipoModel.Listar(Session, Tipo.VinculoDocumento, "Não especificado");
         }
 
