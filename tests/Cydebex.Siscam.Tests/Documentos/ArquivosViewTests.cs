@@ -598,6 +598,106 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// The Operações menu of a document's files window, on the current file: Versões lists the
+        /// file's earlier version; Excluir Páginas with page 2 saves a new file of the document
+        /// without it, listed in the window once the operation's window closes.
+        /// </summary>
+        [Fact]
+        public void ArquivosDoDocumento_OperacoesVersoesEExcluirPaginasDoArquivoAtual()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumentoComArquivos(sufixo, Pdf("operacoes1-" + sufixo, "antigo"));
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var versionamento = configuracao.ArmazenamentoVersionamento;
+            var versoes = -1;
+            var listados = -1;
+            var passo = 0;
+            configuracao.ArmazenamentoVersionamento = true;
+            try
+            {
+                // The file's content replaced, as the program saves an edited file.
+                using (var sl = _programa.NovoEscopo())
+                using (var uow = sl.Get<UnidadeTrabalho>())
+                {
+                    Apoio.Entrar(sl);
+                    var arquivo = sl.Get<NHibernate.ISession>().Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                    arquivo.Caminho = Pdf("operacoes2-" + sufixo, "um", "dois", "três");
+                    arquivo.Data = DateTime.Now;
+                    sl.Get<IRepositorio<ArquivoDocumentoModel>>().Salvar(arquivo);
+                    uow.Salvar();
+                }
+
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ArquivosView>(sl, TipoModulo.DocumentosArquivos) { Text = documento.DescricaoCompleta + " - Arquivos" };
+                        formulario.Controle.Carregar(documento);
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var menu = (ToolStripDropDownButton)ProgramaFixture.Controle<ToolStrip>(formulario, "AcoesTool").Items["AcoesOperacoesToolButton"];
+                        var versoesAberto = Application.OpenForms.OfType<Formulario<ArquivosVersoesView>>().SingleOrDefault();
+                        var operacoes = Application.OpenForms.OfType<Formulario<ArquivoOperacoesView>>().SingleOrDefault();
+                        switch (passo++)
+                        {
+                            case 0:
+                                // Opened modally from the message loop, answered at the next steps.
+                                formulario.BeginInvoke(new Action(menu.DropDownItems["AcoesOperacoesVersoesMenuItem"].PerformClick));
+                                return false;
+                            case 1:
+                                // The versions are read by a task of their own.
+                                if (versoesAberto == null || ProgramaFixture.Controle<DataGridView>(versoesAberto, "ListaGridView").Rows.Count == 0)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                versoes = ProgramaFixture.Controle<DataGridView>(versoesAberto, "ListaGridView").Rows.Count;
+                                versoesAberto.Close();
+                                return false;
+                            case 2:
+                                if (versoesAberto != null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                formulario.BeginInvoke(new Action(menu.DropDownItems["AcoesOperacoesExcluirPaginasMenuItem"].PerformClick));
+                                return false;
+                            case 3:
+                                if (operacoes == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                ProgramaFixture.Controle<TextBox>(operacoes, "ExcluirPdfIntervaloPaginasTextBox").Text = "2";
+                                ProgramaFixture.Controle<Button>(operacoes, "OkButton").PerformClick();
+                                return false;
+                            case 4:
+                                if (operacoes != null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                listados = ProgramaFixture.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count;
+                                return true;
+                            default:
+                                return true;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.ArmazenamentoVersionamento = versionamento;
+            }
+
+            Assert.Equal(1, versoes);
+            Assert.Equal(2, listados);
+            Assert.Equal(new[] { "um", "três" }, PaginasDosArquivos(documento)[1]);
+        }
+
+        /// <summary>
         /// Exportar Arquivos of the list's operations menu, for the selected document, to the folder
         /// chosen: each file is named by its order, number and year; exported again, the names
         /// taken are kept and the copies get the next free order.

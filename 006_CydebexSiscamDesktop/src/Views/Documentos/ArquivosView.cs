@@ -52,6 +52,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             AcoesMoverCimaToolButton.Enabled = permissao.Alterar;
             AcoesMoverBaixoToolButton.Enabled = permissao.Alterar;
+            // The page operations save the changed PDF as a new file of the document.
+            AcoesOperacoesIncluirPaginasMenuItem.Enabled = AcoesOperacoesExcluirPaginasMenuItem.Enabled = permissao.Incluir;
             ListaGridView.ReadOnly = !permissao.Alterar;
             documentoDataGridViewTextBoxColumn.Visible = _documentoPai != null;
             ArquivosViewSource.ServiceLocator = ServiceLocator;
@@ -198,6 +200,48 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Salvar(arquivos[ordem]);
                 }
             });
+        }
+
+        /// <summary>
+        /// The current file's stored versions. They are read by a task that hands each to the
+        /// window, so they are loaded once the window exists.
+        /// </summary>
+        protected virtual void AcoesOperacoesVersoesMenuItemClick(object sender, EventArgs e)
+        {
+            var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+            if (arquivo == null)
+                return;
+
+            var form = ObterNovoForm<ArquivosVersoesView>(TipoModulo.ArquivosVersoes, arquivo.Dados.Descricao + " - Versões");
+            form.Load += (o, args) => form.Controle.Carregar(form.Controle.Session.Get(arquivo.Dados));
+            form.ShowDialog(ParentForm);
+        }
+
+        protected virtual void AcoesOperacoesIncluirPaginasMenuItemClick(object sender, EventArgs e)
+        {
+            AbrirOperacao(ArquivoOperacoesView.Modo.PdfIncluir, "Incluir Páginas");
+        }
+
+        protected virtual void AcoesOperacoesExcluirPaginasMenuItemClick(object sender, EventArgs e)
+        {
+            AbrirOperacao(ArquivoOperacoesView.Modo.PdfExcluir, "Excluir Páginas");
+        }
+
+        /// <summary>
+        /// The page operation on the current file, with the document and the file of the window's
+        /// own session; the new file it saves is listed once it closes.
+        /// </summary>
+        private void AbrirOperacao(ArquivoOperacoesView.Modo modo, string titulo)
+        {
+            var arquivo = ArquivosViewSource.Current as ArquivoDocumentoViewModel;
+            if (arquivo == null)
+                return;
+
+            var form = ObterNovoForm<ArquivoOperacoesView>(TipoModulo.ArquivoOperacoes, titulo);
+            var session = form.Controle.Session;
+            form.Controle.Carregar(modo, session.Get(arquivo.Dados.Documento), session.Get(arquivo.Dados));
+            form.ShowDialog(ParentForm);
+            Listar();
         }
 
         private void ListaGridViewKeyDown(object sender, KeyEventArgs e)
