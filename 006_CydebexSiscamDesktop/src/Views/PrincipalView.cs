@@ -518,6 +518,12 @@ namespace Cydebex.Siscam.Desktop.Views
                             formProt.Controle.Carregar();
                         formProt.Show(ParentForm);
                         break;
+                    case TipoModulo.PesquisaDocumentos:
+                        // Standing alone, the search offers the types linkable by the user.
+                        var formPesquisa = ObterNovoForm<PesquisaDocumentosView>(modulo.Tipo, modulo.Nome, modulo);
+                        formPesquisa.Controle.Carregar(TipoAtribuicao.Vinculo);
+                        formPesquisa.Show(ParentForm);
+                        break;
                     case TipoModulo.Favoritos:
                         var formNot = ObterNovoForm<FavoritosView>(modulo.Tipo, modulo.Nome, modulo);
                         formNot.Controle.Carregar(this);

@@ -313,6 +313,26 @@ namespace Cydebex.Siscam.Desktop.Views
         }
 
         /// <summary>
+        /// Opened from the menu: the documents are picked in the program's document search, and
+        /// their process is loaded once it closes with a choice, the tree measured as on Load.
+        /// </summary>
+        public override void Carregar()
+        {
+            base.Carregar();
+
+            var form = ObterForm<PesquisaDocumentosView>(TipoModulo.PesquisaDocumentos, "Pesquisa de Documentos");
+            form.Controle.Carregar(TipoAtribuicao.Vinculo);
+            form.FormClosed += (o, args) =>
+            {
+                if (form.DialogResult != DialogResult.OK)
+                    return;
+                Carregar(form.Controle.ObterDocumentos().ToList());
+                OnLoad(this, EventArgs.Empty);
+            };
+            form.Show(ParentForm);
+        }
+
+        /// <summary>
         /// Fills the tree with documents and their linked child documents instead of files. It must
         /// be called once, with ParentForm already set and before that form's Load, because it
         /// hooks OnLoad there.

@@ -67,6 +67,147 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// The main window, as the program opens it (as ModulosTests opens it): the administrator
+        /// logs in at its login window.
+        /// </summary>
+        private Formulario<PrincipalView> Principal(IServiceLocator sl)
+        {
+            // As at the program's start: nobody logged in, nothing left in the session the
+            // permissions share with the main window's worker.
+            _programa.Container.Resolve<NHibernate.ISession>().Clear();
+            _programa.Container.Resolve<PermissaoService>().Logout();
+            // The coat of arms the reports print, bound as Main binds it.
+            sl.Bind(locator => new Brasao(locator.Get<Configuracao2>().Brasao, locator.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
+            var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
+            formulario.Controle.Carregar();
+            return formulario;
+        }
+
+        /// <summary>
+        /// Clicks the main menu's entry of the module once the administrator has logged in and the
+        /// window has loaded its notifications (a worker sharing the permissions' session).
+        /// </summary>
+        private static bool ClicarNoMenu(Form principal, TipoModulo modulo)
+        {
+            if (ProgramaFixture.Notificando(principal) || ProgramaFixture.Entrar()) return false;
+            var menu = Tela.Controle<MenuStrip>(principal, "PrincipalMenu");
+            if (!menu.Visible) return false;
+            ItemDoMenu(principal, modulo).PerformClick();
+            return true;
+        }
+
+        private static ToolStripMenuItem ItemDoMenu(Form principal, TipoModulo modulo)
+        {
+            return Tela.Controle<MenuStrip>(principal, "PrincipalMenu").Items.OfType<ToolStripMenuItem>()
+                .SelectMany(s => s.DropDownItems.OfType<ToolStripMenuItem>()).First(w => (w.Tag as ModuloModel)?.Tipo == modulo);
+        }
+
+        /// <summary>
+        /// A type the administrator may link, with a document of this year, for the document
+        /// search.
+        /// </summary>
+        private static TipoDocumentoModel NovoTipoPesquisado(IServiceLocator sl, UsuarioModel usuario, string descricao, string sufixo, out DocumentoModel documento)
+        {
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var tipo = Apoio.NovoTipoDocumento(sl, descricao + " " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Vinculo, TipoDocumento = tipo, Entidade = usuario });
+                documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 5)) { Assunto = "Pesquisado " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+                return tipo;
+            }
+        }
+
+        /// <summary>
+        /// Documentos > Pesquisa de Documentos: standing alone, it offers the types the user may
+        /// link; all of them searched lists nothing amiss, the type searched lists its document.
+        /// </summary>
+        [Fact]
+        public void PesquisaDocumentos_DoMenu_TipoPesquisadoListaSeuDocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            string erro = null;
+            var achados = -1;
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+                tipo = NovoTipoPesquisado(sl, Apoio.Entrar(sl), "Requerimento", sufixo, out documento);
+            using (var sl = _programa.NovoEscopo())
+            {
+                Passos(() => Principal(sl),
+                f => ClicarNoMenu(f, TipoModulo.PesquisaDocumentos),
+                f =>
+                {
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    if (pesquisa == null) return false;
+                    // "Todos", as it opens.
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    erro = ProgramaFixture.FecharMensagem();
+                    Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == tipo.Descricao);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    achados = Tela.Controle<DataGridView>(pesquisa, "ListaGridView").Rows.Count;
+                    pesquisa.Close();
+                    return true;
+                });
+            }
+
+            Assert.Null(erro);
+            Assert.Equal(1, achados);
+        }
+
+        /// <summary>
+        /// The complete process window the menu opens (a window of the view's base type, as the
+        /// menu opens its screens).
+        /// </summary>
+        private static Form ProcessoCompleto()
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<ProcessoCompletoView>().Any());
+        }
+
+        /// <summary>
+        /// Documentos > Processo Completo: the documents are picked in the document search that
+        /// opens with it, and the complete process shows the one chosen.
+        /// </summary>
+        [Fact]
+        public void ProcessoCompleto_DoMenu_DocumentoEscolhidoNaPesquisaMostrado()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            long[] mostrados = null;
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+                tipo = NovoTipoPesquisado(sl, Apoio.Entrar(sl), "Processo", sufixo, out documento);
+            using (var sl = _programa.NovoEscopo())
+            {
+                Passos(() => Principal(sl),
+                f => ClicarNoMenu(f, TipoModulo.ProcessoCompleto),
+                f =>
+                {
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    if (pesquisa == null || ProcessoCompleto() == null) return false;
+                    Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == tipo.Descricao);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    Tela.Controle<DataGridView>(pesquisa, "ListaGridView").SelectAll();
+                    Tela.Controle<Button>(pesquisa, "SelecionarButton").PerformClick();
+                    return true;
+                },
+                f =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
+                    var processo = ProcessoCompleto();
+                    mostrados = Tela.Controle<TreeView>(processo, "treeView1").Nodes.OfType<TreeNodeDocumento>().Select(s => s.Documento.Id).ToArray();
+                    processo.Close();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { documento.Id }, mostrados);
+        }
+
+        /// <summary>
         /// The agenda of a session document, opened from the session's document list: Incluir
         /// searches the agenda types (PesquisaDocumentosView) and adds the two documents chosen
         /// in the chosen phase; both selected, the batch edit (LoteMateriaView) marks them to be
