@@ -128,7 +128,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             }
 
             var listados = -1;
-            object situacao = "não lida";
+            object situacao = "não lida", mostrada = null;
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
@@ -138,13 +138,16 @@ namespace Cydebex.Siscam.Tests.Documentos
                     var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
                     CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
                     listados = grade.Rows.Count;
-                    situacao = grade.Rows[0].Cells["situacaoDataGridViewTextBoxColumn"].Value;
+                    var celula = grade.Rows[0].Cells["situacaoDataGridViewTextBoxColumn"];
+                    situacao = celula.Value;
+                    mostrada = celula.FormattedValue;
                     return true;
                 });
             }
 
             Assert.Equal(1, listados);
             Assert.Null(situacao);
+            Assert.Equal(string.Empty, mostrada);
         }
 
         /// <summary>
