@@ -131,6 +131,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             DocumentoModel documento;
             string erro = null;
             var achados = -1;
+            var semTipoInicial = true;
             TipoDocumentoModel tipo;
             using (var sl = _programa.NovoEscopo())
                 tipo = NovoTipoPesquisado(sl, Apoio.Entrar(sl), "Requerimento", sufixo, out documento);
@@ -142,6 +143,8 @@ namespace Cydebex.Siscam.Tests.Documentos
                 {
                     var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
                     if (pesquisa == null) return false;
+                    // The first rows' types, which the administrator's group may link, are offered.
+                    semTipoInicial = Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox").Items.Cast<Vinculo>().All(a => a.Texto != "Contrato");
                     // "Todos", as it opens.
                     Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
                     erro = ProgramaFixture.FecharMensagem();
@@ -153,6 +156,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 });
             }
 
+            Assert.False(semTipoInicial);
             Assert.Null(erro);
             Assert.Equal(1, achados);
         }

@@ -5,9 +5,9 @@
  * one module with its menu entry for each screen the main menu opens, and one yearly numbered
  * document type for each of the four document list modules, which open only with a type (each
  * numbering its documents and processes on a numbering of its own, its protocols on one shared by
- * all); the group may use the four types (the document relations offer the types the user's groups
- * may use). It runs only on a database without modules, so a database that already has them keeps
- * its own.
+ * all); the group may use and link the four types (the document relations offer the types the
+ * user's groups may use, the document search those they may link). It runs only on a database
+ * without modules, so a database that already has them keeps its own.
  */
 using System;
 using System.Data.Common;
@@ -174,6 +174,10 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             Executar(connection, "insert into Permissao (Versao, Entidade, Modulo, PermiteInclusao, PermiteAlteracao, PermiteExclusao) " +
                                  "select 1, g.Id, t.Modulo, @p0, @p0, @p0 from Entidade g, ModuloTipoDocumento t where g.TipoEntidade = @p1 and g.Nome = @p2",
                 true, (int)TipoEntidade.Grupo, GrupoNome);
+            // The group may also link the four types: the document search the menu opens offers them.
+            Executar(connection, "insert into Atribuicao (Versao, TipoAtribuicao, TipoDocumento, Entidade) " +
+                                 "select 1, @p0, t.TipoDocumento, g.Id from Entidade g, ModuloTipoDocumento t where g.TipoEntidade = @p1 and g.Nome = @p2",
+                (int)TipoAtribuicao.Vinculo, (int)TipoEntidade.Grupo, GrupoNome);
         }
 
         private static void Executar(DbConnection connection, string sql, params object[] valores)
