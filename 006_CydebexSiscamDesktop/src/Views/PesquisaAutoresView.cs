@@ -261,6 +261,8 @@ namespace Cydebex.Siscam.Desktop.Views
 			// Skips the reload when the data source has been set to null.
 			if (((BindingSource)sender).DataSource != null)
 			{
+				// Mono raises PositionChanged while a new list has no position yet (-1).
+				if (PaginacaoSource.Position < 0) return;
 				Paginar();
 			}
 		}

@@ -667,6 +667,8 @@ namespace Cydebex.Siscam.Desktop.Views {
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e) {
             // A null DataSource, as set by LimparCampos, means there is nothing to page.
             if (((BindingSource)sender).DataSource != null) {
+                // Mono raises PositionChanged while a new list has no position yet (-1).
+                if (PaginacaoSource.Position < 0) return;
                 Paginar();
             }
         }

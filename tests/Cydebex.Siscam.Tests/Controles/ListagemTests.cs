@@ -14,6 +14,8 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Servicos;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
@@ -100,6 +102,65 @@ namespace Cydebex.Siscam.Tests.Controles
             Assert.Equal(new[] { marca + " 1", marca + " 2" }, paginas[0]);
             Assert.Equal(new[] { marca + " 3" }, paginas[1]);
             Assert.Equal(paginas[0], paginas[2]);
+        }
+
+        /// <summary>
+        /// Limpar empties the pager (its source set to null); a search after it lists the rows
+        /// found again, in the user list and in a document type's list, with no error shown.
+        /// </summary>
+        [Fact]
+        public void Limpar_PesquisarDeNovo_ListaOsAchados()
+        {
+            var marca = TresUsuarios();
+            var usuarios = new List<string>();
+            Executar("Usuários", formulario =>
+            {
+                var view = formulario.Controle;
+                Tela.Campo<Button>(view, "LimparButton").PerformClick();
+                Tela.Campo<TextBox>(view, "NomeTextBox").Text = marca;
+                Tela.Campo<Button>(view, "PesquisarButton").PerformClick();
+                usuarios = Linhas(view);
+                return true;
+            });
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Documentos.Apoio.Entrar(sl);
+                tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Indicação " + marca);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = "Rua " + marca };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+            var documentos = -1;
+            string mensagem = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Documentos.Apoio.Entrar(sl);
+                var passo = 0;
+                var pesquisado = false;
+                ProgramaFixture.Executar(() => Documentos.Apoio.AbrirLista(sl, tipo), formulario =>
+                {
+                    var lista = formulario.Controls[0];
+                    if (passo++ == 0)
+                    {
+                        Tela.Campo<Button>(lista, "LimparButton").PerformClick();
+                        Tela.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                        pesquisado = true;
+                        return false;
+                    }
+                    // A message box the search puts up is closed here (the step above waits in it).
+                    mensagem = mensagem ?? ProgramaFixture.FecharMensagem();
+                    if (!pesquisado) return false;
+                    documentos = Tela.Campo<BindingSource>(lista, "DocumentosViewSource").Count;
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { marca + " 1", marca + " 2", marca + " 3" }, usuarios);
+            Assert.Null(mensagem);
+            Assert.Equal(1, documentos);
         }
 
         [Fact]

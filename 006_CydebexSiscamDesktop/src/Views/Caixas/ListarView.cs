@@ -678,6 +678,8 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             // Paginar never reads Current on an empty source.
             var s = sender as BindingSource;
             if (s == null || s.DataSource == null) return;
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (PaginacaoSource.Position < 0) return;
             Paginar();
         }
 

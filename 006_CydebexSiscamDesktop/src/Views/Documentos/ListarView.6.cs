@@ -321,6 +321,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Skips paging when the data source has been cleared, because Paginar reads Current.
             if (((BindingSource)sender).DataSource != null)
             {
+                // Mono raises PositionChanged while a new list has no position yet (-1).
+                if (PaginacaoSource.Position < 0) return;
                 Paginar<DocumentoModel>();
             }
         }
@@ -342,6 +344,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             if (((BindingSource)sender).DataSource != null)
             {
+                // Mono raises PositionChanged while a new list has no position yet (-1).
+                if (PaginacaoSource.Position < 0) return;
                 Paginar<SessaoDocumentoModel>();
             }
         }

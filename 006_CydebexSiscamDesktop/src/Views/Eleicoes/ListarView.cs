@@ -361,6 +361,8 @@ namespace Cydebex.Siscam.Desktop.Views.Eleicoes
 
             // Handles both DataSourceChanged, after a new search, and PositionChanged, when the
             // navigator buttons or the position box move the page.
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (PaginacaoSource.Position < 0) return;
             Paginar();
         }
 

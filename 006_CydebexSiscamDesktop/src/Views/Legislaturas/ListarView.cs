@@ -266,6 +266,8 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             if (PaginacaoSource.DataSource == null)
                 return;
 
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (PaginacaoSource.Position < 0) return;
             Paginar();
         }
 

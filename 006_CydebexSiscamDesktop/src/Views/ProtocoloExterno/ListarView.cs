@@ -228,6 +228,8 @@ public partial class ListarView : BaseView
         // Skips the event raised when Limpar sets the data source to null.
         if ((sender as BindingSource).DataSource != null)
         {
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (this.PaginacaoSource.Position < 0) return;
             this.Paginar();
         }
     }

@@ -527,6 +527,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 		{
 			// Skips the null data source set by LimparButtonClick.
 			if (((BindingSource)sender).DataSource == null) return;
+			// Mono raises PositionChanged while a new list has no position yet (-1).
+			if (PaginacaoSource.Position < 0) return;
 			Paginar();
 		}
 

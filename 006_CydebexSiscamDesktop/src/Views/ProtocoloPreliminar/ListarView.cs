@@ -438,6 +438,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
                 return;
             }
 
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (this.PaginacaoSource.Position < 0) return;
             this.Paginar();
         }
 

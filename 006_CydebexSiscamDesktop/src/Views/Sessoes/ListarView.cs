@@ -532,6 +532,8 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
                 return;
             }
 
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (PaginacaoSource.Position < 0) return;
             Paginar();
         }
 

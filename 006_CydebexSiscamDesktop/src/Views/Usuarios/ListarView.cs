@@ -460,6 +460,8 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             {
                 return;
             }
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (PaginacaoSource.Position < 0) return;
             Paginar();
         }
 

@@ -279,6 +279,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
             if (((BindingSource)sender).DataSource == null) return;
 
             // A null data source, as set by the clear button, skips the query.
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (this.PaginacaoSource.Position < 0) return;
             this.Paginar();
         }
 

@@ -222,6 +222,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       // keeps Paginar from running against the emptied source.
       if (((BindingSource) sender).DataSource == null) return;
 
+      // Mono raises PositionChanged while a new list has no position yet (-1).
+      if (PaginacaoSource.Position < 0) return;
       Paginar();
     }
 

@@ -460,6 +460,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 			// null Current and throw.
 			if (((BindingSource) sender).DataSource == null) return;
 
+		    // Mono raises PositionChanged while a new list has no position yet (-1).
+		    if (PaginacaoSource.Position < 0) return;
 		    Paginar();
 		}
 

@@ -264,6 +264,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 // LimparButtonClick sets the data source to null. Skipping here avoids casting a
                 // missing current item to int.
                 if (((BindingSource) sender).DataSource == null) return;
+                // Mono raises PositionChanged while a new list has no position yet (-1).
+                if (PaginacaoSource.Position < 0) return;
                 Paginar();
             }
 

@@ -421,6 +421,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         protected virtual void PaginacaoSourceChanged(object sender, EventArgs e)
         {
             if (((BindingSource)sender).DataSource == null) { return; }
+            // Mono raises PositionChanged while a new list has no position yet (-1).
+            if (PaginacaoSource.Position < 0) return;
             Paginar();
         }
 
