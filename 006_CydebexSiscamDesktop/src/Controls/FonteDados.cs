@@ -55,6 +55,19 @@ namespace Cydebex.Siscam.Desktop.Controls
         {
             get { return Position >= 0 && Position < Count ? base.Current : null; }
         }
+
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                // Mono's grid moves to the old position in a new, shorter list before the position
+                // is fitted to it ("Parameter name: y"): it is fitted first, as .NET fits it.
+                var lista = value as System.Collections.IList;
+                if (Type.GetType("Mono.Runtime") != null && lista != null && Position >= lista.Count) Position = lista.Count - 1;
+                base.DataSource = value;
+            }
+        }
         
         private void ListaAlterada(object sender, ListChangedEventArgs e)
         {

@@ -163,6 +163,61 @@ namespace Cydebex.Siscam.Tests.Controles
             Assert.Equal(1, documentos);
         }
 
+        /// <summary>
+        /// Deleting the grid's last row, the current one, lists the rows left with no error
+        /// (the current row's index is then past the shorter list).
+        /// </summary>
+        [Fact]
+        public void Excluir_UltimaLinha_ListaAsRestantes()
+        {
+            // Growing with time: the newest sorts last by Sigla.
+            var marca = "ZZZ" + DateTime.UtcNow.Ticks / 10000;
+            Tela.Gravar(_programa, session =>
+            {
+                foreach (var sigla in new[] { marca + "1", marca + "2" }) session.Save(new PartidoModel { Sigla = sigla, Descricao = "Partido " + sigla, Descricoes = "Partidos " + sigla });
+            });
+            string excluida = null;
+            string mensagem = null;
+            var restantes = new List<string>();
+            using (var sl = Tela.Entrar(_programa))
+            {
+                Usuarios.Tela.Executar<PartidosView>(sl, TipoModulo.Partidos, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        grade.CurrentCell = grade.Rows[grade.Rows.Count - 1].Cells[0];
+                        grade.ClearSelection();
+                        grade.Rows[grade.Rows.Count - 1].Selected = true;
+                        excluida = ((PartidoModel)grade.CurrentRow.DataBoundItem).Sigla;
+                        // The confirmation opens modally, answered at the next step.
+                        f.BeginInvoke((Action)Tela.Item(f, "AcoesExcluirToolButton").PerformClick);
+                        return true;
+                    },
+                    f =>
+                    {
+                        var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                        if (confirmar == null) return false;
+                        ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        // An error box is closed, and the step waits for the delete to end.
+                        var texto = ProgramaFixture.FecharMensagem();
+                        mensagem = mensagem ?? texto;
+                        if (texto != null) return false;
+                        if (!Application.OpenForms.Cast<Form>().All(a => a == f || a.InvokeRequired)) return false;
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        restantes = grade.Rows.Cast<DataGridViewRow>().Select(s => ((PartidoModel)s.DataBoundItem).Sigla).Where(w => w.StartsWith(marca)).ToList();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(marca + "2", excluida);
+            Assert.Null(mensagem);
+            Assert.Equal(new[] { marca + "1" }, restantes);
+        }
+
         [Fact]
         public void GerarRelatorio_RelacaoDosAchados_AuditaEAbreORelatorioComOsDados()
         {
