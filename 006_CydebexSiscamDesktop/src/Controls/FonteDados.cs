@@ -42,9 +42,31 @@ namespace Cydebex.Siscam.Desktop.Controls
             }
         }
 
+        /// <summary>
+        /// The current item and the properties whose changes are followed (see ItemAtualAlterado).
+        /// </summary>
+        private object _itemAtual;
+        private PropertyDescriptorCollection _propriedades;
+
         public FonteDados()
         {
             ListChanged += ListaAlterada;
+            // .NET tells an edit of the current item's properties (a grid cell, a bound field) as
+            // ItemChanged; Mono does not, so there the current item's properties are followed.
+            if (Type.GetType("Mono.Runtime") != null) CurrentChanged += ItemAtualAlterado;
+        }
+
+        private void ItemAtualAlterado(object sender, EventArgs e)
+        {
+            if (_itemAtual != null) foreach (PropertyDescriptor p in _propriedades) p.RemoveValueChanged(_itemAtual, ValorAlterado);
+            _itemAtual = Current;
+            _propriedades = GetItemProperties(null);
+            if (_itemAtual != null) foreach (PropertyDescriptor p in _propriedades) p.AddValueChanged(_itemAtual, ValorAlterado);
+        }
+
+        private void ValorAlterado(object sender, EventArgs e)
+        {
+            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, Position));
         }
 
         /// <summary>

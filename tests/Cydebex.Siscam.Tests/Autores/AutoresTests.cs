@@ -136,6 +136,38 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(TipoAutor.OrgaoInterno, Ler(s => s.Query<AutorModel>().Single(w => w.Nome == nome).TipoAutor));
         }
 
+        /// <summary>
+        /// A name typed over in the grid is saved (with the nickname) when the user moves to
+        /// another row.
+        /// </summary>
+        [Fact]
+        public void OrgaosInternos_NomeAlteradoNaGrade_Gravado()
+        {
+            var orgao = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA")) { Ativo = true };
+            var outro = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA")) { Ativo = true };
+            Gravar(orgao, outro);
+            var nome = Nome("SECRETARIA NOVA");
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<OrgaosInternosView>(sl, TipoModulo.OrgaosInternos, v => v.Carregar(),
+                    f =>
+                    {
+                        var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                        Func<AutorModel, DataGridViewRow> linha = a => grade.Rows.Cast<DataGridViewRow>().Single(r => ((OrgaoInternoViewModel)r.DataBoundItem).Dados.Id == a.Id);
+                        grade.CurrentCell = linha(orgao).Cells["nomeDataGridViewTextBoxColumn"];
+                        grade.BeginEdit(true);
+                        grade.EditingControl.Text = nome;
+                        grade.CurrentCell = linha(outro).Cells["nomeDataGridViewTextBoxColumn"];
+                        return true;
+                    });
+            }
+
+            var gravado = Ler(s => s.Query<AutorModel>().Where(w => w.Id == orgao.Id).Select(x => new { x.Nome, x.Apelido }).Single());
+            Assert.Equal(nome, gravado.Nome);
+            Assert.Equal(nome, gravado.Apelido);
+        }
+
         [Fact]
         public void Vereadores_Cadastrar_GravaOPoliticoComPartido()
         {

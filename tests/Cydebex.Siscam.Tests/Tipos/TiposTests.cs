@@ -113,6 +113,48 @@ namespace Cydebex.Siscam.Tests.Tipos
         }
 
         /// <summary>
+        /// A new entry is stored inactive; ticking its Ativo cell in the grid, then moving to
+        /// another row, saves it active.
+        /// </summary>
+        [Fact]
+        public void Tipos_MarcarAtivoNaGrade_Salvo()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var passo = 0;
+            NaCategoriaRegime(formulario =>
+            {
+                var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                var descricao = Tela.Controle<TextBox>(formulario, "DescricaoTextBox");
+                switch (passo++)
+                {
+                    case 0:
+                        foreach (var nome in new[] { "A ", "B " })
+                        {
+                            descricao.Text = nome + marca;
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                        }
+                        return false;
+                    case 1:
+                        Selecionar(grade, "A " + marca);
+                        // As a click on the check box of the cell, then on another row.
+                        grade.CurrentCell = grade.CurrentRow.Cells["ativoDataGridViewCheckBoxColumn"];
+                        typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(grade, new object[] { new DataGridViewCellEventArgs(grade.CurrentCell.ColumnIndex, grade.CurrentCell.RowIndex) });
+                        Selecionar(grade, "B " + marca);
+                        return false;
+                    default:
+                        return true;
+                }
+            });
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var ativos = session.Query<TipoModel>().Where(w => w.Tipo == Tipo.Regime && w.Descricao.EndsWith(marca)).OrderBy(ob => ob.Descricao).Select(s => s.Ativo).ToList();
+                Assert.Equal(new[] { true, false }, ativos);
+            }
+        }
+
+        /// <summary>
         /// Selects the entry and records the grid's order with it swapped with its neighbour.
         /// </summary>
         private static void Mover(DataGridView grade, string descricao, int passo, System.Collections.Generic.List<string[]> esperados)
