@@ -143,7 +143,17 @@ namespace Cydebex.Siscam.Desktop.Controls
         {
             // PositionEditingPanel places the grid's editing panel and returns the bounds for the
             // control inside it.
-            Rectangle editingControlBounds = this.PositionEditingPanel(cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
+            Rectangle editingControlBounds;
+            try
+            {
+                editingControlBounds = this.PositionEditingPanel(cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
+            }
+            catch (NotImplementedException)
+            {
+                // Mono lacks PositionEditingPanel: its grid places the editing control in the cell.
+                base.PositionEditingControl(setLocation, setSize, cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
+                return;
+            }
 
             editingControlBounds = GetAdjustedEditingControlBounds(editingControlBounds, cellStyle);
             // Location and size are both set on every call.

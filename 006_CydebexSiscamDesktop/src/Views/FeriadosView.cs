@@ -60,6 +60,8 @@ namespace Cydebex.Siscam.Desktop.Views
             // Rows can be edited only with the Alterar permission, and the Data column stays
             // read-only even then.
             ListaGridView.ReadOnly = !permissao.Alterar;
+            // The grid's FonteDados saves an edited row through the locator's session.
+            FeriadoViewSource.ServiceLocator = ServiceLocator;
 
             Listar();
         }

@@ -33,6 +33,8 @@ namespace Cydebex.Siscam.Desktop.Views
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // Without the Alterar permission, the listed dates cannot be edited in the grid.
             ListaGridView.ReadOnly = !permissao.Alterar;
+            // The grid's FonteDados saves an edited row through the locator's session.
+            RecessoViewSource.ServiceLocator = ServiceLocator;
 
             Listar();
         }

@@ -14,6 +14,7 @@ using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
+using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
 using NHibernate.Linq;
@@ -170,6 +171,32 @@ namespace Cydebex.Siscam.Tests.Tipos
             }
         }
 
+        /// <summary>
+        /// A final date typed over in the grid's date cell is saved when the user moves to another
+        /// row.
+        /// </summary>
+        [Fact]
+        public void Recesso_DataAlteradaNaGrade_Gravada()
+        {
+            var inicio = new DateTime(2051, 7, 1).AddDays(new Random().Next(3000));
+            var recessos = new[] { new RecessoModel { DataInicial = inicio, DataFinal = inicio.AddDays(5) }, new RecessoModel { DataInicial = inicio.AddDays(10), DataFinal = inicio.AddDays(15) } };
+            Tela.Gravar(_programa, session => { foreach (var recesso in recessos) session.Save(recesso); });
+            Executar<RecessoView>(TipoModulo.Recessos, formulario =>
+            {
+                var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                Func<RecessoModel, DataGridViewRow> linha = r => grade.Rows.Cast<DataGridViewRow>().Single(s => ((RecessoModel)s.DataBoundItem).Id == r.Id);
+                grade.CurrentCell = linha(recessos[0]).Cells["dataFinalDataGridViewTextBoxColumn"];
+                grade.BeginEdit(true);
+                grade.EditingControl.Text = inicio.AddDays(7).ToString("dd/MM/yyyy");
+                grade.CurrentCell = linha(recessos[1]).Cells["dataFinalDataGridViewTextBoxColumn"];
+            });
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(inicio.AddDays(7), session.Get<RecessoModel>(recessos[0].Id).DataFinal);
+            }
+        }
+
         [Fact]
         public void Recesso_FinalAntesDoInicio_NaoGrava()
         {
@@ -184,6 +211,32 @@ namespace Cydebex.Siscam.Tests.Tipos
             using (var session = Tela.Sessao(_programa))
             {
                 Assert.False(session.Query<RecessoModel>().Any(w => w.DataInicial == inicio));
+            }
+        }
+
+        /// <summary>
+        /// A description typed over in the grid is saved when the user moves to another row.
+        /// </summary>
+        [Fact]
+        public void Feriados_DescricaoAlteradaNaGrade_Gravada()
+        {
+            var feriados = new[] { "Padroeira ", "Emancipação " }.Select(s => new FeriadoModel { Descricao = s + Marca(), Data = new DateTime(2035, 1, 1).AddDays(new Random().Next(300)) }).ToArray();
+            foreach (var feriado in feriados) feriado.Descricoes = feriado.Descricao;
+            Tela.Gravar(_programa, session => { foreach (var feriado in feriados) session.Save(feriado); });
+            var descricao = "Padroeiro " + Marca();
+            Executar<FeriadosView>(TipoModulo.Feriados, formulario =>
+            {
+                var grade = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                Func<FeriadoModel, DataGridViewRow> linha = f => grade.Rows.Cast<DataGridViewRow>().Single(s => ((FeriadoViewModel)s.DataBoundItem).Dados.Id == f.Id);
+                grade.CurrentCell = linha(feriados[0]).Cells["descricaoDataGridViewTextBoxColumn"];
+                grade.BeginEdit(true);
+                grade.EditingControl.Text = descricao;
+                grade.CurrentCell = linha(feriados[1]).Cells["descricaoDataGridViewTextBoxColumn"];
+            });
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(descricao, session.Get<FeriadoModel>(feriados[0].Id).Descricao);
             }
         }
 
