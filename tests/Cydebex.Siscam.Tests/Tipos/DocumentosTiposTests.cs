@@ -171,6 +171,54 @@ namespace Cydebex.Siscam.Tests.Tipos
             }
         }
 
+        /// <summary>
+        /// For a type with authorship (the window lists the author kinds on its authors tab),
+        /// Incluir opens the template window and the template is saved.
+        /// </summary>
+        [Fact]
+        public void Templates_IncluirTipoComAutorias_AbreEGrava()
+        {
+            var descricao = "Moção padrão " + Marca();
+            TipoDocumentoModel tipo;
+            using (var sl = Tela.Entrar(_programa))
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Moção " + Marca());
+                tipo.Flags.TemAutorias = true;
+                uow.Salvar();
+            }
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<TemplatesListarView>(sl, TipoModulo.TemplatesDocumentosLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Escolher(Tela.Controle<ComboBox>(formulario, "DocumentoComboBox"), tipo.Descricao);
+                            Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        default:
+                            var cadastro = Tela.Aberto<TemplatesCadastrarView>();
+                            Assert.NotNull(cadastro);
+                            Tela.Controle<TextBox>(cadastro, "DescricaoTextBox").Text = descricao;
+                            Tela.Controle<Button>(cadastro, "OkButton").PerformClick();
+                            return true;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(tipo.Id, session.Query<TemplateDocumentoModel>().Single(w => w.Descricao == descricao).TipoDocumento.Id);
+            }
+        }
+
         [Fact]
         public void Modelos_IncluirNovoWord_GravaOModeloDoTipo()
         {

@@ -617,6 +617,8 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         /// </summary>
         protected void AutoresTipoListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (TipoAutorListaSource.Count > 0 && (TipoAutorListaSource.Position < 0 || TipoAutorListaSource.Position >= TipoAutorListaSource.Count)) return;
             var l = TipoAutorListaSource.Current as TipoAutorDescricao;
             if (l == null)
             {
