@@ -105,6 +105,60 @@ namespace Cydebex.Siscam.Tests.Caixas
             }
         }
 
+        /// <summary>
+        /// A box opened from the list with Alterar and saved keeps its location (one after the
+        /// first of the list).
+        /// </summary>
+        [Fact]
+        public void Caixa_AlterarESalvar_MantemALocalizacao()
+        {
+            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var ano = AnoLivre();
+            var primeira = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
+            var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Depósito " + marca, Descricoes = "Depósito " + marca, Ordem = 1000 };
+            var caixa = new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Atas " + marca };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(primeira);
+                session.Save(localizacao);
+                session.Save(caixa);
+            });
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var cadastro = Tela.Aberto<CaixasCadastrarView>();
+                    switch (passo)
+                    {
+                        case 0:
+                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
+                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                            Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                            passo = 1;
+                            return false;
+                        case 1:
+                            if (cadastro == null) return false;
+                            Tela.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                            passo = 2;
+                            return false;
+                        default:
+                            return Tela.Aberto<CaixasCadastrarView>() == null;
+                    }
+                });
+            }
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(localizacao.Id, session.Get<CaixaModel>(caixa.Id).Localizacao.Id);
+            }
+        }
+
         [Fact]
         public void Destaque_CadastrarLinkPelaLista_GravaEListaDeNovo()
         {

@@ -172,9 +172,10 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             if (Configuracao2.CaixasPorTipo)
             {
                 TipoListaSource.DataSource = TipoModel.Listar(Session, Tipo.TipoCaixa);
-                // Selecting by Id only works after the list source is bound; the type is optional,
-                // so a null Tipo leaves the combo on its first item.
-                if (Caixa.Tipo != null) TipoComboBox.SelectedValue = Caixa.Tipo.Id;
+                // Selecting it (by position, as the location below) only works after the list
+                // source is bound; the type is optional, so a null Tipo leaves the combo on its
+                // first item.
+                if (Caixa.Tipo != null) TipoListaSource.Position = TipoListaSource.IndexOf(Caixa.Tipo);
             }
             IncluirLocalizacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.Tipos);
 
@@ -191,7 +192,9 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
             PrateleiraTextBox.Text = Caixa.Prateleira;
             // Unlike Tipo, Localizacao is read without a null check, so a box opened here is
             // expected to already have a department.
-            LocalizacaoComboBox.SelectedValue = Caixa.Localizacao.Id;
+            // Chosen through the list's position: under Mono the combo's SelectedValue set here,
+            // before the form is shown, was lost (the first location was saved).
+            LocalizacaoListaSource.Position = LocalizacaoListaSource.IndexOf(Caixa.Localizacao);
             ConteudoTextBox.Text = Caixa.Conteudo;
             ObservacoesTextBox.Text = Caixa.Observacoes;
             PublicarCheckBox.Checked = Caixa.Publicar;
