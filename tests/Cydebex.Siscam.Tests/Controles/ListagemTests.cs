@@ -2,7 +2,8 @@
  * The shared pieces of the list screens (BaseView), through the user list: the paging buttons
  * (BaseView.Paginacao behind a BindingNavigator) page through the rows found, and
  * BaseView.GerarRelatorio builds the report on its own thread, records the printing and opens
- * RelatorioView with the report's data.
+ * RelatorioView with the report's data; a search after Limpar pages again (users, a document list),
+ * and a grid whose current last row is deleted lists the rest (FonteDados, on Partidos).
  */
 using System;
 using System.Collections.Generic;
