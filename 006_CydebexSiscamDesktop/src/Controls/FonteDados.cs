@@ -42,9 +42,31 @@ namespace Cydebex.Siscam.Desktop.Controls
             }
         }
 
+        /// <summary>
+        /// The current item and the properties whose changes are followed (see ItemAtualAlterado).
+        /// </summary>
+        private object _itemAtual;
+        private PropertyDescriptorCollection _propriedades;
+
         public FonteDados()
         {
             ListChanged += ListaAlterada;
+            // .NET tells an edit of the current item's properties (a grid cell, a bound field) as
+            // ItemChanged; Mono does not, so there the current item's properties are followed.
+            if (Type.GetType("Mono.Runtime") != null) CurrentChanged += ItemAtualAlterado;
+        }
+
+        private void ItemAtualAlterado(object sender, EventArgs e)
+        {
+            if (_itemAtual != null) foreach (PropertyDescriptor p in _propriedades) p.RemoveValueChanged(_itemAtual, ValorAlterado);
+            _itemAtual = Current;
+            _propriedades = GetItemProperties(null);
+            if (_itemAtual != null) foreach (PropertyDescriptor p in _propriedades) p.AddValueChanged(_itemAtual, ValorAlterado);
+        }
+
+        private void ValorAlterado(object sender, EventArgs e)
+        {
+            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, Position));
         }
 
         /// <summary>
@@ -54,6 +76,19 @@ namespace Cydebex.Siscam.Desktop.Controls
         public new object Current
         {
             get { return Position >= 0 && Position < Count ? base.Current : null; }
+        }
+
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                // Mono's grid moves to the old position in a new, shorter list before the position
+                // is fitted to it ("Parameter name: y"): it is fitted first, as .NET fits it.
+                var lista = value as System.Collections.IList;
+                if (Type.GetType("Mono.Runtime") != null && lista != null && Position >= lista.Count) Position = lista.Count - 1;
+                base.DataSource = value;
+            }
         }
         
         private void ListaAlterada(object sender, ListChangedEventArgs e)
