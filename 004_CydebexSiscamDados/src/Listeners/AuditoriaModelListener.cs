@@ -157,7 +157,8 @@ namespace Cydebex.Siscam.Dados.Listeners
                 Computador = string.Format("{0} - {1}", Dns.GetHostName(), ip),
                 VersaoSistema = _contextAccessor.GetVersion().ToString(),
                 Modulo = ObterDescricao(entidade.GetType()),
-                Usuario = usuario
+                // Before anyone is logged in (a password changed at login) the user changes himself.
+                Usuario = usuario ?? (entidade as UsuarioModel)
             };
             
             if (salvar)

@@ -49,9 +49,10 @@ namespace Cydebex.Siscam.Desktop.Views
             NovaSenhaTextBox.Clear();
             ConfirmarSenhaTextBox.Clear();
 
-            // Resetting the parent form's size lets it be laid out again around the group box that
-            // was just shown or hidden.
-            ParentForm.Size = System.Drawing.Size.Empty;
+            // The parent form is laid out again around the group box that was just shown or hidden.
+            // Mono hands an empty size on to X (BadValue, then the window is lost): the form goes
+            // straight to its content's size, as AutoSize does.
+            ParentForm.Size = ParentForm.PreferredSize;
         }
 
         private void LoginControlLoad(object sender, EventArgs e)

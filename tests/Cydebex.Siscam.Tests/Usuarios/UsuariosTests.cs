@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -549,54 +550,69 @@ namespace Cydebex.Siscam.Tests.Usuarios
             var login = Nome("t").Replace(" ", "").ToLower();
             Gravar(new UsuarioModel { Nome = "Troca Senha", Login = login, Senha = "velha", Ativo = true, ForcarTrocaSenha = true });
             var abertos = new List<bool>();
-            var resultado = DialogResult.None;
+            var entrou = false;
             var passo = 0;
+            var erros = new List<Exception>();
+            ThreadExceptionEventHandler anotar = (sender, args) => erros.Add(args.Exception);
             using (var sl = _programa.NovoEscopo())
             {
                 var configuracao = sl.Get<Configuracao2>();
                 var anterior = configuracao.SenhasCriptografadas;
                 configuracao.SenhasCriptografadas = true;
+                // As Program.Main does, an error of the windows' loop is handled (there it is shown).
+                Application.ThreadException += anotar;
                 try
                 {
+                    // The login window as the main window opens it, a dialog over it; the change
+                    // fields are filled a tick after they open, once the window has been laid out.
                     ProgramaFixture.Executar(() =>
                     {
-                        var formulario = new Formulario<LoginView>(sl, TipoModulo.Login) { Text = "Login" };
+                        var formulario = sl.Get<Formulario<PrincipalView>>(TipoModulo.Principal);
                         formulario.Controle.Carregar();
-                        formulario.FormClosed += (sender, args) => resultado = ((Form)sender).DialogResult;
                         return formulario;
                     }, f =>
                     {
+                        if (ProgramaFixture.Notificando(f)) return false;
+                        var janela = Application.OpenForms.OfType<Formulario<LoginView>>().FirstOrDefault();
+                        // Done once the login window is gone: entered when the menu shows. A login lost
+                        // to an error leaves Mono's main window disabled, closed only by ending its loop.
+                        if (janela == null && passo > 0 && passo < 3) Application.ExitThread();
+                        if (janela == null) return passo > 0 && (passo < 3 || (entrou = Tela.Controle<MenuStrip>(f, "PrincipalMenu").Visible));
                         switch (passo++)
                         {
                             case 0:
-                                Tela.Controle<TextBox>(f, "UsuarioTextBox").Text = login;
-                                Tela.Controle<TextBox>(f, "SenhaTextBox").Text = "velha";
-                                Tela.Controle<Button>(f, "EntrarButton").PerformClick();
+                                Tela.Controle<TextBox>(janela, "UsuarioTextBox").Text = login;
+                                Tela.Controle<TextBox>(janela, "SenhaTextBox").Text = "velha";
+                                Tela.Controle<Button>(janela, "EntrarButton").PerformClick();
+                                return false;
+                            case 1:
                                 // The forced change opens the new password fields instead of entering.
-                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked && f.Visible);
-                                Tela.Controle<TextBox>(f, "NovaSenhaTextBox").Text = "nova1";
-                                Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "nova2";
-                                Tela.Controle<Button>(f, "SalvarButton").PerformClick();
-                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked);
-                                Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "nova1";
-                                Tela.Controle<Button>(f, "SalvarButton").PerformClick();
-                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked);
-                                Tela.Controle<Button>(f, "EntrarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(janela, "AlterarSenhaCheckBox").Checked && janela.Visible);
+                                Tela.Controle<TextBox>(janela, "NovaSenhaTextBox").Text = "nova1";
+                                Tela.Controle<TextBox>(janela, "ConfirmarSenhaTextBox").Text = "nova2";
+                                Tela.Controle<Button>(janela, "SalvarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(janela, "AlterarSenhaCheckBox").Checked);
+                                Tela.Controle<TextBox>(janela, "ConfirmarSenhaTextBox").Text = "nova1";
+                                Tela.Controle<Button>(janela, "SalvarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(janela, "AlterarSenhaCheckBox").Checked);
                                 return false;
                             default:
+                                Tela.Controle<Button>(janela, "EntrarButton").PerformClick();
                                 return false;
                         }
                     });
                 }
                 finally
                 {
+                    Application.ThreadException -= anotar;
                     configuracao.SenhasCriptografadas = anterior;
                 }
+                Assert.Empty(erros.Select(e => e.Message));
+                Assert.Equal(new List<bool> { true, true, false }, abertos);
+                Assert.True(entrou);
                 Assert.Equal(login, sl.Get<UsuarioModel>().Login);
             }
 
-            Assert.Equal(new List<bool> { true, true, false }, abertos);
-            Assert.Equal(DialogResult.OK, resultado);
             var gravado = Ler(s => s.Query<UsuarioModel>().Single(w => w.Login == login));
             Assert.False(gravado.ForcarTrocaSenha);
             Assert.NotEqual("nova1", gravado.Senha);
