@@ -31,6 +31,8 @@ namespace Cydebex.Siscam.Desktop.Views
         protected virtual void Listar()
         {
             var favoritos = Consultar<ModuloMenuFavoritoModel>().Where(w => w.Usuario == Usuario).ToList();
+            // Mono's grid moves to the old position while it rebinds a shorter list (a favourite deleted).
+            if (FavoritoViewSource.Count > 0) FavoritoViewSource.Position = 0;
             FavoritoViewSource.DataSource = favoritos;
 
             // The entries offered are the ones the main menu shows this user (all of them for an

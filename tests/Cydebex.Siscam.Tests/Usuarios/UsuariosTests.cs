@@ -277,6 +277,56 @@ namespace Cydebex.Siscam.Tests.Usuarios
         }
 
         [Fact]
+        public void Favoritos_ExcluirOUltimo_ApagaEAJanelaPrincipalDeixaDeMostrar()
+        {
+            var fase = 0;
+            var excluido = 0L;
+            var descricao = string.Empty;
+            var noMenu = new List<bool>();
+            using (var sl = _programa.NovoEscopo())
+            {
+                var usuario = Tela.Entrar(sl);
+                // Two new favourites, so that the last row is not the first.
+                var favoritos = Ler(s => s.Query<ModuloMenuFavoritoModel>().Select(w => w.ModuloMenu.Id).ToList());
+                foreach (var menu in Ler(s => s.Query<ModuloMenuModel>().Where(w => !w.Oculto).ToList()).Where(m => !favoritos.Contains(m.Id)).Take(2))
+                    Gravar(new ModuloMenuFavoritoModel { ModuloMenu = menu, Usuario = usuario });
+                var principal = new PrincipalView(sl) { Usuario = usuario };
+                Func<bool> mostra = () => ((ToolStripMenuItem)Tela.Controle<MenuStrip>(principal, "PrincipalMenu").Items["FAVORITOS"])?
+                    .DropDownItems.Cast<ToolStripItem>().Any(i => i.Text == descricao) == true;
+                Tela.Executar<FavoritosView>(sl, TipoModulo.Favoritos, v => v.Carregar(principal),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                var ultimo = grade.Rows[grade.Rows.Count - 1];
+                                excluido = ((ModuloMenuFavoritoModel)ultimo.DataBoundItem).Id;
+                                descricao = ((ModuloMenuFavoritoModel)ultimo.DataBoundItem).Descricao;
+                                principal.CarregarFavoritos();
+                                noMenu.Add(mostra());
+                                grade.CurrentCell = ultimo.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 1;
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExcluirToolButton")));
+                                return false;
+                            case 1:
+                                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmacao == null) return false;
+                                Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                                fase = 2;
+                                return false;
+                            default:
+                                noMenu.Add(mostra());
+                                return true;
+                        }
+                    });
+            }
+
+            Assert.Null(Ler(s => s.Get<ModuloMenuFavoritoModel>(excluido)));
+            Assert.Equal(new List<bool> { true, false }, noMenu);
+        }
+
+        [Fact]
         public void MensagemAviso_Salvar_GravaAMensagemNaConfiguracao_VaziaAvisa()
         {
             var mensagem = Nome("Arquivos com dados pessoais: marque como protegido");
