@@ -76,12 +76,13 @@ namespace Cydebex.Siscam.Desktop.Views
             // the action filter.
             this.AcaoListaSource.DataSource = Descricoes.TiposAcaoLista;
             this.UsuarioListaSource.DataSource = Repositorio<UsuarioModel>().Listar("Todos");
-            // Without the audit permission, the user combo is fixed to the logged-in user's Id and
-            // its panel is hidden. Preencher then always filters by that user, and the user cannot
-            // change it from the screen.
+            // Without the audit permission, the user list is fixed to the logged-in user and its
+            // panel is hidden. Preencher then always filters by that user, and the user cannot
+            // change it from the screen. Through the list's position: under Mono the combo's
+            // SelectedValue set before the form is shown does not move the list.
             if (!Permissao.TemPermissao(TipoModulo.Auditorias))
             {
-                this.UsuarioComboBox.SelectedValue = Usuario.Id;
+                this.UsuarioListaSource.Position = this.UsuarioListaSource.IndexOf(Session.Get<UsuarioModel>(Usuario.Id));
                 this.UsuarioPanel.Visible = false;
             }
 

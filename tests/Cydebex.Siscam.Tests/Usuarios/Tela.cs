@@ -13,6 +13,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
@@ -28,6 +29,18 @@ namespace Cydebex.Siscam.Tests.Usuarios
         public static UsuarioModel Entrar(IServiceLocator sl)
         {
             return Documentos.Apoio.Entrar(sl);
+        }
+
+        /// <summary>
+        /// As Entrar, with the user of login logged in instead of the administrator.
+        /// </summary>
+        public static UsuarioModel Entrar(IServiceLocator sl, string login)
+        {
+            Entrar(sl);
+            var usuario = sl.Get<IRepositorio<UsuarioModel>>().CarregarPeloLogin(login);
+            sl.Bind(l => usuario, ServiceLocatorReuse.Singleton);
+            sl.Get<PermissaoService>().Login(usuario);
+            return usuario;
         }
 
         public static void Executar<T>(IServiceLocator sl, TipoModulo modulo, Action<T> carregar, params Func<Formulario<T>, bool>[] passos) where T : BaseView

@@ -571,6 +571,36 @@ namespace Cydebex.Siscam.Tests.Usuarios
         }
 
         [Fact]
+        public void Auditoria_UsuarioSemAPermissao_ListaSoAsSuasEntradas()
+        {
+            var nome = Nome("GRUPO AUDITADO");
+            var login = Nome("a").Replace(" ", "").ToLower();
+            Gravar(new UsuarioModel { Nome = "Sem Auditoria", Login = login, Senha = "x", Ativo = true }, new GrupoModel { Nome = nome + " DO ADMINISTRADOR" });
+            var usuarios = new string[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl, login);
+                var session = sl.Get<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    session.Save(new GrupoModel { Nome = nome + " DO USUARIO" });
+                    transacao.Commit();
+                }
+                Tela.Executar<AuditoriaView>(sl, TipoModulo.Auditorias, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "DescricaoTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        usuarios = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((AuditoriaViewModel)r.DataBoundItem).Dados.Usuario.Login).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { login }, usuarios);
+        }
+
+        [Fact]
         public void Usuarios_SenhasDiferentes_AvisaENaoGrava()
         {
             var login = Nome("d").Replace(" ", "").ToLower();
