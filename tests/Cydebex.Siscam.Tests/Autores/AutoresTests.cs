@@ -1275,6 +1275,30 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Contains("NumeroLegislatura: " + legislatura.Numero, detalhada);
         }
 
+        [Fact]
+        public void Correspondentes_PesquisarSemCargo_ListaOCorrespondente()
+        {
+            // A position of correspondents, so that the Cargo filter lists more than its "Todos".
+            var cargo = new TipoModel { Tipo = Tipo.Cargo, Descricao = Nome("DIRETOR"), Descricoes = "DIRETOR", Ativo = true };
+            var correspondente = new CorrespondenteModel { Nome = Nome("ASSOCIACAO LISTADA"), Entidade = true, Ativo = true };
+            Gravar(cargo, new TipoPorAutorModel { Tipo = cargo, TipoAutor = TipoAutor.Correspondente }, correspondente);
+            var listados = new string[0];
+            using (var sl = Tipos.Tela.Entrar(_programa))
+            {
+                Tela.Executar<Correspondentes.ListarView>(sl, TipoModulo.CorrespondentesLista, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = correspondente.Nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((CorrespondenteViewModel)r.DataBoundItem).Dados.Nome).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { correspondente.Nome }, listados);
+        }
+
         /// <summary>
         /// From the correspondents' list: the detailed report of the selected correspondent holds
         /// it with its phone and contact; its 3-column labels repeat it as asked with the holder

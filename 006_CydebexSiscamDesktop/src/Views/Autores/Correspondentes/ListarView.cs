@@ -128,6 +128,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 			// Preencher filters by the selected type only when its Id is greater than zero.
 			TipoCorrespondenteListaSource.DataSource = TipoModel.Listar(Session, Tipo.Correspondente, "Todos");
 			CargoListaSource.DataSource = TipoModel.Listar(Session, Tipo.Cargo, TipoAutor, "Todos");
+			// Mono leaves the combo unselected once the list holds more than the placeholder, while
+			// it shows "Todos", which Preencher would then take as typed text.
+			CargoComboBox.SelectedIndex = 0;
 
             CorrespondenteViewSource.ServiceLocator = ServiceLocator;
             CorrespondenteFavoritoViewSource.ServiceLocator = ServiceLocator;
