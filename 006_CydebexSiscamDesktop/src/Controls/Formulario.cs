@@ -7,6 +7,8 @@
  * restores and activates its owner.
  */
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Desktop.Views;
@@ -146,8 +148,31 @@ namespace Cydebex.Siscam.Desktop.Controls
                 var datetime = control as DateTextBox;
                 if (datetime != null && datetime.ContextMenu == null) datetime.ContextMenu = _menuControlePrazos;
 
+                // Mono's combo cell shows the value it holds (an Id), not its list item's text.
+                var grade = control as DataGridView;
+                if (grade != null && Environment.OSVersion.Platform != PlatformID.Win32NT) grade.CellFormatting += ComboTexto;
+
                 if (control is CalcularPrazosView) continue;
                 ControlePrazos(control);
+            }
+        }
+
+        /// <summary>
+        /// A combo column's cell shows the DisplayMember of the list item whose ValueMember is the
+        /// cell's value, as .NET's combo cell does; a value with no item is left as it is.
+        /// </summary>
+        private static void ComboTexto(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var coluna = ((DataGridView)sender).Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            if (coluna == null || e.Value == null || e.FormattingApplied || !(coluna.DataSource is IList)) return;
+            Func<object, string, string> membro = (item, nome) =>
+                (string.IsNullOrEmpty(nome) ? item : TypeDescriptor.GetProperties(item)[nome]?.GetValue(item)) + string.Empty;
+            foreach (var item in (IList)coluna.DataSource)
+            {
+                if (membro(item, coluna.ValueMember) != e.Value + string.Empty) continue;
+                e.Value = membro(item, coluna.DisplayMember);
+                e.FormattingApplied = true;
+                return;
             }
         }
     }

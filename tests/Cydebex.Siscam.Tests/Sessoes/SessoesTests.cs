@@ -258,6 +258,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             var vereador = NovoVereador();
             var momento = NovoTipo(Tipo.MomentoFrequencia);
             var presente = NovoTipo(Tipo.PresencaFrequencia);
+            object presencaListada = null;
             NaLista(sessao, TipoModulo.SessoesLista,
                 f =>
                 {
@@ -277,6 +278,8 @@ namespace Cydebex.Siscam.Tests.Sessoes
                     Tela.Escolher<AutorViewModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasAutorComboBox"), w => w.Id == vereador.Id);
                     Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FrequenciasPresencaComboBox"), w => w.Id == presente.Id);
                     ((ToolStripSplitButton)Tela.Item(cadastro, "FrequenciasAcoesIncluirToolSplitButton")).PerformButtonClick();
+                    // The presence column names the presence, as the combo column shows its item.
+                    presencaListada = Tela.Campo<DataGridView>(cadastro, "FrequenciasListaGridView").Rows[0].Cells["presencaDataGridViewTextBoxColumn"].FormattedValue;
                     Tela.Campo<Button>(cadastro, "OkButton").PerformClick();
                     cadastro.ParentForm.Close();
                     return true;
@@ -292,6 +295,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 Assert.Equal(vereador.Id, frequencia.Autor.Id);
                 Assert.Equal(presente.Id, frequencia.Presenca.Id);
             }
+            Assert.Equal(presente.Descricao, presencaListada);
         }
 
         /// <summary>
