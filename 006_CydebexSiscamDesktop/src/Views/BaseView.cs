@@ -245,8 +245,12 @@ using Cydebex.Siscam.Texto;
         }
 
         protected void ShowNotifyIconBalloonTip(ToolTipIcon icon, string message) {
-            // Uses the application's NotifyIcon taken from the locator, so it can be called from
-            // worker threads without touching this control.
+            // Uses the application's NotifyIcon taken from the locator. Mono shows no balloon
+            // raised on a thread without a message loop, so a worker's is raised on this view's.
+            if (InvokeRequired) {
+                BeginInvoke((Action)(() => ShowNotifyIconBalloonTip(icon, message)));
+                return;
+            }
             ServiceLocator.Get<NotifyIcon>().ShowBalloonTip(0, string.Empty, message, icon);
         }
 

@@ -426,6 +426,74 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// A batch whose items fail (the publication's edition typed with a letter, two documents
+        /// selected): the error of the batch's worker reaches the user as a balloon, shown by the
+        /// list's own thread.
+        /// </summary>
+        [Fact]
+        public void PreencherPublicacao_EdicaoInvalida_OErroDoLoteAparece()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            TipoModel veiculo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Portaria " + sufixo);
+                tipo.Flags.TemPublicacoes = true;
+                veiculo = new TipoModel { Tipo = Tipo.Veiculo, Descricao = "Jornal " + sufixo, Descricoes = "Jornais " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(veiculo);
+                for (var i = 1; i <= 2; i++)
+                {
+                    var documento = new DocumentoModel(tipo, i, new DateTime(DateTime.Today.Year, 1, i)) { Assunto = "Publicação " + sufixo };
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            var erro = Record.Exception(() => int.Parse("12a")).Message;
+            var mostrado = false;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    switch (passo++)
+                    {
+                        case 0:
+                            CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                            CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                            formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripMenuItem>(lista, "OperacoesPreencherPublicacaoMenuItem").PerformClick()));
+                            return false;
+                        case 1:
+                            var publicacoes = Application.OpenForms.OfType<Formulario<PublicacoesView>>().SingleOrDefault();
+                            if (publicacoes == null)
+                            {
+                                passo--;
+                                return false;
+                            }
+                            Tipos.Tela.Escolher<TipoModel>(ProgramaFixture.Controle<ComboBox>(publicacoes, "PublicacoesVeiculoComboBox"), f => f.Id == veiculo.Id);
+                            ProgramaFixture.Controle<DateTextBox>(publicacoes, "PublicacoesDataTextBox").Text = DateTime.Today.ToString("dd/MM/yyyy");
+                            ProgramaFixture.Controle<RegexMaskedTextBox>(publicacoes, "PublicacoesEdicaoTextBox").Text = "12a";
+                            ProgramaFixture.Controle<Button>(publicacoes, "AplicarButton").PerformClick();
+                            return false;
+                        default:
+                            mostrado |= Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "BalloonWindow" && !f.InvokeRequired && f.Text == erro);
+                            return mostrado || passo > 25;
+                    }
+                });
+            }
+
+            Assert.True(mostrado);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.False(session.Query<PublicacaoModel>().Any(w => w.Documento.TipoDocumento.Id == tipo.Id));
+        }
+
+        /// <summary>
         /// Two documents selected in the list of a type with classifications: Preencher
         /// Classificação opens the batch screen, which adds the classification chosen to both.
         /// </summary>
