@@ -483,7 +483,8 @@ namespace Cydebex.Siscam.Tests.Documentos
                             return false;
                         default:
                             mostrado |= Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "BalloonWindow" && !f.InvokeRequired && f.Text == erro);
-                            return mostrado || passo > 25;
+                            // Done once the batch screen and its progress window closed.
+                            return (mostrado || passo > 25) && Application.OpenForms.Cast<Form>().All(f => f == formulario || f.GetType().Name == "BalloonWindow" || f.InvokeRequired);
                     }
                 });
             }

@@ -645,9 +645,10 @@ namespace Cydebex.Siscam.Tests.Usuarios
                 {
                     // The login window as the main window opens it, a dialog over it; the change
                     // fields are filled a tick after they open, once the window has been laid out.
+                    // A main window of its own (the program's one is the process's single instance).
                     ProgramaFixture.Executar(() =>
                     {
-                        var formulario = sl.Get<Formulario<PrincipalView>>(TipoModulo.Principal);
+                        var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
                         formulario.Controle.Carregar();
                         return formulario;
                     }, f =>
