@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -276,6 +277,56 @@ namespace Cydebex.Siscam.Tests.Usuarios
         }
 
         [Fact]
+        public void Favoritos_ExcluirOUltimo_ApagaEAJanelaPrincipalDeixaDeMostrar()
+        {
+            var fase = 0;
+            var excluido = 0L;
+            var descricao = string.Empty;
+            var noMenu = new List<bool>();
+            using (var sl = _programa.NovoEscopo())
+            {
+                var usuario = Tela.Entrar(sl);
+                // Two new favourites, so that the last row is not the first.
+                var favoritos = Ler(s => s.Query<ModuloMenuFavoritoModel>().Select(w => w.ModuloMenu.Id).ToList());
+                foreach (var menu in Ler(s => s.Query<ModuloMenuModel>().Where(w => !w.Oculto).ToList()).Where(m => !favoritos.Contains(m.Id)).Take(2))
+                    Gravar(new ModuloMenuFavoritoModel { ModuloMenu = menu, Usuario = usuario });
+                var principal = new PrincipalView(sl) { Usuario = usuario };
+                Func<bool> mostra = () => ((ToolStripMenuItem)Tela.Controle<MenuStrip>(principal, "PrincipalMenu").Items["FAVORITOS"])?
+                    .DropDownItems.Cast<ToolStripItem>().Any(i => i.Text == descricao) == true;
+                Tela.Executar<FavoritosView>(sl, TipoModulo.Favoritos, v => v.Carregar(principal),
+                    f =>
+                    {
+                        switch (fase)
+                        {
+                            case 0:
+                                var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                                var ultimo = grade.Rows[grade.Rows.Count - 1];
+                                excluido = ((ModuloMenuFavoritoModel)ultimo.DataBoundItem).Id;
+                                descricao = ((ModuloMenuFavoritoModel)ultimo.DataBoundItem).Descricao;
+                                principal.CarregarFavoritos();
+                                noMenu.Add(mostra());
+                                grade.CurrentCell = ultimo.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                fase = 1;
+                                f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesExcluirToolButton")));
+                                return false;
+                            case 1:
+                                var confirmacao = Application.OpenForms.OfType<DeleteForm>().FirstOrDefault();
+                                if (confirmacao == null) return false;
+                                Tela.Controle<Button>(confirmacao, "SimButton").PerformClick();
+                                fase = 2;
+                                return false;
+                            default:
+                                noMenu.Add(mostra());
+                                return true;
+                        }
+                    });
+            }
+
+            Assert.Null(Ler(s => s.Get<ModuloMenuFavoritoModel>(excluido)));
+            Assert.Equal(new List<bool> { true, false }, noMenu);
+        }
+
+        [Fact]
         public void MensagemAviso_Salvar_GravaAMensagemNaConfiguracao_VaziaAvisa()
         {
             var mensagem = Nome("Arquivos com dados pessoais: marque como protegido");
@@ -520,6 +571,36 @@ namespace Cydebex.Siscam.Tests.Usuarios
         }
 
         [Fact]
+        public void Auditoria_UsuarioSemAPermissao_ListaSoAsSuasEntradas()
+        {
+            var nome = Nome("GRUPO AUDITADO");
+            var login = Nome("a").Replace(" ", "").ToLower();
+            Gravar(new UsuarioModel { Nome = "Sem Auditoria", Login = login, Senha = "x", Ativo = true }, new GrupoModel { Nome = nome + " DO ADMINISTRADOR" });
+            var usuarios = new string[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl, login);
+                var session = sl.Get<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    session.Save(new GrupoModel { Nome = nome + " DO USUARIO" });
+                    transacao.Commit();
+                }
+                Tela.Executar<AuditoriaView>(sl, TipoModulo.Auditorias, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "DescricaoTextBox").Text = nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        usuarios = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((AuditoriaViewModel)r.DataBoundItem).Dados.Usuario.Login).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { login }, usuarios);
+        }
+
+        [Fact]
         public void Usuarios_SenhasDiferentes_AvisaENaoGrava()
         {
             var login = Nome("d").Replace(" ", "").ToLower();
@@ -549,54 +630,70 @@ namespace Cydebex.Siscam.Tests.Usuarios
             var login = Nome("t").Replace(" ", "").ToLower();
             Gravar(new UsuarioModel { Nome = "Troca Senha", Login = login, Senha = "velha", Ativo = true, ForcarTrocaSenha = true });
             var abertos = new List<bool>();
-            var resultado = DialogResult.None;
+            var entrou = false;
             var passo = 0;
+            var erros = new List<Exception>();
+            ThreadExceptionEventHandler anotar = (sender, args) => erros.Add(args.Exception);
             using (var sl = _programa.NovoEscopo())
             {
                 var configuracao = sl.Get<Configuracao2>();
                 var anterior = configuracao.SenhasCriptografadas;
                 configuracao.SenhasCriptografadas = true;
+                // As Program.Main does, an error of the windows' loop is handled (there it is shown).
+                Application.ThreadException += anotar;
                 try
                 {
+                    // The login window as the main window opens it, a dialog over it; the change
+                    // fields are filled a tick after they open, once the window has been laid out.
+                    // A main window of its own (the program's one is the process's single instance).
                     ProgramaFixture.Executar(() =>
                     {
-                        var formulario = new Formulario<LoginView>(sl, TipoModulo.Login) { Text = "Login" };
+                        var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
                         formulario.Controle.Carregar();
-                        formulario.FormClosed += (sender, args) => resultado = ((Form)sender).DialogResult;
                         return formulario;
                     }, f =>
                     {
+                        if (ProgramaFixture.Notificando(f)) return false;
+                        var janela = Application.OpenForms.OfType<Formulario<LoginView>>().FirstOrDefault();
+                        // Done once the login window is gone: entered when the menu shows. A login lost
+                        // to an error leaves Mono's main window disabled, closed only by ending its loop.
+                        if (janela == null && passo > 0 && passo < 3) Application.ExitThread();
+                        if (janela == null) return passo > 0 && (passo < 3 || (entrou = Tela.Controle<MenuStrip>(f, "PrincipalMenu").Visible));
                         switch (passo++)
                         {
                             case 0:
-                                Tela.Controle<TextBox>(f, "UsuarioTextBox").Text = login;
-                                Tela.Controle<TextBox>(f, "SenhaTextBox").Text = "velha";
-                                Tela.Controle<Button>(f, "EntrarButton").PerformClick();
+                                Tela.Controle<TextBox>(janela, "UsuarioTextBox").Text = login;
+                                Tela.Controle<TextBox>(janela, "SenhaTextBox").Text = "velha";
+                                Tela.Controle<Button>(janela, "EntrarButton").PerformClick();
+                                return false;
+                            case 1:
                                 // The forced change opens the new password fields instead of entering.
-                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked && f.Visible);
-                                Tela.Controle<TextBox>(f, "NovaSenhaTextBox").Text = "nova1";
-                                Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "nova2";
-                                Tela.Controle<Button>(f, "SalvarButton").PerformClick();
-                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked);
-                                Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "nova1";
-                                Tela.Controle<Button>(f, "SalvarButton").PerformClick();
-                                abertos.Add(Tela.Controle<CheckBox>(f, "AlterarSenhaCheckBox").Checked);
-                                Tela.Controle<Button>(f, "EntrarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(janela, "AlterarSenhaCheckBox").Checked && janela.Visible);
+                                Tela.Controle<TextBox>(janela, "NovaSenhaTextBox").Text = "nova1";
+                                Tela.Controle<TextBox>(janela, "ConfirmarSenhaTextBox").Text = "nova2";
+                                Tela.Controle<Button>(janela, "SalvarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(janela, "AlterarSenhaCheckBox").Checked);
+                                Tela.Controle<TextBox>(janela, "ConfirmarSenhaTextBox").Text = "nova1";
+                                Tela.Controle<Button>(janela, "SalvarButton").PerformClick();
+                                abertos.Add(Tela.Controle<CheckBox>(janela, "AlterarSenhaCheckBox").Checked);
                                 return false;
                             default:
+                                Tela.Controle<Button>(janela, "EntrarButton").PerformClick();
                                 return false;
                         }
                     });
                 }
                 finally
                 {
+                    Application.ThreadException -= anotar;
                     configuracao.SenhasCriptografadas = anterior;
                 }
+                Assert.Empty(erros.Select(e => e.Message));
+                Assert.Equal(new List<bool> { true, true, false }, abertos);
+                Assert.True(entrou);
                 Assert.Equal(login, sl.Get<UsuarioModel>().Login);
             }
 
-            Assert.Equal(new List<bool> { true, true, false }, abertos);
-            Assert.Equal(DialogResult.OK, resultado);
             var gravado = Ler(s => s.Query<UsuarioModel>().Single(w => w.Login == login));
             Assert.False(gravado.ForcarTrocaSenha);
             Assert.NotEqual("nova1", gravado.Senha);
