@@ -14,6 +14,8 @@ export MONO_IOMAP=all
 # writes its text in the locale's encoding (UTF-8): the locale is generated when missing.
 locale -a | grep -x pt_BR.utf8 >/dev/null || { sed -i 's/^# *\(pt_BR.UTF-8 UTF-8\)/\1/' /etc/locale.gen; locale-gen; }
 export LANG=pt_BR.UTF-8
+# With no sound card, the system sounds go to ALSA's null device (.ci/alsa-null.conf).
+[ -e /proc/asound/cards ] || export ALSA_CONFIG_PATH="$PWD/.ci/alsa-null.conf"
 servicos=()
 for s in CepServico ServicosProtocolo Integracao1Doc; do
   mono "stubs/$s/bin/Debug/$s.exe" >/dev/null 2>&1 &
