@@ -52,12 +52,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
             sl.Get<IRepositorio<TipoNumeracaoModel>>().Salvar(anual);
             var tipo = new TipoDocumentoModel { Descricao = descricao, Descricoes = descricao + "s", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
-            sl.Get<IRepositorio<TipoDocumentoModel>>().Salvar(tipo);
-            var modulo = new ModuloModel { Nome = tipo.Descricoes, Tipo = TipoModulo.DocumentosLista, Filho = false, Ativo = true };
-            sl.Get<IRepositorio<ModuloModel>>().Salvar(modulo);
-            tipo.ModuloVinculo = new ModuloTipoDocumentoModel { TipoDocumento = tipo, Modulo = modulo };
-            sl.Get<IRepositorio<ModuloTipoDocumentoModel>>().Salvar(tipo.ModuloVinculo);
-            modulo.TipoDocumentoVinculo = tipo.ModuloVinculo;
+            BancoDadosFixture.SalvarTipoDocumento(sl.Get<NHibernate.ISession>(), tipo);
             return tipo;
         }
     }
