@@ -1,7 +1,8 @@
 /*
  * Sends text straight to a printer, past the driver's page rendering, as label printers that read
- * their own command language need. The text goes as the system's ANSI bytes: on Windows as a RAW
- * job through the print spooler (winspool), elsewhere through CUPS ("lp -o raw").
+ * their own command language need. The text goes as single-byte characters, one byte each (the
+ * system's ANSI code page on Windows, Windows-1252 elsewhere): on Windows as a RAW job through the
+ * print spooler (winspool), elsewhere through CUPS ("lp -o raw").
  */
 using System;
 using System.Diagnostics;
@@ -12,6 +13,14 @@ namespace Cydebex.Siscam.Desktop.Servicos
 {
     public static class RawPrinterHelper
     {
+        /// <summary>
+        /// The single-byte encoding the text carries the printer's bytes in: the system's ANSI code
+        /// page on Windows; elsewhere, where the system's may be UTF-8, Windows-1252.
+        /// </summary>
+        public static readonly Encoding Codificacao = Environment.OSVersion.Platform == PlatformID.Win32NT
+            ? Encoding.Default
+            : Encoding.GetEncoding(1252);
+
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         private class DocInfo
         {
@@ -43,7 +52,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
         public static bool SendStringToPrinter(string impressora, string texto)
         {
-            var dados = Encoding.Default.GetBytes(texto);
+            var dados = Codificacao.GetBytes(texto);
             return Environment.OSVersion.Platform == PlatformID.Win32NT
                 ? EnviarSpooler(impressora, dados)
                 : EnviarCups(impressora, dados);

@@ -170,11 +170,12 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 documentoModel, true);
 
             // Each copy is a separate raw send of the same text, because the printer's copy count
-            // is not applied to raw jobs here.
+            // is not applied to raw jobs here. The text goes in the chosen code page, its bytes
+            // carried as the raw printer's single-byte characters.
             for (int i = 0; i < pd.PrinterSettings.Copies; i++)
                 RawPrinterHelper.SendStringToPrinter(
                     pd.PrinterSettings.PrinterName,
-                    texto);
+                    RawPrinterHelper.Codificacao.GetString(encoding.GetBytes(texto)));
         }
 
         /// <summary>
@@ -316,9 +317,10 @@ namespace Cydebex.Siscam.Desktop.Servicos
                     camposEspeciais.Add("$DATAPRAZO$", t.DataPrazoValor());
                 }
 
-                // The template itself is always read with the system ANSI code page; Codificacao
-                // is applied only to the substituted values below.
-                string tiposCampos = Encoding.Default.GetString(etiquetaTermica.Codigo);
+                // The template itself is always read with the raw printer's single-byte code page
+                // (the system ANSI code page on Windows), so its bytes go out as they are;
+                // Codificacao is applied only to the substituted values below.
+                string tiposCampos = RawPrinterHelper.Codificacao.GetString(etiquetaTermica.Codigo);
 
                 Encoding destino;
                 switch (etiquetaTermica.Codificacao)
@@ -337,9 +339,9 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 }
 
                 // Each value has its quotes removed, is encoded in the target code page, and those
-                // bytes are reread as ANSI characters. On a Windows-1252 system, for example, 'ç'
-                // (0xE7) becomes byte 0x87 under code page 850, so the string carries the
-                // Windows-1252 character for 0x87.
+                // bytes are reread in the raw printer's single-byte code page. With Windows-1252,
+                // for example, 'ç' (0xE7) becomes byte 0x87 under code page 850, so the string
+                // carries the Windows-1252 character for 0x87.
                 foreach (KeyValuePair<string, string> campo in camposEspeciais)
                 {
                     string valor = campo.Value + string.Empty;
@@ -355,7 +357,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                     // still find them intact.
                     tiposCampos = tiposCampos.Replace(
                         campo.Key,
-                        Encoding.Default.GetString(bytes));
+                        RawPrinterHelper.Codificacao.GetString(bytes));
                 }
 
                 // Each multi-line pass takes the field's raw value (quotes are removed inside
@@ -368,7 +370,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "ASSUNTO",
                     etiquetaTermica.Caracteres,
                     "Assunto: ");
@@ -382,7 +384,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 // begins with "Obs.: ".
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "OBSERVACOES",
                     etiquetaTermica.Caracteres,
                     string.Empty);
@@ -394,7 +396,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "OBS",
                     etiquetaTermica.Caracteres,
                     "Obs.: ");
@@ -408,7 +410,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 // first labelled and the second without a label.
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "PROTOCOLOOBS",
                     etiquetaTermica.Caracteres,
                     "Obs.: ");
@@ -420,7 +422,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "PROTOCOLOOBSERVACOES",
                     etiquetaTermica.Caracteres,
                     string.Empty);
@@ -432,7 +434,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "DOCUMENTO",
                     etiquetaTermica.Caracteres,
                     string.Empty);
@@ -444,7 +446,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "AUTORIA",
                     etiquetaTermica.Caracteres,
                     "Autoria: ");
@@ -458,7 +460,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 // CLASSIFICACAO families.
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "AUTORIA2",
                     etiquetaTermica.Caracteres,
                     string.Empty);
@@ -470,7 +472,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "NOMEPOLITICO",
                     etiquetaTermica.Caracteres,
                     "Nome Político: ");
@@ -482,7 +484,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "CLASSIFICACAO",
                     etiquetaTermica.Caracteres,
                     "Classificação: ");
@@ -494,7 +496,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
                 tiposCampos = TrocarTextoMultiLinha(
                     tiposCampos,
-                    Encoding.Default.GetString(txt),
+                    RawPrinterHelper.Codificacao.GetString(txt),
                     "CLASSIFICACAO2",
                     etiquetaTermica.Caracteres,
                     string.Empty);

@@ -1022,10 +1022,13 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// <summary>
         /// A document with a pending signature, signed from its list (Assinar os não assinados)
         /// with its author's stored certificate (PKCS#12, through part 002's signing): the
-        /// signature is no longer pending but signed and the file gets its key.
+        /// signature is no longer pending but signed and the file gets its key. Of a type a user
+        /// makes, or of the first rows' type Documento as a fresh database has it.
         /// </summary>
-        [Fact]
-        public void AssinaturaPendente_AssinadaComOCertificadoDoAutor()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AssinaturaPendente_AssinadaComOCertificadoDoAutor(bool primeirosRegistros)
         {
             const string senha = "s3nh@";
             var sufixo = Apoio.Sufixo();
@@ -1036,10 +1039,15 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 Apoio.Entrar(sl);
-                tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
-                tipo.Flags.TemAutorias = true;
-                // The signature's text names the type with its connector, as the type editor stores it.
-                tipo.Conector = "da";
+                if (primeirosRegistros)
+                    tipo = sl.Get<NHibernate.ISession>().Query<TipoDocumentoModel>().Single(w => w.Descricao == "Documento");
+                else
+                {
+                    tipo = Apoio.NovoTipoDocumento(sl, "Indicação " + sufixo);
+                    tipo.Flags.TemAutorias = true;
+                    // The signature's text names the type with its connector, as the type editor stores it.
+                    tipo.Conector = "da";
+                }
                 var partido = new PartidoModel { Sigla = "S" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
                 sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
                 vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "Signatária " + sufixo, Apelido = "Sig", Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' };
@@ -1047,7 +1055,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 var pfx = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "certificado-" + sufixo + ".pfx");
                 System.IO.File.WriteAllBytes(pfx, Texto.Arquivos.Certificado(senha));
                 sl.Get<IRepositorio<ArquivoAutorModel>>().Salvar(new ArquivoAutorModel { Caminho = pfx, Descricao = "Certificado", Autor = vereador, TipoArquivo = TipoArquivoAutor.Certificado, EmBanco = true });
-                documento = new DocumentoModel(tipo, 5, new DateTime(DateTime.Today.Year, 1, 10)) { Assunto = "Assinatura " + sufixo };
+                documento = new DocumentoModel(tipo, new Random().Next(100000, 999999), new DateTime(DateTime.Today.Year, 1, 10)) { Assunto = "Assinatura " + sufixo };
                 documento.AddAutor(vereador);
                 documento.Renomear();
                 sl.Get<DocumentoService>().Salvar(documento);
@@ -1081,6 +1089,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                     Passos(() => Apoio.AbrirLista(sl, tipo),
                     f =>
                     {
+                        Tela.Campo<TextBoxEx>(f.Controls[0], "AssuntoTextBox").Text = documento.Assunto;
                         Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
                         Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
                         // The certificate dialog opens modally, answered at the next steps.

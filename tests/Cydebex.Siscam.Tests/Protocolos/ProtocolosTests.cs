@@ -1019,13 +1019,8 @@ namespace Cydebex.Siscam.Tests.Protocolos
             NovoProtocolo(tipo, assunto);
             var etiqueta = new EtiquetaTermicaModel { Descricao = assunto, Caracteres = 1, Codigo = System.Text.Encoding.ASCII.GetBytes("^XA^FD$ASSUNTO$^FS^FD$NUMEROPROTOCOLO$^FS^XZ") };
             Tela.Gravar(_programa, session => session.Save(etiqueta));
-            var pasta = Path.Combine(Path.GetTempPath(), "siscam-lp-" + Apoio.Sufixo());
-            Directory.CreateDirectory(pasta);
-            var impresso = Path.Combine(pasta, "impresso.txt");
-            File.WriteAllText(Path.Combine(pasta, "lp"), "#!/bin/sh\ncat > '" + impresso + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(pasta, "lp")).WaitForExit();
-            var caminhos = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", pasta + Path.PathSeparator + caminhos);
+            string impresso;
+            var caminhos = Spooler(out impresso);
             try
             {
                 ExecutarProtocolos(tipo,
@@ -1058,7 +1053,70 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 // Taken away again: with a thermal label model, protocolling prints a label.
                 Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
                 Environment.SetEnvironmentVariable("PATH", caminhos);
-                Directory.Delete(pasta, true);
+                Directory.Delete(Path.GetDirectoryName(impresso), true);
+            }
+        }
+
+        /// <summary>
+        /// A thermal or a plain-text label model in each encoding the label screen offers, its own
+        /// text and the protocolled document's $ASSUNTO$ accented, chosen from the list's Etiqueta
+        /// menu on the selected row (the print dialog answered OK): the filled model reaches the
+        /// spooler (the stand-in lp) in the model's encoding, UTF-8 that of the locale the program
+        /// runs in (pt_BR.UTF-8).
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(EtiquetaTermicaModel), CodificacaoEtiquetaTermica.Iso88591, 28591)]
+        [InlineData(typeof(EtiquetaTermicaModel), CodificacaoEtiquetaTermica.Cp850, 850)]
+        [InlineData(typeof(EtiquetaTermicaModel), CodificacaoEtiquetaTermica.Utf8, 65001)]
+        [InlineData(typeof(EtiquetaTextoPlanoModel), CodificacaoEtiquetaTermica.Iso88591, 28591)]
+        [InlineData(typeof(EtiquetaTextoPlanoModel), CodificacaoEtiquetaTermica.Cp850, 850)]
+        [InlineData(typeof(EtiquetaTextoPlanoModel), CodificacaoEtiquetaTermica.Utf8, 65001)]
+        public void Etiqueta_ModeloDaLista_ChegaAoSpoolerNaCodificacaoDoModelo(Type modelo, CodificacaoEtiquetaTermica codificacao, int paginaCodigo)
+        {
+            var encoding = System.Text.Encoding.GetEncoding(paginaCodigo);
+            var tipo = NovoTipoProtocolado();
+            var assunto = "Etiqueta Ação " + Apoio.Sufixo();
+            NovoProtocolo(tipo, assunto);
+            var etiqueta = (EtiquetaModel)Activator.CreateInstance(modelo);
+            etiqueta.Descricao = assunto;
+            etiqueta.Codificacao = codificacao;
+            etiqueta.Codigo = encoding.GetBytes("^XA^FDCâmara^FS^FD$ASSUNTO$^FS^XZ");
+            // The thermal model's line width, as its parameters set it (the plain-text model has none).
+            etiqueta.Parametros = "Caracteres=1";
+            Tela.Gravar(_programa, session =>
+            {
+                // The connector the model's document variables read ("do Ofício").
+                session.Get<TipoDocumentoModel>(tipo.Id).Conector = "do";
+                session.Save(etiqueta);
+            });
+            string impresso;
+            var caminhos = Spooler(out impresso);
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        var item = ((ToolStripDropDownItem)Tela.Item(formulario, "AcoesEtiquetaToolDropDownButton")).DropDownItems.Cast<ToolStripItem>().Single(f => f.Text == assunto);
+                        // The print dialog is modal: opened outside this step, answered by the next.
+                        formulario.BeginInvoke((Action)item.PerformClick);
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        var impressao = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
+                        if (impressao == null) return false;
+                        Todos(impressao).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                        return true;
+                    },
+                    formulario => File.Exists(impresso) && Application.OpenForms.Cast<Form>().All(f => f.Text != "Print"));
+                Assert.Equal(encoding.GetBytes("^XA^FDCâmara^FS^FD" + assunto + "^FS^XZ"), File.ReadAllBytes(impresso));
+            }
+            finally
+            {
+                // Taken away again: with a thermal label model, protocolling prints a label.
+                Tela.Gravar(_programa, session => session.Delete(session.Get<EtiquetaModel>(etiqueta.Id)));
+                Environment.SetEnvironmentVariable("PATH", caminhos);
+                Directory.Delete(Path.GetDirectoryName(impresso), true);
             }
         }
 
@@ -1076,13 +1134,8 @@ namespace Cydebex.Siscam.Tests.Protocolos
             var ano = DateTime.Today.Year;
             var etiqueta = new EtiquetaTermicaModel { Descricao = assunto, Caracteres = 1, Codigo = System.Text.Encoding.ASCII.GetBytes("^XA^FD$ASSUNTO$^FS^FD$NUMEROPROTOCOLO$^FS^XZ") };
             Tela.Gravar(_programa, session => session.Save(etiqueta));
-            var pasta = Path.Combine(Path.GetTempPath(), "siscam-lp-" + Apoio.Sufixo());
-            Directory.CreateDirectory(pasta);
-            var impresso = Path.Combine(pasta, "impresso.txt");
-            File.WriteAllText(Path.Combine(pasta, "lp"), "#!/bin/sh\ncat >> '" + impresso + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(pasta, "lp")).WaitForExit();
-            var caminhos = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", pasta + Path.PathSeparator + caminhos);
+            string impresso;
+            var caminhos = Spooler(out impresso);
             var anterior = ImprimirEtiquetaAposProtocolar(true);
             var passo = 0;
             var impressoes = 0;
@@ -1157,9 +1210,25 @@ namespace Cydebex.Siscam.Tests.Protocolos
                 Environment.SetEnvironmentVariable("PATH", caminhos);
             }
             var texto = File.ReadAllText(impresso);
-            Directory.Delete(pasta, true);
+            Directory.Delete(Path.GetDirectoryName(impresso), true);
             Assert.Equal(1, impressoes);
             Assert.Equal("^XA^FD" + assunto + "^FS^FD" + ano + "00031^FS^XZ", texto);
+        }
+
+        /// <summary>
+        /// No printer here: a stand-in lp, put first on the PATH, appends what the spooler is given
+        /// to the file impresso names, in a folder of its own; gives the PATH it replaced.
+        /// </summary>
+        private static string Spooler(out string impresso)
+        {
+            var pasta = Path.Combine(Path.GetTempPath(), "siscam-lp-" + Apoio.Sufixo());
+            Directory.CreateDirectory(pasta);
+            impresso = Path.Combine(pasta, "impresso.txt");
+            File.WriteAllText(Path.Combine(pasta, "lp"), "#!/bin/sh\ncat >> '" + impresso + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(pasta, "lp")).WaitForExit();
+            var caminhos = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", pasta + Path.PathSeparator + caminhos);
+            return caminhos;
         }
 
         /// <summary>

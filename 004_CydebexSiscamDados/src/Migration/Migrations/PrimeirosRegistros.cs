@@ -105,14 +105,15 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
         };
 
         /// <summary>
-        /// Document type, its plural, the list module that opens it and its Sigla; each is numbered yearly.
+        /// Document type, its plural, the list module that opens it, its Sigla and its Conector (the
+        /// document variables read it, as "do Documento"); each is numbered yearly.
         /// </summary>
         private static readonly object[][] TiposDocumentos =
         {
-            new object[] { "Documento", "Documentos", TipoModulo.DocumentosLista, "DOC" },
-            new object[] { "Contrato", "Contratos", TipoModulo.ContratosLista, "CT" },
-            new object[] { "Licitação", "Licitações", TipoModulo.LicitacoesLista, "LIC" },
-            new object[] { "Solicitação de Viagem", "Solicitações de Viagem", TipoModulo.SolicitacoesViagemLista, "SV" },
+            new object[] { "Documento", "Documentos", TipoModulo.DocumentosLista, "DOC", "do" },
+            new object[] { "Contrato", "Contratos", TipoModulo.ContratosLista, "CT", "do" },
+            new object[] { "Licitação", "Licitações", TipoModulo.LicitacoesLista, "LIC", "da" },
+            new object[] { "Solicitação de Viagem", "Solicitações de Viagem", TipoModulo.SolicitacoesViagemLista, "SV", "da" },
         };
 
         public override void Up(Configuration configuration, DbConnection connection)
@@ -164,9 +165,9 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
                     (int)Tipo.Numeracao, tipoDocumento[1], i + 2, true);
                 Executar(connection, "insert into TipoNumeracao (Id, TipoNumeracao) select Id, @p0 from Tipo where Tipo = @p1 and Descricao = @p2",
                     (int)TipoNumeracao.Anual, (int)Tipo.Numeracao, tipoDocumento[1]);
-                Executar(connection, "insert into TipoDocumento (Id, Sigla, TipoNumeracao, TipoNumeracaoProcesso, TipoNumeracaoProtocolo) " +
-                                     "select d.Id, @p5, n.Id, n.Id, p.Id from Tipo d, Tipo n, Tipo p where d.Tipo = @p0 and d.Descricao = @p1 and n.Tipo = @p2 and n.Descricao = @p3 and p.Tipo = @p2 and p.Descricao = @p4",
-                    (int)Tipo.Documento, tipoDocumento[0], (int)Tipo.Numeracao, tipoDocumento[1], "Anual", tipoDocumento[3]);
+                Executar(connection, "insert into TipoDocumento (Id, Sigla, Conector, TipoNumeracao, TipoNumeracaoProcesso, TipoNumeracaoProtocolo) " +
+                                     "select d.Id, @p5, @p6, n.Id, n.Id, p.Id from Tipo d, Tipo n, Tipo p where d.Tipo = @p0 and d.Descricao = @p1 and n.Tipo = @p2 and n.Descricao = @p3 and p.Tipo = @p2 and p.Descricao = @p4",
+                    (int)Tipo.Documento, tipoDocumento[0], (int)Tipo.Numeracao, tipoDocumento[1], "Anual", tipoDocumento[3], tipoDocumento[4]);
                 Executar(connection, "insert into ModuloTipoDocumento (Versao, TipoDocumento, Modulo) " +
                                      "select 1, d.Id, m.Id from Tipo d, Modulo m where d.Tipo = @p0 and d.Descricao = @p1 and m.Tipo = @p2",
                     (int)Tipo.Documento, tipoDocumento[0], (int)(TipoModulo)tipoDocumento[2]);
