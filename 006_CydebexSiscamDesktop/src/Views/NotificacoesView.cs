@@ -697,6 +697,10 @@ namespace Cydebex.Siscam.Desktop.Views
             }
             
             AutorListaSource.DataSource = autores;
+            // Mono leaves the combo unselected once the list holds more than the placeholder, while
+            // it shows "Todos", which Preencher would then take as typed text. The designer's first
+            // call comes before the combo is bound, with no items yet.
+            if (AutoresAutorComboBox.Items.Count > 0) AutoresAutorComboBox.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -805,6 +809,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 };
                 autorViewModels.AddRange(_autoresLista);
                 AutorListaSource.DataSource = autorViewModels;
+                AutoresAutorComboBox.SelectedIndex = 0;
             }
             else
             {

@@ -1039,6 +1039,10 @@ namespace Cydebex.Siscam.Desktop.Views
             if (descricao != null)
                 list.AddRange(descricao.Tipo == 0 ? _autoresLista.ToList() : _autoresLista.Where(w => w.TipoAutor == descricao.Tipo).ToList());
             AutorListaSource.DataSource = list;
+            // Mono leaves the combo unselected once the list holds more than the placeholder, while
+            // it shows "Todos", which Preencher would then take as typed text. The designer's first
+            // call comes before the combo is bound, with no items yet.
+            if (AutoresAutorComboBox.Items.Count > 0) AutoresAutorComboBox.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -1232,6 +1236,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 var listaAux = new List<AutorViewModel> { new AutorViewModel() };
                 listaAux.AddRange(_autoresLista);
                 AutorListaSource.DataSource = listaAux;
+                AutoresAutorComboBox.SelectedIndex = 0;
             }else TipoAutorListaSource.MoveFirst();
         }
 

@@ -104,6 +104,52 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// A type with two templates (Tabelas > Templates de Documentos): its list's Incluir opens
+        /// the form, and the template chosen in it fills the subject the document is saved with.
+        /// </summary>
+        [Fact]
+        public void IncluirPelaLista_TipoComTemplates_TemplateEscolhidoPreencheOAssunto()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Moção " + sufixo);
+                foreach (var nome in new[] { "Aplauso", "Pesar" })
+                    sl.Get<IRepositorio<TemplateDocumentoModel>>().Salvar(new TemplateDocumentoModel(nome + " " + sufixo, tipo) { Assunto = "Moção de " + nome });
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            Campo<ToolStripButton>(formulario.Controls[0], "AcoesIncluirToolButton").PerformClick();
+                            return false;
+                        default:
+                            var cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().Single().Controle;
+                            Tipos.Tela.Escolher<TemplateDocumentoModel>(Campo<ComboBox>(cadastro, "TemplateComboBox"), w => w.Descricao == "Pesar " + sufixo);
+                            Campo<Button>(cadastro, "OkButton").PerformClick();
+                            cadastro.ParentForm.Close();
+                            return true;
+                    }
+                });
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                Assert.Equal("Moção de Pesar", session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id).Assunto);
+            }
+        }
+
+        /// <summary>
         /// Sets the administrator's "edit included texts" setting as the user settings screen saves
         /// it; gives the value it had.
         /// </summary>

@@ -162,6 +162,64 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// Documentos > Pesquisa de Documentos: a type with authorship searched with no other
+        /// filter lists its two documents, also with inactive authors listed ("Listar todos"), and
+        /// with one of its authors chosen only that author's.
+        /// </summary>
+        [Fact]
+        public void PesquisaDocumentos_TipoComAutorias_ListaTodosEOsDoAutorEscolhido()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            TipoDocumentoModel tipo;
+            PoliticoModel[] vereadores;
+            var achados = new int[3];
+            using (var sl = _programa.NovoEscopo())
+            {
+                tipo = NovoTipoPesquisado(sl, Apoio.Entrar(sl), "Moção", sufixo, out documento);
+                using (var uow = sl.Get<UnidadeTrabalho>())
+                {
+                    tipo.Flags.TemAutorias = true;
+                    var partido = new PartidoModel { Sigla = "M" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
+                    sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                    vereadores = new[] { "Ana", "Bia" }.Select(s => new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = s + " " + sufixo, Apelido = s, Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' }).ToArray();
+                    var segundo = new DocumentoModel(tipo, 2, new DateTime(DateTime.Today.Year, 1, 6)) { Assunto = "Pesquisado " + sufixo };
+                    foreach (var par in new[] { documento, segundo }.Zip(vereadores, (d, v) => new { d, v }))
+                    {
+                        sl.Get<IRepositorio<PoliticoModel>>().Salvar(par.v);
+                        par.d.AddAutor(par.v);
+                        par.d.Renomear();
+                        sl.Get<DocumentoService>().Salvar(par.d);
+                    }
+                    uow.Salvar();
+                }
+            }
+            using (var sl = _programa.NovoEscopo())
+            {
+                Passos(() => Principal(sl),
+                f => ClicarNoMenu(f, TipoModulo.PesquisaDocumentos),
+                f =>
+                {
+                    var pesquisa = Tela.Aberto<PesquisaDocumentosView>();
+                    if (pesquisa == null) return false;
+                    Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(pesquisa, "DocumentoComboBox"), w => w.Texto == tipo.Descricao);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    achados[0] = Tela.Controle<DataGridView>(pesquisa, "ListaGridView").Rows.Count;
+                    Tela.Controle<CheckBox>(pesquisa, "ListarTodosAutoresCheckBox").Checked = true;
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    achados[1] = Tela.Controle<DataGridView>(pesquisa, "ListaGridView").Rows.Count;
+                    Tela.Escolher<AutorViewModel>(Tela.Controle<ComboBox>(pesquisa, "AutoresAutorComboBox"), w => w.Id == vereadores[1].Id);
+                    Tela.Controle<Button>(pesquisa, "PesquisarButton").PerformClick();
+                    achados[2] = Tela.Controle<DataGridView>(pesquisa, "ListaGridView").Rows.Count;
+                    pesquisa.Close();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { 2, 2, 1 }, achados);
+        }
+
+        /// <summary>
         /// The complete process window the menu opens (a window of the view's base type, as the
         /// menu opens its screens).
         /// </summary>

@@ -343,6 +343,49 @@ namespace Cydebex.Siscam.Tests.Protocolos
             }
         }
 
+        /// <summary>
+        /// A dispatch of a councillor, the type's author kind: its list, searched by its subject,
+        /// then in the advanced search by the author kind (Origem) alone, still lists it.
+        /// </summary>
+        private void PesquisarPelaOrigemDoAutor<T>(TipoModulo modulo, TipoProtocoloInternoDados tipoProtocolo, TipoAtribuicao atribuicao) where T : BaseView
+        {
+            var enviado = NovoEnviado(tipoProtocolo, atribuicao);
+            Tela.Gravar(_programa, session =>
+            {
+                var partido = new PartidoModel { Sigla = "O" + enviado.Id, Descricao = "Partido " + enviado.Assunto, Descricoes = "Partidos" };
+                var vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = "Autora " + enviado.Assunto, Apelido = "Autora", Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' };
+                session.Save(partido);
+                session.Save(vereador);
+                session.Save(new TipoDocumentoAutorModel { TipoDocumento = session.Get<TipoDocumentoModel>(enviado.TipoDocumento.Id), TipoAutor = TipoAutor.Vereador });
+                session.Save(new ProtocoloInternoAutorModel { ProtocoloInterno = session.Get<ProtocoloInternoModel>(enviado.Id), Autor = vereador, Iniciativa = AutorIniciativa.Autor });
+            });
+            var listados = -1;
+            ExecutarLista<T>(modulo, enviado, formulario =>
+            {
+                var avancada = Tela.Controle<CheckBox>(formulario, "PesquisaAvancadaCheckBox");
+                avancada.Checked = true;
+                Tela.Escolher<TipoAutorDescricao>(Tela.Controle<ComboBox>(formulario, "AutoresOrigemComboBox"), w => w.Tipo == TipoAutor.Vereador);
+                Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                listados = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count;
+                // The user's stored choice, as it was.
+                avancada.Checked = false;
+                return true;
+            });
+            Assert.Equal(1, listados);
+        }
+
+        [Fact]
+        public void ProtocoloInterno_PesquisarPelaOrigemDoAutor_ListaOEnviado()
+        {
+            PesquisarPelaOrigemDoAutor<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+        }
+
+        [Fact]
+        public void ProtocoloPreliminar_PesquisarPelaOrigemDoAutor_ListaOEnviado()
+        {
+            PesquisarPelaOrigemDoAutor<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
+        }
+
         [Fact]
         public void ProtocoloPreliminar_Deferir_MarcaDeferidoPeloUsuario()
         {

@@ -545,6 +545,53 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.True(apagada());
         }
 
+        /// <summary>
+        /// A notification of a councillor's document, the type's author kind: the advanced search
+        /// by the author kind (Origem) alone lists it.
+        /// </summary>
+        [Fact]
+        public void Notificacoes_PesquisarPelaOrigemDoAutor_ListaANotificacao()
+        {
+            var notificacao = NovaNotificacao();
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Tela.Entrar(sl);
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, Nome("Indicação"));
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Notificacao, TipoDocumento = tipo, Entidade = usuario });
+                sl.Get<IRepositorio<TipoDocumentoAutorModel>>().Salvar(new TipoDocumentoAutorModel { TipoDocumento = tipo, TipoAutor = TipoAutor.Vereador });
+                var partido = new PartidoModel { Sigla = "N" + notificacao.Id, Descricao = Nome("Partido"), Descricoes = "Partidos" };
+                sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
+                var vereador = new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = Nome("Autora"), Apelido = "Autora", Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' };
+                sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
+                var documento = new DocumentoModel(tipo, 1, DateTime.Today) { Assunto = notificacao.Titulo };
+                documento.AddAutor(vereador);
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                sl.Get<ISession>().Get<NotificacaoModel>(notificacao.Id).Documento = documento;
+                uow.Salvar();
+            }
+            var listadas = new long[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<NotificacoesView>(sl, TipoModulo.Notificacao, v => v.Carregar(),
+                    f =>
+                    {
+                        var avancada = Tela.Controle<CheckBox>(f, "PesquisaAvancadaCheckBox");
+                        avancada.Checked = true;
+                        Tipos.Tela.Escolher<TipoAutorDescricao>(Tela.Controle<ComboBox>(f, "AutoresOrigemComboBox"), w => w.Tipo == TipoAutor.Vereador);
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>().Select(IdDaLinha).ToArray();
+                        // The user's stored choice, as it was.
+                        avancada.Checked = false;
+                        return true;
+                    });
+            }
+
+            Assert.Contains(notificacao.Id, listadas);
+        }
+
         [Fact]
         public void Auditoria_PesquisarPorDescricao_ListaOGrupoGravado()
         {

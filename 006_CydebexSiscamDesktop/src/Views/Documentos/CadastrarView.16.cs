@@ -272,6 +272,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         private void TemplatesListaSourceChanged(object sender, EventArgs e)
         {
+            // Mono moves the position while a new list is being bound, when Current throws.
+            if (TemplatesListaSource.Count > 0 && (TemplatesListaSource.Position < 0 || TemplatesListaSource.Position >= TemplatesListaSource.Count)) return;
             var template = TemplatesListaSource.Current as TemplateDocumentoModel;
             // Nothing is applied for a null template or one whose Id is zero or below.
             if (template == null || template.Id <= 0)

@@ -730,6 +730,10 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 			if (TipoAutorListaSource.Current is TipoAutorDescricao tipoAutor)
 				autores.AddRange(tipoAutor.Tipo == TipoAutor.Todos ? _autoresLista.ToList() : _autoresLista.Where(w => w.TipoAutor == tipoAutor.Tipo).ToList());
 			AutorListaSource.DataSource = autores;
+			// Mono leaves the combo unselected once the list holds more than the placeholder, while
+			// it shows "Todos", which Preencher would then take as typed text. The designer's first
+			// call comes before the combo is bound, with no items yet.
+			if (AutoresAutorComboBox.Items.Count > 0) AutoresAutorComboBox.SelectedIndex = 0;
 		}
 
 		/// <summary>
@@ -897,6 +901,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 				autores.Add(new AutorViewModel());
 				autores.AddRange(_autoresLista);
 				AutorListaSource.DataSource = autores;
+				AutoresAutorComboBox.SelectedIndex = 0;
 			}
 			else
 			{

@@ -564,6 +564,10 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             }
 
             this.AutorListaSource.DataSource = viewModels;
+            // Mono leaves the combo unselected once the list holds more than the placeholder, while
+            // it shows "Todos", which Preencher would then take as typed text. The designer's first
+            // call comes before the combo is bound, with no items yet.
+            if (this.AutoresAutorComboBox.Items.Count > 0) this.AutoresAutorComboBox.SelectedIndex = 0;
         }
 
         private void RelatorioDetalhado(ReportClass relatorio, ISession session, List<long> ids)
@@ -740,6 +744,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
                 var viewModels = new List<AutorViewModel> { new AutorViewModel() };
                 viewModels.AddRange(this._autoresLista);
                 this.AutorListaSource.DataSource = viewModels;
+                this.AutoresAutorComboBox.SelectedIndex = 0;
             }
             else
             {
