@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -104,6 +105,39 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal("3", total);
             Assert.Equal(2, primeiraPagina);
             Assert.Equal(1, segundaPagina);
+        }
+
+        /// <summary>
+        /// The document list, as its menu entry opens it, opens at its content's size: its grid
+        /// lies within the window, not cut to a strip.
+        /// </summary>
+        [Fact]
+        public void AbrirLista_GradeDentroDaJanela()
+        {
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + Apoio.Sufixo());
+                uow.Salvar();
+            }
+
+            var janela = Rectangle.Empty;
+            var grade = Rectangle.Empty;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                {
+                    var lista = CadastroDocumentoTests.Campo<DataGridView>(formulario.Controls[0], "DocumentoFavoritoListaGridView");
+                    janela = formulario.ClientRectangle;
+                    grade = formulario.RectangleToClient(lista.RectangleToScreen(lista.ClientRectangle));
+                    return true;
+                });
+            }
+
+            Assert.True(janela.Contains(grade), grade + " fora de " + janela);
         }
 
         /// <summary>

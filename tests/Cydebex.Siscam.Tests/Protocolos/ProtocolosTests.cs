@@ -665,6 +665,8 @@ namespace Cydebex.Siscam.Tests.Protocolos
                     Tela.Controle<RegexMaskedTextBox>(vincular, "NumeroTextBox").Text = "9";
                     Tela.Controle<RegexMaskedTextBox>(vincular, "AnoTextBox").Text = "2024";
                     Tela.Controle<Button>(vincular, "LocalizarButton").PerformClick();
+                    // The window shrinks to the located document's link and buttons, which fill it.
+                    Assert.Equal(vincular.ClientSize, vincular.Controle.Size);
                     vincular.BeginInvoke((Action)(() => Tela.Campo<Button>(vincular.Controle, "ConfirmarButton").PerformClick()));
                     return true;
                 },

@@ -497,6 +497,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (ParentForm != null)
             {
                 ParentForm.Size = Size.Empty;
+                // Mono keeps the empty size, as its AutoSize leaves out a docked view that does not
+                // size itself: the form goes straight to the view's size, held at its MinimumSize.
+                if (Type.GetType("Mono.Runtime") != null) ParentForm.ClientSize = Size;
                 ParentForm.MinimumSize = ParentForm.Size;
             }
             // Places focus in the starting-number field and shows the current sort entries as the

@@ -49,6 +49,9 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
                                        // Mono hands an empty size on to X (BadValue, then the window fails to
                                        // paint): the form goes straight to its content's size, as AutoSize does.
                                        ParentForm.Size = ParentForm.PreferredSize;
+                                       // Mono leaves the docked view at the empty height it was given, so
+                                       // nothing of it shows: it takes the form's client area again.
+                                       Size = ParentForm.ClientSize;
                                    };
             _protocoloInterno = protocoloInterno;
         }
