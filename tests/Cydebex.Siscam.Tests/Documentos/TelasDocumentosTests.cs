@@ -25,6 +25,7 @@ using PlanoClassificacaoView = Cydebex.Siscam.Desktop.Views.Documentos.PlanoClas
 using PermissoesDocumentoView = Cydebex.Siscam.Desktop.Views.Usuarios.PermissoesDocumentoView;
 using LoteEnvioView = Cydebex.Siscam.Desktop.Views.Documentos.LoteEnvioView;
 using AssinaturaDigitalListarView = Cydebex.Siscam.Desktop.Views.AssinaturaDigital.ListarView;
+using AssinaturaDigitalViewModel = Cydebex.Siscam.Desktop.Models.AssinaturaDigitalViewModel;
 
 namespace Cydebex.Siscam.Tests.Documentos
 {
@@ -981,24 +982,18 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
-        /// The pending signatures (menu Assinaturas Pendentes), searched by subject: both
-        /// pending signatures of the document are listed, the tabulated report holds them, and
-        /// one selected is deleted once confirmed.
+        /// A document whose file waits for the signatures of two councillors (Ana, Bia), its
+        /// subject holding sufixo; gives the councillors.
         /// </summary>
-        [Fact]
-        public void AssinaturasPendentes_ListadasRelatorioEExclusao()
+        private static PoliticoModel[] NovasAssinaturasPendentes(IServiceLocator sl, string sufixo, out DocumentoModel documento)
         {
-            var sufixo = Apoio.Sufixo();
-            DocumentoModel documento;
-            PoliticoModel[] vereadores;
-            using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 Apoio.Entrar(sl);
                 var tipo = Apoio.NovoTipoDocumento(sl, "Requerimento " + sufixo);
                 var partido = new PartidoModel { Sigla = "A" + sufixo.Substring(0, 4).ToUpper(), Descricao = "Partido " + sufixo, Descricoes = "Partidos " + sufixo };
                 sl.Get<IRepositorio<PartidoModel>>().Salvar(partido);
-                vereadores = new[] { "Ana ", "Bia " }.Select(n => new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = n + sufixo, Apelido = n.Trim(), Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' }).ToArray();
+                var vereadores = new[] { "Ana ", "Bia " }.Select(n => new PoliticoModel { TipoAutor = TipoAutor.Vereador, Nome = n + sufixo, Apelido = n.Trim(), Legislativo = true, Ativo = true, Partido = partido, Sexo = 'F' }).ToArray();
                 foreach (var vereador in vereadores) sl.Get<IRepositorio<PoliticoModel>>().Salvar(vereador);
                 documento = new DocumentoModel(tipo, 4, new DateTime(DateTime.Today.Year, 1, 9)) { Assunto = "Assinar " + sufixo };
                 documento.Renomear();
@@ -1012,7 +1007,32 @@ namespace Cydebex.Siscam.Tests.Documentos
                     sl.Get<IRepositorio<ArquivoAssinaturaDigitalModel>>().Salvar(new ArquivoAssinaturaDigitalModel { Arquivo = arquivo, Autor = vereador, AssinaturaPendente = true, StatusAssinatura = StatusAssinaturaDigital.Pendente });
                 uow.Salvar();
                 System.IO.File.Delete(caminho);
+                return vereadores;
             }
+        }
+
+        /// <summary>
+        /// The pending signatures' list, as the main menu opens a module.
+        /// </summary>
+        private static Formulario<AssinaturaDigitalListarView> Assinaturas(IServiceLocator sl)
+        {
+            var formulario = new Formulario<AssinaturaDigitalListarView>(sl, TipoModulo.PesquisarAssinaturaDigitalPendente) { Text = "Assinaturas" };
+            formulario.Controle.Carregar();
+            return formulario;
+        }
+
+        /// <summary>
+        /// The pending signatures (menu Assinaturas Pendentes), searched by subject: both
+        /// pending signatures of the document are listed, the tabulated report holds them, and
+        /// one selected is deleted once confirmed.
+        /// </summary>
+        [Fact]
+        public void AssinaturasPendentes_ListadasRelatorioEExclusao()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+                NovasAssinaturasPendentes(sl, sufixo, out documento);
 
             var listadas = -1;
             var restantes = -1;
@@ -1020,13 +1040,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                Passos(() =>
-                {
-                    // As the main menu opens a module.
-                    var formulario = new Formulario<AssinaturaDigitalListarView>(sl, TipoModulo.PesquisarAssinaturaDigitalPendente) { Text = "Assinaturas" };
-                    formulario.Controle.Carregar();
-                    return formulario;
-                },
+                Passos(() => Assinaturas(sl),
                 f =>
                 {
                     Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = sufixo;
@@ -1075,6 +1089,48 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(1, restantes);
             using (var session = Tela.Sessao(_programa))
                 Assert.Equal(1, session.Query<ArquivoAssinaturaDigitalModel>().Count(w => w.Arquivo.Documento.Id == documento.Id));
+        }
+
+        /// <summary>
+        /// A user who is no administrator and may list only the authors he represents
+        /// (AssinarDigitalmenteListarAutoresRepresentacao), representing one of the two
+        /// councillors: with their author kind chosen, only that councillor's signature is listed.
+        /// </summary>
+        [Fact]
+        public void AssinaturasPendentes_UsuarioDaRepresentacao_ListaSoOsSeusAutores()
+        {
+            var sufixo = Apoio.Sufixo();
+            PoliticoModel[] vereadores;
+            using (var sl = _programa.NovoEscopo())
+                vereadores = NovasAssinaturasPendentes(sl, sufixo, out _);
+            var login = "representante" + sufixo;
+            Tela.Gravar(_programa, session =>
+            {
+                var usuario = new UsuarioModel { Nome = "Representante " + sufixo, Login = login, Senha = "x", Ativo = true };
+                var representacao = new ModuloModel { Nome = "Autores da Representação", Tipo = TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao, Ativo = true };
+                session.Save(usuario);
+                session.Save(representacao);
+                session.Save(new AutorUsuarioModel(session.Get<AutorModel>(vereadores[0].Id), usuario));
+                foreach (var modulo in new[] { representacao, session.Query<ModuloModel>().First(w => w.Tipo == TipoModulo.PesquisarAssinaturaDigitalPendente) })
+                    session.Save(new PermissaoModel { Entidade = usuario, Modulo = modulo });
+            });
+            var autores = new long[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Usuarios.Tela.Entrar(sl, login);
+                Passos(() => Assinaturas(sl), f =>
+                {
+                    Tela.Controle<CheckBox>(f, "PesquisaAvancadaCheckBox").Checked = true;
+                    Tela.Escolher<TipoAutorDescricao>(Tela.Controle<ComboBox>(f, "AutoresOrigemComboBox"), w => w.Tipo == TipoAutor.Vereador);
+                    Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = sufixo;
+                    Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                    autores = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                        .Select(r => ((AssinaturaDigitalViewModel)r.DataBoundItem).Dados.Autor.Id).ToArray();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { vereadores[0].Id }, autores);
         }
 
         /// <summary>

@@ -474,6 +474,10 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
                     : _autoresLista.Where( w => w.TipoAutor == descricao.Tipo ).ToList() );
             }
             AutorListaSource.DataSource = autorLista;
+            // Mono leaves the combo unselected once the list holds more than the placeholder, while
+            // it shows "Todos", and Preencher then skips the author filter. Before the combo is bound
+            // it has no items yet.
+            if ( AutoresAutorComboBox.Items.Count > 0 ) AutoresAutorComboBox.SelectedIndex = 0;
         }
 
         /// <summary>
