@@ -311,6 +311,39 @@ namespace Cydebex.Siscam.Tests.Protocolos
         }
 
         /// <summary>
+        /// Receiving a dispatch into a document of another type picked in the form: the form loads
+        /// that type once and is drawn again at its content's size, which the view fills, and the
+        /// document is saved with that type.
+        /// </summary>
+        [Fact]
+        public void ProtocoloInterno_ReceberEmOutroTipo_GravaODocumentoDoTipoEscolhido()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+            var outro = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno).TipoDocumento;
+
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado, formulario =>
+            {
+                Tela.Item(formulario, "AcoesReceberToolButton").PerformClick();
+                return true;
+            }, formulario =>
+            {
+                Tela.Escolher<Vinculo>(Tela.Campo<ComboBox>(Tela.Aberto<ProtocoloInterno.CadastrarView>().Controle, "DocumentoComboBox"), w => w.Id == outro.Id);
+                return true;
+            }, formulario =>
+            {
+                var cadastro = Tela.Aberto<ProtocoloInterno.CadastrarView>();
+                Assert.Equal(cadastro.ClientSize, cadastro.Controle.Size);
+                Tela.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                return true;
+            }, formulario => Tela.Aberto<ProtocoloInterno.CadastrarView>() == null);
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(outro.Id, session.Get<ProtocoloInternoModel>(enviado.Id).Documento?.TipoDocumento.Id);
+            }
+        }
+
+        /// <summary>
         /// The list of internal or preliminary dispatches as the menu opens it, searched by the
         /// dispatch's subject with its row selected, then the given steps.
         /// </summary>

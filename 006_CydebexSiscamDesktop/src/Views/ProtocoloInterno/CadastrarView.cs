@@ -345,6 +345,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             // document, and then a position change must not reload.
             if (vinculo == null || !DocumentoPanel.Visible)
                 return;
+            // Mono raises PositionChanged as Carregar binds the list anew, on the type it just loaded.
+            if (vinculo.Id == _tipoDocumento.Id) return;
             // Reloads the whole screen with the type fetched by the chosen entry's Id, which the
             // protocol's type no longer drives.
             Carregar(_protocoloInterno, Session.Get<TipoDocumentoModel>(vinculo.Id)); 
@@ -356,7 +358,12 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
             MinimumSize = tamanho;
             ParentForm.MinimumSize = tamanho;
             Size = Size.Empty;
-            ParentForm.Size = Size.Empty;
+            // Mono hands an empty size on to X (BadValue, then the window fails to paint): the
+            // form goes straight to its content's size, as AutoSize does.
+            ParentForm.Size = ParentForm.PreferredSize;
+            // Mono leaves the docked view at the empty height it was given, so nothing of it
+            // shows: it takes the form's client area again.
+            Size = ParentForm.ClientSize;
             ResumeLayout(true);
         }
 
