@@ -1116,13 +1116,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
                         cadastro.BeginInvoke((Action)modelo.PerformClick);
                         return true;
                     },
-                    formulario =>
-                    {
-                        var impressao = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
-                        if (impressao == null) return false;
-                        Todos(impressao).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-                        return true;
-                    },
+                    ConfirmarImpressao,
                     formulario => File.Exists(impresso) && Application.OpenForms.Cast<Form>().All(f => f.Text != "Print"));
                 Assert.Equal("^XA^FD" + assunto + "^FS^FD" + DateTime.Today.Year + "00050^FS^XZ", File.ReadAllText(impresso));
             }
@@ -1179,13 +1173,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
                         formulario.BeginInvoke((Action)item.PerformClick);
                         return true;
                     },
-                    formulario =>
-                    {
-                        var impressao = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
-                        if (impressao == null) return false;
-                        Todos(impressao).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-                        return true;
-                    },
+                    ConfirmarImpressao,
                     formulario => File.Exists(impresso) && Application.OpenForms.Cast<Form>().All(f => f.Text != "Print"));
                 Assert.Equal(encoding.GetBytes("^XA^FDCâmara^FS^FD" + assunto + "^FS^XZ"), File.ReadAllBytes(impresso));
             }
@@ -1291,6 +1279,17 @@ namespace Cydebex.Siscam.Tests.Protocolos
             Directory.Delete(Path.GetDirectoryName(impresso), true);
             Assert.Equal(1, impressoes);
             Assert.Equal("^XA^FD" + assunto + "^FS^FD" + ano + "00031^FS^XZ", texto);
+        }
+
+        /// <summary>
+        /// A step: the print dialog (Mono's own) answered OK once it is open.
+        /// </summary>
+        private static bool ConfirmarImpressao(Form formulario)
+        {
+            var impressao = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Text == "Print");
+            if (impressao == null) return false;
+            Todos(impressao).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            return true;
         }
 
         /// <summary>
