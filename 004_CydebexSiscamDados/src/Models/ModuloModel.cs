@@ -51,6 +51,17 @@ namespace Cydebex.Siscam.Dados.Models
         [IsNotAudit]
         public virtual IList<PermissaoModel> Permissoes { get; set; }
 
+        /// <summary>
+        /// Modules under each document type's list module, with their names: PermissaoService.Login
+        /// files their rights under the type's Id (a type's files, routings and models).
+        /// </summary>
+        public static readonly KeyValuePair<TipoModulo, String>[] FilhosDocumento =
+        {
+            new KeyValuePair<TipoModulo, String> ( TipoModulo.DocumentosArquivos, "Arquivos" ),
+            new KeyValuePair<TipoModulo, String> ( TipoModulo.DocumentosTramitacoesLista, "Tramitações" ),
+            new KeyValuePair<TipoModulo, String> ( TipoModulo.DocumentosModelo, "Modelos" ),
+        };
+
         public static ModuloModel EmMemoria ( String nome, TipoModulo tipo )
         {
             // This builds an instance with only Nome and Tipo set. Its Id is 0, so under Equals it

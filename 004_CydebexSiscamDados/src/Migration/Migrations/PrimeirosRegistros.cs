@@ -2,15 +2,18 @@
  * Second migration: the rows a new database needs before the program can start and be used. The
  * ClienteNome setting, the administrator user (login admin, password admin, kept as
  * Configuracao2.GerarSenha keeps it while SenhasCriptografadas is off) in a group, the main menus,
- * one module with its menu entry for each screen the main menu opens, and one yearly numbered
- * document type for each of the four document list modules, which open only with a type (each
- * numbering its documents and processes on a numbering of its own, its protocols on one shared by
- * all); the group may use and link the four types (the document relations offer the types the
- * user's groups may use, the document search those they may link). It runs only on a database
+ * one module with its menu entry for each screen the main menu opens, one module for each right a
+ * screen checks on a module of its own, and one yearly numbered document type for each of the four
+ * document list modules, which open only with a type (each numbering its documents and processes
+ * on a numbering of its own, its protocols on one shared by all), with its files', routings' and
+ * models' modules under its own; the group may use and link the four types (the document relations
+ * offer the types the user's groups may use, the document search those they may link) and use the
+ * modules under another. It runs only on a database
  * without modules, so a database that already has them keeps its own.
  */
 using System;
 using System.Data.Common;
+using Cydebex.Siscam.Dados.Models;
 using NHibernate.Cfg;
 
 namespace Cydebex.Siscam.Dados.Migration.Migrations
@@ -105,6 +108,42 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
         };
 
         /// <summary>
+        /// Module that holds it (none when null), module name and module of each right a screen checks
+        /// on a module of its own, as the dialect migrations insert theirs (the Certificados, 198 and 200).
+        /// </summary>
+        private static readonly object[][] Submodulos =
+        {
+            new object[] { TipoModulo.VereadoresLista, "Certificados", TipoModulo.VereadoresCertificados },
+            new object[] { TipoModulo.FuncionariosLista, "Certificados", TipoModulo.FuncionariosCertificados },
+            new object[] { TipoModulo.PrefeitosLista, "Certificados", TipoModulo.PrefeitosCertificados },
+            new object[] { null, "Assinar Digitalmente - Listar autores representação", TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao },
+            new object[] { null, "Configurações - Globais", TipoModulo.ConfiguracoesGlobais },
+            // Checked with no document type (PermissaoService reads the module's own right), so
+            // under no type's module.
+            new object[] { null, "Documentos - Caixas", TipoModulo.DocumentosCaixas },
+            new object[] { null, "Documentos - Envio de Tramitação", TipoModulo.DocumentosEnvioTramitacao },
+            new object[] { TipoModulo.Grupos, "Permissões", TipoModulo.GruposPermissao },
+            new object[] { TipoModulo.Grupos, "Atribuições", TipoModulo.GruposAtribuicao },
+            new object[] { TipoModulo.UsuariosLista, "Permissões", TipoModulo.UsuariosPermissao },
+            new object[] { TipoModulo.UsuariosLista, "Atribuições", TipoModulo.UsuariosAtribuicao },
+            new object[] { TipoModulo.TiposDocumentosLista, "Subtipos", TipoModulo.SubTiposDocumento },
+            new object[] { TipoModulo.ProtocolosLista, "Cadastro", TipoModulo.ProtocolosCadastro },
+            new object[] { TipoModulo.ProtocolosLista, "Documento", TipoModulo.ProtocolosDocumento },
+            new object[] { TipoModulo.ProtocolosLista, "Arquivos", TipoModulo.ProtocolosArquivos },
+            new object[] { TipoModulo.CaixasLista, "Documentos", TipoModulo.CaixasDocumento },
+            new object[] { TipoModulo.CaixasLista, "Arquivos", TipoModulo.CaixasArquivos },
+            new object[] { TipoModulo.SessoesLista, "Frequência", TipoModulo.SessoesFrequenciaLista },
+            new object[] { TipoModulo.SessoesLista, "Votações", TipoModulo.SessoesVotacoesLista },
+            new object[] { TipoModulo.SessoesLista, "Tribuna Livre", TipoModulo.SessoesTribunaLivre },
+            new object[] { TipoModulo.ReunioesLista, "Frequência", TipoModulo.ReunioesFrequenciaLista },
+            new object[] { TipoModulo.ReunioesLista, "Votações", TipoModulo.ReunioesVotacoesLista },
+            new object[] { TipoModulo.ReunioesLista, "Tribuna Livre", TipoModulo.ReunioesTribunaLivre },
+            new object[] { TipoModulo.AudienciasPublicasLista, "Frequência", TipoModulo.AudienciasPublicasFrequenciaLista },
+            new object[] { TipoModulo.AudienciasPublicasLista, "Votações", TipoModulo.AudienciasPublicasVotacoesLista },
+            new object[] { TipoModulo.AudienciasPublicasLista, "Tribuna Livre", TipoModulo.AudienciasPublicasTribunaLivre },
+        };
+
+        /// <summary>
         /// Document type, its plural, the list module that opens it, its Sigla and its Conector (the
         /// document variables read it, as "do Documento"); each is numbered yearly.
         /// </summary>
@@ -149,6 +188,9 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
                     false, (int)Tipo.Menu, modulo[0], (int)(TipoModulo)modulo[2]);
             }
 
+            foreach (var submodulo in Submodulos)
+                InserirModulo(connection, (string)submodulo[1], (TipoModulo)submodulo[2], (TipoModulo?)submodulo[0]);
+
             Executar(connection, "insert into Tipo (Versao, Tipo, Descricao, Descricoes, Ordem, Ativo) values (1, @p0, @p1, @p1, 1, @p2)",
                 (int)Tipo.Numeracao, "Anual", true);
             Executar(connection, "insert into TipoNumeracao (Id, TipoNumeracao) select Id, @p0 from Tipo where Tipo = @p1 and Descricao = @p2",
@@ -171,6 +213,8 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
                 Executar(connection, "insert into ModuloTipoDocumento (Versao, TipoDocumento, Modulo) " +
                                      "select 1, d.Id, m.Id from Tipo d, Modulo m where d.Tipo = @p0 and d.Descricao = @p1 and m.Tipo = @p2",
                     (int)Tipo.Documento, tipoDocumento[0], (int)(TipoModulo)tipoDocumento[2]);
+                foreach (var filho in ModuloModel.FilhosDocumento)
+                    InserirModulo(connection, filho.Value, filho.Key, (TipoModulo)tipoDocumento[2]);
             }
             Executar(connection, "insert into Permissao (Versao, Entidade, Modulo, PermiteInclusao, PermiteAlteracao, PermiteExclusao) " +
                                  "select 1, g.Id, t.Modulo, @p0, @p0, @p0 from Entidade g, ModuloTipoDocumento t where g.TipoEntidade = @p1 and g.Nome = @p2",
@@ -179,6 +223,25 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations
             Executar(connection, "insert into Atribuicao (Versao, TipoAtribuicao, TipoDocumento, Entidade) " +
                                  "select 1, @p0, t.TipoDocumento, g.Id from Entidade g, ModuloTipoDocumento t where g.TipoEntidade = @p1 and g.Nome = @p2",
                 (int)TipoAtribuicao.Vinculo, (int)TipoEntidade.Grupo, GrupoNome);
+            // And the modules under another, as the migrations grant their Certificados.
+            Executar(connection, "insert into Permissao (Versao, Entidade, Modulo, PermiteInclusao, PermiteAlteracao, PermiteExclusao) " +
+                                 "select 1, g.Id, v.Filho, @p0, @p0, @p0 from Entidade g, ModuloVinculo v where g.TipoEntidade = @p1 and g.Nome = @p2",
+                true, (int)TipoEntidade.Grupo, GrupoNome);
+        }
+
+        /// <summary>
+        /// A module no menu opens; one under another is linked to it as the migrations link theirs
+        /// (its parent is the single module of its type; the child, the one of its type not linked yet).
+        /// </summary>
+        private static void InserirModulo(DbConnection connection, string nome, TipoModulo tipo, TipoModulo? pai)
+        {
+            Executar(connection, "insert into Modulo (Versao, Nome, Tipo, Filho, Ativo) values (1, @p0, @p1, @p2, @p3)",
+                nome, (int)tipo, pai != null, true);
+            if (pai == null)
+                return;
+            Executar(connection, "insert into ModuloVinculo (Versao, Indice, Pai, Filho) select 1, 0, p.Id, f.Id from Modulo p, Modulo f " +
+                                 "where p.Tipo = @p0 and f.Tipo = @p1 and not exists (select 1 from ModuloVinculo v where v.Filho = f.Id)",
+                (int)pai.Value, (int)tipo);
         }
 
         private static void Executar(DbConnection connection, string sql, params object[] valores)

@@ -258,7 +258,8 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
         }
 
         /// <summary>
-        /// Cria o módulo do tipo novo, com seu vínculo e sua entrada de menu; num tipo já salvo,
+        /// Cria o módulo do tipo novo, com seu vínculo, sua entrada de menu e os módulos de seus
+        /// arquivos, tramitações e modelos (ModuloModel.FilhosDocumento); num tipo já salvo,
         /// acerta o nome e o menu do módulo.
         /// </summary>
         protected virtual void SalvarModulo()
@@ -283,6 +284,9 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
 
                 modulo.MenuVinculo = new ModuloMenuModel { Menu = menu, Modulo = modulo, Oculto = false };
                 Salvar(modulo.MenuVinculo);
+
+                foreach (var filho in ModuloModel.FilhosDocumento)
+                    Salvar(new ModuloVinculoModel { Pai = modulo, Filho = new ModuloModel { Nome = filho.Value, Tipo = filho.Key, Filho = true, Ativo = true } });
                 return;
             }
 
