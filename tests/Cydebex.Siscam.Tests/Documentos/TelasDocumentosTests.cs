@@ -1092,8 +1092,8 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
-        /// A user who is no administrator and may list only the authors he represents
-        /// (AssinarDigitalmenteListarAutoresRepresentacao), representing one of the two
+        /// A user who is no administrator and may list only the authors he represents (the first
+        /// rows' AssinarDigitalmenteListarAutoresRepresentacao module), representing one of the two
         /// councillors: with their author kind chosen, only that councillor's signature is listed.
         /// </summary>
         [Fact]
@@ -1107,9 +1107,8 @@ namespace Cydebex.Siscam.Tests.Documentos
             Tela.Gravar(_programa, session =>
             {
                 var usuario = new UsuarioModel { Nome = "Representante " + sufixo, Login = login, Senha = "x", Ativo = true };
-                var representacao = new ModuloModel { Nome = "Autores da Representação", Tipo = TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao, Ativo = true };
+                var representacao = session.Query<ModuloModel>().Single(w => w.Tipo == TipoModulo.AssinarDigitalmenteListarAutoresRepresentacao);
                 session.Save(usuario);
-                session.Save(representacao);
                 session.Save(new AutorUsuarioModel(session.Get<AutorModel>(vereadores[0].Id), usuario));
                 foreach (var modulo in new[] { representacao, session.Query<ModuloModel>().First(w => w.Tipo == TipoModulo.PesquisarAssinaturaDigitalPendente) })
                     session.Save(new PermissaoModel { Entidade = usuario, Modulo = modulo });
