@@ -1691,5 +1691,74 @@ namespace Cydebex.Siscam.Tests.Autores
                     Assert.Equal(new System.Drawing.Size(29, 13), imagem.Size);
             }
         }
+
+        /// <summary>
+        /// A clerk (no administrator flag) whose group has the first rows' Funcionários list and its
+        /// Certificados opens the employees list as the menu opens it: with an employee selected,
+        /// Certificados opens the employee's certificates, whose actions follow the rights granted;
+        /// a clerk given the list alone finds the button disabled.
+        /// </summary>
+        [Fact]
+        public void Funcionarios_CertificadosPeloEscriturario_AbremComOsDireitosConcedidos()
+        {
+            var orgao = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA"));
+            var funcionario = new FuncionarioModel { Nome = Nome("SERVIDOR CERTIFICADO"), OrgaoInterno = orgao, Ativo = true };
+            Gravar(orgao, funcionario);
+            // The first rows' Certificados, under the first rows' Funcionários list.
+            var vinculo = Ler(s => s.Query<ModuloVinculoModel>().Where(w => w.Filho.Tipo == TipoModulo.FuncionariosCertificados && w.Pai.Tipo == TipoModulo.FuncionariosLista)
+                .Fetch(f => f.Pai).Fetch(f => f.Filho).ToList().First());
+            Func<PermissaoModel[], string> escriturario = permissoes =>
+            {
+                var grupo = new GrupoModel { Nome = Nome("ESCRITURARIOS") };
+                var usuario = new UsuarioModel { Nome = "Escriturário", Login = Nome("e").Replace(" ", "").ToLower(), Senha = "x", Ativo = true };
+                foreach (var permissao in permissoes) permissao.Entidade = grupo;
+                Gravar(new object[] { grupo, usuario, new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo } }.Concat(permissoes).ToArray());
+                return usuario.Login;
+            };
+            var comCertificados = escriturario(new[] { new PermissaoModel { Modulo = vinculo.Pai }, new PermissaoModel { Modulo = vinculo.Filho, PermiteInclusao = true, PermiteExclusao = true } });
+            var soLista = escriturario(new[] { new PermissaoModel { Modulo = vinculo.Pai } });
+            bool[] acoes = null;
+            var fase = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl, comCertificados);
+                Tela.Executar<Funcionarios.ListarView>(sl, TipoModulo.FuncionariosLista, v => v.Carregar(),
+                    f =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        if (fase == 0)
+                        {
+                            Tela.Controle<TextBox>(f, "NomeTextBox").Text = funcionario.Nome;
+                            Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                            var grade = Tela.Controle<DataGridView>(f, "ListaGridView");
+                            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            Assert.True(Tipos.Tela.Item(f, "AcoesCertificadosToolStripButton2").Enabled);
+                            fase = 1;
+                            // A failure is told in a message box (modal): clicked outside the step.
+                            f.BeginInvoke((Action)(() => Tela.Clicar(f, "AcoesTool.AcoesCertificadosToolStripButton2")));
+                            return false;
+                        }
+                        var certificados = Tipos.Tela.Aberto<ArquivosAutorView>();
+                        if (certificados == null) return false;
+                        acoes = new[] { "AcoesIncluirToolStripButton", "AcoesExportarToolButton", "AcoesExcluirToolButton" }.Select(n => Tipos.Tela.Item(certificados, n).Enabled).ToArray();
+                        certificados.Close();
+                        return true;
+                    });
+            }
+            var habilitado = true;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl, soLista);
+                Tela.Executar<Funcionarios.ListarView>(sl, TipoModulo.FuncionariosLista, v => v.Carregar(),
+                    f =>
+                    {
+                        habilitado = Tipos.Tela.Item(f, "AcoesCertificadosToolStripButton2").Enabled;
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { true, false, true }, acoes);
+            Assert.False(habilitado);
+        }
     }
 }

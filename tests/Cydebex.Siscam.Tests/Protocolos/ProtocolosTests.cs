@@ -806,9 +806,18 @@ namespace Cydebex.Siscam.Tests.Protocolos
         /// </summary>
         private void ExecutarProtocolos(TipoDocumentoModel tipo, params Func<Form, bool>[] passos)
         {
+            ExecutarProtocolos(tipo, null, passos);
+        }
+
+        /// <summary>
+        /// As above, with the user of login logged in (the administrator when null).
+        /// </summary>
+        private void ExecutarProtocolos(TipoDocumentoModel tipo, string login, params Func<Form, bool>[] passos)
+        {
             var passo = -1;
             using (var sl = Tela.Entrar(_programa))
             {
+                if (login != null) Usuarios.Tela.Entrar(sl, login);
                 ProgramaFixture.Executar(() =>
                 {
                     var formulario = Tela.Abrir<ProtocolosListarView>(sl, TipoModulo.ProtocolosLista);
@@ -1080,6 +1089,60 @@ namespace Cydebex.Siscam.Tests.Protocolos
             {
                 Assert.Equal(session.Get<ProtocoloModel>(id).Documento.Id, documento.Id);
             }
+        }
+
+        /// <summary>
+        /// A clerk (no administrator flag) whose group has the first rows' Protocolos list and its
+        /// Arquivos, and may protocol the type: on the list of the type's numbering, the selected
+        /// protocol's Arquivos opens the files of its document, adding files as granted.
+        /// </summary>
+        [Fact]
+        public void Protocolo_ArquivosPeloEscriturario_AbremOsArquivosDoDocumento()
+        {
+            var tipo = NovoTipoProtocolado();
+            var id = NovoProtocolo(tipo, "Arquivos " + Apoio.Sufixo());
+            var login = "e" + Apoio.Sufixo();
+            Tela.Gravar(_programa, session =>
+            {
+                // The first rows' Arquivos, under the first rows' Protocolos list.
+                var vinculo = session.Query<ModuloVinculoModel>().First(w => w.Filho.Tipo == TipoModulo.ProtocolosArquivos && w.Pai.Tipo == TipoModulo.ProtocolosLista);
+                var grupo = new GrupoModel { Nome = "Protocolistas " + login };
+                var usuario = new UsuarioModel { Nome = "Escriturário", Login = login, Senha = "x", Ativo = true };
+                session.Save(grupo);
+                session.Save(usuario);
+                session.Save(new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo });
+                session.Save(new PermissaoModel { Entidade = grupo, Modulo = vinculo.Pai });
+                session.Save(new PermissaoModel { Entidade = grupo, Modulo = vinculo.Filho, PermiteInclusao = true });
+                session.Save(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Protocolo, TipoDocumento = session.Get<TipoDocumentoModel>(tipo.Id), Entidade = grupo });
+            });
+            DocumentoModel documento = null;
+            var incluir = false;
+
+            ExecutarProtocolos(tipo, login,
+                formulario =>
+                {
+                    var arquivos = Tela.Item(formulario, "AcoesArquivosToolButton");
+                    Assert.True(arquivos.Enabled);
+                    // A failure would be told in a message box (modal): clicked outside this step.
+                    formulario.BeginInvoke((Action)arquivos.PerformClick);
+                    return true;
+                },
+                formulario =>
+                {
+                    Assert.Null(ProgramaFixture.FecharMensagem());
+                    var arquivos = Tela.Aberto<global::Cydebex.Siscam.Desktop.Views.Documentos.ArquivosView>();
+                    if (arquivos == null) return false;
+                    documento = Tela.Campo<DocumentoModel>(arquivos.Controle, "_documento");
+                    incluir = Tela.Item(arquivos, "AcoesIncluirToolButton").Enabled;
+                    arquivos.Close();
+                    return true;
+                });
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.Equal(session.Get<ProtocoloModel>(id).Documento.Id, documento.Id);
+            }
+            Assert.True(incluir);
         }
 
         /// <summary>

@@ -374,8 +374,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             ParentForm.AcceptButton = PesquisarSplitButton;
             // Permissions are looked up for the protocols module within the current numbering
             // scope. The grid becomes read-only when the user cannot alter or prefers a read-only
-            // grid.
-            var p = Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao);
+            // grid. Without that permission the list only lists.
+            var p = Permissao.ObterPermissao(TipoModulo.ProtocolosCadastro, _tipoNumeracao) ?? new Permissao();
             AcoesIncluirToolButton.Enabled = p.Incluir;
             AcoesExcluirToolButton.Enabled = p.Excluir;
             ListaGridView.ReadOnly = !p.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
