@@ -91,6 +91,19 @@ namespace Cydebex.Siscam.Desktop.Controls
             }
         }
         
+        /// <summary>
+        /// Mono takes the properties from the list's first item, whose class may be a subclass: a
+        /// grid then reads one subclass's property on another's row, or after the list was empty
+        /// reads them by the positions of the item type's. .NET takes them from the list's typed
+        /// indexer, as here.
+        /// </summary>
+        public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            var indexador = List.GetType().GetProperty("Item", new[] { typeof(int) });
+            if (Type.GetType("Mono.Runtime") == null || (listAccessors != null && listAccessors.Length > 0) || List is ITypedList || indexador == null || indexador.PropertyType == typeof(object)) return base.GetItemProperties(listAccessors);
+            return TypeDescriptor.GetProperties(indexador.PropertyType, new Attribute[] { new BrowsableAttribute(true) });
+        }
+
         private void ListaAlterada(object sender, ListChangedEventArgs e)
         {
             // Only edits to an existing item are saved; additions, deletions and resets pass

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
+using Cydebex.Siscam.Dados.Descriptions;
 using Cydebex.Siscam.Dados.Models;
 using Cydebex.Siscam.Dados.Repositorios;
 using Cydebex.Siscam.Dados.Servicos;
@@ -1388,6 +1389,100 @@ namespace Cydebex.Siscam.Tests.Protocolos
             });
             Assert.IsType<EtiquetaTermicaModel>(etiqueta);
             Assert.Equal(File.ReadAllBytes(arquivo), etiqueta.Codigo);
+        }
+
+        /// <summary>
+        /// A thermal and a plain-text model included through the screen are listed with their
+        /// Modelo, Codificação and Descrição as the grid shows them, right after each Incluir and
+        /// once the view is opened again (painted without error); the first is then changed and the
+        /// second deleted from the list.
+        /// </summary>
+        [Fact]
+        public void Etiquetas_ModelosTermicoETextoPlano_ListadosAlteradosEExcluidos()
+        {
+            var sufixo = Apoio.Sufixo();
+            var modelos = new[] { new[] { "Térmica", "Iso88591", "ETQ A " + sufixo }, new[] { "Texto Plano", "Cp850", "ETQ C " + sufixo } };
+            var esperado = modelos.Select(m => string.Join(" | ", m)).ToArray();
+            var arquivo = Path.Combine(Path.GetTempPath(), "etiqueta-" + sufixo + ".prn");
+            var alterado = Path.Combine(Path.GetTempPath(), "etiqueta-" + sufixo + "-alterada.prn");
+            File.WriteAllText(arquivo, "^XA^FD$NUMERO$^FS^XZ");
+            File.WriteAllText(alterado, "^XA^FD$ASSUNTO$^FS^XZ");
+            Func<Form, string[]> listados = f => Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join(" | ", r.Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.FormattedValue))).Where(l => l.Contains(sufixo)).ToArray();
+            Func<IServiceLocator, Form> abrir = sl =>
+            {
+                var formulario = Tela.Abrir<EtiquetasView>(sl, TipoModulo.EtiquetasTermicas);
+                formulario.Controle.Carregar();
+                return formulario;
+            };
+            // Each model takes three steps (passo / 3 is the model, passo % 3 the step): chosen and
+            // Incluir pressed, the file given to the dialog, then listed.
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => abrir(sl), formulario =>
+                {
+                    var modelo = modelos[passo / 3];
+                    switch (passo++ % 3)
+                    {
+                        case 0:
+                            Tela.Escolher<ModeloEtiquetaDescricao>(Tela.Controle<ComboBox>(formulario, "ModeloComboBox"), f => f.Descricao == modelo[0]);
+                            Tela.Escolher<TipoEtiquetaTermicaDescricao>(Tela.Controle<ComboBox>(formulario, "CodificacaoComboBox"), f => f.Tipo.ToString() == modelo[1]);
+                            Tela.Controle<TextBox>(formulario, "DescricaoTextBox").Text = modelo[2];
+                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            if (!Abrir(arquivo)) passo--;
+                            return false;
+                        default:
+                            var incluidos = Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Cast<DataGridViewRow>().Count(r => ((EtiquetaModel)r.DataBoundItem).Descricao.Contains(sufixo));
+                            if (incluidos < passo / 3) { passo--; return false; }
+                            Assert.Equal(esperado.Take(incluidos), listados(formulario));
+                            return incluidos == modelos.Length;
+                    }
+                });
+            }
+
+            passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() => abrir(sl), formulario =>
+                {
+                    var grid = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                    Func<int, DataGridViewRow> linha = i => grid.Rows.Cast<DataGridViewRow>().Single(r => ((EtiquetaModel)r.DataBoundItem).Descricao == modelos[i][2]);
+                    switch (passo++)
+                    {
+                        case 0:
+                            Assert.Equal(esperado, listados(formulario));
+                            grid.DrawToBitmap(new System.Drawing.Bitmap(grid.Width, grid.Height), grid.ClientRectangle);
+                            grid.CurrentCell = linha(0).Cells[0];
+                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick()));
+                            return false;
+                        case 1:
+                            if (!Abrir(alterado)) passo--;
+                            return false;
+                        case 2:
+                            grid.CurrentCell = linha(1).Cells[0];
+                            formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesExcluirToolButton").PerformClick()));
+                            return false;
+                        case 3:
+                            if (!Confirmar()) passo--;
+                            return false;
+                        default:
+                            return listados(formulario).SequenceEqual(esperado.Take(1));
+                    }
+                });
+            }
+
+            EtiquetaModel[] guardados = null;
+            Tela.Gravar(_programa, session =>
+            {
+                guardados = session.Query<EtiquetaModel>().Where(w => w.Descricao.Contains(sufixo)).ToArray();
+                foreach (var guardado in guardados) session.Delete(guardado);
+            });
+            var etiqueta = Assert.Single(guardados);
+            Assert.Equal(modelos[0][2], etiqueta.Descricao);
+            Assert.Equal(File.ReadAllBytes(alterado), etiqueta.Codigo);
         }
     }
 }
