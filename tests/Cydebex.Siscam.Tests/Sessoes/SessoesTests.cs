@@ -148,9 +148,10 @@ namespace Cydebex.Siscam.Tests.Sessoes
 
         /// <summary>
         /// A document of a new type that the administrator may take as a matter to vote (the
-        /// type's Materia attribution to the user), numbered 1 of the session's year.
+        /// type's Materia attribution to the user), numbered 1 of the session's year; a contract
+        /// (a subclass of document) when asked.
         /// </summary>
-        private DocumentoModel NovaMateria(int ano)
+        private DocumentoModel NovaMateria(int ano, bool contrato = false)
         {
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
@@ -158,7 +159,8 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 var usuario = Apoio.Entrar(sl);
                 var tipo = Apoio.NovoTipoDocumento(sl, "Projeto " + Marca());
                 sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Materia, TipoDocumento = tipo, Entidade = usuario });
-                var documento = new DocumentoModel(tipo, 1, new DateTime(ano, 1, 5)) { Assunto = "Matéria " + tipo.Descricao };
+                var documento = contrato ? new ContratoModel(tipo, 1, new DateTime(ano, 1, 5)) : new DocumentoModel(tipo, 1, new DateTime(ano, 1, 5));
+                documento.Assunto = "Matéria " + tipo.Descricao;
                 documento.Renomear();
                 sl.Get<DocumentoService>().Salvar(documento);
                 uow.Salvar();
@@ -209,6 +211,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
                 {
                     var cadastro = Tela.Aberto<Votacoes.CadastrarView>().Controle;
                     if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
+                    Assert.Equal(materia.DescricaoCompleta, Tela.Campo<DataGridView>(cadastro, "MateriaGridView").Rows[0].Cells[0].FormattedValue);
                     Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "TipoComboBox"), w => w.Id == tipo.Id);
                     Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "FaseComboBox"), w => w.Id == fase.Id);
                     Tela.Escolher<TipoModel>(Tela.Campo<ComboBox>(cadastro, "ResultadoComboBox"), w => w.Id == resultado.Id);
@@ -227,12 +230,15 @@ namespace Cydebex.Siscam.Tests.Sessoes
             return passos.ToArray();
         }
 
+        /// <summary>
+        /// The matter is a contract, listed by its description in the form's matters.
+        /// </summary>
         [Fact]
         public void Votacao_CadastrarPelaSessao_GravaAMateriaEOVotoNominal()
         {
             var sessao = NovaSessao();
             var vereador = NovoVereador();
-            var materia = NovaMateria(sessao.Ano);
+            var materia = NovaMateria(sessao.Ano, true);
             var tipo = NovoTipo(Tipo.TipoVotacao);
             var fase = NovoTipo(Tipo.Fase);
             var resultado = NovoTipo(Tipo.ResultadoVotacao);

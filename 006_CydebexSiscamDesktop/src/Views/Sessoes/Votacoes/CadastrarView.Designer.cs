@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             this.AcoesImprimirAssinaturasMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VotoViewSource = new System.Windows.Forms.BindingSource(this.components);
             this.AutorListaSource = new System.Windows.Forms.BindingSource(this.components);
-            this.MateriaViewSource = new System.Windows.Forms.BindingSource(this.components);
+            this.MateriaViewSource = new Cydebex.Siscam.Desktop.Controls.FonteDados();
             this.MateriasGroupBox = new System.Windows.Forms.GroupBox();
             this.MateriaGridView = new System.Windows.Forms.DataGridView();
             this.descricaoCompletaDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1008,7 +1008,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         private System.Windows.Forms.ToolStripButton AcoesExcluirToolButton;
         private System.Windows.Forms.BindingSource AutorListaSource;
         private System.Windows.Forms.BindingSource VotoViewSource;
-        private System.Windows.Forms.BindingSource MateriaViewSource;
+        private Controls.FonteDados MateriaViewSource;
         private System.Windows.Forms.GroupBox MateriasGroupBox;
         private System.Windows.Forms.DataGridView MateriaGridView;
         private System.Windows.Forms.ToolStrip MateriasAcoesTool;
