@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -983,6 +984,85 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(1, listadas);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
                 Assert.Equal(caixa.Id, session.Query<CaixaDocumentoModel>().Single(w => w.Documento.Id == documento.Id).Caixa.Id);
+        }
+
+        /// <summary>
+        /// A clerk (no administrator flag) whose group has a type's list module with its Arquivos
+        /// and Tramitações, logged in as LoginView logs him in, opens the type's list as its menu
+        /// entry opens it: both buttons are enabled and open the document's files and routings, for
+        /// the first rows' Documento and for a type made in Tipos de Documentos; of a type whose list
+        /// module alone he has (the first rows' Contrato) both stay disabled.
+        /// </summary>
+        [Theory]
+        [InlineData("Documento", true)]
+        [InlineData(null, true)]
+        [InlineData("Contrato", false)]
+        public void ArquivosETramitacoes_EscreventeComOsModulosDoTipo_AbremOsDoDocumento(string descricao, bool concedidos)
+        {
+            var sufixo = Apoio.Sufixo();
+            var login = "escrevente" + sufixo;
+            var tipo = descricao == null ? Tela.CadastrarTipoDocumento(_programa, "Indicação " + sufixo) : null;
+            TipoModulo modulo;
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var session = sl.Get<NHibernate.ISession>();
+                tipo = tipo == null ? session.Query<TipoDocumentoModel>().Single(w => w.Descricao == descricao) : session.Get<TipoDocumentoModel>(tipo.Id);
+                var lista = tipo.ModuloVinculo.Modulo;
+                modulo = lista.Tipo;
+                var grupo = new GrupoModel { Nome = "Escreventes " + sufixo };
+                var usuario = new UsuarioModel { Nome = "Escrevente " + sufixo, Login = login, Senha = "x", Ativo = true };
+                session.Save(grupo);
+                session.Save(usuario);
+                session.Save(new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo });
+                var modulos = new List<ModuloModel> { lista };
+                if (concedidos)
+                    modulos.AddRange(lista.VinculoFilho.Select(v => v.Filho).Where(w => w.Tipo == TipoModulo.DocumentosArquivos || w.Tipo == TipoModulo.DocumentosTramitacoesLista));
+                foreach (var m in modulos)
+                    session.Save(new PermissaoModel { Entidade = grupo, Modulo = m, PermiteInclusao = true, PermiteAlteracao = true, PermiteExclusao = true });
+                documento = new DocumentoModel(tipo, new Random().Next(100000, 999999), new DateTime(DateTime.Today.Year, 1, 4)) { Assunto = "Escrevente " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var habilitados = new bool[0];
+            var janelas = new string[0];
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Usuarios.Tela.Entrar(sl, login);
+                ProgramaFixture.Executar(() =>
+                {
+                    // As ModuloDocumentoClick opens the type's menu entry.
+                    var formulario = new Formulario<ListarView>(sl, modulo) { Text = tipo.Descricoes };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (ListarView) formulario.Controls[0];
+                    var arquivos = CadastroDocumentoTests.Campo<ToolStripSplitButton>(lista, "AcoesArquivosToolSplitButton");
+                    var tramitacoes = CadastroDocumentoTests.Campo<ToolStripSplitButton>(lista, "AcoesTramitacoesToolSplitButton");
+                    if (passo++ == 0)
+                    {
+                        CadastroDocumentoTests.Campo<TextBoxEx>(lista, "AssuntoTextBox").Text = "Escrevente " + sufixo;
+                        CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                        habilitados = new[] { arquivos.Enabled, tramitacoes.Enabled };
+                        if (!concedidos) return true;
+                        arquivos.PerformButtonClick();
+                        tramitacoes.PerformButtonClick();
+                        return false;
+                    }
+                    janelas = Application.OpenForms.OfType<Form>().Where(f => f != formulario).Select(f => f.Text).ToArray();
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { concedidos, concedidos }, habilitados);
+            if (concedidos)
+                Assert.Equal(new[] { documento.DescricaoCompleta + " - Arquivos", documento.DescricaoCompleta + " - Tramitações" }, janelas);
         }
     }
 }

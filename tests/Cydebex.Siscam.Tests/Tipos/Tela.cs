@@ -3,7 +3,8 @@
  * the administrator (as LoginView leaves it: the user bound in the scope, the permissions loaded;
  * the coat of arms bound as Main binds it; dates in pt-BR, as the program reads and writes them),
  * the toolbar items of a screen by name, a window of the program opened by its module key, the
- * answer to its Yes/No question, and data written before a test.
+ * answer to its Yes/No question, data written before a test, and a document type made through
+ * its screen.
  */
 using System;
 using System.Globalization;
@@ -147,6 +148,35 @@ namespace Cydebex.Siscam.Tests.Tipos
         public static ISession Sessao(ProgramaFixture programa)
         {
             return programa.Banco.SessionFactory.OpenSession();
+        }
+
+        /// <summary>
+        /// A document type made as Tabelas > Tipos de Documentos makes one (CadastrarView with its
+        /// descriptions, the first numbering, list module and menu, then OK), as saved.
+        /// </summary>
+        public static TipoDocumentoModel CadastrarTipoDocumento(ProgramaFixture programa, string descricao)
+        {
+            var cadastrado = false;
+            using (var sl = Entrar(programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Abrir<global::Cydebex.Siscam.Desktop.Views.TiposDocumentos.CadastrarView>(sl, TipoModulo.TiposDocumentosCadastro);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    // Saved, the window closes; still open, it refused the type.
+                    if (cadastrado) return true;
+                    Controle<TextBox>(formulario, "DescricaoTextBox").Text = descricao;
+                    Controle<TextBox>(formulario, "DescricoesTextBox").Text = descricao + "s";
+                    Controle<Button>(formulario, "OkButton").PerformClick();
+                    cadastrado = true;
+                    return false;
+                });
+            }
+            using (var session = Sessao(programa))
+                return session.Query<TipoDocumentoModel>().Single(w => w.Descricao == descricao);
         }
     }
 }

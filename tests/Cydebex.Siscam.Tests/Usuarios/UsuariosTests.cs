@@ -232,6 +232,45 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.True(Ler(s => s.Query<PermissaoModel>().Any(w => w.Entidade.Id == grupo.Id && w.Modulo.Tipo == TipoModulo.Partidos)));
         }
 
+        /// <summary>
+        /// Permissões, opened for a new group as Sistema > Grupos opens it, offers the type
+        /// Documento's list module with its Arquivos and Tramitações, and the same for a type made
+        /// in Tabelas > Tipos de Documentos; the six added are saved for the group.
+        /// </summary>
+        [Fact]
+        public void Permissoes_ArquivosETramitacoesDoTipoDocumentoEDeUmTipoNovo_GravaParaOGrupo()
+        {
+            var grupo = NovoGrupo(Nome("GRUPO"));
+            var novo = Tipos.Tela.CadastrarTipoDocumento(_programa, Nome("Indicação"));
+            var escolhidos = new[] { "Documentos", novo.Descricoes }.SelectMany(s => new[] { s, s + " - Arquivos", s + " - Tramitações" }).ToList();
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<PermissoesView>(sl, TipoModulo.Permissoes, v => v.Carregar(v.Session.Get<GrupoModel>(grupo.Id)),
+                    f =>
+                    {
+                        var modulos = (BindingSource)Tela.Controle<ComboBox>(f, "TipoComboBox").DataSource;
+                        foreach (var descricao in escolhidos)
+                        {
+                            var oferecidos = modulos.Cast<ModuloViewModel>().Select(m => m.Descricao).ToList();
+                            Assert.Contains(descricao, oferecidos);
+                            modulos.Position = oferecidos.IndexOf(descricao);
+                            Tela.Clicar(f, "AcoesTool.AcoesIncluirToolButton");
+                        }
+                        return true;
+                    });
+            }
+
+            // The first rows' modules of Documento and those SalvarModulo made, by type and parent.
+            var esperados = Ler(s => s.Query<ModuloTipoDocumentoModel>().Where(w => w.TipoDocumento.Descricao == "Documento" || w.TipoDocumento.Id == novo.Id)
+                .Select(v => v.Modulo.Id).ToList()
+                .SelectMany(id => s.Query<ModuloVinculoModel>().Where(w => w.Pai.Id == id && (w.Filho.Tipo == TipoModulo.DocumentosArquivos || w.Filho.Tipo == TipoModulo.DocumentosTramitacoesLista))
+                    .Select(v => v.Filho.Id).ToList().Concat(new[] { id }))
+                .OrderBy(o => o).ToList());
+            Assert.Equal(6, esperados.Count);
+            Assert.Equal(esperados, Ler(s => s.Query<PermissaoModel>().Where(w => w.Entidade.Id == grupo.Id).Select(p => p.Modulo.Id).OrderBy(o => o).ToList()));
+        }
+
         [Theory]
         [InlineData(TipoModulo.Atribuicoes)]
         [InlineData(TipoModulo.UsuariosAtribuicao)]
