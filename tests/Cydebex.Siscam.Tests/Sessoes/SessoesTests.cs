@@ -257,6 +257,35 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
         }
 
+        /// <summary>
+        /// Two matters found in the document search, the last removed again from the vote form's
+        /// matters: the first is left.
+        /// </summary>
+        [Fact]
+        public void Votacao_ExcluirAUltimaMateria_FicaAPrimeira()
+        {
+            var sessao = NovaSessao();
+            var materias = new[] { NovaMateria(sessao.Ano), NovaMateria(sessao.Ano) };
+            var restantes = new string[0];
+            NaLista(sessao, TipoModulo.SessoesLista, PassosDaVotacao(materias[0], null, null, null, null).Take(4)
+                .Concat(PassosDaVotacao(materias[1], null, null, null, null).Skip(2).Take(2)).Concat(new Func<Form, bool>[]
+            {
+                f =>
+                {
+                    var cadastro = Tela.Aberto<Votacoes.CadastrarView>().Controle;
+                    if (Tela.Aberto<PesquisaDocumentosView>() != null) return false;
+                    var grade = Tela.Campo<DataGridView>(cadastro, "MateriaGridView");
+                    grade.CurrentCell = grade.Rows[1].Cells[0];
+                    Tela.Item(cadastro, "MateriasAcoesExcluirToolButton").PerformClick();
+                    restantes = grade.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].FormattedValue).ToArray();
+                    cadastro.ParentForm.Close();
+                    return true;
+                }
+            }).ToArray());
+
+            Assert.Equal(new[] { materias[0].DescricaoCompleta }, restantes);
+        }
+
         [Fact]
         public void Frequencia_CadastrarPelaSessao_GravaAPresencaDoVereador()
         {
