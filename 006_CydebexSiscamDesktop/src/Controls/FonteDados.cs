@@ -100,7 +100,9 @@ namespace Cydebex.Siscam.Desktop.Controls
         public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
         {
             var indexador = List.GetType().GetProperty("Item", new[] { typeof(int) });
-            if (Type.GetType("Mono.Runtime") == null || (listAccessors != null && listAccessors.Length > 0) || List is ITypedList || indexador == null || indexador.PropertyType == typeof(object)) return base.GetItemProperties(listAccessors);
+            // On .NET, for a child list, a list that names its own properties or an untyped one: as before.
+            if (Type.GetType("Mono.Runtime") == null || (listAccessors != null && listAccessors.Length > 0) || List is ITypedList
+                || indexador == null || indexador.PropertyType == typeof(object)) return base.GetItemProperties(listAccessors);
             return TypeDescriptor.GetProperties(indexador.PropertyType, new Attribute[] { new BrowsableAttribute(true) });
         }
 

@@ -1707,16 +1707,13 @@ namespace Cydebex.Siscam.Tests.Autores
             // The first rows' Certificados, under the first rows' Funcionários list.
             var vinculo = Ler(s => s.Query<ModuloVinculoModel>().Where(w => w.Filho.Tipo == TipoModulo.FuncionariosCertificados && w.Pai.Tipo == TipoModulo.FuncionariosLista)
                 .Fetch(f => f.Pai).Fetch(f => f.Filho).ToList().First());
-            Func<PermissaoModel[], string> escriturario = permissoes =>
+            var comCertificados = "e" + Documentos.Apoio.Sufixo();
+            var soLista = "e" + Documentos.Apoio.Sufixo();
+            Tipos.Tela.Gravar(_programa, session =>
             {
-                var grupo = new GrupoModel { Nome = Nome("ESCRITURARIOS") };
-                var usuario = new UsuarioModel { Nome = "Escriturário", Login = Nome("e").Replace(" ", "").ToLower(), Senha = "x", Ativo = true };
-                foreach (var permissao in permissoes) permissao.Entidade = grupo;
-                Gravar(new object[] { grupo, usuario, new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo } }.Concat(permissoes).ToArray());
-                return usuario.Login;
-            };
-            var comCertificados = escriturario(new[] { new PermissaoModel { Modulo = vinculo.Pai }, new PermissaoModel { Modulo = vinculo.Filho, PermiteInclusao = true, PermiteExclusao = true } });
-            var soLista = escriturario(new[] { new PermissaoModel { Modulo = vinculo.Pai } });
+                Documentos.Apoio.NovoEscriturario(session, comCertificados, new PermissaoModel { Modulo = vinculo.Pai }, new PermissaoModel { Modulo = vinculo.Filho, PermiteInclusao = true, PermiteExclusao = true });
+                Documentos.Apoio.NovoEscriturario(session, soLista, new PermissaoModel { Modulo = vinculo.Pai });
+            });
             bool[] acoes = null;
             var fase = 0;
             using (var sl = _programa.NovoEscopo())

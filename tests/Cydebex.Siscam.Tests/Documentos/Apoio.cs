@@ -2,8 +2,8 @@
  * Shared steps of the document and routing screen tests: the administrator logged in on a test
  * scope as the program does after LoginView and PrincipalView (the user bound into the scope and
  * handed to PermissaoService.Login, dates in pt-BR); a document type saved as the type editor saves it (yearly
- * numbering, its list module and the module's link); and a suffix that keeps each test's names
- * apart in the shared database.
+ * numbering, its list module and the module's link); a clerk in a group of his own; and a suffix
+ * that keeps each test's names apart in the shared database.
  */
 using System;
 using System.Globalization;
@@ -45,6 +45,25 @@ namespace Cydebex.Siscam.Tests.Documentos
             var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
             formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
             return formulario;
+        }
+
+        /// <summary>
+        /// A user of login without the administrator flag, in a new group that holds the given
+        /// rights; the group is given back.
+        /// </summary>
+        public static GrupoModel NovoEscriturario(NHibernate.ISession session, string login, params PermissaoModel[] permissoes)
+        {
+            var grupo = new GrupoModel { Nome = "Escriturários " + login };
+            var usuario = new UsuarioModel { Nome = "Escriturário " + login, Login = login, Senha = "x", Ativo = true };
+            session.Save(grupo);
+            session.Save(usuario);
+            session.Save(new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo });
+            foreach (var permissao in permissoes)
+            {
+                permissao.Entidade = grupo;
+                session.Save(permissao);
+            }
+            return grupo;
         }
 
         public static TipoDocumentoModel NovoTipoDocumento(IServiceLocator sl, string descricao)

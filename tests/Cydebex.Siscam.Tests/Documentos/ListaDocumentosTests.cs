@@ -1012,16 +1012,10 @@ namespace Cydebex.Siscam.Tests.Documentos
                 tipo = tipo == null ? session.Query<TipoDocumentoModel>().Single(w => w.Descricao == descricao) : session.Get<TipoDocumentoModel>(tipo.Id);
                 var lista = tipo.ModuloVinculo.Modulo;
                 modulo = lista.Tipo;
-                var grupo = new GrupoModel { Nome = "Escreventes " + sufixo };
-                var usuario = new UsuarioModel { Nome = "Escrevente " + sufixo, Login = login, Senha = "x", Ativo = true };
-                session.Save(grupo);
-                session.Save(usuario);
-                session.Save(new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo });
                 var modulos = new List<ModuloModel> { lista };
                 if (concedidos)
                     modulos.AddRange(lista.VinculoFilho.Select(v => v.Filho).Where(w => w.Tipo == TipoModulo.DocumentosArquivos || w.Tipo == TipoModulo.DocumentosTramitacoesLista));
-                foreach (var m in modulos)
-                    session.Save(new PermissaoModel { Entidade = grupo, Modulo = m, PermiteInclusao = true, PermiteAlteracao = true, PermiteExclusao = true });
+                Apoio.NovoEscriturario(session, login, modulos.Select(m => new PermissaoModel { Modulo = m, PermiteInclusao = true, PermiteAlteracao = true, PermiteExclusao = true }).ToArray());
                 documento = new DocumentoModel(tipo, new Random().Next(100000, 999999), new DateTime(DateTime.Today.Year, 1, 4)) { Assunto = "Escrevente " + sufixo };
                 documento.Renomear();
                 sl.Get<DocumentoService>().Salvar(documento);

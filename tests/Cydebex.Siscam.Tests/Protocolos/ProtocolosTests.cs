@@ -1107,13 +1107,7 @@ namespace Cydebex.Siscam.Tests.Protocolos
             {
                 // The first rows' Arquivos, under the first rows' Protocolos list.
                 var vinculo = session.Query<ModuloVinculoModel>().First(w => w.Filho.Tipo == TipoModulo.ProtocolosArquivos && w.Pai.Tipo == TipoModulo.ProtocolosLista);
-                var grupo = new GrupoModel { Nome = "Protocolistas " + login };
-                var usuario = new UsuarioModel { Nome = "Escriturário", Login = login, Senha = "x", Ativo = true };
-                session.Save(grupo);
-                session.Save(usuario);
-                session.Save(new GrupoUsuarioModel { Usuario = usuario, Grupo = grupo });
-                session.Save(new PermissaoModel { Entidade = grupo, Modulo = vinculo.Pai });
-                session.Save(new PermissaoModel { Entidade = grupo, Modulo = vinculo.Filho, PermiteInclusao = true });
+                var grupo = Apoio.NovoEscriturario(session, login, new PermissaoModel { Modulo = vinculo.Pai }, new PermissaoModel { Modulo = vinculo.Filho, PermiteInclusao = true });
                 session.Save(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Protocolo, TipoDocumento = session.Get<TipoDocumentoModel>(tipo.Id), Entidade = grupo });
             });
             DocumentoModel documento = null;
