@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using Autofac;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Listeners;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Servicos;
@@ -111,8 +112,16 @@ namespace Cydebex.Siscam.Tests.Desktop
                 // waits in a modal window it opened (a message box), a second timer calls it.
                 var vigia = new Timer { Interval = 200 };
                 var emPasso = 0;
+                var fechando = false;
                 EventHandler tick = (sender, args) =>
                 {
+                    // Mono ignores Close on a window that a modal one left disabled: a run that is
+                    // over and still open a tick later ends its loop.
+                    if (fechando)
+                    {
+                        Application.ExitThread();
+                        return;
+                    }
                     if (sender == vigia && emPasso == 0) return;
                     bool fim;
                     emPasso++;
@@ -126,8 +135,8 @@ namespace Cydebex.Siscam.Tests.Desktop
                         fim = true;
                     }
                     emPasso--;
-                    if (!fim || !timer.Enabled) return;
-                    timer.Stop();
+                    if (!fim || fechando) return;
+                    fechando = true;
                     vigia.Stop();
                     // Only this thread's windows: a balloon a report's or an e-mail's thread showed
                     // stays listed in OpenForms after that thread ends, and closing it waits forever.
@@ -139,11 +148,28 @@ namespace Cydebex.Siscam.Tests.Desktop
                 timer.Start();
                 vigia.Start();
                 Application.Run(formulario);
+                timer.Stop();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
             if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
+        }
+
+        /// <summary>
+        /// The main window as the program opens it at its start: nobody logged in (screen tests
+        /// before log users in and leave them bound), nothing left in the session the permission
+        /// service shares with the window's notification worker, so that worker reads nothing while
+        /// the login window opens on the same session.
+        /// </summary>
+        public Formulario<PrincipalView> Principal(IServiceLocator sl)
+        {
+            Container.Resolve<ISession>().Clear();
+            Container.Resolve<PermissaoService>().Logout();
+            var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
+            formulario.Controle.Carregar();
+            formulario.Controle.Usuario = null;
+            return formulario;
         }
 
         /// <summary>

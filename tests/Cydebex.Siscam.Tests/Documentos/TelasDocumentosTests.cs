@@ -73,15 +73,9 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// </summary>
         private Formulario<PrincipalView> Principal(IServiceLocator sl)
         {
-            // As at the program's start: nobody logged in, nothing left in the session the
-            // permissions share with the main window's worker.
-            _programa.Container.Resolve<NHibernate.ISession>().Clear();
-            _programa.Container.Resolve<PermissaoService>().Logout();
             // The coat of arms the reports print, bound as Main binds it.
             sl.Bind(locator => new Brasao(locator.Get<Configuracao2>().Brasao, locator.Get<ArquivoModelService>()), ServiceLocatorReuse.Scoped);
-            var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
-            formulario.Controle.Carregar();
-            return formulario;
+            return _programa.Principal(sl);
         }
 
         /// <summary>

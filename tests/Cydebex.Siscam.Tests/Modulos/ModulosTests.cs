@@ -86,17 +86,7 @@ namespace Cydebex.Siscam.Tests.Modulos
             {
                 using (var sl = _programa.NovoEscopo())
                 {
-                    // As at the program's start: nobody logged in, and nothing left in the session the
-                    // permission service shares with the main window's worker (other screen tests
-                    // log users in and close that window while its worker runs).
-                    _programa.Container.Resolve<NHibernate.ISession>().Clear();
-                    _programa.Container.Resolve<PermissaoService>().Logout();
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
-                        formulario.Controle.Carregar();
-                        return formulario;
-                    }, formulario =>
+                    ProgramaFixture.Executar(() => _programa.Principal(sl), formulario =>
                     {
                         var mensagem = ProgramaFixture.FecharMensagem();
                         if (mensagem != null) falhas.Add((itens != null ? itens[indice].Text : "Login") + ": " + mensagem);

@@ -732,12 +732,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
                     // The login window as the main window opens it, a dialog over it; the change
                     // fields are filled a tick after they open, once the window has been laid out.
                     // A main window of its own (the program's one is the process's single instance).
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<PrincipalView>(sl, TipoModulo.Principal);
-                        formulario.Controle.Carregar();
-                        return formulario;
-                    }, f =>
+                    ProgramaFixture.Executar(() => _programa.Principal(sl), f =>
                     {
                         if (ProgramaFixture.Notificando(f)) return false;
                         var janela = Application.OpenForms.OfType<Formulario<LoginView>>().FirstOrDefault();
@@ -799,12 +794,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
             var entrou = false;
             using (var sl = _programa.NovoEscopo())
             {
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = sl.Get<Formulario<PrincipalView>>(TipoModulo.Principal);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, f =>
+                ProgramaFixture.Executar(() => _programa.Principal(sl), f =>
                 {
                     // At a user's pace: the main window's notification worker is done before the
                     // login, and the one the login starts before the window closes.
