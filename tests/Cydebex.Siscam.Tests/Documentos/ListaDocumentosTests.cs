@@ -1016,7 +1016,14 @@ namespace Cydebex.Siscam.Tests.Documentos
                 if (concedidos)
                     modulos.AddRange(lista.VinculoFilho.Select(v => v.Filho).Where(w => w.Tipo == TipoModulo.DocumentosArquivos || w.Tipo == TipoModulo.DocumentosTramitacoesLista));
                 Apoio.NovoEscriturario(session, login, modulos.Select(m => new PermissaoModel { Modulo = m, PermiteInclusao = true, PermiteAlteracao = true, PermiteExclusao = true }).ToArray());
-                documento = new DocumentoModel(tipo, new Random().Next(100000, 999999), new DateTime(DateTime.Today.Year, 1, 4)) { Assunto = "Escrevente " + sufixo };
+                // Numbered as the program numbers these types, its process under its own number,
+                // so the types' next document and process numbers stay one.
+                var numero = new Random().Next(100000, 999999);
+                documento = new DocumentoModel(tipo, numero, new DateTime(DateTime.Today.Year, 1, 4))
+                {
+                    Assunto = "Escrevente " + sufixo,
+                    Processo = new DocumentoModel.ProcessoModel { Numero = numero, Ano = DateTime.Today.Year }
+                };
                 documento.Renomear();
                 sl.Get<DocumentoService>().Salvar(documento);
                 uow.Salvar();
