@@ -6,8 +6,9 @@
  * NovoEscopo gives a service locator over a new scope, as the program gives each window one;
  * Executar runs a window in its own message loop on an STA thread and calls a step at every tick
  * until the step says it is done, so modal windows the program opens (login) can be answered as a
- * user would; FecharMensagem answers the program's message boxes (modal under Mono) and gives their
- * text, Entrar answers the login window as the administrator.
+ * user would; Principal opens the main window as at the program's start; FecharMensagem answers
+ * the program's message boxes (modal under Mono) and gives their text, Entrar answers the login
+ * window as the administrator.
  */
 using System;
 using System.IO;

@@ -14,7 +14,6 @@ using Autofac;
 using Autofac.Core;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
-using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
