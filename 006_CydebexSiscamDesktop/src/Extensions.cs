@@ -6,7 +6,9 @@
  * methods take the grid's selected rows and pass them to private MoveIncrement/MovePosition
  * overloads that edit the grid's BindingSource. When no row is selected they fall back to the
  * BindingSource Move* methods, which move only the Current item. Every list edit runs with
- * list-changed events off and ends with a single ResetBindings.
+ * list-changed events off and ends with a single ResetBindings. Items go back in through the
+ * BindingSource's List: Mono's Insert refuses an item whose class differs from the first item's
+ * (a plain-text label among thermal ones), where .NET checks it against the list's item type.
  */
 using System;
 using System.Collections.Generic;
@@ -578,7 +580,7 @@ namespace Cydebex.Siscam.Desktop
             {
                 bs.Remove(row.Value);
                 row.Index = row.Index + increment;
-                bs.Insert(row.Index, row.Value);
+                bs.List.Insert(row.Index, row.Value);
             }
             bs.Position += increment;
             bs.RaiseListChangedEvents = true;
@@ -605,7 +607,7 @@ namespace Cydebex.Siscam.Desktop
             {
                 bs.Remove(row.Value);
                 row.Index = position + row.Index - start;
-                bs.Insert(row.Index, row.Value);
+                bs.List.Insert(row.Index, row.Value);
             }
             // The current item keeps the same offset: with start 5, position 0 and Position 6, the
             // new Position is 1.
@@ -672,7 +674,7 @@ namespace Cydebex.Siscam.Desktop
             // current.
             var newIndex = aBindingSource.Current;
             aBindingSource.Remove(newIndex);
-            aBindingSource.Insert(position, newIndex);
+            aBindingSource.List.Insert(position, newIndex);
             // Setting Position keeps the moved item current, so repeated calls keep moving the
             // same item.
             aBindingSource.Position = position;
@@ -691,7 +693,7 @@ namespace Cydebex.Siscam.Desktop
             aBindingSource.RaiseListChangedEvents = false;
             var newIndex = aBindingSource.Current;
             aBindingSource.Remove(newIndex);
-            aBindingSource.Insert(position, newIndex);
+            aBindingSource.List.Insert(position, newIndex);
             aBindingSource.Position = position;
             aBindingSource.RaiseListChangedEvents = true;
             aBindingSource.ResetBindings(false);

@@ -1541,5 +1541,77 @@ namespace Cydebex.Siscam.Tests.Protocolos
             Assert.Equal(modelos[0][2], etiqueta.Descricao);
             Assert.Equal(File.ReadAllBytes(alterado), etiqueta.Codigo);
         }
+
+        /// <summary>
+        /// Two thermal models and a plain-text one listed first (A, B, C): C moved up twice goes
+        /// first, then A moved down goes last; the grid shows each order, and each Ordem saved
+        /// matches it once the view is opened again.
+        /// </summary>
+        [Fact]
+        public void Etiquetas_ModelosDeClassesDiferentes_MovidosNaOrdemGravada()
+        {
+            var sufixo = Apoio.Sufixo();
+            var modelos = new EtiquetaModel[] { new EtiquetaTermicaModel(), new EtiquetaTermicaModel(), new EtiquetaTextoPlanoModel() };
+            Tela.Gravar(_programa, session =>
+            {
+                for (var i = 0; i < modelos.Length; i++)
+                {
+                    modelos[i].Descricao = "ETQ " + (char)('A' + i) + " " + sufixo;
+                    modelos[i].Ordem = i - modelos.Length;
+                    modelos[i].Codigo = System.Text.Encoding.ASCII.GetBytes("^XA^FD$NUMERO$^FS^XZ");
+                    session.Save(modelos[i]);
+                }
+            });
+            Func<Form, string> listados = f => string.Join("", Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                .Select(r => ((EtiquetaModel)r.DataBoundItem).Descricao).Where(d => d.EndsWith(sufixo)).Select(d => d.Substring(4, 1)));
+            Func<IServiceLocator, Form> abrir = sl =>
+            {
+                var formulario = Tela.Abrir<EtiquetasView>(sl, TipoModulo.EtiquetasTermicas);
+                formulario.Controle.Carregar();
+                return formulario;
+            };
+            // A row chosen at one step, its button pressed at the next, as a user does.
+            var movimentos = new[] { ("C", "AcoesParaCimaToolButton"), ("C", "AcoesParaCimaToolButton"), ("A", "AcoesParaBaixoToolButton") };
+            var ordens = new System.Collections.Generic.List<string>();
+            var passo = 0;
+            int[] gravadas = null;
+            try
+            {
+                using (var sl = Tela.Entrar(_programa))
+                {
+                    ProgramaFixture.Executar(() => abrir(sl), formulario =>
+                    {
+                        var (descricao, botao) = movimentos[passo / 2];
+                        if (passo++ % 2 == 0)
+                        {
+                            var grid = Tela.Controle<DataGridView>(formulario, "ListaGridView");
+                            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((EtiquetaModel)r.DataBoundItem).Descricao == "ETQ " + descricao + " " + sufixo).Cells[0];
+                            return false;
+                        }
+                        Tela.Item(formulario, botao).PerformClick();
+                        ordens.Add(listados(formulario));
+                        return passo == movimentos.Length * 2;
+                    });
+                    ProgramaFixture.Executar(() => abrir(sl), formulario =>
+                    {
+                        ordens.Add(listados(formulario));
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                // Taken away whatever failed: with a thermal label model, protocolling prints a label.
+                Tela.Gravar(_programa, session =>
+                {
+                    var guardados = session.Query<EtiquetaModel>().Where(w => w.Descricao.Contains(sufixo)).ToList();
+                    gravadas = guardados.OrderBy(o => o.Descricao).Select(o => o.Ordem).ToArray();
+                    foreach (var guardado in guardados) session.Delete(guardado);
+                });
+            }
+
+            Assert.Equal(new[] { "ACB", "CAB", "CBA", "CBA" }, ordens);
+            Assert.True(gravadas[2] < gravadas[1] && gravadas[1] < gravadas[0]);
+        }
     }
 }
