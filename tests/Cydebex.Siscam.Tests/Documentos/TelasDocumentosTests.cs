@@ -1088,7 +1088,8 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// <summary>
         /// A user who is no administrator and may list only the authors he represents (the first
         /// rows' AssinarDigitalmenteListarAutoresRepresentacao module), representing one of the two
-        /// councillors: with their author kind chosen, only that councillor's signature is listed.
+        /// councillors: the list the window opens with, and the one searched with their author kind
+        /// chosen, hold only that councillor's signatures.
         /// </summary>
         [Fact]
         public void AssinaturasPendentes_UsuarioDaRepresentacao_ListaSoOsSeusAutores()
@@ -1107,22 +1108,27 @@ namespace Cydebex.Siscam.Tests.Documentos
                 foreach (var modulo in new[] { representacao, session.Query<ModuloModel>().First(w => w.Tipo == TipoModulo.PesquisarAssinaturaDigitalPendente) })
                     session.Save(new PermissaoModel { Entidade = usuario, Modulo = modulo });
             });
+            var iniciais = new long[0];
             var autores = new long[0];
+            Func<Form, long[]> listados = f => Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                .Select(r => ((AssinaturaDigitalViewModel)r.DataBoundItem).Dados.Autor.Id).ToArray();
             using (var sl = _programa.NovoEscopo())
             {
                 Usuarios.Tela.Entrar(sl, login);
                 Passos(() => Assinaturas(sl), f =>
                 {
+                    iniciais = listados(f);
                     Tela.Controle<CheckBox>(f, "PesquisaAvancadaCheckBox").Checked = true;
                     Tela.Escolher<TipoAutorDescricao>(Tela.Controle<ComboBox>(f, "AutoresOrigemComboBox"), w => w.Tipo == TipoAutor.Vereador);
                     Tela.Controle<TextBox>(f, "AssuntoTextBox").Text = sufixo;
                     Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
-                    autores = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
-                        .Select(r => ((AssinaturaDigitalViewModel)r.DataBoundItem).Dados.Autor.Id).ToArray();
+                    autores = listados(f);
                     return true;
                 });
             }
 
+            Assert.Contains(vereadores[0].Id, iniciais);
+            Assert.All(iniciais, a => Assert.Equal(vereadores[0].Id, a));
             Assert.Equal(new[] { vereadores[0].Id }, autores);
         }
 

@@ -131,6 +131,11 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             var listaAutorDescricoes = new List<TipoAutorDescricao> { new TipoAutorDescricao { Descricao = "Todos", Tipo = TipoAutor.Todos } };
             var descricoesComAutores = _autoresLista.GroupBy( gb => gb.TipoAutor ).Select( s => new TipoAutorDescricao { Tipo = s.First().TipoAutor } ).ToList();
             listaAutorDescricoes.AddRange( Descricoes.DescricoesAutorLista.Intersect( descricoesComAutores, _autorComparer ).ToList()  );
+            // The designer gives the author combo its source before its panels join the view: Mono
+            // then binds it only when its binding context is set, .NET once it is in the view, in
+            // the same context. Bound, it holds its blank entry for the first Listar below, and Preencher
+            // applies the representation limit.
+            AutoresAutorComboBox.BindingContext = BindingContext;
             TipoAutorListaSource.DataSource = listaAutorDescricoes;
 
             AssinaturaDigitalViewSource.ServiceLocator = ServiceLocator;
