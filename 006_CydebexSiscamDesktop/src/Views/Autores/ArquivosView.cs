@@ -21,6 +21,8 @@ using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
 using System.Linq;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
 
 namespace Cydebex.Siscam.Desktop.Views.Autores
 {
@@ -216,8 +218,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 				if (dialog.ShowDialog(ParentForm) == DialogResult.OK)
 				{
 					X509Certificate2 certificado = new X509Certificate2(arquivo.Dados.Caminho, dialog.OldPassword, X509KeyStorageFlags.Exportable);
-					// An empty new password exports the PFX with no password.
-					byte[] dados = (!string.IsNullOrEmpty(dialog.NewPassword)) ? certificado.Export(X509ContentType.Pfx, dialog.NewPassword) : certificado.Export(X509ContentType.Pfx);
+					// An empty new password exports the PFX with no password. Mono exports the key's numbers
+					// padded with zero bytes, which its own reader refuses (about one key in twenty came back
+					// without it), so under Mono BouncyCastle writes the file again instead.
+					byte[] dados = Type.GetType("Mono.Runtime") != null ? ExportarPfx(arquivo.Dados.Caminho, dialog.OldPassword, dialog.NewPassword)
+						: (!string.IsNullOrEmpty(dialog.NewPassword)) ? certificado.Export(X509ContentType.Pfx, dialog.NewPassword) : certificado.Export(X509ContentType.Pfx);
 					System.IO.File.WriteAllBytes(arquivo.Dados.Caminho, dados);
 					arquivo.Dados.Data = DateTime.Now;
 					arquivo.Dados.Tamanho = dados.Length;
@@ -235,6 +240,20 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 						unidadeTrabalho.Salvar();
 					}
 				}
+			}
+		}
+
+		private static byte[] ExportarPfx(string caminho, string senhaAtual, string novaSenha)
+		{
+			Pkcs12Store loja = new Pkcs12StoreBuilder().Build();
+			using (FileStream pfx = File.OpenRead(caminho))
+			{
+				loja.Load(pfx, senhaAtual.ToCharArray());
+			}
+			using (MemoryStream memoria = new MemoryStream())
+			{
+				loja.Save(memoria, (novaSenha ?? string.Empty).ToCharArray(), new SecureRandom());
+				return memoria.ToArray();
 			}
 		}
 
