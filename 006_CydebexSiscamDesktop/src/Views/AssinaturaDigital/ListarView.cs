@@ -133,8 +133,8 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
             listaAutorDescricoes.AddRange( Descricoes.DescricoesAutorLista.Intersect( descricoesComAutores, _autorComparer ).ToList()  );
             // The designer gives the author combo its source before its panels join the view: Mono
             // then binds it only when its binding context is set, .NET once it is in the view, in
-            // the same context. Bound, it holds its blank entry for the first Listar below, and Preencher
-            // applies the representation limit.
+            // the same context. Bound, it holds its blank entry for the first Listar below, and
+            // Preencher applies the representation limit.
             AutoresAutorComboBox.BindingContext = BindingContext;
             TipoAutorListaSource.DataSource = listaAutorDescricoes;
 
