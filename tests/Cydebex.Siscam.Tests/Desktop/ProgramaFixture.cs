@@ -114,13 +114,36 @@ namespace Cydebex.Siscam.Tests.Desktop
                 var vigia = new Timer { Interval = 200 };
                 var emPasso = 0;
                 var fechando = false;
-                EventHandler tick = (sender, args) =>
+                var fechado = false;
+                // Mono ends Application.Run by a quit it posts to the main window when that window
+                // closes in the main loop; closed within a modal loop (a message box the run ends
+                // on, a dialog closed but not yet out of its loop), the quit is lost and Run waits
+                // for ever. Mono keeps the form of the loop a tick runs in as the main form of the
+                // thread's ApplicationContext (MWFThread.Current.Context).
+                var mwf = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+                var corrente = mwf?.GetProperty("Current", BindingFlags.Static | BindingFlags.Public);
+                var contexto = mwf?.GetProperty("Context", BindingFlags.Instance | BindingFlags.Public);
+                Action encerrar = () =>
                 {
+                    // A modal loop still running ends first, its window hidden (Close may be refused),
+                    // and the main window closes at a later tick, from the main loop.
+                    var laco = contexto == null ? formulario : ((ApplicationContext)contexto.GetValue(corrente.GetValue(null)))?.MainForm;
+                    if (laco != formulario)
+                    {
+                        laco?.Hide();
+                        return;
+                    }
                     // Mono ignores Close on a window that a modal one left disabled: a run that is
                     // over and still open a tick later ends its loop.
+                    if (fechado) Application.ExitThread();
+                    else formulario.Close();
+                    fechado = true;
+                };
+                EventHandler tick = (sender, args) =>
+                {
                     if (fechando)
                     {
-                        Application.ExitThread();
+                        encerrar();
                         return;
                     }
                     if (sender == vigia && emPasso == 0) return;
@@ -138,11 +161,10 @@ namespace Cydebex.Siscam.Tests.Desktop
                     emPasso--;
                     if (!fim || fechando) return;
                     fechando = true;
-                    vigia.Stop();
                     // Only this thread's windows: a balloon a report's or an e-mail's thread showed
                     // stays listed in OpenForms after that thread ends, and closing it waits forever.
                     foreach (var aberto in Application.OpenForms.Cast<Form>().Where(f => f != formulario && !f.InvokeRequired).ToList()) aberto.Close();
-                    formulario.Close();
+                    encerrar();
                 };
                 timer.Tick += tick;
                 vigia.Tick += tick;
@@ -150,10 +172,15 @@ namespace Cydebex.Siscam.Tests.Desktop
                 vigia.Start();
                 Application.Run(formulario);
                 timer.Stop();
+                vigia.Stop();
             });
             thread.SetApartmentState(ApartmentState.STA);
+            // A window thread kept from its loop past the limit (blocked, its ticks no longer
+            // called) fails its test and is left behind in the background, so that it holds
+            // neither the class's next tests nor the end of the process.
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(limite + TimeSpan.FromMinutes(1))) throw new TimeoutException("The window's thread did not end within a minute after the limit of " + limite + ".");
             if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
         }
 
