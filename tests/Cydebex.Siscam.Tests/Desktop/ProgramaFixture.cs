@@ -118,16 +118,12 @@ namespace Cydebex.Siscam.Tests.Desktop
                 // Mono ends Application.Run by a quit it posts to the main window when that window
                 // closes in the main loop; closed within a modal loop (a message box the run ends
                 // on, a dialog closed but not yet out of its loop), the quit is lost and Run waits
-                // for ever. Mono keeps the form of the loop a tick runs in as the main form of the
-                // thread's ApplicationContext (MWFThread.Current.Context).
-                var mwf = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
-                var corrente = mwf?.GetProperty("Current", BindingFlags.Static | BindingFlags.Public);
-                var contexto = mwf?.GetProperty("Context", BindingFlags.Instance | BindingFlags.Public);
+                // for ever.
                 Action encerrar = () =>
                 {
                     // A modal loop still running ends first, its window hidden (Close may be refused),
                     // and the main window closes at a later tick, from the main loop.
-                    var laco = contexto == null ? formulario : ((ApplicationContext)contexto.GetValue(corrente.GetValue(null)))?.MainForm;
+                    var laco = Mwf == null ? formulario : Laco();
                     if (laco != formulario)
                     {
                         laco?.Hide();
@@ -182,6 +178,19 @@ namespace Cydebex.Siscam.Tests.Desktop
             thread.Start();
             if (!thread.Join(limite + TimeSpan.FromMinutes(1))) throw new TimeoutException("The window's thread did not end within a minute after the limit of " + limite + ".");
             if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
+        }
+
+        private static readonly Type Mwf = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+
+        /// <summary>
+        /// The window of the loop the calling thread runs now: Mono keeps the form of the modal
+        /// loop a tick runs in (a message box, the progress window of a save) as the main form of
+        /// the thread's ApplicationContext (MWFThread.Current.Context). Null on .NET.
+        /// </summary>
+        public static Form Laco()
+        {
+            var corrente = Mwf?.GetProperty("Current", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            return ((ApplicationContext)Mwf?.GetProperty("Context", BindingFlags.Instance | BindingFlags.Public).GetValue(corrente))?.MainForm;
         }
 
         /// <summary>

@@ -697,6 +697,8 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                             using (var session = _programa.Banco.SessionFactory.OpenSession())
                             {
                                 if (!session.Query<TramitacaoModel>().Any(w => w.Documento.Id == documento.Id)) return false;
+                                // The notice goes on a thread of its own, which audits it once sent.
+                                if (!session.Query<AuditoriaModel>().Any(w => w.Acao == TipoAcao.Email && w.Descricao.Contains(email))) return false;
                             }
                             // The form stays open, cleared, when the user's setting says so.
                             var cadastro = Tela.Aberto<TramitacaoCadastrarView>();
@@ -859,6 +861,9 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                 (formulario, lista) =>
                 {
                     Assert.Null(ProgramaFixture.FecharMensagem());
+                    // The steps are saved under the program's progress window (a plain Form), then
+                    // the form is cleared: it is closed once that is over.
+                    if (ProgramaFixture.Laco()?.GetType() == typeof(Form)) return false;
                     using (var session = _programa.Banco.SessionFactory.OpenSession())
                     {
                         if (session.Query<TramitacaoModel>().Count(w => w.Documento.Id == documento.Id) < 2) return false;

@@ -212,6 +212,8 @@ namespace Cydebex.Siscam.Tests.Usuarios
                         },
                         f =>
                         {
+                            // The notice goes on a thread of its own, which audits it once sent.
+                            if (!Ler(s => s.Query<AuditoriaModel>().Any(w => w.Acao == TipoAcao.Email && w.Descricao.Contains(login + "@camara.local")))) return false;
                             f.Close();
                             return true;
                         });
