@@ -117,7 +117,7 @@ namespace Cydebex
             // For a top-level source the directory is empty and the loop never runs, so destino
             // returns unchanged apart from slashes.
             while (!string.IsNullOrEmpty(diretorioOrigem) &&
-                   !diretorioDestino.ToLower().StartsWith(diretorioOrigem.ToLower()))
+                   !(diretorioDestino + "/").ToLower().StartsWith((diretorioOrigem + "/").ToLower()))
             {
                 diretorioOrigem = ObterNomeDiretorio(diretorioOrigem);
                 stringRelativa += "../";
@@ -146,7 +146,7 @@ namespace Cydebex
         {
             CriarDiretorioLocalSeNaoExiste(destino);
 
-            using (var fileStream = File.OpenWrite(destino))
+            using (var fileStream = File.Create(destino))
             {
                 ReceberStream(origem, fileStream);
             }
@@ -170,7 +170,7 @@ namespace Cydebex
             var diretorio = ObterNomeDiretorio(destino);
 
             // Se o diretório não existe, cria ele.
-            if (!Directory.Exists(diretorio))
+            if (!string.IsNullOrEmpty(diretorio) && !Directory.Exists(diretorio))
             {
                 Directory.CreateDirectory(diretorio);
             }
