@@ -346,9 +346,8 @@ namespace Cydebex
             }
             catch
             {
-                // An exception is rethrown unless the bytes read already equal the expected total.
-                // In that case it is swallowed and the copy ends normally.
-                if (totalBytes != bytesTransferidos) throw;
+                // Any exception is rethrown to the caller.
+                throw;
             }
         }
 
@@ -537,14 +536,16 @@ namespace Cydebex
         };
 
         /// <summary>
-        /// Does not rewind between detectors, so each starts where the previous one stopped, and
+        /// A seekable stream is returned to its starting position before each detector, and
         /// exceptions propagate. With no match it returns application/unknown with an empty
         /// extension.
         /// </summary>
         public static TipoMime LerTipoMime(Stream stream)
         {
+            long inicio = stream.CanSeek ? stream.Position : 0;
             foreach (var tipo in Mimetypes)
             {
+                if (stream.CanSeek) stream.Seek(inicio, SeekOrigin.Begin);
                 if (tipo.Key(stream))
                 {
                     return tipo.Value;
