@@ -31,7 +31,7 @@ namespace Cydebex
         {
             _options = options;
             _objects = new ConcurrentBag<T>();
-            _thread = new Thread(Expander);
+            _thread = new Thread(Expander) { IsBackground = true };
             _thread.Start();
         }
 
