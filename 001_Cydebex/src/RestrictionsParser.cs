@@ -185,6 +185,8 @@ namespace Cydebex
                                 builder.Clear();
                                 tokenType = RestrictionsParserTokenType.Not;
                                 state = State.IgnoreSpace;
+                                if (current != ' ')
+                                    enumerator.MovePrevious();
                             }
                             else
                             {
@@ -198,6 +200,12 @@ namespace Cydebex
                 if (append)
                     builder.Append(current);
                 stateIndex++;
+            }
+            if (state == State.Or)
+            {
+                tokenType = RestrictionsParserTokenType.And;
+                while (enumerator.Index >= index)
+                    enumerator.MovePrevious();
             }
             // Consumes the trailing spaces only when a ')' follows them, so 'a )' does not turn
             // the space into an And before the parenthesis; otherwise the position is left as it
@@ -249,7 +257,9 @@ namespace Cydebex
                 _token = NextToken(enumerator);
                 if (_token.Type != RestrictionsParserTokenType.EndOfFile)
                 {
-                    return OrContains(enumerator);
+                    var orContains = OrContains(enumerator);
+                    MatchToken(RestrictionsParserTokenType.EndOfFile, enumerator);
+                    return orContains;
                 }
             }
             // Reached when the first token is EndOfFile, for example on empty text or on a quote
