@@ -27,7 +27,7 @@ namespace Cydebex
                 if (long.TryParse(expressao, out number) && number.ToString("#,##0") != number.ToString())
                     disjunction.Add(Expression(number.ToString("#,##0")));
             }
-            else if (Regex.IsMatch(expressao, @"^\d+(\.\d+)?$"))
+            else if (Regex.IsMatch(expressao, @"^\d+(\.\d+)*$"))
             {
                 // Example '1.500': the dots are removed, and '1500' goes through this method
                 // again.
