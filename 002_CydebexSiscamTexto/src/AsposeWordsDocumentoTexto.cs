@@ -151,6 +151,7 @@ namespace Cydebex.Siscam.Texto
             // wrapping.
             var bitmap = GerarBitmap(texto, font, color, altura);
             var image = _documentBuilder.InsertImage(bitmap, RelativeHorizontalPosition.RightMargin, 0, RelativeVerticalPosition.Page, 0, ConvertUtil.PixelToPoint(bitmap.Width), ConvertUtil.PixelToPoint(bitmap.Height), WrapType.None);
+            bitmap.Dispose();
 
             //Configura a imagem.
             image.VerticalAlignment = VerticalAlignment.Center;
@@ -311,9 +312,9 @@ namespace Cydebex.Siscam.Texto
                 // again from the placeholder's size.
                 var fontSize = document.Font.Size;
 
-                // This filter runs before the break check, so a DocumentoTextoQuebra is written
-                // only when its Valor is non-empty.
-                var itens = _itens.Where(a => !string.IsNullOrEmpty(a.Valor));
+                // This filter runs before the break check and drops items with an empty Valor,
+                // except a DocumentoTextoQuebra, which is always kept.
+                var itens = _itens.Where(a => a is DocumentoTextoQuebra || !string.IsNullOrEmpty(a.Valor));
 
                 foreach (var item in itens)
                 {
