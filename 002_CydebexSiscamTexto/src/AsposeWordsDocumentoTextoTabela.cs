@@ -61,6 +61,9 @@ namespace Cydebex.Siscam.Texto
         {
             var cell = _table.Rows[linha].Cells[coluna];
 
+            if (cell.Paragraphs.None())
+                cell.AppendChild(new Paragraph(_document));
+
             var documentBuilder = new DocumentBuilder(_document);
 
             documentBuilder.MoveTo(cell.FirstParagraph);
@@ -84,10 +87,10 @@ namespace Cydebex.Siscam.Texto
         {
             var cell = _table.Rows[linha].Cells[coluna];
 
-            // Cells added by AdicionarColuna start with no paragraph, so one is created before
-            // writing.
-            if (cell.Paragraphs.None())
-                cell.AppendChild(new Paragraph(_document));
+            // The cell is emptied first, so a second set replaces the old text instead of adding
+            // to it, and one new paragraph receives the value.
+            cell.RemoveAllChildren();
+            cell.AppendChild(new Paragraph(_document));
 
             var documentBuilder = new DocumentBuilder(_document);
 
