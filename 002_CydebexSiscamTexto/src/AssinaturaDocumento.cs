@@ -14,8 +14,8 @@ namespace Cydebex.Siscam.Texto
         {
             DispararExcessaoCasoArquivoNaoExista(arquivo);
 
-            // The extension is lowercased here, so ".PDF" also matches; the next overload compares
-            // extensao exactly as given.
+            // The extension is lowercased here, so ".PDF" also matches; the next overload lowercases
+            // extensao the same way.
             return (Path.GetExtension(arquivo) + string.Empty).ToLower() == ".pdf" ? (AssinaturaDocumento) new AssinaturaDocumentoPdf(arquivo) : new AssinaturaDocumentoNula();
         }
 
@@ -23,7 +23,7 @@ namespace Cydebex.Siscam.Texto
         {
             DispararExcessaoCasoArquivoNaoExista(arquivo);
 
-            return extensao == ".pdf" ? (AssinaturaDocumento) new AssinaturaDocumentoPdf(arquivo) : new AssinaturaDocumentoNula();
+            return (extensao + string.Empty).ToLower() == ".pdf" ? (AssinaturaDocumento) new AssinaturaDocumentoPdf(arquivo) : new AssinaturaDocumentoNula();
         }
 
         public static AssinaturaDocumento Carregar(Stream stream, string extensao)
