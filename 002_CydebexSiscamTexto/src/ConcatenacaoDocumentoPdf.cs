@@ -129,10 +129,10 @@ namespace Cydebex.Siscam.Texto
             // its own temporary file, so the first one can be deleted in finally.
             var tempPath = Cydebex.Siscam.Dados.Servicos.ArquivoModelService.CriarArquivoTemporario(".pdf");
 
-            new AsposeWordsDocumentoTexto(arquivo).Salvar(tempPath);
-
             try
             {
+                new AsposeWordsDocumentoTexto(arquivo).Salvar(tempPath);
+
                 return base.Converter(tempPath);
             }
             finally
@@ -209,30 +209,36 @@ namespace Cydebex.Siscam.Texto
         public PdfReaderEx Converter(string arquivo)
         {
             var imageFile = new RandomAccessFileOrArray(arquivo);
-            // TIFF frames are counted and then read 1-based, one per A4 page.
-            var numberOfPages = TiffImage.GetNumberOfPages(imageFile);
-
-            using (var document = new Document(PageSize.A4))
+            try
             {
-                using (var stream = new MemoryStream())
+                // TIFF frames are counted and then read 1-based, one per A4 page.
+                var numberOfPages = TiffImage.GetNumberOfPages(imageFile);
+
+                using (var document = new Document(PageSize.A4))
                 {
-                    PdfWriter.GetInstance(document, stream);
-
-                    document.Open();
-
-                    for (int i = 1; i <= numberOfPages; i++)
+                    using (var stream = new MemoryStream())
                     {
-                        var image = TiffImage.GetTiffImage(imageFile, i);
+                        PdfWriter.GetInstance(document, stream);
 
-                        document.NewPage();
-                        document.AddImage(image);
+                        document.Open();
+
+                        for (int i = 1; i <= numberOfPages; i++)
+                        {
+                            var image = TiffImage.GetTiffImage(imageFile, i);
+
+                            document.NewPage();
+                            document.AddImage(image);
+                        }
+
+                        document.Close();
+
+                        return new PdfReaderEx(stream.ToArray(), arquivo);
                     }
-
-                    document.Close();
-                    imageFile.Close();
-
-                    return new PdfReaderEx(stream.ToArray(), arquivo);
                 }
+            }
+            finally
+            {
+                imageFile.Close();
             }
         }
     }
