@@ -32,11 +32,11 @@ namespace Cydebex.Siscam.Texto.Eventos
             foreach (var modelo in arquivos)
             {
                 // The position among the document's template files indexes the base document's
-                // full file list, so both lists must line up; for example, the second template
-                // takes the base's second file.
+                // template files, so both lists must line up; for example, the second template
+                // takes the base's second template file.
                 int indice = arquivos.IndexOf(modelo);
 
-                var arquivoBase = _documentoBase.Arquivos[indice];
+                var arquivoBase = _documentoBase.Arquivos.Where(w => w.Modelo).ElementAt(indice);
                 using (var documentoTextoBase = DocumentoTexto.Carregar(modelo.Caminho))
                 {
                     JuntarTramitacoes(documento, arquivoBase, documentoTextoBase);
