@@ -70,7 +70,8 @@ namespace Cydebex.Siscam.Texto.Eventos
             var carimbo = Extensions.MontarCarimbo(_configuracao, documento, _usuario);
             if (string.IsNullOrEmpty(carimbo)) return;
 
-            doc.GerarCarimbo(carimbo, new Font("Courier New", 10), Color.Black, 40);
+            using (var fonte = new Font("Courier New", 10))
+                doc.GerarCarimbo(carimbo, fonte, Color.Black, 40);
 		}
     }
 }
