@@ -27,11 +27,13 @@ namespace Cydebex.Siscam.Texto
         /// </summary>
         private static string CatDocExtractText(string app, string caminho)
         {
-            var processo = new Process { StartInfo = { CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true, RedirectStandardInput = true, UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory } };
+            using (var processo = new Process { StartInfo = { CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true, RedirectStandardInput = true, UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory } })
+            {
 
             processo.StartInfo.FileName = app;
             processo.StartInfo.Arguments = "-scp1252 -dcp1252 \"" + caminho + "\"";
             processo.Start();
+            processo.BeginErrorReadLine();
             var buf = new byte[16384];
             using (var stream = new MemoryStream())
             {
@@ -42,7 +44,9 @@ namespace Cydebex.Siscam.Texto
                         break;
                     stream.Write(buf, 0, amostras);
                 }
+                processo.WaitForExit();
                 return Encoding.GetEncoding(1252).GetString(stream.ToArray());
+            }
             }
         }
 
@@ -68,6 +72,8 @@ namespace Cydebex.Siscam.Texto
 
                 caminho = tmpFile;
 
+                try
+                {
                 var ex = extensao.ToLower();
                 switch (ex)
                 {
@@ -151,7 +157,11 @@ namespace Cydebex.Siscam.Texto
                         texto = string.Empty;
                         break;
                 }
-                File.Delete(caminho);
+                }
+                finally
+                {
+                    File.Delete(tmpFile);
+                }
 
                 // Example: "Line one\r\n\r\n  Line\ttwo " becomes "Line one Line two".
                 return Regex.Replace(texto, @"\s+", " ").Trim();
