@@ -38,7 +38,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
                 ValorTotal = valorEstimado.ToString("C");
                 // The whole part is spelled in reais and the cents separately. For 2.01, valor 2
                 // takes " reais" and then centavos 1 takes " centavo".
-                int valor = (int)Math.Truncate(valorEstimado);
+                int valor = (int)Math.Truncate(Math.Round(valorEstimado, 2, MidpointRounding.AwayFromZero));
                 ValorTotalExtenso = valor.ToExtenso() +
                                        (valor > 1 ? " reais" :
                                            " real");
@@ -80,7 +80,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
             {
                 var valorEstimado = (Double)contrato.ValorTotal;
                 ValorTotal = valorEstimado.ToString("C");
-                int valor = (int)Math.Truncate(valorEstimado);
+                int valor = (int)Math.Truncate(Math.Round(valorEstimado, 2, MidpointRounding.AwayFromZero));
                 // Values at or below 1 use " real", and only values above 1 use " reais".
                 ValorTotalExtenso = valor.ToExtenso() +
                                        (valor > 1 ? " reais" :
