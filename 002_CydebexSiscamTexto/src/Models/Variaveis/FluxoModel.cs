@@ -67,7 +67,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
             if (diasvencimento > 0)
             {
                 this.FluxoNotificacaoDias = diasvencimento.ToString();
-                this.FluxoNotificacaoDiasExtenso = this.FluxoNotificacaoDias + " dias";
+                this.FluxoNotificacaoDiasExtenso = this.FluxoNotificacaoDias + (diasvencimento == 1 ? " dia" : " dias");
                 this.FluxoNotificacaoDiasExtensoEx = "há " + this.FluxoNotificacaoDiasExtenso;
             }
         }
