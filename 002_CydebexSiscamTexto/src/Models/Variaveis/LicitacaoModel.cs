@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
                 ValorEstimado = valorEstimado.ToString("C");
                 // Only the whole part is spelled in reais. Both 0 and 1 take the singular " real",
                 // since only values above 1 take " reais".
-                int valor = (int)Math.Truncate(valorEstimado);
+                int valor = (int)Math.Truncate(Math.Round(valorEstimado, 2, MidpointRounding.AwayFromZero));
                 ValorEstimadoExtenso = valor.ToExtenso() +
                                        (valor > 1 ? " reais" :
                                            " real");
@@ -78,7 +78,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
             {
                 var valorEstimado = (Double)licitacao.ValorEstimado;
                 ValorEstimado = valorEstimado.ToString("C");
-                int valor = (int)Math.Truncate(valorEstimado);
+                int valor = (int)Math.Truncate(Math.Round(valorEstimado, 2, MidpointRounding.AwayFromZero));
                 ValorEstimadoExtenso = valor.ToExtenso() +
                                        (valor > 1 ? " reais" :
                                            " real");
