@@ -106,6 +106,10 @@ namespace Cydebex.Siscam.Texto
             while (w < word.Width)
             {
                 w = font.GetWidthPoint(word.Text, size);
+                if (size > 0 && w <= 0)
+                {
+                    break;
+                }
                 size += 0.5f;
             }
             return size - 0.5f;
@@ -187,6 +191,8 @@ namespace Cydebex.Siscam.Texto
             {
                 hocr.Load(htmlStream);
             }
+            process.WaitForExit();
+            process.Dispose();
             return hocr;
         }
 
