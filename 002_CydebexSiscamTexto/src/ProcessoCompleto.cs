@@ -31,8 +31,18 @@ namespace Cydebex.Siscam.Texto
             // TotalPaginas at 0, so the file is still listed but adds no pages.
             try
             {
-                var localFile = new PdfReader(arquivoModelService.AbrirStream(arquivo));
-                TotalPaginas = localFile.NumberOfPages;
+                using (var stream = arquivoModelService.AbrirStream(arquivo))
+                {
+                    var localFile = new PdfReader(stream);
+                    try
+                    {
+                        TotalPaginas = localFile.NumberOfPages;
+                    }
+                    finally
+                    {
+                        localFile.Close();
+                    }
+                }
             }
             catch (Exception e)
             {
