@@ -535,7 +535,7 @@ namespace Cydebex.Siscam.Texto.Services {
             var listaAssinaturas = new List<AssinaturaDigitalViewModel>();
             // Standard signatures: each signature field is verified and mapped to the common names
             // of signer and issuer, plus date, location and reason.
-            var reader = new PdfReader(arquivoOrigem);
+            using (var reader = new PdfReader(arquivoOrigem)) {
             var acroFields = reader.AcroFields;
             foreach (string name in acroFields.GetSignatureNames()) {
                 var pk = acroFields.VerifySignature(name);
@@ -574,6 +574,7 @@ namespace Cydebex.Siscam.Texto.Services {
                 };
                 iassinatura++;
                 listaAssinaturas.Add(listaAssinaturaSecundaria);
+            }
             }
             // Both kinds go into one list, ordered by signing date with the oldest first.
             listaAssinaturas = listaAssinaturas.OrderBy(ob => ob.DataAssinatura).ToList();
