@@ -63,9 +63,9 @@ namespace Cydebex.Siscam.Texto.Services
                 PdfAnnotation.HighlightNone
             );
             chaveField.SetFieldFlags(
-                PdfFormField.FF_READ_ONLY +
-                PdfAnnotation.FLAGS_LOCKED
+                PdfFormField.FF_READ_ONLY
             );
+            chaveField.Flags = PdfAnnotation.FLAGS_LOCKED;
             chaveField.FieldName = "Cydebex.Siscam.ChaveArquivo";
             chaveField.ValueAsString = chave;
             stamper.AddAnnotation(chaveField, 1);
