@@ -68,7 +68,7 @@ namespace Cydebex.Siscam.Texto.Services
             {
                 using (FileStream fs = new FileStream(signedPdf, FileMode.Create, FileAccess.Write))
                 {
-                    using (PdfStamper stamper = new PdfStamper(reader, fs))
+                    using (PdfStamper stamper = new PdfStamper(reader, fs, '\0', true))
                     {
                         int pageCount = reader.NumberOfPages;
                         BaseFont.CreateFont("Helvetica", BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
