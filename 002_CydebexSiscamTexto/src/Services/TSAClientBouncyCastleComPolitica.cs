@@ -138,6 +138,9 @@ namespace Cydebex.Siscam.Texto.Services
 		{
 			// Create an HTTP Post request
 			TcpClient sender = new TcpClient();
+			byte[] res;
+			try
+			{
 			Uri url = new Uri(tsaURL);
 
 			// Connect to the server and send the authenticated request.
@@ -155,7 +158,8 @@ namespace Cydebex.Siscam.Texto.Services
 				strRequest.Append("Authorization: Basic " + authText + "\r\n");
 			}
 			strRequest.Append("Cache-Control: no-cache\r\n");
-			strRequest.Append("Host: 127.0.0.1\r\n");
+			strRequest.Append("Host: " + url.Authority + "\r\n");
+			strRequest.Append("Connection: close\r\n");
 			strRequest.Append("Accept: text/html,image/gif,image/jpeg,*;q=.2,*/*;q=.2\r\n");
 			// The blank line after Content-Length ends the headers, and the DER request bytes
 			// follow directly.
@@ -167,7 +171,6 @@ namespace Cydebex.Siscam.Texto.Services
 			writer.Write(strRequestBites, 0, strRequestBites.Length);
 			writer.Flush();
 
-			byte[] res;
 			// Receive the response.
 			using (NetworkStream netStream = sender.GetStream())
 			{
@@ -193,7 +196,11 @@ namespace Cydebex.Siscam.Texto.Services
 
 				netStream.Close();
 			}
-			sender.Close();
+			}
+			finally
+			{
+				sender.Close();
+			}
 
 			using (StreamReader streamReader = new StreamReader(new MemoryStream(res)))
 			{
