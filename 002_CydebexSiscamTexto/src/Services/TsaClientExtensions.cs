@@ -19,9 +19,9 @@ namespace Cydebex.Siscam.Texto.Services
 				Uri url = new Uri(configuracao2.AssinaturaDigitalTsaServer);
 
 				// Uri.Port gives 443 for https URLs without an explicit port and for any URL
-				// naming port 443. Other ports use the TcpClient-based class, which alone receives
-				// the configured timeout.
-				if (url.Port == 443)
+				// naming port 443. Any https URL or port 443 uses the HTTPS class; other URLs use the
+				// TcpClient-based class, which alone receives the configured timeout.
+				if (url.Scheme == Uri.UriSchemeHttps || url.Port == 443)
 				{
 					return new TSAClientBouncyCastleComPoliticaHttps(
 					configuracao2.AssinaturaDigitalTsaServer,
