@@ -73,7 +73,7 @@ namespace Cydebex.Siscam.Integracao.Painel
 
             foreach (var parametro in parametros.Split(new[] {';'}, StringSplitOptions.RemoveEmptyEntries))
             {
-                var dados = parametro.Split(new[] {'='}, StringSplitOptions.RemoveEmptyEntries);
+                var dados = parametro.Split(new[] {'='}, 2);
 
                 painelEletronico.Parametros.Add(dados[0].Trim(), dados[1].Trim());
             }
@@ -211,19 +211,36 @@ namespace Cydebex.Siscam.Integracao.Painel
                 workToDo.Set();
             };
 
-            var wait = new List<string>();
-
-            if (!workToDo.WaitOne()) return;
-
-            while (lista.Any())
+            try
             {
-                var arquivo = lista.Pop();
+                var wait = new List<string>();
 
-                if (string.IsNullOrEmpty(arquivo)) continue;
-                if (wait.Contains(arquivo)) continue;
+                if (!workToDo.WaitOne()) return;
 
-                wait.Add(arquivo);
-                action.Invoke(arquivo);
+                while (true)
+                {
+                    string arquivo;
+
+                    lock (lista)
+                    {
+                        if (!lista.Any()) break;
+
+                        arquivo = lista.Pop();
+                    }
+
+                    if (string.IsNullOrEmpty(arquivo)) continue;
+                    if (wait.Contains(arquivo)) continue;
+
+                    wait.Add(arquivo);
+                    action.Invoke(arquivo);
+                }
+            }
+            finally
+            {
+                // The event stays undisposed: a handler already running on a pool thread may
+                // still call Set on it after the watcher stops.
+                watcher.EnableRaisingEvents = false;
+                watcher.Dispose();
             }
         }
     }
