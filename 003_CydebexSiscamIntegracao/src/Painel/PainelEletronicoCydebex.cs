@@ -72,14 +72,14 @@ namespace Cydebex.Siscam.Integracao.Painel
             // "Ordem_do_Dia", and that is lowered to "ordem_do_dia" in the name.
             string descricao = sessaoDocumento.SubTipo.Descricao.RemoveDiacritics().Trim().Replace(' ', '_');
 
-            // Each DateTime.Now read is separate, so a write that crosses a second or midnight
-            // boundary can mix parts of two instants.
-            var dia = DateTime.Now.Day.ToString("00");
-            var mes = DateTime.Now.Month.ToString("00");
-            var ano = DateTime.Now.Year;
-            var hora = DateTime.Now.Hour.ToString("00");
-            var minuto = DateTime.Now.Minute.ToString("00");
-            var segundo = DateTime.Now.Second.ToString("00");
+            // DateTime.Now is read once, so every part of the stamp comes from the same instant.
+            var agora = DateTime.Now;
+            var dia = agora.Day.ToString("00");
+            var mes = agora.Month.ToString("00");
+            var ano = agora.Year;
+            var hora = agora.Hour.ToString("00");
+            var minuto = agora.Minute.ToString("00");
+            var segundo = agora.Second.ToString("00");
             // ano is an int, but adding it to the string mes turns the whole expression into
             // string concatenation, giving year, month and day followed by "_" and HHmmss. An
             // export at 09:05:07 ends in "_090507".
@@ -95,7 +95,7 @@ namespace Cydebex.Siscam.Integracao.Painel
                 $"{dataSessao.ToString("yyyyMMdd")}_" +
                 $"{horaSessao.ToString("HHmm")}_" + $"{timeHour}.xml");
 
-            using (var wr = new StreamWriter(Path.Combine(caminho, arquivo)))
+            using (var wr = new StreamWriter(arquivo))
             {
                 // SessaoTransfer is built from Parametros plus the document, so what the panel
                 // receives depends on both.
@@ -257,15 +257,27 @@ namespace Cydebex.Siscam.Integracao.Painel
         }
 
         /// <summary>
-        /// Every file passes through all three importers in this order. Attendance and votes both
-        /// read the file as SessaoTransfer. Speakers are imported only when the file name says so,
-        /// so a "vota…" file does nothing in ImportarOradores.
+        /// Speaker files ("oradores…") go only to ImportarOradores, and the exported "vereadores"
+        /// list is ignored. Any other file passes through attendance and votes, which both read
+        /// the file as SessaoTransfer.
         /// </summary>
         public void Importar(ISession session, string arquivo)
         {
+            var nomeArquivo = Path.GetFileNameWithoutExtension(arquivo);
+
+            if (Regex.IsMatch(nomeArquivo, "^oradores"))
+            {
+                ImportarOradores(session, arquivo);
+                return;
+            }
+
+            if (string.Equals(nomeArquivo, "vereadores", StringComparison.OrdinalIgnoreCase))
+            {
+                return;
+            }
+
             ImportarFrequencias(session, arquivo);
             ImportarVotacoes(session, arquivo);
-            ImportarOradores(session, arquivo);
         }
 
         /// <summary>
