@@ -45,11 +45,15 @@ namespace Cydebex.Siscam.Integracao.Painel
             // Tratamento para assegurar compatibilidade com versões anteriores
             if (tipo == null)
             {
-                // An unknown type id falls back to whichever TipoModel the database returns first,
-                // of any kind. Take(1) keeps SingleOrDefault from throwing when there are many
-                // types. A session type is created from the file's description only when the table
-                // is empty.
-                tipo = session.QueryOver<TipoModel>().Take(1).SingleOrDefault();
+                // An unknown type id falls back to a session type: the one with the file's
+                // description, or the first one when the file carries no description. Take(1)
+                // keeps SingleOrDefault from throwing when there are many matches. A session type
+                // is created from the file's description when none matches.
+                string tipoDescricao = st.TipoDescricao;
+                var tipos = session.QueryOver<TipoModel>().Where(w => w.Tipo == Cydebex.Siscam.Dados.Tipo.TipoSessao);
+                if (!string.IsNullOrEmpty(tipoDescricao))
+                    tipos = tipos.Where(w => w.Descricao == tipoDescricao);
+                tipo = tipos.Take(1).SingleOrDefault();
 
                 if (tipo == null)
                 {
