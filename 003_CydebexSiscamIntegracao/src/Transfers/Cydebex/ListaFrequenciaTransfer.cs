@@ -33,6 +33,7 @@ namespace Cydebex.Siscam.Integracao.Transfers.Cydebex
 
         public ListaFrequenciaTransfer(ListaFrequenciaModel listaFrequencia)
         {
+            Id = listaFrequencia.Id;
             Momento = new TipoTransfer(listaFrequencia.Momento);
             Hora = listaFrequencia.Hora;
             // Entries keep the order of the model's Frequencias collection.
