@@ -18,7 +18,7 @@ namespace Cydebex.Siscam.Integracao.Transfers.Install
         {
             // A missing total reads as 0 instead of null, so these nullable getters never return
             // null, and a value such as "7" converts to 7.
-            get { return FavorValue != null ? System.Convert.ToInt32(FavorValue) : 0; }
+            get { return !String.IsNullOrEmpty(FavorValue) ? System.Convert.ToInt32(FavorValue) : 0; }
         }
 
         [XmlElement("total_votos_nao")]
@@ -27,7 +27,7 @@ namespace Cydebex.Siscam.Integracao.Transfers.Install
         [XmlIgnore]
         public int? Contra
         {
-            get { return ContraValue != null ? System.Convert.ToInt32(ContraValue) : 0; }
+            get { return !String.IsNullOrEmpty(ContraValue) ? System.Convert.ToInt32(ContraValue) : 0; }
         }
 
         [XmlElement("total_ausentes")]
@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Integracao.Transfers.Install
         [XmlIgnore]
         public int? Ausente
         {
-            get { return AusenteValue != null ? System.Convert.ToInt32(AusenteValue) : 0; }
+            get { return !String.IsNullOrEmpty(AusenteValue) ? System.Convert.ToInt32(AusenteValue) : 0; }
         }
 
         [XmlElement("total_votos_abst")]
@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Integracao.Transfers.Install
         [XmlIgnore]
         public int? Abstencao
         {
-            get { return AbstencaoValue != null ? System.Convert.ToInt32(AbstencaoValue) : 0; }
+            get { return !String.IsNullOrEmpty(AbstencaoValue) ? System.Convert.ToInt32(AbstencaoValue) : 0; }
         }
 
         public MateriaVotacaoTransfer()
