@@ -59,7 +59,7 @@ namespace Cydebex.Siscam.Integracao.Transfers.Vpn
             var dataAtual = DateTime.Now.Date;
             // Picks the first board term whose start and end dates contain today. With no current
             // term, the role text falls back to Vereador.
-            var role = politico.Mesas().FirstOrDefault(w => dataAtual.Between(w.DataInicio, w.DataTermino.Value));
+            var role = politico.Mesas().FirstOrDefault(w => dataAtual.Between(w.DataInicio, w.DataTermino ?? DateTime.MaxValue));
             Cargo = role != null ? role.Cargo.Descricao : "Vereador";
         }
 
