@@ -684,11 +684,17 @@ namespace Cydebex.Siscam.Dados
                 var remoteEndPoint = new IPEndPoint(Dns.GetHostEntry(ServicoNtpServidor).AddressList[0], ServicoNtpPorta);
 
                 var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                socket.Connect(remoteEndPoint);
-                socket.ReceiveTimeout = 3000;
-                socket.Send(ntpData);
-                socket.Receive(ntpData);
-                socket.Close();
+                try
+                {
+                    socket.Connect(remoteEndPoint);
+                    socket.ReceiveTimeout = 3000;
+                    socket.Send(ntpData);
+                    socket.Receive(ntpData);
+                }
+                finally
+                {
+                    socket.Close();
+                }
                 ulong intPart = BitConverter.ToUInt32(ntpData, 40);
                 ulong fractPart = BitConverter.ToUInt32(ntpData, 44);
 
@@ -762,15 +768,17 @@ namespace Cydebex.Siscam.Dados
             {
                 if (string.IsNullOrEmpty(_diversosTextoCarimbo))
                 {
+                    string texto = null;
                     if (!string.IsNullOrEmpty(DiversosTextoAdicionalCarimbo))
                     {
-                        _diversosTextoCarimbo = DiversosTextoAdicionalCarimbo + " - ";
+                        texto = DiversosTextoAdicionalCarimbo + " - ";
                     }
-                    _diversosTextoCarimbo += "$MAI_PROTOCOLODESCRICAO$ - $PROTOCOLODATA$ $PROTOCOLOHORA$ - $MAI_PROCESSODESCRICAO$";
+                    texto += "$MAI_PROTOCOLODESCRICAO$ - $PROTOCOLODATA$ $PROTOCOLOHORA$ - $MAI_PROCESSODESCRICAO$";
                     if (CarimboImprimirUsuario)
                     {
-                        _diversosTextoCarimbo += " - $MAI_USUARIONOME$";
+                        texto += " - $MAI_USUARIONOME$";
                     }
+                    return texto;
                 }
                 return _diversosTextoCarimbo;
             }
