@@ -165,8 +165,8 @@ namespace Cydebex.Siscam.Dados
             {
                 criteria.Add(Restrictions.Eq("Data", DataInicial));
             }
-            // The protocol year and date restrictions below address the protocol through the alias
-            // p created here.
+            // The protocol number, year and date restrictions below address the protocol through
+            // the alias p created here.
             if (TemProtocolo())
             {
                 criteria.CreateAlias("Protocolo", "p");
@@ -289,11 +289,11 @@ namespace Cydebex.Siscam.Dados
         }
 
         /// <summary>
-        /// Any protocol year or date makes Preencher create the p alias.
+        /// Any protocol number, year or date makes Preencher create the p alias.
         /// </summary>
         private bool TemProtocolo()
         {
-            return ProtocoloAnoInicial > 0 || ProtocoloAnoFinal > 0 || (DateTime.MinValue != ProtocoloDataInicial || DateTime.MinValue != ProtocoloDataFinal);
+            return ProtocoloNumero > 0 || ProtocoloAnoInicial > 0 || ProtocoloAnoFinal > 0 || (DateTime.MinValue != ProtocoloDataInicial || DateTime.MinValue != ProtocoloDataFinal);
         }
 
         private bool TemProtocoloAnoInicialFinal()
