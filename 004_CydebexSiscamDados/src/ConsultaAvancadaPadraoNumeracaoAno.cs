@@ -26,9 +26,10 @@ namespace Cydebex.Siscam.Dados {
       var m = Regex.Match(padrao,
                           "^" + _palavra + "\\s(nº|n[úu]mero)?\\s*(\\d+)((/|\\sde\\s)(\\d+))?$",
                           RegexOptions.IgnoreCase);
-      if( !m.Success )
+      int numero;
+      if( !m.Success || !int.TryParse(m.Groups[2].Value, out numero) )
         return -1;
-      _definidor.DefinirNumero(consultaAvancada, int.Parse(m.Groups[2].Value));
+      _definidor.DefinirNumero(consultaAvancada, numero);
 
       DateTime ano;
       // A four-digit year is used as is, and a two-digit one such as 14 is expanded by the current
