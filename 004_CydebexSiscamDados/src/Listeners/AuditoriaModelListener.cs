@@ -60,14 +60,16 @@ namespace Cydebex.Siscam.Dados.Listeners
                 try
                 {
                     var property = e.Persister.PropertyNames[i];
-                    // Properties marked IsNotAudit are skipped. If a mapped name has no matching
-                    // public property, or any other step throws, the empty catch drops only that
-                    // property.
-                    if (Attribute.IsDefined(type.GetProperty(property), typeof(IsNotAudit))) continue;
+                    // Properties marked IsNotAudit are skipped; a mapped name with no matching
+                    // public property is still compared. If any other step throws, the empty catch
+                    // drops only that property.
+                    var info = type.GetProperty(property);
+                    if (info != null && Attribute.IsDefined(info, typeof(IsNotAudit))) continue;
 
                     // Concatenating with an empty string turns null into "", so a change from null
-                    // to "" is not recorded. Values are compared by their ToString text.
-                    var oldValue = e.OldState[i] + string.Empty;
+                    // to "" is not recorded. Values are compared by their ToString text. When the
+                    // old state was not loaded, the old value is taken as empty.
+                    var oldValue = (e.OldState != null ? e.OldState[i] : null) + string.Empty;
                     var newValue = e.State[i] + string.Empty;
 
                     if (oldValue == newValue) continue;
