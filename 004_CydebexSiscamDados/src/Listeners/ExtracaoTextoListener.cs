@@ -27,7 +27,9 @@ namespace Cydebex.Siscam.Dados.Listeners
             var bytes = Serializador.Serializar(arquivo.Id);
 
             var sincronizacao = new SincronizacaoModel(TipoSincronizacao.Textos, TipoAcao.Nenhuma, bytes, arquivo.Tamanho);
-            session.Save(sincronizacao);
+            var sessaoFilha = session.GetSession(EntityMode.Poco);
+            sessaoFilha.Save(sincronizacao);
+            sessaoFilha.Flush();
         }
 
         public void OnPostUpdate(PostUpdateEvent e, IArquivoConteudo arquivo)
