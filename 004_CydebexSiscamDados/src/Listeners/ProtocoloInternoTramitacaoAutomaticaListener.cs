@@ -1,5 +1,5 @@
 /*
- * After an internal protocol is inserted or updated, creates a first routing of its document to
+ * After an internal protocol is inserted, or updated into qualifying, creates a first routing of its document to
  * the recipient configured for its document type. Only protocols in Recebido status that have a
  * document qualify. The first matching configured entry supplies the recipient, flow status,
  * purpose and publication flag. The routing is saved through the event's session with Sequencia
@@ -26,6 +26,12 @@ namespace Cydebex.Siscam.Dados.Listeners {
         }
 
         public void OnPostUpdate(PostUpdateEvent e, ProtocoloInternoModel entity) {
+            if (e.OldState != null) {
+                var nomes = e.Persister.PropertyNames;
+                if (e.OldState[Array.IndexOf(nomes, "Documento")] != null && Equals(e.OldState[Array.IndexOf(nomes, "Status")], StatusProcotoloInterno.Recebido)) {
+                    return;
+                }
+            }
             Tramitar(e.Session.GetSession(EntityMode.Poco), entity);
         }
 
