@@ -85,7 +85,7 @@ namespace Cydebex.Siscam.Dados.Listeners
                     tramitacao.Filhos = entity.Filhos
                         .Select(s =>
                         {
-                            var filho = s.Clonar(entity.Documento);
+                            var filho = s.Clonar(documentoModel);
                             filho.VinculoPai = tramitacao;
                             return filho;
                         }).ToList();
