@@ -86,9 +86,9 @@ namespace Cydebex.Siscam.Dados.Mappings
             {
                 cp.Key(k => k.Column("Origem"));
                 cp.Inverse(true);
-                // Persist only cascades the save, so deleting the part leaves these rows in place,
-                // unlike Renumerada, which cascades all.
-                cp.Cascade(Cascade.Persist);
+                // Like Renumerada, this bag cascades all, so these rows are saved and deleted
+                // together with the part.
+                cp.Cascade(Cascade.All);
                 cp.Where("Tipo = 5");
                 cp.BatchSize(100);
             },
