@@ -28,7 +28,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
 	    // This must run after the update to 2, because it only reconsiders rows already at 2.
 	    // Example: a row with Autor 7, on a document whose documentoautor rows list authors 3 and
 	    // 5, moves from 2 to 3. A row with Autor 3 stays at 2.
-	    connection.ExecuteNonQuery("update arquivoassinaturadigital set StatusAssinatura = 3 where id IN(     select a.Id      from arquivoassinaturadigital a      inner join arquivodocumento ad on ad.Id = a.Arquivo      inner join documento d on ad.Documento = d.id      where a.StatusAssinatura = 2        and a.Autor not in ( select documentoautor.Autor from documentoautor where documentoautor.Documento = ad.Documento))");
+	    connection.ExecuteNonQuery("update arquivoassinaturadigital a      inner join arquivodocumento ad on ad.Id = a.Arquivo      inner join documento d on ad.Documento = d.id      set a.StatusAssinatura = 3      where a.StatusAssinatura = 2        and a.Autor not in ( select documentoautor.Autor from documentoautor where documentoautor.Documento = ad.Documento)");
         }
     }
 }
