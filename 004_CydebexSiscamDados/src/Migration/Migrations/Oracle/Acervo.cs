@@ -1,7 +1,7 @@
 /*
  * Creates the Acervo table on Oracle, links nine of its classification columns to Tipo, and
  * creates the AcervoSeq sequence. All statements run in one try block, so the first statement that
- * throws ends the step, and the exception does not leave Up.
+ * throws ends the step, and the exception is rethrown from Up.
  */
 using NHibernate.Cfg;
 using System.Data.Common;
@@ -31,6 +31,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle {
                 Extensions.ExecuteNonQuery(connection , @"create sequence AcervoSeq");
             }
             catch {
+                throw;
             }
         }
     }
