@@ -30,6 +30,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
     }
