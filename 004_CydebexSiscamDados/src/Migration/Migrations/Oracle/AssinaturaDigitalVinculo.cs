@@ -20,12 +20,13 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
                 connection.ExecuteNonQuery(@"alter table ArquivoAssinaturaDigitalVinculos add constraint FK_ArqAssDigVinc_Filho foreign key (Filho) references ArquivoAssinaturaDigital");
 
                 // The first NEXTVAL returns 30000, then 30001 and so on. If a sequence of this
-                // name already exists, creation fails and the link sequence is skipped.
+                // name already exists, creation fails and the migration stops with that error.
                 connection.ExecuteNonQuery(@"create sequence ArquivoAssinaturaDigitalSeq START WITH 30000");
                 connection.ExecuteNonQuery(@"create sequence ArquivoAssinaturaDigitalVincSeq");
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
     }
