@@ -23,6 +23,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
     }
