@@ -22,6 +22,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
     }
