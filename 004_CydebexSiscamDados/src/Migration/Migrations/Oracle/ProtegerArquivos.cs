@@ -19,6 +19,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
     }
