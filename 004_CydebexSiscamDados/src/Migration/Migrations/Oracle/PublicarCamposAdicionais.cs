@@ -20,6 +20,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
     }
