@@ -16,7 +16,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
         public override void Up(NHibernate.Cfg.Configuration configuration, System.Data.Common.DbConnection connection)
         {
             // Every statement runs in order inside one try. The first one that throws skips all
-            // later statements, and Up still returns normally. A rerun on a schema that already
+            // later statements, and its error propagates out of Up. A rerun on a schema that already
             // has these tables stops at the first create.
             try 
 	        {
@@ -65,6 +65,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
 	        }
             catch (Exception ex)
             {
+                throw;
 	        }
         }
     }
