@@ -171,6 +171,7 @@ namespace Cydebex.Siscam.Dados.Models
             ret.Extensao = Extensao;
             ret.Modelo = Modelo;
             ret.Tamanho = Tamanho;
+            ret.Paginas = Paginas;
             ret.Modificacao = Modificacao;
             ret.Caminho = Caminho;
             ret.Hash = Hash;
