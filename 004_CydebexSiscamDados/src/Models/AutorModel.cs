@@ -162,6 +162,11 @@ namespace Cydebex.Siscam.Dados.Models
 					.Where(w => w.TipoAutor == tipoAutor)
 					.OrderBy(ob => ob.Nome));
 			}
+			if (excecoes != null)
+			{
+				var idsExcecoes = excecoes.Where(e => e != null).Select(e => e.Id).ToList();
+				retorno.RemoveAll(r => r.TipoAutor != TipoAutor.Todos && idsExcecoes.Contains(r.Id));
+			}
 			return retorno;
 		}
 
