@@ -90,7 +90,7 @@ namespace Cydebex.Siscam.Dados.Models
             }
 
             return from voz in composicao.Membros
-                   where DateTime.Now.Between(voz.DataInicio, voz.DataTermino.Value)
+                   where DateTime.Now.Between(voz.DataInicio, voz.DataTermino ?? DateTime.MaxValue)
                    orderby voz.Ordem
                    select voz.Autor;
         }
