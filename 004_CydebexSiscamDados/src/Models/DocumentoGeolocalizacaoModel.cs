@@ -34,7 +34,7 @@ namespace Cydebex.Siscam.Dados.Models
             // The protocol prefix goes on first and the document prefix in front of it, so with
             // both set the label reads document, then number/year, then coordinates.
             if (Documento != null)
-                str = Documento.DescricaoCompleta + " /" + str;
+                str = Documento.DescricaoCompleta + " / " + str;
 
             return str;
         }
