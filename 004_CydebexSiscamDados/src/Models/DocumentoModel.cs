@@ -1050,10 +1050,16 @@ namespace Cydebex.Siscam.Dados.Models
                     {
                         doc.Filho.Descricao = doc.Filho.Descricao + "/" + doc.Filho.Ano;
                     }
+                    string nomeAntigoFilho = doc.Filho.DescricaoCompleta;
                     doc.Filho.DescricaoCompleta = doc.Filho.Descricao + " " + TipoDocumento.Conector + " " + DescricaoCompleta;
-                    // The child's Renomear compares its recomputed title with the value just set,
-                    // so it passes new titles to its own children only when the two differ.
-                    doc.Filho.Renomear(sufixo);
+                    // The child's Renomear compares its recomputed title with the value just set.
+                    // When it reports no change although the title did change, the old title is put
+                    // back and the call repeated, so its own children get new titles too.
+                    if (!doc.Filho.Renomear(sufixo) && nomeAntigoFilho != doc.Filho.DescricaoCompleta)
+                    {
+                        doc.Filho.DescricaoCompleta = nomeAntigoFilho;
+                        doc.Filho.Renomear(sufixo);
+                    }
                 }
             }
             return true;
@@ -2028,13 +2034,14 @@ namespace Cydebex.Siscam.Dados.Models
 
         /// <summary>
         /// Outgoing groups come first, then incoming groups, each keyed by its label. Only
-        /// amendments whose Filho is marked for publishing are included, ordered by that document's
-        /// date, and groups appear in the order of their first item.
+        /// amendments whose other document (Filho for outgoing, Pai for incoming) is marked for
+        /// publishing are included, ordered by that document's date, and groups appear in the order
+        /// of their first item.
         /// </summary>
         public virtual List<IGrouping<string, AlteracaoModel>> NormasAlteracao()
         {
             var alteracoes = Altera.Where(w => w.Filho.Publicar).OrderBy(ob => ob.Filho.Data).GroupBy(gb => DescricoesAltera[gb.TipoAlteracao]).ToList();
-            alteracoes.AddRange(Alterada.Where(w => w.Filho.Publicar).OrderBy(ob => ob.Filho.Data).GroupBy(gb => DescricoesAlterada[gb.TipoAlteracao]));
+            alteracoes.AddRange(Alterada.Where(w => w.Pai.Publicar).OrderBy(ob => ob.Pai.Data).GroupBy(gb => DescricoesAlterada[gb.TipoAlteracao]));
             return alteracoes;
         }
 
@@ -2055,7 +2062,8 @@ namespace Cydebex.Siscam.Dados.Models
         }
 
         /// <summary>
-        /// Tests the Pai of each amendment for publishing, while NormasAlteracao filters on Filho.
+        /// Tests the Pai of each amendment for publishing, while NormasAlteracao filters outgoing
+        /// amendments on Filho.
         /// </summary>
         public virtual bool TemNormasAlteracao()
         {
