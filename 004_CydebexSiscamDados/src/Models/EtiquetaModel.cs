@@ -102,7 +102,7 @@ namespace Cydebex.Siscam.Dados.Models
                 case CodificacaoEtiquetaTermica.Iso88591:
                     return Encoding.GetEncoding("ISO-8859-1").GetString(Codigo);
                 case CodificacaoEtiquetaTermica.Cp850:
-                    return Encoding.GetEncoding("CP-850").GetString(Codigo); ;
+                    return Encoding.GetEncoding("ibm850").GetString(Codigo); ;
             }
             return Encoding.UTF8.GetString(Codigo); ;
         }
