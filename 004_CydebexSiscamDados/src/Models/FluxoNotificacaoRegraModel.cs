@@ -51,9 +51,9 @@ namespace Cydebex.Siscam.Dados.Models
 
         public virtual bool TemDiasPrazo()
         {
-            // True only for a negative DiasPrazo; null, zero or positive give false, and
+            // True only for a positive DiasPrazo; null, zero or negative give false, and
             // DiasPrazoDescricao then prints an empty string.
-            return DiasPrazo.HasValue ? (DiasPrazo < 0) : false;
+            return DiasPrazo.HasValue ? (DiasPrazo > 0) : false;
         }
 
         public virtual string AutorDescricao()
