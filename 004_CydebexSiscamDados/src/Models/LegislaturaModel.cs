@@ -78,9 +78,10 @@ namespace Cydebex.Siscam.Dados.Models
         /// <summary>
         /// Propriedade virtual que armazena todas as <see cref="SessaoLegislativaModel"/> vinculados a essa Legislatura
         /// </summary>
+        [XmlIgnore]
         public virtual IList<SessaoLegislativaModel> SessoesLegislativas
         {
-            // Unlike Membros, this property carries neither XmlIgnore nor IsNotAudit.
+            // Unlike Membros, this property does not carry IsNotAudit.
             get { return _sessoesLegislativas ?? ( _sessoesLegislativas = new List<SessaoLegislativaModel> ( ) ); }
             set { _sessoesLegislativas = value; }
         }
