@@ -38,6 +38,8 @@ namespace Cydebex.Siscam.Dados.Models {
 			novo.HoraAbertura = HoraAbertura;
 			novo.LicitacaoTipo = LicitacaoTipo;
 			novo.ValorEstimado = ValorEstimado;
+			novo.SubModalidade = SubModalidade;
+			novo.TipoFornecimento = TipoFornecimento;
 			// Each bidder is cloned with Licitacao set to the new tender, so the copy owns
 			// separate bidder rows instead of sharing the original's.
 			foreach(var participante in Participantes) {
