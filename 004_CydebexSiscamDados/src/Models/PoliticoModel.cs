@@ -97,7 +97,7 @@ namespace Cydebex.Siscam.Dados.Models
                 // Mesas() is already sorted by DataInicio, so c is the earliest-starting board
                 // membership whose period contains the current time. It is null when none does.
                 var c = Mesas ( )
-                            .FirstOrDefault ( w => DateTime.Now.Between ( w.DataInicio, (DateTime)w.DataTermino ) );
+                            .FirstOrDefault ( w => DateTime.Now.Between ( w.DataInicio, w.DataTermino ?? DateTime.MaxValue ) );
 
                 // For example, a councillor with Sexo 'M' whose current board role is described as
                 // "Presidente" gives "Vereador - Presidente". Any Sexo other than 'M' gives the
