@@ -209,7 +209,7 @@ namespace Cydebex.Siscam.Dados.Models
                 documento.Autores.Add(new DocumentoAutorModel
                 {
                     Documento = documento,
-                    UsarApelido = autor.Autor.UsarApelido,
+                    UsarApelido = autor.UsarApelido,
                     Autor = autor.Autor,
                     Acao = TipoAcao.Incluir,
                     Iniciativa = autor.Iniciativa
