@@ -54,7 +54,7 @@ namespace Cydebex.Siscam.Dados.Models
 			
 			// Only Environment.NewLine is replaced, so "a\r\nb" becomes "a<br />b" on Windows
 			// while a lone "\n" is left as it is.
-			return Valor.Replace(Environment.NewLine, "<br />");
+			return HttpUtility.HtmlEncode(Valor).Replace(Environment.NewLine, "<br />");
 		}
 		
 	}
