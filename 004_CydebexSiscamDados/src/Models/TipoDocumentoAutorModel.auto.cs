@@ -55,9 +55,10 @@ namespace Cydebex.Siscam.Dados.Models
 			
 			if (autores.Any())
 			{
-				var lista = new List<TipoAutorDescricao> { new TipoAutorDescricao(TipoAutor.Todos) };
+				var lista = new List<TipoAutorDescricao>();
 				if (todos)
-					lista.AddRange(autores);
+					lista.Add(new TipoAutorDescricao(TipoAutor.Todos));
+				lista.AddRange(autores);
 				return lista;
 			}
 			
