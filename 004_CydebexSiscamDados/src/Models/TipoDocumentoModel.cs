@@ -389,7 +389,7 @@ namespace Cydebex.Siscam.Dados.Models
             {
                 if (td.VinculoPai.Any(a => a.TipoDocumentoVinculo.TipoVinculo != TipoDocumentoVinculo.UmParaUm)) continue;
 
-                if (tipoNumeracaoProtocolo != null && td.TipoNumeracaoProtocolo.Id != tipoNumeracaoProtocolo.Id) continue;
+                if (tipoNumeracaoProtocolo != null && (td.TipoNumeracaoProtocolo == null || td.TipoNumeracaoProtocolo.Id != tipoNumeracaoProtocolo.Id)) continue;
 
                 if (td.Flags.TemSubTipo && td.Flags.TipoInterfereNumeracao)
                 {
