@@ -98,7 +98,7 @@ namespace Cydebex.Siscam.Dados.Models
         {
             return  this.Documento.DescricaoCompleta + " - " + 
                     "Sequencia: " + this.Sequencia + " - " +
-                    "Remetente: " + (this.RemetenteUsarApelido ? this.Remetente.Apelido : this.Remetente.Nome) +  " - " +
+                    "Remetente: " + (this.Remetente == null ? String.Empty : (this.RemetenteUsarApelido ? this.Remetente.Apelido : this.Remetente.Nome)) +  " - " +
                     "Destinatário: " + (this.DestinatarioUsarApelido ? Destinatario.Apelido : Destinatario.Nome);
         }
 
@@ -161,8 +161,15 @@ namespace Cydebex.Siscam.Dados.Models
         public virtual TramitacaoModel Clonar(DocumentoModel documento)
         {
             var t = this.Clonar();
-            t.Documento = documento;
+            DefinirDocumento(t, documento);
             return t;
+        }
+
+        private static void DefinirDocumento(TramitacaoModel tramitacao, DocumentoModel documento)
+        {
+            tramitacao.Documento = documento;
+            foreach (var filho in tramitacao.Filhos)
+                DefinirDocumento(filho, documento);
         }
 
         public virtual TramitacaoModel Clonar()
