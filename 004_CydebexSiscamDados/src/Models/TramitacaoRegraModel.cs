@@ -137,7 +137,7 @@ namespace Cydebex.Siscam.Dados.Models
 
             public override string ToString()
             {
-                return string.Format("{0} - {1} - {2} - {3}", _regraDestinatario, _regraObjetivo, TipoDestinatario, _regraDestinatario);
+                return string.Format("{0} - {1} - {2} - {3}", _regraDestinatario, _regraObjetivo, TipoDestinatario, _prazo != null ? _prazo.Dias : null);
             }
 
             public virtual Boolean TemDestinatario()
