@@ -118,7 +118,7 @@ namespace Cydebex.Siscam.Dados.Models
 
 		public virtual Boolean ContemEntidade(EntidadeModel entidade)
 		{
-			return this.Id == entidade.Id || this.Grupos.Any(a => a.Id == entidade.Id);
+			return this.Id == entidade.Id || this.Grupos.Any(a => a.Grupo.Id == entidade.Id);
 		}
 
 		public virtual Boolean RepresentaAutorDocumento(DocumentoModel documento)
