@@ -30,9 +30,12 @@ namespace Cydebex.Siscam.Dados
             NHibernate.Dialect.Dialect dialect = NHibernate.Dialect.Dialect.GetDialect(this.Properties);            
             using (IConnectionProvider connectionProvider = ConnectionProviderFactory.NewConnectionProvider(this.Properties))
             {
-                var database = new DatabaseMetadata((System.Data.Common.DbConnection)connectionProvider.GetConnection(), dialect);
+                using (var connection = (System.Data.Common.DbConnection)connectionProvider.GetConnection())
+                {
+                    var database = new DatabaseMetadata(connection, dialect);
 
-                return this.GenerateSchemaUpdateScript(dialect, database);
+                    return this.GenerateSchemaUpdateScript(dialect, database);
+                }
             }
         }
     }
