@@ -32,7 +32,7 @@ namespace Cydebex.Siscam.Dados.Repositorios
                 
                 if (chaveAtual != entidade.Chave)
                 {
-                    if (Consultar().Any(a => a.Chave == entidade.Chave))
+                    if (Consultar().Any(a => a.Chave == entidade.Chave && a.Id != entidade.Id))
                     {
                         throw new ArquivoDocumentoChaveRepetidaException("CHAVE em uso por outro documento!");
                     }
