@@ -176,7 +176,17 @@ namespace Cydebex.Siscam.Dados.Repositorios
             // depth.
             foreach (var v in documento.VinculosFilho.Where(w => w.Tipo == 0))
             {
-                this.Excluir(v.Filho as T);
+                var filho = v.Filho as T;
+                if (filho != null)
+                {
+                    this.Excluir(filho);
+                }
+                else
+                {
+                    new DocumentoRepositorio<DocumentoModel>(Session, _tramitacaoRepositorio, _protocoloInternoRepositorio,
+                        _documentoAutoRepositorio, _classificacaoRepositorio, _arquivoRepositorio, _publicacaoRepositorio,
+                        _alteracaoRepositorio, _documentoValoRepositorio, _sessaoDocumentoVinculoRepositorio).Excluir(v.Filho);
+                }
             }
             
             // The document is deleted only after every reference to it has been cleared and its
