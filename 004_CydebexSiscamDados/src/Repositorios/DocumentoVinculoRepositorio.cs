@@ -1,8 +1,9 @@
 /*
  * Persists links between two documents and keeps mutual links symmetrical. Salvar stores the given
  * link and, when its link type is mutual, also stores a second link with parent and child swapped.
- * Excluir finds that swapped counterpart, detaches both links from both documents and deletes
- * both. All persistence goes through the NHibernate base repository on the shared session.
+ * Excluir finds that swapped counterpart, when there is one, detaches both links from both
+ * documents and deletes both. All persistence goes through the NHibernate base repository on the
+ * shared session.
  */
 using System.Linq;
 using Cydebex.Siscam.Dados.Models;
@@ -40,11 +41,14 @@ namespace Cydebex.Siscam.Dados.Repositorios
             // throws if more than one such row exists.
             var documentoVinculoRecoprioco = Consultar().SingleOrDefault(w => w.Pai == entidadeDocVincModel.Filho && w.Filho == entidadeDocVincModel.Pai && w.TipoDocumentoVinculo == entidadeDocVincModel.TipoDocumentoVinculo);
             entidade.Pai.RemoverVinculo(entidadeDocVincModel);
-            entidade.Pai.RemoverVinculo(documentoVinculoRecoprioco);
+            if (documentoVinculoRecoprioco != null)
+                entidade.Pai.RemoverVinculo(documentoVinculoRecoprioco);
             entidade.Filho.RemoverVinculo(entidadeDocVincModel);
-            entidade.Filho.RemoverVinculo(documentoVinculoRecoprioco);
+            if (documentoVinculoRecoprioco != null)
+                entidade.Filho.RemoverVinculo(documentoVinculoRecoprioco);
             base.Excluir(entidadeDocVincModel);
-            base.Excluir(documentoVinculoRecoprioco);
+            if (documentoVinculoRecoprioco != null)
+                base.Excluir(documentoVinculoRecoprioco);
         }
     }
 }
