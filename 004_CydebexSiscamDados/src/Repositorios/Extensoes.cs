@@ -736,7 +736,7 @@ namespace Cydebex.Siscam.Dados.Repositorios
         public static bool Existe(this IRepositorio<DocumentoModel> repositorio, DocumentoModel documento)
         {
             var estrategiaNroDocumento = TipoNumeracaoEstrategia.Criar(documento.TipoDocumento.TipoNumeracao);
-            return repositorio.Consultar(estrategiaNroDocumento.EspecificacaoExistencia(documento)).Count() == 1;
+            return repositorio.Consultar(estrategiaNroDocumento.EspecificacaoExistencia(documento)).Any();
         }
 
         public static bool ExisteProcesso(this IRepositorio<DocumentoModel> repositorio, DocumentoModel documento)
