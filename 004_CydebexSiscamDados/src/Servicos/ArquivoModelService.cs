@@ -315,15 +315,20 @@ namespace Cydebex.Siscam.Dados.Servicos
         public void Versionar(ArquivoModel arquivo)
         {
             var temporario = CriarArquivoTemporario(arquivo.Extensao);
-            if (!_arquivoService.Existe(arquivo.Nome))
+            try
             {
-                return;
+                if (!_arquivoService.Existe(arquivo.Nome))
+                {
+                    return;
+                }
+                _arquivoService.Receber(arquivo.Nome, temporario);
+                var nomeVersao = Path.Combine("Versao", arquivo.Versao + "", arquivo.Nome);
+                _arquivoService.Enviar(temporario, nomeVersao);
             }
-            _arquivoService.Receber(arquivo.Nome, temporario);
-            var nomeVersao = Path.Combine("Versao", arquivo.Versao + "", arquivo.Nome);
-            _arquivoService.Enviar(temporario, nomeVersao);
-
-            File.Delete(temporario);
+            finally
+            {
+                File.Delete(temporario);
+            }
         }
 
         /// <summary>
