@@ -22,7 +22,10 @@ namespace Cydebex.Siscam.Dados.Servicos
 
 		public virtual void Enviar(MailMessage message)
 		{
-			_smtpClientBuilder.Construir().Send(message);
+			using (var client = _smtpClientBuilder.Construir())
+			{
+				client.Send(message);
+			}
 		}
 	}
 }
