@@ -77,13 +77,10 @@ namespace Cydebex.Siscam.Dados.Servicos
                         return;
                     foreach (var notificacao in pendentes)
                     {
-                        using (_unidadeTrabalho)
-                        {
-                            Notificar(notificacao);
-                            // Commits once per notice, so notices committed earlier stay saved if
-                            // a later commit throws.
-                            _unidadeTrabalho.Salvar();
-                        }
+                        Notificar(notificacao);
+                        // Commits once per notice, so notices committed earlier stay saved if
+                        // a later commit throws.
+                        _unidadeTrabalho.Salvar();
                     }
                 }
             }
