@@ -162,7 +162,7 @@ namespace Cydebex.Siscam.Dados.Servicos
             if (_usuario != null && _usuario.Administrador)
                 return _permissaoTotal;
             // Module-level rights are read from the entry under extra id 0.
-            return Dicionario.ContainsKey(modulo) ? Dicionario[modulo][0] : null;
+            return Dicionario.ContainsKey(modulo) && Dicionario[modulo].ContainsKey(0) ? Dicionario[modulo][0] : null;
         }
         public bool TemPermissao(TipoModulo modulo, TipoDocumentoModel tipoDocumento)
         {
