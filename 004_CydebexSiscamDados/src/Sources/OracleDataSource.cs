@@ -99,19 +99,23 @@ namespace Cydebex.Siscam.Dados.Sources
         }
 
         /// <summary>
-        /// Filters on the table name alone and orders by column_id, so columns come back in the
+        /// Filters on the table name and the schema owner and orders by column_id, so columns come back in the
         /// table's definition order.
         /// </summary>
         public override List<TableColumn> GetColumnsFromTable(Table table)
         {
             const string sql =
-                "SELECT COLUMN_NAME AS Name,(CASE NULLABLE WHEN 'Y' THEN 1 WHEN 'N' THEN 0 END) AS Nullable,DATA_TYPE AS Type,DATA_LENGTH AS DataLength,DATA_PRECISION AS DataPrecision,CHAR_LENGTH AS CharLength FROM all_tab_cols WHERE table_name = :table_name ORDER BY column_id ASC";
+                "SELECT COLUMN_NAME AS Name,(CASE NULLABLE WHEN 'Y' THEN 1 WHEN 'N' THEN 0 END) AS Nullable,DATA_TYPE AS Type,DATA_LENGTH AS DataLength,DATA_PRECISION AS DataPrecision,CHAR_LENGTH AS CharLength FROM all_tab_columns WHERE table_name = :table_name AND owner = :owner ORDER BY column_id ASC";
 
             var cmd = CreateCommand(sql);
             var tableName = cmd.CreateParameter();
             tableName.ParameterName = "table_name";
             tableName.Value = table.Name;
             cmd.Parameters.Add(tableName);
+            var owner = cmd.CreateParameter();
+            owner.ParameterName = "owner";
+            owner.Value = DataBase;
+            cmd.Parameters.Add(owner);
 
             return cmd.ExecuteList(ToTableColumn);
         }
