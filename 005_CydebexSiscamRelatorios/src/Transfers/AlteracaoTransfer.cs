@@ -54,7 +54,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemData {
             get {
-                return Data < SqlDateTime.MinValue.Value;
+                return Data > SqlDateTime.MinValue.Value;
             }
         }
 
@@ -207,13 +207,13 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                 if (ids.Count <= 1000) {
                     return ListarAlteracoesFilho(session, Restrictions.In("Filho.Id", ids), criarum);
                 }
-                return ListarAlteracoesFilho(session);
+                return ListarAlteracoesFilho(session, criarum);
             }
             if (ids.Count <= 1000)
             {
                 return ListarAlteracoesPai(session, Restrictions.In("Pai.Id", ids), criarum);
             }
-            return ListarAlteracoesPai(session);
+            return ListarAlteracoesPai(session, criarum);
         }
 
         /// <summary>
