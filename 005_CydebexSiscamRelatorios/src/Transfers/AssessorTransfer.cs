@@ -23,7 +23,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
 		public Boolean TemNascimento
 		{
-			get { return Nascimento < SqlDateTime.MinValue.Value; }
+			get { return Nascimento > SqlDateTime.MinValue.Value; }
 		}
 
 		public string Parentesco { get; set; }
