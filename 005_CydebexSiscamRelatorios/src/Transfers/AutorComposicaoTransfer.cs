@@ -30,12 +30,12 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public DateTime DataInicio { get; set; }
         public bool TemDataInicio
         {
-            get { return DataInicio < SqlDateTime.MinValue.Value; }
+            get { return DataInicio > SqlDateTime.MinValue.Value; }
         }
         public DateTime DataTermino { get; set; }
         public bool TemDataTermino
         {
-            get { return DataTermino < SqlDateTime.MinValue.Value; }
+            get { return DataTermino > SqlDateTime.MinValue.Value; }
         }
         public int Ordem { get; set; }
         public long IdAutor { get; set; }
