@@ -25,10 +25,10 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public int TipoAutor { get; set; }
         public virtual DateTime Data { get; set; }
         /// <summary>
-        /// True only for dates before the smallest SQL Server datetime, such as the default Data of
+        /// True only for dates after the smallest SQL Server datetime; false for the default Data of
         /// the placeholder row.
         /// </summary>
-        public virtual bool TemData { get { return Data < SqlDateTime.MinValue.Value; } }
+        public virtual bool TemData { get { return Data > SqlDateTime.MinValue.Value; } }
         public virtual string Partido { get; set; }
         public virtual int Votos { get; set; }
         public virtual string Coligacao { get; set; }
