@@ -20,11 +20,11 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string Observacoes { get; set; }
         public DateTime DataCriacao { get; set; }
 
-        public bool TemDataCriacao { get { return DataCriacao < System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
+        public bool TemDataCriacao { get { return DataCriacao > System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
 
         public DateTime DataEncerramento { get; set; }
 
-        public bool TemDataEncerramento { get { return DataEncerramento < System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
+        public bool TemDataEncerramento { get { return DataEncerramento > System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
 
         /// <summary>
         /// Clones the caller's criteria, projects five columns and maps them by alias; the caller's
