@@ -22,7 +22,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
 		public Boolean TemDataArquivamento
 		{
-			get { return DataArquivamento < SqlDateTime.MinValue.Value; }
+			get { return DataArquivamento > SqlDateTime.MinValue.Value; }
 		}
 
 		public string Documento { get; set; }
