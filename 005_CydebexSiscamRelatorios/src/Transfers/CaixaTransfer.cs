@@ -25,7 +25,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public int Ano { get; set; }
         public DateTime Data { get; set; }
 
-        public bool TemData { get { return Data < System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
+        public bool TemData { get { return Data > System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
 
         public string Localizacao { get; set; }
         public string Identificacao { get; set; }
