@@ -28,21 +28,21 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 		
 		public Boolean TemDataCriacao
         {
-            get { return DataCriacao < SqlDateTime.MinValue.Value; }
+            get { return DataCriacao > SqlDateTime.MinValue.Value; }
         }
 
 		public DateTime DataPrazo { get; set; }
 
         public Boolean TemDataPrazo
         {
-            get { return DataPrazo < SqlDateTime.MinValue.Value; }
+            get { return DataPrazo > SqlDateTime.MinValue.Value; }
         }
 
 		public DateTime DataEncerramento { get; set; }
         
         public Boolean TemDataEncerramento
         {
-		    get { return DataEncerramento < SqlDateTime.MinValue.Value; }
+		    get { return DataEncerramento > SqlDateTime.MinValue.Value; }
         }
 
 		public string Situacao { get; set; }
