@@ -27,7 +27,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemDataCriacao {
             get {
-                return DataCriacao < SqlDateTime.MinValue.Value;
+                return DataCriacao > SqlDateTime.MinValue.Value;
             }
         }
 
@@ -35,7 +35,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemDataEncerramento {
             get {
-                return DataEncerramento < SqlDateTime.MinValue.Value;
+                return DataEncerramento > SqlDateTime.MinValue.Value;
             }
         }
 
