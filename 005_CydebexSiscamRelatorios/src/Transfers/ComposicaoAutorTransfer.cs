@@ -37,7 +37,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public bool TemDataInicio
         {
             get {
-                return DataInicio < SqlDateTime.MinValue.Value;
+                return DataInicio > SqlDateTime.MinValue.Value;
             }
         }
 
@@ -46,7 +46,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public bool TemDataTermino
         {
             get {
-                return DataTermino < SqlDateTime.MinValue.Value;
+                return DataTermino > SqlDateTime.MinValue.Value;
             }
         }
 
