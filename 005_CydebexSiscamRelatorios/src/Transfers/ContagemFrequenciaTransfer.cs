@@ -23,11 +23,11 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         /// description shorter than three characters, such as "Ex", is returned unchanged and not
         /// upper-cased.
         /// </summary>
-        public string TipoSessaoSigla { get { return TipoSessao.Length >= 3 ? TipoSessao.Substring(0, 3).ToUpper() : TipoSessao; } }
+        public string TipoSessaoSigla { get { return TipoSessao != null && TipoSessao.Length >= 3 ? TipoSessao.Substring(0, 3).ToUpper() : TipoSessao; } }
 
         public DateTime DataSessao { get; set; }
 
-        public bool TemDataSessao { get { return DataSessao < System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
+        public bool TemDataSessao { get { return DataSessao > System.Data.SqlTypes.SqlDateTime.MinValue.Value; } }
 
         public string Frequencia { get; set; }
 
