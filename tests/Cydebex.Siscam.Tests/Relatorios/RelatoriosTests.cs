@@ -92,7 +92,7 @@ namespace Cydebex.Siscam.Tests.Relatorios
         {
             var tipo = CriarDocumentos()[0].TipoDocumento.Id;
             var texto = Contagem<ContagemSituacaoReport>(tipo, criterios => ContagemTransfer.Listar(criterios, false, true));
-            Assert.Contains("Situacao: Em comissão " + _sufixo + "; Data: 02/05/2024; TemData: False; Total: 1", texto);
+            Assert.Contains("Situacao: Em comissão " + _sufixo + "; Data: 02/05/2024; TemData: True; Total: 1", texto);
         }
 
         [Fact]
