@@ -177,6 +177,8 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                         {
                             var ap = (PoliticoModel)a;
                             novo.Nome = a.Descricao;
+                            if (ap.Enderecos.Any())
+                            {
                             novo.Endereco = ap.Enderecos[0].Endereco;
                             novo.Numero = ap.Enderecos[0].Numero;
                             novo.Bairro = ap.Enderecos[0].Bairro;
@@ -184,6 +186,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                             novo.Cidade = ap.Enderecos[0].Cidade;
                             novo.Uf = ap.Enderecos[0].Uf;
                             novo.Cep = ap.Enderecos[0].Cep;
+                            }
                             novo.Adicionais1 = ap.Adicional1;
                             novo.Adicionais2 = ap.Adicional2;
                         }
