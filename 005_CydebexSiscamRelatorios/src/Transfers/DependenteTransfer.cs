@@ -21,7 +21,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
     {
         public string Nome { get; set; }
         public DateTime Nascimento { get; set; }
-        public bool TemNascimento { get { return Nascimento < SqlDateTime.MinValue.Value; } }
+        public bool TemNascimento { get { return Nascimento > SqlDateTime.MinValue.Value; } }
         public string Parentesco { get; set; }
         public long IdPolitico { get; set; }
 
