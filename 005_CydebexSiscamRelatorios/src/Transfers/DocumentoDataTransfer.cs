@@ -32,7 +32,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
     [IgnoreDataMember]
     public bool TemData
     {
-      get { return Data < SqlDateTime.MinValue.Value; }
+      get { return Data > SqlDateTime.MinValue.Value; }
     }
 
     [IgnoreDataMember]
@@ -118,7 +118,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
       if (ids.Count <= 1000)
         return Listar(session, Restrictions.In("Documento.Id", ids), criarum);
       else
-        return Listar(session, true);
+        return Listar(session, criarum);
     }
 
     public static IEnumerable<DocumentoDataTransfer> Listar(ISession session, Int64 id, bool criarum = true)
