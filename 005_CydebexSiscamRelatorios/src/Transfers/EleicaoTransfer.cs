@@ -22,7 +22,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public DateTime Data { get; set; }
         public bool TemData
         {
-            get { return Data < SqlDateTime.MinValue.Value; }
+            get { return Data > SqlDateTime.MinValue.Value; }
         }
         public string Observacoes { get; set; }
 
