@@ -33,14 +33,14 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemProtocoloData
         {
-            get { return ProtocoloData < SqlDateTime.MinValue.Value; }
+            get { return ProtocoloData > SqlDateTime.MinValue.Value; }
         }
 
         public DateTime ProtocoloHora { get; set; }
 
         public bool TemProtocoloHora
         {
-            get { return ProtocoloHora < SqlDateTime.MinValue.Value; }
+            get { return ProtocoloHora > SqlDateTime.MinValue.Value; }
         }
 
         public int ProcessoNumero { get; set; }
@@ -52,7 +52,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemData
         {
-            get { return Data < SqlDateTime.MinValue.Value; }
+            get { return Data > SqlDateTime.MinValue.Value; }
         }
 
         public string Situacao { get; set; }
