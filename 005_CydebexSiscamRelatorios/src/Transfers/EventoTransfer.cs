@@ -21,7 +21,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string Local { get; set; }
         public DateTime Data { get; set; }
         public DateTime Hora { get; set; }
-        public bool TemHora { get { return Hora < SqlDateTime.MinValue.Value; } }
+        public bool TemHora { get { return Hora > SqlDateTime.MinValue.Value; } }
         public string Observacoes { get; set; }
 
         public static IEnumerable<EventoTransfer> Listar(ICriteria criteriosBase)
