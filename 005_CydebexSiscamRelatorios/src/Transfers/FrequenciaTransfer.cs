@@ -24,7 +24,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public long IdLista { get; set; }
         public string Momento { get; set; }
         public DateTime Hora { get; set; }
-        public Boolean TemHora { get { return Hora < SqlDateTime.MinValue.Value; } }
+        public Boolean TemHora { get { return Hora > SqlDateTime.MinValue.Value; } }
         public string Presenca { get; set; }
         /// <summary>
         /// Copied from the attendance entry as stored; nothing in this class chooses between
@@ -204,8 +204,8 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         /// <summary>
         /// With up to 1000 ids the filter becomes an IN on ListaFrequencia.Id. With 1001 or more,
-        /// no filter is sent and every attendance entry is returned, so the caller gets rows for
-        /// lists it did not ask for. An empty list takes the IN branch.
+        /// no filter is sent and every attendance entry is returned, so callers must match rows by
+        /// IdLista. An empty list takes the IN branch.
         /// </summary>
         public static IEnumerable<FrequenciaTransfer> Listar(ISession session, List<long> ids)
         {
@@ -225,7 +225,8 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         /// <summary>
         /// Same 1000-id cut-off as the list-id overload, but the IN is on Sessao.Id of the
-        /// attendance list; above the cut-off every list of every session is loaded.
+        /// attendance list; above the cut-off every list of every session is loaded, and callers
+        /// match rows by IdSessao.
         /// </summary>
         public static IEnumerable<FrequenciaTransfer> ListarPelaSessao(ISession session, List<long> ids)
         {
