@@ -71,7 +71,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         [DataMember(Order = 23)]
         public DateTime DataNascimento { get; set; }
-        public bool TemDataNascimento { get { return DataNascimento < SqlDateTime.MinValue.Value; } }
+        public bool TemDataNascimento { get { return DataNascimento > SqlDateTime.MinValue.Value; } }
 
         [DataMember(Order = 24)]
         public string LocalNascimento { get; set; }
@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         [DataMember(Order = 25)]
         public DateTime Falecimento { get; set; }
 
-        public bool TemFalecimento { get { return Falecimento < SqlDateTime.MinValue.Value; } }
+        public bool TemFalecimento { get { return Falecimento > SqlDateTime.MinValue.Value; } }
         /// <summary>
         /// Builds one row per model in input order; an empty input gives an empty list, since no
         /// blank row is added here.
