@@ -27,7 +27,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string Autor { get; set; }
         public string AutorApelido { get; set; }
         public DateTime DataPosse { get; set; }
-        public bool TemDataPosse { get { return DataPosse < SqlDateTime.MinValue.Value; } }
+        public bool TemDataPosse { get { return DataPosse > SqlDateTime.MinValue.Value; } }
         /// <summary>
         /// Holds the raw DataTermino, which AliasToBean writes through the DataEncerramento setter.
         /// </summary>
@@ -48,9 +48,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         /// Because the getter applies the fallback, this tests the combined value, not DataTermino
         /// alone.
         /// </summary>
-        public bool TemDataEncerramento { get { return DataEncerramento < SqlDateTime.MinValue.Value; } }
+        public bool TemDataEncerramento { get { return DataEncerramento > SqlDateTime.MinValue.Value; } }
         public DateTime DataEncerramentoLegislatura { get; set; }
-        public bool TemDataEncerramentoLegislatura { get { return DataEncerramentoLegislatura < SqlDateTime.MinValue.Value; } }
+        public bool TemDataEncerramentoLegislatura { get { return DataEncerramentoLegislatura > SqlDateTime.MinValue.Value; } }
         public string Partido { get; set; }
         public int Votos { get; set; }
         public int Posse { get; set; }
