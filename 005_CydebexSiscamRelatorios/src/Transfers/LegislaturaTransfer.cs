@@ -22,16 +22,16 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemDataEleicao
         {
-            // True only when the date is earlier than the smallest SQL Server datetime, which
-            // includes an unset DateTime.MinValue; the two flags below follow the same rule.
-            get { return (DataEleicao < SqlDateTime.MinValue.Value); }
+            // True only when the date is after the smallest SQL Server datetime, which excludes
+            // an unset DateTime.MinValue; the two flags below follow the same rule.
+            get { return (DataEleicao > SqlDateTime.MinValue.Value); }
         }
 
         public DateTime DataPosse { get; set; }
 
         public bool TemDataPosse
         {
-            get { return (DataPosse < SqlDateTime.MinValue.Value); }
+            get { return (DataPosse > SqlDateTime.MinValue.Value); }
         }
 
 
@@ -39,7 +39,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemDataEncerramento
         {
-            get { return (DataEncerramento < SqlDateTime.MinValue.Value); }
+            get { return (DataEncerramento > SqlDateTime.MinValue.Value); }
         }
 
         
