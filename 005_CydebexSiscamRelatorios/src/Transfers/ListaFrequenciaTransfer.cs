@@ -22,14 +22,14 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public long Id { get; set; }
         public string Momento { get; set; }
         public DateTime Hora { get; set; }
-        public bool TemHora { get { return Hora < SqlDateTime.MinValue.Value; } }
+        public bool TemHora { get { return Hora > SqlDateTime.MinValue.Value; } }
         public string Observacoes { get; set; }
         public int NumeroSessao { get; set; }
         public int AnoSessao { get; set; }
         public string TipoSessao { get; set; }
         public int ClasseSessao { get; set; }
         public DateTime DataSessao { get; set; }
-        public bool TemDataSessao { get { return DataSessao < SqlDateTime.MinValue.Value; } }
+        public bool TemDataSessao { get { return DataSessao > SqlDateTime.MinValue.Value; } }
         /// <summary>
         /// Presentes is set by neither the constructor nor Listar.
         /// </summary>
