@@ -20,7 +20,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemDataSessao
         {
-            get { return DataSessao < System.Data.SqlTypes.SqlDateTime.MinValue.Value; }
+            get { return DataSessao > System.Data.SqlTypes.SqlDateTime.MinValue.Value; }
         }
 
         public string MomentoFrequencia { get; set; }
@@ -28,7 +28,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public bool TemHoraFrequencia
         {
-            get { return HoraFrequencia < System.Data.SqlTypes.SqlDateTime.MinValue.Value; }
+            get { return HoraFrequencia > System.Data.SqlTypes.SqlDateTime.MinValue.Value; }
         }
 
         #endregion PropriedadesPúblicas
