@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public DateTime LoteData { get; set; }
 
         [IgnoreDataMember]
-        public bool TemLoteData { get { return LoteData < SqlDateTime.MinValue.Value; } }
+        public bool TemLoteData { get { return LoteData > new DateTime(1900, 1, 1); } }
 
         /// <summary>
         /// Documento, DocumentoVinculado and both of their TipoDocumento values must be present, or
