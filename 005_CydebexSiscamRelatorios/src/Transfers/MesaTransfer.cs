@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
       /// </summary>
       public bool TemDataEleicao
       {
-         get { return this.DataEleicao < SqlDateTime.MinValue.Value; }
+         get { return this.DataEleicao > SqlDateTime.MinValue.Value; }
       }
 
       /// <summary>
@@ -58,7 +58,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
       /// </summary>
       public bool TemDataPosse
       {
-         get { return this.DataPosse < SqlDateTime.MinValue.Value; }
+         get { return this.DataPosse > SqlDateTime.MinValue.Value; }
       }
 
       /// <summary>
@@ -71,7 +71,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
       /// </summary>
       public bool TemDataEncerramento 
       { 
-         get { return this.DataEncerramento < SqlDateTime.MinValue.Value;  }
+         get { return this.DataEncerramento > SqlDateTime.MinValue.Value;  }
       }
 
       /// <summary>
