@@ -22,7 +22,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string PartidoSigla { get; set; }
         public string PartidoDescricao { get; set; }
         public DateTime DataFiliacao { get; set; }
-        public bool TemDataFiliacao { get { return DataFiliacao < SqlDateTime.MinValue.Value; } }
+        public bool TemDataFiliacao { get { return DataFiliacao > SqlDateTime.MinValue.Value; } }
         public long IdPolitico { get; set; }
 
         /// <summary>
