@@ -61,7 +61,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                .JoinAlias(ja => modulo.VinculoPai, () => moduloVinculo, JoinType.LeftOuterJoin)
                .JoinAlias(ja => moduloVinculo.Pai, () => moduloPai, JoinType.LeftOuterJoin)
                .JoinAlias(ja => ja.Entidade, () => grupo, JoinType.LeftOuterJoin)
-               .JoinAlias(ja => grupo.Vinculo, () => grupoUsuario, JoinType.LeftOuterJoin)
+               .JoinAlias(ja => grupo.Vinculo, () => grupoUsuario, JoinType.InnerJoin)
                .SelectList(sl => sl
                   .SelectGroup(s => moduloPai.Nome).WithAlias(() => permissao.ModuloPai)
                   .SelectGroup(s => modulo.Nome).WithAlias(() => permissao.Modulo)
