@@ -29,16 +29,16 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 		public string TituloEleitorSecao { get; set; }
 		public DateTime Nascimento { get; set; }
 		/// <summary>
-		/// True only when the date is earlier than the smallest value SqlDateTime can hold, which
-		/// includes an unset DateTime.MinValue. In a default-constructed row, all three of these
-		/// flags are true.
+		/// True only when the date is after the smallest value SqlDateTime can hold, which
+		/// excludes an unset DateTime.MinValue. In a default-constructed row, all three of these
+		/// flags are false.
 		/// </summary>
-		public bool TemNascimento { get { return Nascimento < SqlDateTime.MinValue.Value; } }
+		public bool TemNascimento { get { return Nascimento > SqlDateTime.MinValue.Value; } }
 		public string LocalNascimento { get; set; }
 		public DateTime Falecimento { get; set; }
-		public bool TemFalecimento { get { return Falecimento < SqlDateTime.MinValue.Value; } }
+		public bool TemFalecimento { get { return Falecimento > SqlDateTime.MinValue.Value; } }
 		public DateTime ExpedicaoDiploma { get; set; }
-		public bool TemExpedicaoDiploma { get { return ExpedicaoDiploma < SqlDateTime.MinValue.Value; } }
+		public bool TemExpedicaoDiploma { get { return ExpedicaoDiploma > SqlDateTime.MinValue.Value; } }
 		public string EstadoCivil { get; set; }
 		public string Escolaridade { get; set; }
 		public string Formacao { get; set; }
