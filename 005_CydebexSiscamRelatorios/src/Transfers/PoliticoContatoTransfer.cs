@@ -27,10 +27,10 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string Email { get; set; }
         public DateTime DataNascimento { get; set; }
         /// <summary>
-        /// Returns true only for dates earlier than the smallest SQL Server datetime, such as the
+        /// Returns true only for dates after the smallest SQL Server datetime, so false for the
         /// DateTime.MinValue that Listar sets when no birth date is recorded.
         /// </summary>
-        public bool TemDataNascimento { get { return DataNascimento < SqlDateTime.MinValue.Value; } }
+        public bool TemDataNascimento { get { return DataNascimento > SqlDateTime.MinValue.Value; } }
 
         public static IEnumerable<PoliticoContatoTransfer> Listar(IList<PoliticoModel> politicos)
         {
