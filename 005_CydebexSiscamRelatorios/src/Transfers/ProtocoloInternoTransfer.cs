@@ -30,16 +30,16 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 		public string Assunto { get; set; }
 		public DateTime DataEnvio { get; set; }
 		/// <summary>
-		/// True only when the date is earlier than the smallest value SqlDateTime can hold, and an
-		/// unset DateTime.MinValue falls in that range. The checks below work the same way.
+		/// True only when the date is after the smallest value SqlDateTime can hold, so an unset
+		/// DateTime.MinValue gives false. The checks below work the same way.
 		/// </summary>
-		public bool TemDataEnvio { get { return DataEnvio < SqlDateTime.MinValue.Value; } }
+		public bool TemDataEnvio { get { return DataEnvio > SqlDateTime.MinValue.Value; } }
 		public DateTime HoraEnvio { get; set; }
-		public bool TemHoraEnvio { get { return HoraEnvio < SqlDateTime.MinValue.Value; } }
+		public bool TemHoraEnvio { get { return HoraEnvio > SqlDateTime.MinValue.Value; } }
 		public DateTime DataRecebimento { get; set; }
-		public bool TemDataRecebimento { get { return DataRecebimento < SqlDateTime.MinValue.Value; } }
+		public bool TemDataRecebimento { get { return DataRecebimento > SqlDateTime.MinValue.Value; } }
 		public DateTime HoraRecebimento { get; set; }
-		public bool TemHoraRecebimento { get { return HoraRecebimento < SqlDateTime.MinValue.Value; } }
+		public bool TemHoraRecebimento { get { return HoraRecebimento > SqlDateTime.MinValue.Value; } }
 		public string UsuarioEnvio { get; set; }
 		public string UsuarioRecebimento { get; set; }
 		public string MotivoCancelamento { get; set; }
