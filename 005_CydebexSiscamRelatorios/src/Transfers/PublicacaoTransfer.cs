@@ -157,7 +157,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
       [IgnoreDataMember]
       public bool TemData
       {
-         get { return this.Data < SqlDateTime.MinValue.Value; }
+         get { return this.Data > SqlDateTime.MinValue.Value; }
       }
 
       /// <summary>
