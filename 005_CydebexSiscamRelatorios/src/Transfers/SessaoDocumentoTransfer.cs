@@ -36,7 +36,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
     [IgnoreDataMember]
     public bool TemData
     {
-      get { return Data < SqlDateTime.MinValue.Value; }
+      get { return Data > SqlDateTime.MinValue.Value; }
     }
 
     [DataMember(Order = 3)]
@@ -166,7 +166,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
       if (ids.Count <= 1000)
         return Listar(session, Restrictions.In("Documento.Id", ids), criarum);
       else
-        return Listar(session, true);
+        return Listar(session, criarum);
     }
 
     public static IEnumerable<SessaoDocumentoTransfer> Listar(ISession session, Int64 id, bool criarum = true)
