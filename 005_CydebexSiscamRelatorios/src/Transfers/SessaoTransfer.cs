@@ -57,12 +57,12 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
         public bool TemData
         {
             // Compares against SQL Server's smallest datetime value, which is 1 January 1753.
-            get { return (Data < SqlDateTime.MinValue.Value); }
+            get { return (Data > SqlDateTime.MinValue.Value); }
         }
 
         public bool TemHora
         {
-            get { return (Hora < SqlDateTime.MinValue.Value); }
+            get { return (Hora > SqlDateTime.MinValue.Value); }
         }
 
         #endregion
@@ -131,7 +131,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
             Classe = (int)sessao.Classe;
             Numero = sessao.Numero;
             Ano = sessao.Ano;
-            Tipo = sessao.Tipo.Descricao;
+            Tipo = sessao.Tipo != null ? sessao.Tipo.Descricao : null;
             Data = sessao.Data;
             Hora = sessao.Hora;
             Observacoes = sessao.Observacoes;
@@ -160,7 +160,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
                 Momento = y.Momento.Descricao,
                 NumeroSessao = sessao.Numero,
                 Observacoes = y.Observacoes,
-                TipoSessao = sessao.Tipo.Descricao,
+                TipoSessao = sessao.Tipo != null ? sessao.Tipo.Descricao : null,
                 Presentes = string.Join(", ", y.Frequencias.Where(b => b.ListaFrequencia.Publicar).Select(i => i.AutorDescricao))
             });
 
@@ -178,7 +178,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
                 IdDocumento = x.Documento.Id,
                 IdVotacao = x.Id,
                 Votos = x.Votos.Select(y => new VotoTransfer {
-                    IdVotacao = y.Id,
+                    IdVotacao = x.Id,
                     TipoVotoDescricao = y.TipoVotoDescricao(),
                     Voto = (int)y.Voto,
                     UsarApelido = y.UsarApelido,
