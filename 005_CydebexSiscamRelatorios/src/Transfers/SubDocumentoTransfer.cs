@@ -45,9 +45,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         [IgnoreDataMember]
         public bool TemData
         {
-            // True only when Data is earlier than the smallest SQL Server datetime, which includes
-            // an unset DateTime.MinValue.
-            get { return (Data < SqlDateTime.MinValue.Value); }
+            // True only when Data is after the smallest SQL Server datetime, which excludes an
+            // unset DateTime.MinValue.
+            get { return (Data > SqlDateTime.MinValue.Value); }
         }
 
         [DataMember(Order = 4)]
@@ -234,7 +234,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             if (ids.Count <= 1000)
                 return Listar(session, Restrictions.In("documentoPai.Id", ids), criarum);
 
-            return Listar(session, true);
+            return Listar(session, criarum);
         }
 
         public static IEnumerable<SubDocumentoTransfer> Listar(ISession session, long id, bool criarum = true)
