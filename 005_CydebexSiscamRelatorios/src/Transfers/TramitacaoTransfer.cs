@@ -73,7 +73,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         [System.Runtime.Serialization.IgnoreDataMember]
         public bool TemDataEnvio
         {
-            get { return DataEnvio < SqlDateTime.MinValue.Value; }
+            get { return DataEnvio > SqlDateTime.MinValue.Value; }
         }
 
         [System.Runtime.Serialization.DataMember(Order = 12)]
@@ -82,7 +82,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         [System.Runtime.Serialization.IgnoreDataMember]
         public bool TemDataPrazo
         {
-            get { return DataPrazo < SqlDateTime.MinValue.Value; }
+            get { return DataPrazo > SqlDateTime.MinValue.Value; }
         }
 
         [System.Runtime.Serialization.DataMember(Order = 13)]
@@ -97,7 +97,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         [System.Runtime.Serialization.IgnoreDataMember]
         public bool TemDataResposta
         {
-            get { return DataResposta < SqlDateTime.MinValue.Value; }
+            get { return DataResposta > SqlDateTime.MinValue.Value; }
         }
 
         [System.Runtime.Serialization.DataMember(Order = 16)]
@@ -122,7 +122,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         [System.Runtime.Serialization.IgnoreDataMember]
         public bool TemData
         {
-            get { return Data < SqlDateTime.MinValue.Value; }
+            get { return Data > SqlDateTime.MinValue.Value; }
         }
 
         [System.Runtime.Serialization.DataMember(Order = 20)]
@@ -523,7 +523,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             }
             else
             {
-                return Listar(session);
+                return Listar(session, criarum);
             }
         }
 
