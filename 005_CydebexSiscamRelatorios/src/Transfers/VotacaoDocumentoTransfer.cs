@@ -196,12 +196,12 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         /// <summary>
         /// A list of up to 1000 ids is filtered with an IN on the document id; for example, 3 ids
         /// produce an IN of three values. Above 1000 ids the unfiltered overload runs instead,
-        /// which returns votes for every document and applies its own default criarum of true. A
-        /// null list throws when Count is read.
+        /// which returns votes for every document with the same criarum. A null list throws when
+        /// Count is read.
         /// </summary>
         public static IEnumerable<VotacaoDocumentoTransfer> Listar(ISession session, List<long> ids, bool criarum = true)
         {
-            return ids.Count <= 1000 ? Listar(session, Restrictions.In("Documento.Id", ids), criarum) : Listar(session);
+            return ids.Count <= 1000 ? Listar(session, Restrictions.In("Documento.Id", ids), criarum) : Listar(session, criarum);
         }
 
         /// <summary>
