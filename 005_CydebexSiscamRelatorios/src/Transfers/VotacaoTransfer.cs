@@ -28,7 +28,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string Tipo { get; set; }
         public string Fase { get; set; }
         public DateTime Data { get; set; }
-        public bool TemData { get { return Data < SqlDateTime.MinValue.Value; } }
+        public bool TemData { get { return Data > SqlDateTime.MinValue.Value; } }
         public string Observacoes { get; set; }
         public string Resultado { get; set; }
         public string Quorum { get; set; }
@@ -45,7 +45,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string TipoSessao { get; set; }
         public int ClasseSessao { get; set; }
         public DateTime DataSessao { get; set; }
-        public bool TemDataSessao { get { return DataSessao < SqlDateTime.MinValue.Value; } }
+        public bool TemDataSessao { get { return DataSessao > SqlDateTime.MinValue.Value; } }
         public DateTime HoraSessao { get; set; }
 
         /// <summary>
