@@ -649,6 +649,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             var f = _view.ObterNovoForm<CadastrarView>(TipoModulo.CorrespondentesCadastro,
                     "Fornecedores - Entidade - Cadastro");
 
+            f.Controle.TipoAutor = TipoAutor.Fornecedor;
             f.Controle.Carregar(true, true);
 
             if (f.ShowDialog(ParentForm) == DialogResult.OK)
