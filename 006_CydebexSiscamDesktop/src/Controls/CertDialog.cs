@@ -150,6 +150,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         {
             // Mono raises PositionChanged while a new list has no position yet (-1).
             if (AutorListaSource.Position < 0) return;
+            if (sender == RubricaListaSource) return;
             var autor = (AutorModel)AutorListaSource.Current;
             if (autor == null) return;
             // The store is opened read-only and closed only after the list is rebuilt.
