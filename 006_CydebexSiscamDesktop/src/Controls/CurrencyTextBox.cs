@@ -53,6 +53,7 @@ namespace Cydebex.Siscam.Desktop.Controls {
                 // Under a culture whose currency is "R$ 1.234,50", this yields 1234.5.
                 Decimal = Convert.ToDouble(BaseText.Replace("R$", String.Empty));
             } catch { }
+            base.OnTextChanged(e);
         }
         public Double Decimal {
             get { return _mDollarValue; }
