@@ -10,7 +10,7 @@ namespace Cydebex.Siscam.Desktop.Controls {
     public class CustomDataGridView : DataGridView {
         protected override void OnCellClick(DataGridViewCellEventArgs e) {
             // Row -1 is the column header, which holds no radio value.
-            if (e.RowIndex > -1) {
+            if (e.RowIndex > -1 && e.ColumnIndex > -1) {
                 DataGridViewCell cell = base[e.ColumnIndex, e.RowIndex];
                 if ((cell.OwningColumn) is DataGridViewRadioButtonColumn
                     && cell.FormattedValue.ToString().Length == 0) {
