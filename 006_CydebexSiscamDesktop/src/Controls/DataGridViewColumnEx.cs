@@ -28,7 +28,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             }
             set
             {
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(T)))
+                if (value != null && !typeof(T).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Cell type is not based upon the MaskedTextBoxCell.");
                 }
