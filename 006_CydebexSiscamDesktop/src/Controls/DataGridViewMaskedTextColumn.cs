@@ -27,6 +27,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             // Automatic sort mode lets a header click sort this column.
             SortMode = DataGridViewColumnSortMode.Automatic;
             _mask = maskString;
+            ((DataGridViewMaskedTextCell)CellTemplate).Mask = maskString;
             _promptChar = '_';
             _skipLiterals = false;
             _validatingType = typeof(string);
