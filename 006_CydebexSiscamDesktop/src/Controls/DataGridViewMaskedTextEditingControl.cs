@@ -109,7 +109,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             {
                 case Keys.Right:
                     {
-                        if (SelectionLength != 0 || SelectionStart != ToString().Length)
+                        if (SelectionLength != 0 || SelectionStart != TextLength)
                         {
                             return true;
                         }
@@ -126,7 +126,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 case Keys.Home:
                 case Keys.End:
                     {
-                        if (SelectionLength != ToString().Length)
+                        if (SelectionLength != TextLength)
                         {
                             return true;
                         }
@@ -134,7 +134,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                     }
                 case Keys.Delete:
                     {
-                        if (SelectionLength > 0 || SelectionStart < ToString().Length)
+                        if (SelectionLength > 0 || SelectionStart < TextLength)
                         {
                             return true;
                         }
