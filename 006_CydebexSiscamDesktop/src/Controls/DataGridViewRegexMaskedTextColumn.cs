@@ -20,6 +20,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         {
             SortMode = DataGridViewColumnSortMode.Automatic;
             _regex = regexPattern;
+            ((DataGridViewRegexMaskedTextCell) CellTemplate).RegexPattern = regexPattern;
         }
 
         public override object Clone()
