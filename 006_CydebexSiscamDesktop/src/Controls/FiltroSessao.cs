@@ -44,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 if (Site != null && Site.DesignMode) return 0;
                 if (NumeroInicialTextBox.InvokeRequired)
                     return (int) Invoke(
-                        new Func<int>(() => (int.Parse(NumeroInicialTextBox.Text))));
+                        new Func<int>(() => NumeroInicial));
                 // TryParse leaves 0 for an empty or unparsable box. For example, "12A", which the
                 // box's pattern accepts, yields 0, the same as no filter.
                 int numero;
@@ -71,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 if (Site != null && Site.DesignMode) return 0;
                 if (NumeroFinalTextBox.InvokeRequired)
                     return (int) Invoke(
-                        new Func<int>(() => (int.Parse(NumeroFinalTextBox.Text))));
+                        new Func<int>(() => NumeroFinal));
                 int numero;
                 int.TryParse(NumeroFinalTextBox.Text, out numero);
                 return numero;
@@ -98,7 +98,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 if (Site != null && Site.DesignMode) return 0;
                 if (AnoInicialTextBox.InvokeRequired)
                     return (int) Invoke(
-                        new Func<int>(() => (int.Parse(AnoInicialTextBox.Text))));
+                        new Func<int>(() => AnoInicial));
                 int numero;
                 int.TryParse(AnoInicialTextBox.Text, out numero);
                 return numero;
@@ -121,7 +121,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 if (Site != null && Site.DesignMode) return 0;
                 if (AnoFinalTextBox.InvokeRequired)
                     return (int) Invoke(
-                        new Func<int>(() => (int.Parse(AnoFinalTextBox.Text))));
+                        new Func<int>(() => AnoFinal));
                 int numero;
                 int.TryParse(AnoFinalTextBox.Text, out numero);
                 return numero;
@@ -147,8 +147,8 @@ namespace Cydebex.Siscam.Desktop.Controls
             {
                 if (Site != null && Site.DesignMode) return null;
                 if (DataInicialTextBox.InvokeRequired)
-                    return (DateTime) Invoke(
-                        new Func<DateTime>(() => (DateTime.Parse(DataInicialTextBox.Text))));
+                    return (DateTime?) Invoke(
+                        new Func<DateTime?>(() => DataInicial));
                 DateTime data;
                 if (DateTime.TryParse(DataInicialTextBox.Text, out data)) return data;
                 return null;
@@ -175,8 +175,8 @@ namespace Cydebex.Siscam.Desktop.Controls
             {
                 if (Site != null && Site.DesignMode) return null;
                 if (DataFinalTextBox.InvokeRequired)
-                    return (DateTime)Invoke(
-                        new Func<DateTime>(()=>(DateTime.Parse(DataFinalTextBox.Text))));
+                    return (DateTime?)Invoke(
+                        new Func<DateTime?>(() => DataFinal));
                 DateTime data;
                 if (DateTime.TryParse(DataFinalTextBox.Text, out data)) return data;
                 return null;
