@@ -26,6 +26,7 @@ namespace Cydebex.Siscam.Desktop.Controls
         /// </summary>
         private ISession _session;
         private IServiceLocator _serviceLocator;
+        private bool _falhaArquivo;
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -112,7 +113,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             // through.
             if (e.ListChangedType != ListChangedType.ItemChanged) return;
 
-            var atual = sender.GetType().GetProperty("Current").GetValue(sender, null);
+            var atual = ((BindingSource)sender)[e.NewIndex];
             // The bound item is either the entity itself or a wrapper whose public field Dados
             // holds the entity.
             var registro = (IEntidade)(atual is IEntidade ? atual : atual.GetType().GetField("Dados").GetValue(atual));
@@ -130,6 +131,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             if (modelo != null)
             {
                 SalvarArquivo(modelo.Arquivo);
+                if (_falhaArquivo) return;
                 // Detaching the model makes the Merge below copy its state onto an instance loaded
                 // by the session.
                 _session.Evict(registro);
@@ -205,6 +207,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             // Starts with the edited version, so a failed save leaves the object's version
             // unchanged.
             var versao = arquivo.Versao;
+            _falhaArquivo = false;
             using (var sl = _serviceLocator.CreateScope())
             {
                 using (var s = sl.Get<ISession>())
@@ -233,9 +236,11 @@ namespace Cydebex.Siscam.Desktop.Controls
                             // save.
                             versao = original.Versao;
                         }
-                        catch
+                        catch (Exception ex)
                         {
                             t.Rollback();
+                            _falhaArquivo = true;
+                            MessageBox.Show(ex.ToString());
                         }
                         s.Close();
                     }
@@ -246,7 +251,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             _session.Get(arquivo);
             arquivo.Versao = versao;
 
-            AvisarSincronizador();
+            if (!_falhaArquivo) AvisarSincronizador();
         }
     }
 }
