@@ -136,6 +136,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             // Carregar receives null.
             form.Controle.Carregar(menu.SourceControl as DateTextBox);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
