@@ -24,6 +24,7 @@ namespace Cydebex.Siscam.Desktop.Controls {
                 Point pos = this.Parent.PointToScreen(this.Bounds.Location);
                 this._contextMenuStrip.Show(new Point(pos.X + e.X, pos.Y + e.Y));
             }
+            base.OnMouseDown(e);
         }
     }
 }
