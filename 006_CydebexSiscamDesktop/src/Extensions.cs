@@ -361,7 +361,7 @@ namespace Cydebex.Siscam.Desktop
         public static void SetFormulaValue(this ReportClass report, string name, string value)
         {
             if (!report.DataDefinition.FormulaFields.Contains(name)) return;
-            report.DataDefinition.FormulaFields[name].Text = "\"" + value + "\"";
+            report.DataDefinition.FormulaFields[name].Text = "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
@@ -740,7 +740,7 @@ namespace Cydebex.Siscam.Desktop
             for (int i = 0; i < properties.Count; i++)
             {
                 var property = properties[i];
-                table.Columns.Add(property.Name, property.PropertyType);
+                table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
             }
 
             //Criar as linhas na tabela
