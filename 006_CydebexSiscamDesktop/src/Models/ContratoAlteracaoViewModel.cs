@@ -5,6 +5,7 @@
  */
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Desktop.Models
@@ -47,7 +48,7 @@ namespace Cydebex.Siscam.Desktop.Models
         public string ValorTotal
         {
             get => Dados.ValorTotal == null ? string.Empty : ((double)Dados.ValorTotal).ToString("C");
-            set => Dados.ValorTotal = string.IsNullOrEmpty(value) ? (double?)null : Convert.ToDouble(value);
+            set => Dados.ValorTotal = string.IsNullOrEmpty(value) ? (double?)null : double.Parse(value, NumberStyles.Currency, CultureInfo.CurrentCulture);
         }
 
         /// <summary>
