@@ -68,7 +68,7 @@ namespace Cydebex.Siscam.Desktop.Models
         /// </summary>
         public long Esfera
         {
-            get { return (Dados.Esfera.Id); }
+            get { return (Dados.Esfera == null ? default(long) : Dados.Esfera.Id); }
             set
             {
                 Dados.Esfera = _esferas.FirstOrDefault(fd => fd.Id == value);
