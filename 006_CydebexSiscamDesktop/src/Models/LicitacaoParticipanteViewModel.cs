@@ -6,6 +6,7 @@
  */
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -54,9 +55,9 @@ namespace Cydebex.Siscam.Desktop.Models
             get => Dados.ValorTotal == null ? string.Empty : ((double)Dados.ValorTotal).ToString("C");
             set
             {
-                // A null string parses to 0 and so clears the value; "150.5" stores 150.5, and "0"
-                // or "-3" store null.
-                var v = Convert.ToDouble(value);
+                // A null or blank string clears the value, and so do "0" and "-3"; the currency
+                // text the getter shows parses back to the same value.
+                var v = string.IsNullOrWhiteSpace(value) ? 0 : double.Parse(value, NumberStyles.Currency, CultureInfo.CurrentCulture);
                 Dados.ValorTotal = v > 0 ? (double?) v : null;
             }
         }
@@ -68,7 +69,7 @@ namespace Cydebex.Siscam.Desktop.Models
             get => Dados.PontuacaoTotal == null ? string.Empty : Dados.PontuacaoTotal.ToString();
             set
             {
-                var v = Convert.ToDouble(value);
+                var v = string.IsNullOrWhiteSpace(value) ? 0 : Convert.ToDouble(value);
                 Dados.PontuacaoTotal = v > 0 ? (double?) v : null;
             }
         }
