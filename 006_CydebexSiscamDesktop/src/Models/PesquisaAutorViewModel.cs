@@ -28,6 +28,7 @@ namespace Cydebex.Siscam.Desktop.Models
                 Bairro = c.Endereco.Bairro;
                 Cidade = c.Endereco.Cidade;
                 Uf = c.Endereco.Uf;
+                Cep = c.Endereco.Cep;
             }
         }
 
