@@ -32,9 +32,9 @@ namespace Cydebex.Siscam.Desktop.Models
         [System.ComponentModel.DisplayName("Documento Base")]
         public string Documento
         {
-            // Uses the parent document of the first parent link. First throws when the document
-            // has no parent links.
-            get { return (Dados.Pais.First().Pai.DescricaoCompleta); }
+            // Uses the parent document of the first parent link. A document with no parent links
+            // shows an empty string.
+            get { return (Dados.Pais.FirstOrDefault()?.Pai.DescricaoCompleta ?? string.Empty); }
         }
 
         [System.ComponentModel.DisplayName("Número")]
