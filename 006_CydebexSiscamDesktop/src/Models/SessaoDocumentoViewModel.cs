@@ -72,9 +72,9 @@ namespace Cydebex.Siscam.Desktop.Models
                 // appended to the list object that was passed in.
                 if ((Dados.Fase == null) && (_fases != null))
                     Dados.Fase = _fases.FirstOrDefault();
-                if (_fases.None(n => n.Id == Dados.Fase.Id))
+                if ((_fases != null) && (Dados.Fase != null) && _fases.None(n => n.Id == Dados.Fase.Id))
                     _fases.Add(Dados.Fase);
-                return (Dados.Fase.Id);
+                return (Dados.Fase?.Id ?? 0);
             }
             set
             {
