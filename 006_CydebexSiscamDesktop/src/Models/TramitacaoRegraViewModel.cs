@@ -120,13 +120,14 @@ namespace Cydebex.Siscam.Desktop.Models
             get { return _destinatarioTipoAutor; }
             set
             {
+                var tinhaDestinatarioTipoAutor = TemDestinatarioTipoAutor();
                 _destinatarioTipoAutor = value;
                 OnPropertyChanged(nameof(DestinatarioTipoAutor));
 
-                // Only a selection with a nonzero Id raises DestinatarioLista, which makes bound
-                // controls read the filtered recipients again. A null selection counts as Id 0,
-                // and neither null nor an Id-0 item raises it.
-                if (TemDestinatarioTipoAutor())
+                // A selection with a nonzero Id, or leaving one, raises DestinatarioLista, which makes
+                // bound controls read the recipients again. A null selection counts as Id 0, and
+                // going from Id 0 to null or an Id-0 item does not raise it.
+                if (tinhaDestinatarioTipoAutor || TemDestinatarioTipoAutor())
                 {
                     OnPropertyChanged(nameof(DestinatarioLista));
                 }
