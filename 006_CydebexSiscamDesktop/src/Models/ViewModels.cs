@@ -281,9 +281,14 @@ namespace Cydebex.Siscam.Desktop.Models
         public string DataLimite
         {
             get { return Dados.DataPrazo.HasValue ? Dados.DataPrazo.Value.ToString("dd/MM/yyyy") : string.Empty; }
-            // Unlike DataValidade, DateTime.Parse throws on text it cannot read instead of keeping
-            // the old value.
-            set { Dados.DataPrazo = DateTime.Parse(value); }
+            // Empty text, or only the slashes a cleared masked cell leaves ("  /  /"), clears the
+            // deadline; like DataValidade, text that does not parse keeps the old value.
+            set
+            {
+                DateTime prazo;
+                if (string.IsNullOrWhiteSpace(value?.Replace("/", string.Empty))) Dados.DataPrazo = null;
+                else if (DateTime.TryParse(value, out prazo)) Dados.DataPrazo = prazo;
+            }
         }
 
         public string Resultado { get { return Dados.Resposta.Resultado == null ? string.Empty : Dados.Resposta.Resultado.Descricao; } }
