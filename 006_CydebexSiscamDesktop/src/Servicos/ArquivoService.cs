@@ -331,7 +331,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                     // shows the device interface instead.
                     if (!RegistroConfiguracoes.ScannerInterface)
                     {
-                        var feeder = false;
+                        var feeder = RegistroConfiguracoes.ScannerAlimentadorAutomatico;
                         if (auto)
                         {
                             feeder = Wia.DocumentFeederReady(device);
@@ -1209,9 +1209,9 @@ namespace Cydebex.Siscam.Desktop.Servicos
 
         /// <summary>
         /// Normalises with RemoveDiacritics and ToUpper, then maps plural collection names to the
-        /// exact Descricao stored. The resolution fallback runs only when the first query throws,
-        /// for example when more than one row matches; a missing row returns null and gets no
-        /// fallback. The default passes the original string, so EMENDA À LEI ORGÂNICA is queried
+        /// exact Descricao stored. The resolution fallback runs when the first query throws, for
+        /// example when more than one row matches, or when it finds no row. The default passes
+        /// the original string, so EMENDA À LEI ORGÂNICA is queried
         /// with its accents intact.
         /// </summary>
         private static TipoDocumentoModel ObterTipoNorma(ISession session, string tipo)
@@ -1231,7 +1231,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                     TipoDocumentoModel resolucao;
                     try
                     {
-                        resolucao = ObterTipoDocumento(session, "RESOLUÇÃO MUNICIPAL");
+                        resolucao = ObterTipoDocumento(session, "RESOLUÇÃO MUNICIPAL") ?? ObterTipoDocumento(session, "RESOLUÇÃO");
                     }
                     catch
                     {
