@@ -60,7 +60,8 @@ namespace Cydebex.Siscam.Texto.Eventos
                 var carimbo = Extensions.MontarCarimbo(Configuracao, documento, Usuario);
 
                 if (!string.IsNullOrEmpty(carimbo))
-                    doc.GerarCarimbo(carimbo, new Font("Courier New", 10), Color.Black, 40);
+                    using (var fonte = new Font("Courier New", 10))
+                        doc.GerarCarimbo(carimbo, fonte, Color.Black, 40);
             }
         }
 
