@@ -680,7 +680,8 @@ namespace Cydebex.Siscam.Desktop.Servicos
             var textoCarimbo = Texto.Extensions.MontarCarimbo(_configuracao, documento, _usuario);
             if (!string.IsNullOrEmpty(textoCarimbo))
             {
-                doc.GerarCarimbo(textoCarimbo, new System.Drawing.Font("Courier New", 10), System.Drawing.Color.Black, 40);
+                using (var fonte = new System.Drawing.Font("Courier New", 10))
+                    doc.GerarCarimbo(textoCarimbo, fonte, System.Drawing.Color.Black, 40);
             }
         }
     }
