@@ -136,7 +136,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
                 // The "C" format uses the current thread's culture for the symbol and separators.
                 Valor = valor.ToString("C");
 
-                var valorReais = (int)Math.Truncate(valor);
+                var valorReais = (int)Math.Truncate(Math.Round(valor, 2, MidpointRounding.AwayFromZero));
 
                 // "reais" is used only when the whole part is above 1, so both 0 and 1 take
                 // "real".
