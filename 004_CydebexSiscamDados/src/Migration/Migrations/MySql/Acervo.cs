@@ -1,7 +1,7 @@
 /*
  * Creates the Acervo table on MySQL with InnoDB and links nine of its columns to Tipo, each
- * through its own index and named foreign key. All statements sit in one try with an empty catch.
- * The first failure therefore ends the run quietly, and the migration still returns normally.
+ * through its own index and named foreign key. All statements sit in one try whose catch rethrows.
+ * The first failure therefore ends the run, and its error leaves the migration.
  */
 using System.Data.Common;
 
@@ -41,6 +41,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.MySql
             }
             catch
             {
+                throw;
             }
         }
     }

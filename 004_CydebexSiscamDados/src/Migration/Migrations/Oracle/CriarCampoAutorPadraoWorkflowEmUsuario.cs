@@ -12,13 +12,13 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
     {
         public override void Up(Configuration configuration, DbConnection connection)
         {
-            // Any failure, such as the column already existing, is swallowed, and Up returns
-            // normally.
+            // Any failure, such as the column already existing, is rethrown and stops the
+            // migration.
             try
             {
                 connection.ExecuteNonQuery(@"alter table Usuario add AutorPadraoWorkflow NUMBER(20,0)");
             }
-            catch { }
+            catch { throw; }
         }
     }
 }

@@ -15,10 +15,10 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
             {
 
                 // The Id comes from ModuloSeq.NEXTVAL rather than from the table. If the insert
-                // fails, the empty catch drops the error and no row is added.
+                // fails, the error is rethrown and no row is added.
                 connection.ExecuteNonQuery(@"INSERT INTO modulo (id, versao, nome, tipo, filho, ativo) VALUES (ModuloSeq.NEXTVAL, 1, 'Assinar Digitalmente - Listar autores representação', 198, 0, 1)");
             }
-            catch { }
+            catch { throw; }
         }
     }
 

@@ -13,7 +13,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
         public override void Up(Configuration configuration, DbConnection connection)
         {
             // The statements run in order inside one try. Oracle commits each DDL statement on its
-            // own, so a failure leaves the earlier steps applied and silently skips the rest.
+            // own, so a failure leaves the earlier steps applied, skips the rest and is rethrown.
             try
             {
                 // The two count columns are nullable, while TipoDocumento and Autoria must always
@@ -23,7 +23,7 @@ namespace Cydebex.Siscam.Dados.Migration.Migrations.Oracle
                 connection.ExecuteNonQuery(@"alter table QuantidadeAssinatura add constraint FKD2ED9E076B42D85A foreign key (Autoria) references Autor");
                 connection.ExecuteNonQuery(@"create sequence QuantidadeAssinaturaSeq");
             }
-            catch { }
+            catch { throw; }
         }
     }
 }
