@@ -187,7 +187,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
                         Documento.Autores.Add(new DocumentoAutorModel
                         {
                             Documento = Documento,
-                            UsarApelido = autoria.Autor.UsarApelido,
+                            UsarApelido = autoria.UsarApelido,
                             Autor = autoria.Autor,
                             Ordem = ordem++,
                             Acao = TipoAcao.Incluir,
