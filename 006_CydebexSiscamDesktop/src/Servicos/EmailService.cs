@@ -62,7 +62,10 @@ namespace Cydebex.Siscam.Desktop.Servicos
                         // An exception here skips the success balloon and the audit entry and goes
                         // to the catch below, which shows the error on this worker thread; nothing
                         // reaches the caller.
-                        _configuracoes.ClienteSmtp().Send(message);
+                        using (var smtp = _configuracoes.ClienteSmtp())
+                        {
+                            smtp.Send(message);
+                        }
 
                         tray?.ShowBalloonTip(0, string.Empty, "Email enviado com êxito.", ToolTipIcon.Info);
 
@@ -105,7 +108,10 @@ namespace Cydebex.Siscam.Desktop.Servicos
                             // shown after the loop either way.
                             try
                             {
-                                _configuracoes.ClienteSmtp().Send(message);
+                                using (var smtp = _configuracoes.ClienteSmtp())
+                                {
+                                    smtp.Send(message);
+                                }
                             }
                             catch (Exception ex)
                             {
