@@ -25,7 +25,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
         public Boolean TemData
         {
-            get { return Data < SqlDateTime.MinValue.Value; }
+            get { return Data > SqlDateTime.MinValue.Value; }
         }
 
         public int Total { get; set; }

@@ -84,7 +84,7 @@ namespace Cydebex.Siscam.Tests.Relatorios
         {
             var tipo = CriarDocumentos()[0].TipoDocumento.Id;
             var texto = Contagem<ContagemAutorReport>(tipo, criterios => ContagemAutorTransfer.Listar(criterios));
-            Assert.Contains("TipoDocumento: Indicações " + _sufixo + "; Autor: Autora " + _sufixo + "; Data: 01/03/2024; TemData: False; Total: 1", texto);
+            Assert.Contains("TipoDocumento: Indicações " + _sufixo + "; Autor: Autora " + _sufixo + "; Data: 01/03/2024; TemData: True; Total: 1", texto);
         }
 
         [Fact]
