@@ -24,10 +24,10 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string Autor { get; set; }
         public DateTime Data { get; set; }
         /// <summary>
-        /// True only when Data is earlier than SQL Server's smallest datetime, as an unset
-        /// default(DateTime) is.
+        /// True only when Data is after SQL Server's smallest datetime, so an unset
+        /// default(DateTime) gives false.
         /// </summary>
-        public bool TemData { get { return Data < SqlDateTime.MinValue.Value; } }
+        public bool TemData { get { return Data > SqlDateTime.MinValue.Value; } }
         /// <summary>
         /// Integer division drops the last digit: 1987 / 10 = 198, and 198 times 10 gives 1980.
         /// </summary>

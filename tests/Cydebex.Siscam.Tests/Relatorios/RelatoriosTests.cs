@@ -101,7 +101,7 @@ namespace Cydebex.Siscam.Tests.Relatorios
             var tipo = CriarDocumentos()[0].TipoDocumento.Id;
             var texto = Contagem<ContagemDataReport>(tipo, criterios => ContagemDataTransfer.Listar(criterios, false));
             Assert.Contains("Dados (2 linhas)", texto);
-            Assert.Contains("TipoDocumento: Indicações " + _sufixo + "; IdAutor: 0; Data: 02/05/2024; TemData: False; Decada: 2020; Ano: 2024; Total: 1", texto);
+            Assert.Contains("TipoDocumento: Indicações " + _sufixo + "; IdAutor: 0; Data: 02/05/2024; TemData: True; Decada: 2020; Ano: 2024; Total: 1", texto);
         }
 
         [Fact]
