@@ -17,9 +17,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public string Tipo { get; set; }
         public DateTime Data { get; set; }
         /// <summary>
-        /// True only when Data is below SQL Server's smallest datetime, such as default(DateTime).
+        /// True only when Data is above SQL Server's smallest datetime, so not for default(DateTime).
         /// </summary>
-        public bool TemData { get { return Data < SqlDateTime.MinValue.Value; } }
+        public bool TemData { get { return Data > SqlDateTime.MinValue.Value; } }
         public int Total { get; set; }
 
         public static IEnumerable<ContagemSessaoTransfer> Listar(
