@@ -80,13 +80,13 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
         public DateTime Data { get; set; }
 
         /// <summary>
-        /// True only when Data is earlier than the smallest SQL Server datetime. An unset DateTime
-        /// (default(DateTime)) gives true, while a value read from a SQL datetime column gives
-        /// false.
+        /// True only when Data is after the smallest SQL Server datetime. An unset DateTime
+        /// (default(DateTime)) gives false, while a date read from a SQL datetime column gives
+        /// true.
         /// </summary>
         [IgnoreDataMember]
         public bool TemData {
-            get { return Data < SqlDateTime.MinValue.Value; }
+            get { return Data > SqlDateTime.MinValue.Value; }
         }
 
         [DataMember(Order = 11)]
@@ -199,8 +199,8 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
         [IgnoreDataMember]
         public bool TemProtocoloData {
             // Strict comparison: the SqlDateTime.MinValue the constructor stores for a missing
-            // protocol gives false. Only a smaller value, such as default(DateTime), gives true.
-            get { return ProtocoloData < SqlDateTime.MinValue.Value; }
+            // protocol gives false, as does a smaller value such as default(DateTime).
+            get { return ProtocoloData > SqlDateTime.MinValue.Value; }
         }
 
         //Vigencia Data Inicio
@@ -213,9 +213,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
 
         public bool TemDataVigencia {
             get {
-                // True when either contract date is below the SQL minimum. A document without a
-                // contract leaves both dates at default(DateTime), which gives true.
-                return DataVigenciaInicial < SqlDateTime.MinValue.Value || DataVigenciaFinal < SqlDateTime.MinValue.Value;
+                // True when either contract date is above the SQL minimum. A document without a
+                // contract leaves both dates at default(DateTime), which gives false.
+                return DataVigenciaInicial > SqlDateTime.MinValue.Value || DataVigenciaFinal > SqlDateTime.MinValue.Value;
             }
         }
 
@@ -250,7 +250,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
 
         public bool TemDataAbertura {
             // Same minimum-date test as TemData, applied to the tender opening date.
-            get { return DataAbertura < SqlDateTime.MinValue.Value; }
+            get { return DataAbertura > SqlDateTime.MinValue.Value; }
         }
 
         [DataMember(Order = 38)]
@@ -276,7 +276,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
 
         public bool TemDataSaida {
             // Same minimum-date test, applied to the departure date of the travel request.
-            get { return DataSaida < SqlDateTime.MinValue.Value; }
+            get { return DataSaida > SqlDateTime.MinValue.Value; }
         }
 
         [DataMember(Order = 45)]
@@ -287,7 +287,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
 
         public bool TemDataRetorno {
             // Same minimum-date test, applied to the return date of the travel request.
-            get { return DataRetorno < SqlDateTime.MinValue.Value; }
+            get { return DataRetorno > SqlDateTime.MinValue.Value; }
         }
 
         [DataMember(Order = 47)]
@@ -324,7 +324,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
         public bool TemProtocoloHora {
             // Tests ProtocoloData, not ProtocoloHora, so it always gives the same answer as
             // TemProtocoloData.
-            get { return ProtocoloData < SqlDateTime.MinValue.Value; }
+            get { return ProtocoloData > SqlDateTime.MinValue.Value; }
         }
 
         [DataMember(Order = 56)]
@@ -338,7 +338,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
 
         public bool TemDataPrevisao {
             // Same minimum-date test, applied to DataPrevisao.
-            get { return DataPrevisao < SqlDateTime.MinValue.Value; }
+            get { return DataPrevisao > SqlDateTime.MinValue.Value; }
         }
 
         #endregion
@@ -437,19 +437,13 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
                 CidadeDestino = solicitacaoViagem.CidadeDestino;
                 UfDestino = solicitacaoViagem.UfDestino;
                 LocalDestino = solicitacaoViagem.LocalDestino;
-                // DataSaida and DataRetorno still hold default(DateTime) at this point, so
-                // TemDataSaida and TemDataRetorno are true. The trip dates and times are therefore
-                // copied whenever a travel request exists.
-                if (TemDataSaida) {
-                    DataSaida = solicitacaoViagem.DataSaida;
-                    HoraSaida = solicitacaoViagem.HoraSaida;
-                }
-                if (TemDataRetorno) {
-                    // A missing return date or time becomes DateTime.MinValue, which
-                    // TemDataRetorno then reports as true.
-                    DataRetorno = solicitacaoViagem.DataRetorno ?? DateTime.MinValue;
-                    HoraRetorno = solicitacaoViagem.HoraRetorno ?? DateTime.MinValue;
-                }
+                // The trip dates and times are copied whenever a travel request exists.
+                DataSaida = solicitacaoViagem.DataSaida;
+                HoraSaida = solicitacaoViagem.HoraSaida;
+                // A missing return date or time becomes DateTime.MinValue, which TemDataRetorno
+                // then reports as false.
+                DataRetorno = solicitacaoViagem.DataRetorno ?? DateTime.MinValue;
+                HoraRetorno = solicitacaoViagem.HoraRetorno ?? DateTime.MinValue;
                 TotalDespesas = solicitacaoViagem.TotalDespesas ?? 0;
                 // Without a driver, name and nickname become empty strings rather than null.
                 MotoristaNome = solicitacaoViagem.Motorista != null ? solicitacaoViagem.Motorista.Nome : string.Empty;
@@ -463,9 +457,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
             if (documento.TipoDocumento.TipoNumeracaoAdicional != null)
                 TipoNumeracaoAdicionalDescricao = documento.TipoDocumento.TipoNumeracaoAdicional.Descricao;
 
-            // DataPrevisao still holds its default here, so TemDataPrevisao is true and only the
-            // null check decides. A stored default(DateTime) is replaced by SqlDateTime.MinValue.
-            if (documento.DataPrevisao != null && TemDataPrevisao) DataPrevisao = documento.DataPrevisao.Value != default(DateTime) ? documento.DataPrevisao.Value : SqlDateTime.MinValue.Value;
+            // Only the null check decides. A stored default(DateTime) is replaced by
+            // SqlDateTime.MinValue.
+            if (documento.DataPrevisao != null) DataPrevisao = documento.DataPrevisao.Value != default(DateTime) ? documento.DataPrevisao.Value : SqlDateTime.MinValue.Value;
 
             // Left null when no responsible employee is linked.
             if (documento.FuncionarioResponsavel != null)
