@@ -79,6 +79,9 @@ namespace Cydebex.Siscam.Desktop.Aspects {
 
 				toolTip.Show(validacao.Message, validacao.Controle, 0);
 				toolTip.Show(validacao.Message, validacao.Controle, 2000);
+				System.Windows.Forms.Timer temporizador = new System.Windows.Forms.Timer() { Interval = 2000 };
+				temporizador.Tick += (s, e) => { temporizador.Dispose(); toolTip.Dispose(); };
+				temporizador.Start();
 				if (validacao.Icone == ToolTipIcon.Info) {
 					SystemSounds.Hand.Play();
 				}
