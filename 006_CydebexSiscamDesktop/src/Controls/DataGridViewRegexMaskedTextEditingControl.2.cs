@@ -80,7 +80,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             {
                 case Keys.Right:
                     {
-                        if ((SelectionLength != 0) || (SelectionStart != ToString().Length))
+                        if ((SelectionLength != 0) || (SelectionStart != TextLength))
                             return true;
                         break;
                     }
@@ -93,7 +93,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 case Keys.Home:
                 case Keys.End:
                     {
-                        if (SelectionLength != ToString().Length)
+                        if (SelectionLength != TextLength)
                             return true;
                         break;
                     }
@@ -106,7 +106,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                     }
                 case Keys.Delete:
                     {
-                        if ((SelectionLength > 0) || (SelectionStart < ToString().Length))
+                        if ((SelectionLength > 0) || (SelectionStart < TextLength))
                             return true;
                         break;
                     }

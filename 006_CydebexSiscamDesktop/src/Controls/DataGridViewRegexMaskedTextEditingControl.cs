@@ -58,7 +58,7 @@ namespace Cydebex.Siscam.Desktop.Controls
             switch (key & Keys.KeyCode)
             {
                 case Keys.Right:
-                    if (SelectionLength == 0 && SelectionStart == ToString().Length)
+                    if (SelectionLength == 0 && SelectionStart == TextLength)
                     {
                         return false;
                     }
@@ -71,7 +71,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                     break;
                 case Keys.Home:
                 case Keys.End:
-                    if (SelectionLength == ToString().Length)
+                    if (SelectionLength == TextLength)
                     {
                         return false;
                     }
@@ -85,7 +85,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                     }
                     break;
                 case Keys.Delete:
-                    if (SelectionLength <= 0 && SelectionStart >= ToString().Length)
+                    if (SelectionLength <= 0 && SelectionStart >= TextLength)
                     {
                         return false;
                     }
