@@ -352,6 +352,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // The deadline box itself is handed over, not its value.
             form.Controle.Carregar(TramitacaoDataPrazoTextBox);
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>

@@ -212,6 +212,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             // multiple-recipient handler below passes only its deadline box.
             form.Controle.Carregar(TramitacaoDataEnvioTextBox, TramitacaoDataPrazoTextBox);
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void MultiplosCalculoPrazoButtonClick(object sender, EventArgs e)
@@ -219,6 +220,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             var form = new Formulario<CalcularPrazosView>(ServiceLocator, TipoModulo.CalcularPrazos);
             form.Controle.Carregar(DestinatariosDataPrazoTextBox);
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void ResultadoListaSourceChanged(object sender, EventArgs e)
