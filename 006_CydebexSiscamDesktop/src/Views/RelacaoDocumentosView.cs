@@ -1002,7 +1002,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (relatorio.DataDefinition.FormulaFields.Contains("ConcatenadorAutoria"))
             {
-                relatorio.DataDefinition.FormulaFields["ConcatenadorAutoria"].Text = "\"" + Configuracao2.RelatoriosConcatenadorAutoriaTabulado1.UnescapeCrystal() + "\"";
+                relatorio.SetFormulaValue("ConcatenadorAutoria", Configuracao2.RelatoriosConcatenadorAutoriaTabulado1.UnescapeCrystal());
             }
 
             var documentos = Cydebex.Siscam.Relatorios.Transfers.DocumentoTransfer.Listar(criteria, false);

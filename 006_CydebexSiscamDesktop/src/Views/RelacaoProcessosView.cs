@@ -846,7 +846,7 @@ namespace Cydebex.Siscam.Desktop.Views {
             // Optional formula: the author separator from configuration, unescaped and wrapped as
             // a Crystal string.
             if (relatorio.DataDefinition.FormulaFields.Contains("ConcatenadorAutoria"))
-                relatorio.DataDefinition.FormulaFields["ConcatenadorAutoria"].Text = "\"" + Configuracao2.RelatoriosConcatenadorAutoriaTabulado2.UnescapeCrystal() + "\"";
+                relatorio.SetFormulaValue("ConcatenadorAutoria", Configuracao2.RelatoriosConcatenadorAutoriaTabulado2.UnescapeCrystal());
             
             ImprimirAssinaturas(relatorio, Configuracao2.RelatoriosAssinaturasDocumentos); 
 

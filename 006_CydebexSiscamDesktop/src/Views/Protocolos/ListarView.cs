@@ -1224,7 +1224,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             // quoted, only when the layout defines ConcatenadorAutoria.
             if (relatorio.DataDefinition.FormulaFields.Contains("ConcatenadorAutoria"))
             {
-                relatorio.DataDefinition.FormulaFields["ConcatenadorAutoria"].Text = "\"" + Configuracao2.RelatoriosConcatenadorAutoriaTabulado3.UnescapeCrystal() + "\"";
+                relatorio.SetFormulaValue("ConcatenadorAutoria", Configuracao2.RelatoriosConcatenadorAutoriaTabulado3.UnescapeCrystal());
             }
             relatorio.DataDefinition.FormulaFields["CampoSubNumero"].Text = campoSub;
             relatorio.SummaryInfo.ReportTitle = "Relatório de Protocolos";

@@ -367,7 +367,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             relatorio.SetDataSource(TramitacaoTransfer.Listar(criteria, exibirDocumento));
             // The Documento formula is given a Crystal string literal by wrapping the description
             // in double quotes.
-            relatorio.DataDefinition.FormulaFields["Documento"].Text = "\"" + _documento.DescricaoCompleta + "\"";
+            relatorio.DataDefinition.FormulaFields["Documento"].Text = "\"" + (_documento.DescricaoCompleta ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
 
         private void AcoesRelatoriosToolSplitButtonClick(object sender, EventArgs e)
