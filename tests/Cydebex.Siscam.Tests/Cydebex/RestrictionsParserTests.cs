@@ -13,5 +13,13 @@ namespace Cydebex.Siscam.Tests.Cydebex
             Assert.Equal("((Assunto ilike %a% and Assunto ilike %b%) or Assunto ilike %c%)",
                 criterio.ToString());
         }
+
+        [Fact]
+        public void Parse_UltimaPalavraO_EntraNoCriterio()
+        {
+            var criterio = new RestrictionsParser("Assunto", MatchMode.Anywhere).Parse("projeto o");
+
+            Assert.Equal("(Assunto ilike %projeto% and Assunto ilike %o%)", criterio.ToString());
+        }
     }
 }

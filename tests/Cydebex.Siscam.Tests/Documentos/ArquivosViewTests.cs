@@ -1011,5 +1011,34 @@ namespace Cydebex.Siscam.Tests.Documentos
 
             Assert.Equal("Tipo de documento \"Tipo " + sufixo + "\" inexistente", recusa);
         }
+
+        /// <summary>
+        /// A file of a document blocked for a clerk's own group: the clerk, a member of the group,
+        /// is not kept from it, as the document list and its files ask.
+        /// </summary>
+        [Fact]
+        public void Bloqueio_ParaOGrupoDoUsuario_NaoBloqueiaOUsuario()
+        {
+            var sufixo = Apoio.Sufixo();
+            var login = "bloqueio" + sufixo;
+            var documento = CriarDocumento(sufixo, ".txt");
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var session = sl.Get<NHibernate.ISession>();
+                var grupo = Apoio.NovoEscriturario(session, login);
+                var arquivo = session.Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                session.Save(new ArquivoDocumentoBloqueadoModel(arquivo, grupo));
+                uow.Salvar();
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var usuario = session.Query<UsuarioModel>().Single(w => w.Login == login);
+                var arquivo = session.Query<ArquivoDocumentoModel>().Single(w => w.Documento.Id == documento.Id);
+                Assert.False(arquivo.EstaBloqueado(usuario));
+            }
+        }
 }
 }

@@ -920,6 +920,46 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// A link of a kind that makes no reciprocal link (Normal), deleted through the program's
+        /// link repository as the links screen's delete does: it is gone.
+        /// </summary>
+        [Fact]
+        public void Vinculos_ExcluirVinculoSemReciproco_Removido()
+        {
+            var sufixo = Apoio.Sufixo();
+            DocumentoVinculoModel vinculo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                var normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = tipo, Filho = tipo }) { Descricao = "Anexo " + sufixo, Descricoes = "Anexos" };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                var pai = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Pai " + sufixo };
+                var filho = new DocumentoModel(tipo, 2, new DateTime(DateTime.Today.Year, 1, 3)) { Assunto = "Filho " + sufixo };
+                foreach (var documento in new[] { pai, filho })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                vinculo = new DocumentoVinculoModel { Tipo = DocumentoVinculoModel.TipoVinculo.Simples, TipoDocumentoVinculo = normal, Pai = pai, Filho = filho };
+                sl.Get<IRepositorio<DocumentoVinculoModel>>().Salvar(vinculo);
+                uow.Salvar();
+            }
+
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                sl.Get<IRepositorio<DocumentoVinculoModel>>().Excluir(sl.Get<NHibernate.ISession>().Get<DocumentoVinculoModel>(vinculo.Id));
+                uow.Salvar();
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.Null(session.Get<DocumentoVinculoModel>(vinculo.Id));
+        }
+
+        /// <summary>
         /// The boxes of the listed document, opened from the list's toolbar: the box picked by
         /// number and year is linked to the document and listed.
         /// </summary>
