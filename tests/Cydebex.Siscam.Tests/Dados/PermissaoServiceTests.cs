@@ -37,5 +37,36 @@ namespace Cydebex.Siscam.Tests.Dados
                     w => w.Usuario.Id == usuario.Id);
             }
         }
+
+        /// <summary>
+        /// A user whose only right is on a document type's list module, filed under the type's id:
+        /// the module is listed, and the module-level question gives no right instead of throwing.
+        /// </summary>
+        [Fact]
+        public void Login_SoComOModuloDeUmTipoDeDocumento_SemPermissaoNoModulo()
+        {
+            var sufixo = System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            var login = "escrevente" + sufixo;
+            using (var escopo = _banco.NovoEscopo())
+            using (var uow = escopo.Resolve<UnidadeTrabalho>())
+            {
+                var session = escopo.Resolve<NHibernate.ISession>();
+                var anual = new TipoNumeracaoModel { TipoNumeracao = TipoNumeracao.Anual, Descricao = "Anual", Descricoes = "Anuais" };
+                session.Save(anual);
+                var tipo = new TipoDocumentoModel { Descricao = "Ofício " + sufixo, Descricoes = "Ofícios", TipoNumeracao = anual, TipoNumeracaoProcesso = anual, TipoNumeracaoProtocolo = anual };
+                BancoDadosFixture.SalvarTipoDocumento(session, tipo);
+                Documentos.Apoio.NovoEscriturario(session, login, new PermissaoModel { Modulo = tipo.ModuloVinculo.Modulo, PermiteInclusao = true });
+                uow.Salvar();
+            }
+
+            using (var escopo = _banco.NovoEscopo())
+            {
+                var permissao = new PermissaoService(escopo.Resolve<NHibernate.ISession>());
+                permissao.Login(escopo.Resolve<IRepositorio<UsuarioModel>>().CarregarPeloLogin(login));
+
+                Assert.True(permissao.TemPermissao(TipoModulo.DocumentosLista));
+                Assert.False(permissao.TemPermissaoInclusao(TipoModulo.DocumentosLista));
+            }
+        }
     }
 }

@@ -191,6 +191,38 @@ namespace Cydebex.Siscam.Tests.Integracao
                 Assert.Contains("Grande Expediente", tribuna.Assunto);
             }
         }
+
+        /// <summary>
+        /// A speakers file handed on by the folder watcher (Monitorar) as each changed file: its
+        /// speakers are recorded on the session's open floor.
+        /// </summary>
+        [Fact]
+        public void Cydebex_ArquivoDeOradoresRecebidoPeloMonitor_ImportaOsOradores()
+        {
+            var pauta = CriarPauta();
+            using (var escopo = _banco.NovoEscopo())
+            {
+                var session = escopo.Resolve<ISession>();
+                var painel = (PainelEletronicoCydebex)PainelEletronico.Criar(TipoPainelEletronico.Cydebex, "caminho=" + _pasta);
+                var oradores = Path.Combine(_pasta, "oradores_7.xml");
+                File.WriteAllText(oradores,
+                    "<oradoresSessao><sessao id=\"" + pauta.Sessao.Id + "\"><numero>7</numero><ano>2025</ano><data>2025-03-04</data><hora>19:00:00</hora>" +
+                    "<horaInicial>19:00:00</horaInicial><horaFinal>21:00:00</horaFinal></sessao>" +
+                    "<listaOradores><tipoLista>Grande Expediente</tipoLista>" +
+                    "<orador><vereador id=\"" + pauta.Vereadores[1].Id + "\" /><tempoUtilizado>00:04:30</tempoUtilizado><horaInicio>19:10:00</horaInicio><horaTermino>19:14:30</horaTermino></orador></listaOradores></oradoresSessao>");
+
+                // As Monitorar hands on each changed file of the folder.
+                painel.Importar(session, oradores);
+            }
+
+            using (var escopo = _banco.NovoEscopo())
+            {
+                var tribuna = escopo.Resolve<ISession>().Get<SessaoModel>(pauta.Sessao.Id).Tribunas.Single();
+                Assert.Equal(pauta.Vereadores[1].Id, tribuna.Autor.Id);
+                Assert.Contains("Grande Expediente", tribuna.Assunto);
+            }
+        }
+
         [Fact]
         public void Install_ExportaPautaEmBlocosEParlamentares_ImportaVotacoesPresencasEOradores()
         {
@@ -267,6 +299,40 @@ namespace Cydebex.Siscam.Tests.Integracao
             using (var escopo = _banco.NovoEscopo())
             {
                 Assert.Empty(escopo.Resolve<ISession>().Get<SessaoModel>(pauta.Sessao.Id).Votacoes);
+            }
+        }
+
+        /// <summary>
+        /// A voted matter the panel names only by its protocol number ("protocolo 4711", no year),
+        /// not by id: the advanced search finds the matter and the vote is recorded on it.
+        /// </summary>
+        [Fact]
+        public void Install_MateriaPeloProtocoloSemAno_ImportaAVotacao()
+        {
+            var pauta = CriarPauta();
+            using (var escopo = _banco.NovoEscopo())
+            {
+                var session = escopo.Resolve<ISession>();
+                using (var transacao = session.BeginTransaction())
+                {
+                    var materia = session.Get<DocumentoModel>(pauta.Materia.Id);
+                    materia.Protocolo = new ProtocoloModel { Documento = materia, Numero = 4711, Ano = 2025, Data = new DateTime(2025, 2, 1), Hora = SqlDateTime.MinValue.Value + new TimeSpan(9, 0, 0) };
+                    session.Save(materia.Protocolo);
+                    transacao.Commit();
+                }
+                var painel = (PainelEletronicoInstall)PainelEletronico.Criar(TipoPainelEletronico.Install, "caminho=" + _pasta);
+                // As Monitorar fills it, here kept to the matter's type.
+                painel.TiposDocumentosPermitidos = new List<long> { pauta.Materia.TipoDocumento.Id };
+                var votacoes = Path.Combine(_pasta, "votacoes_7.xml");
+                File.WriteAllText(votacoes, "<votacoes><sessao><numero>7</numero><ano>2025</ano><data>2025-03-04</data><id_tipo>" + pauta.Sessao.Tipo.Id + "</id_tipo></sessao>" +
+                    "<materia><nr_protocolo>0</nr_protocolo><descricao_item>protocolo 4711</descricao_item><resultado_votacao>Aprovado</resultado_votacao><tipo_votacao_item>Simbólica</tipo_votacao_item></materia></votacoes>");
+
+                painel.ImportarVotacoes(session, votacoes);
+            }
+
+            using (var escopo = _banco.NovoEscopo())
+            {
+                Assert.Equal(pauta.Materia.Id, escopo.Resolve<ISession>().Get<SessaoModel>(pauta.Sessao.Id).Votacoes.Single().Documento.Id);
             }
         }
 
