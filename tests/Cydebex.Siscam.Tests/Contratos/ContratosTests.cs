@@ -499,6 +499,24 @@ namespace Cydebex.Siscam.Tests.Contratos
         }
 
         /// <summary>
+        /// The value cells of the bid's participants and of a contract's amendments give back the
+        /// currency text they show, and a cleared cell leaves no value.
+        /// </summary>
+        [Fact]
+        public void ValorTotalNaGrade_TextoEmMoedaVoltaEApagadoFicaSemValor()
+        {
+            var participante = new LicitacaoParticipanteViewModel(new LicitacaoParticipanteModel { ValorTotal = 1500.5 });
+            participante.ValorTotal = participante.ValorTotal;
+            Assert.Equal(1500.5, participante.Dados.ValorTotal);
+            participante.ValorTotal = string.Empty;
+            Assert.Null(participante.Dados.ValorTotal);
+
+            var alteracao = new ContratoAlteracaoViewModel(new ContratoAlteracaoModel { ValorTotal = 2000 });
+            alteracao.ValorTotal = alteracao.ValorTotal;
+            Assert.Equal(2000.0, alteracao.Dados.ValorTotal);
+        }
+
+        /// <summary>
         /// A contract of the type registered today (the list searches the current year), with its
         /// validity.
         /// </summary>

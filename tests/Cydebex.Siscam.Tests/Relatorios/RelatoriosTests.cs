@@ -5,6 +5,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Data.SqlTypes;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -146,7 +147,41 @@ namespace Cydebex.Siscam.Tests.Relatorios
                 var texto = TextoPdf(relatorio);
                 Assert.Contains("Documento: Indicação " + _sufixo + " 1/2024", texto);
                 Assert.Contains("Resultado: Aprovado " + _sufixo + "; Favor: 7; Contra: 2", texto);
+                Assert.Contains("Data: 10/03/2024; TemData: True", texto);
                 Assert.Contains("Sub-relatório Votos (1 linha) 1. Voto: 0; UsarApelido: False; VereadorNome: Autora " + _sufixo, texto);
+            }
+        }
+
+        [Fact]
+        public void RelacaoSessoes_HoraImportadaSemValorNaoContaComoHora()
+        {
+            List<long> ids;
+            using (var escopo = _banco.NovoEscopo())
+            using (var uow = escopo.Resolve<UnidadeTrabalho>())
+            {
+                var tipo = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + _sufixo, Descricoes = "Ordinárias" };
+                escopo.Resolve<IRepositorio<TipoModel>>().Salvar(tipo);
+                // The second as the panel import saves a session whose file gives no time.
+                var sessoes = new[]
+                {
+                    new SessaoModel { Tipo = tipo, Numero = 1, Ano = 2024, Data = new DateTime(2024, 3, 10), Hora = SqlDateTime.MinValue.Value.AddHours(19) },
+                    new SessaoModel { Tipo = tipo, Numero = 2, Ano = 2024, Data = new DateTime(2024, 3, 17), Hora = SqlDateTime.MinValue.Value }
+                };
+                foreach (var sessao in sessoes)
+                    escopo.Resolve<IRepositorio<SessaoModel>>().Salvar(sessao);
+                uow.Salvar();
+                ids = sessoes.Select(s => s.Id).ToList();
+            }
+            using (var escopo = _banco.NovoEscopo())
+            {
+                // Sessoes/ListarView.RelatorioDetalhado for chosen ids.
+                var criterios = escopo.Resolve<ISession>().CreateCriteria<SessaoModel>().Add(Restrictions.In("Id", ids));
+                var relatorio = new SessaoReport();
+                relatorio.SetDataSource(SessaoTransfer.Listar(criterios));
+
+                var texto = TextoPdf(relatorio);
+                Assert.Contains("TemData: True; TemHora: True; Id: " + ids[0], texto);
+                Assert.Contains("TemData: True; TemHora: False; Id: " + ids[1], texto);
             }
         }
 

@@ -956,6 +956,20 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// A recipient's deadline in the several-recipients grid: an impossible date leaves it as it
+        /// was, and the masked cell cleared ("  /  /") removes it.
+        /// </summary>
+        [Fact]
+        public void TramitacaoMultiplosDestinatarios_PrazoInvalidoMantidoEApagadoFicaSemPrazo()
+        {
+            var linha = new TramitacaoViewModel(new TramitacaoModel { DataPrazo = new DateTime(2026, 6, 1) });
+            linha.DataLimite = "31/02/2026";
+            Assert.Equal(new DateTime(2026, 6, 1), linha.Dados.DataPrazo);
+            linha.DataLimite = "  /  /";
+            Assert.Null(linha.Dados.DataPrazo);
+        }
+
+        /// <summary>
         /// A routing rule (objective, result, next recipient and objective, deadline in days) and a
         /// routed document: Alterar opens the step in the routing form; the rule's result picked on
         /// the Resposta tab lists the rule on the next-step tab, choosing it fills the deadline, and
