@@ -38,9 +38,9 @@ namespace Cydebex.Siscam.Desktop.Servicos
 				throw new Exception("Cabeçalho com o campos ausente");
 			}
 			_headers = new List<String>(linha.Split(';'));
-			// IsProperSupersetOf needs every required name plus at least one other column, so a
-			// header with exactly the five required names is rejected.
-			if (!new HashSet<String>(_headers).IsProperSupersetOf(_headersRequeridos))
+			// IsSupersetOf needs every required name, so a header with exactly the five required
+			// names is accepted.
+			if (!new HashSet<String>(_headers).IsSupersetOf(_headersRequeridos))
 			{
 				throw new Exception("Campos requeridos faltantes");
 			}
@@ -237,9 +237,10 @@ namespace Cydebex.Siscam.Desktop.Servicos
 						documento.AddAutor(autor, iniAutoria);
 					}
 				}
+			}
 
-				// Classificacao, Publicar and the box columns are read inside the Autoria block,
-				// so a row with an empty Autoria leaves them untouched.
+				// Classificacao, Publicar and the box columns are read whether or not Autoria is
+				// filled.
 				String classificacao;
 				if (FoiPreenchido(camposDic, "Classificacao", out classificacao))
 				{
@@ -298,7 +299,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
 						Documento = documento, Caixa = caixa, Data = arquivamento.Date
 					};
 				}
-			}
 
 			String arquivo;
 			if (FoiPreenchido(camposDic, "Arquivo", out arquivo))
@@ -486,6 +486,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
 						documento.AddAutor(autor, iniAutoria);
 					}
 				}
+			}
 
 				String classificacao;
 				if (FoiPreenchido(camposDic, "Classificacao", out classificacao))
@@ -538,7 +539,6 @@ namespace Cydebex.Siscam.Desktop.Servicos
 						Data = arquivamento.Date
 					};
 				}
-			}
 
 			String arquivo;
 			if (FoiPreenchido(camposDic, "Arquivo", out arquivo))
