@@ -12,7 +12,7 @@ using Cydebex.Siscam.Dados.Models;
 
 namespace Cydebex.Siscam.Desktop.Servicos
 {
-    internal abstract class ImportadorDocumentosService
+    internal abstract class ImportadorDocumentosService : IDisposable
     {
         protected readonly StreamReader Reader;
 
@@ -37,6 +37,11 @@ namespace Cydebex.Siscam.Desktop.Servicos
         protected ImportadorDocumentosService(string arquivo)
         {
             Reader = new StreamReader(arquivo);
+        }
+
+        public void Dispose()
+        {
+            Reader.Dispose();
         }
 
         public int Total { get; set; }
