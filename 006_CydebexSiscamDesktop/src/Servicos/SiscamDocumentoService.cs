@@ -112,6 +112,8 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 // back to 1. Without this step each copy would be printed Copies times over.
                 pd.PrinterSettings.Copies = 1;
                 combined.Print(pd.PrinterSettings);
+                combined.Dispose();
+                bitmap.Dispose();
             }
             else
             {
@@ -121,9 +123,9 @@ namespace Cydebex.Siscam.Desktop.Servicos
                         DocumentoTexto.TrocarVariavies(origem.GetString(etiquetaHtml.Codigo), documentoModel, true),
                         etiquetaHtml.Largura, etiquetaHtml.Altura, etiquetaHtml.Dpi);
 
-                // Here the page height is also multiplied by the copy count, and Copies is left as
-                // it is when the settings reach the label printer.
-                pd.PrinterSettings.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Custom", (int)(etiquetaHtml.Largura / 2.54f * 100f), ((int)(etiquetaHtml.Altura / 2.54f * 100f)) * (pd.PrinterSettings.Copies));
+                // Here the page is one label tall, and Copies is left as it is when the settings
+                // reach the label printer.
+                pd.PrinterSettings.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Custom", (int)(etiquetaHtml.Largura / 2.54f * 100f), (int)(etiquetaHtml.Altura / 2.54f * 100f));
                 printer.Print(pd.PrinterSettings);
             }
         }
