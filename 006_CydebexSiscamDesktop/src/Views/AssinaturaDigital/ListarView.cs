@@ -650,7 +650,7 @@ namespace Cydebex.Siscam.Desktop.Views.AssinaturaDigital
         {
             ICriteria criterios = null;
             // Preencher reads form controls, so it runs through Invoke on the control's thread.
-            Invoke( new Action( () => criterios = Preencher( Session ) ) );
+            Invoke( new Action( () => criterios = Preencher( session ) ) );
 
             IList<AssinaturaDigitalTransfer> transfers = AssinaturaDigitalTransfer.Listar( criterios   );
             DefinirPeriodoRelatorio( relatorio, DataInicialTextBox.NullDate, DataFinalTextBox.NullDate );
