@@ -293,7 +293,8 @@ namespace Cydebex.Siscam.Desktop.Views
         }
 
         /// <summary>
-        /// Resets the filters to their first entries and clears the text boxes. It does not run a
+        /// Resets the filters to their first entries, except the user filter fixed for a user without
+        /// the audit permission, and clears the text boxes. It does not run a
         /// search, so the grid keeps the old results until Pesquisar is clicked.
         /// </summary>
         private void LimparButtonClick(object sender, EventArgs e)
@@ -302,7 +303,10 @@ namespace Cydebex.Siscam.Desktop.Views
             DataInicialTextBox.Clear();
             DataFinalTextBox.Clear();
             AcaoListaSource.MoveFirst();
-            UsuarioListaSource.MoveFirst();
+            if (Permissao.TemPermissao(TipoModulo.Auditorias))
+            {
+                UsuarioListaSource.MoveFirst();
+            }
             ModuloComboBox.SelectedIndex = 0;
         }
 
