@@ -125,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 // Without a split arrow the button width shrinks to 20 pixels; for example, a
                 // width of 38 is reduced by 18.
-                IncluirAutorSplitButton.Size -= new Size(IncluirAutorSplitButton.Size.Width - 20, IncluirAutorSplitButton.Height);
+                IncluirAutorSplitButton.Size -= new Size(IncluirAutorSplitButton.Size.Width - 20, 0);
             }
 
             TipoAutorLabel.Text = tipoString;
