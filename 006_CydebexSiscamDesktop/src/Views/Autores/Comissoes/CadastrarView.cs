@@ -163,6 +163,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
          DataCriacaoTextBox.Clear();
          DataEncerramentoTextBox.Clear();
          AtribuicaoTextBox.Clear();
+         ObservacoesTextBox.Clear();
          // Restores the designer default, where a new committee is active.
          AtivoCheckBox.Checked = true;
          PublicarCheckBox.Checked = UsuarioConfiguracao.PublicarCadastros;
