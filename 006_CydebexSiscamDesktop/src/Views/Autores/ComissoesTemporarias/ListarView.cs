@@ -169,6 +169,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.ComissoesTemporarias
       if (!NomeTextBox.IsNullOrEmptyOrWhiteSpace()) 
         criterios.Add(RestrictionsEx.AdvancedLike("Nome", NomeTextBox.Text));
 
+      if (!DataInicialTextBox.IsNullOrEmpty())
+        criterios.Add(Restrictions.Ge("DataCriacaoEleicao", DataInicialTextBox.Date));
+
+      if (!DataFinalTextBox.IsNullOrEmpty())
+        criterios.Add(Restrictions.Lt("DataCriacaoEleicao", DataFinalTextBox.Date.AddDays(1)));
+
       var situacao = SituacaoListaSource.Current as TipoModel;
       // A status filter is applied only when the current item has a positive Id.
       if (situacao != null && situacao.Id > 0)
