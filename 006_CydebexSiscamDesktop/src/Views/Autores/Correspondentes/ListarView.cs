@@ -44,7 +44,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
         /// </summary>
         private readonly BindingList<CorrespondenteViewModel> _favoritos = new BindingList<CorrespondenteViewModel>();
         /// <summary>
-        /// Criteria from the latest Listar or "include all". Paginar reuses it for every page
+        /// Criteria from the latest Listar. Paginar reuses it for every page
         /// change and only changes its first-result and max-results values.
         /// </summary>
         private ICriteria _criterios;
@@ -317,6 +317,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 			catch (Exception ex)
 # pragma warning restore 0168
 			{
+				MessageBox.Show(this, ex.Message);
 				
 			}
 		}
@@ -345,6 +346,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 			catch (Exception ex)
 # pragma warning restore 0168
 			{
+				MessageBox.Show(this, ex.Message);
 				
 			}
 		}
@@ -386,11 +388,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 		        var cargo = CargoListaSource.Current as TipoModel;
 		        if (cargo != null && cargo.Id > 0)
 		        {
-		            // A record matches if its own Cargo or any of its contacts' Cargo has this Id,
-		            // so the contacts join can return the same record once per matching contact.
-		            criterios.CreateAlias("Contatos", "contato", JoinType.LeftOuterJoin);
+		            // A record matches if its own Cargo or any of its contacts' Cargo has this Id.
+		            // The contacts are checked in a subquery, so each record is returned once.
+		            var contatos = DetachedCriteria.For<CorrespondenteModel>().CreateAlias("Contatos", "contato").Add(Restrictions.Eq("contato.Cargo.Id", cargo.Id)).SetProjection(Projections.Id());
                     var cargoSimples = Restrictions.Eq("Cargo.Id", cargo.Id);
-                    var contatsSimples = Restrictions.Eq("contato.Cargo.Id", cargo.Id);
+                    var contatsSimples = Subqueries.PropertyIn("Id", contatos);
 
 		            criterios.Add(Restrictions.Or(cargoSimples, contatsSimples));
 		        }
@@ -398,13 +400,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 		    else if (!string.IsNullOrEmpty(CargoComboBox.Text))
 		    {
                 // Typed text is matched with AdvancedLike against both the record's cargo
-                // description and its contacts' cargo descriptions.
+                // description and its contacts' cargo descriptions. The contacts are checked in a
+                // subquery, so each record is returned once.
                 criterios.CreateAlias("Cargo", "cargo", JoinType.LeftOuterJoin);
-                criterios.CreateAlias("Contatos", "contato", JoinType.LeftOuterJoin);
-                criterios.CreateAlias("contato.Cargo", "contatoCargo", JoinType.LeftOuterJoin);
+                var contatos = DetachedCriteria.For<CorrespondenteModel>().CreateAlias("Contatos", "contato").CreateAlias("contato.Cargo", "contatoCargo").Add(RestrictionsEx.AdvancedLike("contatoCargo.Descricao", CargoComboBox.Text)).SetProjection(Projections.Id());
 
                 var cargo = RestrictionsEx.AdvancedLike("cargo.Descricao", CargoComboBox.Text);
-		        var contatoCargo = RestrictionsEx.AdvancedLike("contatoCargo.Descricao", CargoComboBox.Text);
+		        var contatoCargo = Subqueries.PropertyIn("Id", contatos);
 
 		        criterios.Add(Restrictions.Or(cargo, contatoCargo));
 		    }
@@ -422,8 +424,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 			if (UfComboBox.SelectedIndex > 0) criterios.Add(Restrictions.Eq("e.Uf", UfComboBox.Text));
 			if (!ObservacoesTextBox.IsNullOrEmptyOrWhiteSpace()) criterios.Add(RestrictionsEx.AdvancedLike("Observacoes", ObservacoesTextBox.Text));
 
-			// Collapses rows repeated by the contacts join into one root entity each. NHibernate
-			// applies this to the rows already fetched.
+			// Keeps one root entity per record. NHibernate applies this to the rows already
+			// fetched; the contacts are checked in subqueries, so no join repeats a record.
 			criterios.SetResultTransformer(Transformers.DistinctRootEntity);
 
 			return criterios;
@@ -439,7 +441,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 			// PaginacaoSource.Current is taken as the row offset. For example, Current 100 with
 			// PaginacaoRegistros 50 loads rows 101 to 150 of the ordered query.
 			var position = (int) PaginacaoSource.Current;
-			// Mutates the shared _criterios, so Listar or "include all" must have set it first.
+			// Mutates the shared _criterios, so Listar must have set it first.
 			_criterios.SetFirstResult(position).SetMaxResults(RegistroConfiguracoes.PaginacaoRegistros);
 
 			CorrespondenteViewSource.DataSource = _criterios.List<CorrespondenteModel>().Select(s => new CorrespondenteViewModel(s)).ToList();
@@ -783,14 +785,14 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
 
         protected virtual void incluirTudoToolStripMenuItemClick(object sender, EventArgs e)
         {
-            // Rebuilds _criterios with no paging, ordered by type description and then name, and
-            // loads every match into favourites. Later page changes use this criteria until the
-            // next Listar.
-            _criterios = Preencher(Session);
-            _criterios.CreateAlias("TipoCorrespondente", "tc", JoinType.LeftOuterJoin);
-            _criterios.AddOrder(Order.Asc("tc.Descricao"));
-            _criterios.AddOrder(Order.Asc("Nome"));
-            var lista = _criterios.List<CorrespondenteModel>();
+            // Builds a separate criteria with no paging, ordered by type description and then
+            // name, and loads every match into favourites. The paged search criteria is left as
+            // it is.
+            var criterios = Preencher(Session);
+            criterios.CreateAlias("TipoCorrespondente", "tc", JoinType.LeftOuterJoin);
+            criterios.AddOrder(Order.Asc("tc.Descricao"));
+            criterios.AddOrder(Order.Asc("Nome"));
+            var lista = criterios.List<CorrespondenteModel>();
             IncluirLinhasFavorito(lista);
         }
 
@@ -883,7 +885,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Correspondentes
             {
                 foreach (var ordem in _orders)
                 {
-                    ListaGridView.Columns[ordem.Coluna].HeaderCell.SortGlyphDirection = ordem.Ordem;
+                    if (ListaGridView.Columns.Contains(ordem.Coluna)) ListaGridView.Columns[ordem.Coluna].HeaderCell.SortGlyphDirection = ordem.Ordem;
                 }
             }));
         }
