@@ -397,6 +397,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
         private void Limpar()
         {
             _funcionario = new FuncionarioModel { TipoAutor = TipoAutor.Funcionario, Publicar = UsuarioConfiguracao.PublicarCadastros };
+            Inicializar();
 
             NomeTextBox.Clear();
             ObservacoesTextBox.Clear();
@@ -692,7 +693,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             _imagemAssinatura.Data = DateTime.Now;
             _imagemAssinatura.Descricao = arquivo.Nome;
 
-            AssinaturaPictureBox.Image = new System.Drawing.Bitmap(arquivo.Caminho);
+            var imagemAnterior = AssinaturaPictureBox.Image;
+            AssinaturaPictureBox.Image = new System.Drawing.Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(arquivo.Caminho)));
+            if (imagemAnterior != null)
+                imagemAnterior.Dispose();
         }
 
         #endregion Controles
