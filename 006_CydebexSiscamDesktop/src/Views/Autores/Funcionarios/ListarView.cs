@@ -211,6 +211,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios {
                 // goes to RestrictionsEx.AdvancedLike on Nome.
                 if (!NomeTextBox.IsNullOrEmptyOrWhiteSpace()) criterios.Add(RestrictionsEx.AdvancedLike("Nome", NomeTextBox.Text));
 
+                if (!ObservacoesTextBox.IsNullOrEmptyOrWhiteSpace()) criterios.Add(RestrictionsEx.AdvancedLike("Observacoes", ObservacoesTextBox.Text));
+
                 return criterios;
             }
 
