@@ -357,6 +357,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			DataInicialTextBox.Clear();
 			DataFinalTextBox.Clear();
 			ObservacoesTextBox.Clear();
+			SiglaTextBox.Clear();
+			NomeTextBox.Clear();
 
 			// Clearing the paging source and the grid leaves the screen empty until the next
 			// search.
