@@ -147,13 +147,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                     var extensao = System.IO.Path.GetExtension(caminho);
                     // The chosen file is copied to a new temporary file with the same extension,
                     // overwriting it if present, so the declaration refers to the copy. Descricao
-                    // is therefore the temporary file's name, not the original name.
+                    // keeps the original file's name.
                     var novoCaminho = ArquivoModelService.CriarArquivoTemporario(extensao);
                     System.IO.File.Copy(caminho, novoCaminho, true);
                     declaracao.Arquivo = new ArquivoModel
                     {
                         Caminho = novoCaminho,
-                        Descricao = System.IO.Path.GetFileNameWithoutExtension(novoCaminho),
+                        Descricao = System.IO.Path.GetFileNameWithoutExtension(caminho),
                         Extensao = extensao,
                         Publicar = true
                     };
