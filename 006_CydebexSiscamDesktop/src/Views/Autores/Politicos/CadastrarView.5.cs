@@ -252,7 +252,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             _imagemAssinatura.Descricao = imagem.Nome;
             // Shows the chosen file at once; the signature record itself only holds the path and
             // metadata.
-            AssinaturaPictureBox.Image = new Bitmap(imagem.Caminho);
+            var imagemAnterior = AssinaturaPictureBox.Image;
+            using (var origem = new Bitmap(imagem.Caminho))
+                AssinaturaPictureBox.Image = new Bitmap(origem);
+            if (imagemAnterior != null)
+                imagemAnterior.Dispose();
         }
 
         /// <summary>
@@ -279,7 +283,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             // kept but marked Excluir, and from then on the view and click handlers treat it as
             // absent.
             if (_imagemAssinatura.Acao == TipoAcao.Incluir)
+            {
+                _politico.Arquivos.Remove(_imagemAssinatura);
                 _imagemAssinatura = null;
+            }
             else
                 _imagemAssinatura.Acao = TipoAcao.Excluir;
             // The picture box is cleared in both branches.
