@@ -38,7 +38,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			base.Carregar();
 			// The stream is left open because GDI+ reads from it for as long as the bitmap lives.
 			var imagem = new Bitmap(new MemoryStream(ArquivoModelService.ReadAllBytes(arquivo)));
+			var anterior = FotoPictureBox.Image;
 			FotoPictureBox.Image = imagem;
+			if (anterior != null)
+			{
+				anterior.Dispose();
+			}
 			
 			// An 800x600 photo keeps the view at least 800x600.
 			this.MinimumSize = imagem.Size;
@@ -49,6 +54,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && FotoPictureBox != null && FotoPictureBox.Image != null)
+			{
+				FotoPictureBox.Image.Dispose();
 			}
 			base.Dispose(disposing);
 		}
