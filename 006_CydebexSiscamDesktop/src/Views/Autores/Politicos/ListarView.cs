@@ -333,8 +333,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }
                 
             // The birthday filter uses only the day and month of pd.Nascimento, through the
-            // DataPart SQL functions. With both ends set, day and month are each bounded
-            // separately by Between. With one end set, both must equal that day and month, so
+            // DataPart SQL functions. With both ends set, the day and month must fall inclusively
+            // between the two ends, compared by month first and then by day. With one end set,
+            // both must equal that day and month, so
             // 15/03 keeps everyone born on 15 March of any year.
             var aniversarioInicial = !AniversarioInicialTextBox.IsNullOrEmpty();
             var aniversarioFinal = !AniversarioFinalTextBox.IsNullOrEmpty();
@@ -349,19 +350,21 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                     dataInicio = dataFim;
                     dataFim = dataTemp;
                 }
-                criteria.CreateAlias("Dados", "pd");
-                criteria.Add(Restrictions.Between(DataPart("day","pd.Nascimento"), dataInicio.Day, dataFim.Day));
-                criteria.Add(Restrictions.Between(DataPart("month","pd.Nascimento"), dataInicio.Month, dataFim.Month));
+                if (!nascimentoInicial && !nascimentoFinal) criteria.CreateAlias("Dados", "pd");
+                criteria.Add(Restrictions.Or(Restrictions.Gt(DataPart("month","pd.Nascimento"), dataInicio.Month),
+                    Restrictions.And(Restrictions.Eq(DataPart("month","pd.Nascimento"), dataInicio.Month), Restrictions.Ge(DataPart("day","pd.Nascimento"), dataInicio.Day))));
+                criteria.Add(Restrictions.Or(Restrictions.Lt(DataPart("month","pd.Nascimento"), dataFim.Month),
+                    Restrictions.And(Restrictions.Eq(DataPart("month","pd.Nascimento"), dataFim.Month), Restrictions.Le(DataPart("day","pd.Nascimento"), dataFim.Day))));
             }
             else if (aniversarioInicial)
             {
-                criteria.CreateAlias("Dados", "pd");
+                if (!nascimentoInicial && !nascimentoFinal) criteria.CreateAlias("Dados", "pd");
                 criteria.Add(Restrictions.Eq(DataPart("month","pd.Nascimento"), AniversarioInicialTextBox.Date.Month));
                 criteria.Add(Restrictions.Eq(DataPart("day","pd.Nascimento"), AniversarioInicialTextBox.Date.Day));
             }   
             else if(aniversarioFinal)
             {
-                criteria.CreateAlias("Dados", "pd");
+                if (!nascimentoInicial && !nascimentoFinal) criteria.CreateAlias("Dados", "pd");
                 criteria.Add(Restrictions.Eq(DataPart("month","pd.Nascimento"), AniversarioFinalTextBox.Date.Month));
                 criteria.Add(Restrictions.Eq(DataPart("day","pd.Nascimento"), AniversarioFinalTextBox.Date.Day));
             }
@@ -376,7 +379,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// </summary>
         private IProjection DataPart(string funcao, string campo)
         {
-            return Projections.SqlFunction(funcao, NHibernateUtil.DateTime, Projections.Property(campo));
+            return Projections.SqlFunction(funcao, NHibernateUtil.Int32, Projections.Property(campo));
         }
 
         /// <summary>
@@ -676,6 +679,10 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             PartidosListaSource.MoveFirst();
             SexoComboBox.SelectedIndex = 0;
             ObservacoesTextBox.Clear();
+            NascimentoInicialTextBox.Text = string.Empty;
+            NascimentoFinalTextBox.Text = string.Empty;
+            AniversarioInicialTextBox.Text = string.Empty;
+            AniversarioFinalTextBox.Text = string.Empty;
             PaginacaoSource.DataSource = null;
             PaginacaoTotalRegistrosToolLabel.Text = "0";
             PoliticoViewSource.Clear();
