@@ -553,7 +553,7 @@ namespace Cydebex.Siscam.Desktop.Views
                                         action(rel, frm.Controle.Session);
                                         // The audit entry is written after the data is loaded and
                                         // before margins are applied or the preview opens.
-                                        AposMontarRelatorio(rel);
+                                        Invoke(new Action(() => AposMontarRelatorio(rel)));
                                         // Charts, envelopes and these label types keep the margins
                                         // of their own layouts; all other reports get the
                                         // configured margins.
@@ -569,6 +569,7 @@ namespace Cydebex.Siscam.Desktop.Views
                                     }
                                     finally
                                     {
+                                        frm.Dispose();
                                         if (rel != null)
                                         {
                                             rel.Dispose();
