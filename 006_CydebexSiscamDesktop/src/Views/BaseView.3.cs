@@ -72,6 +72,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         }
                         finally
                         {
+                            view.Dispose();
                             if (relatorio != null)
                             {
                                 relatorio.Dispose();
@@ -93,13 +94,15 @@ namespace Cydebex.Siscam.Desktop.Views
         /// <summary>
         /// Works like the overload above, but the action also receives the scope's service locator.
         /// This lets the action resolve repositories, as RelatorioCapa does. Exceptions here are
-        /// not caught inside the thread.
+        /// also shown in a message box.
         /// </summary>
         protected void GerarRelatorio<T1, T2>(Action<T1, ISession, IServiceLocator, T2> action, T2 param)
             where T1 : CrystalDecisions.CrystalReports.Engine.ReportClass, new()
         {
             var threadRelatorio = new Thread(p =>
             {
+                try
+                {
                 using (var s = ServiceLocator.CreateScope())
                 {
                     s.Get<System.Windows.Forms.NotifyIcon>().ShowBalloonTip(0, string.Empty, "Gerando relatório...", System.Windows.Forms.ToolTipIcon.None);
@@ -123,11 +126,17 @@ namespace Cydebex.Siscam.Desktop.Views
                     }
                     finally
                     {
+                        view.Dispose();
                         if (relatorio != null)
                         {
                             relatorio.Dispose();
                         }
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    System.Windows.Forms.MessageBox.Show(ex.Mensagem());
                 }
             });
             threadRelatorio.SetApartmentState(ApartmentState.STA);
