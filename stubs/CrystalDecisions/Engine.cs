@@ -73,6 +73,14 @@ namespace CrystalDecisions.CrystalReports.Engine
                 : Linhas.Select(l => l.GetType()).FirstOrDefault();
         }
 
+        /// <summary>
+        /// Closing a report lets go of what it holds: here, the rows it keeps.
+        /// </summary>
+        public void Close()
+        {
+            Linhas.Clear();
+        }
+
         public void ExportToDisk(ExportFormatType formatType, string fileName)
         {
             using (var arquivo = File.Create(fileName))

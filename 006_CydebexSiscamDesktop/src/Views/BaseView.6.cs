@@ -167,6 +167,9 @@ namespace Cydebex.Siscam.Desktop.Views
             if (autores.None())
                 throw new Exception("Autor não configurado");
             var content = new MultipartFormDataContent();
+            var caminhosTemporarios = new List<string>();
+            try
+            {
             // When a parent reference is given, the parent's id and the link between the parent
             // and child origin types are sent.
             if (referencia != null)
@@ -205,6 +208,9 @@ namespace Cydebex.Siscam.Desktop.Views
             foreach (var arquivoEnviar in documento.Arquivos.Where(w => w.Publicar))
             {
                 var caminhoFisico = ArquivoModelService.AbrirTemporario(arquivoEnviar);
+                // An unsaved file is read from its own path, which is not a temporary copy.
+                if (caminhoFisico != arquivoEnviar.Caminho)
+                    caminhosTemporarios.Add(caminhoFisico);
                 // FileShare.Delete allows the temporary copy to be deleted while this stream is
                 // still open for the upload.
                 var fileContent = new StreamContent(File.Open(caminhoFisico, FileMode.Open, FileAccess.Read, FileShare.Read | FileShare.Delete));
@@ -234,6 +240,13 @@ namespace Cydebex.Siscam.Desktop.Views
             Salvar(documento);
 
             return false;
+            }
+            finally
+            {
+                content.Dispose();
+                foreach (var caminhoTemporario in caminhosTemporarios)
+                    ArquivoService.ExcluirSeguro(caminhoTemporario);
+            }
         }
 
         /// <summary>
@@ -295,6 +308,8 @@ namespace Cydebex.Siscam.Desktop.Views
             documentoFilho.AdicionarPai(documento, vinculo);
             // Relatorio
             var relatorio = new VotacaoReport();
+            try
+            {
             // Relacao receives the voting id and returns the ids that feed the Votos subreport.
             var ids = Relacao(relatorio, Session, new List<long> { votacao.Id });
             relatorio.Subreports["Votos"].SetDataSource(VotoTransfer.Listar(Session, ids));
@@ -323,6 +338,12 @@ namespace Cydebex.Siscam.Desktop.Views
             // Restores the default cursor before the result balloon is shown.
             Cursor.Current = Cursors.Default;
             ShowNotifyIconBalloonTip(ToolTipIcon.Info, mensagem);
+            }
+            finally
+            {
+                relatorio.Close();
+                relatorio.Dispose();
+            }
         }
 
         /// <summary>
