@@ -42,8 +42,8 @@ using Cydebex.Siscam.Texto;
         private readonly Dictionary<TipoModulo, Dictionary<long, Form>> _forms = new Dictionary<TipoModulo, Dictionary<long, Form>>();
 
         /// <summary>
-        /// One balloon shared by every ValidacaoErro call, so a new validation message takes over
-        /// the balloon of the previous one.
+        /// One balloon shared by every ValidacaoErro, TentarAcao and EmitirMensagem call, so a new
+        /// message takes over the balloon of the previous one.
         /// </summary>
         private readonly ToolTip _toolTip = new ToolTip {
             IsBalloon = true,
@@ -323,7 +323,8 @@ using Cydebex.Siscam.Texto;
         /// <summary>
         /// Resolves the current user and the audit service. When a user exists, it loads their
         /// settings, restores a saved maximized state and hooks the form's closing so the state
-        /// gets saved. It then sets the dropdown width of every ToolStripSplitButton.
+        /// gets saved. It then sets the dropdown width of every ToolStripSplitButton when the
+        /// user's settings were loaded.
         /// </summary>
         public virtual void Carregar() {
             Dock = DockStyle.Fill;
@@ -409,6 +410,7 @@ using Cydebex.Siscam.Texto;
         /// are left as they are.
         /// </summary>
         private void SplitButtons(ToolStrip ts) {
+            if (UsuarioConfiguracao == null) return;
             foreach (var tsb in ts.Items.OfType<ToolStripSplitButton>()) {
                 tsb.DropDownButtonWidth = UsuarioConfiguracao.LarguraSplitButton;
             }
@@ -456,7 +458,7 @@ using Cydebex.Siscam.Texto;
         /// <summary>
         /// Maps TipoIcone to a balloon icon, a title and a system sound; unknown values get no
         /// icon, an empty title and the Hand sound. tempo is the display time in milliseconds.
-        /// Every call creates a new ToolTip.
+        /// Every call reuses the view's shared balloon.
         /// </summary>
         protected void EmitirMensagem(Control controle, TipoIcone icone, String mensagem, Int32 tempo) {
             ToolTipIcon toolTipIcon;
@@ -484,11 +486,9 @@ using Cydebex.Siscam.Texto;
                     sound = System.Media.SystemSounds.Hand;
                     break;
             }
-            var toolTip = new ToolTip {
-                IsBalloon = true,
-                ToolTipIcon = toolTipIcon,
-                ToolTipTitle = titulo
-            };
+            var toolTip = _toolTip;
+            toolTip.ToolTipIcon = toolTipIcon;
+            toolTip.ToolTipTitle = titulo;
             toolTip.Show(mensagem, controle, 0);
             toolTip.Show(mensagem, controle, tempo);
             sound.Play();
@@ -533,7 +533,8 @@ using Cydebex.Siscam.Texto;
                 action();
                 return true;
             } catch (ValidacaoExcecao vex) {
-                var tt = new ToolTip {IsBalloon = true, ToolTipIcon = vex.Icone};
+                var tt = _toolTip;
+                tt.ToolTipIcon = vex.Icone;
                 tt.ToolTipTitle = vex.Icone == ToolTipIcon.Error ? "Erro" : "Aviso";
                 tt.Show(vex.Message, vex.Controle, 0);
                 tt.Show(vex.Message, vex.Controle, 2000);
@@ -564,17 +565,19 @@ using Cydebex.Siscam.Texto;
                     Session.Flush();
                     transaction.Commit();
                     new Thread(() => {
+                        Servico sincronizador = null;
                         try {
-                            var sincronizador = ServiceLocator.Get<Servico>();
+                            sincronizador = ServiceLocator.Get<Servico>();
                             sincronizador.Sincronizar();
-                            var client = sincronizador as ServicoClient;
-                            if (client != null) client.Close();
                         } catch (Exception) { /* Ignorado */ }
+                        var client = sincronizador as ServicoClient;
+                        if (client != null) {
+                            try { client.Close(); } catch (Exception) { client.Abort(); }
+                        }
                     }).Start();
 
                     sucesso = true;
                 } catch (ValidacaoExcecao vex) {
-                    Session.Flush();
                     transaction.Rollback();
                     ValidacaoErro(vex);
                     return false;
@@ -607,12 +610,15 @@ using Cydebex.Siscam.Texto;
                     session.Flush();
                     transaction.Commit();
                     new Thread(() => {
+                        Servico sincronizador = null;
                         try {
-                            var sincronizador = ServiceLocator.Get<Servico>();
+                            sincronizador = ServiceLocator.Get<Servico>();
                             sincronizador.Sincronizar();
-                            var client = sincronizador as ServicoClient;
-                            if (client != null) client.Close();
                         } catch (Exception) { /* Ignorado */ }
+                        var client = sincronizador as ServicoClient;
+                        if (client != null) {
+                            try { client.Close(); } catch (Exception) { client.Abort(); }
+                        }
                     }).Start();
 
                     sucesso = true;
