@@ -231,7 +231,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                     saveDialog.Filter = "(*" + arquivo.Extensao + ")|*" + arquivo.Extensao;
                     saveDialog.FileName = arquivo.Descricao + arquivo.Extensao;
                     if (saveDialog.ShowDialog(ParentForm) == DialogResult.OK)
-                        File.Copy(ArquivoModelService.Abrir(arquivo), saveDialog.FileName);
+                        File.Copy(ArquivoModelService.Abrir(arquivo), saveDialog.FileName, true);
                 }
             }
         }
