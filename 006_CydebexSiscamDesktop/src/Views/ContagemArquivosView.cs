@@ -87,6 +87,8 @@ namespace Cydebex.Siscam.Desktop.Views
             var atual = 0;
             progressBar1.Value = 0;
             progressBar1.Maximum = count;
+            ImportarButton.Enabled = false;
+            CancelarButton.Enabled = false;
 
             try
             {
@@ -134,6 +136,7 @@ namespace Cydebex.Siscam.Desktop.Views
                                         // writes it to the log, so a failed save is reported and
                                         // the loop continues with the next ID.
                                         contagemTransacao.Rollback();
+                                        Session.Evict(documentoFilho);
                                         Console.WriteLine(ex);
                                         throw;
                                     }
@@ -168,6 +171,8 @@ namespace Cydebex.Siscam.Desktop.Views
             finally
             {
                 GC.Collect();
+                ImportarButton.Enabled = true;
+                CancelarButton.Enabled = true;
             }
             writer.Close();
             stream.Close();
