@@ -393,15 +393,15 @@ namespace Cydebex.Siscam.Desktop.Views
             var destinatario = DestinatarioAutorControl.Autor;
             var tipoDestinatario = DestinatarioAutorControl.TipoAutor;
             // A chosen recipient takes precedence over the recipient type. The type filter needs
-            // its own alias "dst" to reach TipoAutor.
+            // the alias "des" to reach TipoAutor; Ordenar reuses it when sorting by recipient.
             if (destinatario != null && destinatario.Id > 0)
             {
                 criterios.Add(Restrictions.Eq("Destinatario.Id", destinatario.Id));
             }
             else if (tipoDestinatario != TipoAutor.Todos)
             {
-                criterios.CreateAlias("Destinatario", "dst");
-                criterios.Add(Restrictions.Eq("dst.TipoAutor", tipoDestinatario));
+                criterios.CreateAlias("Destinatario", "des");
+                criterios.Add(Restrictions.Eq("des.TipoAutor", tipoDestinatario));
             }
 
             #endregion
@@ -472,7 +472,8 @@ namespace Cydebex.Siscam.Desktop.Views
                 if (Orders.Any(a => a.Campo == "RemetenteDestinatario"))
                 {
                     criterios.CreateAlias("Remetente", "rd", JoinType.LeftOuterJoin);
-                    criterios.CreateAlias("Destinatario", "des", JoinType.LeftOuterJoin);
+                    if (criterios.GetCriteriaByAlias("des") == null)
+                        criterios.CreateAlias("Destinatario", "des", JoinType.LeftOuterJoin);
                 }
             }
             if (relatorio == false)
@@ -762,6 +763,9 @@ namespace Cydebex.Siscam.Desktop.Views
             DocumentoCheckBoxComboBox.CheckAll();
             PrazoInicialTextBox.Clear();
             PrazoFinalTextBox.Clear();
+            EnvioInicialTextBox.Clear();
+            EnvioFinalTextBox.Clear();
+            ObjetivoListaSource.MoveFirst();
             ComplementoTextBox.Clear();
             // Setting this to null raises DataSourceChanged, which PaginacaoSourceChanged ignores.
             PaginacaoSource.DataSource = null;
