@@ -136,7 +136,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Prefixing "0" makes an empty box parse as 0 instead of failing, and the next
                 // check raises that to 1.
-                int pagina_de = int.Parse(("0" + IncluirPdfPartirPaginaTextBox.Text));
+                int pagina_de = int.Parse(("0" + (string)Invoke(new Func<string>(() => IncluirPdfPartirPaginaTextBox.Text))));
 
                 if (pagina_de < 1)
                 {
@@ -263,9 +263,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         break;
                     case ".tif":
                         var rao = new RandomAccessFileOrArray(arquivo);
-                        paginas += iTextSharp.text.pdf.codec.TiffImage.GetNumberOfPages(rao);
+                        try
+                        {
+                            paginas += iTextSharp.text.pdf.codec.TiffImage.GetNumberOfPages(rao);
+                        }
+                        finally
+                        {
+                            rao.Close();
+                        }
                         break;
                     case ".gif":
+                    case ".jpeg":
                     case ".jpg":
                     case ".png":
                     case ".bmp":
@@ -326,11 +334,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         }
 
         /// <summary>
-        /// The typed range is parsed on the UI thread before the worker starts, so a parse
-        /// exception is raised here, not inside the worker's try block.
+        /// The typed range is parsed on the UI thread before anything is disabled, so text that
+        /// does not parse is reported by TentarAcao and the dialog stays usable.
         /// </summary>
         protected virtual void ExcluirPdfPaginaClick(object sender, EventArgs e)
         {
+            List<int> intervalos = null;
+            if (!TentarAcao(() => intervalos = ObterIntervalos(ExcluirPdfIntervaloPaginasTextBox.Text)))
+            {
+                return;
+            }
+
             IncluirPdfPanel.Enabled = false;
             ExcluirPdfPanel.Enabled = false;
             OkButton.Enabled = false;
@@ -342,7 +356,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 BackgroundWorker.CancelAsync();
             };
 
-            BackgroundWorker.RunWorkerAsync(ObterIntervalos(ExcluirPdfIntervaloPaginasTextBox.Text));
+            BackgroundWorker.RunWorkerAsync(intervalos);
         }
 
         /// <summary>
@@ -453,7 +467,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                     if (!TentarTransacao(() => Salvar(arquivoDocumento)))
                     {
-                        MessageBox.Show(ParentForm, "Falha ao incluir páginas!", "Inclusão de páginas", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Invoke(new Action(() => MessageBox.Show(ParentForm, "Falha ao incluir páginas!", "Inclusão de páginas", MessageBoxButtons.OK, MessageBoxIcon.Error)));
                     }
                 }
             }
