@@ -73,23 +73,33 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Stays disabled until the background loop finishes, so a second click cannot clear
             // the list mid-search.
             PesquisarButton.Enabled = false;
+            var arquivos = _arquivos.ToList();
             Task.Factory.StartNew(() =>
             {
-                foreach (var arquivo in _arquivos)
+                try
                 {
-                    Abrir(arquivo.Dados);
-                    var texto = DocumentoTexto.Extrair(arquivo.Dados.Caminho).RemoveDiacritics().ToLower();
-
-                    if (palavras.Any(palavra => texto.Contains(palavra.Trim())))
+                    foreach (var arquivo in arquivos)
                     {
-                        Invoke(new Action(() =>
+                        Abrir(arquivo.Dados);
+                        var texto = DocumentoTexto.Extrair(arquivo.Dados.Caminho).RemoveDiacritics().ToLower();
+
+                        if (palavras.Any(palavra => texto.Contains(palavra.Trim())))
                         {
-                            _arquivosPesquisa.Add(arquivo);
-                        }));
+                            Invoke(new Action(() =>
+                            {
+                                _arquivosPesquisa.Add(arquivo);
+                            }));
+                        }
                     }
                 }
-
-                Invoke(new Action(() => PesquisarButton.Enabled = true));
+                catch (Exception ex)
+                {
+                    Invoke(new Action(() => MessageBox.Show(this, ex.Message)));
+                }
+                finally
+                {
+                    Invoke(new Action(() => PesquisarButton.Enabled = true));
+                }
             });
         }
 
