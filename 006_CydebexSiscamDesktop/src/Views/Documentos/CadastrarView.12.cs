@@ -182,7 +182,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // The picker offers the cached list minus the visible rows, so a classification marked
             // for deletion can be chosen again.
-            PreencherClassificacoes(_classificacoesLista.Except(lista.Select(s => s.Tipo)));
+            PreencherClassificacoes(_classificacoesLista.Except(lista.Select(s => s.Tipo), _comparador));
             ClassificacoesViewSource.DataSource = lista.Select(s => new ClassificacaoViewModel(s)).ToList();
         }
         #endregion -----------------------------------------------------------
