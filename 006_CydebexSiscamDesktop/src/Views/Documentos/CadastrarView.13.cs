@@ -338,9 +338,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 composicao = null;
             }
             var fase = MateriasFaseListaSource.Current as TipoModel;
-            // A link is refused when the in-memory list already holds the same document, agenda
-            // document and phase. A null phase matches another null phase.
-            if (Documento.SessaoDocumentos.SingleOrDefault(w => w.Documento == Documento && w.SessaoDocumento == documentoSessao && w.Fase == fase) != null)
+            // A link is refused when the in-memory list already holds a link not flagged Excluir
+            // with the same document, agenda document and phase. A null phase matches another null phase.
+            if (Documento.SessaoDocumentos.SingleOrDefault(w => w.Acao != TipoAcao.Excluir && w.Documento == Documento && w.SessaoDocumento == documentoSessao && w.Fase == fase) != null)
             {
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info, "Documento de sessão já foi selecionado com a fase selecionada!");
                 return;
