@@ -148,7 +148,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // newer than this one is rejected here.
                 if (documento.Data > DataTextBox.Date)
 		        {
-		            throw new ValidacaoExcecao(string.Concat("Uma NORMA mais antiga não pode ser ", AlteracaoTipoComboBox.SelectedText.ToLower(), " uma mais nova!"), AlteracoesNumeroTextBox, ToolTipIcon.Error);
+		            throw new ValidacaoExcecao(string.Concat("Uma NORMA mais antiga não pode ser ", AlteracaoTipoComboBox.Text.ToLower(), " uma mais nova!"), AlteracoesNumeroTextBox, ToolTipIcon.Error);
 		        }
 
                 // The duplicate test looks at every row with the same other document and type,
