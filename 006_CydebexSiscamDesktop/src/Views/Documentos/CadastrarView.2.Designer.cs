@@ -364,7 +364,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			this.SessoesComposicaoSessaoComboBox.FormattingEnabled = true;
 			this.SessoesComposicaoSessaoComboBox.Location = new System.Drawing.Point(267, 17);
 			this.SessoesComposicaoSessaoComboBox.Name = "SessoesComposicaoSessaoComboBox";
-			this.SessoesComposicaoSessaoComboBox.Size = new System.Drawing.Size(750, 21);
+			this.SessoesComposicaoSessaoComboBox.Size = new System.Drawing.Size(484, 21);
 			this.SessoesComposicaoSessaoComboBox.TabIndex = 3;
 			this.SessoesComposicaoSessaoComboBox.ValueMember = "Id";
 			// 
