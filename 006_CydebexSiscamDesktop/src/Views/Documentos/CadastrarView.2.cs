@@ -360,7 +360,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // last hyphen and its spaces. For example, with Pai "Projeto", "Projeto 12 -
                 // Dispõe sobre X" becomes "Dispõe sobre X". With no match the text is unchanged,
                 // and any exception keeps the original subject.
-                assunto = Regex.Replace(documentoPai.Assunto, "^" + _tipoDocumentoVinculo.Dados.Pai.Descricao + ".+-\\s*", string.Empty, RegexOptions.IgnoreCase);
+                assunto = Regex.Replace(documentoPai.Assunto, "^" + Regex.Escape(_tipoDocumentoVinculo.Dados.Pai.Descricao) + ".+-\\s*", string.Empty, RegexOptions.IgnoreCase);
             }
             catch
             {
