@@ -258,12 +258,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             int indice = MateriasViewSource.Count;
             EnumerableExtensions.ForEach(formulario.Controle.ObterVinculos(), vinculo =>
             {
-                // A link already marked Excluir for the same document and origin is skipped rather
+                // A link already marked Excluir for the same document and origin is restored rather
                 // than added again.
-                if (SessaoDocumento.Documentos
+                var excluido = SessaoDocumento.Documentos
                     .Where(w => w.Acao == TipoAcao.Excluir)
-                    .Any(a => a.Origem != null && a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem.Id))
+                    .FirstOrDefault(a => a.Origem != null && a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem.Id);
+                if (excluido != null)
                 {
+                    excluido.Acao = TipoAcao.Nenhuma;
                     return;
                 }
                 SessaoDocumento.Documentos.Add(new SessaoDocumentoVinculoModel
