@@ -48,6 +48,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             form.Closed += (o, args) => AcoesToolIconesChange();
             form.ShowDialog(ParentForm);
+            form.Dispose();
         }
 
         protected void SubUmParaMuitosToolButtonClick(object sender, EventArgs e)
@@ -58,6 +59,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             form.Controle.Carregar(session.Get(Documento), session.Get(tipoDocumentoVinculo));
             form.Closed += (o, args) => AcoesToolIconesChange();
             form.ShowDialog(ParentForm);
+            form.Dispose();
         }
 
         protected void UmParaUmDesvincular(dynamic dados, DocumentoVinculoModel vinculo)
@@ -92,6 +94,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var session = form.Controle.Session;
             form.Controle.Carregar(session.Get(Documento));
             form.ShowDialog(ParentForm);
+            form.Dispose();
         }
 
         protected void AcoesPermissoesDocumentoToolButtonClick(object sender, EventArgs e)
