@@ -466,7 +466,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Copies the favourites grid's selected content in the formats the grid provides, as
             // set by its ClipboardCopyMode.
-            Clipboard.SetDataObject(DocumentoFavoritoListaGridView.GetClipboardContent());
+            var conteudo = DocumentoFavoritoListaGridView.GetClipboardContent();
+            if (conteudo != null)
+                Clipboard.SetDataObject(conteudo);
         }
     }
 }
