@@ -257,6 +257,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         }
 
         /// <summary>
+        /// Caption of the parent label item before it is renamed "Etiqueta".
+        /// </summary>
+        private string _textoEtiquetaTermicaOriginal;
+
+        /// <summary>
         /// Rebuilds the label menu from scratch, sorted by `Ordem` then `Descricao`. Only labels
         /// that pass `ParaTipoDocumento` for this screen's type are added. Each label is attached
         /// to its subtype's print handler and stored in `Tag` for that handler to read. A label of
@@ -291,13 +296,22 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
             }
             // When any sheet label exists, the grouping and per-document label entries are hidden
-            // and the parent item is renamed "Etiqueta".
+            // and the parent item is renamed "Etiqueta". Otherwise they are shown again and the
+            // original caption is restored.
+            AcoesEtiquetaAgruparMenuItem.Visible = !_temEtiquetaFolha;
+            AcoesEtiquetaDocumentoMenuItem.Visible = !_temEtiquetaFolha;
+            AcoesRelacaoSeparador2MenuItem.Visible = !_temEtiquetaFolha;
             if (_temEtiquetaFolha)
             {
-                AcoesEtiquetaAgruparMenuItem.Visible = false;
-                AcoesEtiquetaDocumentoMenuItem.Visible = false;
-                AcoesRelacaoSeparador2MenuItem.Visible = false;
+                if (_textoEtiquetaTermicaOriginal == null)
+                {
+                    _textoEtiquetaTermicaOriginal = AcoesEtiquetaTermicaMenuItem.Text;
+                }
                 AcoesEtiquetaTermicaMenuItem.Text = "Etiqueta";
+            }
+            else if (_textoEtiquetaTermicaOriginal != null)
+            {
+                AcoesEtiquetaTermicaMenuItem.Text = _textoEtiquetaTermicaOriginal;
             }
             // The separator is added only when at least one label item exists, so the edit entry
             // never sits under a bare separator.
