@@ -246,9 +246,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			var printDialog = new PrintDialog { PrinterSettings = new PrinterSettings() };
 			if (DialogResult.OK != printDialog.ShowDialog(this)) return;
 
-			// The checked extensions are joined into one ";"-separated string, so the filter below
-			// is a substring test; with ".pdf;.docx" a file ending in ".pdf" passes.
-			var extensoes = ExtensoesImpressaoSelecionadas();
+			// The checked extensions are joined into one ";"-separated string and split back here,
+			// so the filter below matches whole extensions; with ".pdf;.docx" a file ending in ".pdf" passes.
+			var extensoes = ExtensoesImpressaoSelecionadas().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 
 			foreach (var arquivo in documentos.SelectMany(s => s.Arquivos).Where(w => w.Caminho != null)
 				.Where(w => extensoes.None() || extensoes.Contains(Path.GetExtension(w.Caminho))).ToList())
@@ -273,11 +273,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 									CreateNoWindow = true,
 									UseShellExecute = true
 								};
-							var proc = new Process { StartInfo = processInfo };
-							proc.Start();
-							// The configured timeout spaces jobs apart; a process still running
-							// afterwards is left running.
-							proc.WaitForExit(RegistroConfiguracoes.TempoImpressaoEntreDocumentos);
+							using (var proc = new Process { StartInfo = processInfo })
+							{
+								proc.Start();
+								// The configured timeout spaces jobs apart; a process still running
+								// afterwards is left running.
+								proc.WaitForExit(RegistroConfiguracoes.TempoImpressaoEntreDocumentos);
+							}
 							printOk = true;
 						}
 						catch (Exception)
