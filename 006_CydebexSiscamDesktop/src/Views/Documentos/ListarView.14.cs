@@ -268,6 +268,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         private void CarregarVisualizacao(ArquivoDocumentoModel primeiroArquivo)
         {
+            string caminho = null;
             try
             {
                 var arquivo = DocumentosPreviewHandler.Tag as VisualizadorArquivoModel;
@@ -279,7 +280,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 Cursor.Current = Cursors.WaitCursor;
                 // The temporary copy's path is stored in the Tag below, so the unload handler can
                 // delete it later.
-                var caminho = ArquivoModelService.AbrirTemporario(primeiroArquivo);
+                caminho = ArquivoModelService.AbrirTemporario(primeiroArquivo);
                 DocumentosPreviewHandler.Load(caminho);
                 DocumentosPreviewHandler.Tag = new VisualizadorArquivoModel { Id = primeiroArquivo.Id, Caminho = caminho };
             }
@@ -289,6 +290,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // not treated as shown.
                 DocumentosPreviewHandler.Text = ex.Message;
                 DocumentosPreviewHandler.Tag = null;
+                if (caminho != null)
+                    ArquivoService.ExcluirSeguro(caminho);
             }
             finally
             {
