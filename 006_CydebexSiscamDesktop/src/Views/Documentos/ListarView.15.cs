@@ -214,6 +214,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // One token is obtained up front and reused for every document; DoWork calls
             // ProtocolarDocumento1Doc once per document under a progress caption.
             var accessToken = GetToken1Doc();
+            if (string.IsNullOrEmpty(accessToken))
+            {
+                ShowNotifyIconBalloonTip(ToolTipIcon.Error, "Não foi possível obter o token do PROTOCOLO NA PREFEITURA.");
+                return;
+            }
             this.DoWork($"Enviando {documentos.Count()} Documentos...", documentos, (documento, i) => { ProtocolarDocumento1Doc(accessToken, documento); });
 
             // The completion box appears after DoWork returns, including when documents were
@@ -227,7 +232,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private void ProtocolarDocumento1Doc(string accessToken, DocumentoModel documento)
         {
             // Skips documents that already have a value in the field whose variable is
-            // LINK_PROTOCOLO_PREFEITURA, so they are not filed a second time.
+            // LINK_PROTOCOLO_PREFEITURA or in the link field, so they are not filed a second time.
             if (DocumentoJaProtocoladoNaPrefeitura(documento))
             {
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info, $"'{documento.Descricao}' JÁ FOI PROTOCOLADO NA PREFEITURA.");
@@ -277,9 +282,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         private bool DocumentoJaProtocoladoNaPrefeitura(DocumentoModel documento)
         {
             // Compares the upper-cased variable name, so any casing of LINK_PROTOCOLO_PREFEITURA
-            // counts.
+            // counts, and also matches the first field whose variable contains "link", where the
+            // link is stored.
+            var campoLink = documento.TipoDocumento
+                .Campos.FirstOrDefault(w => w.Variavel.IndexOf("link", StringComparison.InvariantCultureIgnoreCase) >= 0);
             return documento.Valores.Any(w =>
-                w.TipoDocumentoCampo.Variavel.ToUpper() == "LINK_PROTOCOLO_PREFEITURA");
+                w.TipoDocumentoCampo.Variavel.ToUpper() == "LINK_PROTOCOLO_PREFEITURA" ||
+                (campoLink != null && w.TipoDocumentoCampo.Id == campoLink.Id));
         }
 
         /// <summary>
@@ -383,8 +392,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     Valor = $"<a href='{link}' target='_blank'>{processoProtocolado.NumeroProcesso}</a>"
                 };
 
-                // Saved in its own transaction; a failed save is rolled back and the caller
-                // continues to the routing step.
+                // Saved in its own transaction; a failed save is rolled back and the error is
+                // rethrown to the caller.
                 using (var transaction = Session.BeginTransaction(IsolationLevel.ReadCommitted))
                 {
                     try
@@ -395,6 +404,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     catch (Exception)
                     {
                         transaction.Rollback();
+                        throw;
                     }
                 }
             }
@@ -425,6 +435,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (response.StatusCode != HttpStatusCode.OK)
             {
                 Console.WriteLine("Erro");
+                throw new InvalidOperationException("Falha ao associar anexo ao processo: " + response.StatusCode);
             }
         }
 
@@ -451,12 +462,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var response = restClient.Execute(restRequest);
 
                 // A non-200 status shows three message boxes with the status, error and body, then
-                // the body is still deserialized and returned below.
+                // an exception is thrown instead of deserializing the body.
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     MessageBox.Show("response.StatusCode = " + response.StatusCode, "Erro");
                     MessageBox.Show("response.ErrorException = " + response.ErrorException, "Erro");
                     MessageBox.Show("response.ErrorException = " + response.Content, "Conteúdo do erro");
+                    throw new InvalidOperationException("Falha ao protocolar processo: " + response.StatusCode);
                 }
 
                 // The returned model supplies NumeroProcesso and Id, which the attachment and link
