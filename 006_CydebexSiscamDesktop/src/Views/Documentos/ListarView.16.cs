@@ -36,6 +36,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (response.StatusCode != System.Net.HttpStatusCode.OK)
             {
                 Console.WriteLine("Erro");
+                throw new InvalidOperationException("Falha ao enviar anexo: " + response.StatusCode);
             }
 
             // The dynamic result lets cdAnexo be read by name at runtime.
