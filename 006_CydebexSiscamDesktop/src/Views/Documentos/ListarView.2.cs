@@ -195,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         Orders.Add(new Ordernacao
                         {
                             Campo = order.Campo,
-                            Coluna = order.Coluna.Replace("1",string.Empty),
+                            Coluna = order.Coluna.EndsWith("1") ? order.Coluna.Substring(0, order.Coluna.Length - 1) : order.Coluna,
                             Ordem = (SortOrder)Enum.Parse(typeof(SortOrder), order.Ordem)
                         });
                     }
