@@ -100,8 +100,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 form.Controle.Carregar(session.Get(documento.Dados), session.Get(tipoDocumentoVinculo));
                 form.FormClosed += (o, args) =>
                 {
-                    // Only the document is refreshed after this dialog closes.
+                    // The document is refreshed and the icons are recomputed after this dialog closes.
                     Session.Refresh(documento.Dados);
+                    AcoesToolIconesChange();
                 };
                 form.ShowDialog(ParentForm);
             }
