@@ -400,7 +400,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 // Lines made of a single NUL character are dropped, and each remaining line
                 // becomes a quoted Crystal string.
-                var tags = linhas.Where(w => w != '\0'.ToString()).Select(s => "\""+s+"\"");
+                var tags = linhas.Where(w => w != '\0'.ToString()).Select(s => "\""+s.Replace("\"", "\"\"")+"\"");
 
                 // Joining with & ChrW(10) & builds one string formula with line feeds between
                 // lines; lines A and B give "A" & ChrW(10) & "B".
