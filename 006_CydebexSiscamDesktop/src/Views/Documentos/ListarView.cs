@@ -262,10 +262,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 AcoesArquivosToolButtonClick(null, null);
             }
+            else
+            {
+                // Reached only when no shortcut action ran, so other keys are passed on to the
+                // base processing.
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
 
-            // Always reached and returns the base result, so a shortcut key is still passed on to
-            // the base processing after its action runs.
-            return base.ProcessCmdKey(ref msg, keyData);
+            return true;
         }
 
         public override string ViewId
