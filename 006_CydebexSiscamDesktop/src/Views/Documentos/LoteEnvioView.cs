@@ -104,9 +104,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 				if (documento.TemDataAdicional())
 				{
-					// The date is taken from documento.Data, although the guard is
+					// The date is taken from documento.DataAdicional, matching the guard
 					// TemDataAdicional.
-					DataTextBox.Date = documento.Data;
+					DataTextBox.Date = (DateTime) documento.DataAdicional;
 				}
 			}
 		}
