@@ -304,10 +304,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                     AcoesDocumentoEnvioToolSplitButton.ToolTipText = "DE";
                 }
                 var resposta = tramitacao.Dados.Resposta;
-                // When the step has no Resposta, the method ends here without touching the DR
-                // button.
-                if (resposta == null) return;
-                var documentoResposta = resposta.DocumentoVinculado;
+                // When the step has no Resposta, the DR button is reset as for a step without a
+                // reply document.
+                var documentoResposta = resposta?.DocumentoVinculado;
                 if (documentoResposta != null)
                 {
                     AcoesDocumentoRespostaToolSplitButton.ForeColor = System.Drawing.Color.Red;
@@ -482,7 +481,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// </summary>
         private void CarregarArquivos(DocumentoModel documento, ToolStripSplitButton splitButton)
         {
+            var itensAnteriores = splitButton.DropDownItems.Cast<ToolStripItem>().ToList();
             splitButton.DropDownItems.Clear();
+            foreach (var itemAnterior in itensAnteriores)
+            {
+                var fonteAnterior = itemAnterior.Font;
+                itemAnterior.Dispose();
+                fonteAnterior.Dispose();
+            }
             foreach (var arquivo in Consultar<ArquivoDocumentoModel>().Where(w => w.Documento.Id == documento.Id).ToList())
             {
                 // The font is rebuilt from the parent form's family at the configured size, so the
@@ -534,7 +540,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             // The null-conditional keeps an empty grid from throwing here; ultima is then null and
             // the button is disabled.
             var ultima = ObterLinhas(ListaGridView, false).LastOrDefault()?.DataBoundItem as TramitacaoViewModel;
-            if (ultima != null && tramitacao.Sequencia == ultima.Sequencia) AcoesExcluirToolButton.Enabled = true;
+            if (ultima != null && tramitacao.Sequencia == ultima.Sequencia && Permissao.ObterPermissao(TipoModulo.DocumentosTramitacoesLista, _documento.TipoDocumento).Excluir) AcoesExcluirToolButton.Enabled = true;
             else AcoesExcluirToolButton.Enabled = false;
         }
 
