@@ -55,9 +55,9 @@ namespace Cydebex.Siscam.Desktop.Views
             base.Carregar();
 
             _attachments = anexos.ToList();
-            // The sender text is "{ClienteNome} - {Usuario.Nome} {SmtpUsuario}", so it carries the
+            // The sender text is "{ClienteNome} - {Usuario.Nome} <{SmtpUsuario}>", so it carries the
             // SMTP user after the names.
-            RemetenteTextBox.Text = string.Format("{0} - {1} {2}", Configuracao2.ClienteNome, Usuario.Nome, Configuracao2.SmtpUsuario);
+            RemetenteTextBox.Text = string.Format("{0} - {1} <{2}>", Configuracao2.ClienteNome, Usuario.Nome, Configuracao2.SmtpUsuario);
             AssuntoTextBox.Text = assunto;
             MensagemTextBox.Text = mensagem;
         }
