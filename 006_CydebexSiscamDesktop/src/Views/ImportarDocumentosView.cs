@@ -188,7 +188,7 @@ namespace Cydebex.Siscam.Desktop.Views
 					// the name becomes "0012AT".
 					if (documento.SubTipo != null && !string.IsNullOrEmpty(documento.SubTipoDescricao))
 					{
-						nome += documento.SubTipoDescricao.Substring(0, 2).ToUpper();
+						nome += documento.SubTipoDescricao.Substring(0, Math.Min(2, documento.SubTipoDescricao.Length)).ToUpper();
 					}
 
 					// First candidate is the year folder, e.g. caminho\Sigla\2010\0012AT.pdf.
@@ -203,7 +203,7 @@ namespace Cydebex.Siscam.Desktop.Views
 					nome = documento.Numeracao(i) + documento.Ano;
 					if (documento.SubTipo != null && !string.IsNullOrEmpty(documento.SubTipoDescricao))
 					{
-						nome += documento.SubTipoDescricao.Substring(0, 2).ToUpper();
+						nome += documento.SubTipoDescricao.Substring(0, Math.Min(2, documento.SubTipoDescricao.Length)).ToUpper();
 					}
 
 					filePath = Path.Combine(caminho, subCaminho, Path.ChangeExtension(nome, extensao));
