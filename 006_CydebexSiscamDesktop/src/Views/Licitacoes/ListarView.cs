@@ -580,14 +580,13 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             }
             else if (possuiCriterioInicialValorEstimado)
             {
-                // With only one bound filled, the filter becomes an exact match on that value
-                // rather than an open-ended range; for example, only 1000 in the initial box
-                // matches exactly 1000.
-                Criterios.Add(Restrictions.Eq("ValorEstimado", ValorEstimadoInicialTextBox.Decimal));
+                // With only one bound filled, the filter becomes an open-ended range from that
+                // value; for example, only 1000 in the initial box matches 1000 and above.
+                Criterios.Add(Restrictions.Ge("ValorEstimado", ValorEstimadoInicialTextBox.Decimal));
             }
             else if(possuiCriterioFinalValorEstimado)
             {
-                Criterios.Add(Restrictions.Eq("ValorEstimado", ValorEstimadoFinalTextBox.Decimal));
+                Criterios.Add(Restrictions.Le("ValorEstimado", ValorEstimadoFinalTextBox.Decimal));
             }
             // The clone is taken before Ordenar adds the ordering, so the count query carries
             // every filter but no order clause.
