@@ -117,7 +117,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             this.ObservacoesTextBox.Location = new System.Drawing.Point(6, 16);
             this.ObservacoesTextBox.Name = "ObservacoesTextBox";
             this.ObservacoesTextBox.Required = false;
-            this.ObservacoesTextBox.Size = new System.Drawing.Size(730, 20);
+            this.ObservacoesTextBox.Size = new System.Drawing.Size(691, 20);
             this.ObservacoesTextBox.TabIndex = 1;
             // 
             // ObservacoesLabel
