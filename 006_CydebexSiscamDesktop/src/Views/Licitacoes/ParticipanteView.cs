@@ -59,6 +59,7 @@ namespace Cydebex.Siscam.Desktop.Views.Licitacoes
             // on every call.
             this.LicitacaoParticipante = new LicitacaoParticipanteModel { Acao = TipoAcao.Incluir, Licitacao = licitacao };
             // Cancelar gets its handler only here, since the designer wires just Salvar.
+            this.CancelarButton.Click -= this.CancelarClick;
             this.CancelarButton.Click += this.CancelarClick;
         }
 
