@@ -128,7 +128,7 @@ namespace Cydebex.Siscam.Desktop.Views
             {
                 var usuario = Validar(true);
 
-                if (NovaSenhaTextBox.Text == usuario.Senha)
+                if (usuario.Valido(UsuarioTextBox.Text, NovaSenhaTextBox.Text))
                 {
                     throw new ValidacaoExcecao("A nova senha deve ser diferente da antiga!", NovaSenhaTextBox);
                 }
