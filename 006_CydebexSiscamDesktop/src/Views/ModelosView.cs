@@ -370,8 +370,9 @@ namespace Cydebex.Siscam.Desktop.Views
             // starts and the list drops down, so a single click opens the choices.
             if (e.RowIndex != -1 && e.ColumnIndex != -1 && dataGridView.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
             {
-                dataGridView.BeginEdit(true);
-                ((ComboBox)dataGridView.EditingControl).DroppedDown = true;
+                var comboBox = dataGridView.BeginEdit(true) ? dataGridView.EditingControl as ComboBox : null;
+                if (comboBox != null)
+                    comboBox.DroppedDown = true;
             }
         }
 
