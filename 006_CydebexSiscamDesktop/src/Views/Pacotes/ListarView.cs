@@ -334,7 +334,7 @@ namespace Cydebex.Siscam.Desktop.Views.Pacotes
 
             var subTipoDocumentoService = Repositorio<SubTipoDocumentoModel>();
 
-            var subTipoDocumento = subTipoDocumentoService.Consultar().SingleOrDefault(f => f.Descricao == descricao);
+            var subTipoDocumento = subTipoDocumentoService.Consultar().SingleOrDefault(f => f.TipoDocumento == tipoDocumento && f.Descricao == descricao);
             if (subTipoDocumento != null)
                 return subTipoDocumento;
 
