@@ -26,8 +26,8 @@ namespace Cydebex.Siscam.Desktop.Views
 	public partial class PesquisaAutoresView : BaseView
 	{
 		/// <summary>
-		/// Rebuilt by every Preencher call and read by Paginar, so page changes always rerun the
-		/// last query built, whether it came from Listar or IncluirTudoToolStripMenuItemClick.
+		/// Rebuilt by every Preencher call and read by Paginar. IncluirTudoToolStripMenuItemClick
+		/// restores it afterwards, so page changes rerun the last query built by Listar.
 		/// </summary>
 		private ICriteria _criterios;
 		/// <summary>
@@ -392,11 +392,12 @@ namespace Cydebex.Siscam.Desktop.Views
 
 		/// <summary>
 		/// Uses the same type-to-class switch as Listar, but lists every matching author without
-		/// paging and appends those whose Id is not yet in the favourites. This replaces
-		/// _criterios, so later page changes run this query.
+		/// paging and appends those whose Id is not yet in the favourites. The previous
+		/// _criterios is restored afterwards, so later page changes keep running the last search.
 		/// </summary>
 		protected virtual void IncluirTudoToolStripMenuItemClick(object sender, EventArgs e)
 		{
+			var criteriosPaginacao = _criterios;
 			var tipoAutor = ((TipoAutorDescricao)TipoAutorListaSource.Current).Tipo;
 
 			// aqui tem que saber filtrar por tipo e instanciar o modelo correto...
@@ -441,6 +442,8 @@ namespace Cydebex.Siscam.Desktop.Views
 					_favoritos.Add(new PesquisaAutorViewModel(autor));
 				}
 			}
+
+			_criterios = criteriosPaginacao;
 		}
 
 		private void LimparToolStripMenuItemClick(object sender, EventArgs e)
