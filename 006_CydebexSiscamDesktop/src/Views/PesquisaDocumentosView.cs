@@ -479,7 +479,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 int pn;
                 char? pc;
                 DocumentoModel.ObterNumeracao(NumeroFinalTextBox.Text, out pn, out pc);
-                _criterios.Add(Restrictions.Eq(proprio + numeracaoPesquisa, NumeroFinalTextBox.ToInt32()));
+                _criterios.Add(Restrictions.Eq(proprio + numeracaoPesquisa, pn));
                 if (!string.IsNullOrEmpty(complementoPesquisa) && pc.HasValue)
                     _criterios.Add(Restrictions.Eq(proprio + complementoPesquisa, pc));
             }
@@ -580,7 +580,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 if (_tipoDocumento.Flags.TemAutorias)
                 {
                     var autor = AutorListaSource.Current as AutorViewModel;
-                    var tipoAutor = AutorListaSource.Current as TipoAutorDescricao;
+                    var tipoAutor = TipoAutorListaSource.Current as TipoAutorDescricao;
                     // A list selection (SelectedIndex above -1) filters by author Id, or by author
                     // type when a type item is current. With no list selection, typed text is
                     // matched against name or nickname. Only one branch runs, so the 'av' and
@@ -901,6 +901,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             if (_vinculo.Indice <= 0)
             {
+                _tipoDocumento = null;
                 ReiniciarColunas(null);
                 DocumentoViewSource.Clear();
 
@@ -1192,6 +1193,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 if (width < c)
                     width = c;
             }
+            g.Dispose();
             cb.DropDownWidth = width;
         }
 
@@ -1344,6 +1346,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
             DataInicialTextBox.Clear();
             DataFinalTextBox.Clear();
+
+            IdentificacaoTextBox.Clear();
 
             ObservacoesTextBox.Clear();
             AssuntoTextBox.Clear();
