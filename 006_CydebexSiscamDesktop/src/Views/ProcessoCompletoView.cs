@@ -109,7 +109,10 @@ namespace Cydebex.Siscam.Desktop.Views
             // name and date are drawn in gray text.
             if (disabledNode)
             {
-                e.Graphics.FillRectangle(new SolidBrush(e.Node.TreeView.BackColor), new Rectangle(0, e.Bounds.Y, treeView1.ClientSize.Width, e.Bounds.Height));
+                using (var fundo = new SolidBrush(e.Node.TreeView.BackColor))
+                {
+                    e.Graphics.FillRectangle(fundo, new Rectangle(0, e.Bounds.Y, treeView1.ClientSize.Width, e.Bounds.Height));
+                }
             }
 
             if (!node.Enabled)
@@ -132,7 +135,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 if ((e.State & TreeNodeStates.Selected) == TreeNodeStates.Selected ||
                     (e.State & TreeNodeStates.Focused) == TreeNodeStates.Focused)
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(SystemColors.Highlight), new Rectangle(0, e.Bounds.Y, treeView1.ClientSize.Width, e.Bounds.Height));
+                    e.Graphics.FillRectangle(SystemBrushes.Highlight, new Rectangle(0, e.Bounds.Y, treeView1.ClientSize.Width, e.Bounds.Height));
                     textColor = SystemColors.HighlightText;
                     dateColor = SystemColors.WindowText;
 
@@ -147,6 +150,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
             TextRenderer.DrawText(e.Graphics, node.Text, nodeFont, e.Bounds.Location, textColor);
             TextRenderer.DrawText(e.Graphics, text, dateFont, new Point(Math.Max(_width + size.Width, treeView1.ClientSize.Width - textSize.Width), e.Bounds.Y), dateColor);
+            dateFont.Dispose();
         }
 
         private void TreeView1OnBeforeSelect(object sender, TreeViewCancelEventArgs e)
@@ -165,7 +169,18 @@ namespace Cydebex.Siscam.Desktop.Views
             Control control;
             var node = (TreeNodeEx)e.Node;
             splitContainer1.Panel2.SuspendLayout();
+            var antigos = splitContainer1.Panel2.Controls.OfType<Control>().ToList();
             splitContainer1.Panel2.Controls.Clear();
+            foreach (var antigo in antigos)
+            {
+                var antigoReport = (antigo as CrystalReportViewer)?.ReportSource as ReportDocument;
+                antigo.Dispose();
+                if (antigoReport != null)
+                {
+                    antigoReport.Close();
+                    antigoReport.Dispose();
+                }
+            }
 
             if (!node.Enabled)
             {
@@ -524,7 +539,7 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void ChecarFilhos(TreeNode node)
         {
-            foreach (TreeNodeArquivoDocumento arquivoNode in node.Nodes)
+            foreach (var arquivoNode in node.Nodes.OfType<TreeNodeArquivoDocumento>())
             {
                 arquivoNode.Checked = ExtensoesPermitidas.Contains(arquivoNode.Arquivo.Extensao) && node.Checked;
             }
@@ -567,7 +582,15 @@ namespace Cydebex.Siscam.Desktop.Views
                     items.Add(docNode.Documento);
                 }
 
-                foreach (TreeNodeArquivoDocumento arquivoNode in docNode.Nodes)
+                foreach (var filhoNode in docNode.Nodes.OfType<TreeNodeDocumento>())
+                {
+                    if (filhoNode.Enabled && filhoNode.Checked)
+                    {
+                        items.Add(filhoNode.Documento);
+                    }
+                }
+
+                foreach (var arquivoNode in docNode.Nodes.OfType<TreeNodeArquivoDocumento>())
                 {
                     if (arquivoNode.Enabled && arquivoNode.Checked)
                     {
@@ -665,7 +688,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         node.Checked = false;
                         if (node is TreeNodeDocumento documentoNode)
                         {
-                            foreach (TreeNodeArquivoDocumento arquivo in documentoNode.Nodes)
+                            foreach (var arquivo in documentoNode.Nodes.OfType<TreeNodeArquivoDocumento>())
                             {
                                 arquivo.Checked = arquivo.Arquivo.DaMesmaExtensao(".pdf");
                             }
@@ -680,7 +703,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             // GetNextNode walks the tree in order: a document's first file, then the next file,
             // then the next document; it stops at the last node.
-            var next = treeView1.SelectedNode.GetNextNode();
+            var next = treeView1.SelectedNode?.GetNextNode();
             if (next != null)
             {
                 treeView1.SelectedNode = next;
@@ -690,7 +713,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private void PreviousNodeButton_Click(object sender, EventArgs e)
         {
             // GetPreviousNode walks the same order backwards and does nothing at the first node.
-            var next = treeView1.SelectedNode.GetPreviousNode();
+            var next = treeView1.SelectedNode?.GetPreviousNode();
             if (next != null)
             {
                 treeView1.SelectedNode = next;
