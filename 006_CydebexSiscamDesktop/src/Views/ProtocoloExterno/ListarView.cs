@@ -32,6 +32,11 @@ public partial class ListarView : BaseView
     /// </summary>
     private readonly ServicosHttpClient _cliente;
 
+    /// <summary>
+    /// Filters of the last search, reused by Paginar for every page request.
+    /// </summary>
+    private NameValueCollection _filtros;
+
 	/// <summary>
 	/// Método construtor da classe.
 	/// </summary>
@@ -139,7 +144,8 @@ public partial class ListarView : BaseView
             // Reset first so that a failed request leaves "0", which keeps Paginar inert.
             this.PaginacaoTotalRegistrosToolLabel.Text = "0";
 
-            ProtocoloInternoPesquisaResultViewModel protocoloInternoPesquisaResultado = _cliente.Get<ProtocoloInternoPesquisaResultViewModel>("ProtocoloInterno/Pesquisa?" + this.Preencher().ToQueryString());
+            _filtros = this.Preencher();
+            ProtocoloInternoPesquisaResultViewModel protocoloInternoPesquisaResultado = _cliente.Get<ProtocoloInternoPesquisaResultViewModel>("ProtocoloInterno/Pesquisa?" + _filtros.ToQueryString());
 
             this.ProtocoloExternoViewSource.DataSource = protocoloInternoPesquisaResultado.Resultados.Select(s => new ProtocoloExternoViewModel(s)).ToList();
             // Holds page indices, not page numbers: for Paginas = 3 the array is {0, 1, 2}, and
@@ -197,14 +203,21 @@ public partial class ListarView : BaseView
             return;
         }
 
-        // For example, navigator position 2 sends Pagina=3.
-        int pagina = (int)this.PaginacaoSource.Current + 1;
-        NameValueCollection filtros = this.Preencher();
-        filtros.Add("Pagina", pagina.ToString());
+        try
+        {
+            // For example, navigator position 2 sends Pagina=3.
+            int pagina = (int)this.PaginacaoSource.Current + 1;
+            NameValueCollection filtros = new NameValueCollection(_filtros);
+            filtros.Add("Pagina", pagina.ToString());
 
-        ProtocoloInternoPesquisaResultViewModel protocoloInternoPesquisaResultado = _cliente.Get<ProtocoloInternoPesquisaResultViewModel>("ProtocoloInterno/Pesquisa?" + filtros.ToQueryString());
+            ProtocoloInternoPesquisaResultViewModel protocoloInternoPesquisaResultado = _cliente.Get<ProtocoloInternoPesquisaResultViewModel>("ProtocoloInterno/Pesquisa?" + filtros.ToQueryString());
 
-        this.ProtocoloExternoViewSource.DataSource = protocoloInternoPesquisaResultado.Resultados.Select(s => new ProtocoloExternoViewModel(s)).ToList();
+            this.ProtocoloExternoViewSource.DataSource = protocoloInternoPesquisaResultado.Resultados.Select(s => new ProtocoloExternoViewModel(s)).ToList();
+        }
+        catch(Exception excecao)
+        {
+            if (!Excecao(excecao)) throw;
+        }
     }
 
     /// <summary>
