@@ -199,6 +199,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
                 OkButton.Text = "&Receber";
                 // Without a parent document the plain inclusion handler is used; with one, the
                 // handler that also creates the link is used.
+                OkButton.Click -= IncluirClick;
+                OkButton.Click -= IncluirVinculoClick;
                 if (_documentoPai == null)
                 {
                     OkButton.Click += IncluirClick;
