@@ -101,8 +101,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
             // Permissão para estação de trabalho.
             var permissao = this.Permissao.ObterPermissao(Dados.TipoModulo.ProtocoloPreliminar);
-            // Starts from the Alterar permission, but every Preencher call sets this button's
-            // Enabled again from the selected status.
+            // Starts from the Alterar permission; every Preencher call sets this button's
+            // Enabled again from the selected status and the same permission.
             this.AcoesDeferirFinalizarToolButton.Enabled = permissao.Alterar;
             this.AcoesExcluirToolButton.Enabled = permissao.Excluir;
             // The grid is editable only with Alterar permission and when the user has not asked
@@ -187,8 +187,8 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // whenever this runs.
             var showButtons = status.Tipo == StatusProcotoloInterno.Enviado;
             // Approve/finalize and reject are enabled only while listing protocols awaiting
-            // receipt; this replaces the permission-based value set in Carregar.
-            this.AcoesDeferirFinalizarToolButton.Enabled = showButtons;
+            // receipt; approve/finalize also still requires the Alterar permission.
+            this.AcoesDeferirFinalizarToolButton.Enabled = showButtons && this.Permissao.ObterPermissao(Dados.TipoModulo.ProtocoloPreliminar).Alterar;
             this.AcoesCancelarToolButton.Enabled = showButtons;
             if (status.Tipo != StatusProcotoloInterno.Nenhum)
             {
