@@ -259,6 +259,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             Cursor.Current = Cursors.WaitCursor;
             var todosRemetentes = ListarTodosRemetentesCheckBox.Checked ? AutorModel.Listar(Session) : AutorModel.Listar(Session, true);
             _remetentesLista = todosRemetentes.Select(s => new AutorViewModel(s)).ToList();
+            _remetentesLista.Insert(0, AutorViewModel.NaoEspecificado);
             ListarRemetentes();
             Cursor.Current = Cursors.Default;
         }
@@ -268,6 +269,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             Cursor.Current = Cursors.WaitCursor;
             var todosRemetentes = ListarTodosDestinatariosCheckBox.Checked ? AutorModel.Listar(Session) : AutorModel.Listar(Session, true);
             _destinatariosLista = todosRemetentes.Select(s => new AutorViewModel(s)).ToList();
+            _destinatariosLista.Insert(0, AutorViewModel.NaoEspecificado);
             ListarDestinatarios();
             Cursor.Current = Cursors.Default;
         }
@@ -363,7 +365,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         {
             RemetenteAutorTipoComboBox.Enabled = !RemetenteUsarAutorCheckBox.Checked;
             RemetenteAutorComboBox.Enabled = !RemetenteUsarAutorCheckBox.Checked;
-            AutoresIncluirRemetenteSplitButton.Enabled = !RemetenteUsarAutorCheckBox.Checked;
+            var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosEnvioTramitacao);
+            AutoresIncluirRemetenteSplitButton.Enabled = !RemetenteUsarAutorCheckBox.Checked && permissao != null && permissao.Incluir;
             ListarTodosRemetentesCheckBox.Enabled = !RemetenteUsarAutorCheckBox.Checked;
         }
         #endregion
