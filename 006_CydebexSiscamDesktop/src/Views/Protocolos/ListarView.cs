@@ -1705,7 +1705,7 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
             var documentoService = ServiceLocator.Get<DocumentoService>();
             var repositorioPermissaoDocumento = ServiceLocator.Get<IRepositorio<PermissaoDocumentoModel>>();
 
-            foreach (DataGridViewRow row in ListaGridView.Rows)
+            foreach (DataGridViewRow row in ListaGridView.Rows.Cast<DataGridViewRow>().ToList())
             {
                 var vm = row.DataBoundItem as ProtocoloViewModel;
                 if (vm != null)
