@@ -321,9 +321,9 @@ namespace Cydebex.Siscam.Desktop.Views
             
             // Binding the dictionary makes each item a KeyValuePair, so Value is displayed and the
             // long Key is what MenuComboBox_SelectedIndexChanged reads back.
-            MenuComboBox.DataSource = new BindingSource(moduloMenu, null);
             MenuComboBox.DisplayMember = "Value";
             MenuComboBox.ValueMember = "Key";
+            MenuComboBox.DataSource = new BindingSource(moduloMenu, null);
 
             DocumentoCheckBoxComboBox.CheckAll();
 
@@ -562,6 +562,7 @@ namespace Cydebex.Siscam.Desktop.Views
             if (!ObservacoesTextBox.IsNullOrEmptyOrWhiteSpace())
             {
                 var observacoes = Restrictions.Disjunction();
+                observacoes.Add(RestrictionsEx.AdvancedLike("Observacoes", ObservacoesTextBox.Text));
                 criteria.Add(observacoes);
             }
 
