@@ -744,10 +744,18 @@ namespace Cydebex.Siscam.Desktop.Views
         protected virtual void ListarTramitesDocumentos()
         {
             _criterios = Preencher(Session).Add(Restrictions.In("Documento.Id", _documentos.Select(s => s.Id).ToList()));
-            _criterios.AddOrder(Order.Desc("DataEnvio"));
-            _criterios.AddOrder(Order.Desc("Sequencia"));
-            _criterios.AddOrder(Order.Desc("Id"));
+            if (Orders.Any())
+            {
+                Ordenar(_criterios);
+            }
+            else
+            {
+                _criterios.AddOrder(Order.Desc("DataEnvio"));
+                _criterios.AddOrder(Order.Desc("Sequencia"));
+                _criterios.AddOrder(Order.Desc("Id"));
+            }
             TramitacaoViewSource.DataSource = _criterios.List<TramitacaoModel>().Select(s => new TramitacaoViewModel(s)).ToList();
+            ExibirOrdenadores();
         }
 
 		#endregion
@@ -1078,7 +1086,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     break;
             }
 
-            Listar();
+            _listar();
         }
 
         private void RelacaoTramitacaoViewLoad(object sender, EventArgs e)
