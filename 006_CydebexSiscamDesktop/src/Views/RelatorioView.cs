@@ -130,13 +130,13 @@ namespace Cydebex.Siscam.Desktop.Views
         }
 
         /// <summary>
-        /// Reads the private static EventClick key from Control and the non-public Events list from
+        /// Reads the non-public static EventClick key from ToolStripItem and the non-public Events list from
         /// the button. It then removes whatever handler is stored under that key, leaving the
         /// button with no Click handler for that key.
         /// </summary>
         private void RemoveClickEvent(ToolStripButton b)
         {
-            FieldInfo f1 = typeof(Control).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
+            FieldInfo f1 = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
             // Mono keeps the key under another name; the viewer's export button is hidden anyway.
             if (f1 == null) return;
             object obj = f1.GetValue(b);
