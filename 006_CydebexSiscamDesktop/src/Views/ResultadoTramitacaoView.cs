@@ -100,9 +100,8 @@ namespace Cydebex.Siscam.Desktop.Views
             else
             {
                 var tipos = Consultar<TipoModel>().Where(w => w.Tipo == _tipo);
-                // The match is by substring. Typing "Aprov" reuses an entry "Aprovado". If two
-                // entries contain the text, SingleOrDefault throws InvalidOperationException.
-                model = tipos.SingleOrDefault(w => w.Descricao.Contains(descricao));
+                // The match is by the exact description, so "Aprov" does not reuse "Aprovado".
+                model = tipos.FirstOrDefault(w => w.Descricao == descricao);
                 if (model == null)
                 {
                     model = new TipoModel { Tipo = _tipo, Descricao = descricao, Descricoes = descricao };
@@ -190,13 +189,14 @@ namespace Cydebex.Siscam.Desktop.Views
             var view = tipoPorAutor.Select(s => new TipoPorAutorListaViewModel(s)).ToList();
             // Assigning a non-empty list fires DataSourceChanged, which runs
             // ObjetivoListaSourceChanged and then Listar. With no pairs, the dependent lists are
-            // cleared, but _tipoPorAutor keeps its previous value.
+            // cleared and _tipoPorAutor is reset.
             if (view.Any())
             {
                 ObjetivoListaSource.DataSource = view;
             }
             else
             {
+                _tipoPorAutor = null;
                 ObjetivoListaSource.Clear();
                 DescricaoListaSource.Clear();
                 ResultadoTramitacaoViewSource.Clear();

@@ -21,6 +21,7 @@ using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Tests.Desktop;
 using Cydebex.Siscam.Tests.Tipos;
 using NHibernate;
+using NHibernate.Exceptions;
 using NHibernate.Linq;
 using Xunit;
 using SessoesLoteView = Cydebex.Siscam.Desktop.Views.Sessoes.LoteView;
@@ -176,13 +177,10 @@ namespace Cydebex.Siscam.Tests.Aspectos
             var tipo = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Parecer " + marca };
             tipo.Descricoes = tipo.Descricao;
             var objetivo = new TipoPorAutorModel { Tipo = tipo, TipoAutor = TipoAutor.Prefeito };
-            var parecidos = new[] { "Deferido " + marca + " em parte", "Deferido " + marca + " no todo" }
-                .Select(d => new TipoModel { Tipo = Tipo.TramitacaoResultado, Descricao = d, Descricoes = d }).ToList();
             Tela.Gravar(_programa, session =>
             {
                 session.Save(tipo);
                 session.Save(objetivo);
-                parecidos.ForEach(t => session.Save(t));
             });
             Exception erro = null;
             var caixas = new List<string>();
@@ -203,8 +201,8 @@ namespace Cydebex.Siscam.Tests.Aspectos
                             Tipos.Tela.Escolher<TipoAutorDescricao>(autor, f => f.Tipo == TipoAutor.Prefeito);
                             var objetivos = Tela.Controle<ComboBox>(formulario, "ObjetivoComboBox");
                             Tipos.Tela.Escolher<TipoPorAutorListaViewModel>(objetivos, f => f.Dados.Id == objetivo.Id);
-                            // Two outcomes hold the typed text: the lookup inside the save throws.
-                            Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = marca;
+                            // A new outcome longer than its 255-character column: the insert inside the save fails.
+                            Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = "Deferido " + marca + new string('x', 300);
                             erro = Record.Exception(() => Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick());
                             return true;
                         default:
@@ -223,8 +221,8 @@ namespace Cydebex.Siscam.Tests.Aspectos
 
             // The save's TransacaoAspect shows the message, the click's ExcecaoAspect then its
             // error box, and the error still goes on.
-            Assert.IsType<InvalidOperationException>(erro);
-            Assert.Equal(new[] { ": " + erro.Message, "Erro: " + erro.Message }, caixas);
+            Assert.IsType<GenericADOException>(erro);
+            Assert.Equal(new[] { ": " + erro.Message + Environment.NewLine + erro.InnerException.Message, "Erro: " + erro.Message }, caixas);
             using (var session = Tela.Sessao(_programa))
             {
                 Assert.False(session.Query<SubTipoPorAutorModel>().Any(w => w.TipoPorAutor.Id == objetivo.Id));
