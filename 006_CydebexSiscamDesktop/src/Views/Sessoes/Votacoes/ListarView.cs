@@ -252,6 +252,8 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
         private void ListaGridViewCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A double-click edits the first selected row, or does nothing if no row is selected.
+            if (_documento != null && DocumentoFinalizado(_documento))
+                return;
             var votacao = ObterLinhas<VotacaoModel>(ListaGridView, true).FirstOrDefault();
             if (votacao == null)
                 return;
@@ -506,6 +508,8 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes.Votacoes
             // file.
             var filePath = ArquivoService.CriarArquivoTemporario(".pdf");
             relatorio.ExportToDisk(ExportFormatType.PortableDocFormat, filePath);
+            relatorio.Close();
+            relatorio.Dispose();
             var arquivo = new ArquivoDocumentoModel(documento, filePath)
             {
                 Descricao = "Relatório de Votação",
