@@ -110,6 +110,13 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             base.Carregar();
 
+            var permissao = Permissao.ObterPermissao(TipoModulo.
+                SubTiposDocumento);
+            AcoesIncluirToolButton.Enabled = permissao?.Incluir ?? false;
+            AcoesExcluirToolButton.Enabled = permissao?.Excluir ?? false;
+            AcoesJuntarToolButton.Enabled = permissao?.Alterar ?? false;
+            ListaGridView.ReadOnly = !(permissao?.Alterar ?? false);
+
             Text = tipoDocumento.Descricao + " - Tipos";
             _tipoDocumento = tipoDocumento;
             SubTipoDocumentoViewSource.ServiceLocator = ServiceLocator;
@@ -124,9 +131,9 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             var subTipoDocumento = new SubTipoDocumentoModel { TipoDocumento = _tipoDocumento };
             subTipoDocumento.Descricao = DescricaoTextBox.Text;
-            // Count of rows already bound puts the new subtype last, e.g. rows with Ordem 0, 1, 2
+            // One past the highest stored Ordem puts the new subtype last, e.g. rows with Ordem 0, 1, 2
             // give the new one 3.
-            subTipoDocumento.Ordem = SubTipoDocumentoViewSource.Count;
+            subTipoDocumento.Ordem = _repositorio.PeloTipoDocumento(_tipoDocumento).ToList().Select(s => s.Ordem).DefaultIfEmpty(-1).Max() + 1;
             // Descricoes starts as a copy of Descricao; the grid shows both columns, so it can be
             // edited separately later.
             subTipoDocumento.Descricoes = subTipoDocumento.Descricao;
