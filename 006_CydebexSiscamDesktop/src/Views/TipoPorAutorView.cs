@@ -107,6 +107,11 @@ namespace Cydebex.Siscam.Desktop.Views
         public void Carregar(Tipo tipo, TipoAutor tipoAutor)
         {
             base.Carregar();
+            var permissao = Permissao.ObterPermissao(TipoModulo.TiposPorAutor);
+            AcoesIncluirToolButton.Enabled = permissao.Incluir;
+            AcoesExcluirToolButton.Enabled = permissao.Excluir;
+            // Grid rows can be edited only with the change permission.
+            ListaGridView.ReadOnly = !(permissao.Alterar);
             _tipo = tipo;
             _tipoAutor = tipoAutor;
             TipoPorAutorViewSource.ServiceLocator = ServiceLocator;
@@ -125,11 +130,12 @@ namespace Cydebex.Siscam.Desktop.Views
         protected virtual bool Incluir(string descricao)
         {
             TipoModel entity;
-            // A selected list item above index 0 is taken as it is; otherwise the typed text is
-            // searched within the current category.
-            if (DescricaoComboBox.SelectedIndex > 0)
+            // A selected list item, the first one included, is taken as it is while the box shows
+            // its description; otherwise the typed text is searched within the current category.
+            var atual = DescricaoListaSource.Current as TipoModel;
+            if (DescricaoComboBox.SelectedIndex >= 0 && atual != null && atual.Descricao == descricao)
             {
-                entity = DescricaoListaSource.Current as TipoModel;
+                entity = atual;
             }
             else
             {
