@@ -111,7 +111,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
         {
             DescricaoTextBox.Clear();
             DocumentoListaSource.MoveFirst();
-            VinculosViewSource.MoveFirst();
+            BaseVinculoListaSource.MoveFirst();
             BaseNumeracaoListaSource.MoveFirst();
             OmitirPesquisaCheckBox.Checked = false;
         }
