@@ -231,11 +231,16 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             _usuario.Email = EmailTextBox.Text;
             _usuario.Ativo = AtivoCheckBox.Checked;
 
-            // A password is required only when it is being changed and the user is not being
-            // forced to change it at next login.
-            if (AlterarSenhaCheckBox.Checked && !ForcarTrocaSenhaCheckBox.Checked && SenhaTextBox.IsNullOrEmptyOrWhiteSpace())
+            // A password is required only when it is being set or changed and the user is not
+            // being forced to change it at next login.
+            if ((AlterarSenhaCheckBox.Checked || _usuario.Id <= 0) && !ForcarTrocaSenhaCheckBox.Checked && SenhaTextBox.IsNullOrEmptyOrWhiteSpace())
             {
                 throw new ValidacaoExcecao("Campo SENHA é requerido!", SenhaTextBox);
+            }
+
+            if (SenhaTextBox.Text != ConfirmarSenhaTextBox.Text)
+            {
+                throw new ValidacaoExcecao("Campos SENHA e CONFIRMAR SENHA diferentes!", SenhaTextBox);
             }
 
             // The typed text goes through Configuracao2.GerarSenha, and this happens only for new
@@ -246,11 +251,6 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
 
             _usuario.ForcarTrocaSenha = ForcarTrocaSenhaCheckBox.Checked;
-
-            if (SenhaTextBox.Text != ConfirmarSenhaTextBox.Text)
-            {
-                throw new ValidacaoExcecao("Campos SENHA e CONFIRMAR SENHA diferentes!", SenhaTextBox);
-            }
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             formulario.ShowDialog(ParentForm);
             // The list is reloaded after the dialog, since groups may have been added there.
             _gruposLista = Repositorio<GrupoModel>().Listar();
-            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Select(s => s.Grupo)).ToList();
+            GruposListaSource.DataSource = _gruposLista.Except(_usuario.Grupos.Where(w => w.Acao != TipoAcao.Excluir).Select(s => s.Grupo)).ToList();
         }
 
         [ExcecaoAspect]
