@@ -409,13 +409,13 @@ namespace Cydebex.Siscam.Desktop.Views.Usuarios
             }
             else
             {
-                Invoke((Action)(() => criterios = Preencher(Session)));
+                Invoke((Action)(() => criterios = Preencher(session)));
                 criterios.AddOrder(Order.Asc("Nome"));
                 criterios.AddOrder(Order.Asc("Login"));
             }
             IEnumerable<UsuarioTransfer> lista = UsuarioTransfer.Listar(criterios);
             relatorio.SetDataSource(lista);
-            relatorio.Subreports["Permissoes"].SetDataSource(PermissaoTransfer.Listar(Session));
+            relatorio.Subreports["Permissoes"].SetDataSource(PermissaoTransfer.Listar(session));
             relatorio.SummaryInfo.ReportTitle = "Relatório de Usuários";
         }
 
