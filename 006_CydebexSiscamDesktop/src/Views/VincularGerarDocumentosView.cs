@@ -962,9 +962,9 @@ namespace Cydebex.Siscam.Desktop.Views
             if (NumeroTextBox.IsNullOrEmptyOrWhiteSpace())
                 throw new ValidacaoExcecao(TipoValidacaoExcecao.Preencher, NumeroTextBox);
 
-            // The year is required unless TipoDocumento omits it; the query below checks the flag
-            // of Lista[0].
-            if (AnoTextBox.IsNullOrEmptyOrWhiteSpace() && !TipoDocumento.Flags.OmitirAno)
+            // The year is required unless Lista[0] omits it; the query below checks the same
+            // flag.
+            if (AnoTextBox.IsNullOrEmptyOrWhiteSpace() && !_vinculo.Lista[0].Flags.OmitirAno)
                 throw new ValidacaoExcecao(TipoValidacaoExcecao.Preencher, AnoTextBox);
 
             char? complemento = null;
@@ -1142,6 +1142,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     width = newWidth;
                 }
             }
+            g.Dispose();
             senderComboBox.DropDownWidth = width;
         }
 
