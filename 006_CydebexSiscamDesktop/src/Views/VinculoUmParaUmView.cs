@@ -232,6 +232,12 @@ namespace Cydebex.Siscam.Desktop.Views
 			{
 				throw new ValidacaoExcecao(_tipoDocumentoVinculo.Dados.Pai.Descricao + " não encontrado(a)!", NumeroTextBox);
 			}
+			var documentoService = ServiceLocator.Get<DocumentoService>();
+			var repositorioPermissao = ServiceLocator.Get<IRepositorio<PermissaoDocumentoModel>>();
+			if (!documentoService.TemPermissaoAcesso(repositorioPermissao, Documento, Usuario))
+			{
+				throw new ValidacaoExcecao(_tipoDocumentoVinculo.Dados.Pai.Descricao + " não encontrado(a)!", NumeroTextBox);
+			}
 
 			// The found document is the Pai and the dialog's document the Filho. With ehPai false,
 			// DocumentoVinculado gets the reverse record, so its Pai is still the dialog's
