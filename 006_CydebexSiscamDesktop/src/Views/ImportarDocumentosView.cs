@@ -127,6 +127,8 @@ namespace Cydebex.Siscam.Desktop.Views
 						}));
 					}
 				});
+			// DoWork has read the whole batch before it returns, so the file is released here.
+			importador.Dispose();
 
 			ShowNotifyIconBalloonTip(ToolTipIcon.Info, string.Format("{0} documentos de um total de {1} importados.",
 				count, total));
