@@ -943,6 +943,121 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// Importar Documentos of a .csv batch, confirmed: a header with just the five required
+        /// columns imports the row's document, and the screen closes.
+        /// </summary>
+        [Fact]
+        public void ImportarDocumentosCsv_SoOsCamposRequeridos_LinhaImportada()
+        {
+            var sufixo = Apoio.Sufixo();
+            var tipo = TipoImportacao(sufixo);
+            var lote = LoteCsv(sufixo, "TipoDocumento;Numero;Ano;Data;Assunto", tipo.Descricao + ";13;2022;05/06/2022;Importada " + sufixo);
+
+            Assert.Null(ImportarCsv(lote));
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.Equal("Importada " + sufixo, documento.Assunto);
+                Assert.Equal(13, documento.Numero);
+            }
+        }
+
+        /// <summary>
+        /// Importar Documentos of a .csv batch whose row leaves Autoria empty, confirmed: the row's
+        /// classification and publish flag are saved with its document.
+        /// </summary>
+        [Fact]
+        public void ImportarDocumentosCsv_SemAutoria_ClassificacaoEPublicarGravados()
+        {
+            var sufixo = Apoio.Sufixo();
+            var tipo = TipoImportacao(sufixo);
+            var lote = LoteCsv(sufixo, "TipoDocumento;Numero;Ano;Data;Assunto;Autoria;Classificacao;Publicar",
+                tipo.Descricao + ";14;2022;05/06/2022;Importada " + sufixo + ";;Classe " + sufixo + ";S");
+
+            Assert.Null(ImportarCsv(lote));
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
+                Assert.True(documento.Publicar);
+                Assert.Equal(new[] { "Classe " + sufixo }, documento.Classificacoes.Select(s => s.Tipo.Descricao).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// A new type for an import, with the empty abbreviation the type editor saves.
+        /// </summary>
+        private TipoDocumentoModel TipoImportacao(string sufixo)
+        {
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var tipo = Apoio.NovoTipoDocumento(sl, "Lei " + sufixo);
+                tipo.Sigla = string.Empty;
+                uow.Salvar();
+                return tipo;
+            }
+        }
+
+        /// <summary>
+        /// A .csv batch of the given lines in a folder of its own.
+        /// </summary>
+        private static string LoteCsv(string sufixo, params string[] linhas)
+        {
+            var pasta = Path.Combine(Path.GetTempPath(), "importar-csv-" + sufixo);
+            Directory.CreateDirectory(pasta);
+            var lote = Path.Combine(pasta, "lote.csv");
+            File.WriteAllLines(lote, linhas);
+            return lote;
+        }
+
+        /// <summary>
+        /// Importar Documentos of the batch, confirmed: null when all is imported (the screen
+        /// closes itself), else the refusal's message.
+        /// </summary>
+        private string ImportarCsv(string lote)
+        {
+            string recusa = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<ImportarDocumentosView>(sl, TipoModulo.ImportarDocumentos) { Text = "Importar Documentos" };
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    switch (passo++)
+                    {
+                        case 0:
+                            ProgramaFixture.Controle<TextBoxEx>(formulario, "LoteTextBox").Text = lote;
+                            // A refusal is shown and thrown on: caught here, off the message loop.
+                            formulario.BeginInvoke(new Action(() =>
+                            {
+                                try
+                                {
+                                    ProgramaFixture.Controle<Button>(formulario, "ImportarButton").PerformClick();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }));
+                            return false;
+                        case 1:
+                            if (!Tipos.Tela.Responder("Yes")) passo--;
+                            return false;
+                        default:
+                            if (recusa == null) recusa = ProgramaFixture.FecharMensagem();
+                            return recusa != null || !formulario.Visible;
+                    }
+                });
+            }
+            return recusa;
+        }
+
+        /// <summary>
         /// Importar Documentos of a .txt batch whose row names a type no type has as description,
         /// plural or Sigla, confirmed: refused with the program's message, the first rows' types
         /// looked through on the way.
