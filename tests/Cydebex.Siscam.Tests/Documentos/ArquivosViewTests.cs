@@ -429,6 +429,53 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// Excluir Páginas of a document's PDF with a range typed with a semicolon: refused with a
+        /// message, and the window stays usable, so page 2 typed next gives a new file without it.
+        /// </summary>
+        [Fact]
+        public void ExcluirPaginas_IntervaloInvalidoRecusadoJanelaContinuaUsavel()
+        {
+            var sufixo = Apoio.Sufixo();
+            var documento = CriarDocumentoComArquivos(sufixo, Pdf("excluir-invalido-" + sufixo, "um", "dois", "três"));
+            string recusa = null;
+            var passo = 0;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Apoio.Entrar(sl);
+                ProgramaFixture.Executar(() => Operacoes(sl, ArquivoOperacoesView.Modo.PdfExcluir, documento, "Excluir Páginas"), formulario =>
+                {
+                    var intervalo = ProgramaFixture.Controle<TextBox>(formulario, "ExcluirPdfIntervaloPaginasTextBox");
+                    switch (passo++)
+                    {
+                        case 0:
+                            intervalo.Text = "2;3";
+                            ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick();
+                            return false;
+                        case 1:
+                            if ((recusa = ProgramaFixture.FecharMensagem()) == null) passo--;
+                            return false;
+                        case 2:
+                            if (Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                            {
+                                passo--;
+                                return false;
+                            }
+                            intervalo.Text = "2";
+                            ProgramaFixture.Controle<Button>(formulario, "OkButton").PerformClick();
+                            return false;
+                        default:
+                            return !formulario.Visible;
+                    }
+                });
+            }
+
+            Assert.NotNull(recusa);
+            var arquivos = PaginasDosArquivos(documento);
+            Assert.Equal(2, arquivos.Count);
+            Assert.Equal(new[] { "um", "três" }, arquivos[1]);
+        }
+
+        /// <summary>
         /// Incluir Páginas of a document's PDF from page 2, taken from another document of the type
         /// picked by number and year: a new file of the document holds page 1, the other's page,
         /// then page 2.
