@@ -54,7 +54,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         {
                             AtribuirFormulas(relatorio, s);
                             action(relatorio, view.Controle.Session, param);
-                            AposMontarRelatorio(relatorio);
+                            Invoke(new Action(() => AposMontarRelatorio(relatorio)));
                             // Margins are matched by substring of the report type name, so chart,
                             // envelope and label reports keep the margins from their own layout,
                             // and any new type whose name contains one of these words is skipped
@@ -112,7 +112,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     {
                         AtribuirFormulas(relatorio, s);
                         action(relatorio, view.Controle.Session, s.Get<IServiceLocator>(), param);
-                        AposMontarRelatorio(relatorio);
+                        Invoke(new Action(() => AposMontarRelatorio(relatorio)));
                         if (!typeof(T1).Name.Contains("Grafico")
                             && !typeof(T1).Name.Contains("Envelope")
                             && !typeof(T1).Name.Contains("EtiquetaProcesso")
