@@ -615,12 +615,13 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
 
         private void AssinaturaExcluirMenuItemClick(object sender, EventArgs e)
         {
-            // A signature added in this session is dropped from the field, while a stored one is
-            // marked Excluir. Either way the picture is cleared.
+            // A signature added in this session is dropped from the field and the model's files,
+            // while a stored one is marked Excluir. Either way the picture is cleared.
             if (_imagemAssinatura != null)
             {
                 if (_imagemAssinatura.Acao == TipoAcao.Incluir)
                 {
+                    _funcionario.Arquivos.Remove(_imagemAssinatura);
                     _imagemAssinatura = null;
                 }
                 else
