@@ -299,6 +299,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             if (SexoComboBox.SelectedIndex > 0)
                 criteria.Add(Restrictions.Eq("Sexo", SexoComboBox.SelectedItem.ToString()[0]));
 
+            if (!ObservacoesTextBox.IsNullOrEmptyOrWhiteSpace())
+                criteria.Add(RestrictionsEx.AdvancedLike("Observacoes", ObservacoesTextBox.Text));
+
             // With both birth dates set, the filter is an inclusive range on pd.Nascimento,
             // swapped when entered backwards, so 31/12/1980 and 01/01/1970 become Between
             // 01/01/1970 and 31/12/1980. With only one date set, it is an exact match on that date
