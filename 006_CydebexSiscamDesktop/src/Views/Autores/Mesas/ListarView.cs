@@ -192,6 +192,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Mesas
 			if (!NomeTextBox.IsNullOrEmptyOrWhiteSpace())
 				criterio.Add(RestrictionsEx.AdvancedLike("Nome", NomeTextBox.Text));
 
+			if (!DataInicialTextBox.IsNullOrEmpty())
+				criterio.Add(Restrictions.Ge("DataCriacaoEleicao", DataInicialTextBox.Date));
+
+			if (!DataFinalTextBox.IsNullOrEmpty())
+				criterio.Add(Restrictions.Lt("DataCriacaoEleicao", DataFinalTextBox.Date.AddDays(1)));
+
 			// Index 0 means no filter, 1 means true and 2 means false. For example, choosing
 			// "Desativados" (index 2) in AtivoComboBox adds Ativo = false.
 			if (PublicadoComboBox.SelectedIndex > 0)
