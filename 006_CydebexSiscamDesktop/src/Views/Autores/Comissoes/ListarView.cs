@@ -171,6 +171,12 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Comissoes
             if (!NomeTextBox.IsNullOrEmptyOrWhiteSpace())
                 consulta.Add(RestrictionsEx.AdvancedLike("Nome", NomeTextBox.Text));
 
+            if (!DataInicialTextBox.IsNullOrEmpty())
+                consulta.Add(Restrictions.Ge("DataCriacaoEleicao", DataInicialTextBox.Date));
+
+            if (!DataFinalTextBox.IsNullOrEmpty())
+                consulta.Add(Restrictions.Lt("DataCriacaoEleicao", DataFinalTextBox.Date.AddDays(1)));
+
             // A null status or an Id of 0 or less adds no status filter.
             if (situacao != null && situacao.Id > 0)
                 consulta.Add(Restrictions.Eq("Situacao.Id", situacao.Id));
