@@ -214,6 +214,16 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
                 criteria.Add(RestrictionsEx.AdvancedLike(L<ComposicaoModel>.Property(x => x.Nome), this.NomeTextBox.Text));
             }
 
+            if (!this.DataInicialTextBox.IsNullOrEmpty())
+            {
+                criteria.Add(Restrictions.Ge(L<ComposicaoModel>.Property(x => x.DataCriacaoEleicao), this.DataInicialTextBox.Date));
+            }
+
+            if (!this.DataFinalTextBox.IsNullOrEmpty())
+            {
+                criteria.Add(Restrictions.Lt(L<ComposicaoModel>.Property(x => x.DataCriacaoEleicao), this.DataFinalTextBox.Date.AddDays(1)));
+            }
+
             if (!this.ObservacoesTextBox.IsNullOrEmptyOrWhiteSpace())
             {
                 criteria.Add(RestrictionsEx.AdvancedLike(L<ComposicaoModel>.Property(x => x.Observacoes), this.ObservacoesTextBox.Text));
