@@ -7,6 +7,7 @@ using System;
 using Autofac;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
@@ -451,6 +452,51 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(new DateTime(2025, 2, 1), membro.DataInicio);
         }
 
+        /// <summary>
+        /// The user's preference that keeps a registration window open after an insert, cleared
+        /// for the next record.
+        /// </summary>
+        private static void ManterJanelaAberta(BaseView view)
+        {
+            var configuracao = typeof(BaseView).GetProperty("UsuarioConfiguracao", BindingFlags.NonPublic | BindingFlags.Instance);
+            ((BaseView.UsrConfiguracao)configuracao.GetValue(view)).FecharJanelaCadastrar = false;
+        }
+
+        [Fact]
+        public void ComissoesPermanentes_CadastrarDuasNaMesmaJanela_ObservacoesDaPrimeiraNaoPassamParaASegunda()
+        {
+            var vereador = NovoVereador(NovoPartido());
+            var cargo = NovoCargo(TipoAutor.ComissaoPermanente);
+            var situacao = new TipoModel { Tipo = Tipo.SituacaoComissao, Descricao = Nome("EM FUNCIONAMENTO"), Descricoes = "EM FUNCIONAMENTO", Ativo = true };
+            Gravar(situacao);
+            var nomes = new[] { Nome("COMISSAO DE FINANCAS"), Nome("COMISSAO DE OBRAS") };
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Comissoes.CadastrarView>(sl, TipoModulo.ComissoesPermanentesCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        ManterJanelaAberta(f.Controle);
+                        foreach (var nome in nomes)
+                        {
+                            Tela.Controle<TextBox>(f, "SiglaTextBox").Text = "CF";
+                            Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                            Tela.Controle<ComboBox>(f, "SituacaoComboBox").SelectedValue = situacao.Id;
+                            Tela.Controle<DateTextBox>(f, "DataCriacaoTextBox").Date = new DateTime(2025, 2, 1);
+                            Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").Date = new DateTime(2026, 12, 31);
+                            if (nome == nomes[0]) Tela.Controle<TextBox>(f, "ObservacoesTextBox").Text = "Instalada em sessao solene";
+                            IncluirMembro(f, vereador, cargo);
+                            Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        }
+                        return true;
+                    });
+            }
+
+            var observacoes = nomes.Select(nome => Ler(s => s.Query<ComissaoModel>().Single(w => w.Nome == nome).Observacoes)).ToArray();
+            Assert.Equal("Instalada em sessao solene", observacoes[0]);
+            Assert.True(string.IsNullOrEmpty(observacoes[1]));
+        }
+
         [Fact]
         public void Correspondentes_CadastrarEntidade_GravaTelefoneEContatoDaJanelaDeContato()
         {
@@ -687,6 +733,33 @@ namespace Cydebex.Siscam.Tests.Autores
         }
 
         [Fact]
+        public void Funcionarios_CadastrarDoisNaMesmaJanela_GravaOsDois()
+        {
+            var orgao = new AutorModel(TipoAutor.OrgaoInterno, Nome("SECRETARIA GERAL"));
+            Gravar(orgao);
+            var nomes = new[] { Nome("MARIA SERVIDORA"), Nome("JOSE SERVIDOR") };
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Funcionarios.CadastrarView>(sl, TipoModulo.FuncionariosCadastro, v => v.Carregar(),
+                    f =>
+                    {
+                        ManterJanelaAberta(f.Controle);
+                        foreach (var nome in nomes)
+                        {
+                            Tela.Controle<TextBox>(f, "NomeTextBox").Text = nome;
+                            Tela.Controle<ComboBox>(f, "OrgaoInternoComboBox").SelectedValue = orgao.Id;
+                            Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        }
+                        return true;
+                    });
+            }
+
+            var gravados = Ler(s => s.Query<FuncionarioModel>().Where(w => nomes.Contains(w.Nome)).Select(x => x.OrgaoInterno.Id).ToList());
+            Assert.Equal(new[] { orgao.Id, orgao.Id }, gravados);
+        }
+
+        [Fact]
         public void AutoresLote_Desativar_GravaEmCadaAutor()
         {
             var partido = NovoPartido();
@@ -725,6 +798,32 @@ namespace Cydebex.Siscam.Tests.Autores
                     f =>
                     {
                         Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                        Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                        listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((IEntidade)r.DataBoundItem.GetType().GetField("Dados").GetValue(r.DataBoundItem)).Id).ToArray();
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { vereador.Id }, listados);
+        }
+
+        [Fact]
+        public void Vereadores_PesquisarPorAniversario_ListaQuemFazAnosNoIntervalo()
+        {
+            var vereador = new PoliticoModel(TipoAutor.Vereador, Nome("VEREADOR")) { Partido = NovoPartido(), Ativo = true };
+            vereador.Dados.Nascimento = new DateTime(1980, 3, 25);
+            Gravar(vereador);
+            var listados = new long[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
+                        Tela.Controle<DateTextBox>(f, "AniversarioInicialTextBox").Date = new DateTime(2025, 3, 10);
+                        Tela.Controle<DateTextBox>(f, "AniversarioFinalTextBox").Date = new DateTime(2025, 4, 20);
                         Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
                         listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
                             .Select(r => ((IEntidade)r.DataBoundItem.GetType().GetField("Dados").GetValue(r.DataBoundItem)).Id).ToArray();
