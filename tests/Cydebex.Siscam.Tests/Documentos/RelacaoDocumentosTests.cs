@@ -10,6 +10,7 @@ using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Controls.CheckBoxComboBox;
+using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views;
 using Cydebex.Siscam.Relatorios;
 using Cydebex.Siscam.Tests.Desktop;
@@ -86,6 +87,58 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(1, listados);
             Assert.Contains("Calçamento " + sufixo, texto);
             Assert.DoesNotContain("Iluminação " + sufixo, texto);
+        }
+
+        /// <summary>
+        /// The notes filter of the document relation: of the type's two documents, only the one
+        /// whose notes hold the typed text is listed.
+        /// </summary>
+        [Fact]
+        public void RelacaoDocumentos_Observacoes_ListaSoODocumentoComAsObservacoes()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tipo = NovoTipoPermitido(sufixo, out vinculo);
+            var listados = new string[0];
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                using (var uow = sl.Get<UnidadeTrabalho>())
+                {
+                    Apoio.Entrar(sl);
+                    var documento = sl.Get<ISession>().Query<DocumentoModel>().Single(w => w.Assunto == "Calçamento " + sufixo);
+                    documento.Observacoes = "Urgente " + sufixo;
+                    sl.Get<DocumentoService>().Salvar(documento);
+                    uow.Salvar();
+                }
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<RelacaoDocumentosView>(sl, TipoModulo.RelacaoDocumentos) { Text = "Relação de Documentos" };
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var relacao = (RelacaoDocumentosView) formulario.Controls[0];
+                        var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(relacao, "DocumentoCheckBoxComboBox");
+                        tipos.UncheckAll();
+                        tipos.CheckBoxItems.Single(s => s.Text == tipo.Descricao).Checked = true;
+                        CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "ObservacoesTextBox").Text = "Urgente " + sufixo;
+                        CadastroDocumentoTests.Campo<SplitButton>(relacao, "PesquisarSplitButton").PerformClick();
+                        listados = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((ProcessoViewModel) r.DataBoundItem).Dados.Assunto).ToArray();
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Equal(new[] { "Calçamento " + sufixo }, listados);
         }
 
         /// <summary>
