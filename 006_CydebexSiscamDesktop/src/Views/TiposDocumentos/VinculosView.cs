@@ -61,8 +61,8 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
         }
 
         /// <summary>
-        /// Ordem takes the current row count, so the new link goes after the existing ones: with
-        /// three links ordered 0 to 2, the new one gets 3.
+        /// Ordem takes one past the highest Ordem listed, so the new link goes after the existing
+        /// ones: with three links ordered 0 to 2, the new one gets 3.
         /// </summary>
         [TransacaoAspect]
         protected virtual bool Incluir(TipoDocumentoModel filho)
@@ -79,7 +79,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos
                         Filho = filho,
                         Flags = {OmitirPesquisa = OmitirPesquisaCheckBox.Checked}
                     },
-                Ordem = VinculosViewSource.Count
+                Ordem = VinculosViewSource.List.Cast<TipoDocumentoVinculoViewModel>().Select(s => s.Dados.Ordem).DefaultIfEmpty(-1).Max() + 1
             };
             // Sets the back reference so the data object and its link point to each other before
             // saving.
