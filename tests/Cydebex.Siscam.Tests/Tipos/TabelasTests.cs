@@ -155,6 +155,38 @@ namespace Cydebex.Siscam.Tests.Tipos
         }
 
         [Fact]
+        public void ResultadoTramitacao_IncluirTextoContidoEmOutroResultado_LigaUmResultadoNovo()
+        {
+            var descricao = "Deferido " + Marca();
+            var tipo = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Parecer " + Marca() };
+            tipo.Descricoes = tipo.Descricao;
+            var objetivo = new TipoPorAutorModel { Tipo = tipo, TipoAutor = TipoAutor.Prefeito };
+            var emParte = new TipoModel { Tipo = Tipo.TramitacaoResultado, Descricao = descricao + " em parte", Descricoes = descricao + " em parte" };
+            Tela.Gravar(_programa, session =>
+            {
+                session.Save(tipo);
+                session.Save(objetivo);
+                session.Save(emParte);
+            });
+
+            Executar<ResultadoTramitacaoView>(TipoModulo.ResultadoTramitacao, formulario =>
+            {
+                var autor = Tela.Controle<ComboBox>(formulario, "TipoAutorComboBox");
+                Tipos.Tela.Escolher<TipoAutorDescricao>(autor, f => f.Tipo == TipoAutor.Prefeito);
+                var objetivos = Tela.Controle<ComboBox>(formulario, "ObjetivoComboBox");
+                Tipos.Tela.Escolher<global::Cydebex.Siscam.Desktop.Models.TipoPorAutorListaViewModel>(objetivos, f => f.Dados.Id == objetivo.Id);
+                Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = descricao;
+                Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
+            });
+
+            using (var session = Tela.Sessao(_programa))
+            {
+                var ligacao = session.Query<SubTipoPorAutorModel>().Single(w => w.TipoPorAutor.Id == objetivo.Id);
+                Assert.Equal(descricao, ligacao.Tipo.Descricao);
+            }
+        }
+
+        [Fact]
         public void Recesso_Incluir_GravaOPeriodo()
         {
             var inicio = new DateTime(2031, 7, 1).AddDays(new Random().Next(300));
