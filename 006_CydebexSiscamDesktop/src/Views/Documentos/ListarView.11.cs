@@ -136,7 +136,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 DocumentosViewSource.PositionChanged += DocumentosViewSourceChanged;
                 foreach (var atual in Orders)
                 {
-                    atual.Coluna = atual.Coluna.Replace("1", "");
+                    atual.Coluna = atual.Coluna.EndsWith("1") ? atual.Coluna.Substring(0, atual.Coluna.Length - 1) : atual.Coluna;
                 }
             }
             // Both sort indicators and toolbar accessibility are refreshed after every switch.
