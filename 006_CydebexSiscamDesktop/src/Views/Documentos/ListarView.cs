@@ -201,7 +201,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var item = new ToolStripMenuItem(name)
                 {
                     CheckOnClick = true,
-                    Checked = consultaConfiguracao.ExtensoesImpressao == "" || consultaConfiguracao.ExtensoesImpressao.Contains(extension),
+                    Checked = consultaConfiguracao.ExtensoesImpressao == "" || consultaConfiguracao.ExtensoesImpressao.Split(';').Contains(extension),
                     Tag = extension,
                     ImageScaling = ToolStripItemImageScaling.None
                 };
