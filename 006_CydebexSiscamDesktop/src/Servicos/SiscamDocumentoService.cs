@@ -661,6 +661,9 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 // count of 1.
                 pd.PrinterSettings.Copies = 1;
                 combined.Print(pd.PrinterSettings);
+                combined.Dispose();
+                foreach (var bitmap in distinct.Distinct())
+                    bitmap.Dispose();
             }
             else
             {
