@@ -976,6 +976,104 @@ namespace Cydebex.Siscam.Tests.Documentos
         }
 
         /// <summary>
+        /// The shipping batch opened for a sending document already in a batch (additional number,
+        /// year and date set) shows the batch's date, and Emitir keeps that date on the document
+        /// rather than stamping the document's own date over it.
+        /// </summary>
+        [Fact]
+        public void LoteEnvio_DataAdicionalDoDocumentoMantida()
+        {
+            var sufixo = Apoio.Sufixo();
+            var ano = DateTime.Today.Year;
+            var dataLote = new DateTime(ano, 2, 3);
+            TipoDocumentoModel tipoOficio, tipoAutografo;
+            TipoDocumentoVinculoModel normal;
+            DocumentoModel oficio, autografo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                tipoOficio = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                tipoOficio.TipoNumeracaoAdicional = tipoOficio.TipoNumeracao;
+                tipoAutografo = Apoio.NovoTipoDocumento(sl, "Autógrafo " + sufixo);
+                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.LoteEnvio, TipoDocumento = tipoAutografo, Entidade = usuario });
+                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
+                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
+                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
+                // The ofício of 8 January went out in batch 1 of 3 February.
+                oficio = new DocumentoModel(tipoOficio, 1, new DateTime(ano, 1, 8)) { Assunto = "Envio " + sufixo, NumeroAdicional = 1, AnoAdicional = ano, DataAdicional = dataLote };
+                autografo = new DocumentoModel(tipoAutografo, 2, new DateTime(ano, 1, 8)) { Assunto = "Lei " + sufixo };
+                foreach (var documento in new[] { oficio, autografo })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            DateTime? mostrada = null;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.TipoDocumentoVinculoNormal;
+            configuracao.TipoDocumentoVinculoNormal = normal;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    Passos(() => Apoio.AbrirLista(sl, tipoOficio),
+                    f =>
+                    {
+                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
+                        Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
+                        Tela.Item(f, "AcoesTramitacoesLoteToolMenuItem").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        var lote = Tela.Aberto<LoteEnvioView>();
+                        if (lote == null) return false;
+                        mostrada = Tela.Controle<DateTextBox>(lote, "DataTextBox").Date;
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioNumeroTextBox").Text = "1";
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioAnoTextBox").Text = ano.ToString();
+                        Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(lote, "DocumentosComboBox"), w => w.Texto == tipoAutografo.Descricao);
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "2";
+                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoAnoTextBox").Text = ano.ToString();
+                        Tela.Item(lote, "AcoesIncluirToolButton").PerformClick();
+                        Tela.Controle<Button>(lote, "EmitirButton").PerformClick();
+                        return true;
+                    },
+                    f =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var relatorio = Tela.Aberto<RelatorioView>();
+                        if (relatorio == null) return false;
+                        relatorio.BeginInvoke((Action)relatorio.Close);
+                        return true;
+                    },
+                    f =>
+                    {
+                        if (Tela.Aberto<RelatorioView>() != null) return false;
+                        Tela.Aberto<LoteEnvioView>().Close();
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.TipoDocumentoVinculoNormal = anterior;
+            }
+
+            Assert.Equal(dataLote, mostrada);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var enviado = session.Get<DocumentoModel>(oficio.Id);
+                Assert.Equal(1, enviado.NumeroAdicional);
+                Assert.Equal(dataLote, enviado.DataAdicional);
+            }
+        }
+
+        /// <summary>
         /// A document whose file waits for the signatures of two councillors (Ana, Bia), its
         /// subject holding sufixo; gives the councillors.
         /// </summary>

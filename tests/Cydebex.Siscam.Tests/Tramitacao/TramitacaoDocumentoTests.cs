@@ -1189,5 +1189,68 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                 Assert.Equal(DateTime.Today, session.Get<TramitacaoModel>(tramite.Id).Resposta.Data);
             }
         }
+
+        /// <summary>
+        /// The deadline control searched by the recipient's type while sorted by sender and
+        /// recipient lists the open routing, as either choice alone does.
+        /// </summary>
+        [Fact]
+        public void ControlePrazos_TipoDestinatarioOrdenadoPorRemetenteDestinatarioLista()
+        {
+            var sufixo = Apoio.Sufixo();
+            GrupoUsuarioModel vinculo;
+            var tramite = NovoTramite(sufixo, DateTime.Today.AddDays(2), out vinculo);
+            var listados = -1;
+            string mensagem = null;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        var formulario = new Formulario<ControlePrazosView>(sl, TipoModulo.ControlePrazos) { Text = "Controle de Prazos" };
+                        formulario.Controle.Carregar();
+                        return formulario;
+                    }, formulario =>
+                    {
+                        // A failed search's message box, closed so that its click returns.
+                        var caixa = ProgramaFixture.FecharMensagem();
+                        if (caixa != null)
+                        {
+                            mensagem = caixa;
+                            return false;
+                        }
+                        var prazos = (ControlePrazosView) formulario.Controls[0];
+                        var ordens = (System.Collections.Generic.List<Ordernacao>) typeof(ControlePrazosView).GetField("Orders", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(prazos);
+                        try
+                        {
+                            var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(prazos, "DocumentoCheckBoxComboBox");
+                            tipos.UncheckAll();
+                            tipos.CheckBoxItems.Single(s => s.Text == tramite.Documento.TipoDocumento.Descricao).Checked = true;
+                            CadastroDocumentoTests.Campo<TextBoxEx>(prazos, "ComplementoTextBox").Text = "Informar " + sufixo;
+                            CadastroDocumentoTests.Campo<AutorControl>(prazos, "DestinatarioAutorControl").TipoAutor = TipoAutor.OrgaoInterno;
+                            if (!ordens.Any(o => o.Campo == "RemetenteDestinatario"))
+                                ordens.Add(new Ordernacao { Campo = "RemetenteDestinatario", Coluna = "remetenteDestinatarioDataGridViewTextBoxColumn", Ordem = SortOrder.Ascending });
+                            CadastroDocumentoTests.Campo<SplitButton>(prazos, "PesquisarSplitButton").PerformClick();
+                            listados = CadastroDocumentoTests.Campo<DataGridView>(prazos, "ListaGridView").Rows.Count;
+                        }
+                        finally
+                        {
+                            // The sort is saved with the user's settings when the window closes.
+                            ordens.RemoveAll(o => o.Campo == "RemetenteDestinatario");
+                        }
+                        return true;
+                    });
+                }
+            }
+            finally
+            {
+                Sair(vinculo);
+            }
+
+            Assert.Null(mensagem);
+            Assert.Equal(1, listados);
+        }
     }
 }
