@@ -703,6 +703,28 @@ namespace Cydebex.Siscam.Tests.Caixas
         [Fact]
         public void Caixa_ArquivoDoComputadorEExportado_MesmoConteudo()
         {
+            var conteudo = ExportarArquivoDaCaixa(null);
+            Assert.Equal(conteudo.Item1, conteudo.Item2);
+        }
+
+        /// <summary>
+        /// Exporting a box's file onto a file that already exists, the save dialog's question to
+        /// replace it answered Yes: the chosen file then holds the exported content.
+        /// </summary>
+        [Fact]
+        public void Caixa_ArquivoExportadoSobreArquivoExistente_SubstituiOConteudo()
+        {
+            var conteudo = ExportarArquivoDaCaixa("Versao anterior");
+            Assert.Equal(conteudo.Item1, conteudo.Item2);
+        }
+
+        /// <summary>
+        /// Adds a file from the computer in a new box's files window, opened from the box list,
+        /// and exports it to a file that holds <paramref name="anterior"/> beforehand (no file when
+        /// null). Gives the added file's content and the exported file's content.
+        /// </summary>
+        private Tuple<string, string> ExportarArquivoDaCaixa(string anterior)
+        {
             var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
             var ano = AnoLivre();
             Tela.Gravar(_programa, session =>
@@ -714,6 +736,10 @@ namespace Cydebex.Siscam.Tests.Caixas
             var origem = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "inventario-" + marca + ".txt");
             var destino = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exportado-" + marca + ".txt");
             System.IO.File.WriteAllText(origem, "Inventario da caixa " + marca);
+            if (anterior != null)
+            {
+                System.IO.File.WriteAllText(destino, anterior);
+            }
             var passo = 0;
             using (var sl = Tela.Entrar(_programa))
             {
@@ -754,82 +780,9 @@ namespace Cydebex.Siscam.Tests.Caixas
                             if (Usuarios.Tela.EscolherArquivo(destino)) passo = 5;
                             return false;
                         case 5:
-                            if (!System.IO.File.Exists(destino)) return false;
-                            arquivos.Close();
-                            passo = 6;
-                            return false;
-                        default:
-                            return true;
-                    }
-                });
-            }
-
-            Assert.Equal("Inventario da caixa " + marca, System.IO.File.ReadAllText(destino));
-            System.IO.File.Delete(origem);
-            System.IO.File.Delete(destino);
-        }
-
-        /// <summary>
-        /// Exporting a box's file onto a file that already exists, the save dialog's question to
-        /// replace it answered Yes: the chosen file then holds the exported content.
-        /// </summary>
-        [Fact]
-        public void Caixa_ArquivoExportadoSobreArquivoExistente_SubstituiOConteudo()
-        {
-            var marca = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var ano = AnoLivre();
-            Tela.Gravar(_programa, session =>
-            {
-                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + marca, Descricoes = "Arquivo " + marca };
-                session.Save(localizacao);
-                session.Save(new CaixaModel { Numero = 1, Ano = ano, Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Inventario " + marca });
-            });
-            var origem = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "inventario-" + marca + ".txt");
-            var destino = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exportado-" + marca + ".txt");
-            System.IO.File.WriteAllText(origem, "Inventario da caixa " + marca);
-            System.IO.File.WriteAllText(destino, "Versao anterior");
-            var passo = 0;
-            using (var sl = Tela.Entrar(_programa))
-            {
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = Tela.Abrir<CaixasListarView>(sl, TipoModulo.CaixasLista);
-                    formulario.Controle.Carregar();
-                    return formulario;
-                }, formulario =>
-                {
-                    var arquivos = Tela.Aberto<CaixasArquivosView>();
-                    switch (passo)
-                    {
-                        case 0:
-                            Tela.Controle<TextBox>(formulario, "AnoInicialTextBox").Text = ano.ToString();
-                            Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
-                            Tela.Item(formulario, "AcoesCaixasToolButton").PerformClick();
-                            passo = 1;
-                            return false;
-                        case 1:
-                            if (arquivos == null) return false;
-                            passo = 2;
-                            formulario.BeginInvoke((Action)(() => ((ToolStripSplitButton)Tela.Item(arquivos, "AcoesIncluirToolButton")).PerformButtonClick()));
-                            return false;
-                        case 2:
-                            if (Usuarios.Tela.EscolherArquivo(origem)) passo = 3;
-                            return false;
-                        case 3:
-                            var grade = Tela.Controle<DataGridView>(arquivos, "ListaGridView");
-                            if (grade.Rows.Count == 0) return false;
-                            grade.CurrentCell = grade.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                            grade.Rows[0].Selected = true;
-                            passo = 4;
-                            formulario.BeginInvoke((Action)(() => Tela.Item(arquivos, "AcoesExportarToolButton").PerformClick()));
-                            return false;
-                        case 4:
-                            if (Usuarios.Tela.EscolherArquivo(destino)) passo = 5;
-                            return false;
-                        case 5:
-                            // The save dialog asks whether to replace the existing file (Mono's: OK or
-                            // Cancel).
-                            if (Tela.Responder("OK")) passo = 6;
+                            // Over an existing file the save dialog asks whether to replace it
+                            // (Mono's: OK or Cancel); else the export makes the file.
+                            if (anterior != null ? Tela.Responder("OK") : System.IO.File.Exists(destino)) passo = 6;
                             return false;
                         case 6:
                         case 7:
@@ -850,7 +803,7 @@ namespace Cydebex.Siscam.Tests.Caixas
             var exportado = System.IO.File.ReadAllText(destino);
             System.IO.File.Delete(origem);
             System.IO.File.Delete(destino);
-            Assert.Equal("Inventario da caixa " + marca, exportado);
+            return Tuple.Create("Inventario da caixa " + marca, exportado);
         }
 
         /// <summary>
