@@ -786,10 +786,17 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.True(desativados());
         }
 
+        /// <summary>
+        /// The councillors' list searched by name lists only that councillor, and again with a
+        /// birthday range that holds his birthday.
+        /// </summary>
         [Fact]
-        public void Vereadores_PesquisarPorNome_ListaSoOVereador()
+        public void Vereadores_PesquisarPorNomeEAniversario_ListaSoOVereador()
         {
-            var vereador = NovoVereador(NovoPartido());
+            var vereador = new PoliticoModel(TipoAutor.Vereador, Nome("VEREADOR")) { Partido = NovoPartido(), Ativo = true };
+            vereador.Dados.Nascimento = new DateTime(1980, 3, 25);
+            Gravar(vereador);
+            var porNome = new long[0];
             var listados = new long[0];
             using (var sl = _programa.NovoEscopo())
             {
@@ -799,29 +806,8 @@ namespace Cydebex.Siscam.Tests.Autores
                     {
                         Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
                         Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
-                        listados = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                        porNome = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
                             .Select(r => ((IEntidade)r.DataBoundItem.GetType().GetField("Dados").GetValue(r.DataBoundItem)).Id).ToArray();
-                        return true;
-                    });
-            }
-
-            Assert.Equal(new[] { vereador.Id }, listados);
-        }
-
-        [Fact]
-        public void Vereadores_PesquisarPorAniversario_ListaQuemFazAnosNoIntervalo()
-        {
-            var vereador = new PoliticoModel(TipoAutor.Vereador, Nome("VEREADOR")) { Partido = NovoPartido(), Ativo = true };
-            vereador.Dados.Nascimento = new DateTime(1980, 3, 25);
-            Gravar(vereador);
-            var listados = new long[0];
-            using (var sl = _programa.NovoEscopo())
-            {
-                Tela.Entrar(sl);
-                Tela.Executar<Politicos.ListarView>(sl, TipoModulo.VereadoresLista, v => v.Carregar(),
-                    f =>
-                    {
-                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = vereador.Nome;
                         Tela.Controle<DateTextBox>(f, "AniversarioInicialTextBox").Date = new DateTime(2025, 3, 10);
                         Tela.Controle<DateTextBox>(f, "AniversarioFinalTextBox").Date = new DateTime(2025, 4, 20);
                         Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
@@ -831,6 +817,7 @@ namespace Cydebex.Siscam.Tests.Autores
                     });
             }
 
+            Assert.Equal(new[] { vereador.Id }, porNome);
             Assert.Equal(new[] { vereador.Id }, listados);
         }
 

@@ -1000,7 +1000,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             var tipo = TipoImportacao(sufixo);
             var lote = LoteCsv(sufixo, "TipoDocumento;Numero;Ano;Data;Assunto", tipo.Descricao + ";13;2022;05/06/2022;Importada " + sufixo);
 
-            Assert.Null(ImportarCsv(lote));
+            Assert.Null(Importar(lote));
             using (var session = _programa.Banco.SessionFactory.OpenSession())
             {
                 var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
@@ -1021,7 +1021,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             var lote = LoteCsv(sufixo, "TipoDocumento;Numero;Ano;Data;Assunto;Autoria;Classificacao;Publicar",
                 tipo.Descricao + ";14;2022;05/06/2022;Importada " + sufixo + ";;Classe " + sufixo + ";S");
 
-            Assert.Null(ImportarCsv(lote));
+            Assert.Null(Importar(lote));
             using (var session = _programa.Banco.SessionFactory.OpenSession())
             {
                 var documento = session.Query<DocumentoModel>().Single(w => w.TipoDocumento.Id == tipo.Id);
@@ -1062,10 +1062,11 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// Importar Documentos of the batch, confirmed: null when all is imported (the screen
         /// closes itself), else the refusal's message.
         /// </summary>
-        private string ImportarCsv(string lote)
+        private string Importar(string lote)
         {
             string recusa = null;
             var passo = 0;
+            var clicado = false;
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
@@ -1080,7 +1081,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                     {
                         case 0:
                             ProgramaFixture.Controle<TextBoxEx>(formulario, "LoteTextBox").Text = lote;
-                            // A refusal is shown and thrown on: caught here, off the message loop.
+                            // A .csv batch's refusal is shown and thrown on: caught here, off the message loop.
                             formulario.BeginInvoke(new Action(() =>
                             {
                                 try
@@ -1090,14 +1091,17 @@ namespace Cydebex.Siscam.Tests.Documentos
                                 catch (Exception)
                                 {
                                 }
+                                clicado = true;
                             }));
                             return false;
                         case 1:
                             if (!Tipos.Tela.Responder("Yes")) passo--;
                             return false;
                         default:
-                            if (recusa == null) recusa = ProgramaFixture.FecharMensagem();
-                            return recusa != null || !formulario.Visible;
+                            // The message read once its box is up; done when the click is over.
+                            if (recusa == null && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
+                                recusa = ProgramaFixture.FecharMensagem();
+                            return clicado || !formulario.Visible;
                     }
                 });
             }
@@ -1128,42 +1132,10 @@ namespace Cydebex.Siscam.Tests.Documentos
                     .AddScalar("Id", NHibernate.NHibernateUtil.Int64).List<long>();
                 if (semSigla.Any()) session.CreateSQLQuery("update TipoDocumento set Sigla = '' where Id in (:ids)").SetParameterList("ids", semSigla).ExecuteUpdate();
             });
-            string recusa = null;
-            var passo = 0;
-            var importado = false;
+            string recusa;
             try
             {
-                using (var sl = _programa.NovoEscopo())
-                {
-                    Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<ImportarDocumentosView>(sl, TipoModulo.ImportarDocumentos) { Text = "Importar Documentos" };
-                        formulario.Controle.Carregar();
-                        return formulario;
-                    }, formulario =>
-                    {
-                        switch (passo++)
-                        {
-                            case 0:
-                                ProgramaFixture.Controle<TextBoxEx>(formulario, "LoteTextBox").Text = lote;
-                                formulario.BeginInvoke(new Action(() =>
-                                {
-                                    ProgramaFixture.Controle<Button>(formulario, "ImportarButton").PerformClick();
-                                    importado = true;
-                                }));
-                                return false;
-                            case 1:
-                                if (!Tipos.Tela.Responder("Yes")) passo--;
-                                return false;
-                            default:
-                                // The message read once its box is up; done when the click is over.
-                                if (recusa == null && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
-                                    recusa = ProgramaFixture.FecharMensagem();
-                                return importado;
-                        }
-                    });
-                }
+                recusa = Importar(lote);
             }
             finally
             {

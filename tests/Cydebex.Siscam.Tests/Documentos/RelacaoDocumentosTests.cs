@@ -34,7 +34,8 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// The document relation, as the menu opens it, offers the types the user's groups may use:
         /// with none checked the search is refused; with the type checked and a subject the document
         /// is listed, and the summary report (its joins of authors, boxes, discussion and voting)
-        /// shows it.
+        /// shows it; by the notes filter, of the type's two documents only the one whose notes hold
+        /// the typed text is listed.
         /// </summary>
         [Fact]
         public void RelacaoDocumentos_SemTipoRecusadaComTipoListaERelacaoResumida()
@@ -45,8 +46,18 @@ namespace Cydebex.Siscam.Tests.Documentos
             ValidacaoExcecao recusa = null;
             var listados = 0;
             string texto = null;
+            var comObservacoes = new string[0];
             try
             {
+                using (var sl = _programa.NovoEscopo())
+                using (var uow = sl.Get<UnidadeTrabalho>())
+                {
+                    Apoio.Entrar(sl);
+                    var documento = sl.Get<ISession>().Query<DocumentoModel>().Single(w => w.Assunto == "Calçamento " + sufixo);
+                    documento.Observacoes = "Urgente " + sufixo;
+                    sl.Get<DocumentoService>().Salvar(documento);
+                    uow.Salvar();
+                }
                 using (var sl = _programa.NovoEscopo())
                 {
                     Apoio.Entrar(sl);
@@ -74,6 +85,11 @@ namespace Cydebex.Siscam.Tests.Documentos
                         relatorio.ExportToDisk(ExportFormatType.Text, arquivo);
                         texto = File.ReadAllText(arquivo);
                         File.Delete(arquivo);
+                        CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "AssuntoTextBox").Text = "";
+                        CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "ObservacoesTextBox").Text = "Urgente " + sufixo;
+                        pesquisar.PerformClick();
+                        comObservacoes = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ((ProcessoViewModel) r.DataBoundItem).Dados.Assunto).ToArray();
                         return true;
                     });
                 }
@@ -87,58 +103,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(1, listados);
             Assert.Contains("Calçamento " + sufixo, texto);
             Assert.DoesNotContain("Iluminação " + sufixo, texto);
-        }
-
-        /// <summary>
-        /// The notes filter of the document relation: of the type's two documents, only the one
-        /// whose notes hold the typed text is listed.
-        /// </summary>
-        [Fact]
-        public void RelacaoDocumentos_Observacoes_ListaSoODocumentoComAsObservacoes()
-        {
-            var sufixo = Apoio.Sufixo();
-            GrupoUsuarioModel vinculo;
-            var tipo = NovoTipoPermitido(sufixo, out vinculo);
-            var listados = new string[0];
-            try
-            {
-                using (var sl = _programa.NovoEscopo())
-                using (var uow = sl.Get<UnidadeTrabalho>())
-                {
-                    Apoio.Entrar(sl);
-                    var documento = sl.Get<ISession>().Query<DocumentoModel>().Single(w => w.Assunto == "Calçamento " + sufixo);
-                    documento.Observacoes = "Urgente " + sufixo;
-                    sl.Get<DocumentoService>().Salvar(documento);
-                    uow.Salvar();
-                }
-                using (var sl = _programa.NovoEscopo())
-                {
-                    Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<RelacaoDocumentosView>(sl, TipoModulo.RelacaoDocumentos) { Text = "Relação de Documentos" };
-                        formulario.Controle.Carregar();
-                        return formulario;
-                    }, formulario =>
-                    {
-                        var relacao = (RelacaoDocumentosView) formulario.Controls[0];
-                        var tipos = CadastroDocumentoTests.Campo<CheckBoxComboBox>(relacao, "DocumentoCheckBoxComboBox");
-                        tipos.UncheckAll();
-                        tipos.CheckBoxItems.Single(s => s.Text == tipo.Descricao).Checked = true;
-                        CadastroDocumentoTests.Campo<TextBoxEx>(relacao, "ObservacoesTextBox").Text = "Urgente " + sufixo;
-                        CadastroDocumentoTests.Campo<SplitButton>(relacao, "PesquisarSplitButton").PerformClick();
-                        listados = CadastroDocumentoTests.Campo<DataGridView>(relacao, "ListaGridView").Rows.Cast<DataGridViewRow>()
-                            .Select(r => ((ProcessoViewModel) r.DataBoundItem).Dados.Assunto).ToArray();
-                        return true;
-                    });
-                }
-            }
-            finally
-            {
-                Sair(vinculo);
-            }
-
-            Assert.Equal(new[] { "Calçamento " + sufixo }, listados);
+            Assert.Equal(new[] { "Calçamento " + sufixo }, comObservacoes);
         }
 
         /// <summary>

@@ -873,11 +873,62 @@ namespace Cydebex.Siscam.Tests.Documentos
         [Fact]
         public void LoteEnvio_ParIncluidoNumeradoEListado()
         {
+            var ano = DateTime.Today.Year;
+            DocumentoModel oficio, autografo;
+            int recusados, incluidos;
+            DateTime? mostrada;
+            var texto = EmitirLote(null, out oficio, out autografo, out recusados, out incluidos, out mostrada);
+
+            Assert.Equal(0, recusados);
+            Assert.Equal(1, incluidos);
+            Assert.Contains("DocumentoAnexoDescricao: " + autografo.DescricaoCompleta, texto);
+            Assert.Contains("LoteNumeracao: 1/" + ano, texto);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var enviado = session.Get<DocumentoModel>(oficio.Id);
+                Assert.Equal(1, enviado.NumeroAdicional);
+                Assert.Equal(ano, enviado.AnoAdicional);
+                Assert.Equal(autografo.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == oficio.Id).Filho.Id);
+            }
+        }
+
+        /// <summary>
+        /// The shipping batch opened for a sending document already in a batch (additional number,
+        /// year and date set) shows the batch's date, and Emitir keeps that date on the document
+        /// rather than stamping the document's own date over it.
+        /// </summary>
+        [Fact]
+        public void LoteEnvio_DataAdicionalDoDocumentoMantida()
+        {
+            var dataLote = new DateTime(DateTime.Today.Year, 2, 3);
+            DocumentoModel oficio, autografo;
+            int recusados, incluidos;
+            DateTime? mostrada;
+            EmitirLote(dataLote, out oficio, out autografo, out recusados, out incluidos, out mostrada);
+
+            Assert.Equal(dataLote, mostrada);
+            using (var session = Tela.Sessao(_programa))
+            {
+                var enviado = session.Get<DocumentoModel>(oficio.Id);
+                Assert.Equal(1, enviado.NumeroAdicional);
+                Assert.Equal(dataLote, enviado.DataAdicional);
+            }
+        }
+
+        /// <summary>
+        /// The shipping batch of the listed documents for an ofício of 8 January (already sent in
+        /// batch 1 of dataLote when given) and an autógrafo of the same day: tries the attachment
+        /// number 99, then adds the pair and emits it. Gives the shipping list's text, the grid's
+        /// rows after each try and, for a document already in a batch, the date the batch window
+        /// showed.
+        /// </summary>
+        private string EmitirLote(DateTime? dataLote, out DocumentoModel oficio, out DocumentoModel autografo, out int recusados, out int incluidos, out DateTime? mostrada)
+        {
             var sufixo = Apoio.Sufixo();
             var ano = DateTime.Today.Year;
             TipoDocumentoModel tipoOficio, tipoAutografo;
             TipoDocumentoVinculoModel normal;
-            DocumentoModel oficio, autografo;
+            DocumentoModel enviado, anexo;
             using (var sl = _programa.NovoEscopo())
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
@@ -892,9 +943,15 @@ namespace Cydebex.Siscam.Tests.Documentos
                 var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
                 normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
                 sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
-                oficio = new DocumentoModel(tipoOficio, 1, new DateTime(ano, 1, 8)) { Assunto = "Envio " + sufixo };
-                autografo = new DocumentoModel(tipoAutografo, 2, new DateTime(ano, 1, 8)) { Assunto = "Lei " + sufixo };
-                foreach (var documento in new[] { oficio, autografo })
+                enviado = new DocumentoModel(tipoOficio, 1, new DateTime(ano, 1, 8)) { Assunto = "Envio " + sufixo };
+                if (dataLote != null)
+                {
+                    enviado.NumeroAdicional = 1;
+                    enviado.AnoAdicional = ano;
+                    enviado.DataAdicional = dataLote;
+                }
+                anexo = new DocumentoModel(tipoAutografo, 2, new DateTime(ano, 1, 8)) { Assunto = "Lei " + sufixo };
+                foreach (var documento in new[] { enviado, anexo })
                 {
                     documento.Renomear();
                     sl.Get<DocumentoService>().Salvar(documento);
@@ -902,8 +959,9 @@ namespace Cydebex.Siscam.Tests.Documentos
                 uow.Salvar();
             }
 
-            var recusados = -1;
-            var incluidos = -1;
+            var linhasRecusado = -1;
+            var linhasIncluido = -1;
+            DateTime? data = null;
             string texto = null;
             var configuracao = _programa.Container.Resolve<Configuracao2>();
             var anterior = configuracao.TipoDocumentoVinculoNormal;
@@ -925,6 +983,8 @@ namespace Cydebex.Siscam.Tests.Documentos
                     {
                         var lote = Tela.Aberto<LoteEnvioView>();
                         if (lote == null) return false;
+                        // Empty, and not a date, for a document in no batch yet.
+                        if (dataLote != null) data = Tela.Controle<DateTextBox>(lote, "DataTextBox").Date;
                         Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioNumeroTextBox").Text = "1";
                         Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioAnoTextBox").Text = ano.ToString();
                         Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(lote, "DocumentosComboBox"), w => w.Texto == tipoAutografo.Descricao);
@@ -933,10 +993,10 @@ namespace Cydebex.Siscam.Tests.Documentos
                         var incluir = Tela.Item(lote, "AcoesIncluirToolButton");
                         var grade = Tela.Controle<DataGridView>(lote, "ListaGridView");
                         incluir.PerformClick();
-                        recusados = grade.Rows.Count;
+                        linhasRecusado = grade.Rows.Count;
                         Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "2";
                         incluir.PerformClick();
-                        incluidos = grade.Rows.Count;
+                        linhasIncluido = grade.Rows.Count;
                         Tela.Controle<Button>(lote, "EmitirButton").PerformClick();
                         return true;
                     },
@@ -962,115 +1022,12 @@ namespace Cydebex.Siscam.Tests.Documentos
                 configuracao.TipoDocumentoVinculoNormal = anterior;
             }
 
-            Assert.Equal(0, recusados);
-            Assert.Equal(1, incluidos);
-            Assert.Contains("DocumentoAnexoDescricao: " + autografo.DescricaoCompleta, texto);
-            Assert.Contains("LoteNumeracao: 1/" + ano, texto);
-            using (var session = Tela.Sessao(_programa))
-            {
-                var enviado = session.Get<DocumentoModel>(oficio.Id);
-                Assert.Equal(1, enviado.NumeroAdicional);
-                Assert.Equal(ano, enviado.AnoAdicional);
-                Assert.Equal(autografo.Id, session.Query<DocumentoVinculoModel>().Single(w => w.Pai.Id == oficio.Id).Filho.Id);
-            }
-        }
-
-        /// <summary>
-        /// The shipping batch opened for a sending document already in a batch (additional number,
-        /// year and date set) shows the batch's date, and Emitir keeps that date on the document
-        /// rather than stamping the document's own date over it.
-        /// </summary>
-        [Fact]
-        public void LoteEnvio_DataAdicionalDoDocumentoMantida()
-        {
-            var sufixo = Apoio.Sufixo();
-            var ano = DateTime.Today.Year;
-            var dataLote = new DateTime(ano, 2, 3);
-            TipoDocumentoModel tipoOficio, tipoAutografo;
-            TipoDocumentoVinculoModel normal;
-            DocumentoModel oficio, autografo;
-            using (var sl = _programa.NovoEscopo())
-            using (var uow = sl.Get<UnidadeTrabalho>())
-            {
-                var usuario = Apoio.Entrar(sl);
-                tipoOficio = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
-                tipoOficio.TipoNumeracaoAdicional = tipoOficio.TipoNumeracao;
-                tipoAutografo = Apoio.NovoTipoDocumento(sl, "Autógrafo " + sufixo);
-                sl.Get<IRepositorio<AtribuicaoModel>>().Salvar(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.LoteEnvio, TipoDocumento = tipoAutografo, Entidade = usuario });
-                var tipoPai = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
-                var tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
-                normal = new TipoDocumentoVinculoModel(TipoDocumentoVinculo.Normal, new TipoDocumentoVinculoDadosModel { Pai = tipoPai, Filho = tipoFilho }) { Descricao = "Normal " + sufixo, Descricoes = "Normal " + sufixo };
-                sl.Get<IRepositorio<TipoDocumentoVinculoModel>>().Salvar(normal);
-                // The ofício of 8 January went out in batch 1 of 3 February.
-                oficio = new DocumentoModel(tipoOficio, 1, new DateTime(ano, 1, 8)) { Assunto = "Envio " + sufixo, NumeroAdicional = 1, AnoAdicional = ano, DataAdicional = dataLote };
-                autografo = new DocumentoModel(tipoAutografo, 2, new DateTime(ano, 1, 8)) { Assunto = "Lei " + sufixo };
-                foreach (var documento in new[] { oficio, autografo })
-                {
-                    documento.Renomear();
-                    sl.Get<DocumentoService>().Salvar(documento);
-                }
-                uow.Salvar();
-            }
-
-            DateTime? mostrada = null;
-            var configuracao = _programa.Container.Resolve<Configuracao2>();
-            var anterior = configuracao.TipoDocumentoVinculoNormal;
-            configuracao.TipoDocumentoVinculoNormal = normal;
-            try
-            {
-                using (var sl = _programa.NovoEscopo())
-                {
-                    Apoio.Entrar(sl);
-                    Passos(() => Apoio.AbrirLista(sl, tipoOficio),
-                    f =>
-                    {
-                        Tela.Campo<Button>(f.Controls[0], "PesquisarButton").PerformClick();
-                        Tela.Campo<DataGridView>(f.Controls[0], "DocumentoFavoritoListaGridView").SelectAll();
-                        Tela.Item(f, "AcoesTramitacoesLoteToolMenuItem").PerformClick();
-                        return true;
-                    },
-                    f =>
-                    {
-                        var lote = Tela.Aberto<LoteEnvioView>();
-                        if (lote == null) return false;
-                        mostrada = Tela.Controle<DateTextBox>(lote, "DataTextBox").Date;
-                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioNumeroTextBox").Text = "1";
-                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosEnvioAnoTextBox").Text = ano.ToString();
-                        Tela.Escolher<Vinculo>(Tela.Controle<ComboBox>(lote, "DocumentosComboBox"), w => w.Texto == tipoAutografo.Descricao);
-                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoNumeroTextBox").Text = "2";
-                        Tela.Controle<RegexMaskedTextBox>(lote, "DocumentosAnexoAnoTextBox").Text = ano.ToString();
-                        Tela.Item(lote, "AcoesIncluirToolButton").PerformClick();
-                        Tela.Controle<Button>(lote, "EmitirButton").PerformClick();
-                        return true;
-                    },
-                    f =>
-                    {
-                        Assert.Null(ProgramaFixture.FecharMensagem());
-                        var relatorio = Tela.Aberto<RelatorioView>();
-                        if (relatorio == null) return false;
-                        relatorio.BeginInvoke((Action)relatorio.Close);
-                        return true;
-                    },
-                    f =>
-                    {
-                        if (Tela.Aberto<RelatorioView>() != null) return false;
-                        Tela.Aberto<LoteEnvioView>().Close();
-                        return true;
-                    });
-                }
-            }
-            finally
-            {
-                configuracao.TipoDocumentoVinculoNormal = anterior;
-            }
-
-            Assert.Equal(dataLote, mostrada);
-            using (var session = Tela.Sessao(_programa))
-            {
-                var enviado = session.Get<DocumentoModel>(oficio.Id);
-                Assert.Equal(1, enviado.NumeroAdicional);
-                Assert.Equal(dataLote, enviado.DataAdicional);
-            }
+            oficio = enviado;
+            autografo = anexo;
+            recusados = linhasRecusado;
+            incluidos = linhasIncluido;
+            mostrada = data;
+            return texto;
         }
 
         /// <summary>

@@ -124,38 +124,12 @@ namespace Cydebex.Siscam.Tests.Tipos
             }
         }
 
+        /// <summary>
+        /// A result typed for an author's objective is linked to it, as a new result even where
+        /// another result's description holds the typed text.
+        /// </summary>
         [Fact]
         public void ResultadoTramitacao_Incluir_LigaOResultadoAoObjetivoDoAutor()
-        {
-            var descricao = "Deferido " + Marca();
-            var tipo = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Parecer " + Marca() };
-            tipo.Descricoes = tipo.Descricao;
-            var objetivo = new TipoPorAutorModel { Tipo = tipo, TipoAutor = TipoAutor.Prefeito };
-            Tela.Gravar(_programa, session =>
-            {
-                session.Save(tipo);
-                session.Save(objetivo);
-            });
-
-            Executar<ResultadoTramitacaoView>(TipoModulo.ResultadoTramitacao, formulario =>
-            {
-                var autor = Tela.Controle<ComboBox>(formulario, "TipoAutorComboBox");
-                Tipos.Tela.Escolher<TipoAutorDescricao>(autor, f => f.Tipo == TipoAutor.Prefeito);
-                var objetivos = Tela.Controle<ComboBox>(formulario, "ObjetivoComboBox");
-                Tipos.Tela.Escolher<global::Cydebex.Siscam.Desktop.Models.TipoPorAutorListaViewModel>(objetivos, f => f.Dados.Id == objetivo.Id);
-                Tela.Controle<ComboBox>(formulario, "DescricaoComboBox").Text = descricao;
-                Tela.Item(formulario, "AcoesIncluirToolButton").PerformClick();
-            });
-
-            using (var session = Tela.Sessao(_programa))
-            {
-                var ligacao = session.Query<SubTipoPorAutorModel>().Single(w => w.Tipo.Descricao == descricao);
-                Assert.Equal(objetivo.Id, ligacao.TipoPorAutor.Id);
-            }
-        }
-
-        [Fact]
-        public void ResultadoTramitacao_IncluirTextoContidoEmOutroResultado_LigaUmResultadoNovo()
         {
             var descricao = "Deferido " + Marca();
             var tipo = new TipoModel { Tipo = Tipo.TramitacaoObjetivo, Descricao = "Parecer " + Marca() };
@@ -181,8 +155,9 @@ namespace Cydebex.Siscam.Tests.Tipos
 
             using (var session = Tela.Sessao(_programa))
             {
-                var ligacao = session.Query<SubTipoPorAutorModel>().Single(w => w.TipoPorAutor.Id == objetivo.Id);
-                Assert.Equal(descricao, ligacao.Tipo.Descricao);
+                var ligacao = session.Query<SubTipoPorAutorModel>().Single(w => w.Tipo.Descricao == descricao);
+                Assert.Equal(objetivo.Id, ligacao.TipoPorAutor.Id);
+                Assert.Equal(descricao, session.Query<SubTipoPorAutorModel>().Single(w => w.TipoPorAutor.Id == objetivo.Id).Tipo.Descricao);
             }
         }
 

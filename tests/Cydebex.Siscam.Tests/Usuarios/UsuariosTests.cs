@@ -658,6 +658,10 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.Contains(nome, auditoria);
         }
 
+        /// <summary>
+        /// A user without the audit permission on himself lists only his entries, and Limpar keeps
+        /// that user filter: the next search still lists only his.
+        /// </summary>
         [Fact]
         public void Auditoria_UsuarioSemAPermissao_ListaSoAsSuasEntradas()
         {
@@ -665,6 +669,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
             var login = Nome("a").Replace(" ", "").ToLower();
             Gravar(new UsuarioModel { Nome = "Sem Auditoria", Login = login, Senha = "x", Ativo = true }, new GrupoModel { Nome = nome + " DO ADMINISTRADOR" });
             var usuarios = new string[0];
+            var aposLimpar = new string[0];
             using (var sl = _programa.NovoEscopo())
             {
                 Tela.Entrar(sl, login);
@@ -681,78 +686,28 @@ namespace Cydebex.Siscam.Tests.Usuarios
                         Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
                         usuarios = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
                             .Select(r => ((AuditoriaViewModel)r.DataBoundItem).Dados.Usuario.Login).ToArray();
-                        return true;
-                    });
-            }
-
-            Assert.Equal(new[] { login }, usuarios);
-        }
-
-        /// <summary>
-        /// Limpar keeps the user filter of a user without the audit permission on himself: the
-        /// next search still lists only his entries.
-        /// </summary>
-        [Fact]
-        public void Auditoria_UsuarioSemAPermissao_LimparEPesquisar_ListaSoAsSuasEntradas()
-        {
-            var nome = Nome("GRUPO LIMPO");
-            var login = Nome("l").Replace(" ", "").ToLower();
-            Gravar(new UsuarioModel { Nome = "Sem Auditoria", Login = login, Senha = "x", Ativo = true }, new GrupoModel { Nome = nome + " DO ADMINISTRADOR" });
-            var usuarios = new string[0];
-            using (var sl = _programa.NovoEscopo())
-            {
-                Tela.Entrar(sl, login);
-                var session = sl.Get<ISession>();
-                using (var transacao = session.BeginTransaction())
-                {
-                    session.Save(new GrupoModel { Nome = nome + " DO USUARIO" });
-                    transacao.Commit();
-                }
-                Tela.Executar<AuditoriaView>(sl, TipoModulo.Auditorias, v => v.Carregar(),
-                    f =>
-                    {
                         Tela.Controle<Button>(f, "LimparButton").PerformClick();
                         Tela.Controle<TextBox>(f, "DescricaoTextBox").Text = nome;
                         Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
-                        usuarios = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                        aposLimpar = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
                             .Select(r => ((AuditoriaViewModel)r.DataBoundItem).Dados.Usuario.Login).ToArray();
                         return true;
                     });
             }
 
             Assert.Equal(new[] { login }, usuarios);
+            Assert.Equal(new[] { login }, aposLimpar);
         }
 
         /// <summary>
-        /// A new user needs a password: with the password boxes left empty the save is refused and
-        /// no user is stored.
+        /// A new user needs a password, confirmed alike: with the password boxes left empty, and
+        /// then with two different passwords, the save is refused and no user is stored.
         /// </summary>
         [Fact]
-        public void Usuarios_Cadastrar_SemSenha_AvisaENaoGrava()
-        {
-            var login = Nome("s").Replace(" ", "").ToLower();
-            Exception erro = null;
-            using (var sl = _programa.NovoEscopo())
-            {
-                Tela.Entrar(sl);
-                Tela.Executar<CadastrarUsuarioView>(sl, TipoModulo.UsuariosCadastro, v => v.Carregar(),
-                    f =>
-                    {
-                        Tela.Controle<TextBox>(f, "NomeTextBox").Text = "Usuário Sem Senha";
-                        Tela.Controle<TextBox>(f, "LoginTextBox").Text = login;
-                        erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
-                        return true;
-                    });
-            }
-
-            Assert.Equal("Campo SENHA é requerido!", Assert.IsType<ValidacaoExcecao>(erro).Message);
-            Assert.False(Ler(s => s.Query<UsuarioModel>().Any(w => w.Login == login)));
-        }
-
-        [Fact]
-        public void Usuarios_SenhasDiferentes_AvisaENaoGrava()
+        public void Usuarios_SemSenhaOuSenhasDiferentes_AvisaENaoGrava()
         {
             var login = Nome("d").Replace(" ", "").ToLower();
+            Exception semSenha = null;
             Exception erro = null;
             using (var sl = _programa.NovoEscopo())
             {
@@ -762,6 +717,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
                     {
                         Tela.Controle<TextBox>(f, "NomeTextBox").Text = "Usuário Distraído";
                         Tela.Controle<TextBox>(f, "LoginTextBox").Text = login;
+                        semSenha = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
                         Tela.Controle<TextBox>(f, "SenhaTextBox").Text = "segredo";
                         Tela.Controle<TextBox>(f, "ConfirmarSenhaTextBox").Text = "segredo2";
                         erro = Record.Exception(() => Tela.Controle<Button>(f, "OkButton").PerformClick());
@@ -769,6 +725,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
                     });
             }
 
+            Assert.Equal("Campo SENHA é requerido!", Assert.IsType<ValidacaoExcecao>(semSenha).Message);
             Assert.Equal("Campos SENHA e CONFIRMAR SENHA diferentes!", Assert.IsType<ValidacaoExcecao>(erro).Message);
             Assert.False(Ler(s => s.Query<UsuarioModel>().Any(w => w.Login == login)));
         }
