@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 .ci/database
-for p in 006_CydebexSiscamDesktop/Cydebex.Siscam.Desktop.csproj stubs/CepServico/CepServico.csproj \
+for p in Cydebex.Siscam.Desktop/Cydebex.Siscam.Desktop.csproj stubs/CepServico/CepServico.csproj \
          stubs/ServicosProtocolo/ServicosProtocolo.csproj stubs/Integracao1Doc/Integracao1Doc.csproj; do
   dotnet build "$p"
 done
@@ -22,7 +22,7 @@ for s in CepServico ServicosProtocolo Integracao1Doc; do
   servicos+=($!)
 done
 trap 'kill "${servicos[@]}" 2>/dev/null || true' EXIT
-exe=006_CydebexSiscamDesktop/bin/Debug/Cydebex.Siscam.Desktop.exe
+exe=Cydebex.Siscam.Desktop/bin/Debug/Cydebex.Siscam.Desktop.exe
 if [ -n "${DISPLAY:-}" ]; then
   mono "$exe"
 else
