@@ -1,4 +1,0 @@
-namespace Cydebex.Siscam.Desktop.Views.Documentos {
-    public partial class CadastrarView : BaseView {
-    }
-}
