@@ -12,7 +12,7 @@ using Cydebex.Siscam.Dados.Servicos;
 
 namespace Cydebex.Siscam.Texto.Models.Variaveis
 {
-    #region #163 - FluxoModel
+    #region FluxoModel
     public class FluxoModel : TramitacaoModel
     {
         // Constructor
@@ -48,7 +48,7 @@ namespace Cydebex.Siscam.Texto.Models.Variaveis
     }
     #endregion
 
-    #region #211 - FluxoNotificaçãoModel
+    #region FluxoNotificaçãoModel
     public class FluxoNotificacaoModel : FluxoModel
     {
         // Constructor
