@@ -103,8 +103,7 @@ namespace Cydebex.Siscam.Texto
         {
             // A cell's text ends with the cell-end character '\a', which is trimmed so that only
             // the content is returned.
-            var value = _table.Rows[linha].Cells[coluna].GetText().TrimEnd('\a');
-            return value;
+            return _table.Rows[linha].Cells[coluna].GetText().TrimEnd('\a');
         }
 
         public override void AdicionarLinha()

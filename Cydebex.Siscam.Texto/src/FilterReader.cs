@@ -74,8 +74,7 @@ namespace Cydebex.Siscam.Texto
 
                 try
                 {
-                var ex = extensao.ToLower();
-                switch (ex)
+                switch (extensao.ToLower())
                 {
                     case ".pdf":
                         var sb = new StringBuilder();

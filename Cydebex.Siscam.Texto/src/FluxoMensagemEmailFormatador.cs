@@ -15,8 +15,7 @@ namespace Cydebex.Siscam.Texto
         
         public string Formatar(string input, FluxoNotificacaoModel fluxo)
         {
-            var m = new Cydebex.Siscam.Texto.Models.Variaveis.FluxoNotificacaoModel(fluxo);
-            var texto = DocumentoTexto.TrocarVariavies(input, m, false);
+            var texto = DocumentoTexto.TrocarVariavies(input, new Cydebex.Siscam.Texto.Models.Variaveis.FluxoNotificacaoModel(fluxo), false);
             texto = InsereListaArquivo(texto, fluxo);           
             return texto;
         }

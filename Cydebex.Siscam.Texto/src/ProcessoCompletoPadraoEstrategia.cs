@@ -16,8 +16,7 @@ namespace Cydebex.Siscam.Texto
 
             this.AdicionarDocumentosFilhosVinculados(listaDocumento, documento);
 
-            var tipoBaseModel = (TipoBaseModel)documento.SubTipo.TipoDocumento;
-            if (tipoBaseModel.Descricao == "Documento Sessão")
+            if (documento.SubTipo.TipoDocumento.Descricao == "Documento Sessão")
             {
                 foreach (var d in documento.DocumentosVinculados())
                 {

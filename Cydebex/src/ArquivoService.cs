@@ -444,9 +444,9 @@ namespace Cydebex
 
         private static ushort ReadShort(Stream stm, bool isIntel)
         {
-            var c1 = new byte[2];
-            stm.Read(c1, 0, c1.Length);
-            return ToShort(isIntel, c1[0], c1[1]);
+            var bytes = new byte[2];
+            stm.Read(bytes, 0, bytes.Length);
+            return ToShort(isIntel, bytes[0], bytes[1]);
         }
 
         private static ushort ToShort(bool isIntel, byte b0, byte b1)

@@ -121,7 +121,7 @@ namespace Cydebex.Siscam.Integracao.Painel
             string segundo = DateTime.Now.Second.ToString("00");
 
             // Export timestamp in the form yyyyMMdd_HHmmss. At 14:05:09 the time part is "140509".
-            string unige = ano + mes + dia + "_" + hora + minuto + segundo;
+            string dataHoraExportacao = ano + mes + dia + "_" + hora + minuto + segundo;
 
             // The file name is sessao_<subtype>_<number>_<first two letters of the session
             // type>_<session date yyyyMMdd>_<session time HHmm>_<timestamp>.xml. Substring(0, 2)
@@ -134,7 +134,7 @@ namespace Cydebex.Siscam.Integracao.Painel
                     + "_" + sessaoDocumento.Sessao.Tipo.Descricao.Substring(0, 2)
                     + "_" + dataSessao.ToString("yyyyMMdd")
                     + "_" + horaSessao.ToString("HHmm")
-                    + "_" + unige
+                    + "_" + dataHoraExportacao
                     + ".xml")))
             {
                 XmlSerializer x = new XmlSerializer(typeof(SessoesTransfer));
@@ -396,8 +396,8 @@ namespace Cydebex.Siscam.Integracao.Painel
                                     break;
 
                                 default:
-                                    // Stores a value that is none of the named TipoVoto members.
-                                    voto.Voto = (Cydebex.Siscam.Dados.TipoVoto)(-1); // unknown
+                                    // Any other code is stored as TipoVoto.Nenhum.
+                                    voto.Voto = Cydebex.Siscam.Dados.TipoVoto.Nenhum; // unknown
                                     break;
                             }
 

@@ -452,7 +452,7 @@ namespace Cydebex.Siscam.Texto.Services {
                         // OCSP client passed in the OCSP slot of SignDetached, when the
                         // certificate names an OCSP responder; the CRL list argument is null.
                         var ocspUrl = CertificateUtil.GetOcspUrl(certificate);
-                        var crl = string.IsNullOrEmpty(ocspUrl) ? null : new OcspClientBouncyCastle(
+                        var ocspClient = string.IsNullOrEmpty(ocspUrl) ? null : new OcspClientBouncyCastle(
                             certificate,
                             hasCerts.Length > 1 ? hasCerts[1] : certificate,
                             ocspUrl
@@ -482,7 +482,7 @@ namespace Cydebex.Siscam.Texto.Services {
                                 pks,
                                 hasCerts,
                                 null,
-                                crl,
+                                ocspClient,
                                 _configuracao2.CreateTsaClient(),
                                 0,
                                 CryptoStandard.Cms
@@ -556,14 +556,14 @@ namespace Cydebex.Siscam.Texto.Services {
             // number of keys ending in Assinante matters, because the entries are then read by
             // index from 1 upward. For example, two such keys lead to reading Assinatura1.* and
             // Assinatura2.*.
-            var gr = infos
+            var entradasAssinante = infos
                 .Where(item => item.Key.StartsWith("Assinatura") && item.Key.EndsWith("Assinante"))
                 .ToList();
             var iassinatura = 1;
-            foreach (var gs in gr) {
+            foreach (var gs in entradasAssinante) {
                 // Each secondary record needs all four entries for its index, and the date text is
                 // parsed with DateTime.Parse under the current culture.
-                var listaAssinaturaSecundaria = new AssinaturaDigitalViewModel {
+                var assinaturaSecundaria = new AssinaturaDigitalViewModel {
                     Assinante = infos[$"Assinatura{iassinatura}.Assinante"],
                     EmissorCertificado = "Credenciais de Login do Sistema CYDEBEX",
                     DataAssinatura = DateTime.Parse(infos[$"Assinatura{iassinatura}.Data da Assinatura"]),
@@ -573,7 +573,7 @@ namespace Cydebex.Siscam.Texto.Services {
                     AssinaturaDigital = infos[$"Assinatura{iassinatura}.Assinatura Digital"]
                 };
                 iassinatura++;
-                listaAssinaturas.Add(listaAssinaturaSecundaria);
+                listaAssinaturas.Add(assinaturaSecundaria);
             }
             }
             // Both kinds go into one list, ordered by signing date with the oldest first.

@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Texto.Services
             if (configuracao2.AssinaturaDigitalQrCodeImprimir) {
                 // - manipulting qrcode
                 var cb = stamper.GetOverContent(1);
-                var ii = Image.GetInstance(
+                var qrImage = Image.GetInstance(
                     new BarcodeQRCode(
                         configuracao2.AssinaturaValidacaoQrCode(chave),
                         5,
@@ -60,10 +60,10 @@ namespace Cydebex.Siscam.Texto.Services
                 // Lower-left corner placed so that the image's right and top edges sit the two
                 // margins away from the page corner. Example: a 595×842 page, a 100×100 image and
                 // margins of 10 and 20 give 485 and 722.
-                var llx = pageSize.Width - ii.Width - configuracao2.AssinaturaDigitalQrCodeMargemUm;
-                var lly = pageSize.Height - ii.Height - configuracao2.AssinaturaDigitalQrCodeMargemDois;
-                ii.SetAbsolutePosition(llx, lly);
-                cb.AddImage(ii);
+                var llx = pageSize.Width - qrImage.Width - configuracao2.AssinaturaDigitalQrCodeMargemUm;
+                var lly = pageSize.Height - qrImage.Height - configuracao2.AssinaturaDigitalQrCodeMargemDois;
+                qrImage.SetAbsolutePosition(llx, lly);
+                cb.AddImage(qrImage);
             }
             //
             // - se existir uma posição da assinatura visual, faz isso

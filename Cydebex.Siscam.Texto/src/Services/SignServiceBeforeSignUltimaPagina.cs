@@ -62,7 +62,7 @@ namespace Cydebex.Siscam.Texto.Services
             //
             // - incluir assinatura digital na ultima página
             //
-            var empty = 
+            var deslocamentoTopo = 
                 stamper.AcroFields.TotalRevisions / 
                 configuracao2.AssinaturaDigitalUltimaPaginaAssinaturasPorLinha * 
                 (configuracao2.AssinaturaDigitalUltimaPaginaAlturaCaixa + 10)
@@ -88,9 +88,9 @@ namespace Cydebex.Siscam.Texto.Services
             // uses its absolute value.
             var rectUltimaPagina = new Rectangle(
                 posicao + 25, 
-                documentRect.Height - empty,
+                documentRect.Height - deslocamentoTopo,
                 posicao + larguraSing,
-                documentRect.Height - empty - configuracao2.AssinaturaDigitalUltimaPaginaAlturaCaixa
+                documentRect.Height - deslocamentoTopo - configuracao2.AssinaturaDigitalUltimaPaginaAlturaCaixa
             );
             // Numbered names keep each field distinct, so the nth signature creates Assinatura-n.
             appearance.SetVisibleSignature(

@@ -140,12 +140,11 @@ namespace Cydebex.Siscam.Texto.Services
         private int NextSignIndex(System.util.INullValueDictionary<string, string> info)
         {
             var regex = new Regex(@"Assinatura(\d+)\.Assinante");
-            var existingSignersIndex = info.Keys
+            return info.Keys
                     .Where(key => regex.IsMatch(key))
                     .Select(key => int.Parse(regex.Match(key).Groups[1].Value))
                     .DefaultIfEmpty(0)
                     .Max() + 1;
-            return existingSignersIndex;
         }
 
         public static string GerarChave()
@@ -217,8 +216,7 @@ namespace Cydebex.Siscam.Texto.Services
             {
                 try
                 {
-                    var af = reader.AcroFields;
-                    return af.TotalRevisions <= 0;
+                    return reader.AcroFields.TotalRevisions <= 0;
                 }
                 finally
                 {

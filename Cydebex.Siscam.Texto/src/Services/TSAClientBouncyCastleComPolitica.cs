@@ -69,10 +69,10 @@ namespace Cydebex.Siscam.Texto.Services
 			response.Validate(request);
 
 			// Verifica se a resposta tem sucesso
-			PkiFailureInfo progress = response.GetFailInfo();
+			PkiFailureInfo failure = response.GetFailInfo();
 			// A null failure info counts as success (status 0). Any set failure bit becomes an
 			// IOException naming the TSA URL.
-			int status = (progress == null ? 0 : progress.IntValue);
+			int status = (failure == null ? 0 : failure.IntValue);
 			if (status != 0)
 				throw new IOException(MessageLocalization.GetComposedMessage("invalid.tsa.1.response.code.2", tsaURL, status));
 
@@ -181,13 +181,13 @@ namespace Cydebex.Siscam.Texto.Services
 				byte[] barray = new byte[1024];
 				try
 				{
-					int tmp;
+					int bytesRead;
 					// Reads until the server closes the connection. When Timeout is set, a stalled
 					// read raises IOException, which is swallowed so whatever already arrived is
 					// still parsed.
-					while ((tmp = netStream.Read(barray, 0, barray.Length)) > 0)
+					while ((bytesRead = netStream.Read(barray, 0, barray.Length)) > 0)
 					{
-						memStream.Write(barray, 0, tmp);
+						memStream.Write(barray, 0, bytesRead);
 					}
 				}
 				catch (IOException) { }
@@ -259,8 +259,8 @@ namespace Cydebex.Siscam.Texto.Services
 			response.Validate(request);
 
 			// Verifica se a resposta tem sucesso
-			PkiFailureInfo progress = response.GetFailInfo();
-			int status = (progress == null ? 0 : progress.IntValue);
+			PkiFailureInfo failure = response.GetFailInfo();
+			int status = (failure == null ? 0 : failure.IntValue);
 			if (status != 0)
 				throw new IOException(MessageLocalization.GetComposedMessage("invalid.tsa.1.response.code.2", tsaURL, status));
 

@@ -41,28 +41,28 @@ namespace Cydebex.Siscam.Integracao.Transfers.Cydebex
             Tamanho = arquivo.Tamanho;
             Extensao = arquivo.Extensao;
 
-            var skeleton = default(String);
+            var urlBase = default(String);
             Object value;
             // The base is looked up under url first, then under Url. A missing key, or a value
             // that is not a string, leaves it null.
             if (parametros.TryGetValue("url", out value))
             {
-                skeleton = value as String;
+                urlBase = value as String;
             }
             else
             {
                 if (parametros.TryGetValue("Url", out value))
                 {
-                    skeleton = value as String;
+                    urlBase = value as String;
                 }
             }
             // Without a base, Url stays null and the url element is omitted.
-            if (!String.IsNullOrEmpty(skeleton))
+            if (!String.IsNullOrEmpty(urlBase))
             {
                 // The URL is plain concatenation: base B, route /Home/Arquivo/ and id 42 give
                 // B/Home/Arquivo/42. new Uri needs an absolute result and throws
                 // UriFormatException otherwise.
-                Url = new Uri(String.Format("{0}{1}{2}", skeleton, rota, Id)).ToString();
+                Url = new Uri(String.Format("{0}{1}{2}", urlBase, rota, Id)).ToString();
             }
         }
     }
