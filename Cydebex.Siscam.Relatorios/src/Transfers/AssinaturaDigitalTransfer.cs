@@ -65,9 +65,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             assinaturasDigitais = assinaturasDigitais.GroupBy(gb => gb.Id)
                 .Select(s =>
                 {
-                    var x = s.First();
-                    x.Autores = string.Join(", ", s.Select(sa => sa.Autores));
-                    return x;
+                    var assinatura = s.First();
+                    assinatura.Autores = string.Join(", ", s.Select(sa => sa.Autores));
+                    return assinatura;
                 }).ToList();
 
             if (!assinaturasDigitais.Any())

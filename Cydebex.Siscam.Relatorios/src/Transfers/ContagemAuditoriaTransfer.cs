@@ -10,6 +10,7 @@ using NHibernate.Criterion;
 using NHibernate.Transform;
 using System;
 using System.Collections.Generic;
+using Cydebex.Siscam.Dados;
 
 namespace Cydebex.Siscam.Relatorios.Transfers
 {
@@ -17,8 +18,8 @@ namespace Cydebex.Siscam.Relatorios.Transfers
     {
         public int Acao { get; set; }
         /// <summary>
-        /// Maps the stored action code to a plural label; any code other than 1, 2, 3, 1000 or 1001
-        /// gives an empty string.
+        /// Maps the stored action code to a plural label; any code other than Incluir, Alterar, Excluir,
+        /// Consulta or Relatorio gives an empty string.
         /// </summary>
         public string AcaoDescricao
         {
@@ -26,11 +27,11 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             {
                 switch (Acao)
                 {
-                    case 1: return "Inclusões";
-                    case 2: return "Alterações";
-                    case 3: return "Exclusões";
-                    case 1000: return "Consultas";
-                    case 1001: return "Relatórios";
+                    case (int)TipoAcao.Incluir: return "Inclusões";
+                    case (int)TipoAcao.Alterar: return "Alterações";
+                    case (int)TipoAcao.Excluir: return "Exclusões";
+                    case (int)TipoAcao.Consulta: return "Consultas";
+                    case (int)TipoAcao.Relatorio: return "Relatórios";
                     default: return "";
                 }
             }

@@ -129,23 +129,23 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         public static IEnumerable<CorrespondenteTransfer> Listar(IEnumerable<AutorModel> autores)
         {
             var retorno = new List<CorrespondenteTransfer>();
-            foreach(var a in autores)
+            foreach(var autor in autores)
             {
                 var novo = new CorrespondenteTransfer()
                 {
-                    Id = a.Id
+                    Id = autor.Id
                 };
 
                 // Only correspondent and council-member authors get address fields; any other
                 // author type gets a name and the default form of address only.
-                switch (a.TipoAutor)
+                switch (autor.TipoAutor)
                 {
                     case TipoAutor.Correspondente:
                         // A correspondent-typed author that is not a CorrespondenteModel keeps
                         // only its Id.
-                        if (a is CorrespondenteModel)
+                        if (autor is CorrespondenteModel)
                         {
-                            var ac = (CorrespondenteModel)a;
+                            var ac = (CorrespondenteModel)autor;
                             // Form of address and position apply only to individuals; for an
                             // entity both stay null.
                             if (!ac.Entidade)
@@ -157,7 +157,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                                     novo.Cargo = ac.Cargo.Descricao;
                             }
                             // The nickname replaces the name when UsarApelido is set.
-                            novo.Nome = a.UsarApelido ? a.Apelido : a.Nome;
+                            novo.Nome = autor.UsarApelido ? autor.Apelido : autor.Nome;
                             novo.Endereco = ac.Endereco.Endereco;
                             novo.Numero = ac.Endereco.Numero;
                             novo.Bairro = ac.Endereco.Bairro;
@@ -173,10 +173,10 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                     // description as the name and their first registered address.
                     case TipoAutor.Prefeito:
                     case TipoAutor.Vereador:
-                        if (a is PoliticoModel)
+                        if (autor is PoliticoModel)
                         {
-                            var ap = (PoliticoModel)a;
-                            novo.Nome = a.Descricao;
+                            var ap = (PoliticoModel)autor;
+                            novo.Nome = autor.Descricao;
                             if (ap.Enderecos.Any())
                             {
                             novo.Endereco = ap.Enderecos[0].Endereco;
@@ -195,7 +195,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                     // left null.
                     default:
                         novo.Tratamento = "À";
-                        novo.Nome = a.Descricao;
+                        novo.Nome = autor.Descricao;
                         break;
 
                 }

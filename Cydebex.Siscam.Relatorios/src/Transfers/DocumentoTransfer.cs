@@ -777,10 +777,10 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
             }
 
             // Unless the projection includes LicitacaoTipo, rows are limited to authorships whose
-            // Iniciativa is default(AutorIniciativa) or Administrativo. The IsNull branch keeps
+            // Iniciativa is Autor or Administrativo. The IsNull branch keeps
             // rows where the left join found no authorship, so documents without authors still
             // appear.
-            if (!proj.Aliases.Contains("LicitacaoTipo")) criteria.Add(Restrictions.In("av.Iniciativa", new[] { default(AutorIniciativa), AutorIniciativa.Administrativo }) || Restrictions.IsNull("av.Iniciativa"));
+            if (!proj.Aliases.Contains("LicitacaoTipo")) criteria.Add(Restrictions.In("av.Iniciativa", new[] { AutorIniciativa.Autor, AutorIniciativa.Administrativo }) || Restrictions.IsNull("av.Iniciativa"));
            
             
             // AliasToBean builds each row through the parameterless constructor and sets the

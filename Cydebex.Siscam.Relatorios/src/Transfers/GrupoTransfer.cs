@@ -22,10 +22,8 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             propriedades.Add(Projections.Property("Nome"), "Nome");
             criteriosGrupos.SetProjection(propriedades);
 
-            var result = criteriosGrupos.SetResultTransformer(Transformers.AliasToBean<GrupoTransfer>());
-
             // ToList copies the query results into a new list before returning it.
-            return result.List<GrupoTransfer>().ToList();
+            return criteriosGrupos.SetResultTransformer(Transformers.AliasToBean<GrupoTransfer>()).List<GrupoTransfer>().ToList();
         }
     }
 }

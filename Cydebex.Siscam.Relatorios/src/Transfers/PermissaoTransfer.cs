@@ -56,7 +56,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             GrupoModel grupo = null;
             // Entidade is joined as a group and through its Vinculo to each member, so a group
             // permission gives one row per member user, with IdEntidade set to that user's id.
-            var consulta2 = session.QueryOver<PermissaoModel>()
+            var consultaGrupos = session.QueryOver<PermissaoModel>()
                .JoinAlias(ja => ja.Modulo, () => modulo, JoinType.LeftOuterJoin)
                .JoinAlias(ja => modulo.VinculoPai, () => moduloVinculo, JoinType.LeftOuterJoin)
                .JoinAlias(ja => moduloVinculo.Pai, () => moduloPai, JoinType.LeftOuterJoin)
@@ -73,7 +73,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                .TransformUsing(Transformers.AliasToBean<PermissaoTransfer>()).List<PermissaoTransfer>();
             // Rows from the two queries are not merged, so a user who holds the same permission
             // both directly and through a group appears twice.
-            permissoes.AddRange(consulta2);
+            permissoes.AddRange(consultaGrupos);
 
             // The blank row has null module names, all three flags false and IdEntidade 0.
             if (!permissoes.Any())

@@ -101,8 +101,8 @@ namespace Cydebex.Siscam.Relatorios.Transfers {
 
             // ToList has already materialised the list, so the photos are loaded into the same
             // objects that are returned.
-            foreach(var l in result.Where(w => w.Arquivo != null)) {
-                l.CarregarFoto(arquivoModelService);
+            foreach(var politico in result.Where(w => w.Arquivo != null)) {
+                politico.CarregarFoto(arquivoModelService);
             }
 
             return result;

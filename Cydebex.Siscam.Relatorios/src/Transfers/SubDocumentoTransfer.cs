@@ -146,9 +146,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             // true, ordem 2) and a row with another Iniciativa give "A, B".
             return resultado.GroupBy(gb => gb.Id).Select(s =>
                 {
-                    var r = s.First();
-                    r.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Autor || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
-                    return r;
+                    var registro = s.First();
+                    registro.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Autor || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
+                    return registro;
                 }).ToList();
         }
 
@@ -199,9 +199,9 @@ namespace Cydebex.Siscam.Relatorios.Transfers
 
             return resultado.GroupBy(gb => gb.Id).Select(s =>
                 {
-                    var r = s.First();
-                    r.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Autor || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
-                    return r;
+                    var registro = s.First();
+                    registro.Autoria = string.Join(", ", s.Where(w => w.AutorIniciativa == AutorIniciativa.Autor || w.AutorIniciativa == AutorIniciativa.CoAutor).OrderBy(ob => ob.AutorOrdem).Select(ss => ss.AutorUsarApelido ? ss.AutorApelido : ss.AutorNome));
+                    return registro;
                 }).ToList();            
         }
 

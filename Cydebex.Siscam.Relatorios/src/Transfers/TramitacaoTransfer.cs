@@ -168,12 +168,10 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         /// </summary>
         public static IEnumerable<TramitacaoTransfer> Vazio()
         {
-            var lista = new List<TramitacaoTransfer>
+            return new List<TramitacaoTransfer>
             {
                 new TramitacaoTransfer()
             };
-
-            return lista;
         }
 
         /// <summary>

@@ -102,7 +102,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             // Every join is a left outer join, so a vote that lacks a session, type, quorum,
             // result or phase still produces a row. In that case the matching description is left
             // null.
-            IList<VotacaoDocumentoTransfer> p = session.QueryOver<VotacaoModel>()
+            IList<VotacaoDocumentoTransfer> votacoes = session.QueryOver<VotacaoModel>()
                 .JoinAlias(ja => ja.Sessao, () => sessao, JoinType.LeftOuterJoin)
                 .JoinAlias(() => sessao.Tipo, () => tipoSessao, JoinType.LeftOuterJoin)
                 .JoinAlias(ja => ja.Tipo, () => tipoVotacao, JoinType.LeftOuterJoin)
@@ -132,13 +132,13 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             // When criarum is true, an empty result becomes a single blank row so that consumers
             // always get at least one row. When criarum is false, an empty list is returned
             // unchanged.
-            if (criarum && !p.Any())
+            if (criarum && !votacoes.Any())
             {
-                p.Add(new VotacaoDocumentoTransfer());
+                votacoes.Add(new VotacaoDocumentoTransfer());
             }
 
 
-            return p;
+            return votacoes;
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
             VotacaoDocumentoTransfer votacao = null;
             DocumentoModel documento = null;
 
-            IList<VotacaoDocumentoTransfer> p = session.QueryOver<VotacaoModel>()
+            IList<VotacaoDocumentoTransfer> votacoes = session.QueryOver<VotacaoModel>()
                 .JoinAlias(ja => ja.Sessao, () => sessao, JoinType.LeftOuterJoin)
                 .JoinAlias(() => sessao.Tipo, () => tipoSessao, JoinType.LeftOuterJoin)
                 .JoinAlias(ja => ja.Tipo, () => tipoVotacao, JoinType.LeftOuterJoin)
@@ -184,13 +184,13 @@ namespace Cydebex.Siscam.Relatorios.Transfers
                 .TransformUsing(Transformers.AliasToBean<VotacaoDocumentoTransfer>())
                 .List<VotacaoDocumentoTransfer>();
 
-            if (criarum && !p.Any())
+            if (criarum && !votacoes.Any())
             {
-                p.Add(new VotacaoDocumentoTransfer());
+                votacoes.Add(new VotacaoDocumentoTransfer());
             }
 
 
-            return p;
+            return votacoes;
         }
 
         /// <summary>
