@@ -124,10 +124,10 @@ namespace Cydebex.Siscam.Dados
         {
             if (TiposDocumento == null)
                 return TipoDocumentoPadrao;
-            var r = TiposDocumento.Values.FirstOrDefault(f => f.Origem == origem);
-            return r == null
+            var configuracao = TiposDocumento.Values.FirstOrDefault(f => f.Origem == origem);
+            return configuracao == null
                 ? TipoDocumentoPadrao
-                : r.Destino;
+                : configuracao.Destino;
         }
         /// <summary>
         /// Reverse lookup that returns the Origem of the first entry with this Destino, or null if
@@ -135,8 +135,7 @@ namespace Cydebex.Siscam.Dados
         /// </summary>
         public long? GetTipoDocumentoOrigem(long destino)
         {
-            var r = TiposDocumento.Values.FirstOrDefault(f => f.Destino == destino);
-            return r?.Origem;
+            return TiposDocumento.Values.FirstOrDefault(f => f.Destino == destino)?.Origem;
         }
 
         /// <summary>
@@ -145,18 +144,16 @@ namespace Cydebex.Siscam.Dados
         /// For example, type 9 with subtype 3 needs an entry with Destino 9 and DestinoSubTipo 3.
         /// The result is null when nothing matches.
         /// </summary>
-        public long? GetSubTipoDocumentoOrigem(DocumentoModel d)
+        public long? GetSubTipoDocumentoOrigem(DocumentoModel documento)
         {
-            long subTipoId = d.SubTipo?.Id ?? 0;
+            long subTipoId = documento.SubTipo?.Id ?? 0;
             if (subTipoId > 0)
             {
-                var r = TiposDocumento.Values.FirstOrDefault(f => f.Destino == d.TipoDocumento.Id && f.DestinoSubTipo == subTipoId);
-                return r?.OrigemSubTipo;
+                return TiposDocumento.Values.FirstOrDefault(f => f.Destino == documento.TipoDocumento.Id && f.DestinoSubTipo == subTipoId)?.OrigemSubTipo;
             }
             else
             {
-                var r = TiposDocumento.Values.FirstOrDefault(f => f.Destino == d.TipoDocumento.Id);
-                return r?.OrigemSubTipo;
+                return TiposDocumento.Values.FirstOrDefault(f => f.Destino == documento.TipoDocumento.Id)?.OrigemSubTipo;
             }
         }
         /// <summary>

@@ -72,14 +72,14 @@ namespace Cydebex.Siscam.Dados
         {
             Padroes = new List<IConsultaAvancadaPadrao>();
             var type = typeof (IConsultaAvancadaPadrao);
-            foreach (var ob in
+            foreach (var tipoPadrao in
                 Assembly.GetAssembly(type)
                         .GetTypes()
                         .Where(w => type.IsAssignableFrom(w) && w.IsClass && Attribute.GetCustomAttribute(w, typeof (ConsultaAvancadaIndexAttribute)) != null)
                         .OrderBy(ob => ((ConsultaAvancadaIndexAttribute) Attribute.GetCustomAttribute(ob, typeof (ConsultaAvancadaIndexAttribute))).Index)
                         .ToList())
             {
-                Padroes.Add((IConsultaAvancadaPadrao) Activator.CreateInstance(ob));
+                Padroes.Add((IConsultaAvancadaPadrao) Activator.CreateInstance(tipoPadrao));
             }
         }
 

@@ -25,31 +25,31 @@ namespace Cydebex.Siscam.Dados
 
             padrao = m.Groups[1].Value.Trim();
 
-            var d = Regex.Match(padrao, @"^(.+)\sat[eé]\s(.+)$", RegexOptions.IgnoreCase);
-            if (d.Success)
+            var intervalo = Regex.Match(padrao, @"^(.+)\sat[eé]\s(.+)$", RegexOptions.IgnoreCase);
+            if (intervalo.Success)
             {
-                padrao = d.Groups[1].Value;
-                var dd = CasarData(d.Groups[2].Value);
-                if (dd.Ano.HasValue)
+                padrao = intervalo.Groups[1].Value;
+                var dataAnoFinal = CasarData(intervalo.Groups[2].Value);
+                if (dataAnoFinal.Ano.HasValue)
                 {
-                    _definidorDataAno.DefinirAnoFinal(consultaAvancada, dd.Ano.Value);
+                    _definidorDataAno.DefinirAnoFinal(consultaAvancada, dataAnoFinal.Ano.Value);
                 }
-                if (dd.Data.HasValue)
+                if (dataAnoFinal.Data.HasValue)
                 {
-                    _definidorDataAno.DefinirDataFinal(consultaAvancada, dd.Data.Value);
+                    _definidorDataAno.DefinirDataFinal(consultaAvancada, dataAnoFinal.Data.Value);
                 }
             }
 
             // Unlike ConsultaAvancadaPadraoDe, an unparseable start does not reject the clause: it
             // is still accepted with nothing stored for it.
-            var da = CasarData(padrao);
-            if (da.Ano.HasValue)
+            var dataAnoInicial = CasarData(padrao);
+            if (dataAnoInicial.Ano.HasValue)
             {
-                _definidorDataAno.DefinirAnoInicial(consultaAvancada, da.Ano.Value);
+                _definidorDataAno.DefinirAnoInicial(consultaAvancada, dataAnoInicial.Ano.Value);
             }
-            if (da.Data.HasValue)
+            if (dataAnoInicial.Data.HasValue)
             {
-                _definidorDataAno.DefinirDataInicial(consultaAvancada, da.Data.Value);
+                _definidorDataAno.DefinirDataInicial(consultaAvancada, dataAnoInicial.Data.Value);
             }
 
             // m.Index points at the space before "a partir de" and is never negative, so a

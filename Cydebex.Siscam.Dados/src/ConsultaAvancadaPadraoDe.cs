@@ -19,7 +19,7 @@ namespace Cydebex.Siscam.Dados
         {
             // The untouched clause is kept so the parsed start can be located in it for the return
             // value.
-            var origi = padrao;
+            var original = padrao;
             var m = Regex.Match(padrao, @"\sde\s(.+)$", RegexOptions.IgnoreCase);
             // Each pass keeps the text after the first remaining " de ", so "x de y de 2010"
             // reduces to "2010". A clause without " de " skips the loop and is parsed whole.
@@ -36,39 +36,39 @@ namespace Cydebex.Siscam.Dados
 
             // The greedy first group splits at the last " a ", so "2010 a 2012" gives start "2010"
             // and end "2012".
-            var d = Regex.Match(padrao, @"^(.+)\sa\s(.+)$", RegexOptions.IgnoreCase);
-            if (d.Success)
+            var intervalo = Regex.Match(padrao, @"^(.+)\sa\s(.+)$", RegexOptions.IgnoreCase);
+            if (intervalo.Success)
             {
-                padrao = d.Groups[1].Value;
-                var dd = CasarData(d.Groups[2].Value);
-                if (dd.Ano.HasValue)
+                padrao = intervalo.Groups[1].Value;
+                var dataAnoFinal = CasarData(intervalo.Groups[2].Value);
+                if (dataAnoFinal.Ano.HasValue)
                 {
-                    _definidorDataAno.DefinirAnoFinal(consultaAvancada, dd.Ano.Value);
+                    _definidorDataAno.DefinirAnoFinal(consultaAvancada, dataAnoFinal.Ano.Value);
                 }
-                if (dd.Data.HasValue)
+                if (dataAnoFinal.Data.HasValue)
                 {
-                    _definidorDataAno.DefinirDataFinal(consultaAvancada, dd.Data.Value);
+                    _definidorDataAno.DefinirDataFinal(consultaAvancada, dataAnoFinal.Data.Value);
                 }
             }
 
-            var da = CasarData(padrao);
+            var dataAnoInicial = CasarData(padrao);
             // Only an unparseable start rejects the clause; an end that does not parse was passed
             // over above without storing anything.
-            if (!da.TemValores())
+            if (!dataAnoInicial.TemValores())
                 return -1;
-            if (da.Ano.HasValue)
+            if (dataAnoInicial.Ano.HasValue)
             {
-                _definidorDataAno.DefinirAnoInicial(consultaAvancada, da.Ano.Value);
+                _definidorDataAno.DefinirAnoInicial(consultaAvancada, dataAnoInicial.Ano.Value);
             }
-            if (da.Data.HasValue)
+            if (dataAnoInicial.Data.HasValue)
             {
-                _definidorDataAno.DefinirDataInicial(consultaAvancada, da.Data.Value);
+                _definidorDataAno.DefinirDataInicial(consultaAvancada, dataAnoInicial.Data.Value);
             }
 
             // For "protocolos de 2010 a 2012", "2010" starts at 14, so the result is 10, where "
             // de " begins. A bare date with no " de " before it gives a negative value and counts
             // as not accepted.
-            return origi.IndexOf(padrao, System.StringComparison.CurrentCultureIgnoreCase) - 4;
+            return original.IndexOf(padrao, System.StringComparison.CurrentCultureIgnoreCase) - 4;
         }
     }
 }

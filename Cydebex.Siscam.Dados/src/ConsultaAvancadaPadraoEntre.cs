@@ -25,27 +25,27 @@ namespace Cydebex.Siscam.Dados
 
             // The greedy first group splits at the last " e ", so "entre 2010 e 2012" gives "2010"
             // and "2012". Without " e ", or with unparseable tokens, nothing is stored.
-            var d = Regex.Match(padrao, @"^(.+)\se\s(.+)$", RegexOptions.IgnoreCase);
-            if (d.Success)
+            var intervalo = Regex.Match(padrao, @"^(.+)\se\s(.+)$", RegexOptions.IgnoreCase);
+            if (intervalo.Success)
             {
-                var dd = CasarData(d.Groups[1].Value);
-                if (dd.Ano.HasValue)
+                var dataAno = CasarData(intervalo.Groups[1].Value);
+                if (dataAno.Ano.HasValue)
                 {
-                    _definidor.DefinirAnoInicial(consultaAvancada, dd.Ano.Value);
+                    _definidor.DefinirAnoInicial(consultaAvancada, dataAno.Ano.Value);
                 }
-                if (dd.Data.HasValue)
+                if (dataAno.Data.HasValue)
                 {
-                    _definidor.DefinirDataInicial(consultaAvancada, dd.Data.Value);
+                    _definidor.DefinirDataInicial(consultaAvancada, dataAno.Data.Value);
                 }
 
-                dd = CasarData(d.Groups[2].Value);
-                if (dd.Ano.HasValue)
+                dataAno = CasarData(intervalo.Groups[2].Value);
+                if (dataAno.Ano.HasValue)
                 {
-                    _definidor.DefinirAnoFinal(consultaAvancada, dd.Ano.Value);
+                    _definidor.DefinirAnoFinal(consultaAvancada, dataAno.Ano.Value);
                 }
-                if (dd.Data.HasValue)
+                if (dataAno.Data.HasValue)
                 {
-                    _definidor.DefinirDataFinal(consultaAvancada, dd.Data.Value);
+                    _definidor.DefinirDataFinal(consultaAvancada, dataAno.Data.Value);
                 }
             }
 

@@ -28,9 +28,9 @@ namespace Cydebex.Siscam.Dados
 
             if (!m.Success) return -1;
 
-            foreach (var _padrao in _padroes)
+            foreach (var padraoData in _padroes)
             {
-                if (_padrao.Casar(padrao, consultaAvancada, session) > -1)
+                if (padraoData.Casar(padrao, consultaAvancada, session) > -1)
                 {
                     break;
                 }

@@ -121,8 +121,7 @@ namespace Cydebex.Siscam.Dados {
       try {
         // Matches a type followed directly by a number, such as "ofício 7"; any trailing text
         // makes it fail.
-        var m = Casar(@"^([\p{L} ]+)(\d+)$", padrao, consultaAvancada, session);
-        return m.Index;
+        return Casar(@"^([\p{L} ]+)(\d+)$", padrao, consultaAvancada, session).Index;
       }
       catch {
         return -1;

@@ -40,14 +40,14 @@ namespace Cydebex.Siscam.Dados
             TipoSistema tipo, 
             List<string> properties) where T : class
         {
-            var properteis = query
+            var propriedades = query
                 .Where(w => w.Tipo == tipo)
                 .Where(w => w.Usuario == null)
                 .Where(w => properties.Contains(w.Chave))
                 .Select(s => new KeyValuePair<string, string>(s.Chave, s.Valor))
                 .ToList();
 
-            return new SiscamKeyValueSerializer(session).Deserialize<T>(properteis);
+            return new SiscamKeyValueSerializer(session).Deserialize<T>(propriedades);
         }
 
         /// <summary>
@@ -55,13 +55,13 @@ namespace Cydebex.Siscam.Dados
         /// </summary>
         public static T Deserialize<T>(this IEnumerable<ConfiguracaoModel> query, ISession session, TipoSistema tipo) where T : class
         {
-            var properteis = query
+            var propriedades = query
                 .Where(w => w.Tipo == tipo)
                 .Where(w => w.Usuario == null)
                 .Select(s => new KeyValuePair<string, string>(s.Chave, s.Valor))
                 .ToList();
 
-            return new SiscamKeyValueSerializer(session).Deserialize<T>(properteis);
+            return new SiscamKeyValueSerializer(session).Deserialize<T>(propriedades);
         }
 
         public static IEnumerable<Facet<T>> Facet<T>(this ICriteria criteria, string idField, string descField)

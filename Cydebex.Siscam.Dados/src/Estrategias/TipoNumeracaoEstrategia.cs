@@ -13,9 +13,9 @@ namespace Cydebex.Siscam.Dados.Estrategias
 {
 	public abstract class TipoNumeracaoEstrategia
 	{
-		public static TipoNumeracaoEstrategia Criar(TipoNumeracaoModel documentoAnual)
+		public static TipoNumeracaoEstrategia Criar(TipoNumeracaoModel tipoNumeracao)
 		{
-			switch (documentoAnual.TipoNumeracao)
+			switch (tipoNumeracao.TipoNumeracao)
 			{
 				case TipoNumeracao.Global:
 					return new TipoNumeracaoEstrategiaGlobal();

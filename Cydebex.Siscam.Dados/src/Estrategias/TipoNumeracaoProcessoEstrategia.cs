@@ -16,9 +16,9 @@ namespace Cydebex.Siscam.Dados.Estrategias
 
 		public abstract ISpecification<DocumentoModel> EspecificacaoProximoNumero(DocumentoModel documento);
 
-		public static TipoNumeracaoProcessoEstrategia Criar(TipoNumeracaoModel documentoAnual)
+		public static TipoNumeracaoProcessoEstrategia Criar(TipoNumeracaoModel tipoNumeracao)
 		{
-			switch (documentoAnual.TipoNumeracao)
+			switch (tipoNumeracao.TipoNumeracao)
 			{
 				case TipoNumeracao.Global:
 					return new TipoNumeracaoProcessoEstrategiaGlobal();

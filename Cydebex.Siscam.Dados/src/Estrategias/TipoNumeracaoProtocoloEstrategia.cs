@@ -15,9 +15,9 @@ namespace Cydebex.Siscam.Dados.Estrategias
 
 		public abstract ISpecification<DocumentoModel> EspecificacaoProximoNumero(DocumentoModel documento);
 
-		public static TipoNumeracaoProtocoloEstrategia Criar(TipoNumeracaoModel documentoAnual)
+		public static TipoNumeracaoProtocoloEstrategia Criar(TipoNumeracaoModel tipoNumeracao)
 		{
-			switch (documentoAnual.TipoNumeracao)
+			switch (tipoNumeracao.TipoNumeracao)
 			{
 				case TipoNumeracao.Global:
 					return new TipoNumeracaoProtocoloEstrategiaGlobal();

@@ -95,8 +95,8 @@ namespace Cydebex.Siscam.Dados.Listeners
                 // Files are grouped into folders of 2000 by the row count plus one. With 4500 rows
                 // the new file is number 4501, and 4501 / 2000 is 2, so the folder name is ToMd5
                 // of "2"; numbers 4000 to 5999 share that folder.
-                var totalRegistros = (long)Convert.ChangeType(((IQuery)e.Session.GetSession(EntityMode.Poco).CreateSQLQuery("select count(*) from arquivo")).UniqueResult(), typeof(long)) + 1;
-                var nomePasta = ((long)(totalRegistros / 2000)).ToString().ToMd5();
+                var totalRegistros = (long)Convert.ChangeType(e.Session.GetSession(EntityMode.Poco).CreateSQLQuery("select count(*) from arquivo").UniqueResult(), typeof(long)) + 1;
+                var nomePasta = (totalRegistros / 2000).ToString().ToMd5();
                 var nomeArquivo = _arquivoModelService.ObterArquivoNomeUnico(nomePasta);
                 var nome = Path.Combine(nomePasta, nomeArquivo);
 

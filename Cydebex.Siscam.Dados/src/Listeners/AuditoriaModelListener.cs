@@ -125,13 +125,12 @@ namespace Cydebex.Siscam.Dados.Listeners
         /// <param name="propriedade">Nome da propriedade que foi aterada</param>
         /// <param name="session">Sessão HQL</param>
         /// <param name="valor">Valor da propriedade</param>
-        /// <param name="a">Objeto de auditoria pai</param>
-        private static void AddAuditoriaDados(string propriedade, ISession session, string valor, AuditoriaModel a)
+        /// <param name="auditoria">Objeto de auditoria pai</param>
+        private static void AddAuditoriaDados(string propriedade, ISession session, string valor, AuditoriaModel auditoria)
         {
             // Details written through this method carry only the old value; ValorAtual stays
             // unset.
-            AuditoriaDadosModel adm = new AuditoriaDadosModel() { Propriedade = propriedade, ValorAnterior = valor, Auditoria = a };
-            session.Save(adm);
+            session.Save(new AuditoriaDadosModel() { Propriedade = propriedade, ValorAnterior = valor, Auditoria = auditoria });
         }
 
         /// <summary>
@@ -150,7 +149,7 @@ namespace Cydebex.Siscam.Dados.Listeners
             UsuarioModel usuario = _contextAccessor.GetUsuario();
             string ip = _contextAccessor.GetIp();
 
-            AuditoriaModel a = new AuditoriaModel
+            AuditoriaModel auditoria = new AuditoriaModel
             {
                 Descricao = entidade.ToString(),
                 Acao = acao,
@@ -164,9 +163,9 @@ namespace Cydebex.Siscam.Dados.Listeners
             };
             
             if (salvar)
-                session.Save(a);
+                session.Save(auditoria);
 
-            return a;
+            return auditoria;
         }
         
         /// <summary>

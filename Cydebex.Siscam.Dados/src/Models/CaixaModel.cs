@@ -109,13 +109,13 @@ namespace Cydebex.Siscam.Dados.Models
 		}
 		
 		/// <summary>
-		/// With no match, retorno is null and null is passed to Remove; only the in-memory list
+		/// With no match, vinculo is null and null is passed to Remove; only the in-memory list
 		/// changes here.
 		/// </summary>
 		public virtual void RemoverFilhoPeloId(long id)
 		{
-			var retorno = Vinculos.FirstOrDefault(f => f.Id == id);
-			Vinculos.Remove(retorno);
+			var vinculo = Vinculos.FirstOrDefault(f => f.Id == id);
+			Vinculos.Remove(vinculo);
 		}
 
 		/// <summary>
@@ -123,8 +123,7 @@ namespace Cydebex.Siscam.Dados.Models
 		/// </summary>
 		public virtual TemporalidadeCaixaDocumentoModel CarregarFilhoPeloId(long id)
 		{
-			var retorno = Vinculos.OfType<TemporalidadeCaixaDocumentoModel>().FirstOrDefault(f => f.Id == id);
-			return retorno;
+			return Vinculos.OfType<TemporalidadeCaixaDocumentoModel>().FirstOrDefault(f => f.Id == id);
 		}
 	}
 }

@@ -27,8 +27,8 @@ namespace Cydebex.Siscam.Dados.Models {
 			novo.ValorTotal = ValorTotal;
 			// Each amendment's Clonar receives the new contract, so the copies belong to it rather
 			// than to the original.
-			foreach ( var relator in Alteracoes ) {
-				novo.Alteracoes.Add( relator.Clonar( novo ) );
+			foreach ( var alteracao in Alteracoes ) {
+				novo.Alteracoes.Add( alteracao.Clonar( novo ) );
 			}
 			return novo;
 		}

@@ -462,14 +462,14 @@ namespace Cydebex.Siscam.Dados.Models
         {
             var documentos = new List<DocumentoModel>();
             AdicionarDocumentosVinculados(documentos, this);
-            foreach (TramitacaoModel transacao in Tramitacoes)
+            foreach (TramitacaoModel tramitacao in Tramitacoes)
             {
-                if (transacao.TemDocumentoVinculado() && !documentos.Contains(transacao.DocumentoVinculado))
+                if (tramitacao.TemDocumentoVinculado() && !documentos.Contains(tramitacao.DocumentoVinculado))
                 {
-                    documentos.Add(transacao.DocumentoVinculado);
+                    documentos.Add(tramitacao.DocumentoVinculado);
                     // Only one level of children is taken from a tramitação document, and the
                     // check against the list keeps each document at most once.
-                    foreach (DocumentoVinculoModel doc in transacao.DocumentoVinculado.VinculosFilho)
+                    foreach (DocumentoVinculoModel doc in tramitacao.DocumentoVinculado.VinculosFilho)
                     {
                         if (!documentos.Contains(doc.Filho))
                         {
@@ -477,9 +477,9 @@ namespace Cydebex.Siscam.Dados.Models
                         }
                     }
                 }
-                if (transacao.TemDocumentoVinculadoResposta() && !documentos.Contains(transacao.Resposta.DocumentoVinculado))
+                if (tramitacao.TemDocumentoVinculadoResposta() && !documentos.Contains(tramitacao.Resposta.DocumentoVinculado))
                 {
-                    documentos.Add(transacao.Resposta.DocumentoVinculado);
+                    documentos.Add(tramitacao.Resposta.DocumentoVinculado);
                 }
             }
             return documentos.OrderBy(ob => ob.Data).ThenBy(tb => tb.Id).ToList();
@@ -1220,9 +1220,7 @@ namespace Cydebex.Siscam.Dados.Models
         /// </summary>
         public virtual string Autoria(string formato = "{0}")
         {
-            IList<DocumentoAutorModel> registros = Autores;
-
-            _autorias = string.Join(", ", registros.Where(w => w.Iniciativa == AutorIniciativa.Autor || w.Iniciativa == AutorIniciativa.CoAutor || w.Iniciativa == AutorIniciativa.AutorProjeto).OrderBy(ob => ob.Ordem).Select(s => string.Format(formato, s.Autoria, s.Autor.Id)));
+            _autorias = string.Join(", ", Autores.Where(w => w.Iniciativa == AutorIniciativa.Autor || w.Iniciativa == AutorIniciativa.CoAutor || w.Iniciativa == AutorIniciativa.AutorProjeto).OrderBy(ob => ob.Ordem).Select(s => string.Format(formato, s.Autoria, s.Autor.Id)));
             return _autorias;
         }
 
@@ -2155,20 +2153,20 @@ namespace Cydebex.Siscam.Dados.Models
             /// </summary>
             public override string ToString()
             {
-                var ToString = string.Empty;
+                var toString = string.Empty;
                 if (Numero.HasValue)
                 {
-                    ToString = Numero.Value.ToString();
+                    toString = Numero.Value.ToString();
                 }
                 if (Complemento.HasValue)
                 {
-                    ToString += Complemento.Value;
+                    toString += Complemento.Value;
                 }
                 if (Ano.HasValue)
                 {
-                    ToString = ToString + "/" + Ano.Value;
+                    toString = toString + "/" + Ano.Value;
                 }
-                return ToString;
+                return toString;
             }
 
             /// <summary>

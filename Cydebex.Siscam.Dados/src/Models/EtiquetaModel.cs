@@ -112,8 +112,8 @@ namespace Cydebex.Siscam.Dados.Models
             var lista = new NameValueCollection();
             // Concatenating with an empty string turns a null Parametros into an empty string,
             // which yields an empty collection.
-            string fileIn = string.Empty + Parametros;
-            foreach (string row in fileIn.Split(new[] { ';' }))
+            string parametros = string.Empty + Parametros;
+            foreach (string row in parametros.Split(new[] { ';' }))
             {
                 // The lazy key group stops at the first equals sign, so 'Titulo=a=b' gives key
                 // 'Titulo' and value 'a=b'. Rows without an equals sign, or with an empty key or

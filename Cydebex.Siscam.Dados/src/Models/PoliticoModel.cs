@@ -94,21 +94,19 @@ namespace Cydebex.Siscam.Dados.Models
         {
             get
             {
-                // Mesas() is already sorted by DataInicio, so c is the earliest-starting board
+                // Mesas() is already sorted by DataInicio, so mesaAtual is the earliest-starting board
                 // membership whose period contains the current time. It is null when none does.
-                var c = Mesas ( )
+                var mesaAtual = Mesas ( )
                             .FirstOrDefault ( w => DateTime.Now.Between ( w.DataInicio, w.DataTermino ?? DateTime.MaxValue ) );
 
                 // For example, a councillor with Sexo 'M' whose current board role is described as
                 // "Presidente" gives "Vereador - Presidente". Any Sexo other than 'M' gives the
                 // feminine form. A politician who is not a councillor gives only "Prefeito" or
                 // "Prefeita", and board roles are ignored.
-                var r =
+                return
                     TipoAutor == TipoAutor.Vereador
-                        ? ( ( Sexo == 'M' ? "Vereador" : "Vereadora" ) + ( c != null ? " - " + c.Cargo.Descricao : string.Empty ) )
+                        ? ( ( Sexo == 'M' ? "Vereador" : "Vereadora" ) + ( mesaAtual != null ? " - " + mesaAtual.Cargo.Descricao : string.Empty ) )
                         : ( Sexo == 'M' ? "Prefeito" : "Prefeita" );
-
-                return r;
             }
         }
         #endregion
@@ -194,11 +192,9 @@ namespace Cydebex.Siscam.Dados.Models
         {
             // The query is deferred, so it reflects Composicoes as it is at the moment of
             // enumeration, not when this method is called.
-            var c =
+            return
                 Composicoes.Where ( w => w.Composicao.TipoAutor == TipoAutor.ComissaoPermanente || w.Composicao.TipoAutor == TipoAutor.ComissaoTemporaria )
                            .OrderBy ( ob => ob.DataInicio );
-
-            return c;
 
         }
 
@@ -218,11 +214,9 @@ namespace Cydebex.Siscam.Dados.Models
         /// <returns></returns>
         public virtual IEnumerable<ComposicaoAutorModel> Mesas ( )
         {
-            var c =
+            return
                 Composicoes.Where ( w => w.Composicao.TipoAutor == TipoAutor.Mesa )
                            .OrderBy ( ob => ob.DataInicio );
-
-            return c;
 
         }
         #endregion

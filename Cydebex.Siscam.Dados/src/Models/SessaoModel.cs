@@ -157,7 +157,7 @@ namespace Cydebex.Siscam.Dados.Models
             // agree here. Hora gets a fixed midnight value that does not depend on data.
             Data = data.Date;
             Ano = Data.Year;
-            Hora = new DateTime ( 1753, 1, 1, 0, 0, 0, 0 );
+            Hora = System.Data.SqlTypes.SqlDateTime.MinValue.Value;
         }
     }
 }

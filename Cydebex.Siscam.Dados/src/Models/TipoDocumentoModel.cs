@@ -170,12 +170,12 @@ namespace Cydebex.Siscam.Dados.Models
             }
             else
             {
-                foreach (TipoDocumentoVinculoDadosModel t in vinculoPai)
+                foreach (TipoDocumentoVinculoDadosModel vinculoDados in vinculoPai)
                 {
                     // A fresh copy per parent stops sibling branches from sharing one path list;
                     // the path lists links in order from this type upward.
-                    var novoVinculos = new List<TipoDocumentoVinculoModel>(vinculos) { t.TipoDocumentoVinculo };
-                    MontarHierarquia(t.Pai.VinculoPai, string.Format("{0} {1} {2}", descricao, t.Pai.Conector, t.Pai.Descricao), string.Format("{0} {1} {2}", descricoes, t.Pai.Conector, t.Pai.Descricao), novoVinculos);
+                    var novoVinculos = new List<TipoDocumentoVinculoModel>(vinculos) { vinculoDados.TipoDocumentoVinculo };
+                    MontarHierarquia(vinculoDados.Pai.VinculoPai, string.Format("{0} {1} {2}", descricao, vinculoDados.Pai.Conector, vinculoDados.Pai.Descricao), string.Format("{0} {1} {2}", descricoes, vinculoDados.Pai.Conector, vinculoDados.Pai.Descricao), novoVinculos);
                 }
             }
         }

@@ -152,17 +152,17 @@ namespace Cydebex.Siscam.Dados.Models
 
         public virtual TramitacaoModel Clonar(DocumentoModel documento, AutorModel remetente, AutorModel destinatario)
         {
-            var t = this.Clonar(documento);
-            t.Remetente = remetente;
-            t.Destinatario = destinatario;
-            return t;
+            var tramitacao = this.Clonar(documento);
+            tramitacao.Remetente = remetente;
+            tramitacao.Destinatario = destinatario;
+            return tramitacao;
         }
 
         public virtual TramitacaoModel Clonar(DocumentoModel documento)
         {
-            var t = this.Clonar();
-            DefinirDocumento(t, documento);
-            return t;
+            var tramitacao = this.Clonar();
+            DefinirDocumento(tramitacao, documento);
+            return tramitacao;
         }
 
         private static void DefinirDocumento(TramitacaoModel tramitacao, DocumentoModel documento)
@@ -197,9 +197,9 @@ namespace Cydebex.Siscam.Dados.Models
             tramitacao.Filhos =
                 this.Filhos.Select(s =>
                     {
-                        var t = s.Clonar(this.Documento);
-                        t.VinculoPai = tramitacao;
-                        return t;
+                        var filho = s.Clonar(this.Documento);
+                        filho.VinculoPai = tramitacao;
+                        return filho;
                     }).ToList();
 
             return tramitacao;
@@ -226,15 +226,15 @@ namespace Cydebex.Siscam.Dados.Models
 
         public virtual List<DocumentoModel> DocumentosVinculados()
         {
-            var doc = new List<DocumentoModel>();
+            var documentos = new List<DocumentoModel>();
 
             if (this.DocumentoVinculado != null)
-                doc.Add(this.DocumentoVinculado);
+                documentos.Add(this.DocumentoVinculado);
 
             if (this.Resposta.DocumentoVinculado != null)
-                doc.Add(this.Resposta.DocumentoVinculado);
+                documentos.Add(this.Resposta.DocumentoVinculado);
 
-            return doc;
+            return documentos;
         }
 
         public virtual List<DocumentoModel> DocumentosVinculadosProtocolados(bool somenteNovos)

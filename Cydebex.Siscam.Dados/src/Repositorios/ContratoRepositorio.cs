@@ -22,9 +22,9 @@ namespace Cydebex.Siscam.Dados.Repositorios
         {
             // Deletion goes through the injected repository, while the entity's own list is left
             // untouched until the next statement.
-            foreach (var restricao in entidade.Alteracoes.Where(w => w.Acao == TipoAcao.Excluir))
+            foreach (var alteracao in entidade.Alteracoes.Where(w => w.Acao == TipoAcao.Excluir))
             {
-                _contratoAlteracaoRepositorio.Excluir(restricao);
+                _contratoAlteracaoRepositorio.Excluir(alteracao);
             }
 
             // Assigns a new list that holds only the entries that were not flagged. For example,
@@ -35,9 +35,9 @@ namespace Cydebex.Siscam.Dados.Repositorios
             {
                 // For a new contract (Id 0 or below) this loop is skipped, and the included
                 // entries go out with the base save.
-                foreach (var restricao in entidade.Alteracoes.Where(w => w.Acao == TipoAcao.Incluir))
+                foreach (var alteracao in entidade.Alteracoes.Where(w => w.Acao == TipoAcao.Incluir))
                 {
-                    _contratoAlteracaoRepositorio.Salvar(restricao);
+                    _contratoAlteracaoRepositorio.Salvar(alteracao);
                 }
             }
 

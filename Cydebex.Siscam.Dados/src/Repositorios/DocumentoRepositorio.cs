@@ -174,9 +174,9 @@ namespace Cydebex.Siscam.Dados.Repositorios
             // Only child links with Tipo 0 are followed. Each child goes through this same method,
             // so its own references and type-0 children are cleared before it is deleted, to any
             // depth.
-            foreach (var v in documento.VinculosFilho.Where(w => w.Tipo == 0))
+            foreach (var vinculo in documento.VinculosFilho.Where(w => w.Tipo == 0))
             {
-                var filho = v.Filho as T;
+                var filho = vinculo.Filho as T;
                 if (filho != null)
                 {
                     this.Excluir(filho);
@@ -185,7 +185,7 @@ namespace Cydebex.Siscam.Dados.Repositorios
                 {
                     new DocumentoRepositorio<DocumentoModel>(Session, _tramitacaoRepositorio, _protocoloInternoRepositorio,
                         _documentoAutoRepositorio, _classificacaoRepositorio, _arquivoRepositorio, _publicacaoRepositorio,
-                        _alteracaoRepositorio, _documentoValoRepositorio, _sessaoDocumentoVinculoRepositorio).Excluir(v.Filho);
+                        _alteracaoRepositorio, _documentoValoRepositorio, _sessaoDocumentoVinculoRepositorio).Excluir(vinculo.Filho);
                 }
             }
             

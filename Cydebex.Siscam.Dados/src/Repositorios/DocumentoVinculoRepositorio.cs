@@ -18,37 +18,35 @@ namespace Cydebex.Siscam.Dados.Repositorios
         }
         public override void Salvar(DocumentoVinculoModel entidade)
         {
-            var documentoVinculoModel = entidade;
-            base.Salvar(documentoVinculoModel);
+            base.Salvar(entidade);
             if (entidade.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.ExigeCriacaoRelacao)
             {
                 // The reverse link copies Tipo and TipoDocumentoVinculo and swaps the ends, so
                 // saving a mutual link A→B also stores B→A.
-                var vinculoRecopriocoModel = new DocumentoVinculoModel
+                var vinculoReciprocoModel = new DocumentoVinculoModel
                 {
-                    Tipo = documentoVinculoModel.Tipo,
-                    TipoDocumentoVinculo = documentoVinculoModel.TipoDocumentoVinculo,
-                    Pai = documentoVinculoModel.Filho,
-                    Filho = documentoVinculoModel.Pai
+                    Tipo = entidade.Tipo,
+                    TipoDocumentoVinculo = entidade.TipoDocumentoVinculo,
+                    Pai = entidade.Filho,
+                    Filho = entidade.Pai
                 };
-                base.Salvar(vinculoRecopriocoModel);
+                base.Salvar(vinculoReciprocoModel);
             }
         }
         public override void Excluir(DocumentoVinculoModel entidade)
         {
-            var entidadeDocVincModel = entidade;
             // Looks for the link running the other way with the same link type; SingleOrDefault
             // throws if more than one such row exists.
-            var documentoVinculoRecoprioco = Consultar().SingleOrDefault(w => w.Pai == entidadeDocVincModel.Filho && w.Filho == entidadeDocVincModel.Pai && w.TipoDocumentoVinculo == entidadeDocVincModel.TipoDocumentoVinculo);
-            entidade.Pai.RemoverVinculo(entidadeDocVincModel);
-            if (documentoVinculoRecoprioco != null)
-                entidade.Pai.RemoverVinculo(documentoVinculoRecoprioco);
-            entidade.Filho.RemoverVinculo(entidadeDocVincModel);
-            if (documentoVinculoRecoprioco != null)
-                entidade.Filho.RemoverVinculo(documentoVinculoRecoprioco);
-            base.Excluir(entidadeDocVincModel);
-            if (documentoVinculoRecoprioco != null)
-                base.Excluir(documentoVinculoRecoprioco);
+            var documentoVinculoReciproco = Consultar().SingleOrDefault(w => w.Pai == entidade.Filho && w.Filho == entidade.Pai && w.TipoDocumentoVinculo == entidade.TipoDocumentoVinculo);
+            entidade.Pai.RemoverVinculo(entidade);
+            if (documentoVinculoReciproco != null)
+                entidade.Pai.RemoverVinculo(documentoVinculoReciproco);
+            entidade.Filho.RemoverVinculo(entidade);
+            if (documentoVinculoReciproco != null)
+                entidade.Filho.RemoverVinculo(documentoVinculoReciproco);
+            base.Excluir(entidade);
+            if (documentoVinculoReciproco != null)
+                base.Excluir(documentoVinculoReciproco);
         }
     }
 }

@@ -84,10 +84,10 @@ namespace Cydebex.Siscam.Dados.Servicos
             {
                 // Versions run from 1 to Versao - 1, so with Versao 3 it checks Versao/1/<Nome>
                 // and Versao/2/<Nome> and skips any that is absent.
-                var fmt = Path.Combine("Versao", v.ToString(), arquivo.Nome);
-                if (_arquivoService.Existe(fmt))
+                var versao = Path.Combine("Versao", v.ToString(), arquivo.Nome);
+                if (_arquivoService.Existe(versao))
                 {
-                    _arquivoService.Excluir(fmt);
+                    _arquivoService.Excluir(versao);
                 }
             }
         }
@@ -134,14 +134,14 @@ namespace Cydebex.Siscam.Dados.Servicos
 
             // The temporary name is "siscam_" plus the simple description, cut to 238 characters;
             // the extension is passed to CriarArquivoTemporario separately.
-            var def = "siscam_" + arquivo.DescricaoSimples();
+            var prefixo = "siscam_" + arquivo.DescricaoSimples();
 
-            if (def.Length > 238)
+            if (prefixo.Length > 238)
             {
-                def = def.Substring(0, 238);
+                prefixo = prefixo.Substring(0, 238);
             }
 
-            var caminhoTemporario = CriarArquivoTemporario(def, arquivo.Extensao);
+            var caminhoTemporario = CriarArquivoTemporario(prefixo, arquivo.Extensao);
 
             // Database-held content is written straight from Dados. Otherwise the store downloads
             // Nome into the temporary path, and any failure is rethrown with the description and
@@ -337,9 +337,7 @@ namespace Cydebex.Siscam.Dados.Servicos
         /// </summary>
         public bool EstaBloqueado(ArquivoModel arquivo)
         {
-            var n = arquivo.NomeBloqueado;
-
-            return _arquivoService.Existe(n);
+            return _arquivoService.Existe(arquivo.NomeBloqueado);
         }
 
         /// <summary>
@@ -348,14 +346,14 @@ namespace Cydebex.Siscam.Dados.Servicos
         /// </summary>
         public bool EstaBloqueadoFazTempo(ArquivoModel arquivo, double horas)
         {
-            var n = arquivo.NomeBloqueado;
+            var nomeBloqueado = arquivo.NomeBloqueado;
 
-            if (!_arquivoService.Existe(n))
+            if (!_arquivoService.Existe(nomeBloqueado))
             {
                 return false;
             }
 
-            var modificacao = _arquivoService.DataModificacao(n);
+            var modificacao = _arquivoService.DataModificacao(nomeBloqueado);
 
             return EstaBloqueado(arquivo) && DateTime.Now.InferiorA(-horas, modificacao);
         }

@@ -40,16 +40,16 @@ namespace Cydebex.Siscam.Dados.Servicos
                 if (usuarios == null) return;
                 usuarios.ForEach(usuario =>
                 {
-                    var not = new NotificacaoModel();
+                    var notificacao = new NotificacaoModel();
                     // DateTime.Today stores the date only, with the time at midnight.
-                    not.DataEnvio = System.DateTime.Today;
-                    not.UsuarioDestinatario = usuario;
-                    not.Titulo = "Documento Protocolado";
-                    not.Documento = model.Documento;
-                    not.Status = StatusNotificacao.NaoLida;
-                    not.Exibida = false;
-                    not.Detalhes = model.Documento.DescricaoCompleta + " - " + model.Documento.Assunto;
-                    _notificacaoRepositorio.Salvar(not);
+                    notificacao.DataEnvio = System.DateTime.Today;
+                    notificacao.UsuarioDestinatario = usuario;
+                    notificacao.Titulo = "Documento Protocolado";
+                    notificacao.Documento = model.Documento;
+                    notificacao.Status = StatusNotificacao.NaoLida;
+                    notificacao.Exibida = false;
+                    notificacao.Detalhes = model.Documento.DescricaoCompleta + " - " + model.Documento.Assunto;
+                    _notificacaoRepositorio.Salvar(notificacao);
                 });
             }
         }
@@ -67,15 +67,15 @@ namespace Cydebex.Siscam.Dados.Servicos
                 if (usuarios == null) return;
                 usuarios.ForEach(usuario =>
                 {
-                    var not = new NotificacaoModel();
-                    not.DataEnvio = System.DateTime.Today;
-                    not.UsuarioDestinatario = usuario;
-                    not.Titulo = "Documento Tramitado";
-                    not.Documento = model.Documento;
-                    not.Status = StatusNotificacao.NaoLida;
-                    not.Exibida = false;
-                    not.Detalhes = model.Documento.DescricaoCompleta + " - ASSUNTO: " + model.Documento.Assunto + " - DESTINATÁRIO: " + model.Destinatario;
-                    _notificacaoRepositorio.Salvar(not);
+                    var notificacao = new NotificacaoModel();
+                    notificacao.DataEnvio = System.DateTime.Today;
+                    notificacao.UsuarioDestinatario = usuario;
+                    notificacao.Titulo = "Documento Tramitado";
+                    notificacao.Documento = model.Documento;
+                    notificacao.Status = StatusNotificacao.NaoLida;
+                    notificacao.Exibida = false;
+                    notificacao.Detalhes = model.Documento.DescricaoCompleta + " - ASSUNTO: " + model.Documento.Assunto + " - DESTINATÁRIO: " + model.Destinatario;
+                    _notificacaoRepositorio.Salvar(notificacao);
                 });
             }
         }
@@ -90,10 +90,10 @@ namespace Cydebex.Siscam.Dados.Servicos
             return new HashSet<UsuarioModel>(listaUsuarios).OrderBy(o => o.Nome).ToList();
         }
 
-        private List<UsuarioModel> SelecionaUsuariosParaNotificacaoTramitacao(TramitacaoModel documento)
+        private List<UsuarioModel> SelecionaUsuariosParaNotificacaoTramitacao(TramitacaoModel tramitacao)
         {
             var listaUsuarios = new List<UsuarioModel>();
-            listaUsuarios.AddRange(SelecionaUsuariosParaNotificacaoPorAtribuicaoTramitacao(documento.Documento));
+            listaUsuarios.AddRange(SelecionaUsuariosParaNotificacaoPorAtribuicaoTramitacao(tramitacao.Documento));
             // Returns before the permission users are added, which makes routing notices depend on
             // the routing assignment alone.
             if (listaUsuarios.Count == 0) return null;

@@ -63,9 +63,9 @@ namespace Cydebex.Siscam.Dados.Servicos
                     // paths are always processed.
                     if (listaCaminhosExclusao != null)
                     {
-                        foreach (var s in listaCaminhosExclusao)
+                        foreach (var caminho in listaCaminhosExclusao)
                         {
-                            ArquivoService.ExcluirSeguro(s);
+                            ArquivoService.ExcluirSeguro(caminho);
                         }
                     }
                 }

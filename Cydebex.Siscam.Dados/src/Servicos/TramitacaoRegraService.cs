@@ -73,20 +73,20 @@ namespace Cydebex.Siscam.Dados.Servicos
                        ? _subTipoPorAutorRepositorio.ListarPeloObjetivo(regra.Objetivo)
                        : regra.ResultadoComoLista();
         }
-        private IList<AutorModel> ObterDestinatarios(TramitacaoRegraModel tr)
+        private IList<AutorModel> ObterDestinatarios(TramitacaoRegraModel regra)
         {
             // A rule without a specific recipient expands to every author of its recipient type.
-            return !tr.Regra.TemDestinatario()
-                       ? _autorRepositorio.ListarPeloTipo(tr.Regra.TipoDestinatario)
-                       : tr.Regra.DestinatarioComoLista();
+            return !regra.Regra.TemDestinatario()
+                       ? _autorRepositorio.ListarPeloTipo(regra.Regra.TipoDestinatario)
+                       : regra.Regra.DestinatarioComoLista();
         }
-        private IList<TipoPorAutorModel> ObterDestinatariosObjetivos(TramitacaoRegraModel tr)
+        private IList<TipoPorAutorModel> ObterDestinatariosObjetivos(TramitacaoRegraModel regra)
         {
             // A rule without a specific objective expands to every objective listed for its
             // recipient type.
-            return !tr.Regra.TemObjetivo()
-                       ? _tipoPorAutorRepositorio.ListarObjetivos(tr.Regra.TipoDestinatario)
-                       : tr.Regra.ObjetivoComoLista();
+            return !regra.Regra.TemObjetivo()
+                       ? _tipoPorAutorRepositorio.ListarObjetivos(regra.Regra.TipoDestinatario)
+                       : regra.Regra.ObjetivoComoLista();
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Cydebex.Siscam.Dados.Sources
         {
             // Ordinals follow the SELECT list: 0 is the name, 1 the nullable flag that the CASE
             // turns into 1 or 0, 2 the type, 3 the data length and 5 the char length.
-            var c = new OracleTableColumn
+            var coluna = new OracleTableColumn
             {
                 Name = reader.GetString(0),
                 Nullable = reader.GetInt32(1) == 1,
@@ -52,10 +52,10 @@ namespace Cydebex.Siscam.Dados.Sources
             // present and otherwise left null.
             if (!reader.IsDBNull(4))
             {
-                c.DataPrecision = reader.GetInt32(4);
+                coluna.DataPrecision = reader.GetInt32(4);
             }
 
-            return c;
+            return coluna;
         }
 
         public override List<Monitor> GetMonitor()

@@ -79,15 +79,15 @@ namespace Cydebex.Siscam.Dados.Transfers
         /// <summary>
         /// Id is the link's own id, not the author's. Nome comes from the link's Autoria and
         /// UsarApelido from the link, while TipoAutor and Apelido come from the linked author, so
-        /// da.Autor must not be null.
+        /// documentoAutor.Autor must not be null.
         /// </summary>
-        public AutorTransfer(DocumentoAutorModel da)
+        public AutorTransfer(DocumentoAutorModel documentoAutor)
         {
-            Id = da.Id;
-            TipoAutor = da.Autor.TipoAutor;
-            Nome = da.Autoria;
-            Apelido = da.Autor.Apelido;
-            UsarApelido = da.UsarApelido;
+            Id = documentoAutor.Id;
+            TipoAutor = documentoAutor.Autor.TipoAutor;
+            Nome = documentoAutor.Autoria;
+            Apelido = documentoAutor.Autor.Apelido;
+            UsarApelido = documentoAutor.UsarApelido;
         }
     }
 }

@@ -117,11 +117,11 @@ namespace Cydebex.Siscam.Dados.Transfers
         {
             // Arquivos must not be null. Every model constructor sets it, but the parameterless
             // one leaves it null.
-            foreach (var design in Arquivos)
+            foreach (var arquivo in Arquivos)
             {
                 // For url "srv" and file Id 42 this gives "srv/home/arquivo/42". A trailing slash
                 // in url is kept, which yields a double slash.
-                design.Endereco = string.Format("{0}/home/arquivo/{1}", url, design.Id);
+                arquivo.Endereco = string.Format("{0}/home/arquivo/{1}", url, arquivo.Id);
             }
 
             // Vinculos is null when the object was built with comVinculos false, as every child
@@ -149,37 +149,37 @@ namespace Cydebex.Siscam.Dados.Transfers
         /// Builds from the link's child and defaults to no children of its own, so nesting ends at
         /// one level.
         /// </summary>
-        public PacoteDocumentoTransfer(DocumentoVinculoModel s, IVinculoPermitidoService vinculoPermitidoService, bool comVinculos = false) : this(s.Filho, vinculoPermitidoService, comVinculos)
+        public PacoteDocumentoTransfer(DocumentoVinculoModel vinculo, IVinculoPermitidoService vinculoPermitidoService, bool comVinculos = false) : this(vinculo.Filho, vinculoPermitidoService, comVinculos)
         {
             
         }
 
-        public PacoteDocumentoTransfer(DocumentoModel d, IVinculoPermitidoService vinculoPermitidoService, bool comVinculos = true)
+        public PacoteDocumentoTransfer(DocumentoModel documento, IVinculoPermitidoService vinculoPermitidoService, bool comVinculos = true)
         {
-            Id = d.Id;
-            IdTipoDocumento = d.TipoDocumento.Id;
-            TipoDocumentoDescricao = d.TipoDocumento.Descricao;
-            SubTipoDescricao = d.SubTipoDescricao;
+            Id = documento.Id;
+            IdTipoDocumento = documento.TipoDocumento.Id;
+            TipoDocumentoDescricao = documento.TipoDocumento.Descricao;
+            SubTipoDescricao = documento.SubTipoDescricao;
             // 0 marks a document without a subtype.
-            IdSubTipo = d.SubTipo?.Id ?? 0;
-            Descricao = d.DescricaoTotal;
-            Numero = d.Numero;
-            Ano = d.Ano;
-            DataDocumento = d.Data;
-            Ementa = d.Assunto;
+            IdSubTipo = documento.SubTipo?.Id ?? 0;
+            Descricao = documento.DescricaoTotal;
+            Numero = documento.Numero;
+            Ano = documento.Ano;
+            DataDocumento = documento.Data;
+            Ementa = documento.Assunto;
 
             // Only files flagged Publicar are exposed. ToList fixes the items, so the addresses
             // set later by CorrigirUrlArquivos stay on the same objects instead of being lost when
             // a lazy query is enumerated again.
-            Arquivos = d.Arquivos.Where(w => w.Publicar).Select(s => new PacoteArquivoTransfer(s)).ToList();
-            Autores = d.Autores.Select(s => new AutorTransfer(s)).ToList();
+            Arquivos = documento.Arquivos.Where(w => w.Publicar).Select(s => new PacoteArquivoTransfer(s)).ToList();
+            Autores = documento.Autores.Select(s => new AutorTransfer(s)).ToList();
 
             if (comVinculos)
             {
                 // A child is kept only when the service allows the pair of parent type and child
                 // type. Each child is built through the link constructor, so it carries no
                 // Vinculos.
-                Vinculos = d.VinculosFilho.Where(w=> vinculoPermitidoService.VinculoPermitido(d.TipoDocumento.Id, w.Filho.TipoDocumento.Id)).Select(s => new PacoteDocumentoTransfer(s, vinculoPermitidoService)).ToList();
+                Vinculos = documento.VinculosFilho.Where(w=> vinculoPermitidoService.VinculoPermitido(documento.TipoDocumento.Id, w.Filho.TipoDocumento.Id)).Select(s => new PacoteDocumentoTransfer(s, vinculoPermitidoService)).ToList();
             }
             
             

@@ -25,8 +25,7 @@ namespace Cydebex.Siscam.Dados.Servicos.Eventos
         {
             if (documento.TipoDocumento.Flags.TemQuorum && documento.Quorum == null)
             {
-                TipoModel tipo = _tipoModelRepositorio.ListarPorOrdem(Tipo.Quorum).FirstOrDefault();
-                documento.Quorum = tipo;
+                documento.Quorum = _tipoModelRepositorio.ListarPorOrdem(Tipo.Quorum).FirstOrDefault();
             }
         }
     }

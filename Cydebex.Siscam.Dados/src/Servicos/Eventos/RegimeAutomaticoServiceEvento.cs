@@ -25,8 +25,7 @@ namespace Cydebex.Siscam.Dados.Servicos.Eventos
         {
             if (documento.TipoDocumento.Flags.TemRegime && documento.Regime == null)
             {
-                TipoModel tipo = _tipoModelRepositorio.ListarPorOrdem(Tipo.Regime).FirstOrDefault();
-                documento.Regime = tipo;
+                documento.Regime = _tipoModelRepositorio.ListarPorOrdem(Tipo.Regime).FirstOrDefault();
             }
         }
     }

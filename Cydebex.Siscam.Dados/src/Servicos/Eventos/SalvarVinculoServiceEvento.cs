@@ -19,8 +19,7 @@ namespace Cydebex.Siscam.Dados.Servicos.Eventos
         
         public void Executar(DocumentoModel entidade)
         {
-            DocumentoVinculoModel documentoVinculo = entidade.Pais.First();
-            _documentoVinculoRepositorio.Salvar(documentoVinculo);
+            _documentoVinculoRepositorio.Salvar(entidade.Pais.First());
         }
     }
 }
