@@ -205,7 +205,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                 _tiposAutorInicializado = value.Any();
                 _tiposAutor = value.ToList();
                 _tiposAutorDescricao.Clear();
-                _tiposAutorDescricao.AddRange(_tiposAutor.Select(s => new TipoAutorDescricao(s)).OrderBy(ob => ob.Tipo != 0).ThenBy(ob => ob.Descricao));
+                _tiposAutorDescricao.AddRange(_tiposAutor.Select(s => new TipoAutorDescricao(s)).OrderBy(ob => ob.Tipo != TipoAutor.Todos).ThenBy(ob => ob.Descricao));
 
                 if (IsHandleCreated)
                     CarregarAutores(_autores.AsQueryable());

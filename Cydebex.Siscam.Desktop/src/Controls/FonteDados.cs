@@ -216,7 +216,7 @@ namespace Cydebex.Siscam.Desktop.Controls
                     {
                         try
                         {
-                            var original = (ArquivoModel)s.Get<ArquivoModel>(arquivo.Id);
+                            var original = s.Get<ArquivoModel>(arquivo.Id);
                             original.Descricao = arquivo.Descricao;
                             original.Publicar = arquivo.Publicar;
 

@@ -27,8 +27,7 @@ namespace Cydebex.Siscam.Desktop.Models
             Dados = documentoVinculo;
             // Looks for the link running the other way with the same link type. First throws if
             // there is none, so both directions must already be stored before the row is built.
-            var _teste = session.Query<DocumentoVinculoModel>().Where(w => ( (w.Pai == Dados.Filho) && (w.Filho == Dados.Pai) && (w.TipoDocumentoVinculo == Dados.TipoDocumentoVinculo) )).ToList();
-            Dados2 = _teste.First();
+            Dados2 = session.Query<DocumentoVinculoModel>().Where(w => ( (w.Pai == Dados.Filho) && (w.Filho == Dados.Pai) && (w.TipoDocumentoVinculo == Dados.TipoDocumentoVinculo) )).ToList().First();
             _vinculacoes = vinculacoes;
             _documento = filho ? (documentoVinculo.Filho) : (documentoVinculo.Pai);
         }

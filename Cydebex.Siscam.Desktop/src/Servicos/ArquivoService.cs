@@ -1119,7 +1119,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
             }
             // Group 4 is the optional #anchor; it is appended unchanged at the very end of the new
             // link.
-            var quinhentaLinha = m.Groups[4].Value;
+            var ancora = m.Groups[4].Value;
             var ano = 0;
             // Six or more characters mean a two-digit year prefix: values below 30 map to 20xx,
             // the rest to 19xx. For example, 05 gives 2005 and 95 gives 1995. A non-digit prefix
@@ -1151,7 +1151,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
                 numero += "&ano=" + ano;
             }
             attr.Value = "documento?sigla=" + ObterSigla(session, tipo).ToLower() + "&numero=" + numero +
-                         quinhentaLinha;
+                         ancora;
         }
 
         /// <summary>
@@ -1168,7 +1168,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
             {
                 numero = numero.Replace("-", "").Substring(1);
             }
-            var quinhentaLinha = m.Groups[3].Value;
+            var ancora = m.Groups[3].Value;
             var ano = 0;
             if (numero.Length >= 6)
             {
@@ -1195,7 +1195,7 @@ namespace Cydebex.Siscam.Desktop.Servicos
             {
                 numero += "&ano=" + ano;
             }
-            attr.Value = "documento?sigla=" + ObterSigla(session, diretorio).ToLower() + "&numero=" + numero + quinhentaLinha;
+            attr.Value = "documento?sigla=" + ObterSigla(session, diretorio).ToLower() + "&numero=" + numero + ancora;
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace Cydebex.Siscam.Desktop.Views
 			Carregar();
 			if (tiposAutores == null)
 			{
-				// With no types given, only TipoAutor.Autor authors are offered.
+				// With no types given, only TipoAutor.Vereador authors are offered.
 				tiposAutores = new List<TipoAutor> { TipoAutor.Vereador };
 			}
 			_tiposAutores = tiposAutores;

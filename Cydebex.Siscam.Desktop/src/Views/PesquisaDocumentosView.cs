@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views
         private readonly AutorComparer _autorComparer = new AutorComparer();
         /// <summary>
         /// Authors offered by the author combo, which TipoAutorListaSourceChanged filters by type.
-        /// Authors with TipoAutor 0 are always left out.
+        /// Authors with TipoAutor Todos are always left out.
         /// </summary>
         private IEnumerable<AutorViewModel> _autoresLista;
         /// <summary>
@@ -256,10 +256,10 @@ namespace Cydebex.Siscam.Desktop.Views
             // permanent paging handlers.
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
-            // Takes active authors with a nonzero TipoAutor, ordered by name. ToList before Select
+            // Takes active authors whose TipoAutor is not Todos, ordered by name. ToList before Select
             // loads them first and wraps each one in AutorViewModel in memory.
             _autoresLista = this.Consultar<AutorModel>()
-                .Where(w => w.TipoAutor != 0)
+                .Where(w => w.TipoAutor != TipoAutor.Todos)
                 .Where(w => w.Ativo)
                 .OrderBy(ob => ob.Nome)
                 .ToList()
@@ -335,7 +335,7 @@ namespace Cydebex.Siscam.Desktop.Views
             PaginacaoSource.DataSourceChanged += PaginacaoSourceChangedInit;
 
             _autoresLista = this.Consultar<AutorModel>()
-                .Where(w => w.TipoAutor != 0)
+                .Where(w => w.TipoAutor != TipoAutor.Todos)
                 .Where(w => w.Ativo)
                 .OrderBy(ob => ob.Nome)
                 .ToList()
@@ -592,7 +592,7 @@ namespace Cydebex.Siscam.Desktop.Views
                             _criterios.CreateAlias(proprio + "Autores", "av");
                             _criterios.Add(Restrictions.Eq("av.Autor.Id", autor.Dados.Id));
                         }
-                        else if (tipoAutor != null && tipoAutor.Tipo != 0)
+                        else if (tipoAutor != null && tipoAutor.Tipo != TipoAutor.Todos)
                         {
                             _criterios.CreateAlias(proprio + "Autores", "av");
                             _criterios.CreateAlias("av.Autor", "aut");
@@ -1029,7 +1029,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         /// <summary>
         /// Rebuilds the author combo for the chosen origin. A new AutorViewModel comes first,
-        /// followed by all authors for Tipo 0 or only those of the chosen type.
+        /// followed by all authors for Tipo Todos or only those of the chosen type.
         /// </summary>
         private void TipoAutorListaSourceChanged(object sender, EventArgs e)
         {
@@ -1038,7 +1038,7 @@ namespace Cydebex.Siscam.Desktop.Views
             var list = new List<AutorViewModel> { new AutorViewModel() };
             var descricao = TipoAutorListaSource.Current as TipoAutorDescricao;
             if (descricao != null)
-                list.AddRange(descricao.Tipo == 0 ? _autoresLista.ToList() : _autoresLista.Where(w => w.TipoAutor == descricao.Tipo).ToList());
+                list.AddRange(descricao.Tipo == TipoAutor.Todos ? _autoresLista.ToList() : _autoresLista.Where(w => w.TipoAutor == descricao.Tipo).ToList());
             AutorListaSource.DataSource = list;
             // Mono leaves the combo unselected once the list holds more than the placeholder, while
             // it shows "Todos", which Preencher would then take as typed text. The designer's first
@@ -1199,7 +1199,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
         /// <summary>
         /// Rebuilds the authors: checked includes inactive ones, unchecked keeps only active ones,
-        /// and TipoAutor 0 is always excluded. The origin list is rebuilt the same way as in
+        /// and TipoAutor Todos is always excluded. The origin list is rebuilt the same way as in
         /// Carregar.
         /// </summary>
         [ExcecaoAspect]
@@ -1210,7 +1210,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 autores = autores.Where(w => w.Ativo);
 
             _autoresLista = autores
-                .Where(w => w.TipoAutor != 0)
+                .Where(w => w.TipoAutor != TipoAutor.Todos)
                 .OrderBy(ob => ob.Nome)
                 .ToList()
                 .Select(s => new AutorViewModel(s))
@@ -1233,7 +1233,7 @@ namespace Cydebex.Siscam.Desktop.Views
             var atual = AutorListaSource.Current as AutorViewModel;
             TipoAutorListaSource.DataSource = tipoautorlista;
 
-            if (atual != null && atual.TipoAutor == 0)
+            if (atual != null && atual.TipoAutor == TipoAutor.Todos)
             {
                 var listaAux = new List<AutorViewModel> { new AutorViewModel() };
                 listaAux.AddRange(_autoresLista);

@@ -136,13 +136,13 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void RemoveClickEvent(ToolStripButton b)
         {
-            FieldInfo f1 = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
+            FieldInfo campoEventClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
             // Mono keeps the key under another name; the viewer's export button is hidden anyway.
-            if (f1 == null) return;
-            object obj = f1.GetValue(b);
+            if (campoEventClick == null) return;
+            object chaveEventClick = campoEventClick.GetValue(b);
             PropertyInfo pi = b.GetType().GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
             EventHandlerList list = (EventHandlerList)pi.GetValue(b, null);
-            list.RemoveHandler(obj, list[obj]);
+            list.RemoveHandler(chaveEventClick, list[chaveEventClick]);
         }
 
         /// <summary>

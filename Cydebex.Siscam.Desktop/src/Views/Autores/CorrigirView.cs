@@ -31,7 +31,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
         // Atributos
         private TipoAutor _tipoAutor;
         /// <summary>
-        /// Unfiltered author list, without TipoAutor.Nenhum and sorted by name.
+        /// Unfiltered author list, without TipoAutor.Todos and sorted by name.
         /// TipoAutorListaSourceChanged filters copies of it, so the full list stays intact between
         /// type changes.
         /// </summary>
@@ -469,11 +469,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores
 
                 // From here on, signatures, files and speeches only have their Autor replaced. No
                 // nickname flag is copied.
-                var roadList = 
+                var assinaturaList = 
                     (from w in Consultar<ArquivoAssinaturaDigitalModel>()
                      where lista.Contains(w.Autor)
                      select w).ToList();
-                foreach (var pi in roadList)
+                foreach (var pi in assinaturaList)
                 {
                     pi.Autor = autor;
                     Salvar(pi);

@@ -352,11 +352,11 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
 
             if (num.Tipo == TipoPesquisaNumeracao.Caixa)
             {
-                // Here anoInformado tracks NumeroFinalTextBox. With both number boxes filled the
-                // search is a range. With only one filled, it is an exact match on that value.
-                var numInformado = !NumeroInicialTextBox.IsNullOrEmptyOrWhiteSpace();
-                var anoInformado = !NumeroFinalTextBox.IsNullOrEmptyOrWhiteSpace();
-                if (numInformado && anoInformado)
+                // With both number boxes filled the search is a range. With only one filled, it is
+                // an exact match on that value.
+                var inicialInformado = !NumeroInicialTextBox.IsNullOrEmptyOrWhiteSpace();
+                var finalInformado = !NumeroFinalTextBox.IsNullOrEmptyOrWhiteSpace();
+                if (inicialInformado && finalInformado)
                 {
                     int numero1 = NumeroInicialTextBox.ToInt32();
                     int numero2 = NumeroFinalTextBox.ToInt32();
@@ -370,19 +370,19 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                     }
                     criterios.Add(Restrictions.Between("Numero", numero1, numero2));
                 }
-                else if (numInformado)
+                else if (inicialInformado)
                 {
                     criterios.Add(Restrictions.Eq("Numero", NumeroInicialTextBox.ToInt32()));
                 }
-                else if (anoInformado)
+                else if (finalInformado)
                 {
                     criterios.Add(Restrictions.Eq("Numero", NumeroFinalTextBox.ToInt32()));
                 }
 
                 // The same two flags are reused for the year boxes.
-                numInformado = !AnoInicialTextBox.IsNullOrEmptyOrWhiteSpace();
-                anoInformado = !AnoFinalTextBox.IsNullOrEmptyOrWhiteSpace();
-                if (numInformado && anoInformado)
+                inicialInformado = !AnoInicialTextBox.IsNullOrEmptyOrWhiteSpace();
+                finalInformado = !AnoFinalTextBox.IsNullOrEmptyOrWhiteSpace();
+                if (inicialInformado && finalInformado)
                 {
                     int ano1 = AnoInicialTextBox.ToInt32();
                     int ano2 = AnoFinalTextBox.ToInt32();
@@ -394,11 +394,11 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                     }
                     criterios.Add(Restrictions.Between("Ano", ano1, ano2));
                 }
-                else if (numInformado)
+                else if (inicialInformado)
                 {
                     criterios.Add(Restrictions.Eq("Ano", AnoInicialTextBox.ToInt32()));
                 }
-                else if (anoInformado)
+                else if (finalInformado)
                 {
                     criterios.Add(Restrictions.Eq("Ano", AnoFinalTextBox.ToInt32()));
                 }
@@ -472,8 +472,8 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                 }
 
                 var numInformado = !NumeroInicialTextBox.IsNullOrEmptyOrWhiteSpace();
-                var anoInformado = !NumeroFinalTextBox.IsNullOrEmptyOrWhiteSpace();
-                if (numInformado && anoInformado)
+                var numeroFinalInformado = !NumeroFinalTextBox.IsNullOrEmptyOrWhiteSpace();
+                if (numInformado && numeroFinalInformado)
                 {
                     int numero1;
                     char? letra1;
@@ -507,7 +507,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                         sub.Add(Restrictions.Eq(campoSubNumero, letra));
                     }
                 }
-                else if (anoInformado)
+                else if (numeroFinalInformado)
                 {
                     int numero;
                     char? letra;

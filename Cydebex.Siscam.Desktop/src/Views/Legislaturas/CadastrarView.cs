@@ -286,7 +286,7 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
             // The cast to int? makes Max return null on an empty table instead of throwing.
             var proximoNumero = Consultar<LegislaturaModel>().Max(m => (int?)m.Numero);
             // With no terms the result is 1; with a highest number of 17 it is 18.
-            return ((proximoNumero == null) ? null : (int?)(++proximoNumero)) ?? 1;
+            return ((proximoNumero == null) ? null : (++proximoNumero)) ?? 1;
         }
 
         /// <summary>
@@ -526,10 +526,10 @@ namespace Cydebex.Siscam.Desktop.Views.Legislaturas
                 return;
             }
             _tipoAutor = tipoAutor.Tipo;
-            // TipoAutor.Nenhum lists every legislative author; any other type filters the cached
+            // TipoAutor.Todos lists every legislative author; any other type filters the cached
             // list.
             AutoresListaSource.DataSource = _tipoAutor != TipoAutor.Todos ? _autoresLista.Where(w => w.TipoAutor == _tipoAutor).ToList() : _autoresLista.ToList();
-            // The flag is false only for Prefeito, Outros, VicePrefeito and Vereador, so those are
+            // The flag is false only for Prefeito, Vereador3I, Candidato and Vereador, so those are
             // the only types whose party, office and votes controls are enabled.
             var mostrarPartidoPosse = _tipoAutor != TipoAutor.Prefeito && _tipoAutor != TipoAutor.Vereador3I && _tipoAutor != TipoAutor.Candidato && _tipoAutor != TipoAutor.Vereador;
             PartidoComboBox.Enabled = !mostrarPartidoPosse;

@@ -127,7 +127,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
             // Carrega lista para pesquisa.
             this._autoresLista = this.Consultar<AutorModel>()
-                .Where(w => w.TipoAutor != 0)
+                .Where(w => w.TipoAutor != Dados.TipoAutor.Todos)
                 .Where(w => this._tiposAutor.Contains(w.TipoAutor))
                 .Where(w => w.Ativo)
                 .OrderBy(ob => ob.Nome)
@@ -196,10 +196,10 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             }
 
             // Cálculo do número do protocolo.
-            var showNumeroFinal = !NumeroInicialTextBox.IsNullOrEmptyOrWhiteSpace();
-            var showAnoFinal = !NumeroFinalTextBox.IsNullOrEmptyOrWhiteSpace();
+            var inicialInformado = !NumeroInicialTextBox.IsNullOrEmptyOrWhiteSpace();
+            var finalInformado = !NumeroFinalTextBox.IsNullOrEmptyOrWhiteSpace();
 
-            if (showNumeroFinal && showAnoFinal)
+            if (inicialInformado && finalInformado)
             {
                 var nInicial = NumeroInicialTextBox.ToInt32();
                 var nFinal = NumeroFinalTextBox.ToInt32();
@@ -215,22 +215,22 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
                 criteria.Add(Restrictions.Between("Numero", nInicial, nFinal));
             }
-            else if (showNumeroFinal)
+            else if (inicialInformado)
             {
                 // With only one bound filled, the filter is an exact match on that number.
                 criteria.Add(Restrictions.Eq("Numero", NumeroInicialTextBox.ToInt32()));
             }
-            else if (showAnoFinal)
+            else if (finalInformado)
             {
                 criteria.Add(Restrictions.Eq("Numero", NumeroFinalTextBox.ToInt32()));
             }
 
             // The same two flags are reused for the initial and final year fields, with the same
             // swap and exact-match rules.
-            showNumeroFinal = !AnoInicialTextBox.IsNullOrEmptyOrWhiteSpace();
-            showAnoFinal = !AnoFinalTextBox.IsNullOrEmptyOrWhiteSpace();
+            inicialInformado = !AnoInicialTextBox.IsNullOrEmptyOrWhiteSpace();
+            finalInformado = !AnoFinalTextBox.IsNullOrEmptyOrWhiteSpace();
 
-            if (showNumeroFinal && showAnoFinal)
+            if (inicialInformado && finalInformado)
             {
                 var nInicial = AnoInicialTextBox.ToInt32();
                 var nFinal = AnoFinalTextBox.ToInt32();
@@ -244,21 +244,21 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
                 criteria.Add(Restrictions.Between("Ano", nInicial, nFinal));
             }
-            else if (showNumeroFinal)
+            else if (inicialInformado)
             {
                 criteria.Add(Restrictions.Eq("Ano", AnoInicialTextBox.ToInt32()));
             }
-            else if (showAnoFinal)
+            else if (finalInformado)
             {
                 criteria.Add(Restrictions.Eq("Ano", AnoFinalTextBox.ToInt32()));
             }
 
             // Datas.
-            var showDataFinal = !DataInicialTextBox.IsNullOrEmpty();
-            var showDataHoraFinal = !DataFinalTextBox.IsNullOrEmpty();
+            var dataInicialInformada = !DataInicialTextBox.IsNullOrEmpty();
+            var dataFinalInformada = !DataFinalTextBox.IsNullOrEmpty();
             // Dates follow the same rules on DataEnvio: both filled gives an inclusive Between,
             // swapped if reversed; one filled gives equality.
-            if (showDataFinal && showDataHoraFinal)
+            if (dataInicialInformada && dataFinalInformada)
             {
                 var dataInicial = DataInicialTextBox.Date;
                 var dataFinal = DataFinalTextBox.Date;
@@ -271,11 +271,11 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
 
                 criteria.Add(Restrictions.Between("DataEnvio", dataInicial, dataFinal));
             }
-            else if (showDataFinal)
+            else if (dataInicialInformada)
             {
                 criteria.Add(Restrictions.Eq("DataEnvio", DataInicialTextBox.Date));
             }
-            else if (showDataHoraFinal)
+            else if (dataFinalInformada)
             {
                 criteria.Add(Restrictions.Eq("DataEnvio", DataFinalTextBox.Date));
             }
@@ -397,8 +397,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             this.PaginacaoSource.DataSource = null;
             this.PaginacaoTotalRegistrosToolLabel.Text = "0";
 
-            var fonteViewModel = this.ProtocoloInternoViewSource as FonteDados;
-            fonteViewModel.Clear();
+            this.ProtocoloInternoViewSource.Clear();
         }
 
         private void Paginar()
@@ -542,7 +541,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             // Opens the rejection form without blocking, owned by the parent form, and reloads the
             // list once it closes.
             var form = this.ObterForm<IndeferirView>(Dados.TipoModulo.ProtocoloPreliminarIndeferir, this.ParentForm.Text + " - Indeferir");
-            ((IndeferirView)form.Controle).Carregar(viewModel.Dados);
+            form.Controle.Carregar(viewModel.Dados);
             form.FormClosed += (o, args) =>
             {
                 this.Listar();
@@ -717,7 +716,7 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloPreliminar
             }
 
             this._autoresLista = autores
-                .Where(w => w.TipoAutor != 0)
+                .Where(w => w.TipoAutor != Dados.TipoAutor.Todos)
                 .Where(w => this._tiposAutor.Contains(w.TipoAutor))
                 .OrderBy(ob => ob.Nome)
                 .ToList()

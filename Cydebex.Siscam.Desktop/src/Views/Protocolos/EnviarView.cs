@@ -267,8 +267,8 @@ namespace Cydebex.Siscam.Desktop.Views.Protocolos
         private void ListarTodosDestinatariosCheckBoxChanged(object sender, System.EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            var todosRemetentes = ListarTodosDestinatariosCheckBox.Checked ? AutorModel.Listar(Session) : AutorModel.Listar(Session, true);
-            _destinatariosLista = todosRemetentes.Select(s => new AutorViewModel(s)).ToList();
+            var todosDestinatarios = ListarTodosDestinatariosCheckBox.Checked ? AutorModel.Listar(Session) : AutorModel.Listar(Session, true);
+            _destinatariosLista = todosDestinatarios.Select(s => new AutorViewModel(s)).ToList();
             _destinatariosLista.Insert(0, AutorViewModel.NaoEspecificado);
             ListarDestinatarios();
             Cursor.Current = Cursors.Default;

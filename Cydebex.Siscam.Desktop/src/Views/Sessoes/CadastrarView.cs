@@ -290,7 +290,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
                 foreach (var documento in _sessao.Documentos)
                 {
                     documento.Renomear(Configuracao2.DiversosDocumentosSufixo);
-                    Salvar((SessaoDocumentoModel)documento);
+                    Salvar(documento);
                 }
             }
 

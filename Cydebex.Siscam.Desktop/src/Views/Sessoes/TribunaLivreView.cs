@@ -24,7 +24,7 @@ namespace Cydebex.Siscam.Desktop.Views.Sessoes
     {
         private SessaoModel _sessao;
 		/// <summary>
-		/// Type picked in TipoComboBox; TipoAutor.Nenhum means no filter.
+		/// Type picked in TipoComboBox; TipoAutor.Todos means no filter.
 		/// </summary>
 		private TipoAutor _tipoAutor;
         /// <summary>

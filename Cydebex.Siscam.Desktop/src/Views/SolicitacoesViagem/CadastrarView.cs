@@ -284,7 +284,7 @@ namespace Cydebex.Siscam.Desktop.Views.SolicitacoesViagem
 
         /// <summary>
         /// Relabels the inherited author tab and control as requesters and loads the extra
-        /// AutorView as a required Motorista picker limited to TipoAutor.FISICA.
+        /// AutorView as a required Motorista picker limited to TipoAutor.Correspondente.
         /// </summary>
         protected override void Inicializar(bool acoes = false)
         {

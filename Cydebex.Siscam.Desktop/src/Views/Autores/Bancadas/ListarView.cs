@@ -413,7 +413,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
 
             // Only the first selected caucus has its documents opened, and the form is titled with
             // its Descricao.
-            var autor = (ComposicaoModel)autores.First();
+            var autor = autores.First();
 
             var form = this.ObterNovoForm<RelacaoDocumentosView>(TipoModulo.RelacaoDocumentos, $"Documentos de {autor.Descricao}", autor);
             form.Controle.Carregar(autor);

@@ -335,7 +335,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Funcionarios
             _funcionario.Observacoes = ObservacoesTextBox.Text;
 
             //Órgão Interno
-            _funcionario.OrgaoInterno = orgaoInterno as AutorModel;
+            _funcionario.OrgaoInterno = orgaoInterno;
 
             _funcionario.Ativo = AtivoCheckBox.Checked;
             _funcionario.Publicar = PublicarCheckBox.Checked;

@@ -536,9 +536,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 .AddOrder(Order.Desc("Numero"))
                 .AddOrder(Order.Desc("Data"));
 
-            var relaotSource = DocumentoTransfer.Listar(criteria);
+            var atividades = DocumentoTransfer.Listar(criteria);
             
-            return relaotSource.Any() ? relaotSource : DocumentoTransfer.Vazio();
+            return atividades.Any() ? atividades : DocumentoTransfer.Vazio();
         }
 
         /// <summary>
@@ -768,7 +768,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// </summary>
         private void EtiquetasEnvelope(ReportClass relatorio, ISession session, List<PoliticoModel> politicos)
         {
-            var trasnferes = new List<CorrespondenteTransfer>();
+            var correspondentes = new List<CorrespondenteTransfer>();
             if (!(relatorio is EnvelopeCorrespondenteDlReport))
             {
                 var saltar = 0;
@@ -781,7 +781,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 }));
                 for (var i = 0; i < saltar; i++)
                 {
-                    trasnferes.Add(new CorrespondenteTransfer { Saltar = true });
+                    correspondentes.Add(new CorrespondenteTransfer { Saltar = true });
                 }
             }
 
@@ -793,8 +793,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             }));
             if (repetir == 0) repetir = 1;
             var transferencias = CorrespondenteTransfer.Listar(politicos, Configuracao2.PoliticosEtiquetasMaiusculas);
-            for (var i = 0; i < repetir; i++) trasnferes.AddRange(transferencias);
-            relatorio.SetDataSource(trasnferes.OrderBy(ob => ob.Nome));
+            for (var i = 0; i < repetir; i++) correspondentes.AddRange(transferencias);
+            relatorio.SetDataSource(correspondentes.OrderBy(ob => ob.Nome));
             // The Titular subreport always receives an empty source.
             relatorio.Subreports["Titular"].SetDataSource(ContatoTransfer.Vazio());
         }

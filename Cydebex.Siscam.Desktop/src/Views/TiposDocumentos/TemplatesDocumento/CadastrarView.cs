@@ -49,12 +49,12 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         /// </summary>
         protected IList<TipoModel> _classificacoesLista;
         /// <summary>
-        /// Author type currently picked in the type combo; TipoAutor.OrgaoPublico is used as the
+        /// Author type currently picked in the type combo; TipoAutor.Todos is used as the
         /// "show every author" choice.
         /// </summary>
         protected TipoAutor _tipoAutor;
         /// <summary>
-        /// Candidate authors for the document type, excluding OrgaoPublico authors; the author
+        /// Candidate authors for the document type, excluding Todos authors; the author
         /// combo shows these minus the ones already linked.
         /// </summary>
         protected List<AutorViewModel> _autoresLista;
@@ -583,7 +583,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
         /// <summary>
         /// Builds the author-type choices from the types present among the available authors, plus
-        /// OrgaoPublico as the catch-all entry; Intersect keeps the order and descriptions of
+        /// Todos as the catch-all entry; Intersect keeps the order and descriptions of
         /// DescricoesAutorLista.
         /// </summary>
         protected void CarregarAutorias(IEnumerable<AutorViewModel> autoresLista)
@@ -627,7 +627,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
             }
             _tipoAutor = l.Tipo;
 
-            // OrgaoPublico shows every available author, and any other type shows only authors of
+            // Todos shows every available author, and any other type shows only authors of
             // that type.
             AutorListaSource.DataSource = _tipoAutor == TipoAutor.Todos
                 ? _autoresTempLista.ToList()
@@ -650,7 +650,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
                 qAutor = qAutor.Where(w => tipoAutors.Contains(w.TipoAutor));
             }
 
-            // ToList runs the query before the results are wrapped in AutorViewModel; OrgaoPublico
+            // ToList runs the query before the results are wrapped in AutorViewModel; Todos
             // authors are never candidates.
             _autoresLista = qAutor.Where(w => w.TipoAutor != TipoAutor.Todos).OrderBy(ob => ob.Nome).ToList().Select(s => new AutorViewModel(s)).ToList();
 
@@ -735,7 +735,7 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
 
         /// <summary>
         /// Initial candidate list used by Carregar(): active authors of the allowed types, without
-        /// OrgaoPublico, sorted by name.
+        /// Todos, sorted by name.
         /// </summary>
         protected virtual List<AutorViewModel> CarregarAutores()
         {
@@ -918,10 +918,10 @@ namespace Cydebex.Siscam.Desktop.Views.TiposDocumentos.TemplatesDocumento
         {
             foreach (var r in ObterLinhas(ArquivosListaGridView, false))
             {
-                var texem = r.DataBoundItem as TemplateArquivoDocumentoViewModel;
-                if (texem != null)
+                var item = r.DataBoundItem as TemplateArquivoDocumentoViewModel;
+                if (item != null)
                 {
-                    texem.Dados.Ordem = r.Index;
+                    item.Dados.Ordem = r.Index;
                 }
             }
         }
