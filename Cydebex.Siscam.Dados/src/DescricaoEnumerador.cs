@@ -36,11 +36,11 @@ namespace Cydebex.Siscam.Dados {
     /// </summary>
     public ExtensoesArquivosDescricao() {}
 
-    public ExtensoesArquivosDescricao(ExtensoesArquivos ta) {
-      Tipo = ta;
+    public ExtensoesArquivosDescricao(ExtensoesArquivos extensao) {
+      Tipo = extensao;
       // Looks the label up in Dicionario, so ExtensoesArquivos.pdf gives ".pdf"; a value missing
       // from the dictionary throws KeyNotFoundException.
-      Descricao = Dicionario[ ta ];
+      Descricao = Dicionario[ extensao ];
     }
 
     /// <summary>
@@ -53,11 +53,11 @@ namespace Cydebex.Siscam.Dados {
   public class TipoAutorDescricao : DescricaoEnumerador<TipoAutor> {
     public TipoAutorDescricao() {}
 
-    public TipoAutorDescricao(TipoAutor ta) {
-      Tipo = ta;
+    public TipoAutorDescricao(TipoAutor tipoAutor) {
+      Tipo = tipoAutor;
       // Works like the lookup above: TipoAutor.Vereador gives "Vereadores", and an unlisted value
       // throws KeyNotFoundException.
-      Descricao = Dicionario[ ta ];
+      Descricao = Dicionario[ tipoAutor ];
     }
 
     /// <summary>

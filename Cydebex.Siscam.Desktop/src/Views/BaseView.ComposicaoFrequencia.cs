@@ -67,42 +67,42 @@ namespace Cydebex.Siscam.Desktop.Views
                 if (grupo.Campo == "Autoria")
                     itens = itens.OrderBy(ob => ob.Autoria).ToList();
 
-                // Each group's content is built in its own list pg, so it can be written to a
-                // group variable before it joins lista.
+                // Each group's content is built in its own list listaGrupo, so it can be written
+                // to a group variable before it joins lista.
                 foreach (var item in itens.GroupBy(grupo.Campo).ToList())
                 {
-                    var pg = new List<DocumentoTextoItem>();
+                    var listaGrupo = new List<DocumentoTextoItem>();
                     var primeiro = item.First();
                     // The heading value is read by reflection from the first item's property named
                     // by Campo; a missing property or a null value throws NullReferenceException.
-                    var v = primeiro.GetType().GetProperty(grupo.Campo).GetValue(primeiro, null).ToString();
+                    var valorGrupo = primeiro.GetType().GetProperty(grupo.Campo).GetValue(primeiro, null).ToString();
 
                     // A break precedes a group unless the previous element is a heading, so the
                     // first subgroup sits right under its parent's heading, while the second group
                     // at a level gets a break.
                     if (lista.Any() && !(lista.Last() is DocumentoTextoCabecalho))
-                        pg.Add(new DocumentoTextoQuebra());
+                        listaGrupo.Add(new DocumentoTextoQuebra());
 
                     // The heading level falls by two per depth: nivel 0 gives 14, nivel 1 gives
                     // 12, nivel 2 gives 10.
-                    pg.Add(new DocumentoTextoCabecalho(grupo.Texto(v, item.Count()), 16 - ((nivel + 1) << 1)));
+                    listaGrupo.Add(new DocumentoTextoCabecalho(grupo.Texto(valorGrupo, item.Count()), 16 - ((nivel + 1) << 1)));
 
-                    // pg becomes the inner level's lista, which is why the heading check above
-                    // sees this heading.
-                    AgruparComposicao(doc, tipoComposicao, nivel + 1, item, pg, ref indiceGlobal);
+                    // listaGrupo becomes the inner level's lista, which is why the heading check
+                    // above sees this heading.
+                    AgruparComposicao(doc, tipoComposicao, nivel + 1, item, listaGrupo, ref indiceGlobal);
 
                     if (grupo.Variavel)
                     {
                         // When the level has its own variable, the group's items also replace the
                         // placeholder named by LerVariavel, leaving out the leading break.
                         var texto = primeiro.LerVariavel(grupo, tipoComposicao.Composicao.Variavel);
-                         if (pg.First() is DocumentoTextoQuebra)
-                            doc.SobrescreverTexto(texto, pg.Skip(1));
+                         if (listaGrupo.First() is DocumentoTextoQuebra)
+                            doc.SobrescreverTexto(texto, listaGrupo.Skip(1));
                         else
-                        doc.SobrescreverTexto(texto, pg);
+                        doc.SobrescreverTexto(texto, listaGrupo);
                     }
 
-                    lista.AddRange(pg);
+                    lista.AddRange(listaGrupo);
                 }
             }
             else
@@ -116,8 +116,7 @@ namespace Cydebex.Siscam.Desktop.Views
 
                     // The Composicao template is expanded with this item's values into styled
                     // items.
-                    var a = doc.TrocarVariaveis(tipoComposicao.Composicao.Texto, item, RegistroConfiguracoes.VariaveisCaixaAltaBaixa);
-                    lista.AddRange(a);
+                    lista.AddRange(doc.TrocarVariaveis(tipoComposicao.Composicao.Texto, item, RegistroConfiguracoes.VariaveisCaixaAltaBaixa));
 
 
                     // The connector is added only between items, never after the last one.
@@ -150,8 +149,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {
                     item.Indice = (indice++).ToString(CultureInfo.InvariantCulture);
 
-                    var a = doc.TrocarVariaveis(tipoComposicao.Composicao.Texto, item, RegistroConfiguracoes.VariaveisCaixaAltaBaixa);
-                    lista.AddRange(a);
+                    lista.AddRange(doc.TrocarVariaveis(tipoComposicao.Composicao.Texto, item, RegistroConfiguracoes.VariaveisCaixaAltaBaixa));
 
 
                     // Equals(object, object) finds the last item, so an item equal to the last one
@@ -190,8 +188,7 @@ namespace Cydebex.Siscam.Desktop.Views
                 {
                     item.Indice = (indice++).ToString(CultureInfo.InvariantCulture);
 
-                    var a = doc.TrocarVariaveis(tipoComposicao.Composicao.Texto, item, RegistroConfiguracoes.VariaveisCaixaAltaBaixa);
-                    lista.AddRange(a);
+                    lista.AddRange(doc.TrocarVariaveis(tipoComposicao.Composicao.Texto, item, RegistroConfiguracoes.VariaveisCaixaAltaBaixa));
 
 
                     if (!Equals(itens.Last(), item))
@@ -237,8 +234,7 @@ namespace Cydebex.Siscam.Desktop.Views
                         foreach (var item in kv)
                         {
                             var vfreq = new FrequenciaModel(item);
-                            var l = doc.TrocarVariaveis(tipoComposicao.Frequencia.Texto, vfreq, RegistroConfiguracoes.VariaveisCaixaAltaBaixa);
-                            lista.AddRange(l);
+                            lista.AddRange(doc.TrocarVariaveis(tipoComposicao.Frequencia.Texto, vfreq, RegistroConfiguracoes.VariaveisCaixaAltaBaixa));
 
                             if (!Equals(kv.Last(), item))
                             {
@@ -260,8 +256,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     foreach (var item in lf.Frequencias)
                     {
                         var vfreq = new FrequenciaModel(item);
-                        var i = doc.TrocarVariaveis(tipoComposicao.Frequencia.Texto, vfreq, RegistroConfiguracoes.VariaveisCaixaAltaBaixa);
-                        lista.AddRange(i);
+                        lista.AddRange(doc.TrocarVariaveis(tipoComposicao.Frequencia.Texto, vfreq, RegistroConfiguracoes.VariaveisCaixaAltaBaixa));
 
                         if (!Equals(lf.Frequencias.Last(), item))
                         {
@@ -299,22 +294,21 @@ namespace Cydebex.Siscam.Desktop.Views
                     lista.Add(new DocumentoTextoItem {Valor = pri.Presenca.Descricao+" - ", Estilos = new DocumentoTextoItem.Flags() {Negrito = true}});
 
                     var c = 0;
-                    // t holds the group size, so the counter c can spot the last member.
-                    var t = kv.ToList().Count;
+                    // total holds the group size, so the counter c can spot the last member.
+                    var total = kv.ToList().Count;
                     foreach (var item in kv)
                     {
                         c++;
                         var vfreq = new FrequenciaModel(item);
-                        var l = doc.TrocarVariaveis(vfreq.Autor, vfreq, RegistroConfiguracoes.VariaveisCaixaAltaBaixa);
-                        lista.AddRange(l);
+                        lista.AddRange(doc.TrocarVariaveis(vfreq.Autor, vfreq, RegistroConfiguracoes.VariaveisCaixaAltaBaixa));
 
-                        var com = ", ";
+                        var separador = ", ";
                         // The last member gets an empty separator: with three members the
                         // separators are ", ", ", " and "".
-                        if (c == t)
-                            com = string.Empty;
+                        if (c == total)
+                            separador = string.Empty;
 
-                        lista.Add(new DocumentoTextoItem {Valor = com, Estilos = new DocumentoTextoItem.Flags()});
+                        lista.Add(new DocumentoTextoItem {Valor = separador, Estilos = new DocumentoTextoItem.Flags()});
                     }
 
                     // A break ends each status group.

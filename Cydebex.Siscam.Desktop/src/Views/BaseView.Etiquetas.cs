@@ -462,7 +462,7 @@ namespace Cydebex.Siscam.Desktop.Views
         }
 
         /// <summary>
-        /// The entry module is taken to sit next to the list module in the enum. Protocolo_Entrada
+        /// The entry module is taken to sit next to the list module in the enum. DocumentosLista
         /// maps to the value one below it, and every other value maps to the one above, so a module
         /// with value n gives n+1.
         /// </summary>

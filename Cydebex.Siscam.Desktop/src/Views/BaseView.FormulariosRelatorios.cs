@@ -70,7 +70,7 @@ namespace Cydebex.Siscam.Desktop.Views
             // The criteria are cloned before the count projection is set, so the caller's criteria
             // keep their original result shape for the page query that follows.
             var registrosCount =
-                (int) ((ICriteria) criterios.Clone())
+                ((ICriteria) criterios.Clone())
                     .SetProjection(Projections.CountDistinct("Id"))
                     .UniqueResult<int>();
 

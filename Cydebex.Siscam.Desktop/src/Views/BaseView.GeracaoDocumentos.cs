@@ -204,7 +204,7 @@ namespace Cydebex.Siscam.Desktop.Views
                     throw new Exception("Nenhum arquivo assinado para envio.");
             // Sequential index shared by each file's Arquivo and Descricao fields, so the first
             // file uses Arquivos[0].Arquivo and Arquivos[0].Descricao.
-            var arquivoElastico = 0;
+            var indiceArquivo = 0;
             foreach (var arquivoEnviar in documento.Arquivos.Where(w => w.Publicar))
             {
                 var caminhoFisico = ArquivoModelService.AbrirTemporario(arquivoEnviar);
@@ -220,11 +220,11 @@ namespace Cydebex.Siscam.Desktop.Views
                     CreationDate = arquivoEnviar.Data,
                     Size = arquivoEnviar.Tamanho,
                     FileName = Path.ChangeExtension(arquivoEnviar.DescricaoSimples(), arquivoEnviar.Extensao),
-                    Name = string.Format("Arquivos[{0}].Arquivo", arquivoElastico)
+                    Name = string.Format("Arquivos[{0}].Arquivo", indiceArquivo)
                 };
                 content.Add(fileContent);
-                content.Add(new StringContent(arquivoEnviar.Descricao), string.Format("Arquivos[{0}].Descricao", arquivoElastico));
-                arquivoElastico++;
+                content.Add(new StringContent(arquivoEnviar.Descricao), string.Format("Arquivos[{0}].Descricao", indiceArquivo));
+                indiceArquivo++;
             }
             // The response is dynamic. Numero, Ano and Id are resolved only at runtime when the
             // reference is built below.

@@ -116,8 +116,7 @@ namespace Cydebex.Siscam.Desktop.Views
         {
             foreach (var votacao in votacoes)
             {
-                var item = doc.TrocarVariaveis(Configuracao2.SessoesVotacaoComposicao, votacao, RegistroConfiguracoes.VariaveisCaixaAltaBaixa);
-                lista.AddRange(item);
+                lista.AddRange(doc.TrocarVariaveis(Configuracao2.SessoesVotacaoComposicao, votacao, RegistroConfiguracoes.VariaveisCaixaAltaBaixa));
                 if (!votacoes.IsLast(votacao))
                 {
                     if (Configuracao2.SessoesVotacaoComposicaoConector == "[br]")
@@ -272,8 +271,8 @@ namespace Cydebex.Siscam.Desktop.Views
                     // composition type. A null key falls back to the file's TipoComposicao, then
                     // to a default "Padrão" type whose text comes from SessoesComposicao.
                     // indexComposicao is passed by ref so numbering continues across groups.
-                    var idtiposcomposicao = sessaoDocumento.Documentos.Where(w => w.Acao != TipoAcao.Excluir).OrderBy(ob => ob.Ordem).GroupBy(gb => gb.Composicao).ToList();
-                    foreach (var item in idtiposcomposicao)
+                    var gruposComposicao = sessaoDocumento.Documentos.Where(w => w.Acao != TipoAcao.Excluir).OrderBy(ob => ob.Ordem).GroupBy(gb => gb.Composicao).ToList();
+                    foreach (var item in gruposComposicao)
                     {
                         var tipoComposicao = item.Key;
                         if (tipoComposicao == null)
@@ -297,11 +296,11 @@ namespace Cydebex.Siscam.Desktop.Views
                     // Attendance uses the first group's composition type when it is non-null; when
                     // that key is null or there are no groups, the overload without a composition
                     // type is used.
-                    if (idtiposcomposicao.FirstOrDefault() != null && idtiposcomposicao.Count > 0)
+                    if (gruposComposicao.FirstOrDefault() != null && gruposComposicao.Count > 0)
                     {
-                        if (idtiposcomposicao.First().Key != null)
+                        if (gruposComposicao.First().Key != null)
                         {
-                            AplicarVariavelFrequencia(doc, idtiposcomposicao.First().Key, sessaoDocumento);
+                            AplicarVariavelFrequencia(doc, gruposComposicao.First().Key, sessaoDocumento);
                         }
                         else
                         {

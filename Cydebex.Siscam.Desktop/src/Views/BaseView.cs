@@ -63,7 +63,7 @@ using Cydebex.Siscam.Texto;
         }
 
         /// <summary>
-        /// Modulo defaults to Modulo4, which also makes Modulo4 the default ViewId. The services
+        /// Modulo defaults to Nenhum, which also makes Nenhum the default ViewId. The services
         /// are resolved only for a non-null locator, so a null locator leaves Session and the
         /// services unset.
         /// </summary>
@@ -118,8 +118,7 @@ using Cydebex.Siscam.Texto;
         protected List<string> PesquisaFonetica(Boolean habilitado, String texto) {
             var codigoFonetico = texto.ToPhonetic(new MetaphoneBr());
             if (!habilitado) return new List<String> { texto };
-            var list = new List<String> { texto };
-            return list;
+            return new List<String> { texto };
         }
 
         /// <summary>
@@ -339,7 +338,7 @@ using Cydebex.Siscam.Texto;
             if (Usuario != null) {
                 UsuarioConfiguracao = ConfiguracaoService.Get<UsrConfiguracao>(TipoSistema.Siscam, Usuario);
 
-                // The key is "{ViewId}.EstadoJanela", for example "Modulo4.EstadoJanela".
+                // The key is "{ViewId}.EstadoJanela", for example "Nenhum.EstadoJanela".
                 // Enum.Parse throws if the stored value is not an EstadoJanela name.
                 var configuracaoModel = Repositorio<ConfiguracaoModel>().Carregar(TipoSistema.Siscam, String.Format("{0}.EstadoJanela", ViewId), Usuario);
                 if (configuracaoModel != null && (EstadoJanela) Enum.Parse(typeof (EstadoJanela), configuracaoModel.Valor) == EstadoJanela.Maximizado) {
@@ -723,8 +722,7 @@ using Cydebex.Siscam.Texto;
                 using (var unitOfWork = new UnidadeTrabalho(Session)) {
                     action.Invoke(Session, entidade);
                     Session.Evict(entidade);
-                    var e = Session.Get<T>(entidade.Id);
-                    Excluir(e);
+                    Excluir(Session.Get<T>(entidade.Id));
                     unitOfWork.Salvar();
                 }
                 return true;
@@ -736,8 +734,7 @@ using Cydebex.Siscam.Texto;
                 using (var unitOfWork = new UnidadeTrabalho(Session)) {
                     action.Invoke(Session, entidade);
                     Session.Evict(entidade);
-                    var e = Session.Get<T>(entidade.Id);
-                    Excluir(e);
+                    Excluir(Session.Get<T>(entidade.Id));
                     unitOfWork.Salvar();
                 }
             });

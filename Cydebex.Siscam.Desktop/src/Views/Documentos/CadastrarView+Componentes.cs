@@ -213,7 +213,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             DocumentoModel doc = null;
             if (Documento.Vinculos != null)
             {
-                // Only a link of type Vincular is considered. The other side of the link is taken:
+                // Only a link of type UmParaUm is considered. The other side of the link is taken:
                 // the parent when this document is the child, otherwise the child.
                 var vinculo = Documento.Vinculos.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == TipoDocumentoVinculo.UmParaUm);
                 if (vinculo != null)
@@ -249,32 +249,32 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // The source file entity is reloaded from the database, then opened to a local
                 // path that all the following steps use.
-                var documento = Session.Get(item);
-                Session.Evict(documento);
-                Session.Refresh(documento);
-                documento.Caminho = ArquivoModelService.Abrir(documento);
+                var arquivo = Session.Get(item);
+                Session.Evict(arquivo);
+                Session.Refresh(arquivo);
+                arquivo.Caminho = ArquivoModelService.Abrir(arquivo);
                 // Eliminar possíveis carimbos.
                 try
                 {
                     // Stamp removal is best effort. The empty catch means a file that cannot be
                     // loaded or saved as text is still attached as it is.
-                    using (var normaTexto = DocumentoTexto.Carregar(documento.Caminho))
+                    using (var texto = DocumentoTexto.Carregar(arquivo.Caminho))
                     {
-                        normaTexto.RemoverCarimbo();
-                        normaTexto.Salvar();
+                        texto.RemoverCarimbo();
+                        texto.Salvar();
                     }
                 }
                 catch { }
                 // Incluir arquivo.
                 var arquivoDocumento = new ArquivoDocumentoModel
                 {
-                    Caminho = documento.Caminho,
-                    Descricao = documento.Descricao,
+                    Caminho = arquivo.Caminho,
+                    Descricao = arquivo.Descricao,
                     Documento = Documento,
                     Ordem = ordem++,
                     Publicar = UsuarioConfiguracao.PublicarCadastros
                 };
-                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(documento.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
+                arquivoDocumento.Chave = AssinaturaDocumento.Carregar(arquivo.Caminho).ExtrairChave("Cydebex.Siscam.ChaveArquivo");
                 Salvar(arquivoDocumento);
             }
             return false;
@@ -290,11 +290,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var norma = AlteracoesGridView.Rows[e.RowIndex].DataBoundItem as NormaViewModel;
             if (norma == null)
                 return;
-            var coluna = norma.Altera;
+            var altera = norma.Altera;
             // Rows where Altera is true are white. Other rows take the colour mapped to their
             // TipoAlteracao in _coresAlteracoes, which must hold an entry for every type that
             // appears.
-            AlteracoesGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = (coluna) ? Color.White : _coresAlteracoes[norma.Dados.TipoAlteracao];
+            AlteracoesGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = (altera) ? Color.White : _coresAlteracoes[norma.Dados.TipoAlteracao];
         }
 
         #endregion

@@ -32,29 +32,29 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Opens the templates dialog for the current document type, so the user can create or
             // choose a template that is not yet in the quick menus.
-            var f = ObterForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + _tipoDocumento.Descricao);
-            f.Controle.Carregar(_tipoDocumento);
-            if (f.ShowDialog(ParentForm) == DialogResult.OK)
+            var form = ObterForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + _tipoDocumento.Descricao);
+            form.Controle.Carregar(_tipoDocumento);
+            if (form.ShowDialog(ParentForm) == DialogResult.OK)
             {
                 // Evicting and refreshing reloads the chosen template's state from the database
                 // instead of reusing what the session already cached.
-                var m = Session.Get(f.Controle.Modelo);
-                Session.Evict(m);
-                Session.Refresh(m);
+                var modelo = Session.Get(form.Controle.Modelo);
+                Session.Evict(modelo);
+                Session.Refresh(modelo);
                 // Temporary templates are refused on this path, and the user is told the document
                 // must first be registered.
-                if (m.Temporario)
+                if (modelo.Temporario)
                 {
                     ShowNotifyIconBalloonTip(ToolTipIcon.Info, "O documento deve estar previamente cadastrado para gerar modelos temporários!");
                     return;
                 }
-                var a = ArquivoModelService.AbrirModeloComoArquivoDocumento(m);
-                a.Publicar = UsuarioConfiguracao.PublicarCadastros;
+                var arquivoDocumento = ArquivoModelService.AbrirModeloComoArquivoDocumento(modelo);
+                arquivoDocumento.Publicar = UsuarioConfiguracao.PublicarCadastros;
                 // SqlDateTime.MinValue is the earliest date a SQL Server datetime column accepts
                 // (1753-01-01).
-                a.Modificacao = SqlDateTime.MinValue.Value;
-                a.Documento = Documento;
-                Documento.Arquivos.Add(a);
+                arquivoDocumento.Modificacao = SqlDateTime.MinValue.Value;
+                arquivoDocumento.Documento = Documento;
+                Documento.Arquivos.Add(arquivoDocumento);
                 ListarArquivos();
                 // Outside memory mode the form is filled and saved by clicking OK. An Id above
                 // zero is the sign the attachment was stored; only then is it opened. Any
@@ -67,13 +67,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         Preencher(true);
                         LimparCheckBox.Checked = false;
                         OkButton.PerformClick();
-                        if (a.Id > 0)
+                        if (arquivoDocumento.Id > 0)
                         {
-                            if (string.IsNullOrEmpty(a.Caminho))
+                            if (string.IsNullOrEmpty(arquivoDocumento.Caminho))
                             {
-                                a.Caminho = ArquivoModelService.Abrir(a);
+                                arquivoDocumento.Caminho = ArquivoModelService.Abrir(arquivoDocumento);
                             }
-                            AbrirArquivo(a, false);
+                            AbrirArquivo(arquivoDocumento, false);
                         }
                     }
                     catch
@@ -109,8 +109,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     item.Click += AcoesArquivosModeloMenuItemClick;
                     AcoesArquivosModeloMenuItem.DropDownItems.Add(item);
                 });
-                ArquivosIncluirModeloMenuItem.DropDownItems.Add((ToolStripItem)new ToolStripSeparator());
-                AcoesArquivosModeloMenuItem.DropDownItems.Add((ToolStripItem)new ToolStripSeparator());
+                ArquivosIncluirModeloMenuItem.DropDownItems.Add(new ToolStripSeparator());
+                AcoesArquivosModeloMenuItem.DropDownItems.Add(new ToolStripSeparator());
             }
             ArquivosIncluirModeloMenuItem.DropDownItems.Add(_acoesIncluirNovoModelo);
             AcoesArquivosModeloMenuItem.DropDownItems.Add(_acoesIncluirNovoModelo2);
@@ -122,26 +122,26 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void ArquivosIncluirModeloMenuItemClick(object sender, EventArgs e)
         {
-            var i = sender as ToolStripMenuItem;
+            var menuItem = sender as ToolStripMenuItem;
             if (!(sender is ToolStripMenuItem))
             {
                 throw new ValidacaoExcecao("Falha ao incluir MODELO", OpcoesTabControl, ToolTipIcon.Error);
             }
             // Tag always holds a ModeloModel, because CarregarModelos is the only code shown that
             // wires this handler.
-            var m = (ModeloModel)i.Tag;
-            Session.Evict(m.Arquivo);
-            Session.Refresh(m.Arquivo);
-            if (m.Temporario)
+            var modelo = (ModeloModel)menuItem.Tag;
+            Session.Evict(modelo.Arquivo);
+            Session.Refresh(modelo.Arquivo);
+            if (modelo.Temporario)
             {
                 ShowNotifyIconBalloonTip(ToolTipIcon.Info, "O documento deve estar previamente cadastrado para gerar modelos temporários!");
                 return;
             }
-            var a = ArquivoModelService.AbrirModeloComoArquivoDocumento(m);
-            a.Publicar = UsuarioConfiguracao.PublicarCadastros;
-            a.Modificacao = SqlDateTime.MinValue.Value;
-            a.Documento = Documento;
-            Documento.Arquivos.Add(a);
+            var arquivoDocumento = ArquivoModelService.AbrirModeloComoArquivoDocumento(modelo);
+            arquivoDocumento.Publicar = UsuarioConfiguracao.PublicarCadastros;
+            arquivoDocumento.Modificacao = SqlDateTime.MinValue.Value;
+            arquivoDocumento.Documento = Documento;
+            Documento.Arquivos.Add(arquivoDocumento);
             ListarArquivos();
             if (!_memoria && _documentosPai == null)
             {
@@ -149,13 +149,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     LimparCheckBox.Checked = false;
                     OkButton.PerformClick();
-                    if (a.Id > 0)
+                    if (arquivoDocumento.Id > 0)
                     {
-                        if (string.IsNullOrEmpty(a.Caminho))
+                        if (string.IsNullOrEmpty(arquivoDocumento.Caminho))
                         {
-                            a.Caminho = ArquivoModelService.Abrir(a);
+                            arquivoDocumento.Caminho = ArquivoModelService.Abrir(arquivoDocumento);
                         }
-                        AbrirArquivo(a, false);
+                        AbrirArquivo(arquivoDocumento, false);
                     }
                 }
                 catch
@@ -172,27 +172,27 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         /// </summary>
         protected void ArquivosIncluirScannerMenuItemClick(object sender, EventArgs e)
         {
-            var c = Servicos.ArquivoService.Escanear(ParentForm);
-            if (!string.IsNullOrEmpty(c) && System.IO.File.Exists(c))
+            var caminho = Servicos.ArquivoService.Escanear(ParentForm);
+            if (!string.IsNullOrEmpty(caminho) && System.IO.File.Exists(caminho))
             {
-                var a = new ArquivoDocumentoModel
+                var arquivoDocumento = new ArquivoDocumentoModel
                             {
-                                Caminho = c,
+                                Caminho = caminho,
                                 Descricao = "Arquivo " + (ArquivosViewSource.Count + 1),
-                                Extensao = System.IO.Path.GetExtension(c),
-                                Data = System.IO.File.GetLastWriteTime(c),
-                                Tamanho = new System.IO.FileInfo(c).Length,
+                                Extensao = System.IO.Path.GetExtension(caminho),
+                                Data = System.IO.File.GetLastWriteTime(caminho),
+                                Tamanho = new System.IO.FileInfo(caminho).Length,
                                 Documento = Documento,
                                 Publicar = UsuarioConfiguracao.PublicarCadastros,
                                 Acao = TipoAcao.Incluir,
                             };
-                Documento.Arquivos.Add(a);
+                Documento.Arquivos.Add(arquivoDocumento);
                 ListarArquivos();
                 // The scanned file is opened straight away only when the user's settings ask for
                 // editing of included texts.
                 if (UsuarioConfiguracao.EditarTextosIncluidos)
                 {
-                    AbrirArquivo(a, false);
+                    AbrirArquivo(arquivoDocumento, false);
                 }
             }
         }
@@ -260,7 +260,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 throw new ValidacaoExcecao(TipoValidacaoExcecao.EscolherItemLista, PublicacoesVeiculoComboBox);
             }
-            var o = new PublicacaoModel
+            var publicacao = new PublicacaoModel
             {
                 Documento = Documento,
                 Veiculo = veiculo,
@@ -269,25 +269,25 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             };
             if (!PublicacoesEdicaoTextBox.IsNullOrEmptyOrWhiteSpace())
             {
-                o.Edicao = PublicacoesEdicaoTextBox.ToInt32();
+                publicacao.Edicao = PublicacoesEdicaoTextBox.ToInt32();
             }
             if (!PublicacoesVolumeTextBox.IsNullOrEmptyOrWhiteSpace())
             {
-                o.Volume = PublicacoesVolumeTextBox.ToInt32();
+                publicacao.Volume = PublicacoesVolumeTextBox.ToInt32();
             }
             if (!PublicacoesPaginaTextBox.IsNullOrEmptyOrWhiteSpace())
             {
-                o.Pagina = PublicacoesPaginaTextBox.ToInt32();
+                publicacao.Pagina = PublicacoesPaginaTextBox.ToInt32();
             }
             if (!PublicacoesColunaTextBox.IsNullOrEmptyOrWhiteSpace())
             {
-                o.Coluna = PublicacoesColunaTextBox.ToInt32();
+                publicacao.Coluna = PublicacoesColunaTextBox.ToInt32();
             }
             if (!PublicacoesComplementoTextBox.IsNullOrEmptyOrWhiteSpace())
             {
-                o.Complemento = PublicacoesComplementoTextBox.Text;
+                publicacao.Complemento = PublicacoesComplementoTextBox.Text;
             }
-            Documento.Publicacoes.Add(o);
+            Documento.Publicacoes.Add(publicacao);
             ListarPublicacoes();
             // After adding, the date and numeric boxes are cleared for the next entry, while the
             // vehicle selection is kept.
@@ -349,7 +349,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // For example, three existing links give the new one Ordem 3, the next zero-based
             // position.
             var ordem = this.Consultar<SessaoDocumentoVinculoModel>().Where(w => w.SessaoDocumento == documentoSessao).Where(w => w.Fase == fase).ToList().Count;
-            var o = new SessaoDocumentoVinculoModel
+            var vinculo = new SessaoDocumentoVinculoModel
                         {
                             Documento = Documento,
                             SessaoDocumento = documentoSessao,
@@ -358,7 +358,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             Ordem = ordem,
                             Acao = TipoAcao.Incluir
                         };
-            Documento.SessaoDocumentos.Add(o);
+            Documento.SessaoDocumentos.Add(vinculo);
             ListarSessoes();
         }
 

@@ -245,7 +245,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             foreach (var autor in autores)
             {
                 // SingleOrDefault throws if two entries share the same author Id. An existing
-                // entry, including one marked Excluir, is switched to Editar and so kept.
+                // entry, including one marked Excluir, is switched to Alterar and so kept.
                 var documentoAutor = Documento.Autores.SingleOrDefault(s => s.Autor.Id == autor.Id);
                 if (documentoAutor == null)
                 {

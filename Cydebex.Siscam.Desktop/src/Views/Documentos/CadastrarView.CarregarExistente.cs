@@ -1,7 +1,7 @@
 /*
  * Loads a saved or new document into the editing form and wires the form up for saving. For a
  * saved document it reads the entity again from the session and fills each related collection that
- * its type allows; every loaded item is marked TipoAcao.Constante so that later saves can tell
+ * its type allows; every loaded item is marked TipoAcao.Nenhuma so that later saves can tell
  * loaded rows from rows added on the form. A new document (Id not above zero) is used as given,
  * with no queries. Initialization then runs, the document's values are copied into controls, each
  * guarded by a type flag, and rights and toolbar visibility are set. Finally exactly one save
@@ -272,8 +272,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
 
             // Without archiving integration the archive-box button is shown or hidden by the
-            // Arquivar assignment for this type and the user's entities; with integration only the
-            // classification button is affected, and it is made visible but never hidden here.
+            // Arquivamento assignment for this type and the user's entities; with integration only
+            // the classification button is affected, and it is made visible but never hidden here.
             if (!Configuracao2.IntegracaoCydebexArquivamento)
             {
                 AcoesCaixaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Arquivamento, _tipoDocumento, Usuario.Entidades());

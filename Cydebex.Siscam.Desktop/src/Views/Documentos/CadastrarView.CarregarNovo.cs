@@ -146,8 +146,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // routes that to Excecao.
                 DocumentoAutorModel autoria = Documento.Autores.SingleOrDefault(s => s.Autor.Id == autor.Id);
 
-                // A new author is added marked Criacao. An existing entry, for example one earlier
-                // marked for deletion, is reset to NenhumEstado so it is kept.
+                // A new author is added marked Incluir. An existing entry, for example one earlier
+                // marked for deletion, is reset to Nenhuma so it is kept.
                 if (autoria == null)
                 {
                     autoria = new DocumentoAutorModel
@@ -170,7 +170,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // goes last. With two authors listed, the new one gets Ordem 2.
                 autoria.Ordem = AutoriaViewSource.Count;
 
-                // Entries marked Exclusao are left out, so a removed author only reappears after
+                // Entries marked Excluir are left out, so a removed author only reappears after
                 // being revived above.
                 ListarAutorias(Documento.Autores.Where(w => w.Acao != Dados.TipoAcao.Excluir));
                 // Removes the author from the picker so it cannot be chosen a second time.

@@ -1,6 +1,6 @@
 /*
  * Edits one pending document model in memory. Each classification, author and file in it carries
- * an action flag: Inserir for new rows, Nenhuma for kept rows and Excluir for rows marked for
+ * an action flag: Incluir for new rows, Nenhuma for kept rows and Excluir for rows marked for
  * removal. Rows are flagged or dropped, and each list is then rebuilt from the model after every
  * change. The lookup buttons reload a binding source through the fetch helpers. Clearing and list
  * resets are guarded by the document type's flags, so the sources for features the type lacks are
@@ -163,7 +163,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             var classificacoesExcluidas = ObterLinhas<ClassificacaoModel>(ClassificacoesListaGridView);
             foreach (var classificacao in classificacoesExcluidas)
             {
-                // Rows still flagged Inserir are removed from the collection outright. Any other
+                // Rows still flagged Incluir are removed from the collection outright. Any other
                 // row stays and is flagged Excluir, so the deletion is recorded on the model.
                 if (classificacao.Acao == TipoAcao.Incluir)
                 {

@@ -294,7 +294,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 var documentoReferencia = Documento.ReferenciaMaisRecente(DocumentoReferenciaTipo.Envio);
                 if (documentoReferencia != null)
                 {
-                    // With an Api reference, the protocol service is queried by that reference. A
+                    // With an Envio reference, the protocol service is queried by that reference. A
                     // null answer is shown as "Excluído".
                     var documentoInternoModel = ServiceLocator.Get<ServicosHttpClient>().Get<ProtocoloInternoResultViewModel>("ProtocoloInterno/Carregar?id=" + documentoReferencia.Referencia);
 
@@ -308,7 +308,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                         // Sent and received items open the message handler with this document's
                         // reference as Tag. A cancelled item opens the send handler with the
-                        // parent's latest ApiPai reference as Tag.
+                        // parent's latest Recebimento reference as Tag.
                         switch (documentoInternoModel.Status)
                         {
                             case StatusProcotoloInterno.Enviado:
@@ -378,8 +378,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
                 else
                 {
-                    // A document with no Api reference and no parent always offers sending, with a
-                    // null Tag.
+                    // A document with no Envio reference and no parent always offers sending, with
+                    // a null Tag.
                     AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoEnviar;
                     AcoesProtocoloExternoToolButton.ToolTipText = @"Protocolo Externo - Enviar";
                     AcoesProtocoloExternoToolButton.AccessibleDescription = @"Protocolo Externo - Enviar";

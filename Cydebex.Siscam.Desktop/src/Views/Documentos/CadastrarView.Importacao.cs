@@ -24,9 +24,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     {
         /// <summary>
         /// Starts from active authors and, when the document type lists authorships, keeps only
-        /// those author types. TipoAutor.Nenhum is always dropped and results are sorted by name.
+        /// those author types. TipoAutor.Todos is always dropped and results are sorted by name.
         /// For example, with Autorias holding types A and B, an active author of type C is
-        /// excluded; with Autorias empty, every active author not of type Nenhum is kept. The first
+        /// excluded; with Autorias empty, every active author not of type Todos is kept. The first
         /// ToList runs the query before the view models are built in memory.
         /// </summary>
         protected virtual List<AutorViewModel> CarregarAutores()

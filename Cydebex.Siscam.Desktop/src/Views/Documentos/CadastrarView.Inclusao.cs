@@ -65,7 +65,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         /// <summary>
         /// Receives the internal protocol held by the form against the new document. It acts only
-        /// when a protocol is set and its status is Tramitacao, and any exception thrown here
+        /// when a protocol is set and its status is Enviado, and any exception thrown here
         /// leaves Incluir or IncluirVinculo the same way a save error does.
         /// </summary>
         private void DefinirProtocoloInterno()
@@ -83,7 +83,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // is checked again.
             _protocoloInterno.Geolocalizacoes.Each(l => l.Documento = Documento);            
 
-            // A reloaded status of Arquivado means the protocol was already received, and throwing
+            // A reloaded status of Recebido means the protocol was already received, and throwing
             // stops it from being received twice.
             if (_protocoloInterno.Status == StatusProcotoloInterno.Recebido)
                 throw new Exception("Documento já recebido!");
@@ -374,8 +374,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                     if (form.ShowDialog(ParentForm) == DialogResult.OK)
                     {
-                        var documentoPai = form.Controle.ObterArquivos().First();
-                        arquivosParaImportar.Insert(0, documentoPai);
+                        var arquivoPai = form.Controle.ObterArquivos().First();
+                        arquivosParaImportar.Insert(0, arquivoPai);
 
                         if (this.ConcatenarPdf(arquivosParaImportar, _documentoPai.Arquivos.Count))
                         {
@@ -384,9 +384,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             // The verb form follows the list's count, and the joined names are
                             // those of every file in the list.
                             if (arquivosParaImportar.Count > 1)
-                                notifyIcon.ShowBalloonTip(0, string.Empty, "\"" + string.Join(", ", arquivosParaImportar.Select(s => s.Descricao)) + "\" foram anexados com êxito no arquivo \"" + documentoPai.Descricao + "\".", ToolTipIcon.Info);
+                                notifyIcon.ShowBalloonTip(0, string.Empty, "\"" + string.Join(", ", arquivosParaImportar.Select(s => s.Descricao)) + "\" foram anexados com êxito no arquivo \"" + arquivoPai.Descricao + "\".", ToolTipIcon.Info);
                             else
-                                notifyIcon.ShowBalloonTip(0, string.Empty, "\"" + string.Join(", ", arquivosParaImportar.Select(s => s.Descricao)) + "\" foi anexado com êxito no arquivo \"" + documentoPai.Descricao + "\".", ToolTipIcon.Info);
+                                notifyIcon.ShowBalloonTip(0, string.Empty, "\"" + string.Join(", ", arquivosParaImportar.Select(s => s.Descricao)) + "\" foi anexado com êxito no arquivo \"" + arquivoPai.Descricao + "\".", ToolTipIcon.Info);
                         }
                     }
                 }

@@ -77,7 +77,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             AcoesMapaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Geolocalizacao, _tipoDocumento, Usuario.Entidades());
 
             // The recipients tab survives only for a new document whose user holds the
-            // ConsultarDestinatarios assignment. Otherwise the tab is removed and _destinatarios
+            // Destinatarios assignment. Otherwise the tab is removed and _destinatarios
             // is never bound.
             if (!Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Destinatarios, _tipoDocumento, Usuario.Entidades()) ||
                 Documento.Id > 0)
@@ -111,8 +111,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             Flag1CheckBox.Visible = _tipoDocumento.Flags.TemFlag1;
             Flag1CheckBox.Text = Configuracao2.DiversosDocumentoFlag1Descricao;
 
-            // The BloquearFlag1 assignment leaves the flag visible but locks it. Its checked state
-            // is set later from Documento.Flag1.
+            // The BloquearFlagFinalizado assignment leaves the flag visible but locks it. Its
+            // checked state is set later from Documento.Flag1.
             if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.BloquearFlagFinalizado, _tipoDocumento, Usuario.Entidades()))
             {
                 Flag1CheckBox.Enabled = false;
@@ -149,9 +149,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
 
             // The inner assignment makes the split button visible when any authorship is of type
-            // Cidadao, or when the type defines no authorships at all. The plain button always
-            // gets the opposite value. Example: with no authorships the split button shows and the
-            // plain one hides.
+            // Correspondente, or when the type defines no authorships at all. The plain button
+            // always gets the opposite value. Example: with no authorships the split button shows
+            // and the plain one hides.
             AutoresAcoesIncluirToolButton.Visible = !(AutoresAcoesIncluirToolSplitButton.Visible =
                 _tipoDocumento.Autorias.Any(a => a.TipoAutor == TipoAutor.Correspondente) ||
                 (_tipoDocumento.Autorias.None()));
@@ -285,7 +285,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             CarregarModelos();
 
-            // Both new-template items depend on the NormalizacaoDocumento permission for this
+            // Both new-template items depend on the DocumentosModelo permission for this
             // type.
             _acoesIncluirNovoModelo.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
             _acoesIncluirNovoModelo2.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosModelo, _tipoDocumento);
@@ -479,7 +479,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                // Regulations are listed from the types linked through the CadastrarAlteracoes
+                // Regulations are listed from the types linked through the Alteracao
                 // assignment for the user's entities, and the alterations are listed right away.
                 NormasListaSource.DataSource = TipoDocumentoModel.ListarVinculos(Session, TipoAtribuicao.Alteracao, Usuario.Entidades(), true);
                 ListarAlteracoes();
@@ -525,7 +525,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // A registered document loads the plans for its subtype. A new document shows the
             // panel right away when archiving integration is on and the user holds the
-            // AssociarDadosArquivamento assignment.
+            // Arquivamento assignment.
             if (Documento.JahCadastrado())
             {
                 CarregarPlanoClassificacao(Documento.SubTipo);
@@ -537,7 +537,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         }
 
         /// <summary>
-        /// Without the AssociarDadosArquivamento assignment this method returns at once and leaves
+        /// Without the Arquivamento assignment this method returns at once and leaves
         /// the panel as it was. Otherwise the service loads plans from the document or from the
         /// type and subtype. The label lists every plan's identification, joined by ", ", and the
         /// panel's Tag holds the first plan. Example: two plans A and B show "A, B" in red, with

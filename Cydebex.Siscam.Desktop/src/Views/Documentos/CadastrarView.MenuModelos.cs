@@ -24,23 +24,23 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             AcoesToolIconesChange();
         }
 
-        private void AddModeloMenuItems(ModeloModel m)
+        private void AddModeloMenuItems(ModeloModel modelo)
         {
-            var tsmi = new ToolStripMenuItem(m.Arquivo.Descricao) { Tag = m };
-            tsmi.Click += ArquivosIncluirModeloMenuItemClick;
-            ArquivosIncluirModeloMenuItem.DropDownItems.Add(tsmi);
+            var menuItem = new ToolStripMenuItem(modelo.Arquivo.Descricao) { Tag = modelo };
+            menuItem.Click += ArquivosIncluirModeloMenuItemClick;
+            ArquivosIncluirModeloMenuItem.DropDownItems.Add(menuItem);
 
             // A fresh item is needed because a ToolStripItem has one owner, so reusing it would
             // move it out of the first menu.
-            tsmi = new ToolStripMenuItem(m.Arquivo.Descricao) { Tag = m };
-            tsmi.Click += AcoesArquivosModeloMenuItemClick;
-            AcoesArquivosModeloMenuItem.DropDownItems.Add(tsmi);
+            menuItem = new ToolStripMenuItem(modelo.Arquivo.Descricao) { Tag = modelo };
+            menuItem.Click += AcoesArquivosModeloMenuItemClick;
+            AcoesArquivosModeloMenuItem.DropDownItems.Add(menuItem);
         }
 
-        private bool IsMesmoTipoDocumento(TipoDocumentoModel w)
+        private bool IsMesmoTipoDocumento(TipoDocumentoModel tipoDocumento)
         {
             // Different instances of one type match, since only Id is compared.
-            return w.Id == Documento.TipoDocumento.Id;
+            return tipoDocumento.Id == Documento.TipoDocumento.Id;
         }
     }
 }

@@ -218,7 +218,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             GerarRelatorio<DocumentoReport, long>(Ficha, Documento.Id);
         }
 
-        protected EventHandler GetClickEvent(Component b)
+        protected EventHandler GetClickEvent(Component componente)
         {
             // This reads Control's non-public static key for the Click event, then the component's
             // protected Events list. It returns whatever delegate is stored under that key, which
@@ -226,31 +226,31 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // Mono keeps Control's Click key as ClickEvent.
             FieldInfo eventClick = typeof(Control).GetField("EventClick",
                 BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic);
-            object obj = eventClick.GetValue(b);
+            object chaveClick = eventClick.GetValue(componente);
 
-            PropertyInfo eventsProperty = b.GetType().GetProperty("Events",
+            PropertyInfo eventsProperty = componente.GetType().GetProperty("Events",
                 BindingFlags.NonPublic | BindingFlags.Instance);
             EventHandlerList eventHandlerList =
-                eventsProperty.GetValue(b, null) as EventHandlerList;
+                eventsProperty.GetValue(componente, null) as EventHandlerList;
 
-            return eventHandlerList[obj] as EventHandler;
+            return eventHandlerList[chaveClick] as EventHandler;
         }
 
-        protected void RemoveClickEvent(Component b)
+        protected void RemoveClickEvent(Component componente)
         {
             // Mono keeps Control's Click key as ClickEvent.
             FieldInfo eventClick = typeof(Control).GetField("EventClick",
                 BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic);
-            object obj = eventClick.GetValue(b);
+            object chaveClick = eventClick.GetValue(componente);
 
-            PropertyInfo eventsProperty = b.GetType().GetProperty("Events",
+            PropertyInfo eventsProperty = componente.GetType().GetProperty("Events",
                 BindingFlags.NonPublic | BindingFlags.Instance);
             EventHandlerList eventHandlerList =
-                eventsProperty.GetValue(b, null) as EventHandlerList;
+                eventsProperty.GetValue(componente, null) as EventHandlerList;
 
             // The whole combined delegate stored under the Click key is removed, so every attached
             // Click handler is detached at once.
-            eventHandlerList.RemoveHandler(obj, eventHandlerList[obj]);
+            eventHandlerList.RemoveHandler(chaveClick, eventHandlerList[chaveClick]);
         }
 
         protected void AcoesVinculosToolButtonClick(object sender, EventArgs e)
@@ -371,19 +371,19 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		    // The list module comes from the linked document, and the registration module is
 		    // derived from that list module. Permission is checked against the list module, and
 		    // the open-form check uses the registration module.
-		    var tm = ObterTipoModuloLista(norma._documento);
-		    var tmc = ObterTipoModuloCadastro(tm);
+		    var tipoModuloLista = ObterTipoModuloLista(norma._documento);
+		    var tipoModuloCadastro = ObterTipoModuloCadastro(tipoModuloLista);
 
-            if (!Permissao.TemPermissao(tm, norma._documento.TipoDocumento))
+            if (!Permissao.TemPermissao(tipoModuloLista, norma._documento.TipoDocumento))
                 return;
 
             // If a form is already open for this document, no second form is created.
-            if (FormularioAberto(tmc, norma._documento))
+            if (FormularioAberto(tipoModuloCadastro, norma._documento))
                 return;
 
-			var formulario = ObterNovoForm<CadastrarView>(tmc, norma._documento.DescricaoCompleta, norma._documento);
+			var formulario = ObterNovoForm<CadastrarView>(tipoModuloCadastro, norma._documento.DescricaoCompleta, norma._documento);
 
-            formulario.Controle.Carregar(norma._documento, Permissao.ObterPermissao(tm, norma._documento.TipoDocumento), false);
+            formulario.Controle.Carregar(norma._documento, Permissao.ObterPermissao(tipoModuloLista, norma._documento.TipoDocumento), false);
 
             // The form is modeless and owned by this form's owner rather than by this form.
             formulario.Show(ParentForm.Owner);

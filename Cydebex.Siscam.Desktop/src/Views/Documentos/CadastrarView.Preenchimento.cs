@@ -65,9 +65,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // The `as` cast yields null when the current item is not a SubTipoDocumentoModel, so
             // SubTipo can be cleared that way.
-            var tipoDocumento = TiposListaSource.Current as SubTipoDocumentoModel;
+            var subTipo = TiposListaSource.Current as SubTipoDocumentoModel;
             if (Documento.TipoDocumento.Flags.TemSubTipo)
-                Documento.SubTipo = tipoDocumento;
+                Documento.SubTipo = subTipo;
 
             if (Documento.TipoDocumento.Flags.TemSituacao)
                 Documento.Situacao = SituacoesListaSource.Current as TipoModel;
@@ -86,8 +86,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             if (Documento.TipoDocumento.Flags.TemFuncionarioResponsavel)
             {
-                var fun = FuncionariosResponsaveisListaSource.Current as FuncionarioModel;
-                Documento.FuncionarioResponsavel = fun?.Descricao != "Todos" ? fun : null;
+                var funcionario = FuncionariosResponsaveisListaSource.Current as FuncionarioModel;
+                Documento.FuncionarioResponsavel = funcionario?.Descricao != "Todos" ? funcionario : null;
             }
 
             if (Documento.TipoDocumento.Flags.TemDataPrevisao)
@@ -122,7 +122,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     continue;
                 }
 
-                // Upsert by field id: for example, field 7 with no stored value gets a new Inserir
+                // Upsert by field id: for example, field 7 with no stored value gets a new Incluir
                 // value, and an existing one is switched to Alterar and overwritten.
                 var documentoValor = Documento.Valores.FirstOrDefault(f => f.TipoDocumentoCampo.Id == campoId);
 

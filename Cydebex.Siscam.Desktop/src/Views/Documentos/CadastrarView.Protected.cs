@@ -23,9 +23,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
     {
         protected void CarregarAcoes()
         {
-            // Only GRUPO links where the current type is the parent or the child are kept. Sorting
-            // by Ordem, then Id, fixes the button order, with Id breaking ties so equal Ordem
-            // values keep the same order between loads.
+            // Only Tipo.TipoDocumentoVinculo links where the current type is the parent or the
+            // child are kept. Sorting by Ordem, then Id, fixes the button order, with Id breaking
+            // ties so equal Ordem values keep the same order between loads.
             var vinculos = Consultar<TipoDocumentoVinculoModel>().Where(w => w.Tipo == Tipo.TipoDocumentoVinculo)
                 .Where(w => w.Dados.Pai == _tipoDocumento || w.Dados.Filho == _tipoDocumento)
                 .OrderBy(ob => ob.Ordem).ThenBy(ob => ob.Id).ToList();
@@ -77,11 +77,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             // SingleOrDefault throws if two link records share this parent and
                             // link type, so the data must keep one record at most. No record
                             // leaves vinculado null.
-                            var v = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Pai == Documento && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
+                            var documentoVinculo = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Pai == Documento && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
 
-                            if (v != null)
+                            if (documentoVinculo != null)
                             {
-                                vinculado = v.Filho;
+                                vinculado = documentoVinculo.Filho;
                             }
 
                             botaoVinculado.ToolTipText = tipoDocumentoVinculo.Dados.Filho.Descricao;
@@ -115,7 +115,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             // The unlink item carries the link record, which is null when
                             // unlinked, together with both buttons, so all three can be reached
                             // from the item.
-                            menuItem.Tag = new { Vinculo = v, BotaoVinculado = botaoVinculado, Botao = botao };
+                            menuItem.Tag = new { Vinculo = documentoVinculo, BotaoVinculado = botaoVinculado, Botao = botao };
 
                             botao.Visible = vinculado == null;
                             botao.Click += UmParaUmFilhoToolButtonClick;
@@ -129,11 +129,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             // This mirrors the parent branch. The current document is the child,
                             // so the link is looked up by Filho and the parent document is shown,
                             // and the same single-record rule applies.
-                            var v = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Filho == Documento && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
+                            var documentoVinculo = Consultar<DocumentoVinculoModel>().SingleOrDefault(w => w.Filho == Documento && w.TipoDocumentoVinculo == tipoDocumentoVinculo);
                             
-                            if (v != null)
+                            if (documentoVinculo != null)
                             {
-                                vinculado = v.Pai;
+                                vinculado = documentoVinculo.Pai;
                             }
 
                             botaoVinculado.ToolTipText = tipoDocumentoVinculo.Dados.Pai.Descricao;
@@ -158,7 +158,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                             AcoesTool.Items.Add(botaoVinculado);
                             menuItem.Click += UmParaUmDesvincularMenuItemClick;
-                            menuItem.Tag = new { Vinculo = v, BotaoVinculado = botaoVinculado, Botao = botao };
+                            menuItem.Tag = new { Vinculo = documentoVinculo, BotaoVinculado = botaoVinculado, Botao = botao };
 
                             botao.Visible = vinculado == null;
                             botao.Click += UmParaUmPaiToolButtonClick;
@@ -225,8 +225,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosCaixas);
             AcoesTramitacoesToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, _tipoDocumento);
 
-            // Classification reuses the SITUACAO permission. Quorum, regime, discussion, voting
-            // and vehicle all reuse MODO_DE_VOTACAO.
+            // Classification reuses the TiposPorDocumento permission of the situation button.
+            // Quorum, regime, discussion, voting and vehicle all reuse Tipos.
             CadastrarTipoButton.Enabled = Permissao.TemPermissao(TipoModulo.SubTiposDocumento);
             CadastrarSituacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposPorDocumento);
             CadastrarClassificacaoButton.Enabled = Permissao.TemPermissao(TipoModulo.TiposPorDocumento);
@@ -249,21 +249,22 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
-            // When p is null, the four file menu items keep whatever state they already had.
-            var p = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
+            // When permissaoArquivos is null, the four file menu items keep whatever state they
+            // already had.
+            var permissaoArquivos = Permissao.ObterPermissao(TipoModulo.DocumentosArquivos, _tipoDocumento);
 
-            if (p != null)
+            if (permissaoArquivos != null)
             {
-                AcoesArquivosModeloMenuItem.Enabled = p.Incluir;
-                AcoesArquivosComputadorMenuItem.Enabled = p.Incluir;
-                AcoesArquivosScannerMenuItem.Enabled = p.Incluir;
-                AcoesArquivosDocumentoMenuItem.Enabled = p.Incluir;
+                AcoesArquivosModeloMenuItem.Enabled = permissaoArquivos.Incluir;
+                AcoesArquivosComputadorMenuItem.Enabled = permissaoArquivos.Incluir;
+                AcoesArquivosScannerMenuItem.Enabled = permissaoArquivos.Incluir;
+                AcoesArquivosDocumentoMenuItem.Enabled = permissaoArquivos.Incluir;
             }
         }
 
         /// <summary>
         /// Returns false and changes nothing for a document that is not archived. For an archived
-        /// one, inlcusao is always false, so every listed control is disabled or made read-only and
+        /// one, inclusao is always false, so every listed control is disabled or made read-only and
         /// true is returned. It overwrites values that CarregarPermissoes set, so the lock holds
         /// only if it runs afterwards. The box, procedure, voting and document-permission buttons
         /// are not touched.
@@ -275,33 +276,33 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 return false;
             }
 
-            var inlcusao = !documento.EstaArquivado();
+            var inclusao = !documento.EstaArquivado();
 
-            OkButton.Enabled = inlcusao;
+            OkButton.Enabled = inclusao;
 
-            AcoesExcluirToolButton.Enabled = (inlcusao);
+            AcoesExcluirToolButton.Enabled = (inclusao);
 
-            ArquivosAcoesIncluirToolDropDown.Enabled = (inlcusao);
-            ArquivosAcoesExcluirToolButton.Enabled = (inlcusao);
-            ArquivosListaGridView.ReadOnly = !(inlcusao);
+            ArquivosAcoesIncluirToolDropDown.Enabled = (inclusao);
+            ArquivosAcoesExcluirToolButton.Enabled = (inclusao);
+            ArquivosListaGridView.ReadOnly = !(inclusao);
 
-            CadastrarTipoButton.Enabled = (inlcusao);
-            CadastrarSituacaoButton.Enabled = (inlcusao);
-            CadastrarClassificacaoButton.Enabled = (inlcusao);
-            CadastrarQuorumButton.Enabled = (inlcusao);
-            CadastrarRegimeButton.Enabled = (inlcusao);
-            CadastrarDiscussaoButton.Enabled = (inlcusao);
-            CadastrarVotacaoButton.Enabled = (inlcusao);
-            CadastrarVeiculoButton.Enabled = (inlcusao);
+            CadastrarTipoButton.Enabled = (inclusao);
+            CadastrarSituacaoButton.Enabled = (inclusao);
+            CadastrarClassificacaoButton.Enabled = (inclusao);
+            CadastrarQuorumButton.Enabled = (inclusao);
+            CadastrarRegimeButton.Enabled = (inclusao);
+            CadastrarDiscussaoButton.Enabled = (inclusao);
+            CadastrarVotacaoButton.Enabled = (inclusao);
+            CadastrarVeiculoButton.Enabled = (inclusao);
             
-            autorControl1.MostrarCadastro = (inlcusao);
+            autorControl1.MostrarCadastro = (inclusao);
             
-            AcoesArquivosToolSplitButton.Enabled = (inlcusao);
+            AcoesArquivosToolSplitButton.Enabled = (inclusao);
 
-            AcoesArquivosModeloMenuItem.Enabled = (inlcusao);
-            AcoesArquivosComputadorMenuItem.Enabled = (inlcusao);
-            AcoesArquivosScannerMenuItem.Enabled = (inlcusao);
-            AcoesArquivosDocumentoMenuItem.Enabled = (inlcusao);
+            AcoesArquivosModeloMenuItem.Enabled = (inclusao);
+            AcoesArquivosComputadorMenuItem.Enabled = (inclusao);
+            AcoesArquivosScannerMenuItem.Enabled = (inclusao);
+            AcoesArquivosDocumentoMenuItem.Enabled = (inclusao);
 
             return true;
         }

@@ -79,12 +79,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // Tag is read as dynamic, so it must expose Botao, BotaoVinculado and Vinculo, or a
             // runtime binder error is thrown.
-            dynamic header = ((ToolStripItem)sender).Tag;
+            dynamic dados = ((ToolStripItem)sender).Tag;
 
-            if (MessageBox.Show(ParentForm, @"Tem certeza que deseja desvincular este(a) " + header.Botao.ToolTipText + @"?", @"Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(ParentForm, @"Tem certeza que deseja desvincular este(a) " + dados.Botao.ToolTipText + @"?", @"Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
-            UmParaUmDesvincular(header, header.Vinculo);
+            UmParaUmDesvincular(dados, dados.Vinculo);
             AcoesToolIconesChange();
         }
 

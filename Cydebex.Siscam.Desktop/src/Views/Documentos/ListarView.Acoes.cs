@@ -177,7 +177,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     documento.DescricaoCompleta + " - Arquivos", documento);
 
                 DocumentoModel docPai = null;
-                // Only an Anexacao link is used; the parent is taken as whichever side of the link
+                // Only an UmParaUm link is used; the parent is taken as whichever side of the link
                 // is not this document.
                 var vinculo = documento.Vinculos?.FirstOrDefault(f => f.TipoDocumentoVinculo.TipoVinculo == global::Cydebex.Siscam.Dados.TipoDocumentoVinculo.UmParaUm);
                 if (vinculo != null)
@@ -296,22 +296,22 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     {
                         // The cast assumes the row holds a SessaoDocumentoModel and throws
                         // InvalidCastException otherwise.
-                        var sd = (SessaoDocumentoModel)documentoViewModel.Dados;
+                        var sessaoDocumento = (SessaoDocumentoModel)documentoViewModel.Dados;
 
-                        if (FormularioAberto(TipoModulo.Materias, sd))
+                        if (FormularioAberto(TipoModulo.Materias, sessaoDocumento))
                             return;
 
                         var form = ObterNovoForm<MateriasView>(TipoModulo.Materias,
-                            sd.DescricaoCompleta + " - Matérias",
-                            sd);
+                            sessaoDocumento.DescricaoCompleta + " - Matérias",
+                            sessaoDocumento);
                         var session = form.Controle.Session;
-                        form.Controle.Carregar(session.Get(sd));
+                        form.Controle.Carregar(session.Get(sessaoDocumento));
                         form.Show(ParentForm);
                         // The form is non-modal, so the list row is updated when the form closes,
                         // not when Show returns.
                         form.FormClosed += (o, args) =>
                         {
-                            AtualizarListaDocumento(sd, form);
+                            AtualizarListaDocumento(sessaoDocumento, form);
                         };
                         break;
                     }

@@ -72,12 +72,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 }
             }
 
-            var processStartInfo = new Process
+            var processo = new Process
             {
                 StartInfo = { FileName = arquivoTemp }
             };
-            processStartInfo.Start();
-            processStartInfo.CloseMainWindow();
+            processo.Start();
+            processo.CloseMainWindow();
         }
 
         public string MontaPaginaDeAssinaturas(ArquivoDocumentoModel arquivoDocumento,
@@ -199,17 +199,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 assinaturas.Add(assinatura);
             }
 
-            var paginas = pdfReader.Info;
+            var informacoesPdf = pdfReader.Info;
 
-            var assinaturaKeyResultList = paginas.Where(item => item.Key.StartsWith("Assinatura") &&
+            var assinaturaKeyResultList = informacoesPdf.Where(item => item.Key.StartsWith("Assinatura") &&
                                                                 item.Key.EndsWith("Assinante")).ToList();
             var assinaturaPagina = 1;
             foreach (var assinaturaKeyResult in assinaturaKeyResultList)
             {
                 var assinaturaCustom = new AssinaturaDigital
                 {
-                    Assinante = paginas[$"Assinatura{assinaturaPagina}.Assinante"],
-                    Data = DateTime.Parse(paginas[$"Assinatura{assinaturaPagina}.Data da Assinatura"])
+                    Assinante = informacoesPdf[$"Assinatura{assinaturaPagina}.Assinante"],
+                    Data = DateTime.Parse(informacoesPdf[$"Assinatura{assinaturaPagina}.Data da Assinatura"])
                 };
                 assinaturaPagina += 1;
 
@@ -296,11 +296,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (certificado == null)
                 return;
 
-            var sim = MessageBox.Show(ParentForm,
+            var resposta = MessageBox.Show(ParentForm,
                 "Tem certeza que deseja assinar digitalmente os PDFs não assinados dos documentos selecionados?",
                 "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (sim != DialogResult.Yes)
+            if (resposta != DialogResult.Yes)
                 return;
 
             //Assinando!
@@ -345,11 +345,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (certificado == null)
                 return;
 
-            var sim = MessageBox.Show(ParentForm,
+            var resposta = MessageBox.Show(ParentForm,
                 "Tem certeza que deseja adicionar outra assinatura nos PDFs dos documentos selecionados?",
                 "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-            if (sim != DialogResult.Yes)
+            if (resposta != DialogResult.Yes)
                 return;
 
             //Assinando!

@@ -78,7 +78,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         // Somente um autor para assinatura de Word.
                         autorias.Take(arquivo.Extensao != ".pdf" ? 1 : autorias.Count).ForEach(autoria =>
                         {
-                            // Each new record starts pending with status AguardandoAssinatura.
+                            // Each new record starts pending with status Pendente.
                             var assinatura = new ArquivoAssinaturaDigitalModel
                             {
                                 Arquivo = arquivo,
@@ -117,20 +117,20 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 // an author whose id appears in the pipe-separated list, e.g. the
                                 // list "3|7" matches an author with Id 7.
                                 var noEscopo =assinaturasDaPortaria.Any(a=>Configuracao2.EnviarNotificacaoPortariaAssinadaAutorIds.Split('|').Contains(a.Autor.Id.ToString()));
-                                // Every row must be Assinado or NaoObrigatorio, so a single
-                                // AguardandoAssinatura row, such as one created by this routing,
+                                // Every row must be Assinado or Nenhum, so a single
+                                // Pendente row, such as one created by this routing,
                                 // blocks the email for that file.
-                                var assinadaPorTodosOsAutorios = assinaturasDaPortaria.None(n=>(n.StatusAssinatura!=StatusAssinaturaDigital.Assinado) && (n.StatusAssinatura!=StatusAssinaturaDigital.Nenhum));
-                                if (noEscopo && assinadaPorTodosOsAutorios) {
+                                var assinadaPorTodosOsAutores = assinaturasDaPortaria.None(n=>(n.StatusAssinatura!=StatusAssinaturaDigital.Assinado) && (n.StatusAssinatura!=StatusAssinaturaDigital.Nenhum));
+                                if (noEscopo && assinadaPorTodosOsAutores) {
                                     // Each qualifying file gets its own thread, so the email is
                                     // sent without holding the UI; every lambda sees its own
                                     // arquivo because foreach declares a new variable per
                                     // iteration.
-                                    var thread1 = new Thread(() => {
+                                    var threadEmail = new Thread(() => {
                                         System.Diagnostics.Debug.WriteLine(GetType().Name + ": " + "Start Thread ENVIAR notificação dos documentos assinados... Id: " + arquivo.Documento.Id);
                                         EnviarNotificacaoDocumentoAssinadoEmail(arquivo.Documento,semIniciarNada);
                                     });
-                                    thread1.Start();
+                                    threadEmail.Start();
                                 }
                             } catch (Exception ex) {
                                 // Failures while querying or starting a thread land here; they are
@@ -266,8 +266,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // Each publishable file is written to a temporary location, uploaded to get an
                 // attachment code, then linked to the new process under the name Documento
                 // Inicial; files without Publicar are never sent.
-                var fileId = ArquivoModelService.AbrirTemporario(arquivo);
-                var codigoAnexo = EnviarAnexo(accessToken, fileId);
+                var caminhoTemporario = ArquivoModelService.AbrirTemporario(arquivo);
+                var codigoAnexo = EnviarAnexo(accessToken, caminhoTemporario);
                 AssociaAnexoAoProcesso(accessToken, processoProtocolado.NumeroProcesso, codigoAnexo, "Documento Inicial");
             }
 

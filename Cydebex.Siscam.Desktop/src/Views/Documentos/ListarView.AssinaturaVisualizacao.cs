@@ -111,12 +111,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 // A signature record is written only when the certificate's author
                                 // has a positive Id. An existing record for that author is reused;
                                 // otherwise a new one is linked to this file.
-                                var pAssinatura = cert.Autor.Id > 0 ? arquivo.AssinaturasDigitais.FirstOrDefault(f => f.Autor.Id == cert.Autor.Id) ?? new ArquivoAssinaturaDigitalModel { Autor = cert.Autor, Arquivo = arquivo } : null;
-                                if (pAssinatura != null)
+                                var assinaturaDigital = cert.Autor.Id > 0 ? arquivo.AssinaturasDigitais.FirstOrDefault(f => f.Autor.Id == cert.Autor.Id) ?? new ArquivoAssinaturaDigitalModel { Autor = cert.Autor, Arquivo = arquivo } : null;
+                                if (assinaturaDigital != null)
                                 {
-                                    pAssinatura.AssinaturaPendente = false;
-                                    pAssinatura.StatusAssinatura = StatusAssinaturaDigital.Assinado;
-                                    Salvar(pAssinatura);
+                                    assinaturaDigital.AssinaturaPendente = false;
+                                    assinaturaDigital.StatusAssinatura = StatusAssinaturaDigital.Assinado;
+                                    Salvar(assinaturaDigital);
 
                                     // The signer is added to the document's authors only if not
                                     // already among them, so repeated signing adds no duplicates.
@@ -185,9 +185,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 // Opened in Ultima mode for all selected documents, as a dialog owned by the
                 // parent form.
-                var f = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.RelacaoTramitacoes, "Últimas Tramitações");
-                f.Controle.Carregar(lista, RelacaoTramitacoesViewModo.Ultima);
-                f.ShowDialog(ParentForm);
+                var form = ObterNovoForm<RelacaoTramitacoesView>(TipoModulo.RelacaoTramitacoes, "Últimas Tramitações");
+                form.Controle.Carregar(lista, RelacaoTramitacoesViewModo.Ultima);
+                form.ShowDialog(ParentForm);
             }
         }
 
@@ -198,11 +198,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             if (lista.Any())
             {
-                var formLote = ObterNovoForm<MapaView>(TipoModulo.Mapa, "Geolocalização");
+                var form = ObterNovoForm<MapaView>(TipoModulo.Mapa, "Geolocalização");
                 // Each document is fetched again through the map form's own Session, so the map
                 // works on entities from its own session rather than this view's.
-                formLote.Controle.Carregar(lista.Select(s => formLote.Controle.Session.Get(s)).ToList());
-                formLote.ShowDialog(ParentForm);
+                form.Controle.Carregar(lista.Select(s => form.Controle.Session.Get(s)).ToList());
+                form.ShowDialog(ParentForm);
             }
         }
 
@@ -326,18 +326,18 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         [ExcecaoAspect]
         private void AcoesProtocoloExternoToolButtonClick(object sender, EventArgs e)
         {
-            var b = (ToolStripButton)sender;
-            var fr = b.Tag as DocumentoReferenciaModel;
-            var dvm = DocumentosViewSource.Current as DocumentoViewModel;
+            var botao = (ToolStripButton)sender;
+            var referencia = botao.Tag as DocumentoReferenciaModel;
+            var documentoViewModel = DocumentosViewSource.Current as DocumentoViewModel;
             // Asks for confirmation only when a current row exists. If the document already has a
             // reference, the button's tooltip is shown with a resubmit prompt; otherwise a plain
             // confirmation is shown. Any answer other than No goes ahead.
-            if (dvm != null && (dvm.Dados.ReferenciaMaisRecente() != null ?  MessageBox.Show(ParentForm, b.ToolTipText + Environment.NewLine + "Deseja protocolar novamente este documento?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No : MessageBox.Show(ParentForm, "Tem certeza que deseja protocolar este documento?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No))
+            if (documentoViewModel != null && (documentoViewModel.Dados.ReferenciaMaisRecente() != null ?  MessageBox.Show(ParentForm, botao.ToolTipText + Environment.NewLine + "Deseja protocolar novamente este documento?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No : MessageBox.Show(ParentForm, "Tem certeza que deseja protocolar este documento?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No))
             {
                 DocumentoReferenciaModel novaRef;
                 // On success, the button shows the new reference, and its Tag keeps that
                 // reference.
-                if (ProtocoloExterno(DocumentoPai, dvm.Dados, fr, out novaRef))
+                if (ProtocoloExterno(DocumentoPai, documentoViewModel.Dados, referencia, out novaRef))
                 {
                     AcoesProtocoloExternoToolButton.Image = Resources.IconeRetornar;
                     AcoesProtocoloExternoToolButton.ToolTipText = novaRef.Descricao + " - Enviado";
@@ -349,7 +349,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     AcoesProtocoloExternoToolButton.Click -= AcoesProtocoloExternoToolButtonClick;
                     AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonMensagemClick;
 
-                    ShowNotifyIconBalloonTip(ToolTipIcon.Info, string.Format("\"{0}\" enviado com êxito. {1}", dvm.Dados.Descricao, novaRef.Descricao));
+                    ShowNotifyIconBalloonTip(ToolTipIcon.Info, string.Format("\"{0}\" enviado com êxito. {1}", documentoViewModel.Dados.Descricao, novaRef.Descricao));
                 }
             }
         }
@@ -357,9 +357,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         [ExcecaoAspect]
         private void AcoesProtocoloExternoToolButtonMensagemClick(object sender, EventArgs e)
         {
-            var b = (ToolStripButton)sender;
+            var botao = (ToolStripButton)sender;
             // Shows the status text stored in the tooltip after the last submission.
-            ShowNotifyIconBalloonTip(ToolTipIcon.Info, b.ToolTipText);
+            ShowNotifyIconBalloonTip(ToolTipIcon.Info, botao.ToolTipText);
         }
     }
 }

@@ -28,8 +28,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		private void ExportarArquivos(IEnumerable<ArquivoDocumentoModel> arquivos, string pasta)
         {
 			var count = 0;
-			var temp = arquivos.Where(w => !w.EstaBloqueado(Usuario)).ToList();
-			if (DoWork($"Exportando {temp.Count} Arquivos...", temp, (arquivo, i) =>
+			var arquivosDesbloqueados = arquivos.Where(w => !w.EstaBloqueado(Usuario)).ToList();
+			if (DoWork($"Exportando {arquivosDesbloqueados.Count} Arquivos...", arquivosDesbloqueados, (arquivo, i) =>
 			{
 				// Number and complement are joined, then left-padded with zeros to five
 				// characters, so "12" plus "A" becomes "0012A".

@@ -56,7 +56,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 {
                     if (ExportarMaterias(session.Get(sessao)))
                     {
-                        ShowNotifyIconBalloonTip(ToolTipIcon.Info, ((DocumentoModel) sessao).Descricao + " exportado(a) com êxito!");
+                        ShowNotifyIconBalloonTip(ToolTipIcon.Info, sessao.Descricao + " exportado(a) com êxito!");
                     }
                 }
             }
@@ -91,17 +91,17 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         protected void AcoesFavoritoToolButtonClick(object sender, EventArgs e)
         {
             DocumentoTotalRegistroToolStripStatusLabel.Text = string.Empty;
-            var checked1 = AcoesFavoritoToolButton.Checked;
-            AcoesIncluirListaSplitToolButton.Visible = checked1;
-            AcoesExcluirListaSplitToolButton.Visible = checked1;
-            AcoesSeparadorFavoritoToolItem.Visible = checked1;
-            DocumentoGridView.Visible = checked1;
-            DocumentoStatusStrip.Visible = checked1;
+            var favoritoMarcado = AcoesFavoritoToolButton.Checked;
+            AcoesIncluirListaSplitToolButton.Visible = favoritoMarcado;
+            AcoesExcluirListaSplitToolButton.Visible = favoritoMarcado;
+            AcoesSeparadorFavoritoToolItem.Visible = favoritoMarcado;
+            DocumentoGridView.Visible = favoritoMarcado;
+            DocumentoStatusStrip.Visible = favoritoMarcado;
             // When checked, `DocumentoGridView` shows the full list and takes header-click
             // sorting. `DocumentoFavoritoListaGridView` shows `Favoritos` and drives
             // `DocumentosViewSourceChanged`. Each `-=` before a `+=` detaches the handler from the
             // grid or source that no longer plays that role.
-            if (checked1)
+            if (favoritoMarcado)
             {
                 // Every time the chosen list is opened it starts empty.
                 Favoritos.Clear();
@@ -243,8 +243,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             Criterios = this.Preencher<DocumentoModel>(Session, false);
             Ordenar(Criterios);
-            var lista = Criterios.List<DocumentoModel>();
-            IncluirLinhasFavorito(lista);
+            IncluirLinhasFavorito(Criterios.List<DocumentoModel>());
         }
 
         /// <summary>
@@ -425,7 +424,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             {
                 return;
             }
-            var form = ObterNovoForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + ((TipoBaseModel) documento.TipoDocumento).Descricao);
+            var form = ObterNovoForm<ModelosView>(TipoModulo.Modelos, "Modelos - " + documento.TipoDocumento.Descricao);
             form.Controle.Carregar(documento.TipoDocumento);
             var dialogResult = form.ShowDialog(ParentForm);
             // The template menu is rebuilt even when the dialog is cancelled, since templates may

@@ -42,14 +42,14 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // The favourites toggle decides which binding source supplies the current row. An
             // empty source, or a row that is not a DocumentoViewModel, gives null.
-            var documentoModel = (AcoesFavoritoToolButton.Checked ? DocumentoFavoritoViewSource.Current : DocumentosViewSource.Current)
+            var documentoViewModel = (AcoesFavoritoToolButton.Checked ? DocumentoFavoritoViewSource.Current : DocumentosViewSource.Current)
                 as DocumentoViewModel;
             // Items after the votes button are the ones recoloured below. The same index also
             // seeds the numeric suffix of the generated ArquivoDocumento names.
             var ultimoIndex = AcoesTool.Items.IndexOf(AcoesVotacaoToolButton);
             // With no current document, every item after the votes button goes back to black and
             // the preview is cleared. No file buttons remain, because they were removed above.
-            if (documentoModel == null)
+            if (documentoViewModel == null)
             {
                 for (int i = ultimoIndex + 1; i < AcoesTool.Items.Count; i++)
                     AcoesTool.Items[i].ForeColor = Color.Black;
@@ -57,7 +57,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 return;
             }
 
-            var documento = documentoModel.Dados;
+            var documento = documentoViewModel.Dados;
             for (int i = ultimoIndex + 1; i < AcoesTool.Items.Count; i++)
             {
                 // Only items tagged with a link type are recoloured. Red means this document is
@@ -74,7 +74,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             // ones along. In the Items collection the last one inserted sits directly after the
             // split button. For example, files A and B and then a compilation button end up in the
             // order compilation, B, A.
-            var arquivoEnviosInserido = AcoesTool.Items.IndexOf(AcoesArquivosToolSplitButton);
+            var indiceArquivos = AcoesTool.Items.IndexOf(AcoesArquivosToolSplitButton);
             // Reloads the files from the database ordered by Ordem and replaces the list the model
             // held. The preview and the buttons below both work from this fresh list.
             documento.Arquivos = Consultar<ArquivoDocumentoModel>()
@@ -143,10 +143,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     // CarregarPermissoesCaixa returns true for this document. With blocking off it
                     // is always added. The check depends only on the document, yet it is repeated
                     // for each file.
-                    var permitirExclusaoArquivoDocumentoArquivado = false;
+                    var bloquearExclusao = false;
                     if (documento != null && _bloquearDocumentoArquivado)
-                        permitirExclusaoArquivoDocumentoArquivado = CarregarPermissoesCaixa(documento);
-                    if (!permitirExclusaoArquivoDocumentoArquivado)
+                        bloquearExclusao = CarregarPermissoesCaixa(documento);
+                    if (!bloquearExclusao)
                     {
                         var excluirMenu = new ToolStripMenuItem("Excluir")
                         {
@@ -158,7 +158,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         botao.ContextMenuStrip.Items.Add(excluirMenu);
                     }
                 }
-                AcoesTool.Items.Insert(arquivoEnviosInserido + 1, botao);
+                AcoesTool.Items.Insert(indiceArquivos + 1, botao);
             }
 
             // The compilation button appears when any ementa composition is flagged Publicar. Its
@@ -176,7 +176,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     AccessibleDescription = "Compilação"
                 };
                 botaoCompilacao.Click += AcoesAbrirCompilacaoToolButtonClick;
-                AcoesTool.Items.Insert(arquivoEnviosInserido + 1, botaoCompilacao);
+                AcoesTool.Items.Insert(indiceArquivos + 1, botaoCompilacao);
             }
 
             // A second compilation-style button, wired to the external-link handler, is added when
@@ -193,7 +193,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     AccessibleDescription = "Compilação"
                 };
                 botaoCompilacao.Click += AcoesAbrirVinculoExternoToolButtonClick;
-                AcoesTool.Items.Insert(arquivoEnviosInserido + 1, botaoCompilacao);
+                AcoesTool.Items.Insert(indiceArquivos + 1, botaoCompilacao);
             }
 
             // The alternate icons mark a document that already has a protocol or simple links.
@@ -239,7 +239,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         var dataEnvio = protocoloInterno.DataEnvio + protocoloInterno.HoraEnvio.TimeOfDay;
                         // Sent and received both attach the message handler and keep the protocol
                         // reference as the Tag. Cancelled attaches the send handler and tags a
-                        // DocumentoInterno reference instead. Any other status attaches no
+                        // Recebimento reference instead. Any other status attaches no
                         // handler.
                         switch (protocoloInterno.Status)
                         {
@@ -272,7 +272,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                                                               $" - {dataEnvio:G} - Cancelado" +
                                                                               $"{Environment.NewLine}Motivo do cancelamento: {protocoloInterno.MotivoCancelamento}";
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                                // Uses the parent's DocumentoInterno reference when there is a
+                                // Uses the parent's Recebimento reference when there is a
                                 // DocumentoPai, otherwise the current document's.
                                 AcoesProtocoloExternoToolButton.Tag = (DocumentoPai ?? documento).ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
                                 break;
@@ -281,7 +281,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     else
                     {
                         // A null result from the service is shown as Excluído. The two branches
-                        // differ only in whose DocumentoInterno reference becomes the Tag.
+                        // differ only in whose Recebimento reference becomes the Tag.
                         if (DocumentoPai != null)
                         {
                             AcoesProtocoloExternoToolButton.ToolTipText = $"{referenciaUltimaProtocoloInterno.Descricao} - Excluído";
@@ -305,19 +305,19 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 else
                 {
                     // With no internal protocol yet, a child document can send only when its
-                    // parent has a DocumentoInterno reference, and that reference becomes the Tag.
+                    // parent has a Recebimento reference, and that reference becomes the Tag.
                     // A document without a parent always gets the send button, with a null Tag.
                     if (DocumentoPai != null)
                     {
-                        var configRef = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
-                        if (configRef != null)
+                        var referenciaPai = DocumentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento, DocumentoReferenciaTipoReferencia.Documento);
+                        if (referenciaPai != null)
                         {
                             AcoesProtocoloExternoToolButton.Image = Resources.IconeDocumentoEnviar;
                             AcoesProtocoloExternoToolButton.ToolTipText = "Protocolo Externo - Enviar";
                             AcoesProtocoloExternoToolButton.AccessibleDescription = "Protocolo Externo - Enviar";
                             AcoesProtocoloExternoToolButton.Visible = true;
                             AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                            AcoesProtocoloExternoToolButton.Tag = configRef;
+                            AcoesProtocoloExternoToolButton.Tag = referenciaPai;
                         }
                         else
                         {
@@ -433,11 +433,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         ShowNotifyIconBalloonTip(ToolTipIcon.Info, $"{vinculo.Filho.DescricaoCompleta} sem permissão de acesso!");
                         return;
                     }
-                    var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Filho.DescricaoCompleta);
+                    var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Filho.DescricaoCompleta);
                     // The linked document is obtained through the new form's own Session, not the
                     // query used here. The dialog is then shown modally over the parent form.
-                    f.Controle.Carregar(Extensions.Get(f.Controle.Session, vinculo.Filho), null, false);
-                    f.ShowDialog(ParentForm);
+                    form.Controle.Carregar(Extensions.Get(form.Controle.Session, vinculo.Filho), null, false);
+                    form.ShowDialog(ParentForm);
                 }
                 else
                 {
@@ -454,9 +454,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             ShowNotifyIconBalloonTip(ToolTipIcon.Info, $"{vinculo.Pai.DescricaoCompleta} sem permissão de acesso!");
                             return;
                         }
-                        var f = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Pai.DescricaoCompleta);
-                        f.Controle.Carregar(Extensions.Get(f.Controle.Session, vinculo.Pai), null, false);
-                        f.ShowDialog(ParentForm);
+                        var form = ObterNovoForm<CadastrarView>(TipoModulo.DocumentosCadastro, vinculo.Pai.DescricaoCompleta);
+                        form.Controle.Carregar(Extensions.Get(form.Controle.Session, vinculo.Pai), null, false);
+                        form.ShowDialog(ParentForm);
                     }
                 }
             }

@@ -49,7 +49,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             AcoesMapaToolButton.Visible = Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.Geolocalizacao, TipoDocumento, Usuario.Entidades());
 
-            // When the user has the DocumentoCandidatoAtualizacao assignment, the flag column is
+            // When the user has the BloquearFlagFinalizado assignment, the flag column is
             // made read-only in both grids.
             if (Repositorio<AtribuicaoModel>().Tem(TipoAtribuicao.BloquearFlagFinalizado, TipoDocumento, Usuario.Entidades()))
             {
@@ -57,10 +57,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 flag1DataGridViewCheckBoxColumn1.ReadOnly = true;
             }
 
-            DataGridViewCheckBoxColumn flgAfetado = flag1DataGridViewCheckBoxColumn;
             // The chained assignment gives both grid columns and the filter label the same
             // configured description.
-            flag1DataGridViewCheckBoxColumn1.HeaderText = flgAfetado.HeaderText =
+            flag1DataGridViewCheckBoxColumn1.HeaderText = flag1DataGridViewCheckBoxColumn.HeaderText =
                 Flag1Label.Text = Configuracao2.DiversosDocumentoFlag1Descricao;
             Flag1Panel.Visible = TipoDocumento.Flags.TemFlag1;
             // Columns are removed rather than hidden, and only after a Contains check, so running
@@ -126,7 +125,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                             _consultaConfiguracao.PosicaoColunasGrid.Add(viewCompleta);
                     }
                     _consultaConfiguracao.ConsultaAvancada = PesquisaAvancadaCheckBox.Checked;
-                    // Any window state other than maximized is saved as EstadoJanela.Configuracao.
+                    // Any window state other than maximized is saved as EstadoJanela.Normal.
                     _consultaConfiguracao.EstadoJanela = ParentForm.WindowState == FormWindowState.Maximized ?
                         EstadoJanela.Maximizado : EstadoJanela.Normal;
                     ConfiguracaoService.Save(_consultaConfiguracao, TipoSistema.Siscam, Usuario, ViewId + ".");
@@ -313,7 +312,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             #region DataDocumento
 
-            // Date filter types configured for FiltroDataDocumento are narrowed to those that
+            // Date filter types configured for Tipo.DataDocumento are narrowed to those that
             // apply to this document type.
             var tiposPorDocumento =
                 Repositorio<TipoPorDocumentoModel>().Consultar(w => w.Tipo.Tipo == Tipo.DataDocumento)
@@ -371,7 +370,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             }
             else
             {
-                // Author types defined for the document type are offered with TipoAutor.Nenhum
+                // Author types defined for the document type are offered with TipoAutor.Todos
                 // first, and only when the type defines at least one authorship.
                 if (TipoDocumento.Autorias.Any())
                 {

@@ -304,8 +304,7 @@ public partial class ListarView : BaseView
             // database state within this unit of work. The using declaration disposes the unit
             // after Salvar.
             Session.Evict(documento);
-            var linha = Extensions.Get(Session, documento)!;
-            Excluir(linha);
+            Excluir(Extensions.Get(Session, documento)!);
             unidadeTrabalho.Salvar();
         });
     }
@@ -382,8 +381,7 @@ public partial class ListarView : BaseView
             FecharFormularios(documento);
             using var unidadeTrabalho = new UnidadeTrabalho(Session);
             Session.Evict(documento);
-            var linha = Extensions.Get(Session, documento)!;
-            Excluir(linha);
+            Excluir(Extensions.Get(Session, documento)!);
             unidadeTrabalho.Salvar();
         });
     }

@@ -674,11 +674,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 // typed current item counts as unset.
                 var subtipoDocumento = SubDocumentosListaSource.Current as TipoDocumentoModel;
                 var subSubtipo = TipoSubDocumentoListaSource.Current as SubTipoDocumentoModel;
-                var subTituacao = SituacaoSubDocumentoListaSource.Current as TipoModel;
+                var subSituacao = SituacaoSubDocumentoListaSource.Current as TipoModel;
 
                 var temSubtipoDocumento = subtipoDocumento != null && subtipoDocumento.Id > 0;
                 var temSubSubtipo = subSubtipo != null && subSubtipo.Id > 0;
-                var temSubTipoSituacao = subTituacao != null && subTituacao.Id > 0;
+                var temSubTipoSituacao = subSituacao != null && subSituacao.Id > 0;
                 var temInicioSubtipoDocumento = !PeriodoInicialSubdocumentoTextBox.IsNullOrEmpty();
                 var temFimSubtipoDocumento = !PeriodoFinalSubdocumentoTextBox.IsNullOrEmpty();
                 var subDocumentoNegado = SubDocumentoQueNaoContenhaCheckBox.Checked;
@@ -704,7 +704,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     }
                     if (temSubTipoSituacao)
                     {
-                        dc.Add(Restrictions.Eq("filho.Situacao", subTituacao));
+                        dc.Add(Restrictions.Eq("filho.Situacao", subSituacao));
                     }
                     // Child dates follow the range rules: both ends give an inclusive range with
                     // reversed bounds swapped, and one end gives an exact date.
@@ -773,7 +773,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
         /// <summary>
         /// A chosen author takes precedence over an author type, and when neither is set no author
-        /// condition is added. Either way only links whose Iniciativa is Nenhum or Favoravel count,
+        /// condition is added. Either way only links whose Iniciativa is Autor or CoAutor count,
         /// and the distinct-document subquery keeps the outer rows from repeating.
         /// </summary>
         protected virtual void PreencherAutor(ICriteria criterios, bool relatorio)
@@ -818,12 +818,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // The clone is taken before Ordenar runs, so Paginacao receives a copy without the
             // ordering, while Criterios keeps the ordered query.
-            var criteriosOuPai = Criterios.Clone() as ICriteria;
+            var criteriosPaginacao = Criterios.Clone() as ICriteria;
 
             Ordenar(Criterios);
 
             // Paginacao returns the total row count, which is shown in the toolbar label.
-            PaginacaoTotalRegistrosToolLabel.Text = Paginacao(criteriosOuPai, PaginacaoSource).ToString();
+            PaginacaoTotalRegistrosToolLabel.Text = Paginacao(criteriosPaginacao, PaginacaoSource).ToString();
             // Glyphs are queued only after the listing, so they match the Orders used for this
             // search.
             ExibirOrdenadores();

@@ -105,56 +105,56 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		/// type flag are touched only when the document type has that flag, so panels for absent
 		/// features keep their current visibility.
 		/// </summary>
-		private void PesquisaAvancada(bool ck)
+		private void PesquisaAvancada(bool avancada)
 		{
-			var img = ck ? Resources.IconePesquisaSimples : Resources.IconePesquisaAvancada;
+			var img = avancada ? Resources.IconePesquisaSimples : Resources.IconePesquisaAvancada;
 			// With fonts under 10 points the icon is shrunk to 24x24 so it fits the smaller
 			// layout.
 			PesquisaAvancadaCheckBox.Image = RegistroConfiguracoes.TamanhoFonte < 10F ? img.Resize(new Size(24, 24)) : img;
 
-			PublicadoPanel.Visible = ck;
+			PublicadoPanel.Visible = avancada;
 			if (TipoDocumento.Flags.TemFlag1)
-				Flag1Panel.Visible = ck;
+				Flag1Panel.Visible = avancada;
 
-			NumeroAnoInicialLabel.Text = ck ? "Número / Ano Inicial" : "Número / Ano";
-			NumeroAnoFinalPanel.Visible = ck;
+			NumeroAnoInicialLabel.Text = avancada ? "Número / Ano Inicial" : "Número / Ano";
+			NumeroAnoFinalPanel.Visible = avancada;
 			// Range-end fields are cleared when hidden so a value the user can no longer see does
 			// not keep filtering the search.
-			if (!ck)
+			if (!avancada)
 			{
 				NumeroFinalTextBox.Clear();
 				AnoFinalTextBox.Clear();
 			}
-			DataInicialLabel.Text = ck ? "Data Inicial" : "Data";
-			DataFinalPanel.Visible = ck;
+			DataInicialLabel.Text = avancada ? "Data Inicial" : "Data";
+			DataFinalPanel.Visible = avancada;
 			if (!DataFinalPanel.Visible)
 				DataFinalTextBox.Clear();
 
-			if (TipoDocumento.Flags.TemIdentificacao) IdentificacaoPanel.Visible = ck;
-			if (TipoDocumento.Flags.TemSubTipo) TipoPanel.Visible = ck;
-			if (TipoDocumento.Flags.TemSituacao) SituacaoPanel.Visible = ck;
-			if (TipoDocumento.Flags.TemValor) ValorPanel.Visible = ck;
-			if (TipoDocumento.Flags.TemRegime) RegimePanel.Visible = ck;
-			if (TipoDocumento.Flags.TemQuorum) QuorumPanel.Visible = ck;
-			if (TipoDocumento.Flags.TemDiscussao) DiscussaoPanel.Visible = ck;
-			if (TipoDocumento.Flags.TemVotacao) VotacaoPanel.Visible = ck;
-			if (TipoDocumento.Flags.TemClassificacoes) ClassificacaoPanel.Visible = ck;
-			ObservacoesPanel.Visible = ck;
-			if(TipoDocumento.Flags.TemAutorias) autorControl1.Visible = ck;
+			if (TipoDocumento.Flags.TemIdentificacao) IdentificacaoPanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemSubTipo) TipoPanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemSituacao) SituacaoPanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemValor) ValorPanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemRegime) RegimePanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemQuorum) QuorumPanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemDiscussao) DiscussaoPanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemVotacao) VotacaoPanel.Visible = avancada;
+			if (TipoDocumento.Flags.TemClassificacoes) ClassificacaoPanel.Visible = avancada;
+			ObservacoesPanel.Visible = avancada;
+			if(TipoDocumento.Flags.TemAutorias) autorControl1.Visible = avancada;
 			if (TipoDocumento.Flags.TemFuncionarioResponsavel)
 			{
-				FuncionarioPanel.Visible = ck;
+				FuncionarioPanel.Visible = avancada;
 				FuncionariosListaSource.DataSource = Repositorio<FuncionarioModel>().ListarFuncionarioResponsavel("Todos");
 			}
-			if (TipoDocumento.Flags.TemDataPrevisao) DataPrevisaoPanel.Visible = ck;
+			if (TipoDocumento.Flags.TemDataPrevisao) DataPrevisaoPanel.Visible = avancada;
 
-			CarregarSubDocumentos(ck);
+			CarregarSubDocumentos(avancada);
 
 			// During initialization the fields are left as loaded; afterwards every toggle resets
 			// them.
 			if (!_inicializando) LimparCampos();
 
-			if (TipoDocumento.Flags.TemArquivos) TipoArquivoPanel.Visible = ck;
+			if (TipoDocumento.Flags.TemArquivos) TipoArquivoPanel.Visible = avancada;
 		}
 
 		private void PesquisaAvancadaCheckBoxChanged(object sender, EventArgs e)
@@ -174,9 +174,9 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 			// Only one batch-send window may be open at a time.
 			if (FormularioAberto(TipoModulo.DocumentosLoteEnvio)) return;
 
-			var caixa = ObterForm<LoteEnvioView>(TipoModulo.DocumentosLoteEnvio, ParentForm.Text + " - Lote de envio");
-			caixa.Controle.Carregar(TipoDocumento, documentos);
-			caixa.Show(ParentForm);
+			var form = ObterForm<LoteEnvioView>(TipoModulo.DocumentosLoteEnvio, ParentForm.Text + " - Lote de envio");
+			form.Controle.Carregar(TipoDocumento, documentos);
+			form.Show(ParentForm);
 		}
 
 		[ExcecaoAspect]
@@ -218,7 +218,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		/// document's existing link is reused and pointed to the new plan, so each document keeps a
 		/// single link.
 		/// </summary>
-		private void VincularCaixaClassificacaoDocumento(IEnumerable<DocumentoModel> documentos, PlanoClassificacaoModel pc)
+		private void VincularCaixaClassificacaoDocumento(IEnumerable<DocumentoModel> documentos, PlanoClassificacaoModel planoClassificacao)
 		{
 			using (var unidadeTrabalho = ServiceLocator.Get<UnidadeTrabalho>())
 			{
@@ -226,12 +226,12 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 				foreach (var documento in documentos)
 				{
 					Application.DoEvents();
-					var docPc = repositorio.CarregarPeloDocumento(documento) ??
-								new DocumentoPlanoClassificacaoModel(documento, pc);
+					var documentoPlanoClassificacao = repositorio.CarregarPeloDocumento(documento) ??
+								new DocumentoPlanoClassificacaoModel(documento, planoClassificacao);
 
-					docPc.PlanoClassificacao = pc;
-					repositorio.Salvar(docPc);
-					documento.PlanoClassificacao = docPc;
+					documentoPlanoClassificacao.PlanoClassificacao = planoClassificacao;
+					repositorio.Salvar(documentoPlanoClassificacao);
+					documento.PlanoClassificacao = documentoPlanoClassificacao;
 				}
 				unidadeTrabalho.Salvar();
 			}
@@ -339,7 +339,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		}
 
 		#region Sub Documentos
-		private void CarregarSubDocumentos(bool ck)
+		private void CarregarSubDocumentos(bool avancada)
 		{
 			// The child document types linked to the current type, ordered by description, become
 			// the sub-document filter choices.
@@ -347,8 +347,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 			// The panel is shown only when at least one child type exists, while hiding is always
 			// applied.
-			if (tipos.Count >= 1 || !ck)
-				SubDocumentoPanel.Visible = ck;
+			if (tipos.Count >= 1 || !avancada)
+				SubDocumentoPanel.Visible = avancada;
 			// A placeholder with Id 0 is put first; SubDocumentosListaSourceChanged treats Id 0 as
 			// no sub-document filter.
 			tipos.Insert(0, new TipoDocumentoModel { Id = 0, Descricao = "Todos", Descricoes = "Todos" });

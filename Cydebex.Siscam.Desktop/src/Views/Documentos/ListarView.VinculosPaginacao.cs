@@ -229,8 +229,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                     af[tagKey].Activate();
                     return;
                 }
-                // The sub-list is another ListarView in TipoModulo.SubDocumento mode, loaded with
-                // the parent document and the link type.
+                // The sub-list is another ListarView in TipoModulo.DocumentosLista mode, loaded
+                // with the parent document and the link type.
                 var form = ObterNovoForm<ListarView>(TipoModulo.DocumentosLista, tipoDocumentoVinculo.Dados.Filho.Descricao + " " + tipoDocumentoVinculo.Dados.Pai.Conector + " " + documento.DescricaoCompleta, tipoDocumentoVinculo);
                 var session = form.Controle.Session;
                 af.Add(tagKey, form);

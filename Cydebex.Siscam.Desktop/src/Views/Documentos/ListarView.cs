@@ -276,8 +276,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             get
             {
-                // Module plus the document type id in literal braces, e.g. module Documento and id
-                // 12 give "Documento{12}", so each document type gets its own view id.
+                // Module plus the document type id in literal braces, e.g. module DocumentosLista
+                // and id 12 give "DocumentosLista{12}", so each document type gets its own view id.
                 return $"{Modulo}{{{TipoDocumento.Id}}}";
             }
         }
@@ -525,7 +525,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             DocumentoFavoritoListaGridView.ReadOnly = !permissao.Alterar || UsuarioConfiguracao.GridSomenteLeitura;
             AcoesCaixaToolButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosCaixas);
             AcoesArquivosToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosArquivos, TipoDocumento);
-            // Exporting files follows the files split button, so both share the DocumentoArquivo
+            // Exporting files follows the files split button, so both share the DocumentosArquivos
             // permission.
             OperacoesExportarArquivosMenuItem.Enabled = AcoesArquivosToolSplitButton.Enabled;
             AcoesTramitacoesToolSplitButton.Enabled = Permissao.TemPermissao(TipoModulo.DocumentosTramitacoesLista, TipoDocumento);

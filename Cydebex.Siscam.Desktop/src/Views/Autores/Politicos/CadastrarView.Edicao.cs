@@ -43,9 +43,9 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			// Save and delete rights depend on the author type, looked up through
 			// _tipoAutorPermissao; the same variable is reused for the documents permission
 			// further down.
-			var adderAcoes = Permissao.ObterPermissao(_tipoAutorPermissao[TipoAutor]);
-			OkButton.Enabled = adderAcoes.Alterar;
-			AcoesExcluirToolButton.Enabled = adderAcoes.Excluir;
+			var permissao = Permissao.ObterPermissao(_tipoAutorPermissao[TipoAutor]);
+			OkButton.Enabled = permissao.Alterar;
+			AcoesExcluirToolButton.Enabled = permissao.Excluir;
 			AcoesTool.Visible = true;
 
 			// The caller's instance is detached from Session first, and from here on the form
@@ -174,8 +174,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
 			// configured author document type.
 			if (Configuracao2.DocumentoAutores != null)
 			{
-				adderAcoes = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
-				AcoesDocumentosToolButton.Visible = adderAcoes != null;
+				permissao = Permissao.ObterPermissao(TipoModulo.DocumentosLista, Configuracao2.DocumentoAutores);
+				AcoesDocumentosToolButton.Visible = permissao != null;
 			}
 
 			// Carregar is meant to run once per form, since each call subscribes these handlers

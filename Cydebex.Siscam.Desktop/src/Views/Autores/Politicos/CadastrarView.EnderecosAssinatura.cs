@@ -2,7 +2,7 @@
  * Handles the politician registration screen: postal code lookups for the home and office
  * addresses, the signature image, opening the politician's document list and feeding the
  * documents-by-author report. The handlers share two fields, _politico and _imagemAssinatura. The
- * signature is a pending change tracked by its Acao value: CarregarAssinatura resets it to Nenhum,
+ * signature is a pending change tracked by its Acao value: CarregarAssinatura resets it to Nenhuma,
  * AlterarAssinatura sets Incluir or Alterar, and the delete menu sets Excluir. The view and click
  * handlers treat an image marked Excluir as absent. Lookups and the report report failure by
  * throwing, either ValidacaoExcecao tied to a field or a plain Exception.
@@ -57,7 +57,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             criteria.CreateAlias("Discussao", "di", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             criteria.CreateAlias("Votacao", "vo", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
             // Only author links belonging to this politician count, and only those whose
-            // initiative is PropostoPor or AprovadoPor.
+            // initiative is Autor or CoAutor.
             criteria.Add(Restrictions.Eq("av.Autor.Id", _politico.Id));
             criteria.Add(Restrictions.In("av.Iniciativa", new []{AutorIniciativa.Autor, AutorIniciativa.CoAutor}));
             // The newest documents come first: by year, then by number within the year, then by
@@ -184,7 +184,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 {
                     AssinaturaPictureBox.Image = null;
                 }
-                // The loaded image is marked Nenhum so that a save without edits does not write it
+                // The loaded image is marked Nenhuma so that a save without edits does not write it
                 // back. Call this before any edit, because running it later would drop a pending
                 // Alterar.
                 _imagemAssinatura.Acao = TipoAcao.Nenhuma;

@@ -3,7 +3,7 @@
  * manages the photo, and maintains the lists of party changes, dependents, aides, terms and phone
  * types. The photo and every list follow one action-flag scheme. Items created in this session
  * carry TipoAcao.Incluir and are removed outright when deleted, while items that already existed
- * stay in their collection flagged ExcluirLogico. Each Listar method rebuilds its grid from the
+ * stay in their collection flagged Excluir. Each Listar method rebuilds its grid from the
  * model and filters out flagged items, so it has to run after every add or delete. Limpar swaps in
  * a new model, so the state of the previous one no longer reaches the form.
  */
@@ -114,8 +114,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                 }
                 else
                 {
-                    // A photo flagged ExcluirLogico counts as absent. AlterarFoto then reuses that
-                    // same object and sets it to Editar, so no second photo record is created.
+                    // A photo flagged Excluir counts as absent. AlterarFoto then reuses that
+                    // same object and sets it to Alterar, so no second photo record is created.
                     if (_politico.Foto.Acao == TipoAcao.Excluir)
                     {
                         AlterarFoto();
@@ -175,7 +175,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                     FotoPictureBox.Image = Properties.Resources.IconeVereador;
                 }
                 // Runs whether or not the image loaded, so a freshly loaded photo is in the
-                // Navegar state rather than Incluir or Editar.
+                // Nenhuma state rather than Incluir or Alterar.
                 _politico.Foto.Acao = TipoAcao.Nenhuma;
             }
             else
@@ -193,7 +193,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             var arquivo = arquivos.FirstOrDefault();
             if (arquivo == null) return;
             // With no photo yet, a new ArquivoModel is created as Incluir. An existing one,
-            // including one flagged for deletion, is switched to Editar and reused.
+            // including one flagged for deletion, is switched to Alterar and reused.
             if (_politico.Foto == null)
             {
                 _politico.Foto = new ArquivoModel
@@ -243,7 +243,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         protected virtual void MudancasAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             // For each item ObterLinhas returns from the grid, an item added in this session is
-            // removed, and an existing one is flagged ExcluirLogico and stays in the collection.
+            // removed, and an existing one is flagged Excluir and stays in the collection.
             foreach (var item in ObterLinhas<MudancaPartidariaModel>(MudancasListaGridView, true))
             {
                 if (item.Acao == TipoAcao.Incluir)
@@ -331,7 +331,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         protected virtual void AssessoresAcoesExcluirToolButtonClick(object sender, EventArgs e)
         {
             // Same rule as the other lists: unsaved aides are removed, existing ones are flagged
-            // ExcluirLogico.
+            // Excluir.
             foreach (var item in ObterLinhas<AssessorModel>(AssessoresListaGridView, true))
             {
                 if (item.Acao == TipoAcao.Incluir)
@@ -351,7 +351,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         private void ListarLegislaturas()
         {
             // Each term's view model receives _partidosLista, so the party list must already be
-            // loaded before this runs. Terms flagged ExcluirLogico are left out, as in the other
+            // loaded before this runs. Terms flagged Excluir are left out, as in the other
             // lists.
             LegislaturaViewSource.DataSource = _politico.Legislaturas.Where(w => w.Acao != TipoAcao.Excluir).Select(s => new LegislaturaAutorViewModel(s, _partidosLista)).ToList();
         }

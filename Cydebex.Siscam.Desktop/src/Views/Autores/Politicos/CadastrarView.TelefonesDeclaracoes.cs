@@ -136,11 +136,11 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
                     if (!System.IO.File.Exists(caminho)) throw new ValidacaoExcecao("ARQUIVO inexistente!", DeclaracaoArquivoTextBox);
                 }
                 double? valorReal = default(double?);
-                double aux;
+                double valor;
                 // Uses double.TryParse with the current culture. Under pt-BR, "1.234,56" becomes
                 // 1234.56, while unparsable text such as "abc" leaves ValorReal null instead of
                 // raising an error.
-                if (double.TryParse(DeclaracaoValorTextBox.Text, out aux)) valorReal = aux;
+                if (double.TryParse(DeclaracaoValorTextBox.Text, out valor)) valorReal = valor;
                 var declaracao = new DeclaracaoModel { Politico = _politico, DataEntrega = DeclaracaoDataEntregaTextBox.Date, Observacoes = DeclaracaoObservacoesTextBox.Text, ValorReal = valorReal, Acao = TipoAcao.Incluir };
                 if (!string.IsNullOrEmpty(caminho))
                 {

@@ -3,7 +3,7 @@
  * constructor builds the controls and fixes display details. Carregar then creates an empty
  * PoliticoModel with its personal data and one residential and one commercial address. It fills
  * the lookup lists for parties, kinship, marital status, schooling and phone types, and enables
- * each "add" button only when the user holds the RegistroAdicionar permission. Configuration
+ * each "add" button only when the user holds the Partidos permission. Configuration
  * decides the photo and signature layout, the labels of the two extra fields and whether the
  * documents button shows. TipoAutor has to be set before Carregar runs, and the OK button is wired
  * to IncluirClick only at the end of Carregar.
@@ -292,7 +292,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
         /// <summary>
         /// Maps each author type to the module permission for viewing that type. Only these four
         /// author types have an entry, so an indexer lookup for any other type throws
-        /// KeyNotFoundException. The key DeputadoEsatual is the enum member's own spelling.
+        /// KeyNotFoundException.
         /// </summary>
         private readonly Dictionary<TipoAutor, TipoModulo> _tipoAutorPermissao = new Dictionary<TipoAutor, TipoModulo>
         {
@@ -375,7 +375,7 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Politicos
             _politico.Dados.Pessoa = _politico;
 
             // Loads all parties for the party selectors. The pattern repeated below fills a list,
-            // then enables its "add" button only when Permissao grants RegistroAdicionar.
+            // then enables its "add" button only when Permissao grants TipoModulo.Partidos.
             PartidosBaseBindingSource.DataSource = this.Repositorio<PartidoModel>().Listar();
             IncluirPartidoButton.Enabled = Permissao.TemPermissao(TipoModulo.Partidos);
 

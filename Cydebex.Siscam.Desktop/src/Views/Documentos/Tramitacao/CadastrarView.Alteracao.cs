@@ -255,7 +255,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
         /// <summary>
         /// Opens the objective editor as a modal dialog, then reloads the objective list so that
         /// new entries appear. It does nothing until a recipient has set an author type other than
-        /// Nenhum.
+        /// Todos.
         /// </summary>
         void TramitacaoIncluirObjetivoButtonClick(object sender, EventArgs e)
         {

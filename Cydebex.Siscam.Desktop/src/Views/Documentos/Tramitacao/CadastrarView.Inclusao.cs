@@ -113,8 +113,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
                     // Tramitações que usam cx. de entrada, serão inseridas como recebidas ao serem salvas
                     if (this.Configuracao2.TramitacaoUsarCaixaEntrada || _tramitarCaixaEntrada)
                     {
-                        var tramitacaoFX = _tramitacao as FluxoModel;
-                        if (tramitacaoFX != null) tramitacaoFX.Status = StatusFluxo.Recebido;
+                        var tramitacaoFluxo = _tramitacao as FluxoModel;
+                        if (tramitacaoFluxo != null) tramitacaoFluxo.Status = StatusFluxo.Recebido;
                     }
                 }
             }

@@ -356,11 +356,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       var tiposPorAutorViewModel = (TipoPorAutorListaViewModel)ObjetivoListaSource.Current ?? new TipoPorAutorListaViewModel();
       if (tiposPorAutorViewModel.Id > 0)
       {
-        var tipoAutorModel = DestinatarioAutorControl.Autor;
+        var destinatario = DestinatarioAutorControl.Autor;
         // Finds the objective configuration for the recipient's author type and the chosen
         // objective type. `SingleOrDefault` yields null when nothing matches and throws when more
         // than one row matches.
-        tipoPorAutorModel = tipoPorAutorRepositorio.Consultar().PeloTipoAutor(tipoAutorModel.TipoAutor, tiposPorAutorViewModel.Dados.Tipo).SingleOrDefault();
+        tipoPorAutorModel = tipoPorAutorRepositorio.Consultar().PeloTipoAutor(destinatario.TipoAutor, tiposPorAutorViewModel.Dados.Tipo).SingleOrDefault();
       }
 
       SubTipoPorAutorModel subTipoModel = null;
@@ -525,11 +525,11 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
       if (ParentForm != null) ParentForm.FormClosing += ParentFormClosing;
 
       // Somente permitir adicionar autores caso possua permissão.
-      var ppa = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
-      if (ppa != null)
+      var permissaoAutores = Permissao.ObterPermissao(TipoModulo.CorrespondentesLista);
+      if (permissaoAutores != null)
       {
-        RemetenteAutorControl.MostrarCadastro = ppa.Incluir;
-        DestinatarioAutorControl.MostrarCadastro = ppa.Incluir;
+        RemetenteAutorControl.MostrarCadastro = permissaoAutores.Incluir;
+        DestinatarioAutorControl.MostrarCadastro = permissaoAutores.Incluir;
       }
 
       if (permissao != null)
