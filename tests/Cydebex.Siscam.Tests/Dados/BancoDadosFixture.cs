@@ -14,7 +14,8 @@
  *   NovoEscopo()                  a lifetime scope of Container: one ISession per scope, as the
  *                                 program has one per form.
  *   Administrador                 login and password of the administrator the first start creates.
- * The program's container (006) replaces the two small helpers below once it builds.
+ * The screens' tests use the program's own container (ProgramaFixture); this one, for the data layer
+ * alone, has two small helpers of its own below (ServiceLocatorTeste, ContextoTeste).
  */
 using System;
 using System.Linq;

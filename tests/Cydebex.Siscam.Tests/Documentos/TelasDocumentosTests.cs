@@ -1189,7 +1189,7 @@ namespace Cydebex.Siscam.Tests.Documentos
 
         /// <summary>
         /// A document with a pending signature, signed from its list (Assinar os não assinados)
-        /// with its author's stored certificate (PKCS#12, through part 002's signing): the
+        /// with its author's stored certificate (PKCS#12, through Texto's signing): the
         /// signature is no longer pending but signed and the file gets its key. Of a type a user
         /// makes, or of the first rows' type Documento as a fresh database has it.
         /// </summary>

@@ -1,5 +1,5 @@
 /*
- * Jobs of the electronic voting panel exchange (003), started as the program starts them:
+ * Jobs of the electronic voting panel exchange (Integracao), started as the program starts them:
  * PainelEletronico.Criar with the configured type and its "key=value;..." settings. Cydebex and
  * Install modes write a session's agenda and councillors as XML files into the configured folder and
  * read the panel's votes, attendance and speakers back into the database; Vpn mode sends the same

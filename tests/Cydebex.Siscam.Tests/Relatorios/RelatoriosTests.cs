@@ -1,5 +1,5 @@
 /*
- * Report jobs of part 005 on MariaDB: the Transfers compute a report's rows from the database
+ * Report jobs of Relatorios on MariaDB: the Transfers compute a report's rows from the database
  * through NHibernate with the criteria the screens build, a report class receives them, and its
  * PDF export (the report renderer's stand-in) holds those rows, read back with the iText parser.
  */

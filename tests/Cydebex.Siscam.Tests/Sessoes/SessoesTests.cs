@@ -336,7 +336,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
         /// <summary>
         /// Runs the steps with the program set to the Cydebex voting panel, as Sistema >
         /// Configurações sets it, and gives the panel's file for the session, written in the form
-        /// that part 003 reads (PainelEletronicoCydebex.Deserializar of a SessaoTransfer).
+        /// that Integracao reads (PainelEletronicoCydebex.Deserializar of a SessaoTransfer).
         /// </summary>
         private void ComPainel(Action acao)
         {
