@@ -552,8 +552,12 @@ namespace Cydebex.Siscam.Desktop.Views
                                         // passes in.
                                         action(rel, frm.Controle.Session);
                                         // The audit entry is written after the data is loaded and
-                                        // before margins are applied or the preview opens.
-                                        Invoke(new Action(() => AposMontarRelatorio(rel)));
+                                        // before margins are applied or the preview opens, on the
+                                        // UI thread while the view still has its window; a view
+                                        // closed meanwhile (the attendance list closes at once)
+                                        // has none, and the UI thread no longer uses its session.
+                                        if (IsHandleCreated) Invoke(new Action(() => AposMontarRelatorio(rel)));
+                                        else AposMontarRelatorio(rel);
                                         // Charts, envelopes and these label types keep the margins
                                         // of their own layouts; all other reports get the
                                         // configured margins.
