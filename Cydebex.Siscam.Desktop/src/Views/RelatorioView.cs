@@ -136,13 +136,13 @@ namespace Cydebex.Siscam.Desktop.Views
         /// </summary>
         private void RemoveClickEvent(ToolStripButton b)
         {
-            FieldInfo campoEventClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
+            FieldInfo eventClick = typeof(ToolStripItem).GetField("EventClick", BindingFlags.Static | BindingFlags.NonPublic);
             // Mono keeps the key under another name; the viewer's export button is hidden anyway.
-            if (campoEventClick == null) return;
-            object chaveEventClick = campoEventClick.GetValue(b);
+            if (eventClick == null) return;
+            object chaveClick = eventClick.GetValue(b);
             PropertyInfo pi = b.GetType().GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
             EventHandlerList list = (EventHandlerList)pi.GetValue(b, null);
-            list.RemoveHandler(chaveEventClick, list[chaveEventClick]);
+            list.RemoveHandler(chaveClick, list[chaveClick]);
         }
 
         /// <summary>

@@ -471,9 +471,9 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                         break;
                 }
 
-                var numInformado = !NumeroInicialTextBox.IsNullOrEmptyOrWhiteSpace();
+                var numeroInicialInformado = !NumeroInicialTextBox.IsNullOrEmptyOrWhiteSpace();
                 var numeroFinalInformado = !NumeroFinalTextBox.IsNullOrEmptyOrWhiteSpace();
-                if (numInformado && numeroFinalInformado)
+                if (numeroInicialInformado && numeroFinalInformado)
                 {
                     int numero1;
                     char? letra1;
@@ -492,7 +492,7 @@ namespace Cydebex.Siscam.Desktop.Views.Caixas
                     }
                     sub.Add(Restrictions.Between(campoNumero, numero1, numero2));
                 }
-                else if (numInformado)
+                else if (numeroInicialInformado)
                 {
                     int numero;
                     char? letra;
