@@ -139,8 +139,8 @@ namespace Cydebex.Siscam.Desktop.Views
 
 
 		/// <summary>
-		/// Returns false for a null document or one whose flag is not set to true, and true
-		/// otherwise.
+		/// Returns false for a null document, one whose flag is not set to true, or one whose flag
+		/// is labelled other than Finalizado, and true otherwise.
 		/// </summary>
 		protected bool DocumentoFinalizado(DocumentoModel documento)
 		{
@@ -148,11 +148,10 @@ namespace Cydebex.Siscam.Desktop.Views
 				return false;
 			if (documento.Flag1 != true)
 				return false;
-			// When the flag's configured label is anything other than Finalizado, a set flag still
-			// counts as finished, but no warning is shown; only that exact label brings up the
-			// message.
+			// When the flag's configured label is anything other than Finalizado, the flag means
+			// something else and the document does not count as finished.
 			if (Configuracao2.DiversosDocumentoFlag1Descricao != "Finalizado")
-				return true;
+				return false;
 			MessageBox.Show("Documento principal está marcado como finalizado!",
 				"Documento Finalizado", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			return true;

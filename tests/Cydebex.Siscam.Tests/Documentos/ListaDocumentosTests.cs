@@ -43,7 +43,7 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// <summary>
         /// The document type's list, as its menu entry opens it, first shows this year's documents;
         /// searched by year and subject it counts the matching ones and shows them a page at a
-        /// time, the next page holding the rest.
+        /// time, the next page holding the rest; the search is audited as a query.
         /// </summary>
         [Fact]
         public void PesquisarPorAnoEAssunto_ContaOsAchadosEPagina()
@@ -106,6 +106,8 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal("3", total);
             Assert.Equal(2, primeiraPagina);
             Assert.Equal(1, segundaPagina);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.True(session.Query<AuditoriaModel>().Any(w => w.Acao == TipoAcao.Consulta && w.Modulo == "Documentos - " + tipo.Descricoes));
         }
 
         /// <summary>
@@ -481,6 +483,157 @@ namespace Cydebex.Siscam.Tests.Documentos
             Assert.Equal(0, restantes);
             using (var session = _programa.Banco.SessionFactory.OpenSession())
                 Assert.False(session.Query<DocumentoModel>().Any(w => w.TipoDocumento.Id == tipo.Id));
+        }
+
+        /// <summary>
+        /// A document with its generic flag set, the flag labelled other than Finalizado: Excluir,
+        /// once confirmed, deletes it.
+        /// </summary>
+        [Fact]
+        public void Excluir_FlagComOutroRotulo_DocumentoExcluido()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                var documento = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Urgente " + sufixo, Flag1 = true };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.DiversosDocumentoFlag1Descricao;
+            configuracao.DiversosDocumentoFlag1Descricao = "Urgente";
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        switch (passo++)
+                        {
+                            case 0:
+                                CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView").SelectAll();
+                                // Confirmed modally from the message loop, answered at the next step.
+                                formulario.BeginInvoke(new Action(() => CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesExcluirToolButton").PerformClick()));
+                                return false;
+                            case 1:
+                                var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                                if (confirmar == null)
+                                {
+                                    passo--;
+                                    return false;
+                                }
+                                ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                                return false;
+                            default:
+                                return Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.DiversosDocumentoFlag1Descricao = anterior;
+            }
+
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.False(session.Query<DocumentoModel>().Any(w => w.TipoDocumento.Id == tipo.Id));
+        }
+
+        /// <summary>
+        /// A session's document archived in a box, listed as the sessions' list opens the documents
+        /// of a session, archived documents blocked: Excluir leaves it in the session, unasked.
+        /// </summary>
+        [Fact]
+        public void Sessao_DocumentoArquivadoBloqueado_ExcluirOMantem()
+        {
+            var sufixo = Apoio.Sufixo();
+            var ano = DateTime.Today.Year;
+            TipoDocumentoModel tipo;
+            SessaoModel sessao;
+            SessaoDocumentoModel pauta;
+            ConfiguracaoModel bloqueio;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var usuario = Apoio.Entrar(sl);
+                var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(tipoSessao);
+                sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = ano, Data = new DateTime(ano, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+                sessao.Descrever();
+                sl.Get<IRepositorio<SessaoModel>>().Salvar(sessao);
+                tipo = Apoio.NovoTipoDocumento(sl, "Pauta " + sufixo);
+                tipo.Flags.TemSubTipo = true;
+                var subTipo = new SubTipoDocumentoModel(tipo, "Ordem do Dia");
+                sl.Get<IRepositorio<SubTipoDocumentoModel>>().Salvar(subTipo);
+                pauta = new SessaoDocumentoModel(tipo, sessao) { SubTipo = subTipo };
+                pauta.Renomear();
+                sl.Get<DocumentoService>().Salvar(pauta);
+                var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + sufixo, Descricoes = "Arquivo " + sufixo };
+                sl.Get<IRepositorio<TipoModel>>().Salvar(localizacao);
+                var caixa = new CaixaModel { Numero = 1, Ano = 2200 + new Random().Next(700), Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Pautas " + sufixo };
+                sl.Get<IRepositorio<CaixaModel>>().Salvar(caixa);
+                sl.Get<IRepositorio<CaixaDocumentoModel>>().Salvar(new CaixaDocumentoModel { Caixa = caixa, Documento = pauta, Data = DateTime.Today });
+                // The list reads the key from any of the program's rows: kept on the
+                // administrator's, so that the program-wide ones stay as they are.
+                bloqueio = new ConfiguracaoModel(TipoSistema.Siscam, usuario, "BloquearDocumentoArquivado", "True");
+                sl.Get<NHibernate.ISession>().Save(bloqueio);
+                uow.Salvar();
+            }
+
+            var listados = -1;
+            var feito = false;
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() =>
+                    {
+                        // As the sessions' list opens the documents of a session.
+                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                        var session = formulario.Controle.Session;
+                        formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipo.Id));
+                        return formulario;
+                    }, formulario =>
+                    {
+                        var lista = (ListarView) formulario.Controls[0];
+                        if (listados < 0)
+                        {
+                            var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
+                            listados = grade.Rows.Count;
+                            grade.SelectAll();
+                            formulario.BeginInvoke(new Action(() =>
+                            {
+                                CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesExcluirToolButton").PerformClick();
+                                feito = true;
+                            }));
+                            return false;
+                        }
+                        // A confirmation asked is answered yes.
+                        var confirmar = Application.OpenForms.OfType<DeleteForm>().SingleOrDefault();
+                        if (confirmar != null) ProgramaFixture.Controle<Button>(confirmar, "SimButton").PerformClick();
+                        return feito && Application.OpenForms.Cast<Form>().All(f => f == formulario || f.InvokeRequired);
+                    });
+                }
+            }
+            finally
+            {
+                Tela.Gravar(_programa, session => session.Delete(session.Get<ConfiguracaoModel>(bloqueio.Id)));
+            }
+
+            Assert.Equal(1, listados);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+                Assert.NotNull(session.Get<SessaoDocumentoModel>(pauta.Id));
         }
 
         /// <summary>

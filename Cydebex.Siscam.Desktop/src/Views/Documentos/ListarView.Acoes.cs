@@ -34,13 +34,13 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         {
             // The row count is used both for the confirmation prompt and for the deletion.
             var linhas = ObterLinhas<SessaoDocumentoModel>(DocumentoFavoritoListaGridView);
-            if (!ConfirmarExclusao(linhas.Count)) return;
-            if (!ExcluirSessao(linhas)) return;
             // When archived documents are blocked, only the first selected row's box permissions
             // are checked; if CarregarPermissoesCaixa returns true, the handler stops before
-            // _listar and the list is not reloaded.
+            // anything is deleted.
             if (_bloquearDocumentoArquivado)
             if (CarregarPermissoesCaixa(linhas.FirstOrDefault())) return;
+            if (!ConfirmarExclusao(linhas.Count)) return;
+            if (!ExcluirSessao(linhas)) return;
 
             _listar();
         }

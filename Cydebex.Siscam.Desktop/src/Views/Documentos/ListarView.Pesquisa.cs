@@ -830,7 +830,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
             // Each search writes an audit record whose text ends with the document type's
             // Descricoes.
-            AuditoriaService.Auditar(TipoAcao.Email, "Consulta", "Documentos - " + TipoDocumento.Descricoes);
+            AuditoriaService.Auditar(TipoAcao.Consulta, "Consulta", "Documentos - " + TipoDocumento.Descricoes);
         }
 
         #endregion Consultam
