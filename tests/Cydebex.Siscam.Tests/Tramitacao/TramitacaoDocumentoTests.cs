@@ -313,6 +313,54 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         }
 
         /// <summary>
+        /// A clerk whose group may add routing steps to the type's documents but not edit them:
+        /// the document's routing list opens with Alterar disabled and its grid read-only.
+        /// </summary>
+        [Fact]
+        public void ListaTramitacoes_SemAlterar_BotaoDesabilitadoEGradeSomenteLeitura()
+        {
+            var sufixo = Apoio.Sufixo();
+            var login = "t" + sufixo;
+            DocumentoModel documento;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var session = sl.Get<ISession>();
+                var tipo = Apoio.NovoTipoDocumento(sl, "Ofício " + sufixo);
+                // The type's routing list, under its document list, as the type editor links it.
+                var tramitacoes = new ModuloModel { Nome = "Tramitações", Tipo = TipoModulo.DocumentosTramitacoesLista, Filho = true, Ativo = true };
+                session.Save(tramitacoes);
+                session.Save(new ModuloVinculoModel { Pai = tipo.ModuloVinculo.Modulo, Filho = tramitacoes });
+                Apoio.NovoEscriturario(session, login, new PermissaoModel { Modulo = tipo.ModuloVinculo.Modulo }, new PermissaoModel { Modulo = tramitacoes, PermiteInclusao = true });
+                documento = new DocumentoModel(tipo, 2, new DateTime(DateTime.Today.Year, 2, 3)) { Assunto = "Sem alterar " + sufixo };
+                documento.Renomear();
+                sl.Get<DocumentoService>().Salvar(documento);
+                uow.Salvar();
+            }
+
+            bool? alterar = null, somenteLeitura = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Usuarios.Tela.Entrar(sl, login);
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = new Formulario<TramitacoesListarView>(sl, TipoModulo.DocumentosTramitacoesLista) { Text = "Tramitações" };
+                    formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(documento.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    var lista = (TramitacoesListarView) formulario.Controls[0];
+                    alterar = CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").Enabled;
+                    somenteLeitura = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView").ReadOnly;
+                    return true;
+                });
+            }
+            Assert.False(alterar);
+            Assert.True(somenteLeitura);
+        }
+
+        /// <summary>
         /// The routing relation, as the menu opens it: with no type checked the search is refused;
         /// with the type and the complement the step is listed, and the detailed relation report
         /// (RelatorioView) of that search shows it.

@@ -112,8 +112,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao
             var permissao = Permissao.ObterPermissao(TipoModulo.DocumentosTramitacoesLista, _documento.TipoDocumento);
             AcoesIncluirToolButton.Enabled = permissao.Incluir;
             AcoesExcluirToolButton.Enabled = permissao.Excluir;
-            // Grid editing follows the Alterar button's Enabled state as it stands at this point,
-            // because this method does not change that button from the permission.
+            AcoesAlterarToolButton.Enabled = permissao.Alterar;
+            // Grid editing follows the Alterar permission.
             ListaGridView.ReadOnly = !AcoesAlterarToolButton.Enabled;
             TramitacaoViewSource.ServiceLocator = ServiceLocator;
             Listar();
