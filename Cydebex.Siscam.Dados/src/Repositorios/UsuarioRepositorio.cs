@@ -1,8 +1,8 @@
 /*
  * Saves a user, and for a user already stored (Id above zero) first syncs its child links. Each
  * group or author marked Incluir is saved, and each one marked Excluir is deleted, through the
- * matching injected repository. Any other Acao triggers no call. Removed groups are then filtered
- * out, and the base save persists the user.
+ * matching injected repository. Any other Acao triggers no call. Removed groups and authors are
+ * then filtered out, and the base save persists the user.
  */
 using System.Linq;
 using NHibernate;
@@ -31,10 +31,6 @@ namespace Cydebex.Siscam.Dados.Repositorios {
                             break;
                     }
                 }
-                // Grupos is filtered only inside this branch, so for a new user it keeps every
-                // item.
-                entidade.Grupos = entidade.Grupos.Where(w => w.Acao != TipoAcao.Excluir).ToList();
-
                 foreach (var autor in entidade.Autores) {
                     switch (autor.Acao) {
                         case TipoAcao.Incluir:
@@ -46,9 +42,9 @@ namespace Cydebex.Siscam.Dados.Repositorios {
                     }
                 }
             }
-            // This filter runs outside the Id check. For a new user (Id 0) with one Excluir group
-            // and one Excluir author, no Excluir call is made, Grupos keeps the group and Autores
-            // drops the author.
+            // These filters run outside the Id check. For a new user (Id 0) with one Excluir group
+            // and one Excluir author, no Excluir call is made, and both are dropped.
+            entidade.Grupos = entidade.Grupos.Where(w => w.Acao != TipoAcao.Excluir).ToList();
             entidade.Autores = entidade.Autores.Where(w => w.Acao != TipoAcao.Excluir).ToList();
             
             base.Salvar(entidade);

@@ -394,19 +394,19 @@ namespace Cydebex.Siscam.Desktop.Views
                 switch (_horaOpcoes)
                 {
                     case HoraOpcoes.Menor:
-                        criterios.Add(Restrictions.Le("HoraEnvio", horaInicial));
+                        criterios.Add(Restrictions.Lt("HoraEnvio", horaInicial));
                         break;
                     case HoraOpcoes.MenorOuIgual:
-                        criterios.Add(Restrictions.Lt("HoraEnvio", horaInicial));
+                        criterios.Add(Restrictions.Le("HoraEnvio", horaInicial));
                         break;
                     case HoraOpcoes.Igual:
                         criterios.Add(Restrictions.Eq("HoraEnvio", horaInicial));
                         break;
                     case HoraOpcoes.MaiorOuIgual:
-                        criterios.Add(Restrictions.Gt("HoraEnvio", horaInicial));
+                        criterios.Add(Restrictions.Ge("HoraEnvio", horaInicial));
                         break;
                     case HoraOpcoes.Maior:
-                        criterios.Add(Restrictions.Ge("HoraEnvio", horaInicial));
+                        criterios.Add(Restrictions.Gt("HoraEnvio", horaInicial));
                         break;
                     // Keeps notifications sent on any day before a reference day, or on that day
                     // at or before the entered time. The reference day is the end date, else the

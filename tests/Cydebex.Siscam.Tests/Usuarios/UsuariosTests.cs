@@ -143,6 +143,31 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.NotEqual(string.Empty, gravado.Senha);
         }
 
+        /// <summary>
+        /// A new user saved through the program's user repository with one group link to add and
+        /// one marked for removal: only the group to add is stored for him.
+        /// </summary>
+        [Fact]
+        public void Usuarios_SalvarNovoComGrupoRemovido_GravaSoOGrupoIncluido()
+        {
+            var incluido = NovoGrupo(Nome("GRUPO"));
+            var removido = NovoGrupo(Nome("GRUPO"));
+            var login = Nome("u").Replace(" ", "").ToLower();
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Tela.Entrar(sl);
+                var session = sl.Get<ISession>();
+                var usuario = new UsuarioModel { Nome = "Usuário " + login, Login = login, Senha = "x", Ativo = true };
+                usuario.Grupos.Add(new GrupoUsuarioModel { Usuario = usuario, Grupo = session.Get<GrupoModel>(incluido.Id), Acao = TipoAcao.Incluir });
+                usuario.Grupos.Add(new GrupoUsuarioModel { Usuario = usuario, Grupo = session.Get<GrupoModel>(removido.Id), Acao = TipoAcao.Excluir });
+                sl.Get<IRepositorio<UsuarioModel>>().Salvar(usuario);
+                uow.Salvar();
+            }
+
+            Assert.Equal(new[] { incluido.Id }, Ler(s => s.Query<GrupoUsuarioModel>().Where(w => w.Usuario.Login == login).Select(g => g.Grupo.Id).ToList()));
+        }
+
         [Fact]
         public void Permissoes_IncluirModuloParaGrupoPelaListaDeGrupos_GravaEAtribuicoesAbrem()
         {
@@ -631,6 +656,49 @@ namespace Cydebex.Siscam.Tests.Usuarios
             }
 
             Assert.Contains(notificacao.Id, listadas);
+        }
+
+        /// <summary>
+        /// A notification sent at the very time typed as the start time, on a day of its own:
+        /// "Menor" leaves it out, "Menor ou igual" lists it.
+        /// </summary>
+        [Fact]
+        public void Notificacoes_PesquisarPelaHora_MenorDeixaDeForaEMenorOuIgualListaAHoraDigitada()
+        {
+            var dia = new DateTime(2040, 1, 1).AddDays(new Random().Next(3000));
+            NotificacaoModel notificacao;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                // The time on the base day the program keeps times on.
+                notificacao = new NotificacaoModel
+                {
+                    UsuarioDestinatario = Tela.Entrar(sl), DataEnvio = dia, HoraEnvio = new DateTime(1753, 1, 1, 10, 20, 0),
+                    Titulo = Nome("Enviada às 10:20"), Detalhes = "Enviada às 10:20", Status = StatusNotificacao.NaoLida
+                };
+                sl.Get<ISession>().Save(notificacao);
+                uow.Salvar();
+            }
+            var listada = new List<bool>();
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<NotificacoesView>(sl, TipoModulo.Notificacao, v => v.Carregar(),
+                    f =>
+                    {
+                        Tela.Controle<DateTextBox>(f, "DataInicialTextBox").Date = dia;
+                        Tela.Controle<MaskedTextBoxEx>(f, "HoraEnvioInicialTextBox").Text = "10:20";
+                        foreach (var opcao in new[] { HoraOpcoes.Menor, HoraOpcoes.MenorOuIgual })
+                        {
+                            Tipos.Tela.Escolher<HoraOpcoesDescricao>(Tela.Controle<ComboBox>(f, "HoraOpcoesComboBox"), w => w.Tipo == opcao);
+                            Tela.Controle<Button>(f, "PesquisarButton").PerformClick();
+                            listada.Add(Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>().Any(r => IdDaLinha(r) == notificacao.Id));
+                        }
+                        return true;
+                    });
+            }
+
+            Assert.Equal(new[] { false, true }, listada);
         }
 
         [Fact]

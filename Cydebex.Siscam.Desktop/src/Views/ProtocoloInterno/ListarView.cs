@@ -345,19 +345,19 @@ namespace Cydebex.Siscam.Desktop.Views.ProtocoloInterno
 					switch (_horaOpcoes)
 					{
 						case HoraOpcoes.Menor:
-							criterios.Add(Restrictions.Le("HoraEnvio", t));
+							criterios.Add(Restrictions.Lt("HoraEnvio", t));
 							break;
 						case HoraOpcoes.MenorOuIgual:
-							criterios.Add(Restrictions.Lt("HoraEnvio", t));
+							criterios.Add(Restrictions.Le("HoraEnvio", t));
 							break;
 						case HoraOpcoes.Igual:
 							criterios.Add(Restrictions.Eq("HoraEnvio", t));
 							break;
 						case HoraOpcoes.MaiorOuIgual:
-							criterios.Add(Restrictions.Gt("HoraEnvio", t));
+							criterios.Add(Restrictions.Ge("HoraEnvio", t));
 							break;
 						case HoraOpcoes.Maior:
-							criterios.Add(Restrictions.Ge("HoraEnvio", t));
+							criterios.Add(Restrictions.Gt("HoraEnvio", t));
 							break;
 						case HoraOpcoes.Ate:
 							// The cut-off day is the final date if filled, else the initial date,
