@@ -420,6 +420,30 @@ namespace Cydebex.Siscam.Tests.Protocolos
             PesquisarPelaOrigemDoAutor<ProtocoloPreliminar.ListarView>(TipoModulo.ProtocoloPreliminar, TipoProtocoloInternoDados.Preliminar, TipoAtribuicao.ProtocoloPreliminar);
         }
 
+        /// <summary>
+        /// A dispatch sent at 10:20 searched with that start time: "Menor" leaves it out,
+        /// "Menor ou igual" lists it.
+        /// </summary>
+        [Fact]
+        public void ProtocoloInterno_PesquisarPelaHoraDeEnvio_MenorOuIgualIncluiAHoraDigitada()
+        {
+            var enviado = NovoEnviado(TipoProtocoloInternoDados.Interno, TipoAtribuicao.ProtocoloInterno);
+            Tela.Gravar(_programa, session => session.Get<ProtocoloInternoModel>(enviado.Id).HoraEnvio = new DateTime(1753, 1, 1, 10, 20, 0));
+            var listados = new System.Collections.Generic.List<int>();
+            ExecutarLista<ProtocoloInterno.ListarView>(TipoModulo.ProtocoloInterno, enviado, formulario =>
+            {
+                Tela.Controle<MaskedTextBoxEx>(formulario, "HoraEnvioInicialTextBox").Text = "10:20";
+                foreach (var opcao in new[] { HoraOpcoes.Menor, HoraOpcoes.MenorOuIgual })
+                {
+                    Tela.Escolher<HoraOpcoesDescricao>(Tela.Controle<ComboBox>(formulario, "HoraOpcoesComboBox"), w => w.Tipo == opcao);
+                    Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                    listados.Add(Tela.Controle<DataGridView>(formulario, "ListaGridView").Rows.Count);
+                }
+                return true;
+            });
+            Assert.Equal(new[] { 0, 1 }, listados);
+        }
+
         [Fact]
         public void ProtocoloPreliminar_Deferir_MarcaDeferidoPeloUsuario()
         {
@@ -1090,6 +1114,58 @@ namespace Cydebex.Siscam.Tests.Protocolos
             {
                 Assert.Equal(session.Get<ProtocoloModel>(id).Documento.Id, documento.Id);
             }
+        }
+
+        /// <summary>
+        /// A protocolled document (no parent) sent to the chamber's services, where that protocol
+        /// was cancelled: its form opens from the list and the external protocol button tells so.
+        /// </summary>
+        [Fact]
+        public void Protocolo_DocumentoComEnvioCancelado_AbreOFormularioComOCancelamento()
+        {
+            var tipo = NovoTipoProtocolado();
+            var id = NovoProtocolo(tipo, "Cancelado " + Apoio.Sufixo());
+            Tela.Gravar(_programa, session => session.Save(new DocumentoReferenciaModel(DocumentoReferenciaTipo.Envio, DocumentoReferenciaTipoReferencia.Documento)
+                { Referencia = 1, Descricao = "Ofício 7/2024", Documento = session.Get<ProtocoloModel>(id).Documento }));
+            var pasta = Path.Combine(Path.GetTempPath(), "servicos-cancelado-" + id);
+            Directory.CreateDirectory(pasta);
+            File.WriteAllText(Path.Combine(pasta, "servicos.json"), "{ \"Usuario\": \"camara\", \"Senha\": \"camara\" }");
+            File.WriteAllText(Path.Combine(pasta, "protocolos.json"), @"[ { ""Id"": 1, ""Status"": 3, ""Numero"": 7, ""Ano"": 2024, ""DataEnvio"": ""2024-03-01T00:00:00"", ""HoraEnvio"": ""2024-03-01T09:30:00"", ""MotivoCancelamento"": ""Em duplicidade"" } ]");
+            var servidor = new ServicosProtocolo.Servidor("http://127.0.0.1:18113/", pasta);
+            servidor.Iniciar();
+            var configuracoes = _programa.Container.Resolve<Configuracao2>();
+            var servicos = configuracoes.ServicosConfiguracao;
+            configuracoes.ServicosConfiguracao = new ServicosConfiguracao
+            {
+                Endpoint = "http://127.0.0.1:18113/", Username = "camara", Password = "camara",
+                Protocolizaveis = new System.Collections.Generic.Dictionary<int, ServicosTipoDocumentoProtocolizavelConfiguracao> { { 1, new ServicosTipoDocumentoProtocolizavelConfiguracao { TipoDocumentoId = tipo.Id } } }
+            };
+            string dica = null;
+            try
+            {
+                ExecutarProtocolos(tipo,
+                    formulario =>
+                    {
+                        formulario.BeginInvoke((Action)(() => Tela.Item(formulario, "AcoesDocumentoToolButton").PerformClick()));
+                        return true;
+                    },
+                    formulario =>
+                    {
+                        Assert.Null(ProgramaFixture.FecharMensagem());
+                        var documento = Tela.Aberto<DocumentosCadastrarView>();
+                        if (documento == null) return false;
+                        dica = Tela.Item(documento, "AcoesProtocoloExternoToolButton").ToolTipText;
+                        documento.Close();
+                        return true;
+                    });
+            }
+            finally
+            {
+                servidor.Parar();
+                configuracoes.ServicosConfiguracao = servicos;
+            }
+
+            Assert.Contains("Cancelado", dica);
         }
 
         /// <summary>

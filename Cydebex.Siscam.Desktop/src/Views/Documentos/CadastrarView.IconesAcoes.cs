@@ -308,7 +308,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                         // Sent and received items open the message handler with this document's
                         // reference as Tag. A cancelled item opens the send handler with the
-                        // parent's latest Recebimento reference as Tag.
+                        // parent's latest Recebimento reference as Tag, or this document's when
+                        // there is no parent.
                         switch (documentoInternoModel.Status)
                         {
                             case StatusProcotoloInterno.Enviado:
@@ -330,7 +331,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                 AcoesProtocoloExternoToolButton.ToolTipText = String.Format("{0} - {1:G} - Cancelado{2}Motivo do cancelamento: {3}", documentoReferencia.Descricao, dataHora, Environment.NewLine, documentoInternoModel.MotivoCancelamento);
                                 AcoesProtocoloExternoToolButton.AccessibleDescription = String.Format("{0} - {1:G} - Cancelado{2}Motivo do cancelamento: {3}", documentoReferencia.Descricao, dataHora, Environment.NewLine, documentoInternoModel.MotivoCancelamento);
                                 AcoesProtocoloExternoToolButton.Click += AcoesProtocoloExternoToolButtonClick;
-                                AcoesProtocoloExternoToolButton.Tag = _documentoPai.ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
+                                AcoesProtocoloExternoToolButton.Tag = (_documentoPai ?? Documento).ReferenciaMaisRecente(DocumentoReferenciaTipo.Recebimento);
                                 break;
                         }
                     }
