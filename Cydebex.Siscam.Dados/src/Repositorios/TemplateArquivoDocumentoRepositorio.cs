@@ -1,7 +1,7 @@
 /*
- * Saves a file attached to a document template. Before the save, it queries the model repository.
- * When no model refers to the same Arquivo, it deletes that Arquivo through the file repository.
- * The template file record is then saved in either case.
+ * Deletes a file attached to a document template. After the template file record is deleted, it
+ * queries the model repository. When no model refers to the same Arquivo, it deletes that Arquivo
+ * through the file repository too.
  */
 using System.Linq;
 using Cydebex.Siscam.Dados.Models;
@@ -18,11 +18,11 @@ namespace Cydebex.Siscam.Dados.Repositorios
             _arquivoRepositorio = arquivoRepositorio;
         }
 
-        public override void Salvar(TemplateArquivoDocumentoModel entidade)
+        public override void Excluir(TemplateArquivoDocumentoModel entidade)
         {
+            base.Excluir(entidade);
              if (!_modeloRepositorio.Consultar().Any(w => w.Arquivo == entidade.Arquivo))
                  _arquivoRepositorio.Excluir(entidade.Arquivo);
-            base.Salvar(entidade);
         }
     }
 }

@@ -8,6 +8,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
+using Cydebex.Siscam.Dados.Repositorios;
+using Cydebex.Siscam.Dados.Servicos;
 using Cydebex.Siscam.Desktop.Controls;
 using Cydebex.Siscam.Desktop.Models;
 using Cydebex.Siscam.Desktop.Views;
@@ -216,6 +218,89 @@ namespace Cydebex.Siscam.Tests.Tipos
             using (var session = Tela.Sessao(_programa))
             {
                 Assert.Equal(tipo.Id, session.Query<TemplateDocumentoModel>().Single(w => w.Descricao == descricao).TipoDocumento.Id);
+            }
+        }
+
+        /// <summary>
+        /// A template opened again from the list: a file from the computer added on its files tab
+        /// is saved with it, content and all; removed there and saved, the link and the file are
+        /// gone.
+        /// </summary>
+        [Fact]
+        public void Templates_ArquivoDoComputadorIncluidoEExcluido_GravaEApagaOArquivo()
+        {
+            var marca = Marca();
+            var caminho = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "template-" + marca + ".rtf");
+            System.IO.File.WriteAllText(caminho, @"{\rtf1 Modelo " + marca + "}");
+            TemplateDocumentoModel template;
+            using (var sl = Tela.Entrar(_programa))
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                var tipo = Documentos.Apoio.NovoTipoDocumento(sl, "Ofício " + marca);
+                tipo.Flags.TemArquivos = true;
+                sl.Get<IRepositorio<TemplateDocumentoModel>>().Salvar(template = new TemplateDocumentoModel("Ofício padrão " + marca, tipo));
+                uow.Salvar();
+            }
+            string conteudo = null, mensagem = null;
+            long arquivo = 0;
+            var passo = 0;
+            using (var sl = Tela.Entrar(_programa))
+            {
+                ProgramaFixture.Executar(() =>
+                {
+                    var formulario = Tela.Abrir<TemplatesListarView>(sl, TipoModulo.TemplatesDocumentosLista);
+                    formulario.Controle.Carregar();
+                    return formulario;
+                }, formulario =>
+                {
+                    var cadastro = Tela.Aberto<TemplatesCadastrarView>();
+                    switch (passo++)
+                    {
+                        case 0:
+                            Escolher(Tela.Controle<ComboBox>(formulario, "DocumentoComboBox"), "Ofício " + marca);
+                            Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                            return false;
+                        case 1:
+                            // The file dialog is modal: opened outside this step, answered by the next.
+                            cadastro.BeginInvoke((Action)(() => Tela.Item(cadastro, "ArquivosIncluirComputadorMenuItem").PerformClick()));
+                            return false;
+                        case 2:
+                            if (!Usuarios.Tela.EscolherArquivo(caminho)) passo--;
+                            return false;
+                        case 3:
+                            // A failed save shows its message, answered by the next step.
+                            if (Tela.Controle<DataGridView>(cadastro, "ArquivosListaGridView").Rows.Count == 0) passo--;
+                            else cadastro.BeginInvoke((Action)Tela.Controle<Button>(cadastro, "OkButton").PerformClick);
+                            return false;
+                        case 4:
+                            // Saved, the window closes.
+                            if ((mensagem = ProgramaFixture.FecharMensagem()) != null) return true;
+                            if (cadastro != null) { passo--; return false; }
+                            using (var session = Tela.Sessao(_programa))
+                            {
+                                var vinculo = session.Query<TemplateArquivoDocumentoModel>().Single(w => w.TemplateDocumento.Id == template.Id);
+                                arquivo = vinculo.Arquivo.Id;
+                                conteudo = System.IO.File.ReadAllText(sl.Get<ArquivoModelService>().Abrir(vinculo.Arquivo));
+                            }
+                            Tela.Item(formulario, "AcoesAlterarToolButton").PerformClick();
+                            return false;
+                        case 5:
+                            Tela.Controle<DataGridView>(cadastro, "ArquivosListaGridView").Rows[0].Selected = true;
+                            Tela.Item(cadastro, "ArquivosAcoesExcluirToolButton").PerformClick();
+                            cadastro.BeginInvoke((Action)Tela.Controle<Button>(cadastro, "OkButton").PerformClick);
+                            return false;
+                        default:
+                            return (mensagem = ProgramaFixture.FecharMensagem()) != null || cadastro == null;
+                    }
+                });
+            }
+
+            Assert.Null(mensagem);
+            Assert.Equal(@"{\rtf1 Modelo " + marca + "}", conteudo);
+            using (var session = Tela.Sessao(_programa))
+            {
+                Assert.False(session.Query<TemplateArquivoDocumentoModel>().Any(w => w.TemplateDocumento.Id == template.Id));
+                Assert.Null(session.Get<ArquivoModel>(arquivo));
             }
         }
 
