@@ -392,5 +392,93 @@ namespace Cydebex.Siscam.Tests.Documentos
                 Assert.Equal("Arquivo 1", arquivo.Descricao);
             }
         }
+
+        /// <summary>
+        /// A session's document with norm links (TemAlteracoes), saved from the session's list
+        /// with "Limpar" ticked by a user the norm type is assigned to: the form is left for the
+        /// next record with the norm type still offered and no norm links listed.
+        /// </summary>
+        [Fact]
+        public void IncluirNaSessaoComLimpar_MantemAsNormasEEsvaziaAsAlteracoes()
+        {
+            var sufixo = Apoio.Sufixo();
+            var login = "normas" + sufixo;
+            SessaoModel sessao;
+            TipoDocumentoModel tipo, lei;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                var session = sl.Get<NHibernate.ISession>();
+                // An administrator of this test's own, so only this test's forms offer the norm type.
+                var usuario = new UsuarioModel { Nome = "Normas " + sufixo, Login = login, Senha = "x", Ativo = true, Administrador = true };
+                session.Save(usuario);
+                // The form left open after a save, as the user settings screen saves it.
+                var configuracoes = sl.Get<ConfiguracaoService>();
+                var configuracao = configuracoes.Get<BaseView.UsrConfiguracao>(TipoSistema.Siscam, usuario);
+                configuracao.FecharJanelaCadastrar = false;
+                configuracoes.Save(configuracao, TipoSistema.Siscam, usuario, true);
+                var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
+                session.Save(tipoSessao);
+                sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = DateTime.Today.Year, Data = new DateTime(DateTime.Today.Year, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+                sessao.Descrever();
+                session.Save(sessao);
+                tipo = Apoio.NovoTipoDocumento(sl, "Ata " + sufixo);
+                tipo.Flags.TemAlteracoes = true;
+                // A session's documents are named by their subtype.
+                tipo.Flags.TemSubTipo = true;
+                session.Save(new SubTipoDocumentoModel(tipo, "Ata"));
+                lei = Apoio.NovoTipoDocumento(sl, "Lei " + sufixo);
+                session.Save(new AtribuicaoModel { TipoAtribuicao = TipoAtribuicao.Alteracao, TipoDocumento = lei, Entidade = usuario });
+                var norma = new DocumentoModel(lei, 1, new DateTime(2020, 3, 2)) { Assunto = "Lei " + sufixo };
+                norma.Renomear();
+                sl.Get<DocumentoService>().Salvar(norma);
+                uow.Salvar();
+            }
+
+            var passo = 0;
+            var incluidas = -1;
+            var restantes = -1;
+            var normas = new string[0];
+            using (var sl = _programa.NovoEscopo())
+            {
+                Usuarios.Tela.Entrar(sl, login);
+                ProgramaFixture.Executar(() =>
+                {
+                    // As the sessions' list opens the documents of a session.
+                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+                    var session = formulario.Controle.Session;
+                    formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipo.Id));
+                    return formulario;
+                }, formulario =>
+                {
+                    if (passo++ == 0)
+                    {
+                        Campo<ToolStripButton>(formulario.Controls[0], "AcoesIncluirToolButton").PerformClick();
+                        return false;
+                    }
+                    var cadastro = Application.OpenForms.OfType<Formulario<CadastrarView>>().Single().Controle;
+                    Campo<TabControl>(cadastro, "OpcoesTabControl").SelectedTab = Campo<TabPage>(cadastro, "AlteracoesTabPage");
+                    Campo<DateTextBox>(cadastro, "DataTextBox").Date = sessao.Data;
+                    var normasCombo = Campo<ComboBox>(cadastro, "AlteracoesDocumentoComboBox");
+                    Tipos.Tela.Escolher<Vinculo>(normasCombo, w => w.Id == lei.Id);
+                    Campo<ComboBox>(cadastro, "AlteracaoTipoComboBox").SelectedIndex = 0;
+                    Campo<RegexMaskedTextBox>(cadastro, "AlteracoesNumeroTextBox").Text = "1";
+                    Campo<RegexMaskedTextBox>(cadastro, "AlteracoesAnoTextBox").Text = "2020";
+                    Campo<ToolStripButton>(cadastro, "AlteracoesAcoesIncluirToolButton").PerformClick();
+                    var grade = Campo<DataGridView>(cadastro, "AlteracoesGridView");
+                    incluidas = grade.Rows.Count;
+                    Campo<Button>(cadastro, "OkButton").PerformClick();
+                    normas = normasCombo.Items.Cast<Vinculo>().Select(v => v.Texto).ToArray();
+                    restantes = grade.Rows.Count;
+                    cadastro.ParentForm.Close();
+                    return true;
+                });
+            }
+
+            Assert.Equal(1, incluidas);
+            Assert.Equal(new[] { lei.Descricao }, normas);
+            Assert.Equal(0, restantes);
+        }
     }
 }

@@ -66,7 +66,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
             if (_tipoDocumento.Flags.TemAlteracoes)
             {
                 NormasListaSource.MoveFirst();
-                NormasListaSource.Clear();
+                AlteracoesViewSource.Clear();
             }
 
             if (_tipoDocumento.Flags.TemArquivos) { ArquivosViewSource.Clear(); }

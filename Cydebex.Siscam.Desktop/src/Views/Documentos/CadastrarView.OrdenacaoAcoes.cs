@@ -129,8 +129,10 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
 	    protected void NormasListaSourceChanged(object sender, EventArgs e)
 	    {
+	        // Mono raises PositionChanged while the source is initialised, with no valid position
+	        // (Current would throw) or, when it is empty, with no current link.
+	        if (NormasListaSource.Count > 0 && (NormasListaSource.Position < 0 || NormasListaSource.Position >= NormasListaSource.Count)) return;
 	        _vinculo = NormasListaSource.Current as Vinculo;
-	        // Mono raises PositionChanged while the empty source is initialised, with no current link.
 	        if (_vinculo == null) return;
 
 	        // The year panel is shown only when the first type in the selected link's list does
