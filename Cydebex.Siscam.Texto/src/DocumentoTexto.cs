@@ -113,7 +113,7 @@ namespace Cydebex.Siscam.Texto
         public abstract void Salvar(String arquivo);
 
         /// <summary>
-        /// Prints through the shell "Print" verb instead of rendering itself, so the program
+        /// Prints through the shell "PrintTo" verb instead of rendering itself, so the program
         /// associated with the file type does the printing. The dialog is never shown here; only
         /// its printer name is used. When none is passed, a temporary one is created and disposed,
         /// and its settings name the default printer.
@@ -144,7 +144,7 @@ namespace Cydebex.Siscam.Texto
         {
             var start = new ProcessStartInfo(arquivo)
                             {
-                                Verb = "Print",
+                                Verb = "PrintTo",
                                 Arguments = String.Format("\"{0}\"", pd.PrinterSettings.PrinterName),
                                 CreateNoWindow = true,
                                 WindowStyle = ProcessWindowStyle.Hidden

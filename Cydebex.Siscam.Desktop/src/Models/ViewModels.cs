@@ -596,10 +596,9 @@ namespace Cydebex.Siscam.Desktop.Models
         public string URLVideo { get { return Dados.URLVideo; } set { Dados.URLVideo = value; } }
 
         /// <summary>
-        /// Reads HoraTermino.Value, which throws InvalidOperationException when the session has no
-        /// end time.
+        /// Empty when the session has no end time.
         /// </summary>
-        public DateTime HoraTermino { get { return Dados.HoraTermino.Value; } }
+        public DateTime? HoraTermino { get { return Dados.HoraTermino; } }
     }
 
     /// <summary>

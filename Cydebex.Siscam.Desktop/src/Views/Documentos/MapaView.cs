@@ -245,7 +245,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                         {
                             // Only the first resource of the first set is used. Coordinates hold
                             // latitude then longitude, as they are passed to Location.
-                            var location = theResponse.ResourceSets[0].Resources[0] as Cydebex.Siscam.Desktop.Models.Location;
+                            var location = theResponse.ResourceSets[0].Resources.FirstOrDefault() as Cydebex.Siscam.Desktop.Models.Location;
                             if (location != null)
                             {
                                 if (location.Point.Coordinates.Length >= 2)

@@ -52,7 +52,14 @@ namespace Cydebex.Siscam.Integracao.Transfers.Cydebex
             Data = votacao.Data;
             Materia = new MateriaTransfer(votacao.Documento);
             Resultado = new TipoTransfer(votacao.Resultado);
-            Parciais = new VotoParcialTransfer();
+            Parciais = new VotoParcialTransfer
+            {
+                Favor = votacao.Favor ?? 0,
+                Contra = votacao.Contra ?? 0,
+                Branco = votacao.Branco ?? 0,
+                Ausente = votacao.Ausente ?? 0,
+                Abstencao = votacao.Abstencao ?? 0
+            };
             // Vote entries keep the order of the model's Votos collection.
             Votos = votacao.Votos.Select(s => new VotoTransfer(s)).ToList();
         }
