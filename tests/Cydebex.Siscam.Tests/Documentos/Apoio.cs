@@ -2,7 +2,8 @@
  * Shared steps of the document and routing screen tests: the administrator logged in on a test
  * scope as the program does after LoginView and PrincipalView (the user bound into the scope and
  * handed to PermissaoService.Login, dates in pt-BR); a document type saved as the type editor saves it (yearly
- * numbering, its list module and the module's link); a clerk in a group of his own; and a suffix
+ * numbering, its list module and the module's link); a session of its own and its documents' list
+ * as the sessions' list opens it; a clerk in a group of his own; and a suffix
  * that keeps each test's names apart in the shared database.
  */
 using System;
@@ -45,6 +46,30 @@ namespace Cydebex.Siscam.Tests.Documentos
             var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
             formulario.Controle.Carregar(formulario.Controle.Session.Get<TipoDocumentoModel>(tipo.Id));
             return formulario;
+        }
+
+        /// <summary>
+        /// The documents of a type in a session, as the sessions' list opens them.
+        /// </summary>
+        public static Formulario<ListarView> AbrirListaDaSessao(IServiceLocator sl, SessaoModel sessao, TipoDocumentoModel tipo)
+        {
+            var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
+            var session = formulario.Controle.Session;
+            formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipo.Id));
+            return formulario;
+        }
+
+        /// <summary>
+        /// Session 1 of this year, on 3 January at 9:00, of a session type of its own.
+        /// </summary>
+        public static SessaoModel NovaSessao(IServiceLocator sl, string sufixo)
+        {
+            var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
+            sl.Get<IRepositorio<TipoModel>>().Salvar(tipoSessao);
+            var sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = DateTime.Today.Year, Data = new DateTime(DateTime.Today.Year, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
+            sessao.Descrever();
+            sl.Get<IRepositorio<SessaoModel>>().Salvar(sessao);
+            return sessao;
         }
 
         /// <summary>

@@ -418,11 +418,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 var configuracao = configuracoes.Get<BaseView.UsrConfiguracao>(TipoSistema.Siscam, usuario);
                 configuracao.FecharJanelaCadastrar = false;
                 configuracoes.Save(configuracao, TipoSistema.Siscam, usuario, true);
-                var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
-                session.Save(tipoSessao);
-                sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = DateTime.Today.Year, Data = new DateTime(DateTime.Today.Year, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
-                sessao.Descrever();
-                session.Save(sessao);
+                sessao = Apoio.NovaSessao(sl, sufixo);
                 tipo = Apoio.NovoTipoDocumento(sl, "Ata " + sufixo);
                 tipo.Flags.TemAlteracoes = true;
                 // A session's documents are named by their subtype.
@@ -443,14 +439,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Usuarios.Tela.Entrar(sl, login);
-                ProgramaFixture.Executar(() =>
-                {
-                    // As the sessions' list opens the documents of a session.
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                    var session = formulario.Controle.Session;
-                    formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipo.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => Apoio.AbrirListaDaSessao(sl, sessao, tipo), formulario =>
                 {
                     if (passo++ == 0)
                     {

@@ -557,7 +557,6 @@ namespace Cydebex.Siscam.Tests.Documentos
         public void Sessao_DocumentoArquivadoBloqueado_ExcluirOMantem()
         {
             var sufixo = Apoio.Sufixo();
-            var ano = DateTime.Today.Year;
             TipoDocumentoModel tipo;
             SessaoModel sessao;
             SessaoDocumentoModel pauta;
@@ -566,11 +565,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 var usuario = Apoio.Entrar(sl);
-                var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
-                sl.Get<IRepositorio<TipoModel>>().Salvar(tipoSessao);
-                sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = ano, Data = new DateTime(ano, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
-                sessao.Descrever();
-                sl.Get<IRepositorio<SessaoModel>>().Salvar(sessao);
+                sessao = Apoio.NovaSessao(sl, sufixo);
                 tipo = Apoio.NovoTipoDocumento(sl, "Pauta " + sufixo);
                 tipo.Flags.TemSubTipo = true;
                 var subTipo = new SubTipoDocumentoModel(tipo, "Ordem do Dia");
@@ -597,14 +592,7 @@ namespace Cydebex.Siscam.Tests.Documentos
                 using (var sl = _programa.NovoEscopo())
                 {
                     Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        // As the sessions' list opens the documents of a session.
-                        var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipo.Descricoes };
-                        var session = formulario.Controle.Session;
-                        formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipo.Id));
-                        return formulario;
-                    }, formulario =>
+                    ProgramaFixture.Executar(() => Apoio.AbrirListaDaSessao(sl, sessao, tipo), formulario =>
                     {
                         var lista = (ListarView) formulario.Controls[0];
                         if (listados < 0)

@@ -284,13 +284,9 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var uow = sl.Get<UnidadeTrabalho>())
             {
                 var usuario = Apoio.Entrar(sl);
-                var tipoSessao = new TipoModel { Tipo = Tipo.TipoSessao, Descricao = "Ordinária " + sufixo, Descricoes = "Ordinárias " + sufixo, Ativo = true };
-                sl.Get<IRepositorio<TipoModel>>().Salvar(tipoSessao);
                 fase = new TipoModel { Tipo = Tipo.Fase, Descricao = "Discussão " + sufixo, Descricoes = "Discussões " + sufixo, Ativo = true };
                 sl.Get<IRepositorio<TipoModel>>().Salvar(fase);
-                sessao = new SessaoModel { Classe = ClasseSessao.Sessao, Tipo = tipoSessao, Numero = 1, Ano = ano, Data = new DateTime(ano, 1, 3), Hora = new DateTime(1753, 1, 1, 9, 0, 0) };
-                sessao.Descrever();
-                sl.Get<IRepositorio<SessaoModel>>().Salvar(sessao);
+                sessao = Apoio.NovaSessao(sl, sufixo);
                 tipoPauta = Apoio.NovoTipoDocumento(sl, "Pauta " + sufixo);
                 tipoPauta.Flags.TemSubTipo = true;
                 var subTipo = new SubTipoDocumentoModel(tipoPauta, "Ordem do Dia");
@@ -313,14 +309,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             using (var sl = _programa.NovoEscopo())
             {
                 Apoio.Entrar(sl);
-                Passos(() =>
-                {
-                    // As the sessions' list opens the documents of a session.
-                    var formulario = new Formulario<ListarView>(sl, TipoModulo.DocumentosLista) { Text = tipoPauta.Descricao };
-                    var session = formulario.Controle.Session;
-                    formulario.Controle.Carregar(session.Get<SessaoModel>(sessao.Id), session.Get<TipoDocumentoModel>(tipoPauta.Id));
-                    return formulario;
-                },
+                Passos(() => Apoio.AbrirListaDaSessao(sl, sessao, tipoPauta),
                 f =>
                 {
                     ((ToolStripSplitButton)Tela.Item(f, "AcoesMateriasToolSplitButton")).PerformButtonClick();

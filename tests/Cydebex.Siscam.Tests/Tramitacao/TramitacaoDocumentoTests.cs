@@ -215,6 +215,16 @@ namespace Cydebex.Siscam.Tests.Tramitacao
         /// whose new complement is saved and listed again; Excluir, confirmed, deletes the second;
         /// the relation report of the document (RelatorioView) shows the step left.
         /// </summary>
+        /// <summary>
+        /// The routing list of a document, as the document's routing entry opens it.
+        /// </summary>
+        private static Formulario<TramitacoesListarView> AbrirTramitacoes(IServiceLocator sl, DocumentoModel documento)
+        {
+            var formulario = new Formulario<TramitacoesListarView>(sl, TipoModulo.DocumentosTramitacoesLista) { Text = "Tramitações" };
+            formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(documento.Id));
+            return formulario;
+        }
+
         [Fact]
         public void ListaTramitacoes_AlterarExcluirERelacao()
         {
@@ -240,12 +250,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                 using (var sl = _programa.NovoEscopo())
                 {
                     Apoio.Entrar(sl);
-                    ProgramaFixture.Executar(() =>
-                    {
-                        var formulario = new Formulario<TramitacoesListarView>(sl, TipoModulo.DocumentosTramitacoesLista) { Text = "Tramitações" };
-                        formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(tramite.Documento.Id));
-                        return formulario;
-                    }, formulario =>
+                    ProgramaFixture.Executar(() => AbrirTramitacoes(sl, tramite.Documento), formulario =>
                     {
                         var lista = (TramitacoesListarView) formulario.Controls[0];
                         var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "ListaGridView");
@@ -343,12 +348,7 @@ namespace Cydebex.Siscam.Tests.Tramitacao
             using (var sl = _programa.NovoEscopo())
             {
                 Usuarios.Tela.Entrar(sl, login);
-                ProgramaFixture.Executar(() =>
-                {
-                    var formulario = new Formulario<TramitacoesListarView>(sl, TipoModulo.DocumentosTramitacoesLista) { Text = "Tramitações" };
-                    formulario.Controle.Carregar(formulario.Controle.Session.Get<DocumentoModel>(documento.Id));
-                    return formulario;
-                }, formulario =>
+                ProgramaFixture.Executar(() => AbrirTramitacoes(sl, documento), formulario =>
                 {
                     var lista = (TramitacoesListarView) formulario.Controls[0];
                     alterar = CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").Enabled;
