@@ -575,7 +575,9 @@ namespace Cydebex.Siscam.Tests.Documentos
                 sl.Get<DocumentoService>().Salvar(pauta);
                 var localizacao = new TipoModel { Tipo = Tipo.LocalizacaoCaixa, Descricao = "Arquivo " + sufixo, Descricoes = "Arquivo " + sufixo };
                 sl.Get<IRepositorio<TipoModel>>().Salvar(localizacao);
-                var caixa = new CaixaModel { Numero = 1, Ano = 2200 + new Random().Next(700), Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Pautas " + sufixo };
+                // Number 2: the box test of this class looks its box up by number 1 and a year
+                // drawn from the same range.
+                var caixa = new CaixaModel { Numero = 2, Ano = 2200 + new Random().Next(700), Data = DateTime.Today, Localizacao = localizacao, Conteudo = "Pautas " + sufixo };
                 sl.Get<IRepositorio<CaixaModel>>().Salvar(caixa);
                 sl.Get<IRepositorio<CaixaDocumentoModel>>().Salvar(new CaixaDocumentoModel { Caixa = caixa, Documento = pauta, Data = DateTime.Today });
                 // The list reads the key from any of the program's rows: kept on the
