@@ -25,8 +25,8 @@ namespace Cydebex.Siscam.Texto
         private readonly Document _document;
         /// <summary>
         /// Shared builder whose cursor and font settings carry over between Escrever,
-        /// InserirQuebraPagina, GerarCarimbo and CriarTabela; creating a table moves it past the
-        /// new table.
+        /// InserirQuebraPagina and CriarTabela; creating a table moves it past the new table.
+        /// GerarCarimbo uses a builder of its own, so the stamp leaves this cursor in the body.
         /// </summary>
         private readonly DocumentBuilder _documentBuilder;
         /// <summary>
@@ -141,16 +141,17 @@ namespace Cydebex.Siscam.Texto
             // Places the cursor in the primary header. The first section's header is then fetched
             // and the cursor moved to its last child, so the stamp goes after the existing header
             // content.
-            _documentBuilder.MoveToHeaderFooter(HeaderFooterType.HeaderPrimary);
+            var documentBuilder = new DocumentBuilder(_document);
+            documentBuilder.MoveToHeaderFooter(HeaderFooterType.HeaderPrimary);
             var header = _document.FirstSection.HeadersFooters.OfType<HeaderFooter>().First(f => f.HeaderFooterType == HeaderFooterType.HeaderPrimary);
 
-            _documentBuilder.MoveTo(header.LastChild);
+            documentBuilder.MoveTo(header.LastChild);
 
             // The bitmap's pixel size, converted to points, sets the shape size. The shape is
             // anchored to the right margin horizontally and to the page vertically, with no text
             // wrapping.
             var bitmap = GerarBitmap(texto, font, color, altura);
-            var image = _documentBuilder.InsertImage(bitmap, RelativeHorizontalPosition.RightMargin, 0, RelativeVerticalPosition.Page, 0, ConvertUtil.PixelToPoint(bitmap.Width), ConvertUtil.PixelToPoint(bitmap.Height), WrapType.None);
+            var image = documentBuilder.InsertImage(bitmap, RelativeHorizontalPosition.RightMargin, 0, RelativeVerticalPosition.Page, 0, ConvertUtil.PixelToPoint(bitmap.Width), ConvertUtil.PixelToPoint(bitmap.Height), WrapType.None);
             bitmap.Dispose();
 
             //Configura a imagem.

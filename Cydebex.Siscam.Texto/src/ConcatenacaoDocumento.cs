@@ -21,8 +21,8 @@ namespace Cydebex.Siscam.Texto
 
         /// <summary>
         /// An error from Adicionar is held in ex, and the using block still disposes the document
-        /// normally, so the path is returned with the pages added up to that point. The file is
-        /// deleted and the held error rethrown only when creating or disposing the document throws.
+        /// normally. The held error is then rethrown, so the file is deleted and no partial merge
+        /// is returned; an error from creating or disposing the document does the same.
         /// </summary>
         public static string Criar(IEnumerable<string> arquivos)
         {
@@ -44,6 +44,9 @@ namespace Cydebex.Siscam.Texto
                         ex = e;
                     }
                 }
+
+                if (ex != null)
+                    throw ex;
             }
             catch
             {

@@ -202,8 +202,9 @@ namespace Cydebex.Siscam.Texto
             if (String.IsNullOrEmpty(extensao))
                 extensao = ArquivoService.ObterExtensaoSegura(arquivo);
 
-            // Unlike Criar, the extension is not lower-cased here, and the dictionary compares
-            // case-sensitively, so only exact keys match.
+            // As in Criar, the extension is lower-cased before lookup, so "Modelo.DOCX" resolves
+            // to the ".docx" entry.
+            extensao = extensao.ToLower();
             if (!Construtores.ContainsKey(extensao))
                 throw new NotImplementedException(
                     "Formato de arquivo não suportado");
@@ -410,10 +411,9 @@ namespace Cydebex.Siscam.Texto
                         break;
                     case "par":
                         result += "[br]";
-                        // Drops one more character after the delimiter: for "\par\r\n" the
-                        // delimiter is "\r", and this removes the "\n". A "\par" followed directly
-                        // by a brace or backslash leaves value empty, and Substring(1) throws.
-                        value = value.Substring(1);
+                        // Drops the line feed after the delimiter: for "\par\r\n" the delimiter is
+                        // "\r", and this removes the "\n". Text after "\par " is kept whole.
+                        value = value.TrimStart('\n');
                         break;
                     case "'":
                     // A bare "\'" and fs20 emit no tag but keep their trailing text.
@@ -700,7 +700,8 @@ namespace Cydebex.Siscam.Texto
                                 cb.EndText();
                             }
 
-                            return saida;
+                            ArquivoService.ExcluirSeguro(saida);
+                            return destino;
                         }
                     }
                 }

@@ -91,10 +91,6 @@ namespace Cydebex.Siscam.Texto
                     .Replace("$MAI_USUARIOLOGIN$", usuario.Login.ToUpper())
                     .Replace("$MIN_USUARIOLOGIN$", usuario.Login.ToLower()));
 
-                // A stamp that reduces to the user's name alone, compared case-insensitively,
-                // yields null.
-                if(String.Compare(textoCarimbo, usuario.Nome, StringComparison.CurrentCultureIgnoreCase) == 0) return null;
-
                 // Collapses separator runs left by empty fields, then strips separators at either
                 // end: " - PROCESSO 5 -  - " becomes "PROCESSO 5". Each pattern needs whitespace
                 // after the mark, so "12/2024" is left alone.
@@ -102,6 +98,10 @@ namespace Cydebex.Siscam.Texto
                 textoCarimbo = System.Text.RegularExpressions.Regex.Replace(textoCarimbo, @"(\s*\/\s+)+", " / ");
                 textoCarimbo = System.Text.RegularExpressions.Regex.Replace(textoCarimbo, @"(\s*\\\s+)+", " \\ ");
                 textoCarimbo = System.Text.RegularExpressions.Regex.Replace(textoCarimbo, @"^((\s*[\-\\\/]\s*)+\s*)|((\s*[\-\\\/]\s*)+\s*)$", String.Empty);
+
+                // A stamp that reduces to the user's name alone, compared case-insensitively,
+                // yields null.
+                if(String.Compare(textoCarimbo, usuario.Nome, StringComparison.CurrentCultureIgnoreCase) == 0) return null;
 
                 return textoCarimbo;
             }

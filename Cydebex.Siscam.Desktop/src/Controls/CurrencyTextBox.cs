@@ -1,8 +1,8 @@
 /*
  * Accepts only digits, control keys and one decimal separator. When the control is validated, the
  * text is rewritten in the culture's currency format. Every text change parses the text again into
- * the Decimal property, after removing an "R$" prefix. Parse failures are swallowed, so the text
- * or the previous Decimal value is kept.
+ * the Decimal property, after removing an "R$" prefix. An empty box gives 0; other parse failures
+ * are swallowed, so the text or the previous Decimal value is kept.
  */
 using System;
 using System.Windows.Forms;
@@ -51,7 +51,7 @@ namespace Cydebex.Siscam.Desktop.Controls {
             try {
                 // Removes the "R$" that the "C" format adds, so reformatted text still parses.
                 // Under a culture whose currency is "R$ 1.234,50", this yields 1234.5.
-                Decimal = Convert.ToDouble(BaseText.Replace("R$", String.Empty));
+                Decimal = String.IsNullOrWhiteSpace(BaseText) ? 0 : Convert.ToDouble(BaseText.Replace("R$", String.Empty));
             } catch { }
             base.OnTextChanged(e);
         }

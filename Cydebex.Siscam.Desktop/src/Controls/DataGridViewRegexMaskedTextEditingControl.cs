@@ -1,9 +1,10 @@
 /*
  * Masked text box used as the grid's editing control for regex-checked text. While editing, it
- * takes only the cell style. The key filter returns false at the edges of the text so the grid can
- * move to the next cell. On leaving focus it writes the typed characters to the current cell. If
- * RegexPattern is set and the value doesn't match, it records error text and tints the cell
- * Bisque; otherwise it clears the error and paints the cell and its column template white.
+ * takes the cell style and the current cell's pattern. The key filter returns false at the edges
+ * of the text so the grid can move to the next cell. On leaving focus it writes the typed
+ * characters to the current cell. If RegexPattern is set and the value doesn't match, it records
+ * error text and tints the cell Bisque; otherwise it clears the error and paints the cell and its
+ * column template white.
  */
 using System;
 using System.Drawing;
@@ -47,6 +48,10 @@ namespace Cydebex.Siscam.Desktop.Controls
             BackColor = dataGridViewCellStyle.BackColor;
 
             TextAlign = TranslateAlignment(dataGridViewCellStyle.Alignment);
+
+            // The current cell's pattern; other cell types leave the current pattern unchanged.
+            var cell = EditingControlDataGridView.CurrentCell as DataGridViewRegexMaskedTextCell;
+            if (cell != null) RegexPattern = cell.RegexPattern;
         }
 
         /// <summary>

@@ -206,6 +206,8 @@ namespace Cydebex.Siscam.Desktop.Views
             this.autorControl1.Visible = false;
 
             Carregar();
+            // The hidden picker holds the author, so the vote filters read it from there.
+            this.autorControl1.Autor = autor;
         }
 
         /// <summary>

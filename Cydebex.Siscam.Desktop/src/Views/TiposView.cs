@@ -116,11 +116,11 @@ namespace Cydebex.Siscam.Desktop.Views
             AcoesJuntarToolButton.Enabled = permissao.Alterar;
             ListaGridView.ReadOnly = !permissao.Alterar;
 
+            // The grid's FonteDados needs the locator before it is given data by Listar.
+            TiposViewSource.ServiceLocator = ServiceLocator;
             // Categories sorted by description feed TipoComboBox. Moving its position fires
             // TiposListaSourceChanged, which switches _tipo and relists.
             TiposListaSource.DataSource = Descricoes.TiposLista.OrderBy(ob => ob.Descricao).ToList();
-            // The grid's FonteDados needs the locator before it is given data by Listar.
-            TiposViewSource.ServiceLocator = ServiceLocator;
         }
 
         /// <summary>

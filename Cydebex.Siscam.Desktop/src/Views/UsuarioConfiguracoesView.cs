@@ -195,7 +195,7 @@ namespace Cydebex.Siscam.Desktop.Views {
             UsuarioConfiguracao.ProtocoloInternoHoraEnvioInicial = ProtocoloInternoHoraEnvioInicialTextBox.IsNullOrEmpty() ? null : (DateTime?) (SqlDateTime.MinValue.Value + ProtocoloInternoHoraEnvioInicialTextBox.ToTimeSpan());
             UsuarioConfiguracao.ProtocoloInternoHoraEnvioFinal = ProtocoloInternoHoraEnvioFinalTextBox.IsNullOrEmpty() ? null : (DateTime?) (SqlDateTime.MinValue.Value + ProtocoloInternoHoraEnvioFinalTextBox.ToTimeSpan());
             new ConfiguracaoService(Session).Save(UsuarioConfiguracao, TipoSistema.Siscam, Usuario, true);
-            return false;
+            return true;
         }
 
         /// <summary>

@@ -153,11 +153,11 @@ namespace Cydebex.Siscam.Desktop.Views
             }
 
             query.Where(Restrictions.Eq(tNumero, numero));
-            // Without a typed letter no complement filter is added, so "123" also matches
-            // documents numbered 123 with any complement.
-            if (!String.IsNullOrEmpty(tComplemento) && numRepeteTemp.HasValue)
+            // Without a typed letter the complement must be empty, so "123" finds the document
+            // numbered 123 and not 123A.
+            if (!String.IsNullOrEmpty(tComplemento))
             {
-                query.Where(Restrictions.Eq(tComplemento, numRepeteTemp));
+                query.Where(numRepeteTemp.HasValue ? Restrictions.Eq(tComplemento, numRepeteTemp) : Restrictions.IsNull(tComplemento));
             }
 
             // The year check mirrors the earlier validation: a type with OmitirAno set is searched

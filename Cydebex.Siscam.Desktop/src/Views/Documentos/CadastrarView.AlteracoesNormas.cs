@@ -253,8 +253,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 		protected void AcoesTramitacoesToolButtonClick(object sender, EventArgs e)
 		{
             // When the configuration lists this document type, routing is shown for the main
-            // document. The form's Documento field itself is replaced, so later actions on this
-            // form use the main document as well.
+            // document. Only the routing dialog gets it; the form keeps its own Documento.
+            var documento = Documento;
             if (Configuracao2.UsarTramitacaoDocumentoPrincipal != null &&
                 Configuracao2.UsarTramitacaoDocumentoPrincipal.TipoDocumento.Any(w => w.Id == Documento.TipoDocumento.Id))
             {
@@ -262,15 +262,15 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
 
                 if (Documento.Id != documentoPrincipal.Id)
                 {
-                    Documento = documentoPrincipal;
+                    documento = documentoPrincipal;
                 }
             }
 
-            var form = ObterNovoForm<Tramitacao.ListarView>(Dados.TipoModulo.DocumentosTramitacoesLista, Documento.DescricaoCompleta + " - Tramitação");
+            var form = ObterNovoForm<Tramitacao.ListarView>(Dados.TipoModulo.DocumentosTramitacoesLista, documento.DescricaoCompleta + " - Tramitação");
             var session = form.Controle.Session;
 		    // The document is fetched through the routing dialog's own session before loading, so
 		    // that dialog works with its own instance.
-		    form.Controle.Carregar(session.Get(Documento));
+		    form.Controle.Carregar(session.Get(documento));
             form.ShowDialog(ParentForm);
         }
 

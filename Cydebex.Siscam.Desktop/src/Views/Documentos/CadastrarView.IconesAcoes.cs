@@ -58,7 +58,7 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                                             // A link whose document and origin match a link
                                             // already marked for deletion is not re-added. Links
                                             // marked for deletion with no Origem never match.
-                                            if (SessaoDocumento.Documentos.Where(w => w.Acao == TipoAcao.Excluir).Any(a => a.Origem == null ? false : a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem.Id))
+                                            if (SessaoDocumento.Documentos.Where(w => w.Acao == TipoAcao.Excluir).Any(a => a.Origem == null ? false : a.Documento.Id == vinculo.Documento.Id && a.Origem.Id == vinculo.Origem?.Id))
                                                 return;
 
                                             SessaoDocumento.Documentos.Add(new SessaoDocumentoVinculoModel

@@ -77,7 +77,8 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
                 StartInfo = { FileName = arquivoTemp }
             };
             processo.Start();
-            processo.CloseMainWindow();
+            // Only the Process object is released; the viewer stays open on the merged PDF.
+            processo.Dispose();
         }
 
         public string MontaPaginaDeAssinaturas(ArquivoDocumentoModel arquivoDocumento,

@@ -116,17 +116,16 @@ namespace Cydebex.Siscam.Desktop.Views.Documentos
         }
 
         /// <summary>
-        /// Draws one pin but saves a separate entity per loaded document, all with the same
-        /// coordinates and address. With two documents, two records are saved, and Tag and the
-        /// tooltip end up holding the one made for the second.
+        /// Saves a separate entity per loaded document, all with the same coordinates and address,
+        /// and draws a pin for each, as Carregar does, so dragging or deleting a pin acts on its
+        /// own record.
         /// </summary>
         [TransacaoAspect]
         public void IncluirPushPin(double latitude, double longitude, string endereco)
         {
-            var pin = AddDraggablePin(latitude, longitude);
-
             foreach (var documento in _documentos)
             {
+                var pin = AddDraggablePin(latitude, longitude);
                 var entidade = new DocumentoGeolocalizacaoModel
                                    {
                                        Documento = documento,

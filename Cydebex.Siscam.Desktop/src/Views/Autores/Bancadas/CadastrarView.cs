@@ -86,7 +86,8 @@ namespace Cydebex.Siscam.Desktop.Views.Autores.Bancadas
 
             NomeTextBox.Text = _composicao.Nome;
             DataCriacaoTextBox.Date = _composicao.DataCriacaoEleicao;
-            DataEncerramentoTextBox.Date = (DateTime)_composicao.DataEncerramento;
+            if (_composicao.DataEncerramento.HasValue)
+                DataEncerramentoTextBox.Date = _composicao.DataEncerramento.Value;
 
             ObservacoesTextBox.Text = _composicao.Observacoes;
 
