@@ -629,6 +629,32 @@ namespace Cydebex.Siscam.Tests.Autores
             Assert.Equal(new[] { vereador.Id + "/" + cargo.Id }, gravada.Membros);
         }
 
+        /// <summary>
+        /// A stored caucus with no end date opens for edit with its name and the end-date box empty.
+        /// </summary>
+        [Fact]
+        public void Bancadas_AlterarSemDataDeEncerramento_AbreComOCampoVazio()
+        {
+            var bancada = new ComposicaoModel(Nome("BANCADA RURAL")) { TipoAutor = TipoAutor.Bancada, DataCriacaoEleicao = new DateTime(2025, 1, 1) };
+            Gravar(bancada);
+            string nome = null;
+            DateTime? encerramento = null;
+            using (var sl = _programa.NovoEscopo())
+            {
+                Tela.Entrar(sl);
+                Tela.Executar<Bancadas.CadastrarView>(sl, TipoModulo.BancadasCadastro, v => v.Carregar(v.Session.Get<ComposicaoModel>(bancada.Id)),
+                    f =>
+                    {
+                        nome = Tela.Controle<TextBox>(f, "NomeTextBox").Text;
+                        encerramento = Tela.Controle<DateTextBox>(f, "DataEncerramentoTextBox").NullDate;
+                        return true;
+                    });
+            }
+
+            Assert.Equal(bancada.Nome, nome);
+            Assert.Null(encerramento);
+        }
+
         [Fact]
         public void Mesas_Cadastrar_GravaComMembroENomeDoPeriodo()
         {

@@ -564,10 +564,11 @@ namespace Cydebex.Siscam.Tests.Contratos
         }
 
         /// <summary>
-        /// The bid list's own filter: a modality chosen lists only the bids of that modality.
+        /// The bid list's own filters: a minimum estimated value lists only the bids from it up,
+        /// and the box emptied lists them all again; a modality chosen lists only its bids.
         /// </summary>
         [Fact]
-        public void Licitacoes_PesquisarPorModalidade_ListaSoAsDaModalidade()
+        public void Licitacoes_PesquisarPorValorEModalidade_ListaSoAsDoFiltro()
         {
             var marca = Apoio.Sufixo();
             var tipo = NovoTipo("Licitação " + marca, TipoModulo.LicitacoesLista);
@@ -578,27 +579,38 @@ namespace Cydebex.Siscam.Tests.Contratos
                 session.Save(menorPreco);
                 session.Save(tecnica);
                 var numero = 0;
-                foreach (var modalidade in new[] { menorPreco, tecnica })
+                foreach (var (modalidade, valor) in new[] { (menorPreco, 100.0), (tecnica, 5000.0) })
                 {
-                    var licitacao = new LicitacaoModel { TipoDocumento = session.Get<TipoDocumentoModel>(tipo.Id), Numero = ++numero, Ano = DateTime.Today.Year, Data = DateTime.Today, Assunto = modalidade.Descricao, LicitacaoTipo = modalidade, DataAbertura = DateTime.Today, HoraAbertura = System.Data.SqlTypes.SqlDateTime.MinValue.Value.AddHours(9) };
+                    var licitacao = new LicitacaoModel { TipoDocumento = session.Get<TipoDocumentoModel>(tipo.Id), Numero = ++numero, Ano = DateTime.Today.Year, Data = DateTime.Today, Assunto = modalidade.Descricao, LicitacaoTipo = modalidade, ValorEstimado = valor, DataAbertura = DateTime.Today, HoraAbertura = System.Data.SqlTypes.SqlDateTime.MinValue.Value.AddHours(9) };
                     licitacao.Renomear();
                     session.Save(licitacao);
                 }
             });
-            string[] listados = null;
+            string[] acimaDoMinimo = null, semMinimo = null, listados = null;
             using (var sl = Tela.Entrar(_programa))
             {
                 ProgramaFixture.Executar(() => AbrirLista(sl, TipoModulo.LicitacoesLista, tipo), formulario =>
                 {
-                    var modalidades = Tela.Controle<ComboBox>(formulario, "TipoLicitacaoComboBox");
-                    Tipos.Tela.Escolher<TipoModel>(modalidades, f => f.Id == tecnica.Id);
-                    Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
-                    listados = Tela.Controle<DataGridView>(formulario, "DocumentoFavoritoListaGridView").Rows.Cast<DataGridViewRow>()
-                        .Select(s => ((DocumentoViewModel)s.DataBoundItem).Dados.Assunto).ToArray();
+                    Func<string[]> pesquisar = () =>
+                    {
+                        Tela.Controle<Button>(formulario, "PesquisarButton").PerformClick();
+                        return Tela.Controle<DataGridView>(formulario, "DocumentoFavoritoListaGridView").Rows.Cast<DataGridViewRow>()
+                            .Select(s => ((DocumentoViewModel)s.DataBoundItem).Dados.Assunto).OrderBy(o => o).ToArray();
+                    };
+                    var minimo = Tela.Controle<CurrencyTextBox>(formulario, "ValorEstimadoInicialTextBox");
+                    minimo.Text = "1000";
+                    acimaDoMinimo = pesquisar();
+                    // An emptied box no longer filters by the value typed before.
+                    minimo.Text = "";
+                    semMinimo = pesquisar();
+                    Tipos.Tela.Escolher<TipoModel>(Tela.Controle<ComboBox>(formulario, "TipoLicitacaoComboBox"), f => f.Id == tecnica.Id);
+                    listados = pesquisar();
                     return true;
                 });
             }
 
+            Assert.Equal(new[] { tecnica.Descricao }, acimaDoMinimo);
+            Assert.Equal(new[] { menorPreco.Descricao, tecnica.Descricao }, semMinimo);
             Assert.Equal(new[] { tecnica.Descricao }, listados);
         }
     }

@@ -192,9 +192,10 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// the installation's link type for simple links, made on the document types' links screen
         /// (no migration seeds it; the settings screen's Programa page sets it): of the kind that
         /// makes the reciprocal link, as the rows of the links screen and its delete read the link
-        /// of each pair running the other way.
+        /// of each pair running the other way. With comComplemento, a document of the child's
+        /// number and year with complement 'A' is stored before the child.
         /// </summary>
-        private void NovoParParaVincular(string descricao, string sufixo, out TipoDocumentoModel tipo, out TipoDocumentoVinculoModel normal, out DocumentoModel pai, out DocumentoModel filho)
+        private void NovoParParaVincular(string descricao, string sufixo, out TipoDocumentoModel tipo, out TipoDocumentoVinculoModel normal, out DocumentoModel pai, out DocumentoModel filho, bool comComplemento = false)
         {
             TipoDocumentoModel tipoPai, tipoFilho;
             using (var sl = _programa.NovoEscopo())
@@ -207,7 +208,11 @@ namespace Cydebex.Siscam.Tests.Documentos
                 tipoFilho = Apoio.NovoTipoDocumento(sl, "Anexo " + sufixo);
                 pai = new DocumentoModel(tipo, 1, new DateTime(DateTime.Today.Year, 1, 2)) { Assunto = "Pai " + sufixo };
                 filho = new DocumentoModel(tipo, 2, new DateTime(2024, 5, 6)) { Assunto = "Filho " + sufixo };
-                foreach (var documento in new[] { pai, filho })
+                var documentos = new List<DocumentoModel> { pai, filho };
+                // Stored first, the lettered one has the lower id.
+                if (comComplemento)
+                    documentos.Insert(0, new DocumentoModel(tipo, 2, new DateTime(2024, 5, 6)) { Complemento = 'A', Assunto = "Letrado " + sufixo });
+                foreach (var documento in documentos)
                 {
                     documento.Renomear();
                     sl.Get<DocumentoService>().Salvar(documento);
@@ -240,7 +245,8 @@ namespace Cydebex.Siscam.Tests.Documentos
         /// <summary>
         /// The links of the listed document, opened from the list's toolbar: an empty number is
         /// refused, and a document of the type picked by number and year is linked to it as child
-        /// with the configured link type, the reciprocal link saved with it, and listed; opened
+        /// with the configured link type, the reciprocal link saved with it, and listed; the plain
+        /// number picks the document without a complement, not the one numbered with 'A'; opened
         /// again, the links screen lists it still.
         /// </summary>
         [Fact]
@@ -250,7 +256,7 @@ namespace Cydebex.Siscam.Tests.Documentos
             TipoDocumentoModel tipo;
             TipoDocumentoVinculoModel normal;
             DocumentoModel pai, filho;
-            NovoParParaVincular("Indicação", sufixo, out tipo, out normal, out pai, out filho);
+            NovoParParaVincular("Indicação", sufixo, out tipo, out normal, out pai, out filho, true);
 
             ValidacaoExcecao recusa = null;
             var listados = -1;

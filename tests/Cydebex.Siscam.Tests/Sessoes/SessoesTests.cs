@@ -111,13 +111,21 @@ namespace Cydebex.Siscam.Tests.Sessoes
         /// </summary>
         private void NaTela<T>(TipoModulo modulo, int ano, params Func<Form, bool>[] passos) where T : BaseView
         {
+            NaTela<T>(modulo, ano, tela => tela.Carregar(), passos);
+        }
+
+        /// <summary>
+        /// As NaTela, with the screen loaded by the given call instead of its plain Carregar.
+        /// </summary>
+        private void NaTela<T>(TipoModulo modulo, int ano, Action<T> carregar, Func<Form, bool>[] passos) where T : BaseView
+        {
             var passo = -1;
             using (var sl = Tela.Entrar(_programa))
             {
                 ProgramaFixture.Executar(() =>
                 {
                     var formulario = Tela.Abrir<T>(sl, modulo);
-                    formulario.Controle.Carregar();
+                    carregar(formulario.Controle);
                     return formulario;
                 }, formulario =>
                 {
@@ -719,9 +727,10 @@ namespace Cydebex.Siscam.Tests.Sessoes
         /// Runs the steps on the search of votes across sessions (RelacaoVotacaoView) after it has
         /// searched the session's year, with the administrator in a group that may open the
         /// matter's documents (the screen offers only the document types the user's groups may
-        /// open); he leaves the group again, as other tests expect him.
+        /// open); he leaves the group again, as other tests expect him. Given an author, the screen
+        /// opens for that author's votes (Carregar(AutorModel)).
         /// </summary>
-        private void NaRelacaoVotacao(SessaoModel sessao, DocumentoModel materia, params Func<Form, bool>[] passos)
+        private void NaRelacaoVotacao(SessaoModel sessao, DocumentoModel materia, AutorModel autor, params Func<Form, bool>[] passos)
         {
             GrupoUsuarioModel vinculo;
             using (var sl = _programa.NovoEscopo())
@@ -738,7 +747,11 @@ namespace Cydebex.Siscam.Tests.Sessoes
             }
             try
             {
-                NaTela<RelacaoVotacaoView>(TipoModulo.ConsultaVotacoes, sessao.Ano, passos);
+                NaTela<RelacaoVotacaoView>(TipoModulo.ConsultaVotacoes, sessao.Ano, tela =>
+                {
+                    if (autor == null) tela.Carregar();
+                    else tela.Carregar(autor);
+                }, passos);
             }
             finally
             {
@@ -761,7 +774,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             NovaVotacao(sessao, materia, 0, vereador);
             var linhas = -1;
             string texto = null;
-            NaRelacaoVotacao(sessao, materia,
+            NaRelacaoVotacao(sessao, materia, null,
                 f =>
                 {
                     Assert.Null(ProgramaFixture.FecharMensagem());
@@ -782,6 +795,29 @@ namespace Cydebex.Siscam.Tests.Sessoes
         }
 
         /// <summary>
+        /// The search opened for one councillor's votes lists only the votes in which he voted.
+        /// </summary>
+        [Fact]
+        public void RelacaoVotacao_PesquisarPorVereador_ListaSoAsVotacoesDele()
+        {
+            var sessao = NovaSessao();
+            var vereador = NovoVereador();
+            var materia = NovaMateria(sessao.Ano);
+            var dele = NovaVotacao(sessao, materia, 0, vereador);
+            NovaVotacao(sessao, materia, 1, NovoVereador());
+            long[] listadas = null;
+            NaRelacaoVotacao(sessao, materia, vereador, f =>
+            {
+                Assert.Null(ProgramaFixture.FecharMensagem());
+                listadas = Tela.Controle<DataGridView>(f, "ListaGridView").Rows.Cast<DataGridViewRow>()
+                    .Select(s => ((VotacaoViewModel)s.DataBoundItem).Dados.Id).ToArray();
+                return true;
+            });
+
+            Assert.Equal(new[] { dele.Id }, listadas);
+        }
+
+        /// <summary>
         /// A vote found by the search across sessions opened to edit (Alterar): the notes changed
         /// are saved.
         /// </summary>
@@ -792,7 +828,7 @@ namespace Cydebex.Siscam.Tests.Sessoes
             var materia = NovaMateria(sessao.Ano);
             var votacao = NovaVotacao(sessao, materia, 0);
             Form janela = null;
-            NaRelacaoVotacao(sessao, materia,
+            NaRelacaoVotacao(sessao, materia, null,
                 f =>
                 {
                     Tela.Item(f, "AcoesAlterarToolButton").PerformClick();

@@ -73,7 +73,7 @@ namespace Cydebex.Siscam.Tests.Texto
 
             var numerado = Arquivo("numerado.pdf");
             var configuracao = new Configuracao2 { DiversosTemplatePaginaVersaoImpressao = "Folha $PAGINA$ de $TOTAL$" };
-            DocumentoTexto.InserirNumeroPaginaPdf(juntado, numerado, configuracao);
+            Assert.Equal(numerado, DocumentoTexto.InserirNumeroPaginaPdf(juntado, numerado, configuracao));
 
             Assert.Equal(new[] { 1, 2, 3, 4 }, adicionadas);
             using (var reader = new PdfReader(numerado))
@@ -89,6 +89,19 @@ namespace Cydebex.Siscam.Tests.Texto
                 Assert.Contains("Ofício página dois", TextoDaPagina(reader, 2));
                 Assert.Contains("Parecer favorável", TextoDaPagina(reader, 4));
             }
+        }
+
+        /// <summary>
+        /// A file in the list that cannot be read stops the merge: the caller gets the error, not
+        /// the path of a partial merge.
+        /// </summary>
+        [Fact]
+        public void Criar_ListaComPdfCorrompido_LancaOErro()
+        {
+            var quebrado = Arquivo("quebrado.pdf");
+            File.WriteAllText(quebrado, "não é um PDF");
+
+            Assert.Throws<IOException>(() => ConcatenacaoDocumento.Criar(new[] { Pdf("Ofício"), quebrado }));
         }
 
         [Fact]

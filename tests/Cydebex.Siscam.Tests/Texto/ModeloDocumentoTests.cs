@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using Cydebex.Siscam.Dados;
 using Cydebex.Siscam.Dados.Models;
@@ -36,6 +37,11 @@ namespace Cydebex.Siscam.Tests.Texto
             Assert.Contains("Assunto: PAVIMENTAÇÃO DA RUA DAS FLORES em 23 de março de 2024.", lido);
             Assert.DoesNotContain("$", lido);
 
+            // The text index passes the extension as written, so an upper-case name loads too.
+            var maiusculo = Arquivo("MODELO.DOCX");
+            File.Copy(modelo, maiusculo);
+            Assert.Contains("Requerimento Nº 12/2024", FilterReader.ExtractText(maiusculo));
+
             var pdf = Arquivo("modelo.pdf");
             DocumentoTexto.Conversor.Converter(modelo, pdf);
             Assert.Contains("Requerimento Nº 12/2024 Assunto: PAVIMENTAÇÃO DA RUA DAS FLORES", FilterReader.ExtractText(pdf));
@@ -62,6 +68,44 @@ namespace Cydebex.Siscam.Tests.Texto
 
             Assert.Equal("Pauta: Requerimento nº 12/2024\rPavimentação da Rua das Flores Encerramento.",
                 DocumentoTexto.Extrair(modelo).Trim());
+        }
+
+        /// <summary>
+        /// RTF paragraph breaks: the text after "\par " keeps its first letter, and a "\par" right
+        /// before another control word or a brace is read too.
+        /// </summary>
+        [Fact]
+        public void ToBbCode_QuebrasDeParagrafo_MantemOTextoSeguinte()
+        {
+            Assert.Equal("[b]Ola[/b][br]Mundo", DocumentoTexto.ToBbCode("{\\rtf1\\b Ola\\b0\\par Mundo\\par\r\n}"));
+            Assert.Equal("Ola[br][br]Mundo", DocumentoTexto.ToBbCode(@"{\rtf1\fs20 Ola\par\par Mundo\par}"));
+        }
+
+        /// <summary>
+        /// A stamp template left with only the user's name gives no stamp; a stamp that is drawn
+        /// leaves what is written next in the body, not in the page header.
+        /// </summary>
+        [Fact]
+        public void Carimbo_SoComONomeDoUsuario_NenhumEOTextoSeguinteFicaNoCorpo()
+        {
+            var configuracao = new Configuracao2 { DiversosTextoCarimbo = "$MAI_PROTOCOLODESCRICAO$ - $USUARIONOME$" };
+            var usuario = new UsuarioModel { Nome = "Fulano de Tal", Login = "fulano" };
+            var documento = Arquivos.Documento();
+            Assert.Null(configuracao.MontarCarimbo(documento, usuario));
+
+            documento.Protocolo = new ProtocoloModel { Numero = 5, Ano = 2024, Data = documento.Data, Hora = documento.Data };
+            var carimbo = configuracao.MontarCarimbo(documento, usuario);
+            Assert.Equal("PROTOCOLO 5/2024 - Fulano de Tal", carimbo);
+
+            var arquivo = Arquivo("despacho.docx");
+            using (var texto = DocumentoTexto.Criar(arquivo))
+            using (var fonte = new Font("Courier New", 10))
+            {
+                texto.GerarCarimbo(carimbo, fonte, Color.Black, 40);
+                texto.Escrever(new DocumentoTextoItem { Valor = "Despacho favorável" });
+                texto.Salvar();
+            }
+            Assert.Equal("Despacho favorável", DocumentoTexto.Extrair(arquivo).Trim());
         }
     }
 }

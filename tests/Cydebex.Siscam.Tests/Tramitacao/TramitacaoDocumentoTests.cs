@@ -25,6 +25,7 @@ using NHibernate;
 using NHibernate.Linq;
 using Xunit;
 using DocumentosListarView = Cydebex.Siscam.Desktop.Views.Documentos.ListarView;
+using DocumentosCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.CadastrarView;
 using TramitacoesListarView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.ListarView;
 using TramitacaoCadastrarView = Cydebex.Siscam.Desktop.Views.Documentos.Tramitacao.CadastrarView;
 
@@ -133,6 +134,92 @@ namespace Cydebex.Siscam.Tests.Tramitacao
                 Assert.Equal(new DateTime(2024, 5, 10), tramite.DataEnvio);
                 Assert.Equal(prazo, tramite.DataPrazo);
                 Assert.Equal("Para parecer " + sufixo, tramite.Complemento);
+            }
+        }
+
+        /// <summary>
+        /// A type the settings route through its main document (the lowest of the same number and
+        /// year): document 3A, edited from the type's list, opens from its form's routing button the
+        /// routing of document 3; once that is closed the form still holds 3A, so OK saves the
+        /// subject to 3A and not to 3.
+        /// </summary>
+        [Fact]
+        public void TramitacaoDoPrincipal_PeloCadastro_FormularioMantemSeuDocumento()
+        {
+            var sufixo = Apoio.Sufixo();
+            TipoDocumentoModel tipo;
+            DocumentoModel principal, letrado;
+            using (var sl = _programa.NovoEscopo())
+            using (var uow = sl.Get<UnidadeTrabalho>())
+            {
+                Apoio.Entrar(sl);
+                tipo = Apoio.NovoTipoDocumento(sl, "Processo " + sufixo);
+                tipo.Flags.TemTramitacoes = true;
+                principal = new DocumentoModel(tipo, 3, new DateTime(DateTime.Today.Year, 1, 6)) { Assunto = "Principal " + sufixo };
+                letrado = new DocumentoModel(tipo, 3, new DateTime(DateTime.Today.Year, 1, 6)) { Complemento = 'A', Assunto = "Letrado " + sufixo };
+                foreach (var documento in new[] { principal, letrado })
+                {
+                    documento.Renomear();
+                    sl.Get<DocumentoService>().Salvar(documento);
+                }
+                uow.Salvar();
+            }
+
+            DocumentoModel tramitado = null;
+            var passos = 0;
+            var configuracao = _programa.Container.Resolve<Configuracao2>();
+            var anterior = configuracao.UsarTramitacaoDocumentoPrincipal;
+            configuracao.UsarTramitacaoDocumentoPrincipal = new UsarTramitacaoDocumentoPrincipal { TipoDocumento = new[] { tipo } };
+            try
+            {
+                using (var sl = _programa.NovoEscopo())
+                {
+                    Apoio.Entrar(sl);
+                    ProgramaFixture.Executar(() => Apoio.AbrirLista(sl, tipo), formulario =>
+                    {
+                        var lista = (DocumentosListarView) formulario.Controls[0];
+                        var cadastro = Tela.Aberto<DocumentosCadastrarView>();
+                        var tramitacoes = Tela.Aberto<TramitacoesListarView>();
+                        switch (passos++)
+                        {
+                            case 0:
+                                CadastroDocumentoTests.Campo<Button>(lista, "PesquisarButton").PerformClick();
+                                var grade = CadastroDocumentoTests.Campo<DataGridView>(lista, "DocumentoFavoritoListaGridView");
+                                var linha = grade.Rows.Cast<DataGridViewRow>().Single(r => ((DocumentoViewModel) r.DataBoundItem).Dados.Id == letrado.Id);
+                                grade.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                                CadastroDocumentoTests.Campo<ToolStripButton>(lista, "AcoesAlterarToolButton").PerformClick();
+                                return false;
+                            case 1:
+                                // The routing opens modally: answered at the next step.
+                                cadastro.BeginInvoke(new Action(CadastroDocumentoTests.Campo<ToolStripButton>(cadastro.Controle, "AcoesTramitacoesToolButton").PerformClick));
+                                return false;
+                            case 2:
+                                if (tramitacoes == null) { passos--; return false; }
+                                tramitado = CadastroDocumentoTests.Campo<DocumentoModel>(tramitacoes.Controle, "_documento");
+                                tramitacoes.Close();
+                                return false;
+                            case 3:
+                                if (tramitacoes != null) { passos--; return false; }
+                                CadastroDocumentoTests.Campo<MemoTextBox>(cadastro.Controle, "AssuntoTextBox").Text = "Alterado " + sufixo;
+                                CadastroDocumentoTests.Campo<Button>(cadastro.Controle, "OkButton").PerformClick();
+                                cadastro.Close();
+                                return false;
+                            default:
+                                return cadastro == null;
+                        }
+                    });
+                }
+            }
+            finally
+            {
+                configuracao.UsarTramitacaoDocumentoPrincipal = anterior;
+            }
+
+            Assert.Equal(principal.Id, tramitado.Id);
+            using (var session = _programa.Banco.SessionFactory.OpenSession())
+            {
+                Assert.Equal("Alterado " + sufixo, session.Get<DocumentoModel>(letrado.Id).Assunto);
+                Assert.Equal("Principal " + sufixo, session.Get<DocumentoModel>(principal.Id).Assunto);
             }
         }
 

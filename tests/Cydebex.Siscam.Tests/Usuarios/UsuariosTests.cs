@@ -414,10 +414,15 @@ namespace Cydebex.Siscam.Tests.Usuarios
             Assert.Equal(mensagem, Ler(s => new ConfiguracaoService(s).Get<Configuracao2>(TipoSistema.Siscam).MensagemProtegerArquivos));
         }
 
+        /// <summary>
+        /// The user's preferences, changed and confirmed with OK, are saved for him and the window
+        /// closes.
+        /// </summary>
         [Fact]
-        public void Perfil_Salvar_GravaAPreferenciaDoUsuario()
+        public void Perfil_Salvar_GravaAPreferenciaDoUsuarioEFecha()
         {
             bool? gravado = null;
+            var aberta = false;
             using (var sl = _programa.NovoEscopo())
             {
                 var usuario = Tela.Entrar(sl);
@@ -427,6 +432,12 @@ namespace Cydebex.Siscam.Tests.Usuarios
                     {
                         Tela.Controle<CheckBox>(f, "DiversosFecharJanelaCadastrarCheckBox").Checked = !antes;
                         Tela.Controle<Button>(f, "OkButton").PerformClick();
+                        return true;
+                    },
+                    // Called only if the window outlives the OK.
+                    f =>
+                    {
+                        aberta = f.Visible;
                         return true;
                     });
                 gravado = Ler(s => new ConfiguracaoService(s).Get<BaseView.UsrConfiguracao>(TipoSistema.Siscam, s.Get<UsuarioModel>(usuario.Id)).FecharJanelaCadastrar) != antes;
@@ -442,6 +453,7 @@ namespace Cydebex.Siscam.Tests.Usuarios
             }
 
             Assert.True(gravado);
+            Assert.False(aberta);
         }
 
         [Fact]
