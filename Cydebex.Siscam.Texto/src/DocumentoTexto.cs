@@ -665,8 +665,8 @@ namespace Cydebex.Siscam.Texto
         /// <summary>
         /// Writes a copy of origem to destino, replacing any existing file, with a label drawn on
         /// every page. Labels come from TemplateVersaoPagina with a running number from inicial and
-        /// the page count: with inicial = 5 on three pages, the calls are (5, 3), (6, 3) and (7,
-        /// 3). The stamper runs in append mode, so the labels are added as an incremental update
+        /// total, or the page count when total is negative: with inicial = 5 on three pages, the
+        /// calls are (5, 3), (6, 3) and (7, 3). The stamper runs in append mode, so the labels are added as an incremental update
         /// after the original bytes.
         /// </summary>
         public static String InserirNumeroPaginaPdf(String origem, string destino, Configuracao2 configuracao, Int32 inicial = 1, Int32 total = -1)
@@ -694,7 +694,7 @@ namespace Cydebex.Siscam.Texto
                                 // Helvetica is a standard font and is not embedded.
                                 cb.SetFontAndSize(BaseFont.CreateFont("Helvetica", "Cp1252", false), 11);
                                 cb.ShowTextAligned(Element.ALIGN_RIGHT,
-                                    configuracao.TemplateVersaoPagina(inicial++, reader.NumberOfPages),
+                                    configuracao.TemplateVersaoPagina(inicial++, total < 0 ? reader.NumberOfPages : total),
                                     pageSize.Right - 35f, 15f, 0);
 
                                 cb.EndText();

@@ -137,6 +137,7 @@ namespace Cydebex.Siscam.Relatorios.Transfers
         [System.Runtime.Serialization.DataMember(Order = 23)]
         public int ProtocoloNumero { get; set; }
 
+        [System.Runtime.Serialization.DataMember(Order = 24)]
         public int ProtocoloAno { get; set; }
 
         [System.Runtime.Serialization.DataMember(Order = 21)]

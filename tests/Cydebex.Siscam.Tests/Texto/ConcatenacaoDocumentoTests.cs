@@ -89,6 +89,13 @@ namespace Cydebex.Siscam.Tests.Texto
                 Assert.Contains("Ofício página dois", TextoDaPagina(reader, 2));
                 Assert.Contains("Parecer favorável", TextoDaPagina(reader, 4));
             }
+
+            var continuado = Arquivo("continuado.pdf");
+            DocumentoTexto.InserirNumeroPaginaPdf(juntado, continuado, configuracao, 5, 10);
+            using (var reader = new PdfReader(continuado))
+            {
+                Assert.Contains("Folha 8 de 10", TextoDaPagina(reader, 4));
+            }
         }
 
         /// <summary>
