@@ -666,8 +666,8 @@ namespace Cydebex.Siscam.Texto
         /// Writes a copy of origem to destino, replacing any existing file, with a label drawn on
         /// every page. Labels come from TemplateVersaoPagina with a running number from inicial and
         /// total, or the page count when total is negative: with inicial = 5 on three pages, the
-        /// calls are (5, 3), (6, 3) and (7, 3). The stamper runs in append mode, so the labels are added as an incremental update
-        /// after the original bytes.
+        /// calls are (5, 3), (6, 3) and (7, 3). The stamper runs in append mode, so the labels are
+        /// added as an incremental update after the original bytes.
         /// </summary>
         public static String InserirNumeroPaginaPdf(String origem, string destino, Configuracao2 configuracao, Int32 inicial = 1, Int32 total = -1)
         {
